@@ -1,0 +1,1650 @@
+namespace GENOMA.UserInterface
+{
+    partial class ctrRelatItensRetiradosAgrupados
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ctrRelatItensRetiradosAgrupados));
+            DevExpress.Utils.SuperToolTip superToolTip1 = new DevExpress.Utils.SuperToolTip();
+            DevExpress.Utils.ToolTipTitleItem toolTipTitleItem1 = new DevExpress.Utils.ToolTipTitleItem();
+            DevExpress.Utils.ToolTipItem toolTipItem1 = new DevExpress.Utils.ToolTipItem();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle7 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle8 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle9 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle10 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle11 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle12 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle13 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle14 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle15 = new System.Windows.Forms.DataGridViewCellStyle();
+            this.imageList1 = new System.Windows.Forms.ImageList(this.components);
+            this.lblTitulo = new System.Windows.Forms.Label();
+            this.pnFerramentas = new System.Windows.Forms.Panel();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.msMenu = new System.Windows.Forms.MenuStrip();
+            this.mnuOpcoes = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuImprimir = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuExportaExcel = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuTotais = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.mnuPeriodo = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuFiltrar = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuAjustarColunas = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuGerenciarColunas = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuExibirGGS = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuOpcoesDivisor2 = new System.Windows.Forms.ToolStripSeparator();
+            this.mnuFechar = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuTipos = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuTipoTodos = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.mnuTipo00 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuTipo01 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuTipo02 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuTipo03 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuTipo04 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuTipo05 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuTipo06 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuTipo07 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuTipo08 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuTipo09 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuTipo10 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuTipo99 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuOrigem = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuOrigemCupomFiscal = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuOrigemNotaFiscal = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuOrigemCupomNota = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
+            this.mnuOrigemRefenciado = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuOrigemNaoReferenciado = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuOrigemRefNaoRef = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuStatus = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuStatusTodos = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
+            this.mnuStatusAutorizados = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuStatusCancelados = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuStatusProcessamento = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuStatusOutros = new System.Windows.Forms.ToolStripMenuItem();
+            this.pnTreeView = new System.Windows.Forms.Panel();
+            this.gcGrupos = new DevExpress.XtraEditors.GroupControl();
+            this.tvGrupos = new System.Windows.Forms.TreeView();
+            this.scDivisor2 = new DevExpress.XtraEditors.SplitterControl();
+            this.gcGeneros = new DevExpress.XtraEditors.GroupControl();
+            this.tvGeneros = new System.Windows.Forms.TreeView();
+            this.panel5 = new System.Windows.Forms.Panel();
+            this.gpCFOPs = new DevExpress.XtraEditors.GroupControl();
+            this.panel6 = new System.Windows.Forms.Panel();
+            this.listCFOP = new System.Windows.Forms.CheckedListBox();
+            this.btAplicaFiltroCFOP = new DevExpress.XtraEditors.SimpleButton();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.pcStatus = new DevExpress.XtraEditors.PanelControl();
+            this.lblQtdRegistros = new System.Windows.Forms.Label();
+            this.btAtualizar = new zFerramentas.zBotao();
+            this.tabDetalhes = new DevExpress.XtraTab.XtraTabControl();
+            this.tpMovimentacao = new DevExpress.XtraTab.XtraTabPage();
+            this.listaMovimentacao = new System.Windows.Forms.ListView();
+            this.lvcData = new System.Windows.Forms.ColumnHeader();
+            this.lvcTipo = new System.Windows.Forms.ColumnHeader();
+            this.lvcEntrada = new System.Windows.Forms.ColumnHeader();
+            this.lvcSaida = new System.Windows.Forms.ColumnHeader();
+            this.lvcSaldo = new System.Windows.Forms.ColumnHeader();
+            this.lvcOrigem = new System.Windows.Forms.ColumnHeader();
+            this.lvcNumero = new System.Windows.Forms.ColumnHeader();
+            this.lvcModelo = new System.Windows.Forms.ColumnHeader();
+            this.lvcSerie = new System.Windows.Forms.ColumnHeader();
+            this.lvcChave = new System.Windows.Forms.ColumnHeader();
+            this.divisorTotais = new DevExpress.XtraEditors.SplitterControl();
+            this.tabTotais = new DevExpress.XtraTab.XtraTabControl();
+            this.tpTotais = new DevExpress.XtraTab.XtraTabPage();
+            this.lvTotais = new System.Windows.Forms.ListView();
+            this.lvcTotaisDescricao = new System.Windows.Forms.ColumnHeader();
+            this.lvcTotaisValor = new System.Windows.Forms.ColumnHeader();
+            this.scDivisor = new DevExpress.XtraEditors.SplitterControl();
+            this.splitterControl1 = new DevExpress.XtraEditors.SplitterControl();
+            this.xtraTabControl1 = new DevExpress.XtraTab.XtraTabControl();
+            this.xtraTabPage1 = new DevExpress.XtraTab.XtraTabPage();
+            this.pcGrid = new System.Windows.Forms.Panel();
+            this.dgvRelatItensRetiradosAgrupados = new zFerramentas.zGrade();
+            this.colTipoDescricao = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.xcolTipo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colidItem = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colNCM = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.xcolIdCodBarras = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colDescricao = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colEstoque = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colQuantidade = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colDesconto = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colCustoTotal = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colCustoMedioTotal = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colValTotal = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colValTotalFinal = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colTotalProduto = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colTotalServico = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colCodGrupo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colDescGrupo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.xcolidGrupo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colReferencia = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colMarca = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
+            this.txtLocalizar = new zFerramentas.zCaixaTexto();
+            this.gpPeriodo = new DevExpress.XtraEditors.GroupControl();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.txtDataFim = new zFerramentas.zCaixaDatas();
+            this.txtDataIni = new zFerramentas.zCaixaDatas();
+            this.label2 = new System.Windows.Forms.Label();
+            this.panel4 = new System.Windows.Forms.Panel();
+            this.cboFiltrarPor = new zFerramentas.zCaixaCombo();
+            this.label1 = new System.Windows.Forms.Label();
+            this.btOkPeriodo = new DevExpress.XtraEditors.SimpleButton();
+            this.toolTip = new DevExpress.Utils.ToolTipController(this.components);
+            this.pnFerramentas.SuspendLayout();
+            this.panel1.SuspendLayout();
+            this.msMenu.SuspendLayout();
+            this.pnTreeView.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gcGrupos)).BeginInit();
+            this.gcGrupos.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gcGeneros)).BeginInit();
+            this.gcGeneros.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gpCFOPs)).BeginInit();
+            this.gpCFOPs.SuspendLayout();
+            this.panel6.SuspendLayout();
+            this.panel2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pcStatus)).BeginInit();
+            this.pcStatus.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.tabDetalhes)).BeginInit();
+            this.tabDetalhes.SuspendLayout();
+            this.tpMovimentacao.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.tabTotais)).BeginInit();
+            this.tabTotais.SuspendLayout();
+            this.tpTotais.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl1)).BeginInit();
+            this.xtraTabControl1.SuspendLayout();
+            this.xtraTabPage1.SuspendLayout();
+            this.pcGrid.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvRelatItensRetiradosAgrupados)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gpPeriodo)).BeginInit();
+            this.gpPeriodo.SuspendLayout();
+            this.panel3.SuspendLayout();
+            this.panel4.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // imageList1
+            // 
+            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            this.imageList1.TransparentColor = System.Drawing.Color.Empty;
+            this.imageList1.Images.SetKeyName(0, "btCinza.png");
+            this.imageList1.Images.SetKeyName(1, "btVerde.png");
+            // 
+            // lblTitulo
+            // 
+            this.lblTitulo.Dock = System.Windows.Forms.DockStyle.Top;
+            this.lblTitulo.Font = new System.Drawing.Font("Segoe UI", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTitulo.ForeColor = System.Drawing.Color.FromArgb(255, 128, 0);
+            this.lblTitulo.Location = new System.Drawing.Point(7, 0);
+            this.lblTitulo.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lblTitulo.Name = "lblTitulo";
+            this.lblTitulo.Padding = new System.Windows.Forms.Padding(12, 0, 0, 0);
+            this.lblTitulo.Size = new System.Drawing.Size(1550, 46);
+            this.lblTitulo.TabIndex = 23;
+            this.lblTitulo.Text = "Relação de Itens Retirados Agrupados";
+            this.lblTitulo.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // pnFerramentas
+            // 
+            this.pnFerramentas.BackColor = System.Drawing.Color.Transparent;
+            this.pnFerramentas.Controls.Add(this.panel1);
+            this.pnFerramentas.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnFerramentas.Location = new System.Drawing.Point(7, 46);
+            this.pnFerramentas.Margin = new System.Windows.Forms.Padding(4);
+            this.pnFerramentas.Name = "pnFerramentas";
+            this.pnFerramentas.Padding = new System.Windows.Forms.Padding(0, 3, 21, 3);
+            this.pnFerramentas.Size = new System.Drawing.Size(1550, 46);
+            this.pnFerramentas.TabIndex = 24;
+            // 
+            // panel1
+            // 
+            this.panel1.Controls.Add(this.msMenu);
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Left;
+            this.panel1.Location = new System.Drawing.Point(0, 3);
+            this.panel1.Margin = new System.Windows.Forms.Padding(4);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(712, 40);
+            this.panel1.TabIndex = 3;
+            // 
+            // msMenu
+            // 
+            this.msMenu.BackColor = System.Drawing.Color.Transparent;
+            this.msMenu.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.msMenu.GripMargin = new System.Windows.Forms.Padding(2, 2, 0, 2);
+            this.msMenu.ImageScalingSize = new System.Drawing.Size(24, 24);
+            this.msMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuOpcoes,
+            this.mnuTipos,
+            this.mnuOrigem,
+            this.mnuStatus});
+            this.msMenu.Location = new System.Drawing.Point(0, 0);
+            this.msMenu.Name = "msMenu";
+            this.msMenu.Size = new System.Drawing.Size(712, 40);
+            this.msMenu.TabIndex = 2;
+            this.msMenu.Text = "menuStrip1";
+            // 
+            // mnuOpcoes
+            // 
+            this.mnuOpcoes.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuImprimir,
+            this.mnuExportaExcel,
+            this.mnuTotais,
+            this.toolStripSeparator1,
+            this.mnuPeriodo,
+            this.mnuFiltrar,
+            this.mnuAjustarColunas,
+            this.mnuGerenciarColunas,
+            this.mnuExibirGGS,
+            this.mnuOpcoesDivisor2,
+            this.mnuFechar});
+            this.mnuOpcoes.Name = "mnuOpcoes";
+            this.mnuOpcoes.Size = new System.Drawing.Size(89, 36);
+            this.mnuOpcoes.Text = "Opções";
+            // 
+            // mnuImprimir
+            // 
+            this.mnuImprimir.Image = global::GENOMA.UserInterface.Properties.Resources.printer;
+            this.mnuImprimir.Name = "mnuImprimir";
+            this.mnuImprimir.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.P)));
+            this.mnuImprimir.Size = new System.Drawing.Size(517, 32);
+            this.mnuImprimir.Text = "Imprimir...";
+            this.mnuImprimir.Click += new System.EventHandler(this.mnuImprimir_Click);
+            // 
+            // mnuExportaExcel
+            // 
+            this.mnuExportaExcel.Image = global::GENOMA.UserInterface.Properties.Resources.Excel2;
+            this.mnuExportaExcel.Name = "mnuExportaExcel";
+            this.mnuExportaExcel.Size = new System.Drawing.Size(517, 32);
+            this.mnuExportaExcel.Text = "Exportar para Excel...";
+            this.mnuExportaExcel.Click += new System.EventHandler(this.mnuExportarExcel_Click);
+            // 
+            // mnuTotais
+            // 
+            this.mnuTotais.Image = global::GENOMA.UserInterface.Properties.Resources.Calculadora;
+            this.mnuTotais.Name = "mnuTotais";
+            this.mnuTotais.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.T)));
+            this.mnuTotais.Size = new System.Drawing.Size(517, 32);
+            this.mnuTotais.Text = "Totais...";
+            this.mnuTotais.Click += new System.EventHandler(this.mnuTotais_Click);
+            // 
+            // toolStripSeparator1
+            // 
+            this.toolStripSeparator1.Name = "toolStripSeparator1";
+            this.toolStripSeparator1.Size = new System.Drawing.Size(514, 6);
+            // 
+            // mnuPeriodo
+            // 
+            this.mnuPeriodo.Image = global::GENOMA.UserInterface.Properties.Resources.calendar;
+            this.mnuPeriodo.Name = "mnuPeriodo";
+            this.mnuPeriodo.ShortcutKeys = System.Windows.Forms.Keys.F4;
+            this.mnuPeriodo.Size = new System.Drawing.Size(517, 32);
+            this.mnuPeriodo.Text = "Período...";
+            this.mnuPeriodo.Click += new System.EventHandler(this.mnuPeriodo_Click);
+            // 
+            // mnuFiltrar
+            // 
+            this.mnuFiltrar.Image = global::GENOMA.UserInterface.Properties.Resources.filtro;
+            this.mnuFiltrar.Name = "mnuFiltrar";
+            this.mnuFiltrar.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.F)));
+            this.mnuFiltrar.Size = new System.Drawing.Size(517, 32);
+            this.mnuFiltrar.Text = "Filtrar...";
+            this.mnuFiltrar.Click += new System.EventHandler(this.mnuFiltrar_Click);
+            // 
+            // mnuAjustarColunas
+            // 
+            this.mnuAjustarColunas.Image = global::GENOMA.UserInterface.Properties.Resources.ExpandHorizontal;
+            this.mnuAjustarColunas.Name = "mnuAjustarColunas";
+            this.mnuAjustarColunas.ShortcutKeys = System.Windows.Forms.Keys.F5;
+            this.mnuAjustarColunas.Size = new System.Drawing.Size(517, 32);
+            this.mnuAjustarColunas.Text = "Ajustar Colunas";
+            this.mnuAjustarColunas.Click += new System.EventHandler(this.mnuAjustarColunas_Click);
+            // 
+            // mnuGerenciarColunas
+            // 
+            this.mnuGerenciarColunas.Image = global::GENOMA.UserInterface.Properties.Resources.AjusteColunas;
+            this.mnuGerenciarColunas.Name = "mnuGerenciarColunas";
+            this.mnuGerenciarColunas.ShortcutKeys = System.Windows.Forms.Keys.F6;
+            this.mnuGerenciarColunas.Size = new System.Drawing.Size(517, 32);
+            this.mnuGerenciarColunas.Text = "Gerenciar Colunas...";
+            this.mnuGerenciarColunas.Click += new System.EventHandler(this.mnuGerenciarColunas_Click);
+            // 
+            // mnuExibirGGS
+            // 
+            this.mnuExibirGGS.Image = global::GENOMA.UserInterface.Properties.Resources.treeView;
+            this.mnuExibirGGS.Name = "mnuExibirGGS";
+            this.mnuExibirGGS.ShortcutKeys = System.Windows.Forms.Keys.F12;
+            this.mnuExibirGGS.Size = new System.Drawing.Size(517, 32);
+            this.mnuExibirGGS.Text = "Exibir Gêneros, CFOP\'s, Grupos e Subgrupos...";
+            this.mnuExibirGGS.Click += new System.EventHandler(this.mnuExibirGGS_Click);
+            // 
+            // mnuOpcoesDivisor2
+            // 
+            this.mnuOpcoesDivisor2.Name = "mnuOpcoesDivisor2";
+            this.mnuOpcoesDivisor2.Size = new System.Drawing.Size(514, 6);
+            // 
+            // mnuFechar
+            // 
+            this.mnuFechar.Image = global::GENOMA.UserInterface.Properties.Resources.fechar;
+            this.mnuFechar.Name = "mnuFechar";
+            this.mnuFechar.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.F4)));
+            this.mnuFechar.Size = new System.Drawing.Size(517, 32);
+            this.mnuFechar.Text = "Fechar";
+            this.mnuFechar.Click += new System.EventHandler(this.mnuFechar_Click);
+            // 
+            // mnuTipos
+            // 
+            this.mnuTipos.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuTipoTodos,
+            this.toolStripSeparator2,
+            this.mnuTipo00,
+            this.mnuTipo01,
+            this.mnuTipo02,
+            this.mnuTipo03,
+            this.mnuTipo04,
+            this.mnuTipo05,
+            this.mnuTipo06,
+            this.mnuTipo07,
+            this.mnuTipo08,
+            this.mnuTipo09,
+            this.mnuTipo10,
+            this.mnuTipo99});
+            this.mnuTipos.Name = "mnuTipos";
+            this.mnuTipos.Size = new System.Drawing.Size(63, 36);
+            this.mnuTipos.Text = "&Tipo";
+            // 
+            // mnuTipoTodos
+            // 
+            this.mnuTipoTodos.Checked = true;
+            this.mnuTipoTodos.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.mnuTipoTodos.Name = "mnuTipoTodos";
+            this.mnuTipoTodos.Size = new System.Drawing.Size(367, 32);
+            this.mnuTipoTodos.Text = "(Todos)";
+            this.mnuTipoTodos.Click += new System.EventHandler(this.ClickTipos_Click);
+            // 
+            // toolStripSeparator2
+            // 
+            this.toolStripSeparator2.Name = "toolStripSeparator2";
+            this.toolStripSeparator2.Size = new System.Drawing.Size(364, 6);
+            // 
+            // mnuTipo00
+            // 
+            this.mnuTipo00.Name = "mnuTipo00";
+            this.mnuTipo00.Size = new System.Drawing.Size(367, 32);
+            this.mnuTipo00.Text = "00 – Mercadoria para revenda";
+            this.mnuTipo00.Click += new System.EventHandler(this.ClickTipos_Click);
+            // 
+            // mnuTipo01
+            // 
+            this.mnuTipo01.Name = "mnuTipo01";
+            this.mnuTipo01.Size = new System.Drawing.Size(367, 32);
+            this.mnuTipo01.Text = "01 – Matéria-prima";
+            this.mnuTipo01.Click += new System.EventHandler(this.ClickTipos_Click);
+            // 
+            // mnuTipo02
+            // 
+            this.mnuTipo02.Name = "mnuTipo02";
+            this.mnuTipo02.Size = new System.Drawing.Size(367, 32);
+            this.mnuTipo02.Text = "02 – Embalagem";
+            this.mnuTipo02.Click += new System.EventHandler(this.ClickTipos_Click);
+            // 
+            // mnuTipo03
+            // 
+            this.mnuTipo03.Name = "mnuTipo03";
+            this.mnuTipo03.Size = new System.Drawing.Size(367, 32);
+            this.mnuTipo03.Text = "03 – Produto em processo";
+            this.mnuTipo03.Click += new System.EventHandler(this.ClickTipos_Click);
+            // 
+            // mnuTipo04
+            // 
+            this.mnuTipo04.Name = "mnuTipo04";
+            this.mnuTipo04.Size = new System.Drawing.Size(367, 32);
+            this.mnuTipo04.Text = "04 – Produto acabado";
+            this.mnuTipo04.Click += new System.EventHandler(this.ClickTipos_Click);
+            // 
+            // mnuTipo05
+            // 
+            this.mnuTipo05.Name = "mnuTipo05";
+            this.mnuTipo05.Size = new System.Drawing.Size(367, 32);
+            this.mnuTipo05.Text = "05 – Subproduto";
+            this.mnuTipo05.Click += new System.EventHandler(this.ClickTipos_Click);
+            // 
+            // mnuTipo06
+            // 
+            this.mnuTipo06.Name = "mnuTipo06";
+            this.mnuTipo06.Size = new System.Drawing.Size(367, 32);
+            this.mnuTipo06.Text = "06 – Produto intermediário";
+            this.mnuTipo06.Click += new System.EventHandler(this.ClickTipos_Click);
+            // 
+            // mnuTipo07
+            // 
+            this.mnuTipo07.Name = "mnuTipo07";
+            this.mnuTipo07.Size = new System.Drawing.Size(367, 32);
+            this.mnuTipo07.Text = "07 – Material de uso e consumo";
+            this.mnuTipo07.Click += new System.EventHandler(this.ClickTipos_Click);
+            // 
+            // mnuTipo08
+            // 
+            this.mnuTipo08.Name = "mnuTipo08";
+            this.mnuTipo08.Size = new System.Drawing.Size(367, 32);
+            this.mnuTipo08.Text = "08 – Ativo imobilizado";
+            this.mnuTipo08.Click += new System.EventHandler(this.ClickTipos_Click);
+            // 
+            // mnuTipo09
+            // 
+            this.mnuTipo09.Name = "mnuTipo09";
+            this.mnuTipo09.Size = new System.Drawing.Size(367, 32);
+            this.mnuTipo09.Text = "09 – Serviços";
+            this.mnuTipo09.Click += new System.EventHandler(this.ClickTipos_Click);
+            // 
+            // mnuTipo10
+            // 
+            this.mnuTipo10.Name = "mnuTipo10";
+            this.mnuTipo10.Size = new System.Drawing.Size(367, 32);
+            this.mnuTipo10.Text = "10 – Outros insumos";
+            this.mnuTipo10.Click += new System.EventHandler(this.ClickTipos_Click);
+            // 
+            // mnuTipo99
+            // 
+            this.mnuTipo99.Name = "mnuTipo99";
+            this.mnuTipo99.Size = new System.Drawing.Size(367, 32);
+            this.mnuTipo99.Text = "99 – Outras";
+            this.mnuTipo99.Click += new System.EventHandler(this.ClickTipos_Click);
+            // 
+            // mnuOrigem
+            // 
+            this.mnuOrigem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuOrigemCupomFiscal,
+            this.mnuOrigemNotaFiscal,
+            this.mnuOrigemCupomNota,
+            this.toolStripSeparator4,
+            this.mnuOrigemRefenciado,
+            this.mnuOrigemNaoReferenciado,
+            this.mnuOrigemRefNaoRef});
+            this.mnuOrigem.Name = "mnuOrigem";
+            this.mnuOrigem.Size = new System.Drawing.Size(88, 36);
+            this.mnuOrigem.Text = "Orige&m";
+            // 
+            // mnuOrigemCupomFiscal
+            // 
+            this.mnuOrigemCupomFiscal.Name = "mnuOrigemCupomFiscal";
+            this.mnuOrigemCupomFiscal.Size = new System.Drawing.Size(367, 32);
+            this.mnuOrigemCupomFiscal.Text = "Cupom Fiscal";
+            this.mnuOrigemCupomFiscal.Click += new System.EventHandler(this.Origem_Click);
+            // 
+            // mnuOrigemNotaFiscal
+            // 
+            this.mnuOrigemNotaFiscal.Name = "mnuOrigemNotaFiscal";
+            this.mnuOrigemNotaFiscal.Size = new System.Drawing.Size(367, 32);
+            this.mnuOrigemNotaFiscal.Text = "Nota Fiscal";
+            this.mnuOrigemNotaFiscal.Click += new System.EventHandler(this.Origem_Click);
+            // 
+            // mnuOrigemCupomNota
+            // 
+            this.mnuOrigemCupomNota.Checked = true;
+            this.mnuOrigemCupomNota.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.mnuOrigemCupomNota.Name = "mnuOrigemCupomNota";
+            this.mnuOrigemCupomNota.Size = new System.Drawing.Size(367, 32);
+            this.mnuOrigemCupomNota.Text = "Cupom e Nota Fiscal";
+            this.mnuOrigemCupomNota.Click += new System.EventHandler(this.Origem_Click);
+            // 
+            // toolStripSeparator4
+            // 
+            this.toolStripSeparator4.Name = "toolStripSeparator4";
+            this.toolStripSeparator4.Size = new System.Drawing.Size(364, 6);
+            // 
+            // mnuOrigemRefenciado
+            // 
+            this.mnuOrigemRefenciado.Name = "mnuOrigemRefenciado";
+            this.mnuOrigemRefenciado.Size = new System.Drawing.Size(367, 32);
+            this.mnuOrigemRefenciado.Text = "Referenciado";
+            this.mnuOrigemRefenciado.Click += new System.EventHandler(this.Origem_Click);
+            // 
+            // mnuOrigemNaoReferenciado
+            // 
+            this.mnuOrigemNaoReferenciado.Name = "mnuOrigemNaoReferenciado";
+            this.mnuOrigemNaoReferenciado.Size = new System.Drawing.Size(367, 32);
+            this.mnuOrigemNaoReferenciado.Text = "Não referenciado";
+            this.mnuOrigemNaoReferenciado.Click += new System.EventHandler(this.Origem_Click);
+            // 
+            // mnuOrigemRefNaoRef
+            // 
+            this.mnuOrigemRefNaoRef.Checked = true;
+            this.mnuOrigemRefNaoRef.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.mnuOrigemRefNaoRef.Name = "mnuOrigemRefNaoRef";
+            this.mnuOrigemRefNaoRef.Size = new System.Drawing.Size(367, 32);
+            this.mnuOrigemRefNaoRef.Text = "Referenciado e não referenciado";
+            this.mnuOrigemRefNaoRef.Click += new System.EventHandler(this.Origem_Click);
+            // 
+            // mnuStatus
+            // 
+            this.mnuStatus.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuStatusTodos,
+            this.toolStripSeparator3,
+            this.mnuStatusAutorizados,
+            this.mnuStatusCancelados,
+            this.mnuStatusProcessamento,
+            this.mnuStatusOutros});
+            this.mnuStatus.Name = "mnuStatus";
+            this.mnuStatus.Size = new System.Drawing.Size(76, 36);
+            this.mnuStatus.Text = "&Status";
+            // 
+            // mnuStatusTodos
+            // 
+            this.mnuStatusTodos.Checked = true;
+            this.mnuStatusTodos.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.mnuStatusTodos.Name = "mnuStatusTodos";
+            this.mnuStatusTodos.Size = new System.Drawing.Size(264, 32);
+            this.mnuStatusTodos.Text = "(Todos)";
+            this.mnuStatusTodos.Click += new System.EventHandler(this.ClickStatus_Click);
+            // 
+            // toolStripSeparator3
+            // 
+            this.toolStripSeparator3.Name = "toolStripSeparator3";
+            this.toolStripSeparator3.Size = new System.Drawing.Size(261, 6);
+            // 
+            // mnuStatusAutorizados
+            // 
+            this.mnuStatusAutorizados.Image = global::GENOMA.UserInterface.Properties.Resources.btVerde;
+            this.mnuStatusAutorizados.Name = "mnuStatusAutorizados";
+            this.mnuStatusAutorizados.Size = new System.Drawing.Size(264, 32);
+            this.mnuStatusAutorizados.Text = "Autorizados";
+            this.mnuStatusAutorizados.Click += new System.EventHandler(this.ClickStatus_Click);
+            // 
+            // mnuStatusCancelados
+            // 
+            this.mnuStatusCancelados.Image = global::GENOMA.UserInterface.Properties.Resources.btVermelho;
+            this.mnuStatusCancelados.Name = "mnuStatusCancelados";
+            this.mnuStatusCancelados.Size = new System.Drawing.Size(264, 32);
+            this.mnuStatusCancelados.Text = "Cancelados";
+            this.mnuStatusCancelados.Click += new System.EventHandler(this.ClickStatus_Click);
+            // 
+            // mnuStatusProcessamento
+            // 
+            this.mnuStatusProcessamento.Image = global::GENOMA.UserInterface.Properties.Resources.btAzul;
+            this.mnuStatusProcessamento.Name = "mnuStatusProcessamento";
+            this.mnuStatusProcessamento.Size = new System.Drawing.Size(264, 32);
+            this.mnuStatusProcessamento.Text = "Em Processamento";
+            this.mnuStatusProcessamento.Click += new System.EventHandler(this.ClickStatus_Click);
+            // 
+            // mnuStatusOutros
+            // 
+            this.mnuStatusOutros.Name = "mnuStatusOutros";
+            this.mnuStatusOutros.Size = new System.Drawing.Size(264, 32);
+            this.mnuStatusOutros.Text = "Outros";
+            this.mnuStatusOutros.Click += new System.EventHandler(this.ClickStatus_Click);
+            // 
+            // pnTreeView
+            // 
+            this.pnTreeView.Controls.Add(this.gcGrupos);
+            this.pnTreeView.Controls.Add(this.scDivisor2);
+            this.pnTreeView.Controls.Add(this.gcGeneros);
+            this.pnTreeView.Controls.Add(this.panel5);
+            this.pnTreeView.Controls.Add(this.gpCFOPs);
+            this.pnTreeView.Dock = System.Windows.Forms.DockStyle.Left;
+            this.pnTreeView.Location = new System.Drawing.Point(7, 92);
+            this.pnTreeView.Margin = new System.Windows.Forms.Padding(4);
+            this.pnTreeView.Name = "pnTreeView";
+            this.pnTreeView.Padding = new System.Windows.Forms.Padding(0, 0, 0, 4);
+            this.pnTreeView.Size = new System.Drawing.Size(370, 792);
+            this.pnTreeView.TabIndex = 25;
+            this.pnTreeView.Visible = false;
+            // 
+            // gcGrupos
+            // 
+            this.gcGrupos.Controls.Add(this.tvGrupos);
+            this.gcGrupos.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gcGrupos.Location = new System.Drawing.Point(0, 272);
+            this.gcGrupos.Margin = new System.Windows.Forms.Padding(4);
+            this.gcGrupos.Name = "gcGrupos";
+            this.gcGrupos.Size = new System.Drawing.Size(255, 516);
+            this.gcGrupos.TabIndex = 16;
+            this.gcGrupos.Text = "Grupos e Subgrupos";
+            // 
+            // tvGrupos
+            // 
+            this.tvGrupos.BackColor = System.Drawing.Color.White;
+            this.tvGrupos.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.tvGrupos.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tvGrupos.ImageIndex = 0;
+            this.tvGrupos.ImageList = this.imageList1;
+            this.tvGrupos.Location = new System.Drawing.Point(2, 28);
+            this.tvGrupos.Margin = new System.Windows.Forms.Padding(4);
+            this.tvGrupos.Name = "tvGrupos";
+            this.tvGrupos.SelectedImageIndex = 1;
+            this.tvGrupos.Size = new System.Drawing.Size(251, 486);
+            this.tvGrupos.TabIndex = 0;
+            this.tvGrupos.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tvGrupos_AfterSelect);
+            // 
+            // scDivisor2
+            // 
+            this.scDivisor2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.scDivisor2.Location = new System.Drawing.Point(0, 267);
+            this.scDivisor2.Margin = new System.Windows.Forms.Padding(4);
+            this.scDivisor2.Name = "scDivisor2";
+            this.scDivisor2.Size = new System.Drawing.Size(255, 5);
+            this.scDivisor2.TabIndex = 18;
+            this.scDivisor2.TabStop = false;
+            // 
+            // gcGeneros
+            // 
+            this.gcGeneros.Controls.Add(this.tvGeneros);
+            this.gcGeneros.Dock = System.Windows.Forms.DockStyle.Top;
+            this.gcGeneros.Location = new System.Drawing.Point(0, 0);
+            this.gcGeneros.Margin = new System.Windows.Forms.Padding(4);
+            this.gcGeneros.Name = "gcGeneros";
+            this.gcGeneros.Size = new System.Drawing.Size(255, 267);
+            this.gcGeneros.TabIndex = 17;
+            this.gcGeneros.Text = "Gêneros";
+            // 
+            // tvGeneros
+            // 
+            this.tvGeneros.BackColor = System.Drawing.Color.White;
+            this.tvGeneros.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.tvGeneros.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tvGeneros.ImageIndex = 0;
+            this.tvGeneros.ImageList = this.imageList1;
+            this.tvGeneros.Location = new System.Drawing.Point(2, 28);
+            this.tvGeneros.Margin = new System.Windows.Forms.Padding(4);
+            this.tvGeneros.Name = "tvGeneros";
+            this.tvGeneros.SelectedImageIndex = 1;
+            this.tvGeneros.Size = new System.Drawing.Size(251, 237);
+            this.tvGeneros.TabIndex = 0;
+            this.tvGeneros.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tvGeneros_AfterSelect);
+            // 
+            // panel5
+            // 
+            this.panel5.Dock = System.Windows.Forms.DockStyle.Right;
+            this.panel5.Location = new System.Drawing.Point(255, 0);
+            this.panel5.Margin = new System.Windows.Forms.Padding(4);
+            this.panel5.Name = "panel5";
+            this.panel5.Size = new System.Drawing.Size(7, 788);
+            this.panel5.TabIndex = 20;
+            // 
+            // gpCFOPs
+            // 
+            this.gpCFOPs.Appearance.BackColor = System.Drawing.Color.White;
+            this.gpCFOPs.Appearance.Options.UseBackColor = true;
+            this.gpCFOPs.Controls.Add(this.panel6);
+            this.gpCFOPs.Controls.Add(this.btAplicaFiltroCFOP);
+            this.gpCFOPs.Dock = System.Windows.Forms.DockStyle.Right;
+            this.gpCFOPs.Location = new System.Drawing.Point(262, 0);
+            this.gpCFOPs.Margin = new System.Windows.Forms.Padding(4);
+            this.gpCFOPs.Name = "gpCFOPs";
+            this.gpCFOPs.Size = new System.Drawing.Size(108, 788);
+            this.gpCFOPs.TabIndex = 19;
+            this.gpCFOPs.Text = "CFOP\'s";
+            // 
+            // panel6
+            // 
+            this.panel6.Controls.Add(this.listCFOP);
+            this.panel6.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel6.Location = new System.Drawing.Point(2, 28);
+            this.panel6.Margin = new System.Windows.Forms.Padding(4);
+            this.panel6.Name = "panel6";
+            this.panel6.Size = new System.Drawing.Size(104, 723);
+            this.panel6.TabIndex = 1;
+            // 
+            // listCFOP
+            // 
+            this.listCFOP.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.listCFOP.CheckOnClick = true;
+            this.listCFOP.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.listCFOP.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.listCFOP.FormattingEnabled = true;
+            this.listCFOP.Location = new System.Drawing.Point(0, 0);
+            this.listCFOP.Margin = new System.Windows.Forms.Padding(4);
+            this.listCFOP.Name = "listCFOP";
+            this.listCFOP.Size = new System.Drawing.Size(104, 723);
+            this.listCFOP.TabIndex = 0;
+            this.listCFOP.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.listCFOP_ItemCheck);
+            // 
+            // btAplicaFiltroCFOP
+            // 
+            this.btAplicaFiltroCFOP.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.btAplicaFiltroCFOP.Image = global::GENOMA.UserInterface.Properties.Resources.Verificado;
+            this.btAplicaFiltroCFOP.Location = new System.Drawing.Point(2, 751);
+            this.btAplicaFiltroCFOP.Margin = new System.Windows.Forms.Padding(4);
+            this.btAplicaFiltroCFOP.Name = "btAplicaFiltroCFOP";
+            this.btAplicaFiltroCFOP.Size = new System.Drawing.Size(104, 35);
+            this.btAplicaFiltroCFOP.TabIndex = 10;
+            this.btAplicaFiltroCFOP.Text = "Aplicar";
+            this.btAplicaFiltroCFOP.Click += new System.EventHandler(this.btAplicaFiltroCFOP_Click);
+            // 
+            // panel2
+            // 
+            this.panel2.Controls.Add(this.pcStatus);
+            this.panel2.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel2.Location = new System.Drawing.Point(7, 884);
+            this.panel2.Margin = new System.Windows.Forms.Padding(4);
+            this.panel2.Name = "panel2";
+            this.panel2.Padding = new System.Windows.Forms.Padding(0, 3, 4, 0);
+            this.panel2.Size = new System.Drawing.Size(1550, 39);
+            this.panel2.TabIndex = 27;
+            // 
+            // pcStatus
+            // 
+            this.pcStatus.Controls.Add(this.lblQtdRegistros);
+            this.pcStatus.Controls.Add(this.btAtualizar);
+            this.pcStatus.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pcStatus.Location = new System.Drawing.Point(0, 3);
+            this.pcStatus.Margin = new System.Windows.Forms.Padding(4);
+            this.pcStatus.Name = "pcStatus";
+            this.pcStatus.Size = new System.Drawing.Size(1546, 36);
+            this.pcStatus.TabIndex = 11;
+            // 
+            // lblQtdRegistros
+            // 
+            this.lblQtdRegistros.Dock = System.Windows.Forms.DockStyle.Left;
+            this.lblQtdRegistros.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblQtdRegistros.Location = new System.Drawing.Point(32, 2);
+            this.lblQtdRegistros.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lblQtdRegistros.Name = "lblQtdRegistros";
+            this.lblQtdRegistros.Padding = new System.Windows.Forms.Padding(4, 0, 0, 0);
+            this.lblQtdRegistros.Size = new System.Drawing.Size(450, 32);
+            this.lblQtdRegistros.TabIndex = 1;
+            this.lblQtdRegistros.Text = "...";
+            this.lblQtdRegistros.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // btAtualizar
+            // 
+            this.btAtualizar.BackColor = System.Drawing.Color.Transparent;
+            this.btAtualizar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btAtualizar.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btAtualizar.Dock = System.Windows.Forms.DockStyle.Left;
+            this.btAtualizar.FlatAppearance.BorderSize = 0;
+            this.btAtualizar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btAtualizar.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btAtualizar.ForeColor = System.Drawing.Color.Navy;
+            this.btAtualizar.Image = global::GENOMA.UserInterface.Properties.Resources.arrow_refresh;
+            this.btAtualizar.ImagemClique = null;
+            this.btAtualizar.ImagemFundo = null;
+            this.btAtualizar.ImagemInativo = null;
+            this.btAtualizar.ImagemMouse = null;
+            this.btAtualizar.Location = new System.Drawing.Point(2, 2);
+            this.btAtualizar.Margin = new System.Windows.Forms.Padding(4);
+            this.btAtualizar.Name = "btAtualizar";
+            this.btAtualizar.Size = new System.Drawing.Size(30, 32);
+            toolTipTitleItem1.Appearance.Image = global::GENOMA.UserInterface.Properties.Resources.arrow_refresh;
+            toolTipTitleItem1.Appearance.Options.UseImage = true;
+            toolTipTitleItem1.Image = global::GENOMA.UserInterface.Properties.Resources.arrow_refresh;
+            toolTipTitleItem1.Text = "Atualizar lista...";
+            toolTipItem1.LeftIndent = 6;
+            toolTipItem1.Text = "Clique aqui para fazer uma nova leitura na base de dados e recarregar a lista acima.";
+            superToolTip1.Items.Add(toolTipTitleItem1);
+            superToolTip1.Items.Add(toolTipItem1);
+            this.toolTip.SetSuperTip(this.btAtualizar, superToolTip1);
+            this.btAtualizar.TabIndex = 6;
+            this.btAtualizar.UseVisualStyleBackColor = false;
+            this.btAtualizar.Click += new System.EventHandler(this.btAtualizar_Click);
+            // 
+            // tabDetalhes
+            // 
+            this.tabDetalhes.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.tabDetalhes.HeaderAutoFill = DevExpress.Utils.DefaultBoolean.True;
+            this.tabDetalhes.Location = new System.Drawing.Point(382, 549);
+            this.tabDetalhes.Margin = new System.Windows.Forms.Padding(4);
+            this.tabDetalhes.Name = "tabDetalhes";
+            this.tabDetalhes.SelectedTabPage = this.tpMovimentacao;
+            this.tabDetalhes.Size = new System.Drawing.Size(1175, 335);
+            this.tabDetalhes.TabIndex = 25;
+            this.tabDetalhes.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
+            this.tpMovimentacao});
+            // 
+            // tpMovimentacao
+            // 
+            this.tpMovimentacao.Controls.Add(this.listaMovimentacao);
+            this.tpMovimentacao.Margin = new System.Windows.Forms.Padding(4);
+            this.tpMovimentacao.Name = "tpMovimentacao";
+            this.tpMovimentacao.Size = new System.Drawing.Size(1169, 303);
+            this.tpMovimentacao.Text = "Movimentação do Item selecionado no período informado";
+            // 
+            // listaMovimentacao
+            // 
+            this.listaMovimentacao.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.listaMovimentacao.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.lvcData,
+            this.lvcTipo,
+            this.lvcEntrada,
+            this.lvcSaida,
+            this.lvcSaldo,
+            this.lvcOrigem,
+            this.lvcNumero,
+            this.lvcModelo,
+            this.lvcSerie,
+            this.lvcChave});
+            this.listaMovimentacao.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.listaMovimentacao.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.listaMovimentacao.FullRowSelect = true;
+            this.listaMovimentacao.GridLines = true;
+            this.listaMovimentacao.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
+            this.listaMovimentacao.HideSelection = false;
+            this.listaMovimentacao.Location = new System.Drawing.Point(0, 0);
+            this.listaMovimentacao.Margin = new System.Windows.Forms.Padding(4);
+            this.listaMovimentacao.Name = "listaMovimentacao";
+            this.listaMovimentacao.Size = new System.Drawing.Size(1169, 303);
+            this.listaMovimentacao.TabIndex = 2;
+            this.listaMovimentacao.UseCompatibleStateImageBehavior = false;
+            this.listaMovimentacao.View = System.Windows.Forms.View.Details;
+            // 
+            // lvcData
+            // 
+            this.lvcData.Text = "Data";
+            this.lvcData.Width = 114;
+            // 
+            // lvcTipo
+            // 
+            this.lvcTipo.Text = "Tipo";
+            this.lvcTipo.Width = 90;
+            // 
+            // lvcEntrada
+            // 
+            this.lvcEntrada.Text = "Entrada";
+            this.lvcEntrada.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.lvcEntrada.Width = 63;
+            // 
+            // lvcSaida
+            // 
+            this.lvcSaida.Text = "Saída";
+            this.lvcSaida.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.lvcSaida.Width = 63;
+            // 
+            // lvcSaldo
+            // 
+            this.lvcSaldo.Text = "Saldo";
+            this.lvcSaldo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.lvcSaldo.Width = 70;
+            // 
+            // lvcOrigem
+            // 
+            this.lvcOrigem.Text = "Nome do Destinatário/Fornecedor";
+            this.lvcOrigem.Width = 250;
+            // 
+            // lvcNumero
+            // 
+            this.lvcNumero.Text = "Número";
+            this.lvcNumero.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.lvcNumero.Width = 75;
+            // 
+            // lvcModelo
+            // 
+            this.lvcModelo.Text = "Modelo";
+            this.lvcModelo.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.lvcModelo.Width = 30;
+            // 
+            // lvcSerie
+            // 
+            this.lvcSerie.Text = "Série";
+            this.lvcSerie.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.lvcSerie.Width = 30;
+            // 
+            // lvcChave
+            // 
+            this.lvcChave.Text = "Chave de Acesso / Número de Série";
+            this.lvcChave.Width = 280;
+            // 
+            // divisorTotais
+            // 
+            this.divisorTotais.Dock = System.Windows.Forms.DockStyle.Right;
+            this.divisorTotais.Location = new System.Drawing.Point(1156, 92);
+            this.divisorTotais.Margin = new System.Windows.Forms.Padding(4);
+            this.divisorTotais.Name = "divisorTotais";
+            this.divisorTotais.Size = new System.Drawing.Size(5, 452);
+            this.divisorTotais.TabIndex = 43;
+            this.divisorTotais.TabStop = false;
+            this.divisorTotais.Visible = false;
+            // 
+            // tabTotais
+            // 
+            this.tabTotais.Dock = System.Windows.Forms.DockStyle.Right;
+            this.tabTotais.HeaderAutoFill = DevExpress.Utils.DefaultBoolean.True;
+            this.tabTotais.Location = new System.Drawing.Point(1161, 92);
+            this.tabTotais.Margin = new System.Windows.Forms.Padding(4);
+            this.tabTotais.Name = "tabTotais";
+            this.tabTotais.SelectedTabPage = this.tpTotais;
+            this.tabTotais.Size = new System.Drawing.Size(396, 452);
+            this.tabTotais.TabIndex = 44;
+            this.tabTotais.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
+            this.tpTotais});
+            this.tabTotais.Visible = false;
+            // 
+            // tpTotais
+            // 
+            this.tpTotais.Controls.Add(this.lvTotais);
+            this.tpTotais.Margin = new System.Windows.Forms.Padding(4);
+            this.tpTotais.Name = "tpTotais";
+            this.tpTotais.Size = new System.Drawing.Size(390, 420);
+            this.tpTotais.Text = "Totais";
+            // 
+            // lvTotais
+            // 
+            this.lvTotais.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.lvTotais.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.lvcTotaisDescricao,
+            this.lvcTotaisValor});
+            this.lvTotais.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lvTotais.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lvTotais.FullRowSelect = true;
+            this.lvTotais.GridLines = true;
+            this.lvTotais.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
+            this.lvTotais.HideSelection = false;
+            this.lvTotais.Location = new System.Drawing.Point(0, 0);
+            this.lvTotais.Margin = new System.Windows.Forms.Padding(4);
+            this.lvTotais.Name = "lvTotais";
+            this.lvTotais.Size = new System.Drawing.Size(390, 420);
+            this.lvTotais.TabIndex = 0;
+            this.lvTotais.UseCompatibleStateImageBehavior = false;
+            this.lvTotais.View = System.Windows.Forms.View.Details;
+            // 
+            // lvcTotaisDescricao
+            // 
+            this.lvcTotaisDescricao.Text = "Descrição";
+            this.lvcTotaisDescricao.Width = 156;
+            // 
+            // lvcTotaisValor
+            // 
+            this.lvcTotaisValor.Text = "Valor";
+            this.lvcTotaisValor.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.lvcTotaisValor.Width = 100;
+            // 
+            // scDivisor
+            // 
+            this.scDivisor.Location = new System.Drawing.Point(377, 92);
+            this.scDivisor.Margin = new System.Windows.Forms.Padding(4);
+            this.scDivisor.Name = "scDivisor";
+            this.scDivisor.Size = new System.Drawing.Size(5, 792);
+            this.scDivisor.TabIndex = 36;
+            this.scDivisor.TabStop = false;
+            this.scDivisor.Visible = false;
+            // 
+            // splitterControl1
+            // 
+            this.splitterControl1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.splitterControl1.Location = new System.Drawing.Point(382, 544);
+            this.splitterControl1.Margin = new System.Windows.Forms.Padding(4);
+            this.splitterControl1.Name = "splitterControl1";
+            this.splitterControl1.Size = new System.Drawing.Size(1175, 5);
+            this.splitterControl1.TabIndex = 37;
+            this.splitterControl1.TabStop = false;
+            // 
+            // xtraTabControl1
+            // 
+            this.xtraTabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.xtraTabControl1.Location = new System.Drawing.Point(382, 92);
+            this.xtraTabControl1.Margin = new System.Windows.Forms.Padding(4);
+            this.xtraTabControl1.Name = "xtraTabControl1";
+            this.xtraTabControl1.SelectedTabPage = this.xtraTabPage1;
+            this.xtraTabControl1.ShowTabHeader = DevExpress.Utils.DefaultBoolean.False;
+            this.xtraTabControl1.Size = new System.Drawing.Size(774, 452);
+            this.xtraTabControl1.TabIndex = 38;
+            this.xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
+            this.xtraTabPage1});
+            // 
+            // xtraTabPage1
+            // 
+            this.xtraTabPage1.Controls.Add(this.pcGrid);
+            this.xtraTabPage1.Margin = new System.Windows.Forms.Padding(4);
+            this.xtraTabPage1.Name = "xtraTabPage1";
+            this.xtraTabPage1.Padding = new System.Windows.Forms.Padding(3);
+            this.xtraTabPage1.Size = new System.Drawing.Size(768, 446);
+            this.xtraTabPage1.Text = "Lista de Itens Retirados";
+            // 
+            // pcGrid
+            // 
+            this.pcGrid.Controls.Add(this.dgvRelatItensRetiradosAgrupados);
+            this.pcGrid.Controls.Add(this.labelControl1);
+            this.pcGrid.Controls.Add(this.txtLocalizar);
+            this.pcGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pcGrid.Location = new System.Drawing.Point(3, 3);
+            this.pcGrid.Margin = new System.Windows.Forms.Padding(4);
+            this.pcGrid.Name = "pcGrid";
+            this.pcGrid.Size = new System.Drawing.Size(762, 440);
+            this.pcGrid.TabIndex = 12;
+            // 
+            // dgvRelatItensRetiradosAgrupados
+            // 
+            this.dgvRelatItensRetiradosAgrupados.AllowUserToAddRows = false;
+            this.dgvRelatItensRetiradosAgrupados.AllowUserToDeleteRows = false;
+            dataGridViewCellStyle1.BackColor = System.Drawing.Color.FromArgb(235, 236, 239);
+            this.dgvRelatItensRetiradosAgrupados.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
+            this.dgvRelatItensRetiradosAgrupados.BackgroundColor = System.Drawing.Color.White;
+            this.dgvRelatItensRetiradosAgrupados.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.dgvRelatItensRetiradosAgrupados.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
+            this.dgvRelatItensRetiradosAgrupados.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvRelatItensRetiradosAgrupados.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colTipoDescricao,
+            this.xcolTipo,
+            this.colidItem,
+            this.colNCM,
+            this.xcolIdCodBarras,
+            this.colDescricao,
+            this.colEstoque,
+            this.colQuantidade,
+            this.colDesconto,
+            this.colCustoTotal,
+            this.colCustoMedioTotal,
+            this.colValTotal,
+            this.colValTotalFinal,
+            this.colTotalProduto,
+            this.colTotalServico,
+            this.colCodGrupo,
+            this.colDescGrupo,
+            this.xcolidGrupo,
+            this.colReferencia,
+            this.colMarca});
+            dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle3.BackColor = System.Drawing.Color.White;
+            dataGridViewCellStyle3.Font = new System.Drawing.Font("Calibri", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle3.ForeColor = System.Drawing.Color.FromArgb(32, 31, 53);
+            dataGridViewCellStyle3.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.dgvRelatItensRetiradosAgrupados.DefaultCellStyle = dataGridViewCellStyle3;
+            this.dgvRelatItensRetiradosAgrupados.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgvRelatItensRetiradosAgrupados.GridColor = System.Drawing.Color.Gainsboro;
+            this.dgvRelatItensRetiradosAgrupados.Location = new System.Drawing.Point(0, 0);
+            this.dgvRelatItensRetiradosAgrupados.Margin = new System.Windows.Forms.Padding(4);
+            this.dgvRelatItensRetiradosAgrupados.Name = "dgvRelatItensRetiradosAgrupados";
+            this.dgvRelatItensRetiradosAgrupados.ReadOnly = true;
+            this.dgvRelatItensRetiradosAgrupados.RowHeadersVisible = false;
+            this.dgvRelatItensRetiradosAgrupados.RowHeadersWidth = 61;
+            dataGridViewCellStyle4.SelectionBackColor = System.Drawing.Color.FromArgb(88, 88, 88);
+            dataGridViewCellStyle4.SelectionForeColor = System.Drawing.Color.White;
+            this.dgvRelatItensRetiradosAgrupados.RowsDefaultCellStyle = dataGridViewCellStyle4;
+            this.dgvRelatItensRetiradosAgrupados.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvRelatItensRetiradosAgrupados.Size = new System.Drawing.Size(762, 413);
+            this.dgvRelatItensRetiradosAgrupados.TabIndex = 1;
+            this.dgvRelatItensRetiradosAgrupados.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvRelatItensRetiradosAgrupados_CellClick);
+            this.dgvRelatItensRetiradosAgrupados.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.dgvRelatItensRetiradosAgrupados_ColumnWidthChanged);
+            this.dgvRelatItensRetiradosAgrupados.SelectionChanged += new System.EventHandler(this.dgvRelatItensRetiradosAgrupados_SelectionChanged);
+            // 
+            // colTipoDescricao
+            // 
+            this.colTipoDescricao.DataPropertyName = "tipoDescricao";
+            this.colTipoDescricao.HeaderText = "Descrição do tipo";
+            this.colTipoDescricao.MinimumWidth = 7;
+            this.colTipoDescricao.Name = "colTipoDescricao";
+            this.colTipoDescricao.ReadOnly = true;
+            this.colTipoDescricao.Width = 150;
+            // 
+            // xcolTipo
+            // 
+            this.xcolTipo.DataPropertyName = "tipoItem";
+            this.xcolTipo.HeaderText = "Tipo";
+            this.xcolTipo.MinimumWidth = 7;
+            this.xcolTipo.Name = "xcolTipo";
+            this.xcolTipo.ReadOnly = true;
+            this.xcolTipo.Visible = false;
+            this.xcolTipo.Width = 150;
+            // 
+            // colidItem
+            // 
+            this.colidItem.DataPropertyName = "idItem";
+            dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle5.Format = "0000000000000";
+            this.colidItem.DefaultCellStyle = dataGridViewCellStyle5;
+            this.colidItem.HeaderText = "Código";
+            this.colidItem.MinimumWidth = 7;
+            this.colidItem.Name = "colidItem";
+            this.colidItem.ReadOnly = true;
+            this.colidItem.Width = 150;
+            // 
+            // colNCM
+            // 
+            this.colNCM.DataPropertyName = "NCM";
+            dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle6.Format = "00000000";
+            this.colNCM.DefaultCellStyle = dataGridViewCellStyle6;
+            this.colNCM.HeaderText = "NCM/NBS";
+            this.colNCM.MinimumWidth = 7;
+            this.colNCM.Name = "colNCM";
+            this.colNCM.ReadOnly = true;
+            this.colNCM.Width = 150;
+            // 
+            // xcolIdCodBarras
+            // 
+            this.xcolIdCodBarras.DataPropertyName = "idCodBarras";
+            this.xcolIdCodBarras.HeaderText = "idCodBarras";
+            this.xcolIdCodBarras.MinimumWidth = 7;
+            this.xcolIdCodBarras.Name = "xcolIdCodBarras";
+            this.xcolIdCodBarras.ReadOnly = true;
+            this.xcolIdCodBarras.Visible = false;
+            this.xcolIdCodBarras.Width = 150;
+            // 
+            // colDescricao
+            // 
+            this.colDescricao.DataPropertyName = "Descricao";
+            this.colDescricao.HeaderText = "Descrição do item";
+            this.colDescricao.MinimumWidth = 7;
+            this.colDescricao.Name = "colDescricao";
+            this.colDescricao.ReadOnly = true;
+            this.colDescricao.Width = 150;
+            // 
+            // colEstoque
+            // 
+            this.colEstoque.DataPropertyName = "Estoque";
+            dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle7.Format = "N3";
+            this.colEstoque.DefaultCellStyle = dataGridViewCellStyle7;
+            this.colEstoque.HeaderText = "Estoque atual";
+            this.colEstoque.MinimumWidth = 7;
+            this.colEstoque.Name = "colEstoque";
+            this.colEstoque.ReadOnly = true;
+            this.colEstoque.Width = 150;
+            // 
+            // colQuantidade
+            // 
+            this.colQuantidade.DataPropertyName = "QtdeComercial";
+            dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle8.Format = "N3";
+            this.colQuantidade.DefaultCellStyle = dataGridViewCellStyle8;
+            this.colQuantidade.HeaderText = "Quantidade";
+            this.colQuantidade.MinimumWidth = 7;
+            this.colQuantidade.Name = "colQuantidade";
+            this.colQuantidade.ReadOnly = true;
+            this.colQuantidade.Width = 150;
+            // 
+            // colDesconto
+            // 
+            this.colDesconto.DataPropertyName = "DescontoTotal";
+            dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle9.Format = "N2";
+            this.colDesconto.DefaultCellStyle = dataGridViewCellStyle9;
+            this.colDesconto.HeaderText = "Desconto";
+            this.colDesconto.MinimumWidth = 7;
+            this.colDesconto.Name = "colDesconto";
+            this.colDesconto.ReadOnly = true;
+            this.colDesconto.Width = 150;
+            // 
+            // colCustoTotal
+            // 
+            this.colCustoTotal.DataPropertyName = "custoTotal";
+            dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle10.Format = "N4";
+            this.colCustoTotal.DefaultCellStyle = dataGridViewCellStyle10;
+            this.colCustoTotal.HeaderText = "Custo total";
+            this.colCustoTotal.MinimumWidth = 7;
+            this.colCustoTotal.Name = "colCustoTotal";
+            this.colCustoTotal.ReadOnly = true;
+            this.colCustoTotal.Width = 150;
+            // 
+            // colCustoMedioTotal
+            // 
+            this.colCustoMedioTotal.DataPropertyName = "customediototal";
+            dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle11.Format = "N4";
+            this.colCustoMedioTotal.DefaultCellStyle = dataGridViewCellStyle11;
+            this.colCustoMedioTotal.HeaderText = "Custo médio total";
+            this.colCustoMedioTotal.MinimumWidth = 7;
+            this.colCustoMedioTotal.Name = "colCustoMedioTotal";
+            this.colCustoMedioTotal.ReadOnly = true;
+            this.colCustoMedioTotal.Width = 150;
+            // 
+            // colValTotal
+            // 
+            this.colValTotal.DataPropertyName = "valTotal";
+            dataGridViewCellStyle12.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle12.Format = "N2";
+            this.colValTotal.DefaultCellStyle = dataGridViewCellStyle12;
+            this.colValTotal.HeaderText = "Valor total";
+            this.colValTotal.MinimumWidth = 7;
+            this.colValTotal.Name = "colValTotal";
+            this.colValTotal.ReadOnly = true;
+            this.colValTotal.Width = 150;
+            // 
+            // colValTotalFinal
+            // 
+            this.colValTotalFinal.DataPropertyName = "TotalFinal";
+            dataGridViewCellStyle13.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle13.Format = "N2";
+            this.colValTotalFinal.DefaultCellStyle = dataGridViewCellStyle13;
+            this.colValTotalFinal.HeaderText = "Valor total final";
+            this.colValTotalFinal.MinimumWidth = 7;
+            this.colValTotalFinal.Name = "colValTotalFinal";
+            this.colValTotalFinal.ReadOnly = true;
+            this.colValTotalFinal.Width = 150;
+            // 
+            // colTotalProduto
+            // 
+            this.colTotalProduto.DataPropertyName = "TotalProduto";
+            dataGridViewCellStyle14.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle14.Format = "N2";
+            this.colTotalProduto.DefaultCellStyle = dataGridViewCellStyle14;
+            this.colTotalProduto.HeaderText = "Total produto";
+            this.colTotalProduto.MinimumWidth = 7;
+            this.colTotalProduto.Name = "colTotalProduto";
+            this.colTotalProduto.ReadOnly = true;
+            this.colTotalProduto.Width = 150;
+            // 
+            // colTotalServico
+            // 
+            this.colTotalServico.DataPropertyName = "TotalServico";
+            dataGridViewCellStyle15.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle15.Format = "N2";
+            this.colTotalServico.DefaultCellStyle = dataGridViewCellStyle15;
+            this.colTotalServico.HeaderText = "Total serviço";
+            this.colTotalServico.MinimumWidth = 7;
+            this.colTotalServico.Name = "colTotalServico";
+            this.colTotalServico.ReadOnly = true;
+            this.colTotalServico.Width = 150;
+            // 
+            // colCodGrupo
+            // 
+            this.colCodGrupo.DataPropertyName = "Codigo";
+            this.colCodGrupo.HeaderText = "Código do Grupo";
+            this.colCodGrupo.MinimumWidth = 7;
+            this.colCodGrupo.Name = "colCodGrupo";
+            this.colCodGrupo.ReadOnly = true;
+            this.colCodGrupo.Width = 150;
+            // 
+            // colDescGrupo
+            // 
+            this.colDescGrupo.DataPropertyName = "DescFull";
+            this.colDescGrupo.HeaderText = "Descrição do grupo";
+            this.colDescGrupo.MinimumWidth = 7;
+            this.colDescGrupo.Name = "colDescGrupo";
+            this.colDescGrupo.ReadOnly = true;
+            this.colDescGrupo.Width = 150;
+            // 
+            // xcolidGrupo
+            // 
+            this.xcolidGrupo.DataPropertyName = "idGrupo";
+            this.xcolidGrupo.HeaderText = "idGrupo";
+            this.xcolidGrupo.MinimumWidth = 7;
+            this.xcolidGrupo.Name = "xcolidGrupo";
+            this.xcolidGrupo.ReadOnly = true;
+            this.xcolidGrupo.Visible = false;
+            this.xcolidGrupo.Width = 150;
+            // 
+            // colReferencia
+            // 
+            this.colReferencia.DataPropertyName = "Referencia";
+            this.colReferencia.HeaderText = "Referência";
+            this.colReferencia.MinimumWidth = 7;
+            this.colReferencia.Name = "colReferencia";
+            this.colReferencia.ReadOnly = true;
+            this.colReferencia.Width = 150;
+            // 
+            // colMarca
+            // 
+            this.colMarca.DataPropertyName = "DescMarca";
+            this.colMarca.HeaderText = "Marca";
+            this.colMarca.MinimumWidth = 7;
+            this.colMarca.Name = "colMarca";
+            this.colMarca.ReadOnly = true;
+            this.colMarca.Width = 150;
+            // 
+            // labelControl1
+            // 
+            this.labelControl1.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.labelControl1.LineVisible = true;
+            this.labelControl1.Location = new System.Drawing.Point(0, 413);
+            this.labelControl1.Margin = new System.Windows.Forms.Padding(4);
+            this.labelControl1.Name = "labelControl1";
+            this.labelControl1.Size = new System.Drawing.Size(762, 7);
+            this.labelControl1.TabIndex = 4;
+            // 
+            // txtLocalizar
+            // 
+            this.txtLocalizar.AceitarEditar = true;
+            this.txtLocalizar.AceitarVazio = true;
+            this.txtLocalizar.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
+            this.txtLocalizar.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
+            this.txtLocalizar.BackColorAoSair = System.Drawing.Color.Empty;
+            this.txtLocalizar.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.txtLocalizar.DisableCaret = false;
+            this.txtLocalizar.DisableSelection = false;
+            this.txtLocalizar.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.txtLocalizar.EnterToTab = true;
+            this.txtLocalizar.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtLocalizar.Location = new System.Drawing.Point(0, 420);
+            this.txtLocalizar.Margin = new System.Windows.Forms.Padding(4);
+            this.txtLocalizar.Name = "txtLocalizar";
+            this.txtLocalizar.Size = new System.Drawing.Size(762, 20);
+            this.txtLocalizar.TabIndex = 2;
+            this.txtLocalizar.TextChanged += new System.EventHandler(this.txtLocalizar_TextChanged);
+            // 
+            // gpPeriodo
+            // 
+            this.gpPeriodo.Controls.Add(this.panel3);
+            this.gpPeriodo.Controls.Add(this.panel4);
+            this.gpPeriodo.Controls.Add(this.btOkPeriodo);
+            this.gpPeriodo.Location = new System.Drawing.Point(465, 284);
+            this.gpPeriodo.Margin = new System.Windows.Forms.Padding(4);
+            this.gpPeriodo.Name = "gpPeriodo";
+            this.gpPeriodo.Padding = new System.Windows.Forms.Padding(24);
+            this.gpPeriodo.Size = new System.Drawing.Size(270, 263);
+            this.gpPeriodo.TabIndex = 39;
+            this.gpPeriodo.Text = "Período:";
+            this.gpPeriodo.Visible = false;
+            this.gpPeriodo.VisibleChanged += new System.EventHandler(this.gpPeriodo_VisibleChanged);
+            // 
+            // panel3
+            // 
+            this.panel3.Controls.Add(this.txtDataFim);
+            this.panel3.Controls.Add(this.txtDataIni);
+            this.panel3.Controls.Add(this.label2);
+            this.panel3.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel3.Location = new System.Drawing.Point(26, 118);
+            this.panel3.Margin = new System.Windows.Forms.Padding(4);
+            this.panel3.Name = "panel3";
+            this.panel3.Padding = new System.Windows.Forms.Padding(0, 0, 156, 0);
+            this.panel3.Size = new System.Drawing.Size(218, 66);
+            this.panel3.TabIndex = 1;
+            // 
+            // txtDataFim
+            // 
+            this.txtDataFim.AceitarEditar = true;
+            this.txtDataFim.AceitarVazio = true;
+            this.txtDataFim.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
+            this.txtDataFim.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
+            this.txtDataFim.BackColorAoSair = System.Drawing.Color.Empty;
+            this.txtDataFim.Dock = System.Windows.Forms.DockStyle.Left;
+            this.txtDataFim.EnterToTab = true;
+            this.txtDataFim.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtDataFim.Location = new System.Drawing.Point(106, 24);
+            this.txtDataFim.Margin = new System.Windows.Forms.Padding(4);
+            this.txtDataFim.MaxLength = 10;
+            this.txtDataFim.Name = "txtDataFim";
+            this.txtDataFim.Size = new System.Drawing.Size(106, 27);
+            this.txtDataFim.TabIndex = 2;
+            this.txtDataFim.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.txtDataFim.Valor = new System.DateTime(((long)(0)));
+            this.txtDataFim.ValorNullable = null;
+            // 
+            // txtDataIni
+            // 
+            this.txtDataIni.AceitarEditar = true;
+            this.txtDataIni.AceitarVazio = true;
+            this.txtDataIni.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
+            this.txtDataIni.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
+            this.txtDataIni.BackColorAoSair = System.Drawing.Color.Empty;
+            this.txtDataIni.Dock = System.Windows.Forms.DockStyle.Left;
+            this.txtDataIni.EnterToTab = true;
+            this.txtDataIni.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtDataIni.Location = new System.Drawing.Point(0, 24);
+            this.txtDataIni.Margin = new System.Windows.Forms.Padding(4);
+            this.txtDataIni.MaxLength = 10;
+            this.txtDataIni.Name = "txtDataIni";
+            this.txtDataIni.Size = new System.Drawing.Size(106, 27);
+            this.txtDataIni.TabIndex = 1;
+            this.txtDataIni.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.txtDataIni.Valor = new System.DateTime(((long)(0)));
+            this.txtDataIni.ValorNullable = null;
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.label2.Location = new System.Drawing.Point(0, 0);
+            this.label2.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label2.Name = "label2";
+            this.label2.Padding = new System.Windows.Forms.Padding(0, 0, 0, 4);
+            this.label2.Size = new System.Drawing.Size(182, 24);
+            this.label2.TabIndex = 1;
+            this.label2.Text = "Data inicial:     Data final:";
+            // 
+            // panel4
+            // 
+            this.panel4.Controls.Add(this.cboFiltrarPor);
+            this.panel4.Controls.Add(this.label1);
+            this.panel4.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel4.Location = new System.Drawing.Point(26, 52);
+            this.panel4.Margin = new System.Windows.Forms.Padding(4);
+            this.panel4.Name = "panel4";
+            this.panel4.Size = new System.Drawing.Size(218, 66);
+            this.panel4.TabIndex = 0;
+            // 
+            // cboFiltrarPor
+            // 
+            this.cboFiltrarPor.AceitarIndiceZero = false;
+            this.cboFiltrarPor.AceitarVazio = false;
+            this.cboFiltrarPor.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
+            this.cboFiltrarPor.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
+            this.cboFiltrarPor.BackColorAoSair = System.Drawing.Color.Empty;
+            this.cboFiltrarPor.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
+            this.cboFiltrarPor.Dock = System.Windows.Forms.DockStyle.Top;
+            this.cboFiltrarPor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboFiltrarPor.EnterToTab = true;
+            this.cboFiltrarPor.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboFiltrarPor.FormattingEnabled = true;
+            this.cboFiltrarPor.Items.AddRange(new object[] {
+            "Cadastro/Abertura",
+            "Data da Saída",
+            "Emissão/Faturamento"});
+            this.cboFiltrarPor.Location = new System.Drawing.Point(0, 24);
+            this.cboFiltrarPor.Margin = new System.Windows.Forms.Padding(4);
+            this.cboFiltrarPor.Name = "cboFiltrarPor";
+            this.cboFiltrarPor.Size = new System.Drawing.Size(218, 29);
+            this.cboFiltrarPor.TabIndex = 0;
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.label1.Location = new System.Drawing.Point(0, 0);
+            this.label1.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label1.Name = "label1";
+            this.label1.Padding = new System.Windows.Forms.Padding(0, 0, 0, 4);
+            this.label1.Size = new System.Drawing.Size(80, 24);
+            this.label1.TabIndex = 0;
+            this.label1.Text = "Filtrar por:";
+            // 
+            // btOkPeriodo
+            // 
+            this.btOkPeriodo.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.btOkPeriodo.Location = new System.Drawing.Point(26, 202);
+            this.btOkPeriodo.Margin = new System.Windows.Forms.Padding(4);
+            this.btOkPeriodo.Name = "btOkPeriodo";
+            this.btOkPeriodo.Size = new System.Drawing.Size(218, 35);
+            this.btOkPeriodo.TabIndex = 3;
+            this.btOkPeriodo.Text = "&Ok";
+            this.btOkPeriodo.Click += new System.EventHandler(this.btOkPeriodo_Click);
+            // 
+            // ctrRelatItensRetiradosAgrupados
+            // 
+            this.AccessibleName = "Itens Retirados Agrupados";
+            this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 20F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.Transparent;
+            this.Controls.Add(this.gpPeriodo);
+            this.Controls.Add(this.xtraTabControl1);
+            this.Controls.Add(this.divisorTotais);
+            this.Controls.Add(this.tabTotais);
+            this.Controls.Add(this.splitterControl1);
+            this.Controls.Add(this.tabDetalhes);
+            this.Controls.Add(this.scDivisor);
+            this.Controls.Add(this.pnTreeView);
+            this.Controls.Add(this.panel2);
+            this.Controls.Add(this.pnFerramentas);
+            this.Controls.Add(this.lblTitulo);
+            this.Margin = new System.Windows.Forms.Padding(4);
+            this.Name = "ctrRelatItensRetiradosAgrupados";
+            this.Padding = new System.Windows.Forms.Padding(7, 0, 3, 0);
+            this.Size = new System.Drawing.Size(1560, 923);
+            this.Load += new System.EventHandler(this.ctrRelatItensRetiradosAgrupados_Load);
+            this.pnFerramentas.ResumeLayout(false);
+            this.panel1.ResumeLayout(false);
+            this.panel1.PerformLayout();
+            this.msMenu.ResumeLayout(false);
+            this.msMenu.PerformLayout();
+            this.pnTreeView.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gcGrupos)).EndInit();
+            this.gcGrupos.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gcGeneros)).EndInit();
+            this.gcGeneros.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gpCFOPs)).EndInit();
+            this.gpCFOPs.ResumeLayout(false);
+            this.panel6.ResumeLayout(false);
+            this.panel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.pcStatus)).EndInit();
+            this.pcStatus.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.tabDetalhes)).EndInit();
+            this.tabDetalhes.ResumeLayout(false);
+            this.tpMovimentacao.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.tabTotais)).EndInit();
+            this.tabTotais.ResumeLayout(false);
+            this.tpTotais.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl1)).EndInit();
+            this.xtraTabControl1.ResumeLayout(false);
+            this.xtraTabPage1.ResumeLayout(false);
+            this.pcGrid.ResumeLayout(false);
+            this.pcGrid.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvRelatItensRetiradosAgrupados)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gpPeriodo)).EndInit();
+            this.gpPeriodo.ResumeLayout(false);
+            this.panel3.ResumeLayout(false);
+            this.panel3.PerformLayout();
+            this.panel4.ResumeLayout(false);
+            this.panel4.PerformLayout();
+            this.ResumeLayout(false);
+        }
+
+        private System.Windows.Forms.ImageList imageList1;
+        private System.Windows.Forms.Label lblTitulo;
+        private System.Windows.Forms.Panel pnFerramentas;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.MenuStrip msMenu;
+        private System.Windows.Forms.ToolStripMenuItem mnuOpcoes;
+        private System.Windows.Forms.ToolStripMenuItem mnuImprimir;
+        private System.Windows.Forms.ToolStripMenuItem mnuExportaExcel;
+        private System.Windows.Forms.ToolStripMenuItem mnuTotais;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripMenuItem mnuPeriodo;
+        private System.Windows.Forms.ToolStripMenuItem mnuFiltrar;
+        private System.Windows.Forms.ToolStripMenuItem mnuAjustarColunas;
+        private System.Windows.Forms.ToolStripMenuItem mnuGerenciarColunas;
+        private System.Windows.Forms.ToolStripMenuItem mnuExibirGGS;
+        private System.Windows.Forms.ToolStripSeparator mnuOpcoesDivisor2;
+        private System.Windows.Forms.ToolStripMenuItem mnuFechar;
+        private System.Windows.Forms.ToolStripMenuItem mnuTipos;
+        private System.Windows.Forms.ToolStripMenuItem mnuTipoTodos;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripMenuItem mnuTipo00;
+        private System.Windows.Forms.ToolStripMenuItem mnuTipo01;
+        private System.Windows.Forms.ToolStripMenuItem mnuTipo02;
+        private System.Windows.Forms.ToolStripMenuItem mnuTipo03;
+        private System.Windows.Forms.ToolStripMenuItem mnuTipo04;
+        private System.Windows.Forms.ToolStripMenuItem mnuTipo05;
+        private System.Windows.Forms.ToolStripMenuItem mnuTipo06;
+        private System.Windows.Forms.ToolStripMenuItem mnuTipo07;
+        private System.Windows.Forms.ToolStripMenuItem mnuTipo08;
+        private System.Windows.Forms.ToolStripMenuItem mnuTipo09;
+        private System.Windows.Forms.ToolStripMenuItem mnuTipo10;
+        private System.Windows.Forms.ToolStripMenuItem mnuTipo99;
+        private System.Windows.Forms.Panel pnTreeView;
+        private DevExpress.XtraEditors.GroupControl gcGrupos;
+        private System.Windows.Forms.TreeView tvGrupos;
+        private DevExpress.XtraEditors.SplitterControl scDivisor2;
+        private DevExpress.XtraEditors.GroupControl gcGeneros;
+        private System.Windows.Forms.TreeView tvGeneros;
+        private System.Windows.Forms.Panel panel2;
+        private DevExpress.XtraEditors.PanelControl pcStatus;
+        private System.Windows.Forms.Label lblQtdRegistros;
+        private DevExpress.XtraTab.XtraTabControl tabDetalhes;
+        private DevExpress.XtraTab.XtraTabPage tpMovimentacao;
+        private DevExpress.XtraEditors.SplitterControl divisorTotais;
+        private DevExpress.XtraTab.XtraTabControl tabTotais;
+        private DevExpress.XtraTab.XtraTabPage tpTotais;
+        private System.Windows.Forms.ListView lvTotais;
+        private System.Windows.Forms.ColumnHeader lvcTotaisDescricao;
+        private System.Windows.Forms.ColumnHeader lvcTotaisValor;
+        private DevExpress.XtraEditors.SplitterControl scDivisor;
+        private DevExpress.XtraEditors.SplitterControl splitterControl1;
+        private DevExpress.XtraTab.XtraTabControl xtraTabControl1;
+        private DevExpress.XtraTab.XtraTabPage xtraTabPage1;
+        private System.Windows.Forms.Panel pcGrid;
+        private zFerramentas.zGrade dgvRelatItensRetiradosAgrupados;
+        private DevExpress.XtraEditors.LabelControl labelControl1;
+        private zFerramentas.zCaixaTexto txtLocalizar;
+        private DevExpress.XtraEditors.GroupControl gpPeriodo;
+        private System.Windows.Forms.Panel panel3;
+        private zFerramentas.zCaixaDatas txtDataFim;
+        private zFerramentas.zCaixaDatas txtDataIni;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Panel panel4;
+        private zFerramentas.zCaixaCombo cboFiltrarPor;
+        private System.Windows.Forms.Label label1;
+        private DevExpress.XtraEditors.SimpleButton btOkPeriodo;
+        private System.Windows.Forms.ToolStripMenuItem mnuStatus;
+        private System.Windows.Forms.ToolStripMenuItem mnuStatusTodos;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
+        private System.Windows.Forms.ToolStripMenuItem mnuStatusAutorizados;
+        private System.Windows.Forms.ToolStripMenuItem mnuStatusCancelados;
+        private System.Windows.Forms.ToolStripMenuItem mnuStatusProcessamento;
+        private System.Windows.Forms.ToolStripMenuItem mnuStatusOutros;
+        private System.Windows.Forms.Panel panel5;
+        private DevExpress.XtraEditors.GroupControl gpCFOPs;
+        private System.Windows.Forms.CheckedListBox listCFOP;
+        private System.Windows.Forms.Panel panel6;
+        private DevExpress.XtraEditors.SimpleButton btAplicaFiltroCFOP;
+        private System.Windows.Forms.ListView listaMovimentacao;
+        private System.Windows.Forms.ColumnHeader lvcData;
+        private System.Windows.Forms.ColumnHeader lvcTipo;
+        private System.Windows.Forms.ColumnHeader lvcEntrada;
+        private System.Windows.Forms.ColumnHeader lvcSaida;
+        private System.Windows.Forms.ColumnHeader lvcSaldo;
+        private System.Windows.Forms.ColumnHeader lvcOrigem;
+        private System.Windows.Forms.ColumnHeader lvcNumero;
+        private System.Windows.Forms.ColumnHeader lvcModelo;
+        private System.Windows.Forms.ColumnHeader lvcSerie;
+        private System.Windows.Forms.ColumnHeader lvcChave;
+        private DevExpress.Utils.ToolTipController toolTip;
+        private zFerramentas.zBotao btAtualizar;
+        private System.Windows.Forms.ToolStripMenuItem mnuOrigem;
+        private System.Windows.Forms.ToolStripMenuItem mnuOrigemCupomFiscal;
+        private System.Windows.Forms.ToolStripMenuItem mnuOrigemNotaFiscal;
+        private System.Windows.Forms.ToolStripMenuItem mnuOrigemCupomNota;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
+        private System.Windows.Forms.ToolStripMenuItem mnuOrigemRefenciado;
+        private System.Windows.Forms.ToolStripMenuItem mnuOrigemNaoReferenciado;
+        private System.Windows.Forms.ToolStripMenuItem mnuOrigemRefNaoRef;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colTipoDescricao;
+        private System.Windows.Forms.DataGridViewTextBoxColumn xcolTipo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colidItem;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colNCM;
+        private System.Windows.Forms.DataGridViewTextBoxColumn xcolIdCodBarras;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colDescricao;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colEstoque;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colQuantidade;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colDesconto;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colCustoTotal;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colCustoMedioTotal;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colValTotal;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colValTotalFinal;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colTotalProduto;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colTotalServico;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colCodGrupo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colDescGrupo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn xcolidGrupo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colReferencia;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colMarca;
+    }
+}

@@ -1,0 +1,765 @@
+#nullable disable
+namespace GENOMA.UserInterface
+{
+    public partial class frmItensAlterar : System.Windows.Forms.Form
+    {
+        private void InitializeComponentPart3()
+        {
+            lblTipoCalculoPIS.Enabled = false;
+            lblTipoCalculoPIS.Location = new System.Drawing.Point(31, 62);
+            lblTipoCalculoPIS.Name = "lblTipoCalculoPIS";
+            lblTipoCalculoPIS.Size = new System.Drawing.Size(83, 13);
+            lblTipoCalculoPIS.TabIndex = 36;
+            lblTipoCalculoPIS.Text = "Tipo de cálculo:";
+            //
+            cboTipoCalculoPIS.AceitarIndiceZero = true;
+            cboTipoCalculoPIS.AceitarVazio = true;
+            cboTipoCalculoPIS.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            cboTipoCalculoPIS.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            cboTipoCalculoPIS.BackColorAoSair = System.Drawing.Color.Empty;
+            cboTipoCalculoPIS.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
+            cboTipoCalculoPIS.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            cboTipoCalculoPIS.Enabled = false;
+            cboTipoCalculoPIS.EnterToTab = true;
+            cboTipoCalculoPIS.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            cboTipoCalculoPIS.FormattingEnabled = true;
+            cboTipoCalculoPIS.Items.AddRange(new object[] { "", "Percentual", "Em Valor" });
+            cboTipoCalculoPIS.Location = new System.Drawing.Point(120, 59);
+            cboTipoCalculoPIS.Name = "cboTipoCalculoPIS";
+            cboTipoCalculoPIS.Size = new System.Drawing.Size(88, 21);
+            cboTipoCalculoPIS.TabIndex = 35;
+            cboTipoCalculoPIS.SelectionChangeCommitted += new System.EventHandler(cboTipoCalculoPIS_SelectionChangeCommitted);
+            //
+            label44.AutoSize = true;
+            label44.Location = new System.Drawing.Point(301, 116);
+            label44.Name = "label44";
+            label44.Size = new System.Drawing.Size(169, 13);
+            label44.TabIndex = 32;
+            label44.Text = "$ Alíquota - Substituição tributária:";
+            //
+            label45.AutoSize = true;
+            label45.Location = new System.Drawing.Point(299, 89);
+            label45.Name = "label45";
+            label45.Size = new System.Drawing.Size(171, 13);
+            label45.TabIndex = 31;
+            label45.Text = "% Alíquota - Substituição tributária:";
+            //
+            label43.AutoSize = true;
+            label43.Location = new System.Drawing.Point(55, 116);
+            label43.Name = "label43";
+            label43.Size = new System.Drawing.Size(59, 13);
+            label43.TabIndex = 30;
+            label43.Text = "$ Alíquota:";
+            //
+            label42.AutoSize = true;
+            label42.Location = new System.Drawing.Point(53, 89);
+            label42.Name = "label42";
+            label42.Size = new System.Drawing.Size(61, 13);
+            label42.TabIndex = 29;
+            label42.Text = "% Alíquota:";
+            //
+            txtVAliquotaPISST.AceitarEditar = true;
+            txtVAliquotaPISST.AceitarNegativo = false;
+            txtVAliquotaPISST.BackColorAoDesativarEdicao = System.Drawing.Color.Empty;
+            txtVAliquotaPISST.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            txtVAliquotaPISST.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            txtVAliquotaPISST.BackColorAoSair = System.Drawing.Color.Empty;
+            txtVAliquotaPISST.CasasDecimais = 2;
+            txtVAliquotaPISST.Enabled = false;
+            txtVAliquotaPISST.EnterToTab = true;
+            txtVAliquotaPISST.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            txtVAliquotaPISST.ForeColor = System.Drawing.Color.Black;
+            txtVAliquotaPISST.Location = new System.Drawing.Point(476, 113);
+            txtVAliquotaPISST.Margin = new System.Windows.Forms.Padding(3, 3, 0, 3);
+            txtVAliquotaPISST.Name = "txtVAliquotaPISST";
+            txtVAliquotaPISST.Porcentagem = false;
+            txtVAliquotaPISST.Size = new System.Drawing.Size(88, 21);
+            txtVAliquotaPISST.TabIndex = 4;
+            txtVAliquotaPISST.Text = "0,00";
+            txtVAliquotaPISST.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            txtVAliquotaPISST.UserAlterPercent = false;
+            //
+            txtPAliquotaPISST.AceitarEditar = true;
+            txtPAliquotaPISST.AceitarNegativo = false;
+            txtPAliquotaPISST.BackColorAoDesativarEdicao = System.Drawing.Color.Empty;
+            txtPAliquotaPISST.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            txtPAliquotaPISST.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            txtPAliquotaPISST.BackColorAoSair = System.Drawing.Color.Empty;
+            txtPAliquotaPISST.CasasDecimais = 2;
+            txtPAliquotaPISST.Enabled = false;
+            txtPAliquotaPISST.EnterToTab = true;
+            txtPAliquotaPISST.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            txtPAliquotaPISST.ForeColor = System.Drawing.Color.Black;
+            txtPAliquotaPISST.Location = new System.Drawing.Point(476, 86);
+            txtPAliquotaPISST.Margin = new System.Windows.Forms.Padding(3, 3, 0, 3);
+            txtPAliquotaPISST.Name = "txtPAliquotaPISST";
+            txtPAliquotaPISST.Porcentagem = true;
+            txtPAliquotaPISST.Size = new System.Drawing.Size(88, 21);
+            txtPAliquotaPISST.TabIndex = 3;
+            txtPAliquotaPISST.Text = "0,00%";
+            txtPAliquotaPISST.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            txtPAliquotaPISST.UserAlterPercent = false;
+            //
+            txtVAliquotaPIS.AceitarEditar = true;
+            txtVAliquotaPIS.AceitarNegativo = false;
+            txtVAliquotaPIS.BackColorAoDesativarEdicao = System.Drawing.Color.Empty;
+            txtVAliquotaPIS.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            txtVAliquotaPIS.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            txtVAliquotaPIS.BackColorAoSair = System.Drawing.Color.Empty;
+            txtVAliquotaPIS.CasasDecimais = 2;
+            txtVAliquotaPIS.Enabled = false;
+            txtVAliquotaPIS.EnterToTab = true;
+            txtVAliquotaPIS.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            txtVAliquotaPIS.ForeColor = System.Drawing.Color.Black;
+            txtVAliquotaPIS.Location = new System.Drawing.Point(120, 113);
+            txtVAliquotaPIS.Margin = new System.Windows.Forms.Padding(3, 3, 0, 3);
+            txtVAliquotaPIS.Name = "txtVAliquotaPIS";
+            txtVAliquotaPIS.Porcentagem = false;
+            txtVAliquotaPIS.Size = new System.Drawing.Size(88, 21);
+            txtVAliquotaPIS.TabIndex = 2;
+            txtVAliquotaPIS.Text = "0,00";
+            txtVAliquotaPIS.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            txtVAliquotaPIS.UserAlterPercent = false;
+            //
+            txtPAliquotaPIS.AceitarEditar = true;
+            txtPAliquotaPIS.AceitarNegativo = false;
+            txtPAliquotaPIS.BackColorAoDesativarEdicao = System.Drawing.Color.Empty;
+            txtPAliquotaPIS.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            txtPAliquotaPIS.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            txtPAliquotaPIS.BackColorAoSair = System.Drawing.Color.Empty;
+            txtPAliquotaPIS.CasasDecimais = 2;
+            txtPAliquotaPIS.Enabled = false;
+            txtPAliquotaPIS.EnterToTab = true;
+            txtPAliquotaPIS.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            txtPAliquotaPIS.ForeColor = System.Drawing.Color.Black;
+            txtPAliquotaPIS.Location = new System.Drawing.Point(120, 86);
+            txtPAliquotaPIS.Margin = new System.Windows.Forms.Padding(3, 3, 0, 3);
+            txtPAliquotaPIS.Name = "txtPAliquotaPIS";
+            txtPAliquotaPIS.Porcentagem = true;
+            txtPAliquotaPIS.Size = new System.Drawing.Size(88, 21);
+            txtPAliquotaPIS.TabIndex = 1;
+            txtPAliquotaPIS.Text = "0,00%";
+            txtPAliquotaPIS.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            txtPAliquotaPIS.UserAlterPercent = false;
+            //
+            label37.AutoSize = true;
+            label37.Location = new System.Drawing.Point(19, 35);
+            label37.Name = "label37";
+            label37.Size = new System.Drawing.Size(95, 13);
+            label37.TabIndex = 1;
+            label37.Text = "Situação tributária:";
+            //
+            cboCSTPIS.AceitarIndiceZero = true;
+            cboCSTPIS.AceitarVazio = false;
+            cboCSTPIS.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            cboCSTPIS.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            cboCSTPIS.BackColorAoSair = System.Drawing.Color.Empty;
+            cboCSTPIS.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
+            cboCSTPIS.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            cboCSTPIS.EnterToTab = true;
+            cboCSTPIS.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            cboCSTPIS.FormattingEnabled = true;
+            cboCSTPIS.Items.AddRange(new object[] { "01 - Operação Tributável com Alíquota Básica", "02 - Operação Tributável com Alíquota Diferenciada", "03 - Operação Tributável com Alíquota por Unidade de Medida de Produto", "04 - Operação Tributável Monofásica - Revenda a Alíquota Zero", "05 - Operação Tributável por Substituição Tributária", "06 - Operação Tributável a Alíquota Zero", "07 - Operação Isenta da Contribuição", "08 - Operação sem Incidência da Contribuição", "09 - Operação com Suspensão da Contribuição", "49 - Outras Operações de Saída" });
+            cboCSTPIS.Location = new System.Drawing.Point(120, 32);
+            cboCSTPIS.Name = "cboCSTPIS";
+            cboCSTPIS.Size = new System.Drawing.Size(444, 21);
+            cboCSTPIS.TabIndex = 0;
+            cboCSTPIS.SelectionChangeCommitted += new System.EventHandler(cboCSTPIS_SelectionChangeCommitted);
+            //
+            panel4.Dock = System.Windows.Forms.DockStyle.Top;
+            panel4.Location = new System.Drawing.Point(24, 16);
+            panel4.Name = "panel4";
+            panel4.Size = new System.Drawing.Size(597, 6);
+            panel4.TabIndex = 3;
+            //
+            tpCFOP.Controls.Add(cboCFOPEXCompra);
+            tpCFOP.Controls.Add(cboCFOPFECompra);
+            tpCFOP.Controls.Add(cboCFOPDECompra);
+            tpCFOP.Controls.Add(label7);
+            tpCFOP.Controls.Add(label8);
+            tpCFOP.Controls.Add(label9);
+            tpCFOP.Controls.Add(cboCFOPEX);
+            tpCFOP.Controls.Add(cboCFOPFE);
+            tpCFOP.Controls.Add(cboCFOPDE);
+            tpCFOP.Controls.Add(label21);
+            tpCFOP.Controls.Add(label19);
+            tpCFOP.Controls.Add(label17);
+            tpCFOP.Name = "tpCFOP";
+            tpCFOP.Padding = new System.Windows.Forms.Padding(24);
+            tpCFOP.Size = new System.Drawing.Size(645, 333);
+            tpCFOP.Text = "CFOP";
+            //
+            cboCFOPEXCompra.AceitarIndiceZero = true;
+            cboCFOPEXCompra.AceitarVazio = true;
+            cboCFOPEXCompra.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            cboCFOPEXCompra.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            cboCFOPEXCompra.BackColorAoSair = System.Drawing.Color.Empty;
+            cboCFOPEXCompra.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
+            cboCFOPEXCompra.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            cboCFOPEXCompra.DropDownWidth = 700;
+            cboCFOPEXCompra.EnterToTab = true;
+            cboCFOPEXCompra.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            cboCFOPEXCompra.FormattingEnabled = true;
+            cboCFOPEXCompra.Location = new System.Drawing.Point(27, 288);
+            cboCFOPEXCompra.Name = "cboCFOPEXCompra";
+            cboCFOPEXCompra.Size = new System.Drawing.Size(591, 21);
+            cboCFOPEXCompra.TabIndex = 9;
+            //
+            cboCFOPFECompra.AceitarIndiceZero = true;
+            cboCFOPFECompra.AceitarVazio = true;
+            cboCFOPFECompra.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            cboCFOPFECompra.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            cboCFOPFECompra.BackColorAoSair = System.Drawing.Color.Empty;
+            cboCFOPFECompra.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
+            cboCFOPFECompra.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            cboCFOPFECompra.DropDownWidth = 700;
+            cboCFOPFECompra.EnterToTab = true;
+            cboCFOPFECompra.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            cboCFOPFECompra.FormattingEnabled = true;
+            cboCFOPFECompra.Location = new System.Drawing.Point(27, 240);
+            cboCFOPFECompra.Name = "cboCFOPFECompra";
+            cboCFOPFECompra.Size = new System.Drawing.Size(591, 21);
+            cboCFOPFECompra.TabIndex = 8;
+            //
+            cboCFOPDECompra.AceitarIndiceZero = true;
+            cboCFOPDECompra.AceitarVazio = true;
+            cboCFOPDECompra.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            cboCFOPDECompra.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            cboCFOPDECompra.BackColorAoSair = System.Drawing.Color.Empty;
+            cboCFOPDECompra.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
+            cboCFOPDECompra.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            cboCFOPDECompra.DropDownWidth = 700;
+            cboCFOPDECompra.EnterToTab = true;
+            cboCFOPDECompra.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            cboCFOPDECompra.FormattingEnabled = true;
+            cboCFOPDECompra.Location = new System.Drawing.Point(27, 192);
+            cboCFOPDECompra.Name = "cboCFOPDECompra";
+            cboCFOPDECompra.Size = new System.Drawing.Size(591, 21);
+            cboCFOPDECompra.TabIndex = 7;
+            //
+            label7.AutoSize = true;
+            label7.Location = new System.Drawing.Point(27, 272);
+            label7.Margin = new System.Windows.Forms.Padding(3, 8, 3, 0);
+            label7.Name = "label7";
+            label7.Size = new System.Drawing.Size(154, 13);
+            label7.TabIndex = 9;
+            label7.Text = "CFOP de COMPRA do exterior:";
+            //
+            label8.AutoSize = true;
+            label8.Location = new System.Drawing.Point(27, 224);
+            label8.Margin = new System.Windows.Forms.Padding(3, 8, 3, 0);
+            label8.Name = "label8";
+            label8.Size = new System.Drawing.Size(208, 13);
+            label8.TabIndex = 8;
+            label8.Text = "CFOP de COMPRA de fora de seu estado:";
+            //
+            label9.AutoSize = true;
+            label9.Location = new System.Drawing.Point(27, 176);
+            label9.Margin = new System.Windows.Forms.Padding(3, 8, 3, 0);
+            label9.Name = "label9";
+            label9.Size = new System.Drawing.Size(220, 13);
+            label9.TabIndex = 7;
+            label9.Text = "CFOP de COMPRA de dentro de seu estado:";
+            //
+            cboCFOPEX.AceitarIndiceZero = true;
+            cboCFOPEX.AceitarVazio = true;
+            cboCFOPEX.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            cboCFOPEX.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            cboCFOPEX.BackColorAoSair = System.Drawing.Color.Empty;
+            cboCFOPEX.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
+            cboCFOPEX.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            cboCFOPEX.DropDownWidth = 700;
+            cboCFOPEX.EnterToTab = true;
+            cboCFOPEX.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            cboCFOPEX.FormattingEnabled = true;
+            cboCFOPEX.Location = new System.Drawing.Point(27, 144);
+            cboCFOPEX.Name = "cboCFOPEX";
+            cboCFOPEX.Size = new System.Drawing.Size(591, 21);
+            cboCFOPEX.TabIndex = 6;
+            //
+            cboCFOPFE.AceitarIndiceZero = true;
+            cboCFOPFE.AceitarVazio = true;
+            cboCFOPFE.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            cboCFOPFE.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            cboCFOPFE.BackColorAoSair = System.Drawing.Color.Empty;
+            cboCFOPFE.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
+            cboCFOPFE.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            cboCFOPFE.DropDownWidth = 700;
+            cboCFOPFE.EnterToTab = true;
+            cboCFOPFE.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            cboCFOPFE.FormattingEnabled = true;
+            cboCFOPFE.Location = new System.Drawing.Point(27, 96);
+            cboCFOPFE.Name = "cboCFOPFE";
+            cboCFOPFE.Size = new System.Drawing.Size(591, 21);
+            cboCFOPFE.TabIndex = 5;
+            //
+            cboCFOPDE.AceitarIndiceZero = true;
+            cboCFOPDE.AceitarVazio = true;
+            cboCFOPDE.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            cboCFOPDE.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            cboCFOPDE.BackColorAoSair = System.Drawing.Color.Empty;
+            cboCFOPDE.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
+            cboCFOPDE.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            cboCFOPDE.DropDownWidth = 700;
+            cboCFOPDE.EnterToTab = true;
+            cboCFOPDE.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            cboCFOPDE.FormattingEnabled = true;
+            cboCFOPDE.Location = new System.Drawing.Point(27, 48);
+            cboCFOPDE.Name = "cboCFOPDE";
+            cboCFOPDE.Size = new System.Drawing.Size(591, 21);
+            cboCFOPDE.TabIndex = 4;
+            //
+            label21.AutoSize = true;
+            label21.Location = new System.Drawing.Point(27, 128);
+            label21.Margin = new System.Windows.Forms.Padding(3, 8, 3, 0);
+            label21.Name = "label21";
+            label21.Size = new System.Drawing.Size(163, 13);
+            label21.TabIndex = 3;
+            label21.Text = "CFOP de VENDA para o exterior:";
+            //
+            label19.AutoSize = true;
+            label19.Location = new System.Drawing.Point(27, 80);
+            label19.Margin = new System.Windows.Forms.Padding(3, 8, 3, 0);
+            label19.Name = "label19";
+            label19.Size = new System.Drawing.Size(208, 13);
+            label19.TabIndex = 2;
+            label19.Text = "CFOP de VENDA para fora de seu estado:";
+            //
+            label17.AutoSize = true;
+            label17.Location = new System.Drawing.Point(27, 32);
+            label17.Name = "label17";
+            label17.Size = new System.Drawing.Size(220, 13);
+            label17.TabIndex = 1;
+            label17.Text = "CFOP de VENDA para dentro de seu estado:";
+            //
+            tpTribCompra.Controls.Add(tabTributacaoCompra);
+            tpTribCompra.Name = "tpTribCompra";
+            tpTribCompra.Padding = new System.Windows.Forms.Padding(24);
+            tpTribCompra.Size = new System.Drawing.Size(645, 333);
+            tpTribCompra.Text = "Tributação para Compra";
+            //
+            tabTributacaoCompra.Dock = System.Windows.Forms.DockStyle.Fill;
+            tabTributacaoCompra.Location = new System.Drawing.Point(24, 24);
+            tabTributacaoCompra.Name = "tabTributacaoCompra";
+            tabTributacaoCompra.SelectedTabPage = tpICMSCompra;
+            tabTributacaoCompra.Size = new System.Drawing.Size(597, 285);
+            tabTributacaoCompra.TabIndex = 141;
+            tabTributacaoCompra.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { tpICMSCompra, tpIPICompra, tpPISCompra, tpCOFINSCompra });
+            tabTributacaoCompra.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(tabTributacaoCompra_SelectedPageChanged);
+            //
+            tpICMSCompra.Appearance.PageClient.BackColor = System.Drawing.Color.LightGray;
+            tpICMSCompra.Appearance.PageClient.Options.UseBackColor = true;
+            tpICMSCompra.Controls.Add(label15);
+            tpICMSCompra.Controls.Add(label23);
+            tpICMSCompra.Controls.Add(label24);
+            tpICMSCompra.Controls.Add(cboCSTICMSCompra);
+            tpICMSCompra.Controls.Add(cboOrigemCompra);
+            tpICMSCompra.Controls.Add(txtAliquotaICMSCompra);
+            tpICMSCompra.Name = "tpICMSCompra";
+            tpICMSCompra.Padding = new System.Windows.Forms.Padding(24);
+            tpICMSCompra.Size = new System.Drawing.Size(591, 259);
+            tpICMSCompra.Text = "ICMS";
+            //
+            label15.AutoSize = true;
+            label15.Location = new System.Drawing.Point(72, 84);
+            label15.Name = "label15";
+            label15.Size = new System.Drawing.Size(50, 13);
+            label15.TabIndex = 156;
+            label15.Text = "Alíquota:";
+            //
+            label23.AutoSize = true;
+            label23.Location = new System.Drawing.Point(27, 57);
+            label23.Name = "label23";
+            label23.Size = new System.Drawing.Size(95, 13);
+            label23.TabIndex = 154;
+            label23.Text = "Situação tributária:";
+            //
+            label24.AutoSize = true;
+            label24.Location = new System.Drawing.Point(79, 30);
+            label24.Name = "label24";
+            label24.Size = new System.Drawing.Size(43, 13);
+            label24.TabIndex = 153;
+            label24.Text = "Origem:";
+            //
+            cboCSTICMSCompra.AceitarIndiceZero = true;
+            cboCSTICMSCompra.AceitarVazio = false;
+            cboCSTICMSCompra.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            cboCSTICMSCompra.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            cboCSTICMSCompra.BackColorAoSair = System.Drawing.Color.Empty;
+            cboCSTICMSCompra.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
+            cboCSTICMSCompra.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            cboCSTICMSCompra.DropDownWidth = 500;
+            cboCSTICMSCompra.EnterToTab = true;
+            cboCSTICMSCompra.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            cboCSTICMSCompra.FormattingEnabled = true;
+            cboCSTICMSCompra.Location = new System.Drawing.Point(128, 54);
+            cboCSTICMSCompra.Name = "cboCSTICMSCompra";
+            cboCSTICMSCompra.Size = new System.Drawing.Size(436, 21);
+            cboCSTICMSCompra.TabIndex = 1;
+            //
+            cboOrigemCompra.AceitarIndiceZero = true;
+            cboOrigemCompra.AceitarVazio = false;
+            cboOrigemCompra.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            cboOrigemCompra.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            cboOrigemCompra.BackColorAoSair = System.Drawing.Color.Empty;
+            cboOrigemCompra.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
+            cboOrigemCompra.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            cboOrigemCompra.DropDownWidth = 300;
+            cboOrigemCompra.EnterToTab = true;
+            cboOrigemCompra.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            cboOrigemCompra.FormattingEnabled = true;
+            cboOrigemCompra.Location = new System.Drawing.Point(128, 27);
+            cboOrigemCompra.Name = "cboOrigemCompra";
+            cboOrigemCompra.Size = new System.Drawing.Size(436, 21);
+            cboOrigemCompra.TabIndex = 0;
+            //
+            txtAliquotaICMSCompra.AceitarEditar = true;
+            txtAliquotaICMSCompra.AceitarNegativo = false;
+            txtAliquotaICMSCompra.BackColorAoDesativarEdicao = System.Drawing.Color.Empty;
+            txtAliquotaICMSCompra.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            txtAliquotaICMSCompra.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            txtAliquotaICMSCompra.BackColorAoSair = System.Drawing.Color.Empty;
+            txtAliquotaICMSCompra.CasasDecimais = 2;
+            txtAliquotaICMSCompra.EnterToTab = true;
+            txtAliquotaICMSCompra.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            txtAliquotaICMSCompra.ForeColor = System.Drawing.Color.Black;
+            txtAliquotaICMSCompra.Location = new System.Drawing.Point(128, 81);
+            txtAliquotaICMSCompra.Name = "txtAliquotaICMSCompra";
+            txtAliquotaICMSCompra.Porcentagem = true;
+            txtAliquotaICMSCompra.Size = new System.Drawing.Size(100, 21);
+            txtAliquotaICMSCompra.TabIndex = 2;
+            txtAliquotaICMSCompra.Text = "0,00%";
+            txtAliquotaICMSCompra.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            txtAliquotaICMSCompra.UserAlterPercent = false;
+            //
+            tpIPICompra.Controls.Add(lblSitTribIPI);
+            tpIPICompra.Controls.Add(cboCSTIPICompra);
+            tpIPICompra.Name = "tpIPICompra";
+            tpIPICompra.Padding = new System.Windows.Forms.Padding(24);
+            tpIPICompra.Size = new System.Drawing.Size(591, 259);
+            tpIPICompra.Text = "IPI";
+            //
+            lblSitTribIPI.AutoSize = true;
+            lblSitTribIPI.Location = new System.Drawing.Point(27, 30);
+            lblSitTribIPI.Name = "lblSitTribIPI";
+            lblSitTribIPI.Size = new System.Drawing.Size(95, 13);
+            lblSitTribIPI.TabIndex = 30;
+            lblSitTribIPI.Text = "Situação tributária:";
+            //
+            cboCSTIPICompra.AceitarIndiceZero = true;
+            cboCSTIPICompra.AceitarVazio = true;
+            cboCSTIPICompra.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            cboCSTIPICompra.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            cboCSTIPICompra.BackColorAoSair = System.Drawing.Color.Empty;
+            cboCSTIPICompra.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
+            cboCSTIPICompra.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            cboCSTIPICompra.EnterToTab = true;
+            cboCSTIPICompra.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            cboCSTIPICompra.FormattingEnabled = true;
+            cboCSTIPICompra.Items.AddRange(new object[] { "00 - Entrada com recuperação de crédito", "01 - Entrada tributada com alíquota zero", "02 - Entrada isenta", "03 - Entrada não-tributada", "04 - Entrada imune", "05 - Entrada com suspensão", "49 - Outras entradas" });
+            cboCSTIPICompra.Location = new System.Drawing.Point(128, 27);
+            cboCSTIPICompra.Name = "cboCSTIPICompra";
+            cboCSTIPICompra.Size = new System.Drawing.Size(436, 21);
+            cboCSTIPICompra.TabIndex = 0;
+            //
+            tpPISCompra.Controls.Add(txtAliquotaPISCompra);
+            tpPISCompra.Controls.Add(label27);
+            tpPISCompra.Controls.Add(cboCSTPISCompra);
+            tpPISCompra.Controls.Add(label29);
+            tpPISCompra.Name = "tpPISCompra";
+            tpPISCompra.Padding = new System.Windows.Forms.Padding(24);
+            tpPISCompra.Size = new System.Drawing.Size(591, 259);
+            tpPISCompra.Text = "PIS";
+            //
+            txtAliquotaPISCompra.AceitarEditar = true;
+            txtAliquotaPISCompra.AceitarNegativo = false;
+            txtAliquotaPISCompra.BackColorAoDesativarEdicao = System.Drawing.Color.Empty;
+            txtAliquotaPISCompra.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            txtAliquotaPISCompra.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            txtAliquotaPISCompra.BackColorAoSair = System.Drawing.Color.Empty;
+            txtAliquotaPISCompra.CasasDecimais = 2;
+            txtAliquotaPISCompra.EnterToTab = true;
+            txtAliquotaPISCompra.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            txtAliquotaPISCompra.ForeColor = System.Drawing.Color.Black;
+            txtAliquotaPISCompra.Location = new System.Drawing.Point(128, 54);
+            txtAliquotaPISCompra.Margin = new System.Windows.Forms.Padding(3, 3, 0, 3);
+            txtAliquotaPISCompra.Name = "txtAliquotaPISCompra";
+            txtAliquotaPISCompra.Porcentagem = true;
+            txtAliquotaPISCompra.Size = new System.Drawing.Size(100, 21);
+            txtAliquotaPISCompra.TabIndex = 1;
+            txtAliquotaPISCompra.Text = "0,00%";
+            txtAliquotaPISCompra.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            txtAliquotaPISCompra.UserAlterPercent = false;
+            //
+            label27.AutoSize = true;
+            label27.Location = new System.Drawing.Point(72, 57);
+            label27.Name = "label27";
+            label27.Size = new System.Drawing.Size(50, 13);
+            label27.TabIndex = 63;
+            label27.Text = "Alíquota:";
+            //
+            cboCSTPISCompra.AceitarIndiceZero = true;
+            cboCSTPISCompra.AceitarVazio = false;
+            cboCSTPISCompra.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            cboCSTPISCompra.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            cboCSTPISCompra.BackColorAoSair = System.Drawing.Color.Empty;
+            cboCSTPISCompra.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
+            cboCSTPISCompra.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            cboCSTPISCompra.EnterToTab = true;
+            cboCSTPISCompra.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            cboCSTPISCompra.FormattingEnabled = true;
+            cboCSTPISCompra.Items.AddRange(new object[] { "50 - Operação com Direito a Crédito - Vinculada Exclusivamente a Receita Tributada no Mercado Interno", "51 - Operação com Direito a Crédito – Vinculada Exclusivamente a Receita Não Tributada no Mercado Interno", "52 - Operação com Direito a Crédito - Vinculada Exclusivamente a Receita de Exportação", "53 - Operação com Direito a Crédito - Vinculada a Receitas Tributadas e Não-Tributadas no Mercado Interno", "54 - Operação com Direito a Crédito - Vinculada a Receitas Tributadas no Mercado Interno e de Exportação", "55 - Operação com Direito a Crédito - Vinculada a Receitas Não-Tributadas no Mercado Interno e de Exportação", "56 - Operação com Direito a Crédito - Vinculada a Receitas Tributadas e Não-Tributadas no Mercado Interno, e de Exportação", "60 - Crédito Presumido - Operação de Aquisição Vinculada Exclusivamente a Receita Tributada no Mercado Interno Guia Prático EFD – Versão 2.0.5 Atualização: 19 de maio de 2011 Página 41 de 163", "61 - Crédito Presumido - Operação de Aquisição Vinculada Exclusivamente a Receita Não-Tributada no Mercado Interno", "62 - Crédito Presumido - Operação de Aquisição Vinculada Exclusivamente a Receita de Exportação", "63 - Crédito Presumido - Operação de Aquisição Vinculada a Receitas Tributadas e Não-Tributadas no Mercado Interno", "64 - Crédito Presumido - Operação de Aquisição Vinculada a Receitas Tributadas no Mercado Interno e de Exportação", "65 - Crédito Presumido - Operação de Aquisição Vinculada a Receitas Não-Tributadas no Mercado Interno e de Exportação", "66 - Crédito Presumido - Operação de Aquisição Vinculada a Receitas Tributadas e Não-Tributadas no Mercado Interno, e de Exportação", "67 - Crédito Presumido - Outras Operações", "70 - Operação de Aquisição sem Direito a Crédito", "71 - Operação de Aquisição com Isenção", "72 - Operação de Aquisição com Suspensão", "73 - Operação de Aquisição a Alíquota Zero", "74 - Operação de Aquisição sem Incidência da Contribuição", "75 - Operação de Aquisição por Substituição Tributária", "98 - Outras Operações de Entrada", "99 - Outras Operações" });
+            cboCSTPISCompra.Location = new System.Drawing.Point(128, 27);
+            cboCSTPISCompra.Name = "cboCSTPISCompra";
+            cboCSTPISCompra.Size = new System.Drawing.Size(436, 21);
+            cboCSTPISCompra.TabIndex = 0;
+            //
+            label29.AutoSize = true;
+            label29.Location = new System.Drawing.Point(27, 30);
+            label29.Name = "label29";
+            label29.Size = new System.Drawing.Size(95, 13);
+            label29.TabIndex = 60;
+            label29.Text = "Situação tributária:";
+            //
+            tpCOFINSCompra.Controls.Add(txtAliquotaCOFINSCompra);
+            tpCOFINSCompra.Controls.Add(label38);
+            tpCOFINSCompra.Controls.Add(cboCSTCOFINSCompra);
+            tpCOFINSCompra.Controls.Add(label40);
+            tpCOFINSCompra.Name = "tpCOFINSCompra";
+            tpCOFINSCompra.Padding = new System.Windows.Forms.Padding(24);
+            tpCOFINSCompra.Size = new System.Drawing.Size(591, 259);
+            tpCOFINSCompra.Text = "COFINS";
+            //
+            txtAliquotaCOFINSCompra.AceitarEditar = true;
+            txtAliquotaCOFINSCompra.AceitarNegativo = false;
+            txtAliquotaCOFINSCompra.BackColorAoDesativarEdicao = System.Drawing.Color.Empty;
+            txtAliquotaCOFINSCompra.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            txtAliquotaCOFINSCompra.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            txtAliquotaCOFINSCompra.BackColorAoSair = System.Drawing.Color.Empty;
+            txtAliquotaCOFINSCompra.CasasDecimais = 2;
+            txtAliquotaCOFINSCompra.EnterToTab = true;
+            txtAliquotaCOFINSCompra.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            txtAliquotaCOFINSCompra.ForeColor = System.Drawing.Color.Black;
+            txtAliquotaCOFINSCompra.Location = new System.Drawing.Point(128, 54);
+            txtAliquotaCOFINSCompra.Margin = new System.Windows.Forms.Padding(3, 3, 0, 3);
+            txtAliquotaCOFINSCompra.Name = "txtAliquotaCOFINSCompra";
+            txtAliquotaCOFINSCompra.Porcentagem = true;
+            txtAliquotaCOFINSCompra.Size = new System.Drawing.Size(100, 21);
+            txtAliquotaCOFINSCompra.TabIndex = 1;
+            txtAliquotaCOFINSCompra.Text = "0,00%";
+            txtAliquotaCOFINSCompra.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            txtAliquotaCOFINSCompra.UserAlterPercent = false;
+            //
+            label38.AutoSize = true;
+            label38.Location = new System.Drawing.Point(72, 57);
+            label38.Name = "label38";
+            label38.Size = new System.Drawing.Size(50, 13);
+            label38.TabIndex = 49;
+            label38.Text = "Alíquota:";
+            //
+            cboCSTCOFINSCompra.AceitarIndiceZero = true;
+            cboCSTCOFINSCompra.AceitarVazio = false;
+            cboCSTCOFINSCompra.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            cboCSTCOFINSCompra.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            cboCSTCOFINSCompra.BackColorAoSair = System.Drawing.Color.Empty;
+            cboCSTCOFINSCompra.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
+            cboCSTCOFINSCompra.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            cboCSTCOFINSCompra.EnterToTab = true;
+            cboCSTCOFINSCompra.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            cboCSTCOFINSCompra.FormattingEnabled = true;
+            cboCSTCOFINSCompra.Items.AddRange(new object[] { "50 - Operação com Direito a Crédito - Vinculada Exclusivamente a Receita Tributada no Mercado Interno", "51 - Operação com Direito a Crédito – Vinculada Exclusivamente a Receita Não Tributada no Mercado Interno", "52 - Operação com Direito a Crédito - Vinculada Exclusivamente a Receita de Exportação", "53 - Operação com Direito a Crédito - Vinculada a Receitas Tributadas e Não-Tributadas no Mercado Interno", "54 - Operação com Direito a Crédito - Vinculada a Receitas Tributadas no Mercado Interno e de Exportação", "55 - Operação com Direito a Crédito - Vinculada a Receitas Não-Tributadas no Mercado Interno e de Exportação", "56 - Operação com Direito a Crédito - Vinculada a Receitas Tributadas e Não-Tributadas no Mercado Interno, e de Exportação", "60 - Crédito Presumido - Operação de Aquisição Vinculada Exclusivamente a Receita Tributada no Mercado Interno Guia Prático EFD – Versão 2.0.5 Atualização: 19 de maio de 2011 Página 41 de 163", "61 - Crédito Presumido - Operação de Aquisição Vinculada Exclusivamente a Receita Não-Tributada no Mercado Interno", "62 - Crédito Presumido - Operação de Aquisição Vinculada Exclusivamente a Receita de Exportação", "63 - Crédito Presumido - Operação de Aquisição Vinculada a Receitas Tributadas e Não-Tributadas no Mercado Interno", "64 - Crédito Presumido - Operação de Aquisição Vinculada a Receitas Tributadas no Mercado Interno e de Exportação", "65 - Crédito Presumido - Operação de Aquisição Vinculada a Receitas Não-Tributadas no Mercado Interno e de Exportação", "66 - Crédito Presumido - Operação de Aquisição Vinculada a Receitas Tributadas e Não-Tributadas no Mercado Interno, e de Exportação", "67 - Crédito Presumido - Outras Operações", "70 - Operação de Aquisição sem Direito a Crédito", "71 - Operação de Aquisição com Isenção", "72 - Operação de Aquisição com Suspensão", "73 - Operação de Aquisição a Alíquota Zero", "74 - Operação de Aquisição sem Incidência da Contribuição", "75 - Operação de Aquisição por Substituição Tributária", "98 - Outras Operações de Entrada", "99 - Outras Operações" });
+            cboCSTCOFINSCompra.Location = new System.Drawing.Point(128, 27);
+            cboCSTCOFINSCompra.Name = "cboCSTCOFINSCompra";
+            cboCSTCOFINSCompra.Size = new System.Drawing.Size(436, 21);
+            cboCSTCOFINSCompra.TabIndex = 0;
+            //
+            label40.AutoSize = true;
+            label40.Location = new System.Drawing.Point(27, 30);
+            label40.Name = "label40";
+            label40.Size = new System.Drawing.Size(95, 13);
+            label40.TabIndex = 3;
+            label40.Text = "Situação tributária:";
+            //
+            tpComissao.Controls.Add(txtComisTecnico);
+            tpComissao.Controls.Add(txtComisAtendente);
+            tpComissao.Controls.Add(label3);
+            tpComissao.Controls.Add(label2);
+            tpComissao.Name = "tpComissao";
+            tpComissao.Size = new System.Drawing.Size(645, 333);
+            tpComissao.Text = "Comissões";
+            //
+            txtComisTecnico.AceitarEditar = true;
+            txtComisTecnico.AceitarNegativo = false;
+            txtComisTecnico.BackColorAoDesativarEdicao = System.Drawing.Color.Empty;
+            txtComisTecnico.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            txtComisTecnico.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            txtComisTecnico.BackColorAoSair = System.Drawing.Color.Empty;
+            txtComisTecnico.CasasDecimais = 2;
+            txtComisTecnico.EnterToTab = true;
+            txtComisTecnico.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            txtComisTecnico.ForeColor = System.Drawing.Color.Black;
+            txtComisTecnico.Location = new System.Drawing.Point(180, 59);
+            txtComisTecnico.Name = "txtComisTecnico";
+            txtComisTecnico.Porcentagem = true;
+            txtComisTecnico.Size = new System.Drawing.Size(100, 21);
+            txtComisTecnico.TabIndex = 3;
+            txtComisTecnico.Text = "0,00%";
+            txtComisTecnico.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            txtComisTecnico.UserAlterPercent = false;
+            //
+            txtComisAtendente.AceitarEditar = true;
+            txtComisAtendente.AceitarNegativo = false;
+            txtComisAtendente.BackColorAoDesativarEdicao = System.Drawing.Color.Empty;
+            txtComisAtendente.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            txtComisAtendente.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            txtComisAtendente.BackColorAoSair = System.Drawing.Color.Empty;
+            txtComisAtendente.CasasDecimais = 2;
+            txtComisAtendente.EnterToTab = true;
+            txtComisAtendente.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            txtComisAtendente.ForeColor = System.Drawing.Color.Black;
+            txtComisAtendente.Location = new System.Drawing.Point(180, 32);
+            txtComisAtendente.Name = "txtComisAtendente";
+            txtComisAtendente.Porcentagem = true;
+            txtComisAtendente.Size = new System.Drawing.Size(100, 21);
+            txtComisAtendente.TabIndex = 2;
+            txtComisAtendente.Text = "0,00%";
+            txtComisAtendente.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            txtComisAtendente.UserAlterPercent = false;
+            //
+            label3.AutoSize = true;
+            label3.Location = new System.Drawing.Point(53, 62);
+            label3.Name = "label3";
+            label3.Size = new System.Drawing.Size(121, 13);
+            label3.TabIndex = 1;
+            label3.Text = "Comissão para Técnico:";
+            //
+            label2.AutoSize = true;
+            label2.Location = new System.Drawing.Point(43, 35);
+            label2.Name = "label2";
+            label2.Size = new System.Drawing.Size(131, 13);
+            label2.TabIndex = 0;
+            label2.Text = "Comissão para Atendente:";
+            //
+            tpMargem.Controls.Add(optNaoAplicarMargem);
+            tpMargem.Controls.Add(optAplicarMargemTodos);
+            tpMargem.Controls.Add(optAplicarMargemSeMaior);
+            tpMargem.Controls.Add(pnMargem);
+            tpMargem.Controls.Add(chkMargem);
+            tpMargem.Name = "tpMargem";
+            tpMargem.Size = new System.Drawing.Size(645, 333);
+            tpMargem.Text = "Margem";
+            //
+            optNaoAplicarMargem.AutoSize = true;
+            optNaoAplicarMargem.Checked = true;
+            optNaoAplicarMargem.Location = new System.Drawing.Point(53, 204);
+            optNaoAplicarMargem.Name = "optNaoAplicarMargem";
+            optNaoAplicarMargem.Size = new System.Drawing.Size(289, 17);
+            optNaoAplicarMargem.TabIndex = 14;
+            optNaoAplicarMargem.TabStop = true;
+            optNaoAplicarMargem.Text = "Não aplicar agora. Somente durante as novas entradas.";
+            optNaoAplicarMargem.UseVisualStyleBackColor = true;
+            //
+            optAplicarMargemTodos.AutoSize = true;
+            optAplicarMargemTodos.Location = new System.Drawing.Point(53, 158);
+            optAplicarMargemTodos.Name = "optAplicarMargemTodos";
+            optAplicarMargemTodos.Size = new System.Drawing.Size(345, 17);
+            optAplicarMargemTodos.TabIndex = 12;
+            optAplicarMargemTodos.Text = "Aplicar a margem informada agora para todos os itens selecionados.";
+            optAplicarMargemTodos.UseVisualStyleBackColor = true;
+            //
+            optAplicarMargemSeMaior.AutoSize = true;
+            optAplicarMargemSeMaior.Location = new System.Drawing.Point(53, 181);
+            optAplicarMargemSeMaior.Name = "optAplicarMargemSeMaior";
+            optAplicarMargemSeMaior.Size = new System.Drawing.Size(410, 17);
+            optAplicarMargemSeMaior.TabIndex = 13;
+            optAplicarMargemSeMaior.Text = "Aplicar a margem informada agora somente se o novo preço for maior que o atual.";
+            optAplicarMargemSeMaior.UseVisualStyleBackColor = true;
+            //
+            pnMargem.Controls.Add(label20);
+            pnMargem.Controls.Add(txtMargemLucro);
+            pnMargem.Controls.Add(optBaseadoCustoMedioEstoque);
+            pnMargem.Controls.Add(optBaseadoCustoUltimaAquisicao);
+            pnMargem.Location = new System.Drawing.Point(65, 58);
+            pnMargem.Name = "pnMargem";
+            pnMargem.Size = new System.Drawing.Size(256, 76);
+            pnMargem.TabIndex = 9;
+            //
+            label20.AutoSize = true;
+            label20.Location = new System.Drawing.Point(24, 3);
+            label20.Name = "label20";
+            label20.Size = new System.Drawing.Size(117, 13);
+            label20.TabIndex = 9;
+            label20.Text = "Margem a ser aplicada:";
+            //
+            txtMargemLucro.AceitarEditar = true;
+            txtMargemLucro.AceitarNegativo = false;
+            txtMargemLucro.BackColorAoDesativarEdicao = System.Drawing.Color.Empty;
+            txtMargemLucro.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            txtMargemLucro.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            txtMargemLucro.BackColorAoSair = System.Drawing.Color.Empty;
+            txtMargemLucro.CasasDecimais = 2;
+            txtMargemLucro.EnterToTab = true;
+            txtMargemLucro.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            txtMargemLucro.ForeColor = System.Drawing.Color.Black;
+            txtMargemLucro.Location = new System.Drawing.Point(147, 0);
+            txtMargemLucro.Margin = new System.Windows.Forms.Padding(3, 3, 0, 3);
+            txtMargemLucro.Name = "txtMargemLucro";
+            txtMargemLucro.Porcentagem = true;
+            txtMargemLucro.Size = new System.Drawing.Size(100, 21);
+            txtMargemLucro.TabIndex = 9;
+            txtMargemLucro.Text = "0,00%";
+            txtMargemLucro.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            txtMargemLucro.UserAlterPercent = false;
+            //
+            optBaseadoCustoMedioEstoque.AutoSize = true;
+            optBaseadoCustoMedioEstoque.Checked = true;
+            optBaseadoCustoMedioEstoque.Location = new System.Drawing.Point(43, 50);
+            optBaseadoCustoMedioEstoque.Name = "optBaseadoCustoMedioEstoque";
+            optBaseadoCustoMedioEstoque.Size = new System.Drawing.Size(198, 17);
+            optBaseadoCustoMedioEstoque.TabIndex = 11;
+            optBaseadoCustoMedioEstoque.TabStop = true;
+            optBaseadoCustoMedioEstoque.Text = "Baseado no custo médio do estoque";
+            optBaseadoCustoMedioEstoque.UseVisualStyleBackColor = true;
+            //
+            optBaseadoCustoUltimaAquisicao.AutoSize = true;
+            optBaseadoCustoUltimaAquisicao.Location = new System.Drawing.Point(43, 27);
+            optBaseadoCustoUltimaAquisicao.Name = "optBaseadoCustoUltimaAquisicao";
+            optBaseadoCustoUltimaAquisicao.Size = new System.Drawing.Size(204, 17);
+            optBaseadoCustoUltimaAquisicao.TabIndex = 10;
+            optBaseadoCustoUltimaAquisicao.Text = "Baseado no custo da última aquisição";
+            optBaseadoCustoUltimaAquisicao.UseVisualStyleBackColor = true;
+            //
+            chkMargem.AutoSize = true;
+            chkMargem.Checked = true;
+            chkMargem.CheckState = System.Windows.Forms.CheckState.Checked;
+            chkMargem.Location = new System.Drawing.Point(53, 35);
+            chkMargem.Name = "chkMargem";
+            chkMargem.Size = new System.Drawing.Size(268, 17);
+            chkMargem.TabIndex = 8;
+            chkMargem.Text = "Atualizar preço de venda durante a entrada do item";
+            chkMargem.UseVisualStyleBackColor = true;
+            chkMargem.CheckedChanged += new System.EventHandler(chkMargem_CheckedChanged);
+            //
+            tpDescontoMaximo.Controls.Add(txtDescontoMaximo);
+            tpDescontoMaximo.Controls.Add(label4);
+            tpDescontoMaximo.Name = "tpDescontoMaximo";
+            tpDescontoMaximo.Size = new System.Drawing.Size(645, 333);
+            tpDescontoMaximo.Text = "Desconto";
+            //
+            txtDescontoMaximo.AceitarEditar = true;
+            txtDescontoMaximo.AceitarNegativo = false;
+            txtDescontoMaximo.BackColorAoDesativarEdicao = System.Drawing.Color.Empty;
+            txtDescontoMaximo.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            txtDescontoMaximo.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            txtDescontoMaximo.BackColorAoSair = System.Drawing.Color.Empty;
+            txtDescontoMaximo.CasasDecimais = 2;
+            txtDescontoMaximo.EnterToTab = true;
+            txtDescontoMaximo.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            txtDescontoMaximo.ForeColor = System.Drawing.Color.Black;
+            txtDescontoMaximo.Location = new System.Drawing.Point(180, 32);
+            txtDescontoMaximo.Name = "txtDescontoMaximo";
+            txtDescontoMaximo.Porcentagem = true;
+        }
+    }
+}
+#nullable restore

@@ -1,0 +1,11 @@
+namespace GENOMA.Modelos.Dados
+{
+    /// <summary>
+    /// Selects which financial detail list to load.
+    /// </summary>
+    public enum TipoDadosDetalhesFinanceiros
+    {
+        Lancamentos,
+        Titulos
+    } 
+}

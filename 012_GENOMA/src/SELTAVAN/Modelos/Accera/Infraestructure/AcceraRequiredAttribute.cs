@@ -1,0 +1,17 @@
+using System;
+
+namespace SELTAVAN.Modelos.Accera.Infraestructure
+{
+    public class AcceraRequiredAttribute : System.Attribute
+    {
+        /// <summary>
+        /// Carries a required-field flag for any code that reads this attribute.
+        /// </summary>
+        public AcceraRequiredAttribute(bool campoObrigatorio)
+        {
+            this.CampoObrigatorio = campoObrigatorio;
+        }
+
+        public bool CampoObrigatorio { get; set; }
+    }
+}

@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Reflection;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using SELTAVAN.Modelos.Base.Interfaces;
+
+namespace SELTAVAN.Modelos.Base.Infraestructure.Extensions
+{
+	public static class JsonExtensions
+	{
+        public static IEnumerable<TModelJson> MontarList<TModelJson>(this IQueryParamJson<TModelJson> queryParamJson, object obj)
+            where TModelJson : class, IModelJson, new()
+        {
+            // Takes the JSON name from the JsonProperty attribute on the Result property; without
+            // that attribute this throws.
+            var propertyName = ((JsonPropertyAttribute)Attribute.GetCustomAttribute(queryParamJson.GetType().GetProperty(nameof(queryParamJson.Result)), typeof(JsonPropertyAttribute))).PropertyName;
+            var jObject = obj as JObject;
+            // Throws when obj is not a JObject or has no property of that name.
+            var jArray = jObject.Properties().FirstOrDefault(x => x.Name == propertyName).Value as JArray;
+            return jArray.MergeObject(queryParamJson.Result);
+        }
+
+        public static IEnumerable<TModelJson> MergeObject<TModelJson>(this JArray jArray, IEnumerable<TModelJson> listModelJson)
+            where TModelJson : class, IModelJson, new()
+        {
+            var jTokenArray = jArray.ToArray();
+            // Without existing models, a new model is created for each array element.
+            if (listModelJson == null) return jTokenArray.Select(x => x.MergeObject(new TModelJson())).ToArray();
+            var targetListModelJson = listModelJson.ToArray();
+            var qtd = jTokenArray.Count();
+            // On a count mismatch the existing models are returned unmerged, because elements are
+            // paired by position.
+            if (qtd != targetListModelJson.Count()) return targetListModelJson;
+
+            for (int i = 0; i < qtd; i++)
+            {
+                targetListModelJson[i] = jTokenArray[i].MergeObject(targetListModelJson[i]);
+            }
+
+            return targetListModelJson;
+        }
+
+        /// <summary>
+        /// Overwrites only properties whose JsonProperty name appears in the JSON; others keep
+        /// their values.
+        /// </summary>
+        public static TModelJson MergeObject<TModelJson>(this JToken jToken, TModelJson modelJson) where TModelJson : class, IModelJson
+        {
+            var jObject = jToken as JObject;
+            // A token that is not an object leaves the model unchanged.
+            if (jObject == null) return modelJson;
+
+            var jsonProperties = jObject.Properties();
+            var jsonPropertiesName = jsonProperties.Select(x => x.Name);
+            var properties = modelJson.GetType().GetProperties()
+                .Select(x => new { Property = x, JsonPropertyAttribute = (JsonPropertyAttribute)x.GetCustomAttributes(true).FirstOrDefault(y => y is JsonPropertyAttribute) })
+                .Where(x => jsonPropertiesName.Contains(x.JsonPropertyAttribute?.PropertyName)).ToList();
+
+            foreach (var prop in jsonProperties)
+            {
+                if (prop.Value == null) continue;
+                var metadata = properties.FirstOrDefault(x => x.JsonPropertyAttribute.PropertyName == prop.Name);
+                var targetProperty = metadata?.Property;
+                if (targetProperty == null) continue;
+
+                var childJObject = prop.Value as JObject;
+                var childJArray = prop.Value as JArray;
+                // Nested objects and arrays are merged into a new instance of the property type;
+                // other values are stored as the raw token.
+                var targetValue = childJObject?.MergeObject(Activator.CreateInstance(targetProperty.PropertyType) as IModelJson)
+                    ?? (childJArray?.MergeObject(Activator.CreateInstance(targetProperty.PropertyType) as IModelJson)
+                    ?? (object)prop.Value);
+
+                targetProperty?.SetUnderlyingValue(modelJson, targetValue);
+            }
+
+            return modelJson;
+        }
+    }
+}

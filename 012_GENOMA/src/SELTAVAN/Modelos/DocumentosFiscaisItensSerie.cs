@@ -1,0 +1,14 @@
+using SELTAVAN.Modelos.Base.Classes;
+
+namespace SELTAVAN.Modelos
+{
+  /// <summary>
+  /// One serial number recorded for an item of a fiscal document.
+  /// </summary>
+  public class DocumentosFiscaisItensSerie
+  {
+    public long idDFiscal { get; set; }
+    public long idItem { get; set; }
+    public string Serie { get; set; }
+  }
+}

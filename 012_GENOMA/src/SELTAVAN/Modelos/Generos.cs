@@ -1,0 +1,13 @@
+using SELTAVAN.Modelos.Base.Classes;
+
+namespace SELTAVAN.Modelos
+{
+  /// <summary>
+  /// Genre with an id and description.
+  /// </summary>
+  public class Generos
+  {
+    public long idGenero { get; set; }
+    public string Descricao { get; set; }
+  }
+}

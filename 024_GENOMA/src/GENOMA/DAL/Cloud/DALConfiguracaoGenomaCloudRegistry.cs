@@ -1,0 +1,11 @@
+using GENOMA.Modelos.Cloud.Classes;
+
+namespace GENOMA.DAL.Cloud
+{
+    /// <summary>
+    /// Registry-backed access to the cloud configuration model.
+    /// </summary>
+    public class DALConfiguracaoGenomaCloudRegistry : DAL.Base.Classes.DataAccessRegistryBase<ConfiguracaoGenomaCloud>
+    {
+    }
+}

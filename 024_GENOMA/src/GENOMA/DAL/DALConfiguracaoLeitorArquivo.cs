@@ -1,0 +1,18 @@
+using Auxiliar;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.DAL.Base.Interfaces;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Base.Classes;
+using GENOMA.Modelos.Base.Interfaces;
+using GENOMA.Modelos.Enums;
+using System.Data.SqlClient;
+
+namespace GENOMA.DAL
+{
+    /// <summary>
+    /// ConfiguracaoLeitorArquivo access, relying entirely on the registry base.
+    /// </summary>
+    public class DALConfiguracaoLeitorArquivo : DataAccessRegistryBase<ConfiguracaoLeitorArquivo>
+    {
+    }
+}

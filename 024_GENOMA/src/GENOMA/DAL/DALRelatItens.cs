@@ -1,0 +1,18 @@
+using GENOMA.DAL.Base.Attributes;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Base.Classes;
+using GENOMA.Modelos.Base.Interfaces;
+using GENOMA.Modelos.Base.Interfaces.Classes;
+using GENOMA.Modelos.Constants;
+using GENOMA.Modelos.Enums;
+
+namespace GENOMA.DAL
+{
+    /// <summary>
+    /// All data access is inherited from the generic base.
+    /// </summary>
+    public class DALRelatItens: DataAccessBaseDB<RelatItensTP>
+    {
+    }
+}

@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+using System.Linq;
+using SELTAVAN.DAL.Base.Classes;
+using SELTAVAN.Modelos;
+using SELTAVAN.Modelos.Base.Classes;
+using SELTAVAN.Modelos.Base.Interfaces;
+using SELTAVAN.Modelos.Enums;
+
+namespace SELTAVAN.DAL
+{
+    public class DALItensCodBarrasRelacionados : DataAccessBaseDB<ItensCodBarrasRelacionados>
+    {
+        public DALItensCodBarrasRelacionados() : base() { }
+        public DALItensCodBarrasRelacionados(Conexoes conexao) : base(conexao) { }
+
+        public IEnumerable<ItensCodBarrasRelacionados> ExibirPorCodigoDeBarras(
+            IEnumerable<ItensCodBarras> itensCodBarras
+        ) => this.Exibir(
+                WhereCollection<ItensCodBarrasRelacionados>.CreateWhere(
+                    string.Join(" OR ",
+                        itensCodBarras.Select(x => $@"(idItem = {x.idItem} AND idCodBarras = {x.idCodBarras})")
+                    )
+                )
+            );
+
+        /// <summary>
+        /// Replaces every linked barcode of the item: all existing links for idItem are deleted
+        /// first, then the links nested under item.ItensCodBarras are saved.
+        /// </summary>
+        public IEnumerable<ItensCodBarrasRelacionados> Alterar(Itens item)
+        {
+            this.Excluir(
+                WhereCollection<ItensCodBarrasRelacionados>.CreateWhere(x =>
+                    x.IdItem, item?.idItem
+                )
+            );
+
+            return this.Gravar(
+                item?.ItensCodBarras?.SelectMany(x =>
+                    x?.ItensCodBarrasRelacionados ?? Enumerable.Empty<ItensCodBarrasRelacionados>()
+                )
+            );
+        }
+    }
+}

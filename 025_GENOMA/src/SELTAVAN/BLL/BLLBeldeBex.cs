@@ -1,0 +1,22 @@
+using SELTAVAN.DAL;
+using SELTAVAN.Modelos;
+using System.Collections.Generic;
+
+namespace SELTAVAN.BLL
+{
+    public static class BLLBeldeBex
+    {
+        /// <summary>
+        /// A single record is wrapped in a one-element list, so both overloads go through the same
+        /// batch save.
+        /// </summary>
+        public static void Salvar(BeldeBex zpn) => DALBeldeBex.Salvar(new List<BeldeBex>() { zpn });
+        public static void Salvar(IEnumerable<BeldeBex> lstZpn) => DALBeldeBex.Salvar(lstZpn);
+        public static void Excluir(long idDFiscal) => DALBeldeBex.Excluir(idDFiscal);
+        public static BeldeBex Exibir(long idDFiscal) => DALBeldeBex.Exibir(idDFiscal);
+        /// <summary>
+        /// Fetches every record that shares the given batch protocol.
+        /// </summary>
+        public static List<BeldeBex> ExibirLote(string protLote) => DALBeldeBex.ExibirLote(protLote);
+    }
+}

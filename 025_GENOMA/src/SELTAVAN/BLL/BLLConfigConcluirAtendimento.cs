@@ -1,0 +1,20 @@
+using System.Linq;
+using SELTAVAN.BLL.Base.Classes;
+using SELTAVAN.DAL;
+using SELTAVAN.Modelos;
+
+namespace SELTAVAN.BLL
+{
+    /// <summary>
+    /// Keeps a single configuration row for completing service orders.
+    /// </summary>
+    public class BLLConfigConcluirAtendimento : BusinessRegistryBase<ConfigConcluirAtendimento, DALConfigConcluirAtendimento>
+    {
+        public override ConfigConcluirAtendimento Gravar(ConfigConcluirAtendimento instance)
+        {
+            var configs = Exibir();
+            // If any row exists, the call updates it instead of inserting a second one.
+            return configs.Any() ? Alterar(instance) : base.Gravar(instance);
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using SELTAVAN.DAL;
+using SELTAVAN.Modelos;
+
+namespace SELTAVAN.BLL
+{
+    public class BLLEmails
+    {
+        /// <summary>
+        /// Returns the e-mail as given back by the data layer after sending.
+        /// </summary>
+        public Emails EnviarEmail(Emails instance)
+        {
+            DALEmails dao = new DALEmails();
+            return dao.EnviarEmail(instance);
+        }
+    }
+}

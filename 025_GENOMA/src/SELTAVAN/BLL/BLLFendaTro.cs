@@ -1,0 +1,22 @@
+using SELTAVAN.DAL;
+using SELTAVAN.Modelos;
+using System.Collections.Generic;
+
+namespace SELTAVAN.BLL
+{
+    public static class BLLFendaTro
+    {
+        /// <summary>
+        /// A single record is wrapped in a one-element list, so both overloads use the same batch
+        /// save.
+        /// </summary>
+        public static void Salvar(FendaTro zacbr) => DALFendaTro.Salvar(new List<FendaTro>() { zacbr });
+        public static void Salvar(IEnumerable<FendaTro> lstZacbr) => DALFendaTro.Salvar(lstZacbr);
+        public static void Excluir(long idDFiscal) => DALFendaTro.Excluir(idDFiscal);
+        public static FendaTro Exibir(long idDFiscal) => DALFendaTro.Exibir(idDFiscal);
+        /// <summary>
+        /// Fetches every record whose batch protocol matches protLote.
+        /// </summary>
+        public static List<FendaTro> ExibirLote(string protLote) => DALFendaTro.ExibirLote(protLote);
+    }
+}

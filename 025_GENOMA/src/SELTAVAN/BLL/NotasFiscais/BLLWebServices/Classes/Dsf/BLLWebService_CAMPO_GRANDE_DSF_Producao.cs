@@ -1,0 +1,32 @@
+using WebServices.Interfaces;
+using WebServices;
+using System.Security.Cryptography.X509Certificates;
+using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Dsf;
+using SELTAVAN.BLL.NotasFiscais.Converters.Interfaces;
+using SELTAVAN.BLL.NotasFiscais.Converters.Classes.Dsf.Layouts;
+using SELTAVAN.BLL.NotasFiscais.Converters.Classes.Enums;
+using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Interfaces;
+using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Base;
+
+
+namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Dsf
+{
+    /// <summary>
+    /// Production Campo Grande client; the converter and other settings come from the DSF bases.
+    /// </summary>
+    public class BLLWebService_CAMPO_GRANDE_DSF_Producao : BLLWebService_CAMPO_GRANDE_DSF_Base
+    {
+        public BLLWebService_CAMPO_GRANDE_DSF_Producao(X509Certificate2 certificado, string loginWebService, string senhaWebService) : base(certificado, loginWebService, senhaWebService)
+        {
+        }
+
+
+        /// <summary>
+        /// A new client is built on each read of the property.
+        /// </summary>
+        protected override IWebService WebService => new WebServiceDSFCampoGrande_Producao();
+    }
+
+
+
+}

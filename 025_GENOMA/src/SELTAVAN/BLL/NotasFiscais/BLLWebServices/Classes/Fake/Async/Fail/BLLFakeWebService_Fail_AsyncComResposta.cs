@@ -1,0 +1,30 @@
+using System.Security.Cryptography.X509Certificates;
+using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Fake;
+using WebServices.FakeWebServices.Async.Fail;
+using WebServices.Interfaces;
+using SELTAVAN.Modelos;
+using XmlSources.Classes.Bases;
+using SELTAVAN.BLL.NotasFiscais.Converters.Interfaces;
+using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Async;
+using SELTAVAN.BLL.NotasFiscais.Converters.Classes.Fiorilli.Layouts;
+using SELTAVAN.BLL.NotasFiscais.Converters.Classes.Enums;
+using XmlSources.Classes.NFSe.Municipio;
+
+namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Fake.Async.Fail
+{
+    /// <summary>
+    /// Simulated async service that fails but returns a response.
+    /// </summary>
+    public class BLLFakeWebService_Fail_AsyncComResposta : BLLWebServiceFakeAsync_Base
+    {
+        private IWebService ws;
+        public BLLFakeWebService_Fail_AsyncComResposta(X509Certificate2 certificado, string loginWebService, string senhaWebService) : base(certificado, loginWebService, senhaWebService)
+        {
+        }
+
+        /// <summary>
+        /// Cached so that emission and polls share one simulated client.
+        /// </summary>
+        protected override IWebService WebService => ws ?? (ws = new FakeWebService_Fail_AsyncComResposta());
+    }
+}

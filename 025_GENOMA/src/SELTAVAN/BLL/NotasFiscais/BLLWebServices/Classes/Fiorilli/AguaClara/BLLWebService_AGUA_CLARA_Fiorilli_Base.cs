@@ -1,0 +1,22 @@
+using System.Drawing;
+using System.Security.Cryptography.X509Certificates;
+
+namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.AguaClara
+{
+    /// <summary>
+    /// Shared Agua Clara settings for both environments: the crest image and the portal address.
+    /// </summary>
+    public abstract class BLLWebService_AGUA_CLARA_Fiorilli_Base : BLLWebService_Fiorilli_Base
+    {
+        public BLLWebService_AGUA_CLARA_Fiorilli_Base(X509Certificate2 certificado, string loginWebService, string senhaWebService) : base(certificado, loginWebService, senhaWebService)
+        {
+        }
+        
+        public override Image BrasaoPrefeitura => Properties.Resources.Municipio_AguaClara_Brasao;
+        /// <summary>
+        /// Plain HTTP to a fixed IP and port, so a move of the city portal needs a change here.
+        /// </summary>
+        public override string SitePrefeitura => "http://45.163.227.8:8080/issweb";
+    }
+
+}
