@@ -1,4 +1,4 @@
-namespace SELTAVAN.UserPreVenda
+namespace GENOMA.UserPreVenda
 {
     partial class frmPreVenda
     {
@@ -639,7 +639,7 @@ namespace SELTAVAN.UserPreVenda
             // 
             // pbLogo
             // 
-            this.pbLogo.BackgroundImage = global::SELTAVAN.UserPreVenda.Properties.Resources.prevenda;
+            this.pbLogo.BackgroundImage = global::GENOMA.UserPreVenda.Properties.Resources.prevenda;
             this.pbLogo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pbLogo.Location = new System.Drawing.Point(0, 67);
             this.pbLogo.Name = "pbLogo";

@@ -6,13 +6,13 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using zFerramentas;
 using Auxiliar;
-using SELTAVAN.UserGeral;
-using SELTAVAN.Modelos;
-using static SELTAVAN.Modelos.Util;
-using SELTAVAN.BLL;
-using SELTAVAN.UserInterface;
+using GENOMA.UserGeral;
+using GENOMA.Modelos;
+using static GENOMA.Modelos.Util;
+using GENOMA.BLL;
+using GENOMA.UserInterface;
 
-namespace SELTAVAN.UserPreVenda
+namespace GENOMA.UserPreVenda
 {
     public partial class frmPreVenda : Form
     {

@@ -1,4 +1,4 @@
-namespace SELTAVAN.UserPreVenda
+namespace GENOMA.UserPreVenda
 {
     partial class frmPreVendaBuscarCliente
     {
@@ -224,7 +224,7 @@ namespace SELTAVAN.UserPreVenda
             this.btLocalizarPessoa.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btLocalizarPessoa.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btLocalizarPessoa.ForeColor = System.Drawing.Color.Navy;
-            this.btLocalizarPessoa.Image = global::SELTAVAN.UserPreVenda.Properties.Resources.lupa32x32;
+            this.btLocalizarPessoa.Image = global::GENOMA.UserPreVenda.Properties.Resources.lupa32x32;
             this.btLocalizarPessoa.ImagemClique = null;
             this.btLocalizarPessoa.ImagemFundo = null;
             this.btLocalizarPessoa.ImagemInativo = null;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace SELTAVAN.UserPreVenda
+namespace GENOMA.UserPreVenda
 {
     /// <summary>
     /// Interface para pesquisar e selecionar um cliente na tela de PRÉ-VENDA
@@ -20,8 +20,8 @@ namespace SELTAVAN.UserPreVenda
         /// and endereco mean no customer was given.
         /// </summary>
         public string cpfcnpj = string.Empty;
-        public SELTAVAN.Modelos.Pessoas pessoa = null;
-        public SELTAVAN.Modelos.Enderecos endereco = null;
+        public GENOMA.Modelos.Pessoas pessoa = null;
+        public GENOMA.Modelos.Enderecos endereco = null;
         #region -> codigo original do formulario
         public frmPreVendaBuscarCliente()
         {
@@ -34,7 +34,7 @@ namespace SELTAVAN.UserPreVenda
         private void btLocalizarPessoa_Click(object sender, EventArgs e)
 		{
 		// Abrir a busca de cliente situado no Módulo PESSOA
-		var frmPesquisar = new SELTAVAN.UserInterface.frmPessoasLocalizar(false);
+		var frmPesquisar = new GENOMA.UserInterface.frmPessoasLocalizar(false);
 		frmPesquisar.ShowInTaskbar = false;
 		frmPesquisar.ShowDialog();
 
@@ -54,7 +54,7 @@ namespace SELTAVAN.UserPreVenda
         private void Novo()
 		{
 		// Abrir o cadastro de cliente situado no módulo PESSOA
-		var frmPesquisar = new SELTAVAN.UserInterface.frmPessoas("CLIENTE");
+		var frmPesquisar = new GENOMA.UserInterface.frmPessoas("CLIENTE");
 		frmPesquisar.ShowInTaskbar = false;
 		frmPesquisar.ShowDialog();
 
@@ -139,13 +139,13 @@ namespace SELTAVAN.UserPreVenda
             var Blle = new BLL.BLLEnderecos();
 
 			// Pesquisar Cliente na lista
-			List<SELTAVAN.Modelos.Pessoas> lpessoas = Bllpessoas.RelatorioSimplesPorNome(filtro);
+			List<GENOMA.Modelos.Pessoas> lpessoas = Bllpessoas.RelatorioSimplesPorNome(filtro);
 
             // Antes de tudo, verificamos se a lista tem pelo menos 1 registro
             if (lpessoas == null || lpessoas.Any() == false) return;
 
             // Percorrer lista por nome do cliente
-            foreach (SELTAVAN.Modelos.Pessoas p in lpessoas)
+            foreach (GENOMA.Modelos.Pessoas p in lpessoas)
             {   
                 // Cadastrar linha nova, preenchendo os campos com os dados que são colocados na nossa tela
                 var Pessoa = new ListViewItem();

@@ -1,4 +1,4 @@
-namespace SELTAVAN.UserPreVenda
+namespace GENOMA.UserPreVenda
 {
     partial class frmSelecionarAtendente
     {

@@ -1,11 +1,11 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using SELTAVAN.Modelos;
-using static SELTAVAN.Modelos.Util;
-using SELTAVAN.BLL;
+using GENOMA.Modelos;
+using static GENOMA.Modelos.Util;
+using GENOMA.BLL;
 
-namespace SELTAVAN.UserPreVenda
+namespace GENOMA.UserPreVenda
 {
     public partial class frmSelecionarAtendente : Form
     {
@@ -55,7 +55,7 @@ namespace SELTAVAN.UserPreVenda
 
         private void frmSelecionarAtendente_HelpButtonClicked(object sender, CancelEventArgs e)
         {
-            SELTAVAN.UserGeral.PedirAjuda.Ajudar();
+            GENOMA.UserGeral.PedirAjuda.Ajudar();
         }
 
         private void listaAtendente_KeyDown(object sender, KeyEventArgs e)

@@ -1,4 +1,4 @@
-namespace SELTAVAN.UserPreVenda
+namespace GENOMA.UserPreVenda
 {
     partial class frmSplash
     {
@@ -64,7 +64,7 @@ namespace SELTAVAN.UserPreVenda
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Black;
-            this.BackgroundImage = global::SELTAVAN.UserPreVenda.Properties.Resources.SplashPreVenda;
+            this.BackgroundImage = global::GENOMA.UserPreVenda.Properties.Resources.SplashPreVenda;
             this.ClientSize = new System.Drawing.Size(300, 350);
             this.ControlBox = false;
             this.Controls.Add(this.lblVersao);

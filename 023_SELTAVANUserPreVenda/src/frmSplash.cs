@@ -5,11 +5,11 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using SELTAVAN.BLL;
-using SELTAVAN.Modelos;
-using static SELTAVAN.Modelos.Util;
+using GENOMA.BLL;
+using GENOMA.Modelos;
+using static GENOMA.Modelos.Util;
 
-namespace SELTAVAN.UserPreVenda
+namespace GENOMA.UserPreVenda
 {
     public partial class frmSplash : Form
     {
@@ -23,9 +23,9 @@ namespace SELTAVAN.UserPreVenda
         [DllImport("User32.dll")]
         public static extern int SetForegroundWindow(int hWnd);
 
-        SELTAVAN.UserGeral.frmListaConexoes frmListaConexoes = null;
-        SELTAVAN.UserGeral.frmNewLogin frmLogin = null;
-        public List<SELTAVAN.Modelos.ItensPDV> ListaItensPDV { get; set; }
+        GENOMA.UserGeral.frmListaConexoes frmListaConexoes = null;
+        GENOMA.UserGeral.frmNewLogin frmLogin = null;
+        public List<GENOMA.Modelos.ItensPDV> ListaItensPDV { get; set; }
 
         /// <summary>
         /// versao is shown on the splash, and _assembly identifies the app to the contract service.
@@ -157,7 +157,7 @@ namespace SELTAVAN.UserPreVenda
                 }
                 else if (lstConfig != null && lstConfig.Count() > 1)
                 {
-                    frmListaConexoes = new SELTAVAN.UserGeral.frmListaConexoes(true, new UserInterface.frmRestore());
+                    frmListaConexoes = new GENOMA.UserGeral.frmListaConexoes(true, new UserInterface.frmRestore());
                     // Reading Handle creates the window, so it can be brought to the front before
                     // ShowDialog blocks.
                     SetForegroundWindow(frmListaConexoes.Handle.ToInt32());
@@ -197,7 +197,7 @@ namespace SELTAVAN.UserPreVenda
                 
                 if (!Fim)
                 {
-                    SELTAVAN.UserGeral.frmListaConexoes frmConexoes = new SELTAVAN.UserGeral.frmListaConexoes(true, new UserInterface.frmRestore());
+                    GENOMA.UserGeral.frmListaConexoes frmConexoes = new GENOMA.UserGeral.frmListaConexoes(true, new UserInterface.frmRestore());
                     SetForegroundWindow(frmConexoes.Handle.ToInt32());
                     frmConexoes.ShowInTaskbar = false;
                     frmConexoes.ShowDialog();

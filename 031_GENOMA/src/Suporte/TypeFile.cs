@@ -6,7 +6,7 @@ using System.IO.Compression;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using SELTAVAN.Suporte;
+using GENOMA.Suporte;
 
 namespace Suporte
 {

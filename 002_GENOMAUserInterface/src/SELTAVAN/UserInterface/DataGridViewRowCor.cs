@@ -1,10 +1,10 @@
-using SELTAVAN.Modelos;
+using GENOMA.Modelos;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace SELTAVAN.UserInterface
+namespace GENOMA.UserInterface
 {
     public class DataGridViewRowCor : DataGridViewRow
     {

@@ -4,13 +4,13 @@ using System.Linq;
 using System.Windows.Forms;
 using zFerramentas;
 using Auxiliar;
-using SELTAVAN.UserGeral;
-using SELTAVAN.BLL;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Veiculos;
+using GENOMA.UserGeral;
+using GENOMA.BLL;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Veiculos;
 using ConsultaPlaca;
 
-namespace SELTAVAN.UserInterface
+namespace GENOMA.UserInterface
 {
     public partial class frmAtendimentoAutoCentro : Form
     {

@@ -1,4 +1,4 @@
-namespace SELTAVAN.UserInterface
+namespace GENOMA.UserInterface
 {
     partial class frmSelecionarMarcaTinta
     {
@@ -113,7 +113,7 @@ namespace SELTAVAN.UserInterface
             // btBrazilian
             // 
             this.btBrazilian.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btBrazilian.Image = global::SELTAVAN.UserInterface.Properties.Resources.BrazilianAutomotiveLogo;
+            this.btBrazilian.Image = global::GENOMA.UserInterface.Properties.Resources.BrazilianAutomotiveLogo;
             this.btBrazilian.Location = new System.Drawing.Point(367, 199);
             this.btBrazilian.Name = "btBrazilian";
             this.btBrazilian.Size = new System.Drawing.Size(115, 115);
@@ -124,7 +124,7 @@ namespace SELTAVAN.UserInterface
             // btSW
             // 
             this.btSW.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btSW.Image = global::SELTAVAN.UserInterface.Properties.Resources.SwLogo;
+            this.btSW.Image = global::GENOMA.UserInterface.Properties.Resources.SwLogo;
             this.btSW.Location = new System.Drawing.Point(367, 39);
             this.btSW.Name = "btSW";
             this.btSW.Size = new System.Drawing.Size(115, 115);
@@ -135,7 +135,7 @@ namespace SELTAVAN.UserInterface
             // btLuksColor
             // 
             this.btLuksColor.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btLuksColor.Image = global::SELTAVAN.UserInterface.Properties.Resources.LukscolorLogo;
+            this.btLuksColor.Image = global::GENOMA.UserInterface.Properties.Resources.LukscolorLogo;
             this.btLuksColor.Location = new System.Drawing.Point(207, 219);
             this.btLuksColor.Name = "btLuksColor";
             this.btLuksColor.Size = new System.Drawing.Size(115, 115);
@@ -157,7 +157,7 @@ namespace SELTAVAN.UserInterface
             // btMaxVinil
             // 
             this.btMaxVinil.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btMaxVinil.Image = global::SELTAVAN.UserInterface.Properties.Resources.MaxVinilLogo;
+            this.btMaxVinil.Image = global::GENOMA.UserInterface.Properties.Resources.MaxVinilLogo;
             this.btMaxVinil.Location = new System.Drawing.Point(47, 199);
             this.btMaxVinil.Name = "btMaxVinil";
             this.btMaxVinil.Size = new System.Drawing.Size(115, 115);

@@ -1,15 +1,15 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Base.Infraestructure.Events;
-using SELTAVAN.Modelos.Base.Infraestructure.Events.Args;
-using SELTAVAN.Modelos.Base.Infraestructure.Events.Handler;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Base.Infraestructure.Events;
+using GENOMA.Modelos.Base.Infraestructure.Events.Args;
+using GENOMA.Modelos.Base.Infraestructure.Events.Handler;
 using System;
 using System.Windows.Forms;
 using zFerramentas;
 
-namespace SELTAVAN.UserInterface
+namespace GENOMA.UserInterface
 {
     public partial class frmSelecionarMarcaTinta : Form
     {

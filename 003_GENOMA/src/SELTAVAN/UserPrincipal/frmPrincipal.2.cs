@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace SELTAVAN.UserPrincipal
+namespace GENOMA.UserPrincipal
 {
     public partial class frmPrincipal : Form
     {
@@ -223,7 +223,7 @@ namespace SELTAVAN.UserPrincipal
             // 
             this.pbDadosLoginTopo.BackColor = System.Drawing.Color.Transparent;
             this.pbDadosLoginTopo.Dock = System.Windows.Forms.DockStyle.Right;
-            this.pbDadosLoginTopo.Image = SELTAVAN.UserPrincipal.Properties.Resources.key1;
+            this.pbDadosLoginTopo.Image = GENOMA.UserPrincipal.Properties.Resources.key1;
             this.pbDadosLoginTopo.Location = new System.Drawing.Point(87, 1);
             this.pbDadosLoginTopo.Name = "pbDadosLoginTopo";
             this.pbDadosLoginTopo.Size = new System.Drawing.Size(16, 16);
@@ -245,7 +245,7 @@ namespace SELTAVAN.UserPrincipal
             // 
             this.pbUsuarioTopo.BackColor = System.Drawing.Color.Transparent;
             this.pbUsuarioTopo.Dock = System.Windows.Forms.DockStyle.Right;
-            this.pbUsuarioTopo.Image = SELTAVAN.UserPrincipal.Properties.Resources.user1;
+            this.pbUsuarioTopo.Image = GENOMA.UserPrincipal.Properties.Resources.user1;
             this.pbUsuarioTopo.Location = new System.Drawing.Point(108, 1);
             this.pbUsuarioTopo.Name = "pbUsuarioTopo";
             this.pbUsuarioTopo.Size = new System.Drawing.Size(16, 16);
@@ -267,7 +267,7 @@ namespace SELTAVAN.UserPrincipal
             // 
             this.pbPerfilUsuarioTopo.BackColor = System.Drawing.Color.Transparent;
             this.pbPerfilUsuarioTopo.Dock = System.Windows.Forms.DockStyle.Right;
-            this.pbPerfilUsuarioTopo.Image = SELTAVAN.UserPrincipal.Properties.Resources.gear;
+            this.pbPerfilUsuarioTopo.Image = GENOMA.UserPrincipal.Properties.Resources.gear;
             this.pbPerfilUsuarioTopo.Location = new System.Drawing.Point(129, 1);
             this.pbPerfilUsuarioTopo.Name = "pbPerfilUsuarioTopo";
             this.pbPerfilUsuarioTopo.Size = new System.Drawing.Size(16, 16);
@@ -305,7 +305,7 @@ namespace SELTAVAN.UserPrincipal
             // 
             // pbFoto
             // 
-            this.pbFoto.BackgroundImage = global::SELTAVAN.UserPrincipal.Properties.Resources.UserNoneI;
+            this.pbFoto.BackgroundImage = global::GENOMA.UserPrincipal.Properties.Resources.UserNoneI;
             this.pbFoto.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pbFoto.ContextMenuStrip = this.mnuStripUsuario;
             this.pbFoto.Dock = System.Windows.Forms.DockStyle.Left;
@@ -327,7 +327,7 @@ namespace SELTAVAN.UserPrincipal
             // 
             // mnuAlterarDadosLogin
             // 
-            this.mnuAlterarDadosLogin.Image = global::SELTAVAN.UserPrincipal.Properties.Resources.key1;
+            this.mnuAlterarDadosLogin.Image = global::GENOMA.UserPrincipal.Properties.Resources.key1;
             this.mnuAlterarDadosLogin.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.mnuAlterarDadosLogin.Name = "mnuAlterarDadosLogin";
             this.mnuAlterarDadosLogin.Size = new System.Drawing.Size(199, 22);
@@ -336,7 +336,7 @@ namespace SELTAVAN.UserPrincipal
             // 
             // mnuTrocarUsuario
             // 
-            this.mnuTrocarUsuario.Image = global::SELTAVAN.UserPrincipal.Properties.Resources.user1;
+            this.mnuTrocarUsuario.Image = global::GENOMA.UserPrincipal.Properties.Resources.user1;
             this.mnuTrocarUsuario.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.mnuTrocarUsuario.Name = "mnuTrocarUsuario";
             this.mnuTrocarUsuario.Size = new System.Drawing.Size(199, 22);
@@ -345,7 +345,7 @@ namespace SELTAVAN.UserPrincipal
             // 
             // mnuPerfilUsuario
             // 
-            this.mnuPerfilUsuario.Image = global::SELTAVAN.UserPrincipal.Properties.Resources.gear;
+            this.mnuPerfilUsuario.Image = global::GENOMA.UserPrincipal.Properties.Resources.gear;
             this.mnuPerfilUsuario.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.mnuPerfilUsuario.Name = "mnuPerfilUsuario";
             this.mnuPerfilUsuario.Size = new System.Drawing.Size(199, 22);
@@ -649,7 +649,7 @@ namespace SELTAVAN.UserPrincipal
             // 
             this.pbPerfilUsuario.BackColor = System.Drawing.Color.Transparent;
             this.pbPerfilUsuario.Dock = System.Windows.Forms.DockStyle.Left;
-            this.pbPerfilUsuario.Image = SELTAVAN.UserPrincipal.Properties.Resources.gear;
+            this.pbPerfilUsuario.Image = GENOMA.UserPrincipal.Properties.Resources.gear;
             this.pbPerfilUsuario.Location = new System.Drawing.Point(46, 4);
             this.pbPerfilUsuario.Name = "pbPerfilUsuario";
             this.pbPerfilUsuario.Size = new System.Drawing.Size(16, 16);
@@ -671,7 +671,7 @@ namespace SELTAVAN.UserPrincipal
             // 
             this.pbUsuario.BackColor = System.Drawing.Color.Transparent;
             this.pbUsuario.Dock = System.Windows.Forms.DockStyle.Left;
-            this.pbUsuario.Image = SELTAVAN.UserPrincipal.Properties.Resources.user1;
+            this.pbUsuario.Image = GENOMA.UserPrincipal.Properties.Resources.user1;
             this.pbUsuario.Location = new System.Drawing.Point(25, 4);
             this.pbUsuario.Name = "pbUsuario";
             this.pbUsuario.Size = new System.Drawing.Size(16, 16);
@@ -693,7 +693,7 @@ namespace SELTAVAN.UserPrincipal
             // 
             this.pbDadosLogin.BackColor = System.Drawing.Color.Transparent;
             this.pbDadosLogin.Dock = System.Windows.Forms.DockStyle.Left;
-            this.pbDadosLogin.Image = SELTAVAN.UserPrincipal.Properties.Resources.key1;
+            this.pbDadosLogin.Image = GENOMA.UserPrincipal.Properties.Resources.key1;
             this.pbDadosLogin.Location = new System.Drawing.Point(4, 4);
             this.pbDadosLogin.Name = "pbDadosLogin";
             this.pbDadosLogin.Size = new System.Drawing.Size(16, 16);
@@ -740,7 +740,7 @@ namespace SELTAVAN.UserPrincipal
             // 
             this.pbServer.BackColor = System.Drawing.Color.Transparent;
             this.pbServer.Dock = System.Windows.Forms.DockStyle.Left;
-            this.pbServer.Image = SELTAVAN.UserPrincipal.Properties.Resources.database_ok;
+            this.pbServer.Image = GENOMA.UserPrincipal.Properties.Resources.database_ok;
             this.pbServer.Location = new System.Drawing.Point(4, 4);
             this.pbServer.Name = "pbServer";
             this.pbServer.Size = new System.Drawing.Size(16, 16);
@@ -791,7 +791,7 @@ namespace SELTAVAN.UserPrincipal
             // 
             this.pcbTempo.BackColor = System.Drawing.Color.Transparent;
             this.pcbTempo.Dock = System.Windows.Forms.DockStyle.Left;
-            this.pcbTempo.Image = SELTAVAN.UserPrincipal.Properties.Resources.clock1;
+            this.pcbTempo.Image = GENOMA.UserPrincipal.Properties.Resources.clock1;
             this.pcbTempo.Location = new System.Drawing.Point(4, 4);
             this.pcbTempo.Name = "pcbTempo";
             this.pcbTempo.Size = new System.Drawing.Size(16, 16);
@@ -860,7 +860,7 @@ namespace SELTAVAN.UserPrincipal
             // 
             // pbInstagram
             // 
-            this.pbInstagram.BackgroundImage = global::SELTAVAN.UserPrincipal.Properties.Resources.instagram;
+            this.pbInstagram.BackgroundImage = global::GENOMA.UserPrincipal.Properties.Resources.instagram;
             this.pbInstagram.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.pbInstagram.Cursor = System.Windows.Forms.Cursors.Hand;
             this.pbInstagram.Dock = System.Windows.Forms.DockStyle.Left;
@@ -946,7 +946,7 @@ namespace SELTAVAN.UserPrincipal
             // 
             this.ptbImagemCertificado.BackColor = System.Drawing.Color.Transparent;
             this.ptbImagemCertificado.Dock = System.Windows.Forms.DockStyle.Left;
-            this.ptbImagemCertificado.Image = SELTAVAN.UserPrincipal.Properties.Resources.warning;
+            this.ptbImagemCertificado.Image = GENOMA.UserPrincipal.Properties.Resources.warning;
             this.ptbImagemCertificado.Location = new System.Drawing.Point(4, 4);
             this.ptbImagemCertificado.Name = "ptbImagemCertificado";
             this.ptbImagemCertificado.Size = new System.Drawing.Size(16, 16);
@@ -1024,7 +1024,7 @@ namespace SELTAVAN.UserPrincipal
             // 
             // pbChave
             // 
-            this.pbChave.BackgroundImage = global::SELTAVAN.UserPrincipal.Properties.Resources.key2;
+            this.pbChave.BackgroundImage = global::GENOMA.UserPrincipal.Properties.Resources.key2;
             this.pbChave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pbChave.Cursor = System.Windows.Forms.Cursors.Hand;
             this.pbChave.Dock = System.Windows.Forms.DockStyle.Left;
@@ -1072,7 +1072,7 @@ namespace SELTAVAN.UserPrincipal
             // 
             // pbCadeado
             // 
-            this.pbCadeado.BackgroundImage = global::SELTAVAN.UserPrincipal.Properties.Resources.padlock;
+            this.pbCadeado.BackgroundImage = global::GENOMA.UserPrincipal.Properties.Resources.padlock;
             this.pbCadeado.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pbCadeado.Cursor = System.Windows.Forms.Cursors.Hand;
             this.pbCadeado.Dock = System.Windows.Forms.DockStyle.Left;
@@ -1232,7 +1232,7 @@ namespace SELTAVAN.UserPrincipal
             this.btPesquisarMenu.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btPesquisarMenu.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btPesquisarMenu.ForeColor = System.Drawing.Color.Navy;
-            this.btPesquisarMenu.Image = SELTAVAN.UserPrincipal.Properties.Resources.lupa12_;
+            this.btPesquisarMenu.Image = GENOMA.UserPrincipal.Properties.Resources.lupa12_;
             this.btPesquisarMenu.ImagemClique = null;
             this.btPesquisarMenu.ImagemFundo = null;
             this.btPesquisarMenu.ImagemInativo = null;
@@ -1276,7 +1276,7 @@ namespace SELTAVAN.UserPrincipal
             // 
             // mnuAdicionarFavoritos
             // 
-            this.mnuAdicionarFavoritos.Image = global::SELTAVAN.UserPrincipal.Properties.Resources.favorite_add2;
+            this.mnuAdicionarFavoritos.Image = global::GENOMA.UserPrincipal.Properties.Resources.favorite_add2;
             this.mnuAdicionarFavoritos.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.mnuAdicionarFavoritos.Name = "mnuAdicionarFavoritos";
             this.mnuAdicionarFavoritos.Size = new System.Drawing.Size(195, 22);
@@ -1293,7 +1293,7 @@ namespace SELTAVAN.UserPrincipal
             // 
             // mnuRemoverFavorito
             // 
-            this.mnuRemoverFavorito.Image = global::SELTAVAN.UserPrincipal.Properties.Resources.favorite_remove;
+            this.mnuRemoverFavorito.Image = global::GENOMA.UserPrincipal.Properties.Resources.favorite_remove;
             this.mnuRemoverFavorito.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.mnuRemoverFavorito.Name = "mnuRemoverFavorito";
             this.mnuRemoverFavorito.Size = new System.Drawing.Size(192, 22);
@@ -1316,7 +1316,7 @@ namespace SELTAVAN.UserPrincipal
             this.btPrincipalRelatPessoas.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btPrincipalRelatPessoas.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btPrincipalRelatPessoas.ForeColor = System.Drawing.Color.Navy;
-            this.btPrincipalRelatPessoas.Image = SELTAVAN.UserPrincipal.Properties.Resources.RelatPessoas;
+            this.btPrincipalRelatPessoas.Image = GENOMA.UserPrincipal.Properties.Resources.RelatPessoas;
             this.btPrincipalRelatPessoas.ImagemClique = null;
             this.btPrincipalRelatPessoas.ImagemFundo = null;
             this.btPrincipalRelatPessoas.ImagemInativo = null;
@@ -1339,7 +1339,7 @@ namespace SELTAVAN.UserPrincipal
             this.btPrincipalRelatItens.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btPrincipalRelatItens.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btPrincipalRelatItens.ForeColor = System.Drawing.Color.Navy;
-            this.btPrincipalRelatItens.Image = SELTAVAN.UserPrincipal.Properties.Resources.Estoque;
+            this.btPrincipalRelatItens.Image = GENOMA.UserPrincipal.Properties.Resources.Estoque;
             this.btPrincipalRelatItens.ImagemClique = null;
             this.btPrincipalRelatItens.ImagemFundo = null;
             this.btPrincipalRelatItens.ImagemInativo = null;
@@ -1362,7 +1362,7 @@ namespace SELTAVAN.UserPrincipal
             this.btPrincipalRelatReceber.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btPrincipalRelatReceber.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btPrincipalRelatReceber.ForeColor = System.Drawing.Color.Navy;
-            this.btPrincipalRelatReceber.Image = SELTAVAN.UserPrincipal.Properties.Resources.RelatReceber;
+            this.btPrincipalRelatReceber.Image = GENOMA.UserPrincipal.Properties.Resources.RelatReceber;
             this.btPrincipalRelatReceber.ImagemClique = null;
             this.btPrincipalRelatReceber.ImagemFundo = null;
             this.btPrincipalRelatReceber.ImagemInativo = null;
@@ -1385,7 +1385,7 @@ namespace SELTAVAN.UserPrincipal
             this.btPrincipalRelatPagar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btPrincipalRelatPagar.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btPrincipalRelatPagar.ForeColor = System.Drawing.Color.Navy;
-            this.btPrincipalRelatPagar.Image = SELTAVAN.UserPrincipal.Properties.Resources.RelatPagar;
+            this.btPrincipalRelatPagar.Image = GENOMA.UserPrincipal.Properties.Resources.RelatPagar;
             this.btPrincipalRelatPagar.ImagemClique = null;
             this.btPrincipalRelatPagar.ImagemFundo = null;
             this.btPrincipalRelatPagar.ImagemInativo = null;
@@ -1408,7 +1408,7 @@ namespace SELTAVAN.UserPrincipal
             this.btPrincipalRelatLancamentos.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btPrincipalRelatLancamentos.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btPrincipalRelatLancamentos.ForeColor = System.Drawing.Color.Navy;
-            this.btPrincipalRelatLancamentos.Image = SELTAVAN.UserPrincipal.Properties.Resources.LancFinanceiro;
+            this.btPrincipalRelatLancamentos.Image = GENOMA.UserPrincipal.Properties.Resources.LancFinanceiro;
             this.btPrincipalRelatLancamentos.ImagemClique = null;
             this.btPrincipalRelatLancamentos.ImagemFundo = null;
             this.btPrincipalRelatLancamentos.ImagemInativo = null;
@@ -1431,7 +1431,7 @@ namespace SELTAVAN.UserPrincipal
             this.btPrincipalRelatOutrosDoc.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btPrincipalRelatOutrosDoc.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btPrincipalRelatOutrosDoc.ForeColor = System.Drawing.Color.Navy;
-            this.btPrincipalRelatOutrosDoc.Image = SELTAVAN.UserPrincipal.Properties.Resources.RelatOutrosDoc;
+            this.btPrincipalRelatOutrosDoc.Image = GENOMA.UserPrincipal.Properties.Resources.RelatOutrosDoc;
             this.btPrincipalRelatOutrosDoc.ImagemClique = null;
             this.btPrincipalRelatOutrosDoc.ImagemFundo = null;
             this.btPrincipalRelatOutrosDoc.ImagemInativo = null;
@@ -1454,7 +1454,7 @@ namespace SELTAVAN.UserPrincipal
             this.btPrincipalRelatDFiscais.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btPrincipalRelatDFiscais.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btPrincipalRelatDFiscais.ForeColor = System.Drawing.Color.Navy;
-            this.btPrincipalRelatDFiscais.Image = SELTAVAN.UserPrincipal.Properties.Resources.DocFiscais;
+            this.btPrincipalRelatDFiscais.Image = GENOMA.UserPrincipal.Properties.Resources.DocFiscais;
             this.btPrincipalRelatDFiscais.ImagemClique = null;
             this.btPrincipalRelatDFiscais.ImagemFundo = null;
             this.btPrincipalRelatDFiscais.ImagemInativo = null;
@@ -1477,7 +1477,7 @@ namespace SELTAVAN.UserPrincipal
             this.btPrincipalRelatItensInseridos.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btPrincipalRelatItensInseridos.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btPrincipalRelatItensInseridos.ForeColor = System.Drawing.Color.Navy;
-            this.btPrincipalRelatItensInseridos.Image = SELTAVAN.UserPrincipal.Properties.Resources.box_in;
+            this.btPrincipalRelatItensInseridos.Image = GENOMA.UserPrincipal.Properties.Resources.box_in;
             this.btPrincipalRelatItensInseridos.ImagemClique = null;
             this.btPrincipalRelatItensInseridos.ImagemFundo = null;
             this.btPrincipalRelatItensInseridos.ImagemInativo = null;
@@ -1500,7 +1500,7 @@ namespace SELTAVAN.UserPrincipal
             this.btPrincipalRelatItensRetirados.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btPrincipalRelatItensRetirados.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btPrincipalRelatItensRetirados.ForeColor = System.Drawing.Color.Navy;
-            this.btPrincipalRelatItensRetirados.Image = SELTAVAN.UserPrincipal.Properties.Resources.box_out;
+            this.btPrincipalRelatItensRetirados.Image = GENOMA.UserPrincipal.Properties.Resources.box_out;
             this.btPrincipalRelatItensRetirados.ImagemClique = null;
             this.btPrincipalRelatItensRetirados.ImagemFundo = null;
             this.btPrincipalRelatItensRetirados.ImagemInativo = null;
@@ -1523,7 +1523,7 @@ namespace SELTAVAN.UserPrincipal
             this.btPrincipalBackup.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btPrincipalBackup.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btPrincipalBackup.ForeColor = System.Drawing.Color.Navy;
-            this.btPrincipalBackup.Image = SELTAVAN.UserPrincipal.Properties.Resources.Backup;
+            this.btPrincipalBackup.Image = GENOMA.UserPrincipal.Properties.Resources.Backup;
             this.btPrincipalBackup.ImagemClique = null;
             this.btPrincipalBackup.ImagemFundo = null;
             this.btPrincipalBackup.ImagemInativo = null;
@@ -1546,7 +1546,7 @@ namespace SELTAVAN.UserPrincipal
             this.btPrincipalRelatCotacoes.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btPrincipalRelatCotacoes.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btPrincipalRelatCotacoes.ForeColor = System.Drawing.Color.Navy;
-            this.btPrincipalRelatCotacoes.Image = SELTAVAN.UserPrincipal.Properties.Resources.fone3;
+            this.btPrincipalRelatCotacoes.Image = GENOMA.UserPrincipal.Properties.Resources.fone3;
             this.btPrincipalRelatCotacoes.ImagemClique = null;
             this.btPrincipalRelatCotacoes.ImagemFundo = null;
             this.btPrincipalRelatCotacoes.ImagemInativo = null;

@@ -5,15 +5,15 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using SELTAVAN.BLL;
-using SELTAVAN.Licenca;
-using SELTAVAN.Modelos;
-using SELTAVAN.UserGeral;
-using SELTAVAN.UserInterface;
-using Enc = SELTAVAN.zFerramentas.Encriptacao;
+using GENOMA.BLL;
+using GENOMA.Licenca;
+using GENOMA.Modelos;
+using GENOMA.UserGeral;
+using GENOMA.UserInterface;
+using Enc = GENOMA.zFerramentas.Encriptacao;
 
 
-namespace SELTAVAN.UserPrincipal {
+namespace GENOMA.UserPrincipal {
     /// <summary>
     /// Tela Principal do Sistema.<para />
     /// Formulário pai de todos os outros formulários do sistema.

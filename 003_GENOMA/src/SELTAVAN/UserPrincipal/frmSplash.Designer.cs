@@ -1,4 +1,4 @@
-namespace SELTAVAN.UserPrincipal
+namespace GENOMA.UserPrincipal
 {
     partial class frmSplash
     {
@@ -51,7 +51,7 @@ namespace SELTAVAN.UserPrincipal
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Black;
-            this.BackgroundImage = global::SELTAVAN.UserPrincipal.Properties.Resources.Splash3;
+            this.BackgroundImage = global::GENOMA.UserPrincipal.Properties.Resources.Splash3;
             this.ClientSize = new System.Drawing.Size(300, 350);
             this.ControlBox = false;
             this.Controls.Add(this.lblVersao);

@@ -4,14 +4,14 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using SELTAVAN.Auxiliar;
-using SELTAVAN.BLL;
-using SELTAVAN.Licenca;
-using SELTAVAN.Modelos;
-using SELTAVAN.UserGeral;
-using SELTAVAN.UserInterface;
+using GENOMA.Auxiliar;
+using GENOMA.BLL;
+using GENOMA.Licenca;
+using GENOMA.Modelos;
+using GENOMA.UserGeral;
+using GENOMA.UserInterface;
 
-namespace SELTAVAN.UserPrincipal
+namespace GENOMA.UserPrincipal
 {
     public partial class frmSplash : Form
     {

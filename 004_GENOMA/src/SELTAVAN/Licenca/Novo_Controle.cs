@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using System.Threading.Tasks;
 
-namespace SELTAVAN.Licenca
+namespace GENOMA.Licenca
 {
     /// <summary>
     /// Parsed from the licensing service's reply. Consultar also builds it locally for failures,

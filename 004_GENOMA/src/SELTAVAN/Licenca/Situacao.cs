@@ -1,8 +1,8 @@
-using SELTAVAN.DAL;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Util;
+using GENOMA.DAL;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Util;
 
-namespace SELTAVAN.Licenca
+namespace GENOMA.Licenca
 {
     public class Situacao
     {

@@ -6,7 +6,7 @@ using SolsaLor.PDF;
 using Auxiliar.Impressao;
 
 
-namespace SELTAVAN.Licenca
+namespace GENOMA.Licenca
 {
     public class ctrTitulo : UserControl
     {

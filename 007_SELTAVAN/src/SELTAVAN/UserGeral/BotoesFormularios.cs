@@ -1,11 +1,11 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using SELTAVAN.UserGeral.Properties;
+using GENOMA.UserGeral.Properties;
 using System;
 using System.Windows.Forms;
 using zFerramentas;
 
-namespace SELTAVAN.UserGeral
+namespace GENOMA.UserGeral
 {
     /// <summary>
     /// Builds a row of icon buttons from the drop-down items of a menu and keeps each button's

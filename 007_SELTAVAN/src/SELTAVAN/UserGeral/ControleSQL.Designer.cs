@@ -1,4 +1,4 @@
-namespace SELTAVAN.UserGeral
+namespace GENOMA.UserGeral
 {
     partial class ControleSQL
     {
@@ -139,7 +139,7 @@ namespace SELTAVAN.UserGeral
             // btExecutar
             // 
             this.btExecutar.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.btExecutar.Image = global::SELTAVAN.UserGeral.Properties.Resources.icon_register;
+            this.btExecutar.Image = global::GENOMA.UserGeral.Properties.Resources.icon_register;
             this.btExecutar.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btExecutar.Name = "btExecutar";
             this.btExecutar.Size = new System.Drawing.Size(23, 22);
@@ -154,7 +154,7 @@ namespace SELTAVAN.UserGeral
             // btAbrir
             // 
             this.btAbrir.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.btAbrir.Image = global::SELTAVAN.UserGeral.Properties.Resources.restore;
+            this.btAbrir.Image = global::GENOMA.UserGeral.Properties.Resources.restore;
             this.btAbrir.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btAbrir.Name = "btAbrir";
             this.btAbrir.Size = new System.Drawing.Size(23, 22);
@@ -164,7 +164,7 @@ namespace SELTAVAN.UserGeral
             // btAtualizacao
             // 
             this.btAtualizacao.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.btAtualizacao.Image = global::SELTAVAN.UserGeral.Properties.Resources.database_go;
+            this.btAtualizacao.Image = global::GENOMA.UserGeral.Properties.Resources.database_go;
             this.btAtualizacao.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btAtualizacao.Name = "btAtualizacao";
             this.btAtualizacao.Size = new System.Drawing.Size(23, 22);
@@ -174,7 +174,7 @@ namespace SELTAVAN.UserGeral
             // btImprimir
             // 
             this.btImprimir.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.btImprimir.Image = global::SELTAVAN.UserGeral.Properties.Resources.printer;
+            this.btImprimir.Image = global::GENOMA.UserGeral.Properties.Resources.printer;
             this.btImprimir.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btImprimir.Name = "btImprimir";
             this.btImprimir.Size = new System.Drawing.Size(23, 22);
@@ -184,7 +184,7 @@ namespace SELTAVAN.UserGeral
             // btDestacarNulos
             // 
             this.btDestacarNulos.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.btDestacarNulos.Image = global::SELTAVAN.UserGeral.Properties.Resources.Alert_02;
+            this.btDestacarNulos.Image = global::GENOMA.UserGeral.Properties.Resources.Alert_02;
             this.btDestacarNulos.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btDestacarNulos.Name = "btDestacarNulos";
             this.btDestacarNulos.Size = new System.Drawing.Size(23, 22);
@@ -199,7 +199,7 @@ namespace SELTAVAN.UserGeral
             // btSair
             // 
             this.btSair.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.btSair.Image = global::SELTAVAN.UserGeral.Properties.Resources.fechar;
+            this.btSair.Image = global::GENOMA.UserGeral.Properties.Resources.fechar;
             this.btSair.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btSair.Name = "btSair";
             this.btSair.Size = new System.Drawing.Size(23, 22);
@@ -209,7 +209,7 @@ namespace SELTAVAN.UserGeral
             // btLog
             // 
             this.btLog.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.btLog.Image = global::SELTAVAN.UserGeral.Properties.Resources.magnifier;
+            this.btLog.Image = global::GENOMA.UserGeral.Properties.Resources.magnifier;
             this.btLog.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btLog.Name = "btLog";
             this.btLog.Size = new System.Drawing.Size(23, 22);

@@ -6,11 +6,11 @@ using System.Text;
 using System.Windows.Forms;
 using System.Linq;
 using Auxiliar;
-using SELTAVAN.BLL;
-using SELTAVAN.Modelos.Base.Infraestructure.Extensions;
+using GENOMA.BLL;
+using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using zFerramentas;
 
-namespace SELTAVAN.UserGeral
+namespace GENOMA.UserGeral
 {
     public partial class ControleSQL : UserControl
     {

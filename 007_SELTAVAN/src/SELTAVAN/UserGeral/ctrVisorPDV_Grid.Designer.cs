@@ -1,4 +1,4 @@
-namespace SELTAVAN.UserGeral
+namespace GENOMA.UserGeral
 {
     partial class ctrVisorPDV_Grid
     {
@@ -482,7 +482,7 @@ namespace SELTAVAN.UserGeral
             // btConfig
             // 
             this.btConfig.BackColor = System.Drawing.Color.Transparent;
-            this.btConfig.BackgroundImage = global::SELTAVAN.UserGeral.Properties.Resources.Processes;
+            this.btConfig.BackgroundImage = global::GENOMA.UserGeral.Properties.Resources.Processes;
             this.btConfig.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.btConfig.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btConfig.Dock = System.Windows.Forms.DockStyle.Right;
@@ -490,10 +490,10 @@ namespace SELTAVAN.UserGeral
             this.btConfig.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btConfig.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.btConfig.ForeColor = System.Drawing.Color.Navy;
-            this.btConfig.ImagemClique = global::SELTAVAN.UserGeral.Properties.Resources.Processes;
-            this.btConfig.ImagemFundo = global::SELTAVAN.UserGeral.Properties.Resources.Processes;
-            this.btConfig.ImagemInativo = global::SELTAVAN.UserGeral.Properties.Resources.Processes;
-            this.btConfig.ImagemMouse = global::SELTAVAN.UserGeral.Properties.Resources.Processes;
+            this.btConfig.ImagemClique = global::GENOMA.UserGeral.Properties.Resources.Processes;
+            this.btConfig.ImagemFundo = global::GENOMA.UserGeral.Properties.Resources.Processes;
+            this.btConfig.ImagemInativo = global::GENOMA.UserGeral.Properties.Resources.Processes;
+            this.btConfig.ImagemMouse = global::GENOMA.UserGeral.Properties.Resources.Processes;
             this.btConfig.Location = new System.Drawing.Point(540, 2);
             this.btConfig.Name = "btConfig";
             this.btConfig.Size = new System.Drawing.Size(16, 16);

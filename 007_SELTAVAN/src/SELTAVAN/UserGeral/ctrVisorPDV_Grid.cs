@@ -3,16 +3,16 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
-using SELTAVAN.Modelos;
-using SELTAVAN.BLL;
-using SELTAVAN.Modelos.Util;
+using GENOMA.Modelos;
+using GENOMA.BLL;
+using GENOMA.Modelos.Util;
 using System.Windows.Forms;
 using System.Globalization;
 using System.Drawing.Text;
 using System.Linq.Expressions;
-using SELTAVAN.Auxiliar;
+using GENOMA.Auxiliar;
 
-namespace SELTAVAN.UserGeral
+namespace GENOMA.UserGeral
 {
     public partial class ctrVisorPDV_Grid : UserControl
     {

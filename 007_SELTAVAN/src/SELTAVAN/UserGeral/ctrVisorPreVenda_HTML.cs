@@ -5,11 +5,11 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Windows.Forms;
-using SELTAVAN.Modelos;
+using GENOMA.Modelos;
 using Microsoft.Win32;
 using System.Reflection;
 
-namespace SELTAVAN.UserGeral
+namespace GENOMA.UserGeral
 {
     /// <summary>
     /// Shows the pre-sale items as an HTML page in a WebBrowser and works out totals over the items

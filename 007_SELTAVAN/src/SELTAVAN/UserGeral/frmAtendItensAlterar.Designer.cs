@@ -1,4 +1,4 @@
-namespace SELTAVAN.UserGeral
+namespace GENOMA.UserGeral
 {
     partial class frmAtendItensAlterar
     {

@@ -1,14 +1,14 @@
 using DevExpress.XtraEditors;
-using SELTAVAN.Auxiliar;
-using SELTAVAN.BLL;
-using SELTAVAN.Modelos;
+using GENOMA.Auxiliar;
+using GENOMA.BLL;
+using GENOMA.Modelos;
 using System;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace SELTAVAN.UserGeral
+namespace GENOMA.UserGeral
 {
     public partial class frmAtendItensAlterar : Form
     {

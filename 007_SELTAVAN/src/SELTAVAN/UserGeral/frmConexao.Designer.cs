@@ -1,4 +1,4 @@
-namespace SELTAVAN.UserGeral
+namespace GENOMA.UserGeral
 {
     partial class frmConexao
     {
@@ -129,7 +129,7 @@ namespace SELTAVAN.UserGeral
             // 
             // btGravar
             // 
-            this.btGravar.Image = global::SELTAVAN.UserGeral.Properties.Resources.disk;
+            this.btGravar.Image = global::GENOMA.UserGeral.Properties.Resources.disk;
             this.btGravar.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btGravar.Name = "btGravar";
             this.btGravar.Size = new System.Drawing.Size(117, 22);
@@ -143,7 +143,7 @@ namespace SELTAVAN.UserGeral
             // 
             // btNovaBase
             // 
-            this.btNovaBase.Image = global::SELTAVAN.UserGeral.Properties.Resources.add;
+            this.btNovaBase.Image = global::GENOMA.UserGeral.Properties.Resources.add;
             this.btNovaBase.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btNovaBase.Name = "btNovaBase";
             this.btNovaBase.Size = new System.Drawing.Size(108, 22);
@@ -208,7 +208,7 @@ namespace SELTAVAN.UserGeral
             // 
             this.pcImagem.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pcImagem.Dock = System.Windows.Forms.DockStyle.Left;
-            this.pcImagem.Image = global::SELTAVAN.UserGeral.Properties.Resources.BancoDados_48x48;
+            this.pcImagem.Image = global::GENOMA.UserGeral.Properties.Resources.BancoDados_48x48;
             this.pcImagem.Location = new System.Drawing.Point(16, 16);
             this.pcImagem.Name = "pcImagem";
             this.pcImagem.Size = new System.Drawing.Size(48, 48);

@@ -1,7 +1,7 @@
 using Auxiliar;
-using SELTAVAN.BLL;
-using SELTAVAN.Modelos;
-using SELTAVAN.UserGeral.Controles;
+using GENOMA.BLL;
+using GENOMA.Modelos;
+using GENOMA.UserGeral.Controles;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -10,7 +10,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
-namespace SELTAVAN.UserGeral
+namespace GENOMA.UserGeral
 {
     public partial class frmConexao : Form
     {

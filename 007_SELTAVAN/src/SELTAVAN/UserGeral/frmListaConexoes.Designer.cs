@@ -1,4 +1,4 @@
-namespace SELTAVAN.UserGeral
+namespace GENOMA.UserGeral
 {
     partial class frmListaConexoes
     {
@@ -142,7 +142,7 @@ namespace SELTAVAN.UserGeral
             this.btRestore.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btRestore.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btRestore.ForeColor = System.Drawing.Color.Navy;
-            this.btRestore.Image = global::SELTAVAN.UserGeral.Properties.Resources.database_redo;
+            this.btRestore.Image = global::GENOMA.UserGeral.Properties.Resources.database_redo;
             this.btRestore.ImagemClique = null;
             this.btRestore.ImagemFundo = null;
             this.btRestore.ImagemInativo = null;
@@ -151,9 +151,9 @@ namespace SELTAVAN.UserGeral
             this.btRestore.Margin = new System.Windows.Forms.Padding(0, 3, 3, 3);
             this.btRestore.Name = "btRestore";
             this.btRestore.Size = new System.Drawing.Size(22, 22);
-            toolTipTitleItem1.Appearance.Image = global::SELTAVAN.UserGeral.Properties.Resources.database_redo;
+            toolTipTitleItem1.Appearance.Image = global::GENOMA.UserGeral.Properties.Resources.database_redo;
             toolTipTitleItem1.Appearance.Options.UseImage = true;
-            toolTipTitleItem1.Image = global::SELTAVAN.UserGeral.Properties.Resources.database_redo;
+            toolTipTitleItem1.Image = global::GENOMA.UserGeral.Properties.Resources.database_redo;
             toolTipTitleItem1.Text = "Restaurar backup";
             toolTipItem1.LeftIndent = 6;
             toolTipItem1.Text = "Clique aqui para restaurar uma cópia de segurança.";
@@ -186,7 +186,7 @@ namespace SELTAVAN.UserGeral
             this.btUsar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btUsar.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btUsar.ForeColor = System.Drawing.Color.Navy;
-            this.btUsar.Image = global::SELTAVAN.UserGeral.Properties.Resources.symbol_ok1;
+            this.btUsar.Image = global::GENOMA.UserGeral.Properties.Resources.symbol_ok1;
             this.btUsar.ImagemClique = null;
             this.btUsar.ImagemFundo = null;
             this.btUsar.ImagemInativo = null;
@@ -195,9 +195,9 @@ namespace SELTAVAN.UserGeral
             this.btUsar.Margin = new System.Windows.Forms.Padding(0, 3, 3, 3);
             this.btUsar.Name = "btUsar";
             this.btUsar.Size = new System.Drawing.Size(22, 22);
-            toolTipTitleItem2.Appearance.Image = global::SELTAVAN.UserGeral.Properties.Resources.symbol_ok1;
+            toolTipTitleItem2.Appearance.Image = global::GENOMA.UserGeral.Properties.Resources.symbol_ok1;
             toolTipTitleItem2.Appearance.Options.UseImage = true;
-            toolTipTitleItem2.Image = global::SELTAVAN.UserGeral.Properties.Resources.symbol_ok1;
+            toolTipTitleItem2.Image = global::GENOMA.UserGeral.Properties.Resources.symbol_ok1;
             toolTipTitleItem2.Text = "Usar";
             toolTipItem2.LeftIndent = 6;
             toolTipItem2.Text = "Clique aqui para usar a conexão selecionada.";
@@ -218,7 +218,7 @@ namespace SELTAVAN.UserGeral
             this.btExcluir.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btExcluir.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btExcluir.ForeColor = System.Drawing.Color.Navy;
-            this.btExcluir.Image = global::SELTAVAN.UserGeral.Properties.Resources.symbol_remove;
+            this.btExcluir.Image = global::GENOMA.UserGeral.Properties.Resources.symbol_remove;
             this.btExcluir.ImagemClique = null;
             this.btExcluir.ImagemFundo = null;
             this.btExcluir.ImagemInativo = null;
@@ -227,9 +227,9 @@ namespace SELTAVAN.UserGeral
             this.btExcluir.Margin = new System.Windows.Forms.Padding(0, 3, 3, 3);
             this.btExcluir.Name = "btExcluir";
             this.btExcluir.Size = new System.Drawing.Size(22, 22);
-            toolTipTitleItem3.Appearance.Image = global::SELTAVAN.UserGeral.Properties.Resources.symbol_remove;
+            toolTipTitleItem3.Appearance.Image = global::GENOMA.UserGeral.Properties.Resources.symbol_remove;
             toolTipTitleItem3.Appearance.Options.UseImage = true;
-            toolTipTitleItem3.Image = global::SELTAVAN.UserGeral.Properties.Resources.symbol_remove;
+            toolTipTitleItem3.Image = global::GENOMA.UserGeral.Properties.Resources.symbol_remove;
             toolTipTitleItem3.Text = "Excluir conexão";
             toolTipItem3.LeftIndent = 6;
             toolTipItem3.Text = "Clique aqui para excluir a conexão selecionada.";
@@ -250,7 +250,7 @@ namespace SELTAVAN.UserGeral
             this.btGerenciar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btGerenciar.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btGerenciar.ForeColor = System.Drawing.Color.Navy;
-            this.btGerenciar.Image = global::SELTAVAN.UserGeral.Properties.Resources.gear;
+            this.btGerenciar.Image = global::GENOMA.UserGeral.Properties.Resources.gear;
             this.btGerenciar.ImagemClique = null;
             this.btGerenciar.ImagemFundo = null;
             this.btGerenciar.ImagemInativo = null;
@@ -259,9 +259,9 @@ namespace SELTAVAN.UserGeral
             this.btGerenciar.Margin = new System.Windows.Forms.Padding(0, 3, 3, 3);
             this.btGerenciar.Name = "btGerenciar";
             this.btGerenciar.Size = new System.Drawing.Size(22, 22);
-            toolTipTitleItem4.Appearance.Image = global::SELTAVAN.UserGeral.Properties.Resources.gear;
+            toolTipTitleItem4.Appearance.Image = global::GENOMA.UserGeral.Properties.Resources.gear;
             toolTipTitleItem4.Appearance.Options.UseImage = true;
-            toolTipTitleItem4.Image = global::SELTAVAN.UserGeral.Properties.Resources.gear;
+            toolTipTitleItem4.Image = global::GENOMA.UserGeral.Properties.Resources.gear;
             toolTipTitleItem4.Text = "Gerenciar Conexões";
             toolTipItem4.LeftIndent = 6;
             toolTipItem4.Text = "Clique aqui para gerenciar conexões.";
@@ -282,7 +282,7 @@ namespace SELTAVAN.UserGeral
             this.btAddNewConnection.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btAddNewConnection.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btAddNewConnection.ForeColor = System.Drawing.Color.Navy;
-            this.btAddNewConnection.Image = global::SELTAVAN.UserGeral.Properties.Resources.computer_server_add;
+            this.btAddNewConnection.Image = global::GENOMA.UserGeral.Properties.Resources.computer_server_add;
             this.btAddNewConnection.ImagemClique = null;
             this.btAddNewConnection.ImagemFundo = null;
             this.btAddNewConnection.ImagemInativo = null;
@@ -291,9 +291,9 @@ namespace SELTAVAN.UserGeral
             this.btAddNewConnection.Margin = new System.Windows.Forms.Padding(0, 3, 3, 3);
             this.btAddNewConnection.Name = "btAddNewConnection";
             this.btAddNewConnection.Size = new System.Drawing.Size(22, 22);
-            toolTipTitleItem5.Appearance.Image = global::SELTAVAN.UserGeral.Properties.Resources.computer_server_add;
+            toolTipTitleItem5.Appearance.Image = global::GENOMA.UserGeral.Properties.Resources.computer_server_add;
             toolTipTitleItem5.Appearance.Options.UseImage = true;
-            toolTipTitleItem5.Image = global::SELTAVAN.UserGeral.Properties.Resources.computer_server_add;
+            toolTipTitleItem5.Image = global::GENOMA.UserGeral.Properties.Resources.computer_server_add;
             toolTipTitleItem5.Text = "Nova Conexão";
             toolTipItem5.LeftIndent = 6;
             toolTipItem5.Text = "Clique aqui para cadastrar nova conexão.";

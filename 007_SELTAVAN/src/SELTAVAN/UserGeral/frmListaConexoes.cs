@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using SELTAVAN.BLL;
-using SELTAVAN.UserGeral.Properties;
-using SELTAVAN.Modelos;
+using GENOMA.BLL;
+using GENOMA.UserGeral.Properties;
+using GENOMA.Modelos;
 using Auxiliar;
-namespace SELTAVAN.UserGeral
+namespace GENOMA.UserGeral
 {
     public partial class frmListaConexoes : Form
     {

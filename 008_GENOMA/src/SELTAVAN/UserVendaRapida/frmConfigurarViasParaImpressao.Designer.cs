@@ -6,7 +6,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using zFerramentas;
 
-namespace SELTAVAN.UserVendaRapida
+namespace GENOMA.UserVendaRapida
 {
     partial class frmConfigurarViasParaImpressao
     {

@@ -3,10 +3,10 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using SELTAVAN.UserGeral;
+using GENOMA.UserGeral;
 using zFerramentas;
 
-namespace SELTAVAN.UserVendaRapida
+namespace GENOMA.UserVendaRapida
 {
     /// <summary>
     /// Carries the copy count chosen in the dialog to AoImprimir subscribers.

@@ -7,12 +7,12 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
-using SELTAVAN.UserGeral;
+using GENOMA.UserGeral;
 using zFerramentas;
 
 #endregion
 
-namespace SELTAVAN.UserVendaRapida
+namespace GENOMA.UserVendaRapida
 {
     /// <summary>
     /// Asks how to serve the customer. After it closes, the caller reads cancelado, seltipo and

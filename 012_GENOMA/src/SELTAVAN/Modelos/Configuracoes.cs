@@ -1,5 +1,5 @@
-using SELTAVAN.Modelos.Base.Classes;
-using SELTAVAN.Modelos.Base.Infraestructure.Extensions;
+using GENOMA.Modelos.Base.Classes;
+using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
@@ -8,7 +8,7 @@ using System.Drawing;
 
 using System.Windows.Forms;
 
-namespace SELTAVAN.Modelos
+namespace GENOMA.Modelos
 {
     /// <summary>
     /// Configurações do ERP.

@@ -1,6 +1,6 @@
 using System;
 
-namespace SELTAVAN.Modelos
+namespace GENOMA.Modelos
 {
   /// <summary>
   /// Summary row of one issued consumer invoice.

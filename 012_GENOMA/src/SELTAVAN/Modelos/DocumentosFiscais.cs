@@ -1,22 +1,22 @@
 using Auxiliar;
 using FocusNFe.Domain.Types;
-using SELTAVAN.Modelos.Attributes;
-using SELTAVAN.Modelos.Base.Classes;
-using SELTAVAN.Modelos.Base.Infraestructure.DataBase;
-using SELTAVAN.Modelos.Base.Infraestructure.Extensions;
-using SELTAVAN.Modelos.Base.Infraestructure.Types;
-using SELTAVAN.Modelos.Financeiro;
-using SELTAVAN.Modelos.NFe;
-using SELTAVAN.Modelos.OrdemProducao;
-using SELTAVAN.Modelos.TinturariaSamO;
+using GENOMA.Modelos.Attributes;
+using GENOMA.Modelos.Base.Classes;
+using GENOMA.Modelos.Base.Infraestructure.DataBase;
+using GENOMA.Modelos.Base.Infraestructure.Extensions;
+using GENOMA.Modelos.Base.Infraestructure.Types;
+using GENOMA.Modelos.Financeiro;
+using GENOMA.Modelos.NFe;
+using GENOMA.Modelos.OrdemProducao;
+using GENOMA.Modelos.TinturariaSamO;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
-using static SELTAVAN.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 
-namespace SELTAVAN.Modelos
+namespace GENOMA.Modelos
 {
     public class DocumentosFiscais : ModelBase
     {

@@ -1,10 +1,10 @@
 using System;
-using SELTAVAN.Modelos.Base.Classes;
+using GENOMA.Modelos.Base.Classes;
 using Auxiliar;
-using SELTAVAN.Modelos.ReformaTributaria;
-using SELTAVAN.Modelos.Base.Infraestructure.Extensions;
+using GENOMA.Modelos.ReformaTributaria;
+using GENOMA.Modelos.Base.Infraestructure.Extensions;
 
-namespace SELTAVAN.Modelos
+namespace GENOMA.Modelos
 {
   /// <summary>
   /// One line item of a fiscal document with its tax fields; computed properties derive display

@@ -1,6 +1,6 @@
-using SELTAVAN.Modelos.Base.Classes;
+using GENOMA.Modelos.Base.Classes;
 
-namespace SELTAVAN.Modelos
+namespace GENOMA.Modelos
 {
   /// <summary>
   /// Quantity of an item in one grid cell (row, column) of a fiscal document.

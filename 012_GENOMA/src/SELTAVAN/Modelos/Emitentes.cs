@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 using System.Security.Cryptography.X509Certificates;
-using SELTAVAN.Modelos.Base.Classes;
+using GENOMA.Modelos.Base.Classes;
 using Auxiliar;
-using SELTAVAN.Modelos.Base.Infraestructure.Extensions;
-using SELTAVAN.Modelos.Base.Infraestructure.Types;
+using GENOMA.Modelos.Base.Infraestructure.Extensions;
+using GENOMA.Modelos.Base.Infraestructure.Types;
 using System.Data.Common;
 
-namespace SELTAVAN.Modelos
+namespace GENOMA.Modelos
 {
   /// <summary>
   /// Issuing company: identity, address, certificate, e-mail and tax-regime settings.

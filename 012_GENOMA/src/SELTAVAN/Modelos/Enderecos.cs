@@ -1,10 +1,10 @@
 using System;
-using SELTAVAN.Modelos.Base.Classes;
+using GENOMA.Modelos.Base.Classes;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using SELTAVAN.Modelos.Base.Infraestructure.Types;
+using GENOMA.Modelos.Base.Infraestructure.Types;
 
-namespace SELTAVAN.Modelos
+namespace GENOMA.Modelos
 {
   /// <summary>
   /// Address of a person; Display descriptions carry the column names.

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace SELTAVAN.Modelos
+namespace GENOMA.Modelos
 {
   /// <summary>
   /// State with its country and list of cities.

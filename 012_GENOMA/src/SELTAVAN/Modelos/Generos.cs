@@ -1,6 +1,6 @@
-using SELTAVAN.Modelos.Base.Classes;
+using GENOMA.Modelos.Base.Classes;
 
-namespace SELTAVAN.Modelos
+namespace GENOMA.Modelos
 {
   /// <summary>
   /// Genre with an id and description.

@@ -1,8 +1,8 @@
 using System;
 using System.Text.RegularExpressions;
-using SELTAVAN.Modelos.Base.Infraestructure.Extensions;
+using GENOMA.Modelos.Base.Infraestructure.Extensions;
 
-namespace SELTAVAN.Modelos
+namespace GENOMA.Modelos
 {
   /// <summary>
   /// Builds the invoice access key from its fields and appends a modulo-11 check digit; all work

@@ -1,10 +1,10 @@
-using SELTAVAN.Modelos.ReformaTributaria;
+using GENOMA.Modelos.ReformaTributaria;
 using System;
 using System.Linq;
 using TelriNia.NFe.Classes;
 using TelriNia.NFSe.Classes;
 
-namespace SELTAVAN.Modelos
+namespace GENOMA.Modelos
 {
     /// <summary>
     /// Responsável pela montagem dos objetos Focus.

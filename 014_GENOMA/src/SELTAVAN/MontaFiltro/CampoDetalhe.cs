@@ -1,4 +1,4 @@
-namespace SELTAVAN.MontaFiltro
+namespace GENOMA.MontaFiltro
 {
     using Auxiliar;
     using DevExpress.Utils;

@@ -4,9 +4,9 @@ using System.Linq;
 using System.Text;
 using System.Data.SqlClient;
 using System.Data;
-using SELTAVAN.Modelos;
+using GENOMA.Modelos;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public class DALAjustEstoq
     {

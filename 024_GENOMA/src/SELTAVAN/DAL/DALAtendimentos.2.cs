@@ -1,13 +1,13 @@
 using System;
 using System.Linq;
 using System.Text;
-using SELTAVAN.DAL.Base.Classes;
+using GENOMA.DAL.Base.Classes;
 using System.Data.SqlClient;
 using System.Data;
-using SELTAVAN.Modelos;
+using GENOMA.Modelos;
 using System.Windows.Forms;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public partial class DALAtendimentos : DataAccessBaseDB<Atendimentos>
     {
@@ -150,8 +150,8 @@ namespace SELTAVAN.DAL
                 sqlComm.Transaction = sqlTrans;
                 sqlComm.CommandText = sbLancamentosFinanceiros.ToString();
                 sqlComm.Parameters.AddWithValue("@idAtendimento", atend.idAtendimento);
-                sqlComm.Parameters.AddWithValue("@xidPessoaIns", SELTAVAN.Modelos.Util.UsuarioAtual.idPessoa);
-                sqlComm.Parameters.AddWithValue("@aplicacao", SELTAVAN.Modelos.Util.NomeAplicacao);
+                sqlComm.Parameters.AddWithValue("@xidPessoaIns", GENOMA.Modelos.Util.UsuarioAtual.idPessoa);
+                sqlComm.Parameters.AddWithValue("@aplicacao", GENOMA.Modelos.Util.NomeAplicacao);
 
                 try
                 {
@@ -169,7 +169,7 @@ namespace SELTAVAN.DAL
                 sqlComm.CommandText = sbGerarTrocoPIX_D.ToString();
                 sqlComm.Parameters.AddWithValue("@idEmitente", atend.idEmitente);
                 sqlComm.Parameters.AddWithValue("@idConta", idContaCaixa);
-                sqlComm.Parameters.AddWithValue("@xidPessoaIns", SELTAVAN.Modelos.Util.UsuarioAtual.idPessoa);
+                sqlComm.Parameters.AddWithValue("@xidPessoaIns", GENOMA.Modelos.Util.UsuarioAtual.idPessoa);
                 if (idCaixa > 0)
                     sqlComm.Parameters.AddWithValue("@idCaixa", idCaixa);
                 else
@@ -199,7 +199,7 @@ namespace SELTAVAN.DAL
                 sqlComm.CommandText = sbGerarTrocoPIX_R.ToString();
                 sqlComm.Parameters.AddWithValue("@idEmitente", atend.idEmitente);
                 sqlComm.Parameters.AddWithValue("@idVinculado", idTxAdminTEF);
-                sqlComm.Parameters.AddWithValue("@xidPessoaIns", SELTAVAN.Modelos.Util.UsuarioAtual.idPessoa);
+                sqlComm.Parameters.AddWithValue("@xidPessoaIns", GENOMA.Modelos.Util.UsuarioAtual.idPessoa);
                 sqlComm.Parameters.AddWithValue("@idAtendimento", atend.idAtendimento);
 
                 try
@@ -217,8 +217,8 @@ namespace SELTAVAN.DAL
                 sqlComm.Transaction = sqlTrans;
                 sqlComm.CommandText = sbTitulos.ToString();
                 sqlComm.Parameters.AddWithValue("@idAtendimento", atend.idAtendimento);
-                sqlComm.Parameters.AddWithValue("@aplicacao", SELTAVAN.Modelos.Util.NomeAplicacao);
-                sqlComm.Parameters.AddWithValue("@idUsuario", SELTAVAN.Modelos.Util.UsuarioAtual.idPessoa);
+                sqlComm.Parameters.AddWithValue("@aplicacao", GENOMA.Modelos.Util.NomeAplicacao);
+                sqlComm.Parameters.AddWithValue("@idUsuario", GENOMA.Modelos.Util.UsuarioAtual.idPessoa);
 
                 try
                 {
@@ -241,7 +241,7 @@ namespace SELTAVAN.DAL
                 sqlComm.Transaction = sqlTrans;
                 sqlComm.CommandText = sbDetalhesVale.ToString();
                 sqlComm.Parameters.AddWithValue("@idAtendimento", atend.idAtendimento);
-                sqlComm.Parameters.AddWithValue("@idUsuario", SELTAVAN.Modelos.Util.UsuarioAtual.idPessoa);
+                sqlComm.Parameters.AddWithValue("@idUsuario", GENOMA.Modelos.Util.UsuarioAtual.idPessoa);
 
                 try
                 {
@@ -707,7 +707,7 @@ namespace SELTAVAN.DAL
             sqlComm.Transaction = sqlTrans;
             sqlComm.CommandText = sbLancamentosFinanceiros.ToString();
             sqlComm.Parameters.AddWithValue("@idAtendimento", atend.idAtendimento);
-            sqlComm.Parameters.AddWithValue("@xidPessoaDel", SELTAVAN.Modelos.Util.UsuarioAtual.idPessoa);
+            sqlComm.Parameters.AddWithValue("@xidPessoaDel", GENOMA.Modelos.Util.UsuarioAtual.idPessoa);
             try
             {
                 sqlComm.ExecuteNonQuery();
@@ -744,7 +744,7 @@ namespace SELTAVAN.DAL
             sqlComm.Transaction = sqlTrans;
             sqlComm.CommandText = sbClearDetalhesVale.ToString();
             sqlComm.Parameters.AddWithValue("@idAtendimento", atend.idAtendimento);
-            sqlComm.Parameters.AddWithValue("@idUsuario", SELTAVAN.Modelos.Util.UsuarioAtual.idPessoa);
+            sqlComm.Parameters.AddWithValue("@idUsuario", GENOMA.Modelos.Util.UsuarioAtual.idPessoa);
 
             try
             {

@@ -1,14 +1,14 @@
-using SELTAVAN.DAL.Base.Classes;
-using SELTAVAN.Modelos;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.Modelos;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
-using SELTAVAN.Modelos.Dados;
+using GENOMA.Modelos.Dados;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public partial class DALAtendimentos : DataAccessBaseDB<Atendimentos>
     {

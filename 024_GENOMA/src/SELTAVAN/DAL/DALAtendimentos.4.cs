@@ -1,17 +1,17 @@
-using SELTAVAN.DAL.Base.Classes;
-using SELTAVAN.DAL.Base.Helpers;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Base;
-using SELTAVAN.Modelos.Base.Interface;
-using SELTAVAN.Modelos.Dados;
-using SELTAVAN.Modelos.Util;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.DAL.Base.Helpers;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Base;
+using GENOMA.Modelos.Base.Interface;
+using GENOMA.Modelos.Dados;
+using GENOMA.Modelos.Util;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public partial class DALAtendimentos : DataAccessBaseDB<Atendimentos>
     {

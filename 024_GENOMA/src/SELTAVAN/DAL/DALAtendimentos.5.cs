@@ -3,32 +3,32 @@ using System.Collections.Generic;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
-using SELTAVAN.DAL.Base.Classes;
-using SELTAVAN.Modelos;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.Modelos;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
 using Encriptacao;
-using SELTAVAN.Modelos.Util;
-using SELTAVAN.DAL.Excessoes;
-using SELTAVAN.Modelos.CamadaTransporte;
-using static SELTAVAN.Modelos.Enums;
+using GENOMA.Modelos.Util;
+using GENOMA.DAL.Excessoes;
+using GENOMA.Modelos.CamadaTransporte;
+using static GENOMA.Modelos.Enums;
 using System.Linq;
 using System.Runtime.Remoting.Contexts;
 using Auxiliar;
-using SELTAVAN.DAL.ReformaTributaria;
+using GENOMA.DAL.ReformaTributaria;
 using System.Data.Common;
-using SELTAVAN.Modelos.CamadaTransporte.ModalAereo;
-using SELTAVAN.Modelos.CamadaTransporte.ModalAquaviario;
-using SELTAVAN.Modelos.CamadaTransporte.ModalDutoviario;
-using SELTAVAN.Modelos.CamadaTransporte.ModalFerroviario;
+using GENOMA.Modelos.CamadaTransporte.ModalAereo;
+using GENOMA.Modelos.CamadaTransporte.ModalAquaviario;
+using GENOMA.Modelos.CamadaTransporte.ModalDutoviario;
+using GENOMA.Modelos.CamadaTransporte.ModalFerroviario;
 using System.Drawing.Imaging;
-using SELTAVAN.Modelos.Esocial;
+using GENOMA.Modelos.Esocial;
 using Microsoft.SqlServer.Management.Smo;
 using static System.Net.Mime.MediaTypeNames;
-using SELTAVAN.Sped.Fiscal.Enums;
+using GENOMA.Sped.Fiscal.Enums;
 using System.Linq.Expressions;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public partial class DALAtendimentos : DataAccessBaseDB<Atendimentos>
     {

@@ -5,21 +5,21 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.Zip;
-using SELTAVAN.Funcoes;
-using SELTAVAN.DAL.Base.Interfaces;
-using SELTAVAN.DAL.Base.Classes;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Enums;
-using SELTAVAN.Modelos.Util;
-using SELTAVAN.Modelos.Structs;
-using SELTAVAN.Modelos.Views.Vendas;
-using SELTAVAN.Modelos.Repositorios.Vendas;
+using GENOMA.Funcoes;
+using GENOMA.DAL.Base.Interfaces;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Enums;
+using GENOMA.Modelos.Util;
+using GENOMA.Modelos.Structs;
+using GENOMA.Modelos.Views.Vendas;
+using GENOMA.Modelos.Repositorios.Vendas;
 using Newtonsoft.Json.Linq;
-using SELTAVAN.Sped.NFe.Classes.Pagamento;
+using GENOMA.Sped.NFe.Classes.Pagamento;
 using Newtonsoft.Json;
-using SELTAVAN.Sped.NFe.Classes.Endereco;
+using GENOMA.Sped.NFe.Classes.Endereco;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public partial class DALAtendimentos : DataAccessBaseDB<Atendimentos>
     {
@@ -127,7 +127,7 @@ namespace SELTAVAN.DAL
                 // When AtendDescServ is off, the discount is not kept in DescontoTotal. It is
                 // folded straight into ValorUnitario of the Tipo 9 rows, so running it again
                 // compounds the reduction.
-                if (!SELTAVAN.Modelos.Util.Config.AtendDescServ)
+                if (!GENOMA.Modelos.Util.Config.AtendDescServ)
                 {
                     //Caso esta variável seja falsa o serviço fica com o valor unitário calculado em cima da porcentagem de desconto, caso contrario trata normalmente como nos outros
                     if(PorcentagemDesconto > 0)
@@ -441,7 +441,7 @@ namespace SELTAVAN.DAL
             else
             {
                 //CASO A VARIÁVEL SEJA FALSA O SERVIÇO É RECALCULADO EM CIMA DE SUA PORCENTAGEM
-                if (!SELTAVAN.Modelos.Util.Config.AtendDescServ)
+                if (!GENOMA.Modelos.Util.Config.AtendDescServ)
                 {
                     // With AtendDescServ off, the increase is folded into ValorUnitario of the
                     // Tipo 9 rows. For example, 50.00 at 0.10 becomes 55.00, and each repeat call
@@ -723,7 +723,7 @@ namespace SELTAVAN.DAL
             }
         }
 
-        public void IncluirDetalhePagto(SELTAVAN.Modelos.DetalhesPagto adp)
+        public void IncluirDetalhePagto(GENOMA.Modelos.DetalhesPagto adp)
         {
             if (adp == null) throw new ArgumentNullException("adp");
             if (adp.GFinanceiro == null) throw new ArgumentNullException("GFinanceiro");

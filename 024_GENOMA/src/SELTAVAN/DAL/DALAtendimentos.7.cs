@@ -4,12 +4,12 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
-using SELTAVAN.DAL.Base.Classes;
-using SELTAVAN.Modelos;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.Modelos;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
-   public partial class DALAtendimentos : DataAccessBaseDB<SELTAVAN.Modelos.Atendimentos>
+   public partial class DALAtendimentos : DataAccessBaseDB<GENOMA.Modelos.Atendimentos>
     {
         public void ExcluirDetalhePagto_tPag(long idAtendimento, List<short> tPags, int nsu)
         {

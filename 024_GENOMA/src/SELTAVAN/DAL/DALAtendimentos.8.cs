@@ -1,5 +1,5 @@
-using SELTAVAN.DAL.Base.Classes;
-using SELTAVAN.Modelos.Base.Infraestructure.Extensions;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -7,7 +7,7 @@ using System.Linq;
 using System.Text;
 using System.Collections.Generic;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public partial class DALAtendimentos : DataAccessBaseDB<Modelos.Atendimentos>
     {

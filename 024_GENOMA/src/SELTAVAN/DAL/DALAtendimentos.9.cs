@@ -4,12 +4,12 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
-using SELTAVAN.DAL;
-using SELTAVAN.DAL.Base.Classes;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Util;
+using GENOMA.DAL;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Util;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public partial class DALAtendimentos:DataAccessBaseDB<Atendimentos>
     {

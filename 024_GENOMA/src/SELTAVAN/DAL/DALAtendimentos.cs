@@ -1,14 +1,14 @@
 using Auxiliar;
-using SELTAVAN.DAL.Base.Classes;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Util;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Util;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Text;
 using System.Runtime.CompilerServices;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public partial class DALAtendimentos : DataAccessBaseDB<Atendimentos>
     {

@@ -1,11 +1,11 @@
-using SELTAVAN.DAL.Base.Classes;
-using SELTAVAN.Modelos;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.Modelos;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     /// <summary>
     /// Data access for the Bancos table. Each method opens its own connection from

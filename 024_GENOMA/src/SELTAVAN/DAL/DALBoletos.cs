@@ -1,7 +1,7 @@
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Base.Infraestructure.Extensions;
-using SELTAVAN.Modelos.Base.Infraestructure.Types;
-using SELTAVAN.Modelos.BoletosG;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Base.Infraestructure.Extensions;
+using GENOMA.Modelos.Base.Infraestructure.Types;
+using GENOMA.Modelos.BoletosG;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -9,7 +9,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     /// <summary>
     /// Static data access for payment slips (Boletos) and their reusable message texts. Every
@@ -343,7 +343,7 @@ namespace SELTAVAN.DAL
                             Telefone = dr["Telefone"] != DBNull.Value ? dr["Telefone"].ToString() : null,
                             Obs = dr["Obs"] != DBNull.Value ? dr["Obs"].ToString() : null,
                             UsaBoleto = Convert.ToBoolean(dr["UsaBoleto"]),
-                            BoletoCedente = dr["codBoletoCedente"] != DBNull.Value ? new SELTAVAN.Modelos.BoletosG.Cedente()
+                            BoletoCedente = dr["codBoletoCedente"] != DBNull.Value ? new GENOMA.Modelos.BoletosG.Cedente()
                             {
                                 Codigo = dr["codBoletoCedente"] != DBNull.Value ? dr["codBoletoCedente"].ToString() : null,
                                 Nome = dr["BoletoCedenteNome"] != DBNull.Value ? dr["BoletoCedenteNome"].ToString() : null,

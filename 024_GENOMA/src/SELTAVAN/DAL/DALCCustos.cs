@@ -1,10 +1,10 @@
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Util;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Util;
 using System;
 using System.Data;
 using System.Data.SqlClient;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     /// <summary>
     /// Data access for cost centers (CCustos). Inserts and loads are bound to the default issuer
@@ -34,7 +34,7 @@ namespace SELTAVAN.DAL
                                          "select max(idCCusto) from CCustos where idEmitente = @idEmitente;";
 
                 // Any idEmitente set by the caller is overwritten before the insert.
-                cCusto.idEmitente = SELTAVAN.Modelos.Util.EmitentePadrao.idEmitente;
+                cCusto.idEmitente = GENOMA.Modelos.Util.EmitentePadrao.idEmitente;
                 sqlCommand.Parameters.AddWithValue("@idEmitente", cCusto.idEmitente);
                 sqlCommand.Parameters.AddWithValue("@codCCusto", cCusto.codCCusto);
                 sqlCommand.Parameters.AddWithValue("@Descricao", cCusto.Descricao);
@@ -71,7 +71,7 @@ namespace SELTAVAN.DAL
                 sqlCommand.Connection = _connection;
                 sqlCommand.CommandText = "update CCustos set codCCusto = @codCCusto, Descricao = @Descricao where idCCusto = @idCCusto";
 
-                cCusto.idEmitente = SELTAVAN.Modelos.Util.EmitentePadrao.idEmitente;
+                cCusto.idEmitente = GENOMA.Modelos.Util.EmitentePadrao.idEmitente;
                 sqlCommand.Parameters.AddWithValue("@idCCusto", cCusto.idCCusto);
                 sqlCommand.Parameters.AddWithValue("@codCCusto", cCusto.codCCusto);
                 sqlCommand.Parameters.AddWithValue("@Descricao", cCusto.Descricao);
@@ -197,7 +197,7 @@ namespace SELTAVAN.DAL
                 sqlDataAdapter.Fill(dataTable);
                 sqlDataAdapter.Dispose();
 
-                cCustos.idEmitente = SELTAVAN.Modelos.Util.EmitentePadrao.idEmitente;
+                cCustos.idEmitente = GENOMA.Modelos.Util.EmitentePadrao.idEmitente;
                 cCustos.idCCusto = idCCusto;
                 cCustos.codCCusto = Convert.ToInt32(dataTable.Rows[0]["codCCusto"]);
                 cCustos.Descricao = dataTable.Rows[0]["Descricao"].ToString();

@@ -1,12 +1,12 @@
 using Auxiliar;
-using SELTAVAN.Modelos;
+using GENOMA.Modelos;
 using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.IO;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     /// <summary>
     /// Payment reminder letters: title, greeting, two text blocks and an optional signature image

@@ -1,4 +1,4 @@
-using SELTAVAN.Modelos;
+using GENOMA.Modelos;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public class DALCartoes
     {

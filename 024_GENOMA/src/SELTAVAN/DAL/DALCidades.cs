@@ -1,11 +1,11 @@
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Base.Infraestructure.Types;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Base.Infraestructure.Types;
 using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     /// <summary>
     /// Static data access for cities, each returned together with its state from Estados.

@@ -1,12 +1,12 @@
-using SELTAVAN.DAL.Base.Classes;
-using SELTAVAN.Modelos;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.Modelos;
 using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public class DALConfigVendaRapida : DataAccessBaseDB<ConfigVendaRapida>
     {

@@ -1,11 +1,11 @@
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Util;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Util;
 using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public class DALConsultaOpiniao
     {

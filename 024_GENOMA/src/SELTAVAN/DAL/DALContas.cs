@@ -1,7 +1,7 @@
-using SELTAVAN.DAL.Base.Classes;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Base.Classes;
-using SELTAVAN.Modelos.Base.Infraestructure.Extensions;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Base.Classes;
+using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -9,7 +9,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public class DALContas : DataAccessBaseDB<Contas>
     {

@@ -5,10 +5,10 @@ using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Linq;
 using System.Text;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Base.Infraestructure.Extensions;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Base.Infraestructure.Extensions;
 
-namespace SELTAVAN.DAL;
+namespace GENOMA.DAL;
 
 /// <summary>
 /// Data access for the ContasBoletoApi table, which holds the bank billing API settings and

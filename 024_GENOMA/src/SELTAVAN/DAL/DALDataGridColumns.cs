@@ -1,11 +1,11 @@
-using SELTAVAN.Modelos;
+using GENOMA.Modelos;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     /// <summary>
     /// Saved per-user grid column layouts, keyed by idPessoa, Grid and Coluna.

@@ -1,8 +1,8 @@
 using System;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
-    public partial class DALDocumentosFiscais : SELTAVAN.DAL.Base.Classes.DataAccessBaseDB<SELTAVAN.Modelos.DocumentosFiscais>
+    public partial class DALDocumentosFiscais : GENOMA.DAL.Base.Classes.DataAccessBaseDB<GENOMA.Modelos.DocumentosFiscais>
     {
         /// <summary>
         /// Builds one invoice (model "55") from the given receipts: creates the header, writes one
@@ -30,15 +30,15 @@ namespace SELTAVAN.DAL
                 // DFiscal is an instance field, so the insert and item methods below read it from
                 // this object. It is created again further down before any property is set, so
                 // this first instance is never filled.
-                DFiscal = new SELTAVAN.Modelos.DocumentosFiscais();
+                DFiscal = new GENOMA.Modelos.DocumentosFiscais();
 
-                SELTAVAN.Modelos.Pessoas p = daopess.Exibir(idPessoa, 0, "");
+                GENOMA.Modelos.Pessoas p = daopess.Exibir(idPessoa, 0, "");
                 // The address is looked up by person and address id. Its fields are read without a
                 // null check, so an address that does not belong to idPessoa fails here with a
                 // NullReferenceException.
-                SELTAVAN.Modelos.Enderecos e = daoend.Exibir(idPessoa, idEndereco);
+                GENOMA.Modelos.Enderecos e = daoend.Exibir(idPessoa, idEndereco);
 
-                DFiscal = new SELTAVAN.Modelos.DocumentosFiscais();
+                DFiscal = new GENOMA.Modelos.DocumentosFiscais();
 
                 // Item1 becomes the invoice number and Item2 the series. When NFe is false the
                 // number is still drawn for model "01", but Modelo is always set to "55" further
@@ -58,7 +58,7 @@ namespace SELTAVAN.DAL
                 DFiscal.DataSaida = DateTime.Today;
                 DFiscal.Email = p.Email;
                 DFiscal.Emissao = DateTime.Now;
-                DFiscal.EmitenteCNPJ = SELTAVAN.Modelos.Util.EmitentePadrao.CNPJ;
+                DFiscal.EmitenteCNPJ = GENOMA.Modelos.Util.EmitentePadrao.CNPJ;
                 DFiscal.Especie = "VOLUME(S)";
                 DFiscal.FaturaValLiquido = 0;
                 DFiscal.FaturaValOriginal = 0;
@@ -66,10 +66,10 @@ namespace SELTAVAN.DAL
                 DFiscal.TpNFDebitoCredito = 0;
                 DFiscal.FormaPagamento = 0;
                 DFiscal.HoraSaida = DateTime.Now.TimeOfDay;
-                DFiscal.idEmitente = SELTAVAN.Modelos.Util.EmitentePadrao.idEmitente;
+                DFiscal.idEmitente = GENOMA.Modelos.Util.EmitentePadrao.idEmitente;
                 DFiscal.idEndereco = idEndereco;
                 DFiscal.idPessoa = idPessoa;
-                DFiscal.idResponsavel = SELTAVAN.Modelos.Util.UsuarioAtual.idPessoa;
+                DFiscal.idResponsavel = GENOMA.Modelos.Util.UsuarioAtual.idPessoa;
                 DFiscal.IM = p.IM;
                 DFiscal.IndicPresenca = 1;
 
@@ -109,7 +109,7 @@ namespace SELTAVAN.DAL
                 DFiscal.Logradouro = e.Logradouro;
                 DFiscal.Marca = "VARIADA(S)";
                 DFiscal.Modelo = "55";
-                DFiscal.ModFrete = SELTAVAN.Modelos.Util.EmitentePadrao.nfeConfig.AutoModFrete;
+                DFiscal.ModFrete = GENOMA.Modelos.Util.EmitentePadrao.nfeConfig.AutoModFrete;
                 DFiscal.Natureza = "VENDA COM NFCE";
                 // e has already been dereferenced above, so the p.Nome fallback is never reached.
                 DFiscal.Nome = e != null ? e.NomeCF : p.Nome;
@@ -136,7 +136,7 @@ namespace SELTAVAN.DAL
                 // of states.
                 if (DFiscal.UF == "EX")
                     DFiscal.idDest = (short)3;
-                else if (DFiscal.UF != SELTAVAN.Modelos.Util.EmitentePadrao.idEstado)
+                else if (DFiscal.UF != GENOMA.Modelos.Util.EmitentePadrao.idEstado)
                     DFiscal.idDest = (short)2;
                 else
                     DFiscal.idDest = (short)1;
@@ -498,7 +498,7 @@ namespace SELTAVAN.DAL
                 decimal totTrib = 0;
                 foreach (System.Data.DataRow r in tb.Rows)
                 {
-                    SELTAVAN.Modelos.DocumentosFiscaisItens df = new SELTAVAN.Modelos.DocumentosFiscaisItens();
+                    GENOMA.Modelos.DocumentosFiscaisItens df = new GENOMA.Modelos.DocumentosFiscaisItens();
 
                     df.idDFiscal = this.DFiscal.idDFiscal;
                     df.idDFiscalItem = (++cont);
@@ -526,9 +526,9 @@ namespace SELTAVAN.DAL
                     // state: 5929 or 6929 for goods, 5933 or 6933 for type 9, with the 6xxx code
                     // used outside the issuer's state.
                     if (df.Tipo != 9)
-                        df.CFOP = SELTAVAN.Modelos.Util.EmitentePadrao.idEstado != DFiscal.UF ? (short)6929 : (short)5929;
+                        df.CFOP = GENOMA.Modelos.Util.EmitentePadrao.idEstado != DFiscal.UF ? (short)6929 : (short)5929;
                     else
-                        df.CFOP = SELTAVAN.Modelos.Util.EmitentePadrao.idEstado != DFiscal.UF ? (short)6933 : (short)5933;
+                        df.CFOP = GENOMA.Modelos.Util.EmitentePadrao.idEstado != DFiscal.UF ? (short)6933 : (short)5933;
 
                     df.Custo = Convert.ToDecimal(r["Custo"]);
                     df.CustoMedio = Convert.ToDecimal(r["CustoMedio"]);
@@ -618,9 +618,9 @@ namespace SELTAVAN.DAL
 
                     // The ISS location is always the issuer's own state and city. It also acts as
                     // the fallback for the incidence city below.
-                    df.UFISS = SELTAVAN.Modelos.Util.EmitentePadrao.idEstado;
-                    df.idCidadeISS = SELTAVAN.Modelos.Util.EmitentePadrao.idCidade;
-                    df.CodCidadeISS = (int)SELTAVAN.Modelos.Util.EmitentePadrao.CodCidade;
+                    df.UFISS = GENOMA.Modelos.Util.EmitentePadrao.idEstado;
+                    df.idCidadeISS = GENOMA.Modelos.Util.EmitentePadrao.idCidade;
+                    df.CodCidadeISS = (int)GENOMA.Modelos.Util.EmitentePadrao.CodCidade;
 
                     // Dados de imposto serviço
 

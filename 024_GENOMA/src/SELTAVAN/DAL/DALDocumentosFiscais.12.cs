@@ -3,20 +3,20 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
-using SELTAVAN.Modelos;
+using GENOMA.Modelos;
 using Auxiliar;
-using SELTAVAN.DAL.Base.Classes;
-using SELTAVAN.Modelos.Mensagens;
-using SELTAVAN.Modelos.ReformaTributaria;
-using EmitentePadrao = SELTAVAN.Modelos.Util.EmitentePadrao;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.Modelos.Mensagens;
+using GENOMA.Modelos.ReformaTributaria;
+using EmitentePadrao = GENOMA.Modelos.Util.EmitentePadrao;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
-    public class DALDocumentosFiscais : DataAccessBaseDB<SELTAVAN.Modelos.DocumentosFiscais>
+    public class DALDocumentosFiscais : DataAccessBaseDB<GENOMA.Modelos.DocumentosFiscais>
     {
         #region Variaveis
 
-        SELTAVAN.Modelos.DocumentosFiscais DFiscal;
+        GENOMA.Modelos.DocumentosFiscais DFiscal;
 
         #endregion;
 
@@ -69,7 +69,7 @@ namespace SELTAVAN.DAL
             DFiscal.idEmitente = EmitentePadrao.idEmitente;
             DFiscal.idEndereco = idEndereco;
             DFiscal.idPessoa = idPessoa;
-            DFiscal.idResponsavel = SELTAVAN.Modelos.Util.UsuarioAtual.idPessoa;
+            DFiscal.idResponsavel = GENOMA.Modelos.Util.UsuarioAtual.idPessoa;
             DFiscal.IM = dpessoa.IM;
             // Address type "R" forces ICMS-contributor status with the address IE. Otherwise a
             // legal entity (J) uses the person's own IE data. A natural person (F) is a
@@ -353,18 +353,18 @@ namespace SELTAVAN.DAL
                         novoItem.CEST = Convert.ToInt32(dr["CEST"]);
                     if (DFiscal.TipoOperacao != (short)OperacaoNota.Entrada)
                         if (DFiscal.codPais != 1058)
-                            novoItem.CFOP = SELTAVAN.Modelos.Util.Config.CFOP_EX_Devol;
+                            novoItem.CFOP = GENOMA.Modelos.Util.Config.CFOP_EX_Devol;
                         else if (EmitentePadrao.idEstado != dEnd.idUF)
-                            novoItem.CFOP = SELTAVAN.Modelos.Util.Config.CFOP_FE_Devol;
+                            novoItem.CFOP = GENOMA.Modelos.Util.Config.CFOP_FE_Devol;
                         else
-                            novoItem.CFOP = SELTAVAN.Modelos.Util.Config.CFOP_DE_Devol;
+                            novoItem.CFOP = GENOMA.Modelos.Util.Config.CFOP_DE_Devol;
                     else
                         if (DFiscal.codPais != 1058)
-                        novoItem.CFOP = SELTAVAN.Modelos.Util.Config.CFOP_EX_Devol_Entrada;
+                        novoItem.CFOP = GENOMA.Modelos.Util.Config.CFOP_EX_Devol_Entrada;
                     else if (EmitentePadrao.idEstado != dEnd.idUF)
-                        novoItem.CFOP = SELTAVAN.Modelos.Util.Config.CFOP_FE_Devol_Entrada;
+                        novoItem.CFOP = GENOMA.Modelos.Util.Config.CFOP_FE_Devol_Entrada;
                     else
-                        novoItem.CFOP = SELTAVAN.Modelos.Util.Config.CFOP_DE_Devol_Entrada;
+                        novoItem.CFOP = GENOMA.Modelos.Util.Config.CFOP_DE_Devol_Entrada;
                     novoItem.Custo = Convert.ToDecimal(dr["Custo"]);
                     novoItem.CustoMedio = Convert.ToDecimal(dr["CustoMedio"]);
                     string str = dr["EANComercial"].ToString();
@@ -426,7 +426,7 @@ namespace SELTAVAN.DAL
                         novoItem.ICMSST_DEVID_UF = Convert.ToBoolean(dr["ICMSST_DEVID_UF"]);
 
                     DALItens oFi = new DALItens();
-                    SELTAVAN.Modelos.Itens itemAux = oFi.Exibir(novoItem.idItem, novoItem.idCodBarras, 0, 0, true, true, true);
+                    GENOMA.Modelos.Itens itemAux = oFi.Exibir(novoItem.idItem, novoItem.idCodBarras, 0, 0, true, true, true);
 
                     // PIS, COFINS and IPI situation codes come from the item's purchase CST, not
                     // from the source note. Rates, bases and values are still copied from the

@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Data.SqlClient;
-using SELTAVAN.DAL.Base.Classes;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Dados;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Dados;
 using System.Data;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public class DALDocumentosFiscais : DataAccessBaseDB<DocumentosFiscais>
     {

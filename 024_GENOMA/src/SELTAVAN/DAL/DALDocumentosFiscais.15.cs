@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
-using SELTAVAN.DAL.Base.Classes;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Util;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Util;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public class DALDocumentosFiscais : DataAccessBaseDB<DocumentosFiscais>
     {

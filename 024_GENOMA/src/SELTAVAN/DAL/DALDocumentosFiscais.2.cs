@@ -1,6 +1,6 @@
 using System;
-using SELTAVAN.DAL.Base.Classes;
-using SELTAVAN.Modelos;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.Modelos;
 using Auxiliar;
 using System.Data.SqlClient;
 
@@ -9,7 +9,7 @@ using System.IO;
 
 using System.Windows.Forms;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public partial class DALDocumentosFiscais : DataAccessBaseDB<DocumentosFiscais>
     {

@@ -1,12 +1,12 @@
 using System;
 using System.Text;
-using SELTAVAN.Modelos;
+using GENOMA.Modelos;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using SELTAVAN.DAL.Base.Classes;
+using GENOMA.DAL.Base.Classes;
 using Auxiliar;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public partial class DALDocumentosFiscais : DataAccessBaseDB<DocumentosFiscais>
     {
@@ -737,7 +737,7 @@ namespace SELTAVAN.DAL
                     // recalculation, even when TemAtendimentoRelacionado is true.
                     if (_idAtendimento > 0)
                     {
-                        SELTAVAN.DAL.DALAtendimentos _DALAtendimentos = new DALAtendimentos();
+                        GENOMA.DAL.DALAtendimentos _DALAtendimentos = new DALAtendimentos();
                         _DALAtendimentos.AtualizarTotaisAtendimento(_SqlConnection, _SqlTransation, _idAtendimento, false);
                     }
                 }

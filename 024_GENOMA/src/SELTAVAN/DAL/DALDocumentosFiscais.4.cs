@@ -1,5 +1,5 @@
-using SELTAVAN.DAL.Base.Classes;
-using SELTAVAN.Modelos;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.Modelos;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -7,7 +7,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public partial class DALDocumentosFiscais : DataAccessBaseDB<DocumentosFiscais>
     {

@@ -1,16 +1,16 @@
-using SELTAVAN.Engine.Mapeador;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Base.Infraestructure.Extensions;
-using SELTAVAN.Modelos.Enums;
+using GENOMA.Engine.Mapeador;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Base.Infraestructure.Extensions;
+using GENOMA.Modelos.Enums;
 using System;
 using System.Data.SqlClient;
 using System.Linq;
 using System.IO;
-using SELTAVAN.DAL.Base.Classes;
-using SELTAVAN.Ferramentas.WS.Packages;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.Ferramentas.WS.Packages;
 using Modelos.Enums;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public partial class DALDocumentosFiscais : DataAccessBaseDB<DocumentosFiscais>
     {

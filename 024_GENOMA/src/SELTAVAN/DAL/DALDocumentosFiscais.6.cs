@@ -4,11 +4,11 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
-using SELTAVAN.Modelos;
-using SELTAVAN.DAL.Base.Classes;
+using GENOMA.Modelos;
+using GENOMA.DAL.Base.Classes;
 using System.ComponentModel.DataAnnotations.Schema;
-using SELTAVAN.Modelos.ReformaTributaria;
-namespace SELTAVAN.DAL
+using GENOMA.Modelos.ReformaTributaria;
+namespace GENOMA.DAL
 {
     public partial class DALDocumentosFiscais : DataAccessBaseDB<DocumentosFiscais>
     {

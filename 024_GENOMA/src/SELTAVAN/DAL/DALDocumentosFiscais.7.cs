@@ -1,12 +1,12 @@
 using System;
-using SELTAVAN.DAL.Base.Classes;
+using GENOMA.DAL.Base.Classes;
 using System.Data;
 using System.Data.SqlClient;
-using SELTAVAN.Modelos;
+using GENOMA.Modelos;
 using System.Text;
 using System.Collections.Generic;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public partial class DALDocumentosFiscais : DataAccessBaseDB<DocumentosFiscais>
     {
@@ -126,7 +126,7 @@ namespace SELTAVAN.DAL
 
             // Stock sync runs after the commit and outside the transaction. An API failure here
             // leaves the new DataDisponivel already saved.
-            if (SELTAVAN.Modelos.Util.EmitentePadrao.UsaAPIEstoque)
+            if (GENOMA.Modelos.Util.EmitentePadrao.UsaAPIEstoque)
             {
                 var itens = this.ListarIdItens(idDFiscal);
                 var dalitens = new DALItens();

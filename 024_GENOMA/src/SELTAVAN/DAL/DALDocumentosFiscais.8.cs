@@ -3,16 +3,16 @@ using System.Runtime.ExceptionServices;
 using System.IO.Compression;
 using System.Text;
 
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Util;
-using SELTAVAN.DAL.Base.Classes;
-using SELTAVAN.DAL.Base.Enuns;
-using SELTAVAN.DAL.Base.Models;
-using SELTAVAN.Sped;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Util;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.DAL.Base.Enuns;
+using GENOMA.DAL.Base.Models;
+using GENOMA.Sped;
 
 using static Auxiliar.WMessageBox;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public partial class DALDocumentosFiscais : DataAccessBaseDB<DocumentosFiscais>
     {

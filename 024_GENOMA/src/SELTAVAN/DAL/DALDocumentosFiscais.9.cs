@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using SELTAVAN.DAL.Base.Classes;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Enums;
-using SELTAVAN.Modelos.Util;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Enums;
+using GENOMA.Modelos.Util;
 using Auxiliar;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     /// <summary>
     /// Rotinas de conexão com a tabela DocumentosFiscais
@@ -754,7 +754,7 @@ namespace SELTAVAN.DAL
                 var t = atendItem.Item.ReformaTributaria?.Where(x => x.Modelo == modeloDF)?.FirstOrDefault();
                 if (t != null)
                 {
-                    resultItem.ReformaTributaria = new SELTAVAN.Modelos.ReformaTributaria.DocumentosFiscaisItensRT()
+                    resultItem.ReformaTributaria = new GENOMA.Modelos.ReformaTributaria.DocumentosFiscaisItensRT()
                     {
                         idDFiscal = resultItem.idDFiscal,
                         idDFiscalItem = resultItem.idDFiscalItem,

@@ -2,11 +2,11 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using SELTAVAN.DAL.Base.Classes;
-using SELTAVAN.Modelos;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.Modelos;
 using Sped;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
 	public partial class DALDocumentosFiscais : DataAccessBaseDB<DocumentosFiscais>
 	{

@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
-using SELTAVAN.Modelos;
-using SELTAVAN.DAL;
-using SELTAVAN.Auxiliar;
+using GENOMA.Modelos;
+using GENOMA.DAL;
+using GENOMA.Auxiliar;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     /// <summary>
     /// Static data access for loose installment entries of a fiscal document; each method opens and

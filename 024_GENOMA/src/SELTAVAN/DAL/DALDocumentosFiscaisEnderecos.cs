@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
-using SELTAVAN.Modelos;
-using SELTAVAN.DAL;
-using SELTAVAN.Auxiliar;
-using SELTAVAN.Modelos.Enums;
-using SELTAVAN.Modelos.Base.Infraestructure.Types;
+using GENOMA.Modelos;
+using GENOMA.DAL;
+using GENOMA.Auxiliar;
+using GENOMA.Modelos.Enums;
+using GENOMA.Modelos.Base.Infraestructure.Types;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     /// <summary>
     /// Static data access for the issuer and recipient addresses of a fiscal document; each

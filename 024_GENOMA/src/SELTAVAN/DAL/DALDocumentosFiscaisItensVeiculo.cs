@@ -1,9 +1,9 @@
-using SELTAVAN.Modelos;
+using GENOMA.Modelos;
 using System;
 using System.Data.SqlClient;
 using System.Text;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     #region Incluir, Alterar, IncluirOuALterar, Excluir, Exibir
 

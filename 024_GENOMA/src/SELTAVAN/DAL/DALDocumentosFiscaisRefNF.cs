@@ -4,9 +4,9 @@ using System.Data.SqlClient;
 using System.Text;
 using System.Collections.Generic;
 
-using SELTAVAN.Modelos;
+using GENOMA.Modelos;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     /// <summary>
     /// Data access for the documents an invoice refers to. Rows are keyed by idDFiscal plus

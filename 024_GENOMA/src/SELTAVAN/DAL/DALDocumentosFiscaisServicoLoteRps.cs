@@ -1,10 +1,10 @@
-using SELTAVAN.Modelos;
+using GENOMA.Modelos;
 using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     /// <summary>
     /// Reads the batch and status data of a service invoice.

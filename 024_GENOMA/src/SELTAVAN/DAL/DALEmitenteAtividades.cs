@@ -1,10 +1,10 @@
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Util;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Util;
 using System;
 using System.Data;
 using System.Data.SqlClient;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     /// <summary>
     /// Service activity codes (CNAE) with their service-list item, stored for the default issuer.

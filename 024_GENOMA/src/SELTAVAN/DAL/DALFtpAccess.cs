@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
-using SELTAVAN.Modelos;
+using GENOMA.Modelos;
 using System.IO;
 using System.Net;
-using SELTAVAN.Modelos.Infraestructure;
+using GENOMA.Modelos.Infraestructure;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     /// <summary>
     /// FTP operations through FtpWebRequest. Paths and credentials come from FtpAccess, and every

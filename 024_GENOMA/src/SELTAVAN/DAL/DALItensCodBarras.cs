@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
-using SELTAVAN.DAL.Base.Classes;
-using SELTAVAN.Modelos;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.Modelos;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     /// <summary>
     /// Reads barcode rows through the shared generic base class.

@@ -1,12 +1,12 @@
 using System.Collections.Generic;
 using System.Linq;
-using SELTAVAN.DAL.Base.Classes;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Base.Classes;
-using SELTAVAN.Modelos.Base.Interfaces;
-using SELTAVAN.Modelos.Enums;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Base.Classes;
+using GENOMA.Modelos.Base.Interfaces;
+using GENOMA.Modelos.Enums;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public class DALItensCodBarrasRelacionados : DataAccessBaseDB<ItensCodBarrasRelacionados>
     {

@@ -1,17 +1,17 @@
-using SELTAVAN.Modelos;
+using GENOMA.Modelos;
 using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text;
 using System.Windows.Forms;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     /// <summary>
     /// Component rows of a composite item: each row links a principal item (idPrincipal) to one
     /// component (idItem) with a quantity and a display order.
     /// </summary>
-    public class DALItensComposicao : SELTAVAN.DAL.Base.Classes.DataAccessBaseDB<ItensComposicao>
+    public class DALItensComposicao : GENOMA.DAL.Base.Classes.DataAccessBaseDB<ItensComposicao>
     {
         public DALItensComposicao() { }
 

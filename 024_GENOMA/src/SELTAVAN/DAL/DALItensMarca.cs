@@ -4,13 +4,13 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 
 using ArquivosAuxiliares;
-using SELTAVAN.Modelos.Util;
+using GENOMA.Modelos.Util;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public class DALItensMarca
     {
-        public void Incluir(SELTAVAN.Modelos.ItensMarca marca)
+        public void Incluir(GENOMA.Modelos.ItensMarca marca)
         {
             SqlConnection cn = new SqlConnection();
             try
@@ -44,7 +44,7 @@ namespace SELTAVAN.DAL
             }
         }//Incluir
 
-        public void Alterar(SELTAVAN.Modelos.ItensMarca marca)
+        public void Alterar(GENOMA.Modelos.ItensMarca marca)
         {
             SqlConnection cn = new SqlConnection();
             try
@@ -123,7 +123,7 @@ namespace SELTAVAN.DAL
             }
         }
 
-        public SELTAVAN.Modelos.ItensMarca Exibir(int idMarca)
+        public GENOMA.Modelos.ItensMarca Exibir(int idMarca)
         {
             try
             {
@@ -136,7 +136,7 @@ namespace SELTAVAN.DAL
                 da.Fill(dt);
                 da.Dispose();
 
-                SELTAVAN.Modelos.ItensMarca marca = new SELTAVAN.Modelos.ItensMarca();
+                GENOMA.Modelos.ItensMarca marca = new GENOMA.Modelos.ItensMarca();
                 if (dt.Rows.Count > 0)
                 {
                     marca.idMarca = idMarca;

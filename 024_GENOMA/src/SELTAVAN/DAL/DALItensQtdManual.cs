@@ -5,11 +5,11 @@ using System.Windows.Forms;
 
 using ArquivosAuxiliares;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public class DALItensQtdManual
     {
-        public void Incluir(SELTAVAN.Modelos.ItensQtdManual item)
+        public void Incluir(GENOMA.Modelos.ItensQtdManual item)
         {
             SqlConnection cn = new SqlConnection(Dados.StringDeConexao);
             try
@@ -67,7 +67,7 @@ namespace SELTAVAN.DAL
             }
         }//Incluir
 
-        public void IncluirAvulso(SELTAVAN.Modelos.ItensQtdManual item)
+        public void IncluirAvulso(GENOMA.Modelos.ItensQtdManual item)
         {
             SqlConnection cn = new SqlConnection(Dados.StringDeConexao);
             try
@@ -128,7 +128,7 @@ namespace SELTAVAN.DAL
             }
         }//IncluirAvulso
 
-        public SELTAVAN.Modelos.ItensQtdManual Exibir(long idQtdManual)
+        public GENOMA.Modelos.ItensQtdManual Exibir(long idQtdManual)
         {
             try
             {
@@ -140,7 +140,7 @@ namespace SELTAVAN.DAL
                 da.Fill(dt);
                 da.Dispose();
 
-                SELTAVAN.Modelos.ItensQtdManual qtdManual = new SELTAVAN.Modelos.ItensQtdManual();
+                GENOMA.Modelos.ItensQtdManual qtdManual = new GENOMA.Modelos.ItensQtdManual();
                 qtdManual.idQtdManual = idQtdManual;
                 qtdManual.idEmitente = Convert.ToInt32(dt.Rows[0]["idEmitente"]);
                 qtdManual.idItem = Convert.ToInt64(dt.Rows[0]["idItem"]);

@@ -5,13 +5,13 @@ using System.Windows.Forms;
 
 using ArquivosAuxiliares;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public class DALItensSerie
     {
-        private SELTAVAN.Modelos.ItensSerie itemSerie;
+        private GENOMA.Modelos.ItensSerie itemSerie;
 
-        public void Incluir(SELTAVAN.Modelos.ItensSerie itemSerie)
+        public void Incluir(GENOMA.Modelos.ItensSerie itemSerie)
         {
             SqlConnection cn = new SqlConnection();
             try
@@ -45,7 +45,7 @@ namespace SELTAVAN.DAL
             }
         }//Incluir
 
-        public void Alterar(SELTAVAN.Modelos.ItensSerie itemSerie)
+        public void Alterar(GENOMA.Modelos.ItensSerie itemSerie)
         {
             SqlConnection cn = new SqlConnection();
             try
@@ -114,12 +114,12 @@ namespace SELTAVAN.DAL
             }
         }//Excluir
 
-        public SELTAVAN.Modelos.ItensSerie Exibir(long idItem, string Serie)
+        public GENOMA.Modelos.ItensSerie Exibir(long idItem, string Serie)
         {
             try
             {
                 DataTable dt = new DataTable();
-                itemSerie = new SELTAVAN.Modelos.ItensSerie();
+                itemSerie = new GENOMA.Modelos.ItensSerie();
 
                 string strSQL = "select * from ItensSerie where idItem = @idItem and Serie = @Serie";
 

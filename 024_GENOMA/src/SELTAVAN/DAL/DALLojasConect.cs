@@ -1,9 +1,9 @@
 using System;
-using SELTAVAN.Modelos;
+using GENOMA.Modelos;
 using System.Data.SqlClient;
 using System.Data;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     /// <summary>
     /// Connection settings for branch stores in the LojasConect table.
@@ -16,7 +16,7 @@ namespace SELTAVAN.DAL
         /// the new id is read as the highest idConect in the table. The update branch selects
         /// nothing, so ExecuteScalar returns null and Convert.ToInt32 turns that into 0.
         /// </summary>
-        public void IncluirAlterar(SELTAVAN.Modelos.LojasConect loja)
+        public void IncluirAlterar(GENOMA.Modelos.LojasConect loja)
         {
             SqlConnection conexao = new SqlConnection(Dados.StringDeConexao);
             string sql = @" IF NOT EXISTS(SELECT * FROM LojasConect WHERE idConect = @idConect) BEGIN
@@ -128,7 +128,7 @@ namespace SELTAVAN.DAL
         /// Returns null when the id is not found. Only the first row is read, and NULL columns
         /// become empty strings through ToString.
         /// </summary>
-        public SELTAVAN.Modelos.LojasConect Exibir(int idConect)
+        public GENOMA.Modelos.LojasConect Exibir(int idConect)
         {
 
             try

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text;
-using SELTAVAN.Modelos;
+using GENOMA.Modelos;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     /// <summary>
     /// Data access for instant-payment keys in the PIX table. Each key belongs to one account

@@ -1,17 +1,17 @@
 using System;
 using Auxiliar;
-using SELTAVAN.DAL.Base;
-using SELTAVAN.DAL.Base.Classes;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Classes;
-using SELTAVAN.Modelos.Util;
+using GENOMA.DAL.Base;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Classes;
+using GENOMA.Modelos.Util;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public partial class DALPessoas : DataAccessBaseDB<Pessoas>
     {

@@ -1,8 +1,8 @@
 using Auxiliar;
-using SELTAVAN.DAL.Base.Classes;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Base.Infraestructure.Extensions;
-using SELTAVAN.Modelos.Enums;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Base.Infraestructure.Extensions;
+using GENOMA.Modelos.Enums;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -11,7 +11,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public partial class DALPessoas : DataAccessBaseDB<Pessoas>
     {

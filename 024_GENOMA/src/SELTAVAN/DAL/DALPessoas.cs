@@ -1,18 +1,18 @@
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Base.Classes;
-using SELTAVAN.Modelos.Base.Interfaces;
-using SELTAVAN.Modelos.Delegates;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Base.Classes;
+using GENOMA.Modelos.Base.Interfaces;
+using GENOMA.Modelos.Delegates;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
-using static SELTAVAN.Modelos.Delegates.Delegates;
+using static GENOMA.Modelos.Delegates.Delegates;
 using static Auxiliar.Conversoes;
 using Auxiliar;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public class DALPessoas : DAL.Base.Classes.DataAccessBaseDB<Pessoas>
     {

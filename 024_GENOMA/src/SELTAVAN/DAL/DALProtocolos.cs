@@ -1,10 +1,10 @@
-using SELTAVAN.Modelos;
+using GENOMA.Modelos;
 using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public class DALProtocolos
     {

@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public class DALResultado
     {

@@ -1,5 +1,5 @@
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Util;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Util;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -7,7 +7,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     /// <summary>
     /// Data access for the Solicitacoes table. Every method opens its own connection from

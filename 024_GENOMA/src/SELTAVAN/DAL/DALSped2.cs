@@ -5,11 +5,11 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Text;
 using System.IO;
-using SELTAVAN.Modelos.Util;
+using GENOMA.Modelos.Util;
 using Auxiliar;
 using Sped;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     /// <summary>
     /// This loads the emitter's monthly fiscal documents from the database and feeds them into the
@@ -243,7 +243,7 @@ namespace SELTAVAN.DAL
             DALPessoas dalP = new DALPessoas();
             // The lookup runs outside the try, so a failure here propagates to the caller instead
             // of returning false.
-            SELTAVAN.Modelos.Pessoas pessoa = dalP.Exibir(idPessoa);
+            GENOMA.Modelos.Pessoas pessoa = dalP.Exibir(idPessoa);
             try
             {
                 Sped.Contador contador = new Sped.Contador();
@@ -2472,7 +2472,7 @@ namespace SELTAVAN.DAL
                     // pcc stays null and the item is inserted without an account.
                     Sped.Registro0500 pcc = null;
                     DALPContasContabil dal = new DALPContasContabil();
-                    SELTAVAN.Modelos.PContasContabil contaC = dal.Exibir(idPCC_Inventario);
+                    GENOMA.Modelos.PContasContabil contaC = dal.Exibir(idPCC_Inventario);
                     if (contaC != null)
                     {
                         pcc = new Registro0500();

@@ -1,9 +1,9 @@
-using SELTAVAN.Modelos;
+using GENOMA.Modelos;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public partial class DALTitulos : Base.Classes.DataAccessBaseDB<Titulos>
     {

@@ -1,13 +1,13 @@
 using System;
 using System.Data.SqlClient;
 using System.Text;
-using SELTAVAN.DAL.Base;
-using SELTAVAN.DAL.Base.Classes;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Base.Classes;
-using SELTAVAN.Modelos.Util;
+using GENOMA.DAL.Base;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Base.Classes;
+using GENOMA.Modelos.Util;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public partial class DALTitulos : DataAccessBaseDB<Titulos>
     {

@@ -1,10 +1,10 @@
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
-    using SELTAVAN.DAL.Base.Classes;
-    using SELTAVAN.Modelos;
-    using SELTAVAN.Modelos.Base.Classes;
-    using SELTAVAN.Modelos.Base.Interfaces;
-    using SELTAVAN.Modelos.BoletoApi.Base.Interfaces;
+    using GENOMA.DAL.Base.Classes;
+    using GENOMA.Modelos;
+    using GENOMA.Modelos.Base.Classes;
+    using GENOMA.Modelos.Base.Interfaces;
+    using GENOMA.Modelos.BoletoApi.Base.Interfaces;
     using System;
     using System.Collections;
     using System.Collections.Generic;

@@ -1,5 +1,5 @@
 using Auxiliar;
-using SELTAVAN.Modelos;
+using GENOMA.Modelos;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
@@ -9,7 +9,7 @@ using System.Linq;
 using System.Net;
 using System.Text;
 
-namespace SELTAVAN.DAL
+namespace GENOMA.DAL
 {
     public class Dados
     {

@@ -1,11 +1,11 @@
 using System;
-using SELTAVAN.Modelos;
+using GENOMA.Modelos;
 using System.IO;
 using System.Linq;
 using System.Collections.Generic;
-using SELTAVAN.DAL;
+using GENOMA.DAL;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     public class BLLAnexoArquivos
     {

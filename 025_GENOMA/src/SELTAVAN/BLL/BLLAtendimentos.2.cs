@@ -3,19 +3,19 @@ Namespace para a Camada de Negócios
 */
 using System;
 using System.Linq;
-using SELTAVAN.BLL.Base.Classes;
-using SELTAVAN.DAL;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Util;
+using GENOMA.BLL.Base.Classes;
+using GENOMA.DAL;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Util;
 /*
 Referencia para utilizar a DataTable
 */
 using System.Data;
 using Auxiliar;
 using MatrixReporter.Common;
-using SELTAVAN.Modelos.Cia;
+using GENOMA.Modelos.Cia;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
 	public partial class BLLAtendimentos : BusinessBase<Atendimentos, DALAtendimentos>
 	{
@@ -568,7 +568,7 @@ namespace SELTAVAN.BLL
 				sb.Append("<ce><e>" + Convert.ToDateTime(a.CondicData).ToShortDateString() + "</e></ce>\n");
 				string mTexto = string.Empty;
 				if (!string.IsNullOrWhiteSpace(a.CondicObs))
-					mTexto += "\n" + a.CondicObs.Replace("#cliente#", a.Pessoa.Nome).Replace("#data#", Convert.ToDateTime(a.CondicData).ToString(@"dd \de MMMM \de yyyy")).Replace("#empresa#", SELTAVAN.Modelos.Util.EmitentePadrao.RazaoSocial);
+					mTexto += "\n" + a.CondicObs.Replace("#cliente#", a.Pessoa.Nome).Replace("#data#", Convert.ToDateTime(a.CondicData).ToString(@"dd \de MMMM \de yyyy")).Replace("#empresa#", GENOMA.Modelos.Util.EmitentePadrao.RazaoSocial);
 				if (!string.IsNullOrWhiteSpace(mTexto))
 				{
 					System.Windows.Forms.TextBox t = new System.Windows.Forms.TextBox();

@@ -1,8 +1,8 @@
-using SELTAVAN.BLL.Base.Classes;
-using SELTAVAN.DAL;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Dados;
-using static SELTAVAN.Modelos.Util;
+using GENOMA.BLL.Base.Classes;
+using GENOMA.DAL;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Dados;
+using static GENOMA.Modelos.Util;
 using Auxiliar;
 using System;
 using System.Collections.Generic;
@@ -11,7 +11,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     /// <summary>
     /// Business layer for sales orders: it checks rules and then hands persistence to the DAL

@@ -1,8 +1,8 @@
-using SELTAVAN.DAL;
-using SELTAVAN.Modelos;
+using GENOMA.DAL;
+using GENOMA.Modelos;
 using System.Collections.Generic;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     public static class BLLBeldeBex
     {

@@ -1,8 +1,8 @@
-using SELTAVAN.DAL;
+using GENOMA.DAL;
 using System.Collections.Generic;
 using System.Data;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     /// <summary>
     /// Static pass-through to the DAL for the list of authorised CPF/CNPJ values; it applies no

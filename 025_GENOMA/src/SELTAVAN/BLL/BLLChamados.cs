@@ -1,9 +1,9 @@
 using System;
-using SELTAVAN.Modelos;
-using SELTAVAN.DAL;
+using GENOMA.Modelos;
+using GENOMA.DAL;
 using System.Data;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     /// <summary>
     /// Business rules for support tickets and their lookup tables: status, category, process and

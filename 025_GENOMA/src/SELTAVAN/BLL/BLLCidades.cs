@@ -1,9 +1,9 @@
-using SELTAVAN.DAL;
-using SELTAVAN.Modelos;
+using GENOMA.DAL;
+using GENOMA.Modelos;
 using System;
 using System.Linq;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     /// <summary>
     /// City rules; Validar returns (isValid, message) and Incluir throws with that message when

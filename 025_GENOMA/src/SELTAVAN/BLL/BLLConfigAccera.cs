@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
-using SELTAVAN.BLL.Base.Classes;
-using SELTAVAN.DAL;
-using SELTAVAN.Modelos;
+using GENOMA.BLL.Base.Classes;
+using GENOMA.DAL;
+using GENOMA.Modelos;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     /// <summary>
     /// Business rules for the uploader configuration. Each record is keyed by CNPJ and carries a

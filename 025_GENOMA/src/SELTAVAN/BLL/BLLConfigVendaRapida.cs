@@ -1,4 +1,4 @@
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     public class BLLConfigVendaRapida : Base.Classes.BusinessBase<Modelos.ConfigVendaRapida, DAL.DALConfigVendaRapida>
     {

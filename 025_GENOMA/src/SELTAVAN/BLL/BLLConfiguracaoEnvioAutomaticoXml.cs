@@ -1,8 +1,8 @@
-using SELTAVAN.DAL;
-using SELTAVAN.Modelos;
+using GENOMA.DAL;
+using GENOMA.Modelos;
 using System;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     /// <summary>
     /// Stores the automatic XML send settings; every write rejects a null configuration before

@@ -1,9 +1,9 @@
-using SELTAVAN.BLL.Base.Classes;
-using SELTAVAN.BLL.Exceptions;
-using SELTAVAN.DAL;
-using SELTAVAN.Modelos;
+using GENOMA.BLL.Base.Classes;
+using GENOMA.BLL.Exceptions;
+using GENOMA.DAL;
+using GENOMA.Modelos;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     /// <summary>
     /// Uses only the base registry behaviour, with nothing added.

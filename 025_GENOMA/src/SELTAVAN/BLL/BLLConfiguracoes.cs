@@ -2,7 +2,7 @@ using Microsoft.Win32;
 using System;
 using System.IO.Ports;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     public class BLLConfiguracoes : Base.Classes.BusinessBase<Modelos.Configuracoes, DAL.DALConfiguracoes>
     {

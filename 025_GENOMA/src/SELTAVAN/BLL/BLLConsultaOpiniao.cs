@@ -4,13 +4,13 @@ using System;
 
 using System.Data;
 
-using SELTAVAN.DAL;
+using GENOMA.DAL;
 
 using Auxiliar;
 
 
 
-namespace SELTAVAN.BLL {
+namespace GENOMA.BLL {
     public class BLLConsultaOpiniao {
 
         #region Métodos

@@ -1,10 +1,10 @@
-using SELTAVAN.BLL.Base.Classes;
+using GENOMA.BLL.Base.Classes;
 
-using SELTAVAN.DAL;
+using GENOMA.DAL;
 
-using SELTAVAN.Modelos;
+using GENOMA.Modelos;
 
-using SELTAVAN.Modelos.Relatorios;
+using GENOMA.Modelos.Relatorios;
 
 using Microsoft.VisualBasic.CompilerServices;
 
@@ -20,7 +20,7 @@ using System.Text.RegularExpressions;
 
 
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 
 {
   public class BLLContas : BusinessBase<Contas, DALContas>

@@ -1,9 +1,9 @@
 using System.Linq;
 using System.Collections.Generic;
-using SELTAVAN.Modelos;
-using SELTAVAN.DAL;
+using GENOMA.Modelos;
+using GENOMA.DAL;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     /// <summary>
     /// Each call creates its own DALContasBoletoApi, so no state is kept between calls.

@@ -1,12 +1,12 @@
 using System.Collections.Generic;
 using System.Linq;
-using SELTAVAN.BLL.Base.Classes;
-using SELTAVAN.DAL;
-using SELTAVAN.Modelos;
+using GENOMA.BLL.Base.Classes;
+using GENOMA.DAL;
+using GENOMA.Modelos;
 using LeitorTintometrico;
 using LeitorTintometrico.Tintometrias.Interfaces;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     /// <summary>
     /// Reads tinting files and maps each entry to a color formula.

@@ -1,15 +1,15 @@
-using SELTAVAN.BLL.Base.Classes;
-using SELTAVAN.Critica;
-using SELTAVAN.DAL;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Dados;
-using SELTAVAN.Modelos.Util;
+using GENOMA.BLL.Base.Classes;
+using GENOMA.Critica;
+using GENOMA.DAL;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Dados;
+using GENOMA.Modelos.Util;
 using MatrixReporter;
 using System;
 using System.Collections.Generic;
 using System.Data;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     public partial class BLLDocumentosFiscais : BusinessBase<DocumentosFiscais, DALDocumentosFiscais>
 	{
@@ -258,7 +258,7 @@ namespace SELTAVAN.BLL
             var rep = new Reporter();
             //Instanciando a classe de códigos do Epson
             var codigos = new EpsonCodes();
-            rep.Output = SELTAVAN.Modelos.Util.Config.CaminhoImpressoraNotaFiscal;
+            rep.Output = GENOMA.Modelos.Util.Config.CaminhoImpressoraNotaFiscal;
 
             rep.StartJob();
 
@@ -407,7 +407,7 @@ namespace SELTAVAN.BLL
             var rep = new Reporter();           
             //Instanciando a classe de códigos do Epson
             var codigos = new EpsonCodes();
-            rep.Output = SELTAVAN.Modelos.Util.Config.CaminhoImpressoraNotaFiscal;
+            rep.Output = GENOMA.Modelos.Util.Config.CaminhoImpressoraNotaFiscal;
 
             rep.StartJob();
 
@@ -506,9 +506,9 @@ namespace SELTAVAN.BLL
 			// 1000.00 and PercentualISSQNPor100 equal to 0.05, it prints 50.00.
 			if (DFiscal.DestacarISS)
 			{
-				rep.PrintText(41, 58, string.Format("ISSQN: {0}%", SELTAVAN.Modelos.Util.Config.PercentualISSQN.ToString("N2")));
-				posIni = 94 - (DFiscal.TotalServicos * SELTAVAN.Modelos.Util.Config.PercentualISSQNPor100).ToString("N2").Length;
-				rep.PrintText(41, posIni, (DFiscal.TotalServicos * SELTAVAN.Modelos.Util.Config.PercentualISSQNPor100).ToString("N2"));
+				rep.PrintText(41, 58, string.Format("ISSQN: {0}%", GENOMA.Modelos.Util.Config.PercentualISSQN.ToString("N2")));
+				posIni = 94 - (DFiscal.TotalServicos * GENOMA.Modelos.Util.Config.PercentualISSQNPor100).ToString("N2").Length;
+				rep.PrintText(41, posIni, (DFiscal.TotalServicos * GENOMA.Modelos.Util.Config.PercentualISSQNPor100).ToString("N2"));
 			}
 
 			// Total da Nota
@@ -545,7 +545,7 @@ namespace SELTAVAN.BLL
             EpsonCodes codigos = new EpsonCodes();
             Reporter rep = new Reporter();
 
-            rep.Output = SELTAVAN.Modelos.Util.Config.CaminhoImpressoraEnvelope;
+            rep.Output = GENOMA.Modelos.Util.Config.CaminhoImpressoraEnvelope;
             rep.StartJob();
 
             //Setando caractere para a Arial Normal
@@ -602,7 +602,7 @@ namespace SELTAVAN.BLL
             EpsonCodes codigos = new EpsonCodes();
             Reporter rep = new Reporter();
 
-            rep.Output = SELTAVAN.Modelos.Util.Config.CaminhoImpressoraEnvelope;
+            rep.Output = GENOMA.Modelos.Util.Config.CaminhoImpressoraEnvelope;
             rep.StartJob();
 
             //Setando caractere para a Arial Normal

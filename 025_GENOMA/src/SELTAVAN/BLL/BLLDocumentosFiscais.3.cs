@@ -1,5 +1,5 @@
-using SELTAVAN.DAL;
-using SELTAVAN.BLL.Base.Classes;
+using GENOMA.DAL;
+using GENOMA.BLL.Base.Classes;
 using NFe.Classes;
 using NFe.Classes.Informacoes;
 using NFe.Classes.Informacoes.Destinatario;
@@ -15,7 +15,7 @@ using System.IO;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     public partial class BLLDocumentosFiscais : BusinessBase<Modelos.DocumentosFiscais, DALDocumentosFiscais>
     {

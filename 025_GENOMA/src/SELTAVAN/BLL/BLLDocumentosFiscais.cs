@@ -6,14 +6,14 @@ using System.Windows.Forms;
 using System.Data;
 using System.Linq;
 using Auxiliar;
-using SELTAVAN.Modelos;
-using SELTAVAN.DAL;
-using SELTAVAN.Modelos.Base.Infraestructure.Extensions;
-using SELTAVAN.BLL.Base.Classes;
-using SELTAVAN.BLL.NotasFiscais;
-using SELTAVAN.Modelos.Enums;
+using GENOMA.Modelos;
+using GENOMA.DAL;
+using GENOMA.Modelos.Base.Infraestructure.Extensions;
+using GENOMA.BLL.Base.Classes;
+using GENOMA.BLL.NotasFiscais;
+using GENOMA.Modelos.Enums;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     public partial class BLLDocumentosFiscais : BusinessBase<DocumentosFiscais, DALDocumentosFiscais>
     {

@@ -1,7 +1,7 @@
-using SELTAVAN.Modelos;
-using SELTAVAN.DAL;
+using GENOMA.Modelos;
+using GENOMA.DAL;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     /// <summary>
     /// Thin static passthrough to the data layer for standalone duplicates.

@@ -1,9 +1,9 @@
 using System.Collections.Generic;
-using SELTAVAN.DAL;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Enums;
+using GENOMA.DAL;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Enums;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     /// <summary>
     /// Static passthrough for addresses tied to a fiscal document.

@@ -1,9 +1,9 @@
 using System;
 using System.Threading.Tasks;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Util;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Util;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     public class BLLEmailNFSe
     {

@@ -1,7 +1,7 @@
-using SELTAVAN.DAL;
-using SELTAVAN.Modelos;
+using GENOMA.DAL;
+using GENOMA.Modelos;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     public class BLLEmails
     {

@@ -1,14 +1,14 @@
 using Auxiliar.Infraestructure.ExtensionClass;
-using SELTAVAN.DAL;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Base.Infraestructure.Extensions;
-using SELTAVAN.Modelos.Base.Infraestructure.Interfaces;
-using SELTAVAN.Modelos.Enums;
+using GENOMA.DAL;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Base.Infraestructure.Extensions;
+using GENOMA.Modelos.Base.Infraestructure.Interfaces;
+using GENOMA.Modelos.Enums;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     /// <summary>
     /// Works out which fiscal XML period is due for automatic sending, sends it by e-mail and

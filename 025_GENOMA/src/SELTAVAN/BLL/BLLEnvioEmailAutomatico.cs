@@ -1,9 +1,9 @@
-using SELTAVAN.DAL;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Enums;
+using GENOMA.DAL;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Enums;
 using System;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     public class BLLEnvioEmailAutomatico
     {

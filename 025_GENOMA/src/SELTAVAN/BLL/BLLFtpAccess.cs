@@ -1,8 +1,8 @@
-using SELTAVAN.Modelos;
-using SELTAVAN.DAL;
+using GENOMA.Modelos;
+using GENOMA.DAL;
 
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     public class BLLFtpAccess
     {

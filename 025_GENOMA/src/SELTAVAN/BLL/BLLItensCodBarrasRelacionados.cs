@@ -1,11 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
-using SELTAVAN.BLL.Base.Classes;
-using SELTAVAN.DAL;
-using SELTAVAN.DAL.Base.Interfaces;
-using SELTAVAN.Modelos;
+using GENOMA.BLL.Base.Classes;
+using GENOMA.DAL;
+using GENOMA.DAL.Base.Interfaces;
+using GENOMA.Modelos;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     /// <summary>
     /// Related barcodes linked to a barcode and item pair.

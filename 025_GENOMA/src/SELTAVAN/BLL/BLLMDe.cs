@@ -1,5 +1,5 @@
-using SELTAVAN.DAL;
-using SELTAVAN.Modelos;
+using GENOMA.DAL;
+using GENOMA.Modelos;
 using Auxiliar;
 using System;
 using System.Collections.Generic;
@@ -7,10 +7,10 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using SELTAVAN.Modelos.GenoGlobal;
-using SELTAVAN.Modelos.Util;
+using GENOMA.Modelos.GenoGlobal;
+using GENOMA.Modelos.Util;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     /// <summary>
     /// Business wrapper over DALMDe for recipient-manifest events. It stores, deletes and lists

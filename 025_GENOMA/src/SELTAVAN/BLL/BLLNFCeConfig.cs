@@ -1,8 +1,8 @@
-using SELTAVAN.BLL.Base.Classes;
-using SELTAVAN.Modelos;
-using SELTAVAN.DAL;
+using GENOMA.BLL.Base.Classes;
+using GENOMA.Modelos;
+using GENOMA.DAL;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     /// <summary>
     /// Data access comes from BusinessBase as DataAccess instead of being created per call.

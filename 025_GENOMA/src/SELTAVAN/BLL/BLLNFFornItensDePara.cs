@@ -1,14 +1,14 @@
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Dados;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Dados;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using SELTAVAN.DAL;
-using SELTAVAN.Auxiliar;
-using SELTAVAN.Modelos.Util;
+using GENOMA.DAL;
+using GENOMA.Auxiliar;
+using GENOMA.Modelos.Util;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     /// <summary>
     /// Relays supplier-item to internal-item mappings; supplier document and supplier item code

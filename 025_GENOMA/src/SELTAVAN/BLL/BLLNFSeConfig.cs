@@ -1,8 +1,8 @@
-using SELTAVAN.Modelos;
-using SELTAVAN.BLL.Base.Classes;
-using SELTAVAN.DAL;
+using GENOMA.Modelos;
+using GENOMA.BLL.Base.Classes;
+using GENOMA.DAL;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     public class BLLNFSeConfig : BusinessBase<NFSeConfig, DALNFSeConfig>
     {

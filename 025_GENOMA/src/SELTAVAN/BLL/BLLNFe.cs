@@ -4,11 +4,11 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using SELTAVAN.DAL;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Util;
+using GENOMA.DAL;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Util;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     public class BLLNFe
     {
@@ -193,7 +193,7 @@ namespace SELTAVAN.BLL
             // absent, so an existing zip is never replaced.
             if (!System.IO.File.Exists(strArquivoSchemaEmpresa))
             {
-                System.IO.File.WriteAllBytes(strArquivoSchemaEmpresa, SELTAVAN.BLL.Properties.Resources.schemas);
+                System.IO.File.WriteAllBytes(strArquivoSchemaEmpresa, GENOMA.BLL.Properties.Resources.schemas);
 
                 if (!System.IO.File.Exists(strArquivoSchemaEmpresa))
                     throw new ApplicationException("Não foi possível localizar arquivo de schemas.");
@@ -201,7 +201,7 @@ namespace SELTAVAN.BLL
 
             if (!File.Exists(strArquivoSchemaMDFeEmpresa))
             {
-                File.WriteAllBytes(strArquivoSchemaMDFeEmpresa, SELTAVAN.BLL.Properties.Resources.schemasmdfe);
+                File.WriteAllBytes(strArquivoSchemaMDFeEmpresa, GENOMA.BLL.Properties.Resources.schemasmdfe);
 
                 if (!File.Exists(strArquivoSchemaMDFeEmpresa))
                     throw new System.ApplicationException("Não foi possível localizar arquivo de schemas MDFe.");

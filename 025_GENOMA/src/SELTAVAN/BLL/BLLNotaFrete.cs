@@ -1,9 +1,9 @@
-using SELTAVAN.DAL;
-using SELTAVAN.Modelos;
+using GENOMA.DAL;
+using GENOMA.Modelos;
 using System;
 using System.Data;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     /// <summary>
     /// Relays freight notes to DALNotaFrete; Mensagem and the note given to the constructor are

@@ -1,12 +1,12 @@
-using SELTAVAN.DAL;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Enums;
+using GENOMA.DAL;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Enums;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     /// <summary>
     /// Business rules for the reminders attached to a ticket; every call goes to a fresh

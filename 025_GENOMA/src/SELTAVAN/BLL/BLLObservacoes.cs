@@ -1,9 +1,9 @@
-using SELTAVAN.DAL;
-using SELTAVAN.Modelos;
+using GENOMA.DAL;
+using GENOMA.Modelos;
 using System.Collections.Generic;
 using System.Data;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     /// <summary>
     /// Relays observations to DALObservacoes without validation.

@@ -1,9 +1,9 @@
 using System;
-using SELTAVAN.Modelos;
-using SELTAVAN.DAL;
+using GENOMA.Modelos;
+using GENOMA.DAL;
 using System.Data;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     /// <summary>
     /// Classe responsável pela integração entre as classes Modelos.Paises e DAL.DALPaises

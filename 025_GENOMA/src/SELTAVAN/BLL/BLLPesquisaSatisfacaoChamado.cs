@@ -1,13 +1,13 @@
-using SELTAVAN.BLL.Infraestructure.Tasks;
-using SELTAVAN.DAL;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Base.Infraestructure.Events.Args;
-using SELTAVAN.Modelos.Base.Infraestructure.Events.Handler;
-using SELTAVAN.Modelos.Enums;
+using GENOMA.BLL.Infraestructure.Tasks;
+using GENOMA.DAL;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Base.Infraestructure.Events.Args;
+using GENOMA.Modelos.Base.Infraestructure.Events.Handler;
+using GENOMA.Modelos.Enums;
 using System;
 using System.Threading.Tasks;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     /// <summary>
     /// Sends a satisfaction survey email for a ticket at most once per ticket and address, and

@@ -1,10 +1,10 @@
-using SELTAVAN.DAL;
-using SELTAVAN.Modelos;
+using GENOMA.DAL;
+using GENOMA.Modelos;
 using System;
 using System.Data;
 using System.Windows.Forms;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     /// <summary>
     /// Business rules for accounts. Each operation creates its own DALPlanoContas, and Mensagem

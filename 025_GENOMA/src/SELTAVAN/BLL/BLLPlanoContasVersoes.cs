@@ -1,9 +1,9 @@
-using SELTAVAN.DAL;
-using SELTAVAN.Modelos;
+using GENOMA.DAL;
+using GENOMA.Modelos;
 using System;
 using System.Data;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     /// <summary>
     /// Business rules for chart versions. Here Validar and Mensagem are private, so callers only

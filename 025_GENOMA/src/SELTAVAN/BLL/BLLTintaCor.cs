@@ -1,14 +1,14 @@
-using SELTAVAN.BLL.Base.Classes;
-using SELTAVAN.DAL;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Enums;
-using SELTAVAN.Modelos.Base.Infraestructure.Extensions;
+using GENOMA.BLL.Base.Classes;
+using GENOMA.DAL;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Enums;
+using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     /// <summary>
     /// Business rules for paint colors; any color returned through ExibirComplete carries its

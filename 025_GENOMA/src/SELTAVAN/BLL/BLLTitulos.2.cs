@@ -3,16 +3,16 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
-using SELTAVAN.BLL.BoletoApi.Base;
-using SELTAVAN.BLL.Base.Classes;
-using SELTAVAN.DAL;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.BoletoApi.Base.Interfaces;
-using SELTAVAN.Modelos.Enums;
-using static SELTAVAN.Modelos.Util;
-using ContasBancarias = SELTAVAN.Modelos.Enums.ContasBancarias;
+using GENOMA.BLL.BoletoApi.Base;
+using GENOMA.BLL.Base.Classes;
+using GENOMA.DAL;
+using GENOMA.Modelos;
+using GENOMA.Modelos.BoletoApi.Base.Interfaces;
+using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Util;
+using ContasBancarias = GENOMA.Modelos.Enums.ContasBancarias;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     public class BLLTitulos : BusinessBase<Modelos.Titulos, DALTitulos>
     {
@@ -347,7 +347,7 @@ namespace SELTAVAN.BLL
             { ContasBancarias.Inter, ObterBLLBoletoInterApi}
         };
 
-        private IBLLBoletoApi ObterBLLBoletoInterApi(long idConta) => new SELTAVAN.BLL.InterApi.Classes.BLLBoletoInter(idConta);
+        private IBLLBoletoApi ObterBLLBoletoInterApi(long idConta) => new GENOMA.BLL.InterApi.Classes.BLLBoletoInter(idConta);
 
         public void AlterarNossoNumero(long idTitulo, string nNumero)
         {
@@ -357,7 +357,7 @@ namespace SELTAVAN.BLL
         /// <summary>
         /// Needs either a positive idTitulo or at least one instalment in Parcelas.
         /// </summary>
-        public void AlterarDadosBoletoAPI(SELTAVAN.Modelos.Titulos titulo)
+        public void AlterarDadosBoletoAPI(GENOMA.Modelos.Titulos titulo)
          {
              if (titulo.idTitulo <= 0 && titulo.Parcelas?.Any() != true)
              {

@@ -1,5 +1,5 @@
-using SELTAVAN.DAL;
-using SELTAVAN.Modelos;
+using GENOMA.DAL;
+using GENOMA.Modelos;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -7,9 +7,9 @@ using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
-    public partial class BLLTitulos : SELTAVAN.BLL.Base.Classes.BusinessBase<Titulos, DALTitulos>
+    public partial class BLLTitulos : GENOMA.BLL.Base.Classes.BusinessBase<Titulos, DALTitulos>
     {
         public void ImprimirDuplicatasMercantil(List<Titulos> titulos, int idEndereco = 1)
         {
@@ -54,11 +54,11 @@ namespace SELTAVAN.BLL
                 HTML.WriteLine("<table style='width: 800px; height: 107px; border-collapse: collapse; border:1px solid black'>");
                 HTML.WriteLine("<tr><td style='width:293px; height:107px; border-collapse: collapse; border:1px solid black' align='center' class='style4'>");
                 HTML.WriteLine("<img alt='arquivo: logotipo.png não foi encontrado.' src='logotipo.png' width='286px' height='90px' /></td><td style='width:507px; height:107px; border-collapse: collapse; border:1px solid black' class='style3'>");
-                HTML.WriteLine("<font face='Calibri' style='font-size:15px; font-weight:bold'>&nbsp;&nbsp;" + SELTAVAN.Modelos.Util.EmitentePadrao.RazaoSocial + "</font><br />");
-                HTML.WriteLine("<font face='Calibri' style='font-size:12px'>&nbsp;&nbsp;CNPJ: " + SELTAVAN.Modelos.Util.EmitentePadrao.CNPJ + " - INSC.EST.: " + (SELTAVAN.Modelos.Util.EmitentePadrao.IEIsento ? "ISENTO" : SELTAVAN.Modelos.Util.EmitentePadrao.IE) + "</font><br />");
-                HTML.WriteLine("<font face='Calibri' style='font-size:12px'>&nbsp;&nbsp;" + SELTAVAN.Modelos.Util.EmitentePadrao.Logradouro + "</font><br />");
-                HTML.WriteLine("<font face='Calibri' style='font-size:12px'>&nbsp;&nbsp;" + SELTAVAN.Modelos.Util.EmitentePadrao.Bairro + " - " + SELTAVAN.Modelos.Util.EmitentePadrao.Cidade + " - CEP: " + SELTAVAN.Modelos.Util.EmitentePadrao.CEP + "</font><br />");
-                HTML.WriteLine("<font face='Calibri' style='font-size:12px'>&nbsp;&nbsp;FONE: " + SELTAVAN.Modelos.Util.EmitentePadrao.Fone + " / FAX: " + SELTAVAN.Modelos.Util.EmitentePadrao.Fax + " / CELULAR: " + SELTAVAN.Modelos.Util.EmitentePadrao.Celular + "</font><br />");
+                HTML.WriteLine("<font face='Calibri' style='font-size:15px; font-weight:bold'>&nbsp;&nbsp;" + GENOMA.Modelos.Util.EmitentePadrao.RazaoSocial + "</font><br />");
+                HTML.WriteLine("<font face='Calibri' style='font-size:12px'>&nbsp;&nbsp;CNPJ: " + GENOMA.Modelos.Util.EmitentePadrao.CNPJ + " - INSC.EST.: " + (GENOMA.Modelos.Util.EmitentePadrao.IEIsento ? "ISENTO" : GENOMA.Modelos.Util.EmitentePadrao.IE) + "</font><br />");
+                HTML.WriteLine("<font face='Calibri' style='font-size:12px'>&nbsp;&nbsp;" + GENOMA.Modelos.Util.EmitentePadrao.Logradouro + "</font><br />");
+                HTML.WriteLine("<font face='Calibri' style='font-size:12px'>&nbsp;&nbsp;" + GENOMA.Modelos.Util.EmitentePadrao.Bairro + " - " + GENOMA.Modelos.Util.EmitentePadrao.Cidade + " - CEP: " + GENOMA.Modelos.Util.EmitentePadrao.CEP + "</font><br />");
+                HTML.WriteLine("<font face='Calibri' style='font-size:12px'>&nbsp;&nbsp;FONE: " + GENOMA.Modelos.Util.EmitentePadrao.Fone + " / FAX: " + GENOMA.Modelos.Util.EmitentePadrao.Fax + " / CELULAR: " + GENOMA.Modelos.Util.EmitentePadrao.Celular + "</font><br />");
                 HTML.WriteLine("<font face='Calibri' style='font-size:5px'>&nbsp;&nbsp;&nbsp;</font><br />");
                 // The issue date comes from the server clock, not the workstation clock, so every
                 // note in one run carries the same date.
@@ -90,7 +90,7 @@ namespace SELTAVAN.BLL
                 // the percentage and /30 for a daily share of a monthly rate. For example, with
                 // Valor 1000, Multa 2 and Juros 3, this prints a penalty of 20.00 and 1.00 of
                 // interest per day.
-                HTML.WriteLine("</tr><tr><td style='width:120px'></td><td colspan='4' rowspan='2'><font face='Calibri' style='font-size:14px'>Multa por atraso:&nbsp;&nbsp;" + (((SELTAVAN.Modelos.Util.Config.Multa / 100) * t.Valor).ToString("N2")) + "<br />Juros ao dia:&nbsp;&nbsp;" + (((SELTAVAN.Modelos.Util.Config.Juros / 3000) * t.Valor).ToString("N2")) + "</font>");
+                HTML.WriteLine("</tr><tr><td style='width:120px'></td><td colspan='4' rowspan='2'><font face='Calibri' style='font-size:14px'>Multa por atraso:&nbsp;&nbsp;" + (((GENOMA.Modelos.Util.Config.Multa / 100) * t.Valor).ToString("N2")) + "<br />Juros ao dia:&nbsp;&nbsp;" + (((GENOMA.Modelos.Util.Config.Juros / 3000) * t.Valor).ToString("N2")) + "</font>");
 
                 HTML.WriteLine("</td></tr><tr><td style='width:120px'></td></tr></table><font face='Calibri' style='font-size:5px'>&nbsp;</font><br />");
 
@@ -110,7 +110,7 @@ namespace SELTAVAN.BLL
                 HTML.WriteLine("Endereço: " + endereco.Logradouro + ", " + endereco.Numero + "<br />");
                 HTML.WriteLine("Município: " + endereco.Cidade + " - CEP: " + endereco.CEP + "<br />");
                 HTML.WriteLine("Bairro: " + endereco.Bairro + " - CPF/CNPJ: " + pessoa.CPFCNPJ + " - RG/IE: " + pessoa.IE + "<br />");
-                HTML.WriteLine("Praça de Pagamento: " + SELTAVAN.Modelos.Util.EmitentePadrao.Cidade + " - " + SELTAVAN.Modelos.Util.EmitentePadrao.Estado);
+                HTML.WriteLine("Praça de Pagamento: " + GENOMA.Modelos.Util.EmitentePadrao.Cidade + " - " + GENOMA.Modelos.Util.EmitentePadrao.Estado);
 
                 HTML.WriteLine("</td></tr><tr><td style='width:30px'></td>");
                 HTML.WriteLine("<td style='width:100px; font-family:Impact; font-size:17px; border:1px solid black; background:gainsboro' align='center'>VALOR POR EXTENSO</td>");
@@ -135,7 +135,7 @@ namespace SELTAVAN.BLL
                 HTML.WriteLine("&nbsp;" + extenso.Substring(146, 73));
                 HTML.WriteLine("</td></tr><tr><td style='width:30px'></td><td style='width:700px; font-family:Calibri; font-size:13px' colspan='2' align='justify' rowspan='2'>");
                 HTML.WriteLine("Reconhecemos a exatidão desta <font style='font-weight:bold'>nota promissória de venda mercantil</font>, na importância acima");
-                HTML.WriteLine("que pagaremos à <font style='font-weight:bold'>" + SELTAVAN.Modelos.Util.EmitentePadrao.RazaoSocial + "</font> ou à sua ordem, na praça e");
+                HTML.WriteLine("que pagaremos à <font style='font-weight:bold'>" + GENOMA.Modelos.Util.EmitentePadrao.RazaoSocial + "</font> ou à sua ordem, na praça e");
                 HTML.WriteLine("vencimentos indicados.</td>");
 
                 HTML.WriteLine("</tr><tr><td style='width:30px'></td></tr></table><font face='Calibri' style='font-size:15px'>&nbsp;</font><br />");
@@ -378,13 +378,13 @@ namespace SELTAVAN.BLL
             HTML.WriteLine("<table style='width:800px; height:45px; border-collapse: collapse'>");
             HTML.WriteLine("\t<tr>");
             HTML.WriteLine("\t\t<td style='width:150px; height:45px' rowspan='4'><img alt='arquivo: logotipo.png não foi encontrado.' src='logotipo.png' width='143px' height='45px' /></td>");
-            HTML.WriteLine("\t\t<td style='width:560px; height:15px; font-family:Calibri; font-size:12px; font-weight:bold'>" + SELTAVAN.Modelos.Util.EmitentePadrao.RazaoSocial + "</td>");
+            HTML.WriteLine("\t\t<td style='width:560px; height:15px; font-family:Calibri; font-size:12px; font-weight:bold'>" + GENOMA.Modelos.Util.EmitentePadrao.RazaoSocial + "</td>");
             HTML.WriteLine("\t</tr>");
             HTML.WriteLine("\t<tr>");
-            HTML.WriteLine("\t\t<td style='width:560px; height:15px; font-family:Calibri; font-size:12px'>" + SELTAVAN.Modelos.Util.EmitentePadrao.Logradouro + ", " + SELTAVAN.Modelos.Util.EmitentePadrao.Numero + " - " + SELTAVAN.Modelos.Util.EmitentePadrao.Bairro + "</td>");
+            HTML.WriteLine("\t\t<td style='width:560px; height:15px; font-family:Calibri; font-size:12px'>" + GENOMA.Modelos.Util.EmitentePadrao.Logradouro + ", " + GENOMA.Modelos.Util.EmitentePadrao.Numero + " - " + GENOMA.Modelos.Util.EmitentePadrao.Bairro + "</td>");
             HTML.WriteLine("\t</tr>");
             HTML.WriteLine("\t<tr>");
-            HTML.WriteLine("\t\t<td style='width:560px; height:15px; font-family:Calibri; font-size:12px'>CEP: " + SELTAVAN.Modelos.Util.EmitentePadrao.CEP + " - " + SELTAVAN.Modelos.Util.EmitentePadrao.Cidade + " - FONE: " + SELTAVAN.Modelos.Util.EmitentePadrao.Fone + "</td>");
+            HTML.WriteLine("\t\t<td style='width:560px; height:15px; font-family:Calibri; font-size:12px'>CEP: " + GENOMA.Modelos.Util.EmitentePadrao.CEP + " - " + GENOMA.Modelos.Util.EmitentePadrao.Cidade + " - FONE: " + GENOMA.Modelos.Util.EmitentePadrao.Fone + "</td>");
             HTML.WriteLine("\t\t<td style='width:90px;'></td>");
             HTML.WriteLine("\t</tr>");
             HTML.WriteLine("</table>");
@@ -457,7 +457,7 @@ namespace SELTAVAN.BLL
             HTML.WriteLine("<font face='Calibri' style='font-size:15px'>&nbsp;</font><br /><table style='width:800px; border-collapse:collapse'><tr>");
             // The place and date line uses the server clock in long date format of the current
             // culture.
-            HTML.WriteLine("<td style='width:800px; font-family:Calibri; font-size:14px' colspan='3' align='right'>" + SELTAVAN.Modelos.Util.EmitentePadrao.Cidade + ", " + BLLGeral.DataHoraServidor.ToLongDateString() + "</td></tr><tr>");
+            HTML.WriteLine("<td style='width:800px; font-family:Calibri; font-size:14px' colspan='3' align='right'>" + GENOMA.Modelos.Util.EmitentePadrao.Cidade + ", " + BLLGeral.DataHoraServidor.ToLongDateString() + "</td></tr><tr>");
             HTML.WriteLine("<td style='width:350px; border-bottom:1px solid black'></td><td style='width:100px'></td>");
             // This cell is left empty on purpose as a reserved area next to the signature line.
             HTML.WriteLine("<td style='width:350px; font-family:Calibri; font-size:45px; font-weight:bold; color: #999999;' align='center' rowspan='3'></td></tr><tr>");

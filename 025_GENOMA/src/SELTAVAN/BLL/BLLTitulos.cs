@@ -4,15 +4,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using MatrixReporter;
-using SELTAVAN.DAL;
-using SELTAVAN.Modelos;
+using GENOMA.DAL;
+using GENOMA.Modelos;
 using Auxiliar;
 using System.Text;
 using Vip.Printer;
 
 #endregion
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     public partial class BLLTitulos : BLL.Base.Classes.BusinessBase<Modelos.Titulos, DAL.DALTitulos>
     {

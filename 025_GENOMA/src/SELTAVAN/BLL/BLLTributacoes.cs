@@ -1,9 +1,9 @@
 using System.Collections.Generic;
-using SELTAVAN.BLL.Base.Classes;
-using SELTAVAN.DAL;
-using SELTAVAN.Modelos;
+using GENOMA.BLL.Base.Classes;
+using GENOMA.DAL;
+using GENOMA.Modelos;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     /// <summary>
     /// Edit, delete and show take a state id (idEstado), while listing is filtered by idEmitente.

@@ -1,8 +1,8 @@
-using SELTAVAN.Modelos.Veiculos;
+using GENOMA.Modelos.Veiculos;
 using System.Collections.Generic;
-using SELTAVAN.DAL;
+using GENOMA.DAL;
 
-namespace SELTAVAN.BLL
+namespace GENOMA.BLL
 {
     public class BLLVeiculos
     {

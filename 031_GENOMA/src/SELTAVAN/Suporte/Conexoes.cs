@@ -1,5 +1,5 @@
 using System.Data.SqlClient;
-namespace SELTAVAN.Suporte
+namespace GENOMA.Suporte
 {
     public class Conexoes
     {

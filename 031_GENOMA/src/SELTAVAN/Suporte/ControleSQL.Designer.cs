@@ -1,4 +1,4 @@
-namespace SELTAVAN.Suporte
+namespace GENOMA.Suporte
 {
     using System;
     using System.Collections.Generic;

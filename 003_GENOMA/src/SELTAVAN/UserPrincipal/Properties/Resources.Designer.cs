@@ -1,4 +1,4 @@
-namespace SELTAVAN.UserPrincipal.Properties {
+namespace GENOMA.UserPrincipal.Properties {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>

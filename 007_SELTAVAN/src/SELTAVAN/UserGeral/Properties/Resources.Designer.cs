@@ -1,4 +1,4 @@
-namespace SELTAVAN.UserGeral.Properties {
+namespace GENOMA.UserGeral.Properties {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>

@@ -1,9 +1,9 @@
-using SELTAVAN.Modelos.Accera.Base.Classes;
-using SELTAVAN.Modelos.Accera.Base.Interfaces;
-using SELTAVAN.Modelos.Accera.Enums;
+using GENOMA.Modelos.Accera.Base.Classes;
+using GENOMA.Modelos.Accera.Base.Interfaces;
+using GENOMA.Modelos.Accera.Enums;
 using System.ComponentModel;
 
-namespace SELTAVAN.Modelos.Accera
+namespace GENOMA.Modelos.Accera
 {
     [Description("AcceraTabela")]
     public class Sites<TConfig> : AcceraTabelaBase<SitesItens> where TConfig : IConfigAccera, new()

@@ -1,10 +1,10 @@
-using SELTAVAN.Modelos.Accera.Base.Classes;
-using SELTAVAN.Modelos.Accera.Base.Interfaces;
-using SELTAVAN.Modelos.Accera.Enums;
-using SELTAVAN.Modelos.Accera.Infraestructure;
+using GENOMA.Modelos.Accera.Base.Classes;
+using GENOMA.Modelos.Accera.Base.Interfaces;
+using GENOMA.Modelos.Accera.Enums;
+using GENOMA.Modelos.Accera.Infraestructure;
 using System.ComponentModel;
 
-namespace SELTAVAN.Modelos.Accera
+namespace GENOMA.Modelos.Accera
 {
     [Description("AcceraTabela")]
     public class Vendas<TConfig> : AcceraTabelaBase<VendasItens> where TConfig : IConfigAccera, new()

@@ -1,4 +1,4 @@
-namespace SELTAVAN.Modelos.Nfse
+namespace GENOMA.Modelos.Nfse
 {
     /// <summary>
     /// Holds the withheld rate as a percentage and the resulting amount; nothing here derives one

@@ -1,4 +1,4 @@
-namespace SELTAVAN.Modelos.Nfse
+namespace GENOMA.Modelos.Nfse
 {
     /// <summary>
     /// Groups the federal withholdings of a service invoice; each tax keeps its own rate and

@@ -1,4 +1,4 @@
-namespace SELTAVAN.Modelos.Nfse
+namespace GENOMA.Modelos.Nfse
 {
     /// <summary>
     /// Service section of a service invoice; nested objects may be null when the section is absent,

@@ -1,4 +1,4 @@
-namespace SELTAVAN.Modelos.Properties {
+namespace GENOMA.Modelos.Properties {
     /// <summary>
     ///   Uma classe de recurso de tipo de alta segurança, para pesquisar cadeias de caracteres localizadas etc.
     /// </summary>

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace SELTAVAN.Modelos.ReformaTributaria
+namespace GENOMA.Modelos.ReformaTributaria
 {
     /// <summary>
     /// Esta classe representa os itens de um documento fiscal relacionados à Reforma Tributária. 

@@ -1,6 +1,6 @@
 using System;
 
-namespace SELTAVAN.Modelos.ReformaTributaria
+namespace GENOMA.Modelos.ReformaTributaria
 {
     public class ItensEmitenteRT: IEquatable<ItensEmitenteRT>
     {

@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
-using SELTAVAN.Modelos.ReformaTributaria;
+using GENOMA.Modelos.ReformaTributaria;
 using System.Data.SqlClient;
 
-namespace SELTAVAN.DAL.ReformaTributaria
+namespace GENOMA.DAL.ReformaTributaria
 {
     /// <summary>
     /// Data access for per-item tax settings, keyed in the table by idItem plus a two-character

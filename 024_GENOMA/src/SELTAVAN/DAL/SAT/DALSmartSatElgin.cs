@@ -1,12 +1,12 @@
 using ComunicacaoSAT.Interfaces;
-using SELTAVAN.DAL.Base.Classes;
-using SELTAVAN.Modelos.SAT;
-using SELTAVAN.Modelos.Util;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.Modelos.SAT;
+using GENOMA.Modelos.Util;
 using ComunicacaoSAT.Classes;
 
-namespace SELTAVAN.DAL.SAT
+namespace GENOMA.DAL.SAT
 {
-    public class DALSmartSatElgin : DataAccessSatBase<SELTAVAN.Modelos.SAT.SmartSatElgin>
+    public class DALSmartSatElgin : DataAccessSatBase<GENOMA.Modelos.SAT.SmartSatElgin>
     {
         /// <summary>
         /// A new device object is created on every access, built with the activation code taken

@@ -1,6 +1,6 @@
 using System;
 
-namespace SELTAVAN.Modelos.Accera.Infraestructure
+namespace GENOMA.Modelos.Accera.Infraestructure
 {
     public class AcceraAttribute : System.Attribute
     {

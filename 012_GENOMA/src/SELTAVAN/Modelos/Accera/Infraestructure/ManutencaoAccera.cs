@@ -1,6 +1,6 @@
 using System;
 
-namespace SELTAVAN.Modelos.Accera.Infraestructure
+namespace GENOMA.Modelos.Accera.Infraestructure
 {
     /// <summary>
     /// Has no members. Being Serializable lets instances go through runtime serialization.

@@ -1,8 +1,8 @@
-using SELTAVAN.Modelos.Base.Infraestructure.Extensions;
-using SELTAVAN.Modelos.InterApi.Enums;
+using GENOMA.Modelos.Base.Infraestructure.Extensions;
+using GENOMA.Modelos.InterApi.Enums;
 using Newtonsoft.Json;
 
-namespace SELTAVAN.Modelos.InterApi.Classes
+namespace GENOMA.Modelos.InterApi.Classes
 {
     /// <summary>
     /// Final beneficiary uses exactly the same fields as any payer-type person.

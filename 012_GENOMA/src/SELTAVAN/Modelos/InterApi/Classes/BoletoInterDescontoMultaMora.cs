@@ -1,11 +1,11 @@
-using SELTAVAN.Modelos.Base.Infraestructure.Extensions;
-using SELTAVAN.Modelos.InterApi.Base;
+using GENOMA.Modelos.Base.Infraestructure.Extensions;
+using GENOMA.Modelos.InterApi.Base;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel;
 using System.Globalization;
 
-namespace SELTAVAN.Modelos.InterApi.Classes
+namespace GENOMA.Modelos.InterApi.Classes
 {
     /// <summary>
     /// Common base for discount, fine and interest; null values are left out of the JSON.

@@ -1,14 +1,14 @@
-using SELTAVAN.Modelos.Base.Infraestructure.Extensions;
-using SELTAVAN.Modelos.Base.Interfaces;
-using SELTAVAN.Modelos.InterApi.Base;
-using SELTAVAN.Modelos.InterApi.Enums;
+using GENOMA.Modelos.Base.Infraestructure.Extensions;
+using GENOMA.Modelos.Base.Interfaces;
+using GENOMA.Modelos.InterApi.Base;
+using GENOMA.Modelos.InterApi.Enums;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Globalization;
 
-namespace SELTAVAN.Modelos.InterApi.Classes
+namespace GENOMA.Modelos.InterApi.Classes
 {
     /// <summary>
     /// Named after the endpoint path; query fields go out as parameters and "content" carries the

@@ -1,8 +1,8 @@
-using SELTAVAN.Modelos.InterApi.Base;
+using GENOMA.Modelos.InterApi.Base;
 using Newtonsoft.Json;
 using System.ComponentModel;
 
-namespace SELTAVAN.Modelos.InterApi.Classes
+namespace GENOMA.Modelos.InterApi.Classes
 {
     /// <summary>
     /// Up to five free-text lines printed on the slip; null lines are left out of the JSON.

@@ -1,9 +1,9 @@
-using SELTAVAN.Modelos.Base.Infraestructure.Extensions;
-using SELTAVAN.Modelos.InterApi.Enums;
+using GENOMA.Modelos.Base.Infraestructure.Extensions;
+using GENOMA.Modelos.InterApi.Enums;
 using Newtonsoft.Json;
 using System.ComponentModel;
 
-namespace SELTAVAN.Modelos.InterApi.Classes
+namespace GENOMA.Modelos.InterApi.Classes
 {
     [JsonObject(ItemNullValueHandling = NullValueHandling.Ignore)]
     public class BoletoInterMulta : BoletoInterDescontoMultaMora

@@ -1,10 +1,10 @@
-using SELTAVAN.Modelos.Base.Infraestructure.Extensions;
-using SELTAVAN.Modelos.InterApi.Base;
-using SELTAVAN.Modelos.InterApi.Enums;
+using GENOMA.Modelos.Base.Infraestructure.Extensions;
+using GENOMA.Modelos.InterApi.Base;
+using GENOMA.Modelos.InterApi.Enums;
 using Newtonsoft.Json;
 using System.ComponentModel;
 
-namespace SELTAVAN.Modelos.InterApi.Classes
+namespace GENOMA.Modelos.InterApi.Classes
 {
     /// <summary>
     /// Base person used by payer and final beneficiary; null fields are not serialised.

@@ -5,13 +5,13 @@ using RestSharp;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
-using SELTAVAN.DAL.Base.Interfaces;
-using SELTAVAN.Modelos.Base.Interfaces;
-using SELTAVAN.Modelos.Base.Classes;
-using SELTAVAN.Modelos.Base.Infraestructure.Extensions;
-using SELTAVAN.DAL.Infraestructure.Extensions;
+using GENOMA.DAL.Base.Interfaces;
+using GENOMA.Modelos.Base.Interfaces;
+using GENOMA.Modelos.Base.Classes;
+using GENOMA.Modelos.Base.Infraestructure.Extensions;
+using GENOMA.DAL.Infraestructure.Extensions;
 
-namespace SELTAVAN.DAL.Base.Classes
+namespace GENOMA.DAL.Base.Classes
 {
     /// <summary>
     /// Classe generica para tratar o acesso de dados Json via Http

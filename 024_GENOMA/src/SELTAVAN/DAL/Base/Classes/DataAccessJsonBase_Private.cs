@@ -7,11 +7,11 @@ using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
 using System.Security.Cryptography.X509Certificates;
-using SELTAVAN.Modelos.Base.Interfaces;
-using SELTAVAN.Modelos.Base.Classes;
-using SELTAVAN.Modelos.Base.Infraestructure.Extensions;
+using GENOMA.Modelos.Base.Interfaces;
+using GENOMA.Modelos.Base.Classes;
+using GENOMA.Modelos.Base.Infraestructure.Extensions;
 
-namespace SELTAVAN.DAL.Base.Classes
+namespace GENOMA.DAL.Base.Classes
 {
     public partial class DataAccessJsonBase<TModelJson> where TModelJson : class, IModelJson, new()
     {

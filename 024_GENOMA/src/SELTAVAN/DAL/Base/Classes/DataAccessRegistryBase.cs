@@ -1,6 +1,6 @@
-using SELTAVAN.Modelos.Base.Infraestructure.Extensions;
-using SELTAVAN.Modelos.Base.Interfaces;
-using SELTAVAN.Modelos.Enums;
+using GENOMA.Modelos.Base.Infraestructure.Extensions;
+using GENOMA.Modelos.Base.Interfaces;
+using GENOMA.Modelos.Enums;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
@@ -10,7 +10,7 @@ using System.Reflection;
 using System.Security.Principal;
 using System.Threading;
 
-namespace SELTAVAN.DAL.Base.Classes
+namespace GENOMA.DAL.Base.Classes
 {
     public class DataAccessRegistryBase<TModel> : Interfaces.IDataAccessRegistry<TModel> where TModel : class, IModel, new()
     {

@@ -1,9 +1,9 @@
 using ComunicacaoSAT.Classes;
 using ComunicacaoSAT.Interfaces;
-using SELTAVAN.DAL.Base.Interfaces;
-using SELTAVAN.Modelos.Base.Interfaces;
+using GENOMA.DAL.Base.Interfaces;
+using GENOMA.Modelos.Base.Interfaces;
 
-namespace SELTAVAN.DAL.Base.Classes
+namespace GENOMA.DAL.Base.Classes
 {
     /// <summary>
     /// Each device operation is forwarded to EquipamentoSat and its DadosSat reply is copied into a

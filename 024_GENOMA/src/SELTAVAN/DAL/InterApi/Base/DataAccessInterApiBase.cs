@@ -1,8 +1,8 @@
-using SELTAVAN.DAL.Base.Classes;
-using SELTAVAN.DAL.InterApi.Interfaces;
-using SELTAVAN.Modelos.InterApi.Interfaces;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.DAL.InterApi.Interfaces;
+using GENOMA.Modelos.InterApi.Interfaces;
 
-namespace SELTAVAN.DAL.InterApi.Base
+namespace GENOMA.DAL.InterApi.Base
 {
     /// <summary>
     /// Shared JSON base for this bank's API models; the constraint requires a parameterless,

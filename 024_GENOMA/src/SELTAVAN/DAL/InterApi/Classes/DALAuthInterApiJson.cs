@@ -1,7 +1,7 @@
-using SELTAVAN.DAL.Base.Classes;
-using SELTAVAN.Modelos.InterApi.Base;
+using GENOMA.DAL.Base.Classes;
+using GENOMA.Modelos.InterApi.Base;
 
-namespace SELTAVAN.DAL.InterApi.Classes
+namespace GENOMA.DAL.InterApi.Classes
 {
     /// <summary>
     /// JSON data access for the AuthInterApi model, with all behaviour inherited from the base.

@@ -1,9 +1,9 @@
-using SELTAVAN.DAL.InterApi.Base;
-using SELTAVAN.Modelos.InterApi.Classes;
-using SELTAVAN.DAL.InterApi.Interfaces;
-using SELTAVAN.DAL.BoletoApi.Base.Interfaces;
+using GENOMA.DAL.InterApi.Base;
+using GENOMA.Modelos.InterApi.Classes;
+using GENOMA.DAL.InterApi.Interfaces;
+using GENOMA.DAL.BoletoApi.Base.Interfaces;
 
-namespace SELTAVAN.DAL.InterApi.Classes
+namespace GENOMA.DAL.InterApi.Classes
 {
     /// <summary>
     /// Payment slip data access for BoletosInter, exposed through the generic slip API interface.

@@ -1,12 +1,12 @@
 using System.Collections.Generic;
-using SELTAVAN.BLL.Base.Classes;
-using SELTAVAN.BLL.InterApi.Classes;
-using SELTAVAN.DAL.Base.Interfaces;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Base.Classes;
-using SELTAVAN.Modelos.Base.Interfaces;
+using GENOMA.BLL.Base.Classes;
+using GENOMA.BLL.InterApi.Classes;
+using GENOMA.DAL.Base.Interfaces;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Base.Classes;
+using GENOMA.Modelos.Base.Interfaces;
 
-namespace SELTAVAN.BLL.InterApi.Base
+namespace GENOMA.BLL.InterApi.Base
 {
     /// <summary>
     /// Base for the bank API business classes, authenticating with the account's client id, secret

@@ -1,8 +1,8 @@
-using SELTAVAN.BLL.InterApi.Base;
-using SELTAVAN.DAL.InterApi.Classes;
-using SELTAVAN.Modelos.InterApi.Base;
+using GENOMA.BLL.InterApi.Base;
+using GENOMA.DAL.InterApi.Classes;
+using GENOMA.Modelos.InterApi.Base;
 
-namespace SELTAVAN.BLL.InterApi.Classes
+namespace GENOMA.BLL.InterApi.Classes
 {
     /// <summary>
     /// Sends the credentials to the authentication endpoint; all its logic comes from the base

@@ -1,21 +1,21 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SELTAVAN.BLL.BoletoApi.Base;
-using SELTAVAN.BLL.BoletoApi.Base.Interfaces;
-using SELTAVAN.BLL.InterApi.Base;
-using SELTAVAN.DAL.InterApi.Classes;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Base.Classes;
-using SELTAVAN.Modelos.Base.Enums;
-using SELTAVAN.Modelos.Base.Interfaces;
-using SELTAVAN.Modelos.BoletoApi.Base.Interfaces;
-using SELTAVAN.Modelos.Enums;
-using SELTAVAN.Modelos.InterApi.Classes;
-using SELTAVAN.Modelos.Util;
-using BolInter = SELTAVAN.Modelos.InterApi.Classes.BoletosInter;
+using GENOMA.BLL.BoletoApi.Base;
+using GENOMA.BLL.BoletoApi.Base.Interfaces;
+using GENOMA.BLL.InterApi.Base;
+using GENOMA.DAL.InterApi.Classes;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Base.Classes;
+using GENOMA.Modelos.Base.Enums;
+using GENOMA.Modelos.Base.Interfaces;
+using GENOMA.Modelos.BoletoApi.Base.Interfaces;
+using GENOMA.Modelos.Enums;
+using GENOMA.Modelos.InterApi.Classes;
+using GENOMA.Modelos.Util;
+using BolInter = GENOMA.Modelos.InterApi.Classes.BoletosInter;
 
-namespace SELTAVAN.BLL.InterApi.Classes
+namespace GENOMA.BLL.InterApi.Classes
 {
     /// <summary>
     /// Issues, queries and cancels bank payment slips through the bank's API for one configured

@@ -1,11 +1,11 @@
-using SELTAVAN.BLL.Base.Interfaces;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Base.Interfaces;
-using SELTAVAN.Modelos.Enums;
+using GENOMA.BLL.Base.Interfaces;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Base.Interfaces;
+using GENOMA.Modelos.Enums;
 using System;
 using System.Collections.Generic;
 
-namespace SELTAVAN.BLL.NotasFiscais.SAT
+namespace GENOMA.BLL.NotasFiscais.SAT
 {
     /// <summary>
     /// Every public method passes straight through to the one component chosen at construction;

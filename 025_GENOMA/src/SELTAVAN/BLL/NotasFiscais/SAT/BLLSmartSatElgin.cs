@@ -1,7 +1,7 @@
-using SELTAVAN.BLL.Base.Classes;
-using SELTAVAN.Modelos.SAT;
+using GENOMA.BLL.Base.Classes;
+using GENOMA.Modelos.SAT;
 
-namespace SELTAVAN.BLL.NotasFiscais.SAT
+namespace GENOMA.BLL.NotasFiscais.SAT
 {
     /// <summary>
     /// All behaviour comes from the base class, bound to this model and DAL type.

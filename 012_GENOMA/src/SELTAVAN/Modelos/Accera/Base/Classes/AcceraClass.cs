@@ -1,13 +1,13 @@
-using SELTAVAN.Modelos.Accera.Infraestructure;
-using SELTAVAN.Modelos.Accera.Infraestructure.AcceraTypes.ReflectionTypes;
-using SELTAVAN.Modelos.Base.Classes;
+using GENOMA.Modelos.Accera.Infraestructure;
+using GENOMA.Modelos.Accera.Infraestructure.AcceraTypes.ReflectionTypes;
+using GENOMA.Modelos.Base.Classes;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 
-namespace SELTAVAN.Modelos.Accera.Base.Classes
+namespace GENOMA.Modelos.Accera.Base.Classes
 {
     public abstract class AcceraClass : ModelBase
     {

@@ -1,7 +1,7 @@
-using SELTAVAN.Modelos.Accera.Base.Interfaces;
+using GENOMA.Modelos.Accera.Base.Interfaces;
 using System.Collections.Generic;
 
-namespace SELTAVAN.Modelos.Accera.Base.Classes
+namespace GENOMA.Modelos.Accera.Base.Classes
 {
     public class ItemComparer<TItens> : IEqualityComparer<TItens> where TItens : IItensAccera
     {

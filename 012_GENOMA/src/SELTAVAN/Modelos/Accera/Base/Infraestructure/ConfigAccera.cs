@@ -1,7 +1,7 @@
-using SELTAVAN.Modelos.Accera.Base.Interfaces;
+using GENOMA.Modelos.Accera.Base.Interfaces;
 using System;
 
-namespace SELTAVAN.Modelos.Accera.Base.Infraestructure
+namespace GENOMA.Modelos.Accera.Base.Infraestructure
 {
     /// <summary>
     /// Every member throws, so using this as TConfig fails on the first read.
@@ -37,7 +37,7 @@ namespace SELTAVAN.Modelos.Accera.Base.Infraestructure
         /// <summary>
         /// Uses the shared "ACC" prefix.
         /// </summary>
-        public string SiglaInicialArquivo => SELTAVAN.Modelos.Accera.Base.Classes.AcceraClass.SIGLA_INICIAL_ARQUIVO;
+        public string SiglaInicialArquivo => GENOMA.Modelos.Accera.Base.Classes.AcceraClass.SIGLA_INICIAL_ARQUIVO;
         public string CnpjFornecedor => CNPJ_FORNECEDOR_JALTEVIA;
         public string DescricaoFornecedor => DESCRICAO_FORNECEDOR_JALTEVIA;
     }

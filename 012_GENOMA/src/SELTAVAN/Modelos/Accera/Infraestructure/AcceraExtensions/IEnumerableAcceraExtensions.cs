@@ -1,13 +1,13 @@
-using SELTAVAN.Modelos.Accera.Base.Classes;
-using SELTAVAN.Modelos.Accera.Base.Interfaces;
-using SELTAVAN.Modelos.Accera.Infraestructure.AcceraTypes;
-using SELTAVAN.Modelos.Accera.Infraestructure.AcceraTypes.ReflectionTypes;
+using GENOMA.Modelos.Accera.Base.Classes;
+using GENOMA.Modelos.Accera.Base.Interfaces;
+using GENOMA.Modelos.Accera.Infraestructure.AcceraTypes;
+using GENOMA.Modelos.Accera.Infraestructure.AcceraTypes.ReflectionTypes;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace SELTAVAN.Modelos.Accera.Infraestructure.AcceraExtensions
+namespace GENOMA.Modelos.Accera.Infraestructure.AcceraExtensions
 {
     public static class IEnumerableAcceraExtensions
     {

@@ -1,8 +1,8 @@
-using SELTAVAN.Modelos.Base.Infraestructure.Types;
+using GENOMA.Modelos.Base.Infraestructure.Types;
 using System;
 using System.Globalization;
 
-namespace SELTAVAN.Modelos.Accera.Infraestructure.AcceraTypes
+namespace GENOMA.Modelos.Accera.Infraestructure.AcceraTypes
 {
     public sealed class DateTimeAccera : ZType
     {

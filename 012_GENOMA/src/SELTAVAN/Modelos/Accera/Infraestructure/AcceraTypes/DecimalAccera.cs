@@ -1,7 +1,7 @@
-using SELTAVAN.Modelos.Base.Infraestructure.Types;
+using GENOMA.Modelos.Base.Infraestructure.Types;
 using System;
 
-namespace SELTAVAN.Modelos.Accera.Infraestructure.AcceraTypes
+namespace GENOMA.Modelos.Accera.Infraestructure.AcceraTypes
 {
     /// <summary>
     /// Stores the scaled text, not the decimal. Under MultiplicarPorCem, 12.5 is held as "1250".

@@ -1,9 +1,9 @@
-using SELTAVAN.Modelos.Base.Infraestructure.Extensions;
-using SELTAVAN.Modelos.Base.Infraestructure.Types;
+using GENOMA.Modelos.Base.Infraestructure.Extensions;
+using GENOMA.Modelos.Base.Infraestructure.Types;
 using System;
 using System.Data;
 
-namespace SELTAVAN.Modelos.Accera.Infraestructure.AcceraTypes
+namespace GENOMA.Modelos.Accera.Infraestructure.AcceraTypes
 {
     /// <summary>
     /// Written out as the enum's short display name, which matches BaseType being string.

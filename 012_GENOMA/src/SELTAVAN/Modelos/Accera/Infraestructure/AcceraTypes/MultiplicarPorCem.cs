@@ -1,4 +1,4 @@
-namespace SELTAVAN.Modelos.Accera.Infraestructure.AcceraTypes
+namespace GENOMA.Modelos.Accera.Infraestructure.AcceraTypes
 {
     public class MultiplicarPorCem : MultiplicadorAccera
     {

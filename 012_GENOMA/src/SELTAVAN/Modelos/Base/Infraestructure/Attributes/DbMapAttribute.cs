@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace SELTAVAN.Modelos.Base.Infraestructure.Attributes
+namespace GENOMA.Modelos.Base.Infraestructure.Attributes
 {
     /// <summary>
     /// Tags a member with a TypeCode and exposes the matching CLR type.

@@ -3,7 +3,7 @@ using System.Reflection;
 using System.Linq;
 using System.ComponentModel.DataAnnotations;
 
-namespace SELTAVAN.Modelos.Base.Infraestructure.Attributes
+namespace GENOMA.Modelos.Base.Infraestructure.Attributes
 {
     /// <summary>
     /// Marks a property as required only when another property of the same object matches one or

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Data;
 using System.Linq;
-using SELTAVAN.Modelos.Base.Interfaces;
+using GENOMA.Modelos.Base.Interfaces;
 
-namespace SELTAVAN.Modelos.Base.Infraestructure.Extensions
+namespace GENOMA.Modelos.Base.Infraestructure.Extensions
 {
     public static class DataTableExtensions
     {

@@ -1,6 +1,6 @@
 using System;
 
-namespace SELTAVAN.Modelos.Base.Infraestructure.Extensions
+namespace GENOMA.Modelos.Base.Infraestructure.Extensions
 {
 	public static class DecimalExtensions
 	{

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Reflection;
 
 
-namespace SELTAVAN.Modelos.Base.Infraestructure.Extensions
+namespace GENOMA.Modelos.Base.Infraestructure.Extensions
 {
     public static class EnumHelper
     {

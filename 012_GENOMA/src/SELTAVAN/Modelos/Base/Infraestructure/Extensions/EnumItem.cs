@@ -1,4 +1,4 @@
-namespace SELTAVAN.Modelos.Base.Infraestructure.Extensions
+namespace GENOMA.Modelos.Base.Infraestructure.Extensions
 {
     /// <summary>
     /// Holds an enum value with its readable description, for lists built from enums.

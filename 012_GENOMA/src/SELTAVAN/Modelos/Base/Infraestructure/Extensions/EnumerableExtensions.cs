@@ -1,9 +1,9 @@
-using SELTAVAN.Modelos.Base.Interfaces;
+using GENOMA.Modelos.Base.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-namespace SELTAVAN.Modelos.Base.Infraestructure.Extensions
+namespace GENOMA.Modelos.Base.Infraestructure.Extensions
 {
     public static class EnumerableExtensions
     {

@@ -1,7 +1,7 @@
 using System;
 using System.Linq.Expressions;
 
-namespace SELTAVAN.Modelos.Base.Infraestructure.Extensions
+namespace GENOMA.Modelos.Base.Infraestructure.Extensions
 {
     public static class ExpressionExtensions
     {

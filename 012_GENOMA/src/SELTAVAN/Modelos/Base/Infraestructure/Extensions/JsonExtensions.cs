@@ -5,9 +5,9 @@ using System.Linq.Expressions;
 using System.Reflection;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using SELTAVAN.Modelos.Base.Interfaces;
+using GENOMA.Modelos.Base.Interfaces;
 
-namespace SELTAVAN.Modelos.Base.Infraestructure.Extensions
+namespace GENOMA.Modelos.Base.Infraestructure.Extensions
 {
 	public static class JsonExtensions
 	{

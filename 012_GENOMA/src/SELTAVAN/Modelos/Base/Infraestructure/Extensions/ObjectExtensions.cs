@@ -1,4 +1,4 @@
-using SELTAVAN.Modelos.Base.Interfaces;
+using GENOMA.Modelos.Base.Interfaces;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -6,7 +6,7 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 
-namespace SELTAVAN.Modelos.Base.Infraestructure.Extensions
+namespace GENOMA.Modelos.Base.Infraestructure.Extensions
 {
     public static class ObjectExtensions
     {

@@ -1,4 +1,4 @@
-using SELTAVAN.Modelos.Base.Infraestructure.Types;
+using GENOMA.Modelos.Base.Infraestructure.Types;
 using System;
 using System.Drawing;
 using System.IO;
@@ -6,7 +6,7 @@ using System.Reflection;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 
-namespace SELTAVAN.Modelos.Base.Infraestructure.Extensions
+namespace GENOMA.Modelos.Base.Infraestructure.Extensions
 {
     public static class PropertyInfoExtensions
     {

@@ -1,11 +1,11 @@
-using SELTAVAN.Modelos.Base.Classes;
-using SELTAVAN.Modelos.Base.Infraestructure.Types;
+using GENOMA.Modelos.Base.Classes;
+using GENOMA.Modelos.Base.Infraestructure.Types;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 
-namespace SELTAVAN.Modelos.Base.Infraestructure.Extensions
+namespace GENOMA.Modelos.Base.Infraestructure.Extensions
 {
     public static class TypeExtensions
     {

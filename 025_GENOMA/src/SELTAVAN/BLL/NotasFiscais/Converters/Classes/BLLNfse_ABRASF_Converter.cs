@@ -1,4 +1,4 @@
-namespace SELTAVAN.BLL.NotasFiscais.Converters.Classes
+namespace GENOMA.BLL.NotasFiscais.Converters.Classes
 {
     using System;
     using System.Linq;
@@ -6,7 +6,7 @@ namespace SELTAVAN.BLL.NotasFiscais.Converters.Classes
     using XmlSources.Classes.NFSe.ABRASF.V2_01;
 
     using Auxiliar = global::Auxiliar;
-    using Modelos = global::SELTAVAN.Modelos;
+    using Modelos = global::GENOMA.Modelos;
     using Converter = global::Auxiliar.Converter;
     using XmlSources.Classes.Bases.Interfaces;
     using XmlSources.Classes.Bases;

@@ -1,20 +1,20 @@
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Base.Infraestructure.Extensions;
-using SELTAVAN.Modelos.Nfse;
-using SELTAVAN.Modelos.Util;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Base.Infraestructure.Extensions;
+using GENOMA.Modelos.Nfse;
+using GENOMA.Modelos.Util;
 using LeitorTintometrico.BLL;
 using System;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 
 
-namespace SELTAVAN.BLL.NotasFiscais.Converters.Classes
+namespace GENOMA.BLL.NotasFiscais.Converters.Classes
 {
 	/// <summary>
 	/// Builds and reads the batch requests for the city's service-invoice web service. Each request
 	/// carries a single RPS, and the city code and version are fixed.
 	/// </summary>
-	public class BLLNfse_DSF_Converter : SELTAVAN.BLL.NotasFiscais.Converters.Interfaces.IBLLDocumentosFiscaisXmlConverter
+	public class BLLNfse_DSF_Converter : GENOMA.BLL.NotasFiscais.Converters.Interfaces.IBLLDocumentosFiscaisXmlConverter
 	{
 		/// <summary>
 		/// This code is compared with the customer's city to decide whether the customer's
@@ -167,7 +167,7 @@ namespace SELTAVAN.BLL.NotasFiscais.Converters.Classes
 							DataEmissaoRPS = documentosFiscais.Emissao,
 							NumeroRPSSubstituido = LONG_ZERO,
 							NumeroRPSSubstituidoSpecified = MOSTRAR_CAMPO,
-							DataEmissaoNFSeSubstituida = DateTime.MinValue.ToString(default(SELTAVAN.Modelos.Base.Infraestructure.Extensions.DateTimeExtensions.DateStringType)),
+							DataEmissaoNFSeSubstituida = DateTime.MinValue.ToString(default(GENOMA.Modelos.Base.Infraestructure.Extensions.DateTimeExtensions.DateStringType)),
 							SeriePrestacao = SERIE_PRESTACAO,
 							InscricaoMunicipalTomador = (documentosFiscais.codCidade.CodigoSIAFI == COD_CIDADE ? (documentosFiscais.IM ?? string.Empty) : string.Empty).PadLeft(11, '0'),
 							CPFCNPJTomador = Auxiliar.Converter.toNumeros(documentosFiscais.CPFCNPJ),

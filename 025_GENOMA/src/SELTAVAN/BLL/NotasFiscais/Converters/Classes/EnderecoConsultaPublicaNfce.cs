@@ -1,4 +1,4 @@
-namespace SELTAVAN.BLL.NotasFiscais.Converters.Classes
+namespace GENOMA.BLL.NotasFiscais.Converters.Classes
 {
     /// <summary>
     /// One public lookup address, keyed by environment, state, URL kind, service version and QR

@@ -1,4 +1,4 @@
-namespace SELTAVAN.BLL.NotasFiscais.Converters.Classes
+namespace GENOMA.BLL.NotasFiscais.Converters.Classes
 {
 	public class NFeResolver<TResolver> where TResolver : ITypeResolverNFe, new()
 	{

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace SELTAVAN.BLL.NotasFiscais.Converters.Classes
+namespace GENOMA.BLL.NotasFiscais.Converters.Classes
 {
     internal class TupleList<T1, T2, T3> : List<Tuple<T1, T2, T3>>
     {

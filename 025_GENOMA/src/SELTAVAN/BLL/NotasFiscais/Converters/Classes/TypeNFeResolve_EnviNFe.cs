@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 using XmlSources.Classes.NFe.enviNFe_v4_00;
 
-namespace SELTAVAN.BLL.NotasFiscais.Converters.Classes
+namespace GENOMA.BLL.NotasFiscais.Converters.Classes
 {
     /// <summary>
     /// Resolver for the enviNFe version 4.00 classes. Each interface from

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using XmlSources.Classes.NFe.Interface;
 using XmlSources.Classes.NFe.procNFe_v4_00;
 
-namespace SELTAVAN.BLL.NotasFiscais.Converters.Classes
+namespace GENOMA.BLL.NotasFiscais.Converters.Classes
 {
     /// <summary>
     /// Resolver for the procNFe schema version 4.00. Every key is an interface from

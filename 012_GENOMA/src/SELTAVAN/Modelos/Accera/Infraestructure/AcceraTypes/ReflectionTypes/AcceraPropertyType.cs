@@ -1,7 +1,7 @@
-using SELTAVAN.Modelos.Accera.Base.Classes;
+using GENOMA.Modelos.Accera.Base.Classes;
 using System.Reflection;
 
-namespace SELTAVAN.Modelos.Accera.Infraestructure.AcceraTypes.ReflectionTypes
+namespace GENOMA.Modelos.Accera.Infraestructure.AcceraTypes.ReflectionTypes
 {
     public class AcceraPropertyType
     {

@@ -1,10 +1,10 @@
-using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Interfaces;
-using SELTAVAN.BLL.NotasFiscais.Converters.Interfaces;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Base.Infraestructure.Events.Args;
-using SELTAVAN.Modelos.Base.Infraestructure.Events.Handler;
-using SELTAVAN.Modelos.Base.Infraestructure.Exception;
-using SELTAVAN.Modelos.Enums;
+using GENOMA.BLL.NotasFiscais.BLLWebServices.Interfaces;
+using GENOMA.BLL.NotasFiscais.Converters.Interfaces;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Base.Infraestructure.Events.Args;
+using GENOMA.Modelos.Base.Infraestructure.Events.Handler;
+using GENOMA.Modelos.Base.Infraestructure.Exception;
+using GENOMA.Modelos.Enums;
 using System;
 using System.Drawing;
 using System.Net;
@@ -14,7 +14,7 @@ using WebServices.Interfaces;
 using XmlSources.Classes.Bases;
 using XmlSources.Classes.Bases.Interfaces;
 
-namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Base
+namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Base
 {
     /// <summary>
     /// Template for sending documents to a tax web service. Each subclass supplies the WebService

@@ -1,11 +1,11 @@
-using SELTAVAN.BLL.NotasFiscais.Converters.Interfaces;
-using SELTAVAN.BLL.NotasFiscais.Converters.Classes.Dsf.Layouts;
+using GENOMA.BLL.NotasFiscais.Converters.Interfaces;
+using GENOMA.BLL.NotasFiscais.Converters.Classes.Dsf.Layouts;
 using System.Security.Cryptography.X509Certificates;
 using System.Drawing;
-using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Interfaces;
-using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Dsf.Base;
+using GENOMA.BLL.NotasFiscais.BLLWebServices.Interfaces;
+using GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Dsf.Base;
 
-namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Dsf
+namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Dsf
 {
     /// <summary>
     /// Campo Grande settings shared by its environments; only the crest and portal are set here.

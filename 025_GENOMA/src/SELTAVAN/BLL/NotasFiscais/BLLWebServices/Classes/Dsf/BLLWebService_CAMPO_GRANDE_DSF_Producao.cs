@@ -1,15 +1,15 @@
 using WebServices.Interfaces;
 using WebServices;
 using System.Security.Cryptography.X509Certificates;
-using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Dsf;
-using SELTAVAN.BLL.NotasFiscais.Converters.Interfaces;
-using SELTAVAN.BLL.NotasFiscais.Converters.Classes.Dsf.Layouts;
-using SELTAVAN.BLL.NotasFiscais.Converters.Classes.Enums;
-using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Interfaces;
-using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Base;
+using GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Dsf;
+using GENOMA.BLL.NotasFiscais.Converters.Interfaces;
+using GENOMA.BLL.NotasFiscais.Converters.Classes.Dsf.Layouts;
+using GENOMA.BLL.NotasFiscais.Converters.Classes.Enums;
+using GENOMA.BLL.NotasFiscais.BLLWebServices.Interfaces;
+using GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Base;
 
 
-namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Dsf
+namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Dsf
 {
     /// <summary>
     /// Production Campo Grande client; the converter and other settings come from the DSF bases.

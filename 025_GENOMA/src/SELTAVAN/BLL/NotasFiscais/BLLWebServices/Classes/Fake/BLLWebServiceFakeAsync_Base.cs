@@ -1,19 +1,19 @@
-using SELTAVAN.BLL.NotasFiscais.Interfaces;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Enums;
+using GENOMA.BLL.NotasFiscais.Interfaces;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Enums;
 using System.Net;
 using System.Security.Cryptography.X509Certificates;
 using WebServices.Interfaces;
 using System.Threading;
-using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Base;
+using GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Base;
 using XmlSources.Classes.NFSe.Municipio;
 using XmlSources.Classes.Bases;
 using XmlSources.Classes.Interfaces;
 using System;
-using SELTAVAN.Modelos.Base.Infraestructure.Exception;
-using SELTAVAN.Modelos.Base.Infraestructure.Events.Args;
+using GENOMA.Modelos.Base.Infraestructure.Exception;
+using GENOMA.Modelos.Base.Infraestructure.Events.Args;
 
-namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Fake
+namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fake
 {
     /// <summary>
     /// Simulated asynchronous issuing: it sends the invoice, marks it as in processing, then polls

@@ -1,9 +1,9 @@
-using SELTAVAN.BLL.NotasFiscais.Converters.Interfaces;
-using SELTAVAN.BLL.NotasFiscais.Converters.Classes;
-using SELTAVAN.BLL.NotasFiscais.Interfaces;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Enums;
-using SELTAVAN.Modelos.Models.Email.Enums;
+using GENOMA.BLL.NotasFiscais.Converters.Interfaces;
+using GENOMA.BLL.NotasFiscais.Converters.Classes;
+using GENOMA.BLL.NotasFiscais.Interfaces;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Enums;
+using GENOMA.Modelos.Models.Email.Enums;
 using MatrixReporter;
 using System;
 using System.Drawing;
@@ -13,9 +13,9 @@ using XmlSources.Classes.NFSe.Defaults;
 using XmlSources.Classes.Bases;
 using XmlSources.Classes.Interfaces;
 using XmlSources.Classes.NFSe.Municipio;
-using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Base;
+using GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Base;
 
-namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Fake
+namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fake
 {
     /// <summary>
     /// Common settings for all simulated services: a fake converter, a fake crest and fixed RPS

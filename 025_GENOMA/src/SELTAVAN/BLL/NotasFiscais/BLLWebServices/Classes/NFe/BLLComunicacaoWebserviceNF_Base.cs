@@ -1,4 +1,4 @@
-using SELTAVAN.Modelos.Base.Infraestructure.Extensions;
+using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -6,9 +6,9 @@ using System.Security.Cryptography.X509Certificates;
 using System.Net;
 using WebServices.Infraestructure.Enums;
 using XmlSources.Classes.Bases;
-using SELTAVAN.Modelos.Util;
+using GENOMA.Modelos.Util;
 
-namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.NFe
+namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.NFe
 {
     public abstract class BLLComunicacaoWebserviceNF_Base : IComunicacaoWebService
     {

@@ -1,7 +1,7 @@
 using System.Security.Cryptography.X509Certificates;
 using WebServices.Infraestructure.Enums;
 
-namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.NFe
+namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.NFe
 {
     public partial class BLLComunicacaoWebserviceNFe_Homologacao : BLLComunicacaoWebserviceNF_Base
     {

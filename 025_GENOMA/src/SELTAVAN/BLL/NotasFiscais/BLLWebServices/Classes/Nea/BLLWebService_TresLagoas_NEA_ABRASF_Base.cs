@@ -1,12 +1,12 @@
-using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.Base;
-using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Interfaces;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Enums;
+using GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.Base;
+using GENOMA.BLL.NotasFiscais.BLLWebServices.Interfaces;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Enums;
 using System.Drawing;
 using WebServices;
 using WebServices.Interfaces;
 
-namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Nea
+namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Nea
 {
     /// <summary>
     /// Shared settings for both of this city's environments: the coat of arms, no public lookup

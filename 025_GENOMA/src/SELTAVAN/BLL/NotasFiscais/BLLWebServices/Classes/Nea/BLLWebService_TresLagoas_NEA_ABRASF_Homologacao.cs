@@ -1,8 +1,8 @@
-using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Interfaces;
+using GENOMA.BLL.NotasFiscais.BLLWebServices.Interfaces;
 using WebServices;
 using WebServices.Interfaces;
 
-namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Nea
+namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Nea
 {
     /// <summary>
     /// Test environment for this city. It differs from the live class only in the endpoint it

@@ -1,8 +1,8 @@
-using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Interfaces;
+using GENOMA.BLL.NotasFiscais.BLLWebServices.Interfaces;
 using WebServices;
 using WebServices.Interfaces;
 
-namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Nea
+namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Nea
 {
     /// <summary>
     /// Live environment for this city. Invoices sent through it go to the real endpoint, not the

@@ -1,12 +1,12 @@
-using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Base;
-using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Interfaces;
-using SELTAVAN.BLL.NotasFiscais.Converters.Classes;
-using SELTAVAN.BLL.NotasFiscais.Converters.Interfaces;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Base.Infraestructure.Events.Args;
-using SELTAVAN.Modelos.Base.Infraestructure.Exception;
-using SELTAVAN.Modelos.Enums;
-using SELTAVAN.Modelos.Util;
+using GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Base;
+using GENOMA.BLL.NotasFiscais.BLLWebServices.Interfaces;
+using GENOMA.BLL.NotasFiscais.Converters.Classes;
+using GENOMA.BLL.NotasFiscais.Converters.Interfaces;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Base.Infraestructure.Events.Args;
+using GENOMA.Modelos.Base.Infraestructure.Exception;
+using GENOMA.Modelos.Enums;
+using GENOMA.Modelos.Util;
 using System.Linq;
 using System.Net;
 using System.Security.Cryptography.X509Certificates;
@@ -15,7 +15,7 @@ using XmlSources.Classes.Bases;
 using XmlSources.Classes.NFSe.DSF.V1_00.RetConsultaLote;
 using XmlSources.Classes.NFSe.DSF.V1_00.RetornoEnvioLote;
 
-namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Dsf.Base
+namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Dsf.Base
 {
     /// <summary>
     /// Base for city web services that emit one RPS per lot, wait for batch processing, then read

@@ -1,6 +1,6 @@
 using System.Security.Cryptography.X509Certificates;
 
-namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.AguaClara
+namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.AguaClara
 {
     /// <summary>
     /// Homologation variant for Agua Clara; it overrides nothing, so every setting comes from the

@@ -1,12 +1,12 @@
-using SELTAVAN.BLL.NotasFiscais.Converters.Classes.Fiorilli.Layouts;
-using SELTAVAN.BLL.NotasFiscais.Converters.Interfaces;
-using SELTAVAN.Modelos;
+using GENOMA.BLL.NotasFiscais.Converters.Classes.Fiorilli.Layouts;
+using GENOMA.BLL.NotasFiscais.Converters.Interfaces;
+using GENOMA.Modelos;
 using System;
 using System.Security.Cryptography.X509Certificates;
 using WebServices;
 using WebServices.Interfaces;
 
-namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.Base
+namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.Base
 {
     public abstract class BLLWebService_Fiorilli_Base : Classes.Base.BLLWebService_Base
     {

@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Security.Cryptography.X509Certificates;
 
-namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.Chapadao
+namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.Chapadao
 {
     /// <summary>
     /// Shared Chapadao settings for both environments: the crest image and the portal address.

@@ -1,6 +1,6 @@
 using System.Security.Cryptography.X509Certificates;
 
-namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.Chapadao
+namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.Chapadao
 {
     /// <summary>
     /// Homologation variant for Chapadao; it overrides nothing, so every setting comes from the

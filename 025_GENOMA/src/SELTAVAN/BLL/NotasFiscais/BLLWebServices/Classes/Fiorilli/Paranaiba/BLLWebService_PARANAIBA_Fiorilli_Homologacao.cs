@@ -1,6 +1,6 @@
 using System.Security.Cryptography.X509Certificates;
 
-namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.Paranaiba
+namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.Paranaiba
 {
     /// <summary>
     /// Homologation variant for Paranaiba; it overrides nothing, so every setting comes from the

@@ -1,13 +1,13 @@
-using SELTAVAN.Modelos;
-using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Async;
-using SELTAVAN.BLL.NotasFiscais.Converters.Interfaces;
-using SELTAVAN.BLL.NotasFiscais.Converters.Classes.Fiorilli.Layouts;
-using SELTAVAN.BLL.NotasFiscais.Converters.Classes.Enums;
+using GENOMA.Modelos;
+using GENOMA.BLL.NotasFiscais.BLLWebServices.Async;
+using GENOMA.BLL.NotasFiscais.Converters.Interfaces;
+using GENOMA.BLL.NotasFiscais.Converters.Classes.Fiorilli.Layouts;
+using GENOMA.BLL.NotasFiscais.Converters.Classes.Enums;
 using System.Security.Cryptography.X509Certificates;
 using WebServices.Interfaces;
 using WebServices;
 
-namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.Paranaiba
+namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.Paranaiba
 {
     /// <summary>
     /// Production variant for Paranaiba, binding the Paranaiba production service client to its

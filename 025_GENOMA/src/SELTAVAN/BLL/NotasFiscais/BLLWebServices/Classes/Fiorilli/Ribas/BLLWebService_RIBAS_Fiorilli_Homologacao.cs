@@ -1,6 +1,6 @@
 using System.Security.Cryptography.X509Certificates;
 
-namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.Ribas
+namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.Ribas
 {
     /// <summary>
     /// Homologation variant for Ribas; it overrides nothing, so every setting comes from the Ribas

@@ -1,18 +1,18 @@
 using System;
 using System.Security.Cryptography.X509Certificates;
 using WebServices;
-using SELTAVAN.BLL.Properties;
+using GENOMA.BLL.Properties;
 using System.Drawing;
 using WebServices.Interfaces;
-using SELTAVAN.BLL.NotasFiscais.Converters.Classes.Fiorilli.Layouts;
-using SELTAVAN.BLL.NotasFiscais.Converters.Interfaces;
-using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.Base;
-using SELTAVAN.Modelos;
+using GENOMA.BLL.NotasFiscais.Converters.Classes.Fiorilli.Layouts;
+using GENOMA.BLL.NotasFiscais.Converters.Interfaces;
+using GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.Base;
+using GENOMA.Modelos;
 using XmlSources.Classes.Bases;
 using System.Threading;
 using WebServices.Xml_Sources;
 
-namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.TresLagoas
+namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.TresLagoas
 {
     public abstract class BLLWebService_TRES_LAGOAS_Fiorilli_Base : BLLWebService_Fiorilli_Base
     {

@@ -1,6 +1,6 @@
 using System.Security.Cryptography.X509Certificates;
 
-namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.TresLagoas
+namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.TresLagoas
 {
     /// <summary>
     /// Homologation variant for Tres Lagoas; it adds nothing, so the service client, converter,

@@ -1,4 +1,4 @@
-using SELTAVAN.BLL.NotasFiscais.Converters.Classes.Fiorilli.Base;
+using GENOMA.BLL.NotasFiscais.Converters.Classes.Fiorilli.Base;
 using System;
 using System.Security.Cryptography.X509Certificates;
 using System.Collections.Generic;
@@ -6,7 +6,7 @@ using WebServices.Xml_Sources;
 using XmlSources.Classes.Bases;
 using XmlSources.Classes.Bases.Interfaces;
 
-namespace SELTAVAN.BLL.NotasFiscais.Converters.Classes.Fiorilli.Layouts
+namespace GENOMA.BLL.NotasFiscais.Converters.Classes.Fiorilli.Layouts
 {
     /// <summary>
     /// Converter for the Água Clara town service. It has the same shape as the Chapadão converter,

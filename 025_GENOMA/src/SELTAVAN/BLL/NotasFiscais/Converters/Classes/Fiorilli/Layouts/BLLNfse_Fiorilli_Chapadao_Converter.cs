@@ -1,4 +1,4 @@
-using SELTAVAN.BLL.NotasFiscais.Converters.Classes.Fiorilli.Base;
+using GENOMA.BLL.NotasFiscais.Converters.Classes.Fiorilli.Base;
 using System;
 using System.Security.Cryptography.X509Certificates;
 using System.Collections.Generic;
@@ -7,7 +7,7 @@ using XmlSources.Classes.Bases;
 using XmlSources.Classes.Bases.Interfaces;
 using WebServices.WS_Fiorilli_Chapadao_Producao;
 
-namespace SELTAVAN.BLL.NotasFiscais.Converters.Classes.Fiorilli.Layouts
+namespace GENOMA.BLL.NotasFiscais.Converters.Classes.Fiorilli.Layouts
 {
     /// <summary>
     /// Converter for the Chapadão town service. It binds the shared invoice-message interfaces to

@@ -1,4 +1,4 @@
-namespace SELTAVAN.BLL.NotasFiscais.Converters.Classes.Fiorilli.Layouts
+namespace GENOMA.BLL.NotasFiscais.Converters.Classes.Fiorilli.Layouts
 {
     using Base;
     using System.Collections.Generic;

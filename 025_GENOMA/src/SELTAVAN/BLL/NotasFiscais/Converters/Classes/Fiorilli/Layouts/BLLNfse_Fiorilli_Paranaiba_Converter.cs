@@ -1,10 +1,10 @@
-using SELTAVAN.BLL.NotasFiscais.Converters.Classes.Fiorilli.Base;
+using GENOMA.BLL.NotasFiscais.Converters.Classes.Fiorilli.Base;
 using System.Security.Cryptography.X509Certificates;
 using WebServices.WS_Fiorilli_Paranaiba_Producao;
 using WebServices.Xml_Sources;
 using XmlSources.Classes.Bases;
 
-namespace SELTAVAN.BLL.NotasFiscais.Converters.Classes.Fiorilli.Layouts
+namespace GENOMA.BLL.NotasFiscais.Converters.Classes.Fiorilli.Layouts
 {
 
 	/// <summary>

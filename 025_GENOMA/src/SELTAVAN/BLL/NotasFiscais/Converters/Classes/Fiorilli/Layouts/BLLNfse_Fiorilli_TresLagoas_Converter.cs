@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using SELTAVAN.BLL.NotasFiscais.Converters.Classes.Fiorilli.Base;
+using GENOMA.BLL.NotasFiscais.Converters.Classes.Fiorilli.Base;
 
-namespace SELTAVAN.BLL.NotasFiscais.Converters.Classes.Fiorilli.Layouts
+namespace GENOMA.BLL.NotasFiscais.Converters.Classes.Fiorilli.Layouts
 {
     /// <summary>
     /// Maps the generic invoice XML contracts to this city's schema classes, and reads the city's

@@ -1,16 +1,16 @@
 using System.Security.Cryptography.X509Certificates;
-using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Fake;
+using GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fake;
 using WebServices.FakeWebServices.Async.Fail;
 using WebServices.Interfaces;
-using SELTAVAN.Modelos;
+using GENOMA.Modelos;
 using XmlSources.Classes.Bases;
-using SELTAVAN.BLL.NotasFiscais.Converters.Interfaces;
-using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Async;
-using SELTAVAN.BLL.NotasFiscais.Converters.Classes.Fiorilli.Layouts;
-using SELTAVAN.BLL.NotasFiscais.Converters.Classes.Enums;
+using GENOMA.BLL.NotasFiscais.Converters.Interfaces;
+using GENOMA.BLL.NotasFiscais.BLLWebServices.Async;
+using GENOMA.BLL.NotasFiscais.Converters.Classes.Fiorilli.Layouts;
+using GENOMA.BLL.NotasFiscais.Converters.Classes.Enums;
 using XmlSources.Classes.NFSe.Municipio;
 
-namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Fake.Async.Fail
+namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fake.Async.Fail
 {
     /// <summary>
     /// Simulated async service that fails but returns a response.

@@ -1,9 +1,9 @@
 using System.Security.Cryptography.X509Certificates;
-using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Fake;
+using GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fake;
 using WebServices.FakeWebServices.Async.Fail;
 using WebServices.Interfaces;
 
-namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Fake.Async.Fail
+namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fake.Async.Fail
 {
     /// <summary>
     /// Simulated async service that fails without returning a response.

@@ -1,14 +1,14 @@
-using SELTAVAN.BLL.NotasFiscais.Interfaces;
-using SELTAVAN.Modelos;
-using SELTAVAN.Modelos.Database;
-using SELTAVAN.Modelos.Models.Email.Results;
+using GENOMA.BLL.NotasFiscais.Interfaces;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Database;
+using GENOMA.Modelos.Models.Email.Results;
 using System.Security.Cryptography.X509Certificates;
-using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Base;
+using GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Base;
 using WebServices.Interfaces;
 using WebServices.FakeWebServices.Async.Success;
-using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Fake;
+using GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fake;
 
-namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Fake.Async.Success
+namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fake.Async.Success
 {
     /// <summary>
     /// Simulated async service that succeeds and returns a response.

@@ -1,9 +1,9 @@
 using System.Security.Cryptography.X509Certificates;
-using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Fake;
+using GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fake;
 using WebServices.FakeWebServices.Async.Success;
 using WebServices.Interfaces;
 
-namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Fake.Async.Success
+namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fake.Async.Success
 {
     /// <summary>
     /// Simulated async service that succeeds without returning a response.

@@ -1,9 +1,9 @@
-using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Fake;
+using GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fake;
 using System.Security.Cryptography.X509Certificates;
 using WebServices.FakeWebServices.Sync.Fail;
 using WebServices.Interfaces;
 
-namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Fake.Sync.Fail
+namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fake.Sync.Fail
 {
     /// <summary>
     /// Simulated synchronous service that always answers with a failure, for testing the error

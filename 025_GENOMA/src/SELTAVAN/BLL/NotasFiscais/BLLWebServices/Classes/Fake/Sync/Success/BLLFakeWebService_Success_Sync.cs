@@ -1,9 +1,9 @@
 using System.Security.Cryptography.X509Certificates;
-using SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Fake;
+using GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fake;
 using WebServices.FakeWebServices.Sync.Success;
 using WebServices.Interfaces;
 
-namespace SELTAVAN.BLL.NotasFiscais.BLLWebServices.Classes.Fake.Sync.Success
+namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fake.Sync.Success
 {
     /// <summary>
     /// Simulated synchronous service that answers with success.
