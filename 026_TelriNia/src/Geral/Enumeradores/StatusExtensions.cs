@@ -1,4 +1,4 @@
-using TelriNia.Geral.Classes.Enums;
+using static TelriNia.Geral.Classes.Enums;
 
 namespace TelriNia.Geral.Enumeradores
 {

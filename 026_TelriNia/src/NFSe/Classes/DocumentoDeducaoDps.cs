@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 using System;
-using TelriNia.Geral.Classes.Enums;
+using static TelriNia.Geral.Classes.Enums;
 
 namespace TelriNia.NFSe.Classes
 {

@@ -4,7 +4,6 @@ using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
 using TelriNia.Geral.Classes;
-using TelriNia.Geral.Enumerations;
 
 namespace TelriNia.NFSe.Classes
 {

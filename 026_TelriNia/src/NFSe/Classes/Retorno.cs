@@ -5,7 +5,7 @@ using System.Linq;
 using System.Text;
 using TelriNia.Geral;
 using TelriNia.Geral.Classes;
-using TelriNia.Geral.Classes.Enums;
+using static TelriNia.Geral.Classes.Enums;
 
 namespace TelriNia.NFSe.Classes
 {
