@@ -15,7 +15,7 @@ using System.Globalization;
 namespace Auxiliar
 {
     //--------------------------------------------------------------------------------
-    public class Converter
+    public static class Converter
     {
         //--------------------------------------------------------------------------------
         public static string toQRCode(Int32 size, string conteudo)
@@ -172,7 +172,7 @@ namespace Auxiliar
         }
 
         //--------------------------------------------------------------------------------
-        public static string toSoLetrasNumeros(string texto)
+        public static string toSoLetrasNumeros(this string texto)
         {
             if (String.IsNullOrWhiteSpace(texto))
                 return String.Empty;
@@ -181,7 +181,7 @@ namespace Auxiliar
         }
 
         //--------------------------------------------------------------------------------
-        public static string toNumeros(string codigo)
+        public static string toNumeros(this string codigo)
         {
             if (String.IsNullOrWhiteSpace(codigo))
                 return String.Empty;
@@ -190,7 +190,7 @@ namespace Auxiliar
         }
 
         //--------------------------------------------------------------------------------
-        public static string toCodigo(string codigo, Int32 digitos)
+        public static string toCodigo(this string codigo, Int32 digitos)
         {
             codigo = Regex.Replace(codigo, "[^0-9]", String.Empty);
             if (codigo == String.Empty) 
@@ -726,7 +726,7 @@ namespace Auxiliar
         }
 
         //--------------------------------------------------------------------------------
-        public static string EnCripto(string senha)
+        public static string EnCripto(this string senha)
         {
             string enCripto = String.Empty;
 
@@ -1464,7 +1464,7 @@ namespace Auxiliar
         }
 
         //--------------------------------------------------------------------------------
-        public static byte[] toBytes(Image imagem)
+        public static byte[] toBytes(this Image imagem)
         {
             MemoryStream ms = new MemoryStream();
             imagem.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
@@ -1477,7 +1477,7 @@ namespace Auxiliar
         }
 
         //--------------------------------------------------------------------------------
-        public static Image toImage(byte[] Bytes)
+        public static Image toImage(this byte[] Bytes)
         {
             if (Bytes == null)
                 return null;
