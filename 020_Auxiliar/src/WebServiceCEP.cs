@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ExcelLibrary.BinaryFileFormat;
 using System.Net;
 using Auxiliar.CEPBuscas;
 
