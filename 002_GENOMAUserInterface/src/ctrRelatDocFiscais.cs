@@ -8,7 +8,7 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTab;
-using Genoma.Auxiliar;
+using Auxiliar;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.UserControle;

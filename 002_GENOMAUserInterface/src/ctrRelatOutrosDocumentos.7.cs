@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using GENOMA.BLL;
-using GENOMA.Auxiliar;
+using Auxiliar;
 using GENOMA.DAL;
 using GENOMA.UserGeral;
 using GENOMA.Modelos;

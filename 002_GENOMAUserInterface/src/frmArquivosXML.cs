@@ -1,5 +1,5 @@
 using Auxiliar;
-using Auxiliar.Infraestructure.ExtensionClass;
+using static Auxiliar.Infraestructure.ExtensionClass;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using GENOMA.BLL;

@@ -1,6 +1,6 @@
 using BLL;
 using BLL.NfceBLL;
-using GENOMA.Auxiliar;
+using Auxiliar;
 using Modelos;
 using Modelos.Too;
 using Boleto2Net;

@@ -1,4 +1,4 @@
-using GENOMA.Auxiliar;
+using Auxiliar;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Events.Args;

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 using GENOMA.Modelos;
-using GENOMA.Auxiliar;
+using Auxiliar;
 
 using System.Linq;
 using GENOMA.Modelos.Dados;

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
-using GENOMA.Auxiliar;
+using Auxiliar;
 using GENOMA.Modelos;
 using GENOMA.BLL;
 using GENOMA.Modelos.Negocio;

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using GENOMA.BLL;
-using GENOMA.Auxiliar;
+using Auxiliar;
 
 namespace GENOMA.UserInterface
 {

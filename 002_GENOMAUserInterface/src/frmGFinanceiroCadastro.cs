@@ -7,7 +7,7 @@ using DevExpress.XtraEditors;
 using GENOMA.BLL;
 using GENOMA.UserGeral;
 using GENOMA.Modelos;
-using GENOMA.Auxiliar;
+using Auxiliar;
 
 namespace GENOMA.UserInterface
 {

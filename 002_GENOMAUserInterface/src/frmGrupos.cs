@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using GENOMA.BLL;
-using GENOMA.Auxiliar;
+using Auxiliar;
 using GENOMA.Modelos;
 using GENOMA.UserGeral;
 

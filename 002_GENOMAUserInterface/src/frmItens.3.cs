@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using GENOMA.Auxiliar;
+using Auxiliar;
 using GENOMA.BLL;
 using GENOMA.DAL;
 using GENOMA.Modelos;

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using GENOMA.Auxiliar;
+using Auxiliar;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.ZFerramentas;

@@ -6,7 +6,7 @@ using GENOMA.BLL;
 using GENOMA.DAL;
 using GENOMA.Modelos;
 using GENOMA.UserGeral;
-using GENOMA.Auxiliar;
+using Auxiliar;
 using GENOMA.Modelos.Util;
 using System.Linq;
 using DevExpress.XtraEditors;

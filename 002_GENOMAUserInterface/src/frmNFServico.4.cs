@@ -1,6 +1,6 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using GENOMA.Auxiliar;
+using Auxiliar;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Enums;

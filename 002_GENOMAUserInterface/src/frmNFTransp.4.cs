@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using GENOMA.Auxiliar;
+using Auxiliar;
 using DevExpress.XtraEditors.Controls;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Util;

@@ -1,4 +1,4 @@
-using GENOMA.Auxiliar;
+using Auxiliar;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using System.ComponentModel;
@@ -13,7 +13,7 @@ using System.Windows.Forms;
 using GENOMA.Modelos;
 using GENOMA.BLL;
 using System.Threading;
-using GENOMA.Auxiliar;
+using Auxiliar;
 using GENOMA.UserInterface.Auxiliar;
 using zFerramentas;
 

@@ -8,7 +8,7 @@ using System.ComponentModel;
 using Microsoft.Win32;
 
 using GENOMA.BLL;
-using GENOMA.Auxiliar;
+using Auxiliar;
 using GENOMA.UserGeral;
 
 namespace GENOMA.UserInterface

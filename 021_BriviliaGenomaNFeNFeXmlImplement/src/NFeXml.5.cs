@@ -8,7 +8,7 @@ using System.Drawing.Imaging;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Runtime.InteropServices.ComTypes;
-using GENOMA.Auxiliar;
+using Auxiliar;
 using System.Drawing.Printing;
 
 namespace Brivilia.GenomaNFe.NFeXml.Implementacao

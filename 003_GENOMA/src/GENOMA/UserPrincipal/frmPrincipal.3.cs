@@ -11,7 +11,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using GENOMA.Auxiliar;
+using Auxiliar;
 using GENOMA.BLL;
 using GENOMA.Licenca;
 using GENOMA.Modelos;

@@ -4,7 +4,7 @@ using System.Data;
 using System.Drawing;
 
 using System.Windows.Forms;
-using GENOMA.Auxiliar;
+using Auxiliar;
 using System.Diagnostics;
 
 using System.Linq;

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using System.Globalization;
 using System.Drawing.Text;
 using System.Linq.Expressions;
-using GENOMA.Auxiliar;
+using Auxiliar;
 
 namespace GENOMA.UserGeral
 {

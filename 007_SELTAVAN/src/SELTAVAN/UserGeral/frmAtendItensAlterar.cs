@@ -1,5 +1,5 @@
 using DevExpress.XtraEditors;
-using GENOMA.Auxiliar;
+using Auxiliar;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using System;

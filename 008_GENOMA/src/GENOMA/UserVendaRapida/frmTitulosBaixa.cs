@@ -9,7 +9,7 @@ using System.Collections.Generic;
 using System.Linq;
 using GENOMA.BLL;
 using System.Drawing;
-using GENOMA.Auxiliar;
+using Auxiliar;
 using DevExpress.XtraEditors;
 using System.Drawing.Drawing2D;
 using DevExpress.XtraEditors.Controls;

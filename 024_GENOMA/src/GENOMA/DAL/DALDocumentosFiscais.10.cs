@@ -13,7 +13,7 @@ using System.Net.Http.Headers;
 using GENOMA.DAL.Base.Classes;
 using GENOMA.DAL.Exceptions;
 using GENOMA.Modelos;
-using GENOMA.Auxiliar;
+using Auxiliar;
 
 namespace GENOMA.DAL
 {

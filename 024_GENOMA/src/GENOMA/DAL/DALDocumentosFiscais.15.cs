@@ -8,7 +8,7 @@ using Systems = System;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Text;
-using GENOMA.Auxiliar;
+using Auxiliar;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Util;
 using GENOMA.Sped;

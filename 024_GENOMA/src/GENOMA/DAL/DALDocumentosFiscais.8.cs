@@ -1,5 +1,5 @@
 using GENOMA.DAL.Base.Classes;
-using GENOMA.Auxiliar;
+using Auxiliar;
 using GENOMA.Modelos;
 using GENOMA.DAL.ReformaTributaria;
 using System;

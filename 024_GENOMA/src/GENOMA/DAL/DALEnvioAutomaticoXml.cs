@@ -1,4 +1,4 @@
-using Auxiliar.Infraestructure.ExtensionClass;
+using static Auxiliar.Infraestructure.ExtensionClass;
 using GENOMA.Modelos;
 using System;
 using System.Collections.Generic;

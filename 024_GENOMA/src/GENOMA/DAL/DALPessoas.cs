@@ -1,5 +1,5 @@
 using Auxiliar;
-using Auxiliar.Infraestructure.ExtensionClass;
+using static Auxiliar.Infraestructure.ExtensionClass;
 using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
 using System;

@@ -5,7 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using GENOMA.Modelos;
 using GENOMA.DAL;
-using GENOMA.Auxiliar;
+using Auxiliar;
 
 namespace GENOMA.DAL
 {

@@ -3,7 +3,7 @@ using GENOMA.DAL;
 using System.Collections.Generic;
 using System.Data;
 using GENOMA.Modelos.Dados;
-using GENOMA.Auxiliar;
+using Auxiliar;
 using System;
 using System.Linq;
 using GENOMA.Modelos.Enums;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GENOMA.Auxiliar;
+using Auxiliar;
 using GENOMA.BLL.Base.Classes;
 using GENOMA.DAL;
 using GENOMA.Modelos;

@@ -1,4 +1,4 @@
-using Auxiliar.Infraestructure.ExtensionClass;
+using static Auxiliar.Infraestructure.ExtensionClass;
 using GENOMA.DAL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;

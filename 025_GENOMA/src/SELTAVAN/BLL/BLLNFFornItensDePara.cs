@@ -5,7 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using GENOMA.DAL;
-using GENOMA.Auxiliar;
+using Auxiliar;
 using GENOMA.Modelos.Util;
 
 namespace GENOMA.BLL
