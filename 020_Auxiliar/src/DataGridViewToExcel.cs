@@ -21,7 +21,7 @@ namespace Auxiliar
             {
                 dlg.Filter = "Planilha do Excel (*.xls)|*.xls";
                 dlg.DefaultExt = "xls";
-                dlg.FileName = (dgv.Name ?? "Planilha") + ".xls";
+                dlg.FileName = (string.IsNullOrEmpty(dgv.Name) ? "Planilha" : dgv.Name) + ".xls";
                 if (dlg.ShowDialog() != DialogResult.OK)
                     return;
 
