@@ -144,14 +144,15 @@ namespace OFXParser
         }
 
         /// <summary>
-        /// Valor OFX: ponto decimal; aceita também a vírgula que alguns bancos enviam.
+        /// Valor OFX: ponto decimal; aceita também a vírgula decimal que alguns bancos enviam.
         /// </summary>
         private static double Numero(string valor)
         {
             if (string.IsNullOrEmpty(valor))
                 throw new OFXParserException("Lançamento sem valor (TRNAMT) no arquivo OFX.");
             string v = valor.Trim();
-            if (v.Contains(",") && !v.Contains(".")) v = v.Replace(',', '.');
+            // Com ponto e vírgula, o último dos dois é o separador decimal (1.234,56 ou 1,234.56)
+            if (v.LastIndexOf(',') > v.LastIndexOf('.')) v = v.Replace(".", "").Replace(',', '.');
             else v = v.Replace(",", "");
             double d;
             if (!double.TryParse(v, NumberStyles.Float, CultureInfo.InvariantCulture, out d))
