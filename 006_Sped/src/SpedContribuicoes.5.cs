@@ -227,7 +227,7 @@ namespace Sped
 				registros9900.Add(registro9900);
 
 			registro9900 = new Registro9900();
-			foreach (SpedContribuicoes.Registro0500 reg0500 in registros0500)
+			foreach (Registro0500 reg0500 in registros0500)
 			{
 				linha = string.Empty;
 				linha += "|" + reg0500.REG;

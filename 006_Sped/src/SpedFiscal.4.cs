@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -90,7 +91,7 @@ namespace Sped
             r_C500.RegistroAnalitico.Add(r_C590);
 
             if (registrosC500 == null)
-                registrosC500 = new List<RegistroC500>();
+                registrosC500 = new ArrayList();
 
             registrosC500.Add(r_C500);
 
@@ -109,7 +110,7 @@ namespace Sped
                 registroE110.ObrigacoesICMS = new RegistroE116();
 
             if (registrosE200 == null)
-                registrosE200 = new List<RegistroE200>();
+                registrosE200 = new ArrayList();
 
             // Only an inbound operation (IND_OPER 0) with CFOP 1605 counts as a debit; every other
             // bill adds its ICMS to credits.
@@ -139,7 +140,7 @@ namespace Sped
             {
                 // Each state has at most one summary; the first match accumulates with += and the
                 // loop stops there.
-                foreach (var registroE200 in registrosE200)
+                foreach (RegistroE200 registroE200 in registrosE200)
                 {
                     if (registroE200.UF == contaConsumo.UFParticipante)
                     {

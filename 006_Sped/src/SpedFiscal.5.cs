@@ -96,7 +96,7 @@ namespace Sped
 				statement += ("|" + Auxiliar.Converter.toNumeros(this.registro0100.FONE));
 				statement += ("|" + Auxiliar.Converter.toNumeros(this.registro0100.FAX));
 				statement += ("|" + this.registro0100.EMAIL.Trim());
-				statement += ("|" + ((int)this.registro0100.COD_MUN).ToString());
+				statement += ("|" + this.registro0100.COD_MUN);
 				statement += "|";
 				this.arquivo.AppendLine(statement);
 				registro0990.QTD_LIN_0++;
@@ -119,7 +119,7 @@ namespace Sped
 				statement += ("|" + Auxiliar.Converter.toNumeros(current.CNPJ));
 				statement += ("|" + Auxiliar.Converter.toNumeros(current.CPF));
 				statement += ("|" + Auxiliar.Converter.toNumeros(current.IE));
-				statement += ("|" + ((int)current.COD_MUN).ToString());
+				statement += ("|" + current.COD_MUN);
 				statement += ("|" + Auxiliar.Converter.toNumeros(current.SUFRAMA));
 				statement += ("|" + Auxiliar.Converter.toStringLimitada(current.END.Trim(), 60));
 				// NUM is trimmed without a null check, so every participant must have a non-null
@@ -1294,7 +1294,7 @@ namespace Sped
 					{
 						statement = string.Empty;
 						statement += ("|" + current13.REG);
-						statement += ("|" + ((int)current13.CFOP).ToString());
+						statement += ("|" + current13.CFOP);
 						statement += ("|" + ((int)current13.CST_IPI).ToString("00"));
 						statement += ("|" + Auxiliar.Converter.toStringDecimal(current13.VL_CONTR_IPI, 2));
 						statement += ("|" + Auxiliar.Converter.toStringDecimal(current13.VL_BC_IPI, 2));

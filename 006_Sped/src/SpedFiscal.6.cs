@@ -4,7 +4,6 @@ using System.Collections;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 
-using Sped.RC.Infra;
 
 namespace Sped
 {
