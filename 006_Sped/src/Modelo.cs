@@ -3,6 +3,8 @@ using System.Collections;
 
 namespace Sped
 {
+    // Dados de entrada dos geradores SpedFiscal e SpedContribuicoes, preenchidos por GENOMA.DAL.DALSped2
+    // a partir dos documentos do período (notas, cupons, reduções Z, contas de consumo, inventário ...).
     public class Emitente
     {
         public string RazaoSocial { get; set; }
