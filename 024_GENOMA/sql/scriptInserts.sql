@@ -1,0 +1,2 @@
+INSERT INTO AcessoGrupos(idAcessoGrupo, Descricao) VALUES (1, N'MASTER')
+GO
