@@ -129,8 +129,7 @@ IdPessoaEdit bigint,
 Prioridade tinyint,
 AlertarTodos bit DEFAULT 0,
 Cadastro datetime,
-Atualizacao datetime,
-DATETIME nvarchar(255))
+Atualizacao datetime)
 GO
 CREATE TABLE AgendaAtendimentos(
 Id int,
@@ -173,8 +172,7 @@ QtdAtend decimal(18,4),
 QtdPendente decimal(18,4),
 QtdDisponivel decimal(18,4),
 QtdAjustada decimal(18,4),
-Observacao nvarchar(max),
-aei nvarchar(255))
+Observacao nvarchar(max))
 GO
 CREATE TABLE AnexoArquivo(
 IdAnexoArquivo int IDENTITY(1,1) PRIMARY KEY,
@@ -198,8 +196,7 @@ idConta bigint,
 NomeArquivo nvarchar(255),
 idArquivo int,
 DataArquivo datetime,
-Cadastro datetime,
-ar nvarchar(255))
+Cadastro datetime)
 GO
 CREATE TABLE ArquivoRetornoDetalhes(
 NumSequencial int,
@@ -309,12 +306,10 @@ idClasse int,
 idContrato bigint,
 idObjeto int,
 idCotacao bigint,
-a nvarchar(255),
 TotalD nvarchar(255),
 idContaCaixa bigint,
 idCaixa bigint,
 Integrar nvarchar(255),
-VALOR decimal(18,4),
 idMesclado int)
 GO
 CREATE TABLE AtendimentosClasse(
@@ -323,14 +318,13 @@ Descricao nvarchar(255),
 idAtendimento bigint)
 GO
 CREATE TABLE AtendimentosDetalhesPagto(
-idAtendimento bigint,
+idAtendimento bigint NOT NULL,
 tPag smallint,
 Documento nvarchar(255),
 Vencimento datetime,
 vPag decimal(18,4),
 Troco decimal(18,4),
-idAtendimentoDetalhePagto int NOT NULL PRIMARY KEY,
-adp nvarchar(255),
+idAtendimentoDetalhePagto int NOT NULL,
 idGFinanceiro bigint,
 ckNumero nvarchar(255),
 cAut_Opc nvarchar(255),
@@ -351,7 +345,8 @@ NSU int,
 dhTransacao datetime,
 rede nvarchar(255),
 ChavePIX nvarchar(100),
-TipoChavePIX nvarchar(255))
+TipoChavePIX nvarchar(255),
+PRIMARY KEY (idAtendimento, idAtendimentoDetalhePagto))
 GO
 CREATE TABLE AtendimentosFormaPagto(
 idAtendimento bigint,
@@ -361,8 +356,8 @@ QtdParcela int,
 Observacoes nvarchar(max))
 GO
 CREATE TABLE AtendimentosItens(
-idAtendimento bigint,
-idAtendimentoItem int NOT NULL PRIMARY KEY,
+idAtendimento bigint NOT NULL,
+idAtendimentoItem int NOT NULL,
 idItem bigint,
 idCodBarras int,
 idAuxiliar int,
@@ -404,29 +399,11 @@ NCM int,
 DescontoTotal decimal(18,4),
 AcrescimoTotal decimal(18,4),
 IdStatusServico int,
-ai nvarchar(255),
 idAtendimentoItemDevol int,
 percDesconto decimal(18,4),
 percAcrescimo decimal(18,4),
 MD5 nvarchar(255),
-_idAtendimento nvarchar(255),
-_idItem int,
-_Tipo nvarchar(255),
-_idCodBarras nvarchar(255),
-_idDFiscal nvarchar(255),
-_Descricao nvarchar(255),
-_Quantidade nvarchar(255),
-_ValorUnitario nvarchar(255),
-_DescontoTotal nvarchar(255),
-_AcrescimoTotal nvarchar(255),
-_idAtendente nvarchar(255),
-_idTecnico nvarchar(255),
-_Cancelado nvarchar(255),
-_MD5 nvarchar(255),
-_idAtendimentoItem int,
-_Custo nvarchar(255),
-_CustoMedio nvarchar(255),
-_InfoAdicional nvarchar(255))
+PRIMARY KEY (idAtendimento, idAtendimentoItem))
 GO
 CREATE TABLE AtendimentosItensAtend(
 idAtendimento bigint,
@@ -1008,8 +985,7 @@ BoletoCedenteCarteira nvarchar(255),
 BoletoCedenteModalidade nvarchar(255),
 BoletoLocalPagamento nvarchar(255),
 UltNNum int,
-idCidade int,
-c nvarchar(255))
+idCidade int)
 GO
 CREATE TABLE ContasBoletoApi(
 IdConta bigint,
@@ -1021,12 +997,78 @@ CertificadoDigital nvarchar(255),
 QRCode bit DEFAULT 0,
 UltimaConsulta datetime)
 GO
+CREATE TABLE Contratos(
+idContrato bigint NOT NULL PRIMARY KEY,
+idEmitente int,
+idPessoa bigint,
+Numero nvarchar(50),
+DataInicial datetime,
+DataFinal datetime,
+Observacoes nvarchar(max),
+Cadastro datetime,
+Atualizacao datetime,
+QtdMesesAjuste int,
+xDocumentoUnico bit DEFAULT 0,
+Periodicidade int,
+VenctoInicial datetime,
+VenctoAtual datetime,
+DeducaoISS bit DEFAULT 0,
+DestacarISS bit DEFAULT 0,
+ProtestoAutomatico bit DEFAULT 0,
+idGFinanceiro bigint,
+ProxAjustMes smallint,
+ProxAjustAno smallint)
+GO
+CREATE TABLE ContratosItens(
+idContrato bigint,
+idObjeto int,
+Descricao nvarchar(255),
+Valor decimal(18,4))
+GO
+CREATE TABLE ContratosObjetos(
+idObjeto int NOT NULL PRIMARY KEY,
+idItem bigint,
+Descricao nvarchar(255),
+Recorrente bit DEFAULT 0,
+idGFinanceiro bigint)
+GO
+CREATE TABLE ContratosTributacoes(
+idContrato bigint,
+listaServico int,
+cnaeServico nvarchar(20),
+aliquota decimal(18,4),
+valor decimal(18,4))
+GO
+CREATE TABLE ContratosValores(
+idContrato bigint,
+idObjeto int,
+Valor decimal(18,4),
+QtdParcelas int,
+VenctoInicial datetime,
+VenctoAtual datetime,
+Periodicidade int,
+DeducaoISS bit DEFAULT 0,
+DestacarISS bit DEFAULT 0,
+ProtestoAutomatico bit DEFAULT 0)
+GO
+CREATE TABLE ContratosValoresAjuste(
+idContrato bigint,
+idObjeto int,
+idAjuste int,
+DataAjuste datetime,
+Descricao nvarchar(255),
+ValorInicial decimal(18,4),
+Operacao nvarchar(10),
+Percentual decimal(18,4),
+ValorAtualizado decimal(18,4))
+GO
 CREATE TABLE Controle(
 idEmitente int,
 EstoqueData datetime,
-EstoqueNumSerie nvarchar(255),
-ListaMD5 nvarchar(255),
-Atualizacao datetime)
+EstoqueNumSerie nvarchar(50),
+ListaMD5 nvarchar(max),
+Atualizacao datetime,
+ProximoValor int DEFAULT 0)
 GO
 CREATE TABLE Cotacoes(
 idEmitente int,
@@ -1069,15 +1111,16 @@ Titulo nvarchar(255),
 xAtendProdServ bit DEFAULT 0)
 GO
 CREATE TABLE CotacoesItens(
-idCotacao bigint,
-idCotacaoItem int NOT NULL PRIMARY KEY,
+idCotacao bigint NOT NULL,
+idCotacaoItem int NOT NULL,
 idItem bigint,
 NCM int,
 idCodBarras int,
 tipoItem int,
 Descricao nvarchar(255),
 Quantidade decimal(18,4),
-ValUnitario decimal(18,4))
+ValUnitario decimal(18,4),
+PRIMARY KEY (idCotacao, idCotacaoItem))
 GO
 CREATE TABLE CotacoesStatus(
 idStatus int,
@@ -1288,7 +1331,6 @@ COD_REC nvarchar(255),
 DiscriminacaoServico nvarchar(255),
 DigestValue nvarchar(255),
 TipoRetenPisCofinsCsll smallint,
-df nvarchar(255),
 Serie nvarchar(255),
 ChaveNfe nvarchar(100),
 idAtendimento bigint,
@@ -1302,8 +1344,7 @@ IND_DEC nvarchar(255),
 TipoRecolhimento nvarchar(255),
 MD5 nvarchar(255),
 ArquivoXMLCanc nvarchar(max),
-ArqLog nvarchar(max),
-YEAR nvarchar(255))
+ArqLog nvarchar(max))
 GO
 CREATE TABLE DocumentosFiscaisArquivos(
 ArquivoNFe nvarchar(255),
@@ -1338,8 +1379,7 @@ rede nvarchar(255),
 Troco decimal(18,4),
 idContaBoleto bigint,
 ChavePIX nvarchar(100),
-TipoChavePIX nvarchar(255),
-ddp nvarchar(255))
+TipoChavePIX nvarchar(255))
 GO
 CREATE TABLE DocumentosFiscaisDuplicatasAvulsas(
 idDuplicataAvulsa int IDENTITY(1,1) PRIMARY KEY,
@@ -1953,8 +1993,7 @@ Codigo nvarchar(255),
 Revisao nvarchar(255),
 DataInicio datetime,
 DataFim datetime,
-Cadastro datetime,
-e nvarchar(255))
+Cadastro datetime)
 GO
 CREATE TABLE EmitentesSimples(
 SIMPLES decimal(18,4),
@@ -1964,8 +2003,8 @@ CSLL decimal(18,4),
 idEmitente int)
 GO
 CREATE TABLE Enderecos(
-idEndereco int NOT NULL PRIMARY KEY,
-idPessoa bigint,
+idEndereco int NOT NULL,
+idPessoa bigint NOT NULL,
 Tipo nvarchar(10),
 xCobranca bit DEFAULT 0,
 Logradouro nvarchar(255),
@@ -1988,7 +2027,8 @@ CodUF int,
 Estado nvarchar(10),
 NomeCF nvarchar(255),
 Inativo bit DEFAULT 0,
-DataInativo datetime)
+DataInativo datetime,
+PRIMARY KEY (idPessoa, idEndereco))
 GO
 CREATE TABLE EnvioAutomaticoXml(
 IdEnvioAutomaticoXml int IDENTITY(1,1) PRIMARY KEY,
@@ -2130,8 +2170,7 @@ xOperador bit DEFAULT 0)
 GO
 CREATE TABLE Generos(
 idGenero bigint NOT NULL PRIMARY KEY,
-Descricao nvarchar(255),
-g1 nvarchar(255))
+Descricao nvarchar(255))
 GO
 CREATE TABLE GFinanceiros(
 idGFinanceiro bigint NOT NULL PRIMARY KEY,
@@ -2568,7 +2607,6 @@ CancelamentoData datetime,
 MotivoCancelamento nvarchar(max),
 Status nvarchar(255),
 Atualizacao datetime,
-DATETIME nvarchar(255),
 ArquivoMDFe nvarchar(255),
 Cadastro datetime)
 GO
@@ -2588,8 +2626,8 @@ AvisoExpiraCertificado smallint DEFAULT 20,
 tpEmis smallint DEFAULT 1)
 GO
 CREATE TABLE MDFeItens(
-idMDFe bigint,
-idMDFeItem int NOT NULL PRIMARY KEY,
+idMDFe bigint NOT NULL,
+idMDFeItem int NOT NULL,
 Numero int,
 Serie smallint,
 ChaveNFe nvarchar(100),
@@ -2599,7 +2637,7 @@ PesoBruto decimal(18,4),
 Cadastro datetime,
 Atualizacao datetime,
 idCidade int,
-DATETIME nvarchar(255))
+PRIMARY KEY (idMDFe, idMDFeItem))
 GO
 CREATE TABLE MDFePercursos(
 idMDFe bigint,
@@ -2893,8 +2931,8 @@ Bairro_E nvarchar(255),
 idUF_E nvarchar(255))
 GO
 CREATE TABLE PedidosComprasItens(
-idPedidoCompra bigint,
-idPedidoCompraItem int NOT NULL PRIMARY KEY,
+idPedidoCompra bigint NOT NULL,
+idPedidoCompraItem int NOT NULL,
 idItem bigint,
 Codigo nvarchar(255),
 Descricao nvarchar(255),
@@ -2902,7 +2940,8 @@ LocalItem nvarchar(255),
 Referencia nvarchar(255),
 Quantidade decimal(18,4),
 CustoUnitario decimal(18,4),
-CustoTotal decimal(18,4))
+CustoTotal decimal(18,4),
+PRIMARY KEY (idPedidoCompra, idPedidoCompraItem))
 GO
 CREATE TABLE PerfilUsuario(
 idPessoa bigint,
@@ -3024,7 +3063,6 @@ OrgaoPublico bit DEFAULT 0,
 IncentivadorCultural bit DEFAULT 0,
 IncentivoFiscal bit DEFAULT 0,
 Integrar nvarchar(255),
-p nvarchar(255),
 idVendedor int,
 idOperador int,
 NomeOperador nvarchar(255),
@@ -3142,15 +3180,16 @@ Quantidade decimal(18,4),
 ValorUnitario decimal(18,4),
 DescontoTotal decimal(18,4),
 AcrescimoTotal decimal(18,4),
-idPreVenda int,
+idPreVenda int NOT NULL,
 Cancelado bit DEFAULT 0,
-idPreVendaItem int NOT NULL PRIMARY KEY,
+idPreVendaItem int NOT NULL,
 idItem bigint,
 idCodBarras int,
 Descricao nvarchar(255),
 idAtendente bigint,
 percDesconto decimal(18,4),
-percAcrescimo decimal(18,4))
+percAcrescimo decimal(18,4),
+PRIMARY KEY (idPreVenda, idPreVendaItem))
 GO
 CREATE TABLE PrevFinanc(
 idGFinanceiro bigint,
@@ -3222,12 +3261,11 @@ Atualizacao datetime,
 idAtendimento bigint,
 idCentro bigint,
 idFornecedor bigint,
-PrevEntrega datetime,
-DATETIME nvarchar(255))
+PrevEntrega datetime)
 GO
 CREATE TABLE RequisicaoItens(
-idRequisicao bigint,
-idRequisicaoItem int NOT NULL PRIMARY KEY,
+idRequisicao bigint NOT NULL,
+idRequisicaoItem int NOT NULL,
 idItem bigint,
 idPedidoCompra bigint,
 idPedidoCompraItem int,
@@ -3236,7 +3274,7 @@ Referencia nvarchar(255),
 infAdic nvarchar(255),
 Quantidade decimal(18,4),
 Atualizacao datetime,
-ri nvarchar(255))
+PRIMARY KEY (idRequisicao, idRequisicaoItem))
 GO
 CREATE TABLE ResumoConfiguracao(
 idEmitente int,
@@ -3250,27 +3288,26 @@ Inativo bit DEFAULT 0,
 xDifTitulos bit DEFAULT 0)
 GO
 CREATE TABLE ResumoDiario(
-Data datetime,
+idEmitente int,
+DataRegistro datetime,
+DataMovimento datetime,
 EstoqueInicial decimal(18,4),
-EstoqueAtual decimal(18,4),
+EstoqueFinal decimal(18,4),
 ReceberInicial decimal(18,4),
-ReceberAtual decimal(18,4),
-BancosInicial decimal(18,4),
-BancosAtual decimal(18,4),
+ReceberFinal decimal(18,4),
 PagarInicial decimal(18,4),
-PagarAtual decimal(18,4),
+PagarFinal decimal(18,4),
+BancosInicial decimal(18,4),
+BancosFinal decimal(18,4),
 CapitalInicial decimal(18,4),
-JurosMulta decimal(18,4),
-_DescontosR decimal(18,4),
-Produtos decimal(18,4),
-Servicos decimal(18,4),
-_Despesas decimal(18,4),
-LucroLiquido decimal(18,4),
-CapitalPrevisto decimal(18,4),
 CapitalAtual decimal(18,4),
-CapitalDiferenca decimal(18,4),
-Observacao nvarchar(max),
-DataMovimento datetime)
+LucroProdutos decimal(18,4),
+LucroServicos decimal(18,4),
+JurosMulta decimal(18,4),
+DescontosR decimal(18,4),
+Despesas decimal(18,4),
+LucroLiquido decimal(18,4),
+Observacao nvarchar(max))
 GO
 CREATE TABLE ResumoDiarioOpen(
 IdPessoa bigint,
@@ -3373,8 +3410,7 @@ Vencimento datetime,
 Chave nvarchar(100),
 Versao int,
 Fonte nvarchar(255),
-Atualizacao datetime,
-DATETIME nvarchar(255))
+Atualizacao datetime)
 GO
 CREATE TABLE TabelaNCMCapitulos(
 Capitulo int,
@@ -3502,7 +3538,6 @@ BoletoAuxCode nvarchar(255),
 idAtendimentoVC bigint,
 DescFull nvarchar(255),
 BoletoNossoNumero int,
-t nvarchar(255),
 idBoleto int)
 GO
 CREATE TABLE Titulos_xDel(
@@ -3619,8 +3654,8 @@ idTitulo bigint,
 Mensagem nvarchar(max))
 GO
 CREATE TABLE TitulosDetalhesPagto(
-idTitulo bigint,
-idTituloDetalhePagto int NOT NULL PRIMARY KEY,
+idTitulo bigint NOT NULL,
+idTituloDetalhePagto int NOT NULL,
 idGFinanceiro bigint,
 Documento nvarchar(255),
 Portador nvarchar(255),
@@ -3646,7 +3681,7 @@ rede nvarchar(255),
 Troco decimal(18,4),
 ChavePIX nvarchar(100),
 TipoChavePIX nvarchar(255),
-tdp nvarchar(255))
+PRIMARY KEY (idTitulo, idTituloDetalhePagto))
 GO
 CREATE TABLE TitulosHistorico(
 idTitulo bigint,
@@ -3814,6 +3849,694 @@ Nome nvarchar(255),
 IE nvarchar(255),
 IEUF nvarchar(255),
 tpProp smallint,
-idVeiculo int NOT NULL PRIMARY KEY,
-v nvarchar(255))
+idVeiculo int NOT NULL PRIMARY KEY)
+GO
+CREATE TYPE SmallIntList AS TABLE(Value smallint)
+GO
+CREATE TYPE typeTabelaNCM AS TABLE(NCM int, Descricao nvarchar(max), Capitulo int, AliqNac decimal(18,4), AliqImp decimal(18,4), NBS bit, Vencimento datetime, Chave nvarchar(100), Versao nvarchar(50), Fonte nvarchar(255))
+GO
+CREATE VIEW MenuH AS
+SELECT m.idMenu, m.idMenuSuperior, CASE WHEN s.idMenu IS NULL THEN 0 WHEN s2.idMenu IS NULL THEN 1 ELSE 2 END Nivel, m.Descricao,
+ISNULL(s2.Descricao + ' > ', '') + ISNULL(s.Descricao + ' > ', '') + m.Descricao DescFull,
+ISNULL(CAST(s2.idMenu AS varchar(10)) + '.', '') + ISNULL(CAST(s.idMenu AS varchar(10)) + '.', '') + CAST(m.idMenu AS varchar(10)) Codigo,
+m.PermissaoChave, m.Comando, m.xFormulario, m.xRelatorio, m.xGerencia
+FROM Menu m LEFT JOIN Menu s ON s.idMenu = m.idMenuSuperior LEFT JOIN Menu s2 ON s2.idMenu = s.idMenuSuperior
+GO
+CREATE VIEW GruposH AS
+SELECT g.idEmitente, g.idGrupo, g.idSuperior, g.Descricao,
+CASE WHEN g1.idGrupo IS NULL THEN 1 WHEN g2.idGrupo IS NULL THEN 2 WHEN g3.idGrupo IS NULL THEN 3 ELSE 4 END Nivel,
+ISNULL(CAST(g3.idGrupo AS varchar(20)) + '.', '') + ISNULL(CAST(g2.idGrupo AS varchar(20)) + '.', '') + ISNULL(CAST(g1.idGrupo AS varchar(20)) + '.', '') + CAST(g.idGrupo AS varchar(20)) + '.' Codigo,
+ISNULL(g3.Descricao + ' / ', '') + ISNULL(g2.Descricao + ' / ', '') + ISNULL(g1.Descricao + ' / ', '') + g.Descricao DescFull
+FROM Grupos g LEFT JOIN Grupos g1 ON g1.idGrupo = g.idSuperior LEFT JOIN Grupos g2 ON g2.idGrupo = g1.idSuperior LEFT JOIN Grupos g3 ON g3.idGrupo = g2.idSuperior
+GO
+CREATE VIEW GFinanceiroH AS
+SELECT g.idGFinanceiro, g.idSuperior, g.Descricao, g.Movimentacao, g.Analitico, g.Tipo, g.CodigoC, g.CodigoD, g.idVersao, g.PrevValor,
+CASE WHEN g1.idGFinanceiro IS NULL THEN 1 WHEN g2.idGFinanceiro IS NULL THEN 2 WHEN g3.idGFinanceiro IS NULL THEN 3 ELSE 4 END Nivel,
+ISNULL(CAST(g3.idGFinanceiro AS varchar(20)) + '.', '') + ISNULL(CAST(g2.idGFinanceiro AS varchar(20)) + '.', '') + ISNULL(CAST(g1.idGFinanceiro AS varchar(20)) + '.', '') + CAST(g.idGFinanceiro AS varchar(20)) + '.' Codigo,
+ISNULL(g3.Descricao + ' / ', '') + ISNULL(g2.Descricao + ' / ', '') + ISNULL(g1.Descricao + ' / ', '') + g.Descricao DescFull,
+CASE WHEN g.Movimentacao = 'N' THEN 1 ELSE 0 END N, CASE WHEN g.Analitico = 1 THEN 1 ELSE 0 END F
+FROM GFinanceiros g LEFT JOIN GFinanceiros g1 ON g1.idGFinanceiro = g.idSuperior AND g1.idGFinanceiro <> g.idGFinanceiro LEFT JOIN GFinanceiros g2 ON g2.idGFinanceiro = g1.idSuperior AND g2.idGFinanceiro <> g1.idGFinanceiro LEFT JOIN GFinanceiros g3 ON g3.idGFinanceiro = g2.idSuperior AND g3.idGFinanceiro <> g2.idGFinanceiro
+GO
+CREATE VIEW contasH AS
+SELECT p.Codigo, p.idVersao, p.CodigoSuperior, p.Reduzido, p.Descricao, p.Natureza,
+ISNULL(p3.Descricao + ' / ', '') + ISNULL(p2.Descricao + ' / ', '') + ISNULL(p1.Descricao + ' / ', '') + p.Descricao Caminho
+FROM PlanoContas p LEFT JOIN PlanoContas p1 ON p1.Codigo = p.CodigoSuperior AND p1.idVersao = p.idVersao LEFT JOIN PlanoContas p2 ON p2.Codigo = p1.CodigoSuperior AND p2.idVersao = p.idVersao LEFT JOIN PlanoContas p3 ON p3.Codigo = p2.CodigoSuperior AND p3.idVersao = p.idVersao
+GO
+CREATE VIEW ItensRetirados AS
+SELECT dfi.idDFiscal, dfi.idDFiscalItem, dfi.idItem, dfi.idCodBarras, gh.Codigo, gh.idGrupo, gh.DescFull, i.idGenero,
+CASE dfi.Tipo WHEN 'S' THEN 'SERVIÇO' ELSE 'PRODUTO' END tipoDescricao, dfi.Tipo tipoItem, dfi.NCM, dfi.Descricao, m.Descricao DescMarca,
+dfi.QtdeComercial, dfi.Frete, dfi.DescontoTotal, dfi.PercDesconto PercDesc, dfi.AcrescimoTotal, dfi.PercAcrescimo PercAcre, dfi.Outros, dfi.Seguro, dfi.IPI, dfi.ICMS_ST,
+dfi.Custo, dfi.Custo * dfi.QtdeComercial custoTotal, dfi.CustoMedio, dfi.CustoMedio * dfi.QtdeComercial custoMedioTotal, dfi.VUnitComercial valUnitario, dfi.ValorTotal valTotal,
+CASE WHEN dfi.QtdeComercial = 0 THEN 0 ELSE (dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0)) / dfi.QtdeComercial END UnitarioFinal,
+dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0) TotalFinal,
+CASE WHEN dfi.Tipo = 'S' THEN 0 ELSE dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0) END TotalProduto,
+CASE WHEN dfi.Tipo = 'S' THEN dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0) ELSE 0 END TotalServico,
+CASE WHEN dfi.Custo * dfi.QtdeComercial = 0 THEN 0 ELSE (dfi.ValorTotal - dfi.Custo * dfi.QtdeComercial) * 100 / (dfi.Custo * dfi.QtdeComercial) END MargemCusto,
+CASE WHEN dfi.CustoMedio * dfi.QtdeComercial = 0 THEN 0 ELSE (dfi.ValorTotal - dfi.CustoMedio * dfi.QtdeComercial) * 100 / (dfi.CustoMedio * dfi.QtdeComercial) END MargemCustoMedio,
+dfi.PedidoCompra, dfi.NumItemPedidoCompra, df.Emissao, df.DataSaida, df.HoraSaida, df.DataEntrada, df.HoraEntrada, df.Cadastro, df.idResponsavel, df.Responsavel Nome,
+df.Numero, df.Modelo, df.Serie, df.ChaveNfe ChaveNFe, df.Status, df.Tipo, df.Nome nomeDestinatario, df.CPFCNPJ, df.IE, df.idPessoa, p.TelefoneRes, p.TelefoneCom, p.Celular,
+dfi.CFOP, c.Descricao descricaoCFOP, df.Natureza, dfi.SITTRIBPIS, dfi.SITTRIBCOFINS, dfi.SITTRIBIPI, dfi.Cancelado, pa.Nome Atendente, pt.Nome Tecnico,
+df.idAtendimento Ref, dfi.Referencia, i.LocalItem Localitem, ie.Quantidade Estoque, df.idEmitente
+FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal LEFT JOIN Itens i ON i.idItem = dfi.idItem
+LEFT JOIN ItensEmitente ie ON ie.idItem = dfi.idItem AND ie.idEmitente = df.idEmitente LEFT JOIN GruposH gh ON gh.idGrupo = i.idGrupo LEFT JOIN ItensMarca m ON m.idMarca = i.idMarca
+LEFT JOIN TabelaCFOP c ON c.CFOP = dfi.CFOP LEFT JOIN Pessoas p ON p.idPessoa = df.idPessoa LEFT JOIN Pessoas pa ON pa.idPessoa = dfi.idPessoa LEFT JOIN Pessoas pt ON pt.idPessoa = dfi.idTecnico
+WHERE df.TipoOperacao = 1
+GO
+CREATE VIEW ItensInseridos AS
+SELECT dfi.idDFiscal, dfi.idDFiscalItem, dfi.idItem, dfi.idCodBarras, gh.Codigo, gh.idGrupo, gh.DescFull,
+CASE dfi.Tipo WHEN 'S' THEN 'SERVIÇO' ELSE 'PRODUTO' END tipoDescricao, dfi.Tipo tipoItem, dfi.NCM, dfi.Descricao, m.Descricao DescMarca,
+dfi.QtdeComercial, dfi.VUnitComercial, dfi.ValorTotal valTotal, dfi.Frete, dfi.DescontoTotal, dfi.Outros, dfi.Seguro, dfi.IPI, dfi.ICMS_ST, dfi.Custo, dfi.Custo * dfi.QtdeComercial custoTotal,
+dfi.PedidoCompra, dfi.NumItemPedidoCompra, df.Emissao, df.DataSaida, df.HoraSaida, df.DataEntrada, df.HoraEntrada, df.Cadastro, df.idResponsavel, df.Responsavel Nome,
+df.Numero, df.Modelo, df.Serie, df.Status, df.Tipo, df.Nome nomeFornec, df.CPFCNPJ, df.IE, df.idPessoa, dfi.CFOP, c.Descricao descricaoCFOP, dfi.SITTRIBPIS, dfi.SITTRIBCOFINS, dfi.SITTRIBIPI,
+dfi.Referencia, dfi.Cancelado, df.idEmitente
+FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal LEFT JOIN Itens i ON i.idItem = dfi.idItem
+LEFT JOIN GruposH gh ON gh.idGrupo = i.idGrupo LEFT JOIN ItensMarca m ON m.idMarca = i.idMarca LEFT JOIN TabelaCFOP c ON c.CFOP = dfi.CFOP
+WHERE df.TipoOperacao = 0
+GO
+CREATE VIEW ItensRetiradosCaixa AS
+SELECT cx.idCaixa, cx.idConta, cx.Abertura, cx.Fechamento, CASE ai.Tipo WHEN 'S' THEN 'SERVIÇO' ELSE 'PRODUTO' END tipoDescricao, ai.Tipo tipoItem, ai.idItem, i.NCM, ai.idCodBarras, ai.Descricao,
+m.Descricao DescMarca, ai.Quantidade QtdeComercial, ai.DescontoTotal, ai.percDesconto PercDesc, ai.AcrescimoTotal, ai.percAcrescimo PercAcre, ai.Custo, ai.Custo * ai.Quantidade custoTotal,
+ai.CustoMedio, ai.CustoMedio * ai.Quantidade custoMedioTotal, ai.ValorUnitario valUnitario, ai.ValorUnitario * ai.Quantidade valTotal,
+CASE WHEN ai.Quantidade = 0 THEN 0 ELSE (ai.ValorUnitario * ai.Quantidade - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)) / ai.Quantidade END UnitarioFinal,
+ai.ValorUnitario * ai.Quantidade - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) TotalFinal,
+CASE WHEN ai.Tipo = 'S' THEN 0 ELSE ai.ValorUnitario * ai.Quantidade - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) END TotalProduto,
+CASE WHEN ai.Tipo = 'S' THEN ai.ValorUnitario * ai.Quantidade - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) ELSE 0 END TotalServico,
+ai.idDFiscal, ai.idAtendimentoItem idDFiscalItem, a.Abertura Emissao, a.Fechamento Cadastro, a.idAtendimento Numero, a.Tipo Status, p.Nome nomeDestinatario, p.CPFCNPJ, p.IE, a.idPessoa,
+p.TelefoneRes, p.TelefoneCom, p.Celular, ai.Cancelado, gh.idGrupo, i.idGenero, gh.Codigo, gh.DescFull, pa.Nome Atendente, pt.Nome Tecnico, ai.Referencia
+FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento JOIN Caixa cx ON cx.idCaixa = a.idCaixa LEFT JOIN Itens i ON i.idItem = ai.idItem
+LEFT JOIN GruposH gh ON gh.idGrupo = i.idGrupo LEFT JOIN ItensMarca m ON m.idMarca = i.idMarca LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa
+LEFT JOIN Pessoas pa ON pa.idPessoa = ai.idAtendente LEFT JOIN Pessoas pt ON pt.idPessoa = ai.idTecnico
+WHERE a.DataCancelamento IS NULL
+GO
+CREATE VIEW ListaAtendimentos AS
+SELECT a.idEmitente, a.idAtendimento, a.Tipo, a.Abertura, a.Fechamento, a.DataFatura, a.DataCancelamento, a.idPessoa, p.Nome, a.Identificador1,
+ISNULL(a.TotalP, 0) TotalProdutos, ISNULL(a.TotalS, 0) TotalServicos, CASE WHEN a.Tipo = 'DV' THEN 0 ELSE ISNULL(a.Total, 0) END TotalVendido, CASE WHEN a.Tipo = 'DV' THEN ISNULL(a.Total, 0) ELSE 0 END TotalDevolvido,
+ISNULL(a.Total, 0) Total, ISNULL(a.PIX, 0) PIX, ISNULL(a.Dinheiro, 0) Dinheiro, ISNULL(a.Cheque, 0) Cheque, ISNULL(a.Cartao, 0) Cartao, ISNULL(a.Carteira, 0) Carteira, ISNULL(a.ValeCompra, 0) ValeCompra
+FROM Atendimentos a LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa
+WHERE a.DataCancelamento IS NULL AND a.Fechamento IS NOT NULL
+GO
+CREATE VIEW ListaTodosAtendimentos AS
+SELECT a.idEmitente, a.idAtendimento, a.Tipo, a.DAV, a.Abertura, a.Ocorrencia, a.Fechamento, a.DataFatura, a.DataCancelamento, a.DataEntrega, a.Atualizacao, a.idPessoa, p.Nome,
+a.Identificador1, a.Identificador2, a.Identificador3, a.Identificador4, a.Identificador5, a.Frota, a.Cor, a.Renavam, a.Prisma, a.Observacoes,
+ISNULL(a.TotalP, 0) TotalProdutos, ISNULL(a.TotalS, 0) TotalServicos, ISNULL(a.Total, 0) Total
+FROM Atendimentos a LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa
+GO
+CREATE VIEW ListaDevolucoes AS
+SELECT a.idEmitente, a.idAtendimento, a.idAtendimentoOrigem, a.Abertura, o.Abertura AberturaOrigem, a.Fechamento, a.DataCancelamento, a.Atualizacao, a.idPessoa, p.Nome, a.idEndereco,
+ISNULL(e.Logradouro, '') + ISNULL(', ' + e.Numero, '') + ISNULL(' - ' + e.Bairro, '') Endereco, p.TelefoneRes, p.TelefoneCom, p.Celular, a.Observacoes,
+ISNULL(a.TotalP, 0) TotalProdutos, ISNULL(a.TotalS, 0) TotalServicos, ISNULL(a.Total, 0) Total, ISNULL(a.Dinheiro, 0) Dinheiro, ISNULL(a.Carteira, 0) Carteira
+FROM Atendimentos a LEFT JOIN Atendimentos o ON o.idAtendimento = a.idAtendimentoOrigem LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa
+LEFT JOIN Enderecos e ON e.idPessoa = a.idPessoa AND e.idEndereco = a.idEndereco
+WHERE a.Tipo = 'DV'
+GO
+CREATE VIEW ListaOutrosDocumentos AS
+SELECT a.idEmitente, a.idAtendimento, a.Tipo, a.Abertura, a.Fechamento, a.DataCancelamento, a.DataFatura, a.Atualizacao, a.idPessoa, a.idEndereco, p.Nome,
+ISNULL(e.Logradouro, '') + ISNULL(', ' + e.Numero, '') + ISNULL(' - ' + e.Bairro, '') Endereco, p.TelefoneRes, p.TelefoneCom, p.Celular, a.Observacoes, ISNULL(a.Total, 0) Total
+FROM Atendimentos a LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa LEFT JOIN Enderecos e ON e.idPessoa = a.idPessoa AND e.idEndereco = a.idEndereco
+WHERE a.Tipo NOT IN ('VD', 'DV', 'VC')
+GO
+CREATE VIEW ListaDAVsAbertos AS
+SELECT a.idEmitente, a.idAtendimento, a.DAV, a.Tipo, a.Abertura, a.idPessoa, p.Nome, a.CPFCNPJ, ISNULL(a.Total, 0) Total, a.Observacoes
+FROM Atendimentos a LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa
+WHERE a.DAV IS NOT NULL AND a.Fechamento IS NULL AND a.DataCancelamento IS NULL
+GO
+CREATE VIEW ListaAtendimentosItensConsumo AS
+SELECT a.idEmitente, c.idAtendimento, c.idAtendimentoItem, c.idItem, i.Descricao, c.Quantidade, a.Abertura, a.Fechamento
+FROM AtendimentosItensConsumo c JOIN Atendimentos a ON a.idAtendimento = c.idAtendimento LEFT JOIN Itens i ON i.idItem = c.idItem
+GO
+CREATE VIEW ListaCheques AS
+SELECT t.idEmitente, t.idTitulo, t.RP, t.idPessoa, p.Nome, t.Emissao, t.Vencimento, t.DataBaixa, t.Documento, t.Valor, t.Total, t.ckNumero, t.ckTitular, t.ckCPFCNPJ, t.ckidBanco, b.Descricao Banco, t.ckAgencia, t.ckNumConta, t.ckCMC7, t.Inativo
+FROM Titulos t LEFT JOIN Pessoas p ON p.idPessoa = t.idPessoa LEFT JOIN Bancos b ON b.idBanco = t.ckidBanco
+WHERE t.Cheque = 1
+GO
+CREATE VIEW ListaCuponsEmitidos AS
+SELECT df.idEmitente, df.idDFiscal, df.Numero, df.Serie, df.Modelo, df.Emissao emissao, df.Nome, df.CPFCNPJ, df.TotalNota, df.Status, CASE WHEN df.DataCancelamento IS NULL THEN 0 ELSE 1 END Cancelado, df.ChaveNfe
+FROM DocumentosFiscais df
+WHERE df.Modelo IN ('59', '65', '2D')
+GO
+CREATE VIEW ListaDocumentosFiscais AS
+SELECT df.idEmitente, df.idDFiscal, df.idPessoa, df.idEndereco, df.Emissao, df.DataEntrada, df.DataSaida, df.Cadastro, df.DataCancelamento, dfi.DataDisponivel, df.Tipo, df.NumSerie, df.COO, df.Homolog,
+df.Numero, df.Modelo, df.Serie, df.Natureza, df.Nome, df.CPFCNPJ, df.IE, df.Logradouro, df.Bairro, df.Cidade, df.UF, df.Telefone, df.TipoOperacao, df.Responsavel, df.InfoAdicionais, df.InfoContribuinte,
+df.TotalDesconto, df.Acrescimo TotalAcrescimo, df.TotalFrete, df.TotalSeguro, df.OutrasDespesas,
+dfi.CustoTotalProd, dfi.CustoMedioTotalProd, df.TotalProdutos, dfi.DescProduto, dfi.AcreProduto, df.TotalProdutos - ISNULL(dfi.DescProduto, 0) + ISNULL(dfi.AcreProduto, 0) TotalProdutoLiquido,
+df.TotalProdutos - ISNULL(dfi.CustoTotalProd, 0) LucroBrutoCustoProduto, df.TotalProdutos - ISNULL(dfi.CustoMedioTotalProd, 0) LucroBrutoCustoMedioProduto,
+dfi.CustoTotalServ, df.TotalServicos, dfi.DescServico, dfi.AcreServico, df.TotalServicos - ISNULL(dfi.DescServico, 0) + ISNULL(dfi.AcreServico, 0) TotalServicoLiquido,
+df.TotalServicos - ISNULL(dfi.CustoTotalServ, 0) LucroBrutoCustoServico, df.Desconto, df.Acrescimo, df.TotalISS, df.BaseCalculoICMS, df.TotalICMS, df.TotalICMSST, df.TotalIPI, df.TotalNota,
+df.PIX, df.Dinheiro, df.Cheque, df.Cartao, df.Carteira, df.Status, df.idAtendimento Ref, df.ChaveNfe ChaveDFiscal, df.TipoEmissao, df.ProtAutorizacao, n.Protocolo ProtInutil
+FROM DocumentosFiscais df
+LEFT JOIN (SELECT idDFiscal, MAX(DataDisponivel) DataDisponivel, SUM(CASE WHEN Tipo = 'S' THEN 0 ELSE Custo * QtdeComercial END) CustoTotalProd, SUM(CASE WHEN Tipo = 'S' THEN 0 ELSE CustoMedio * QtdeComercial END) CustoMedioTotalProd,
+ SUM(CASE WHEN Tipo = 'S' THEN 0 ELSE DescontoTotal END) DescProduto, SUM(CASE WHEN Tipo = 'S' THEN 0 ELSE AcrescimoTotal END) AcreProduto, SUM(CASE WHEN Tipo = 'S' THEN Custo * QtdeComercial ELSE 0 END) CustoTotalServ,
+ SUM(CASE WHEN Tipo = 'S' THEN DescontoTotal ELSE 0 END) DescServico, SUM(CASE WHEN Tipo = 'S' THEN AcrescimoTotal ELSE 0 END) AcreServico
+ FROM DocumentosFiscaisItens GROUP BY idDFiscal) dfi ON dfi.idDFiscal = df.idDFiscal
+LEFT JOIN NFeInutilizacao n ON n.idEmitente = df.idEmitente AND n.Modelo = df.Modelo AND n.Serie = df.Serie AND df.Numero BETWEEN n.NumInicial AND n.NumFinal
+GO
+CREATE VIEW ListaMDe AS
+SELECT m.idMDe, m.ChaveNFe, m.Sequencia, m.Protocolo, m.dhRegEvento, m.Emissao, m.Evento, m.Justificativa, m.idDFiscal,
+SUBSTRING(m.ChaveNFe, 1, 2) UF, SUBSTRING(m.ChaveNFe, 7, 14) CNPJ, SUBSTRING(m.ChaveNFe, 21, 2) Modelo, SUBSTRING(m.ChaveNFe, 23, 3) Serie, SUBSTRING(m.ChaveNFe, 26, 9) Numero
+FROM MDe m
+GO
+CREATE VIEW ListaNFEntradaDePara AS
+SELECT d.CPFCNPJ, d.codFornItem, d.desFornItem, d.idItem, d.idCodBarras, i.Descricao, cb.Codigo, d.idMedida, d.Fator, d.Tipo
+FROM NFFornItensDePara d LEFT JOIN Itens i ON i.idItem = d.idItem LEFT JOIN ItensCodBarras cb ON cb.idItem = d.idItem AND cb.idCodBarras = d.idCodBarras
+GO
+CREATE VIEW ListaResumoDiario AS
+SELECT r.idEmitente, r.Observacao, r.DataRegistro,
+CASE DATEPART(weekday, r.DataMovimento) WHEN 1 THEN 'DOMINGO' WHEN 2 THEN 'SEGUNDA' WHEN 3 THEN 'TERÇA' WHEN 4 THEN 'QUARTA' WHEN 5 THEN 'QUINTA' WHEN 6 THEN 'SEXTA' ELSE 'SÁBADO' END DiaSemana,
+r.DataMovimento, r.EstoqueInicial, r.EstoqueFinal, r.ReceberInicial, r.ReceberFinal, r.PagarInicial, r.PagarFinal, r.BancosInicial, r.BancosFinal, r.CapitalAtual,
+r.LucroProdutos, r.LucroServicos, r.JurosMulta, r.DescontosR, r.Despesas, r.LucroLiquido
+FROM ResumoDiario r
+GO
+CREATE VIEW MontarLembretes AS
+SELECT 1 idLembrete, 'Títulos a receber vencidos' Titulo, COUNT(*) Quantidade FROM Titulos WHERE RP = 'R' AND DataBaixa IS NULL AND Vencimento < CAST(GETDATE() AS date) AND ISNULL(Inativo, 0) = 0
+UNION ALL
+SELECT 2, 'Títulos a pagar vencidos', COUNT(*) FROM Titulos WHERE RP = 'P' AND DataBaixa IS NULL AND Vencimento < CAST(GETDATE() AS date) AND ISNULL(Inativo, 0) = 0
+UNION ALL
+SELECT 3, 'Títulos a pagar vencendo hoje', COUNT(*) FROM Titulos WHERE RP = 'P' AND DataBaixa IS NULL AND CAST(Vencimento AS date) = CAST(GETDATE() AS date) AND ISNULL(Inativo, 0) = 0
+UNION ALL
+SELECT 4, 'Aniversariantes do dia', COUNT(*) FROM Pessoas WHERE MONTH(Nascimento) = MONTH(GETDATE()) AND DAY(Nascimento) = DAY(GETDATE()) AND ISNULL(Inativo, 0) = 0
+GO
+CREATE VIEW PagtoPlanoFormas AS
+SELECT pp.idPagtoPlano, pf.idPagtoForma, pf.SiglaF, pf.Descricao, pf.TeclaF, pf.TipoTroco, pf.DescricaoECF, pf.ValorMin, pf.ValorMax
+FROM PagtoPlano pp CROSS JOIN PagtoForma pf
+GO
+CREATE VIEW RelatTitulos AS
+SELECT t.idEmitente, t.idTitulo, h.idHistorico, h.Tipo, h.DataHora, t.idPessoa, h.idUsuario, t.Documento, t.Vencimento, t.VencimentoOriginal, t.DataBaixa, t.Historico,
+t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Desconto, t.Deducao, t.Total, t.TotalPago, t.NumControle, t.Portador, t.idGFinanceiro, t.idDFiscal, t.xDespAcess, t.idAtendimento,
+t.idTituloUniao, t.idTituloRepar, t.Cheque, t.Cartao, t.ckNumero, t.CkTroco ckTroco, t.ckCPFCNPJ, t.ckTitular, t.ckAgencia, t.ckNumConta, t.ckidBanco, t.idVinculado, t.Emissao, t.Nominal,
+p.Nome, t.idCentro, c.CodCentro, c.Descricao Centro, g.DescFull, t.TarifaCartao, t.Inativo, t.RP, t.Obs, t.BoletoNossoNumero, t.BoletoNumeroDocumento, t.BoletoIdConta BoletoidConta, t.idArquivo, t.idContaPrevista
+FROM Titulos t LEFT JOIN Pessoas p ON p.idPessoa = t.idPessoa LEFT JOIN Centros c ON c.idCentro = t.idCentro LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro
+LEFT JOIN TitulosHistorico h ON h.idTitulo = t.idTitulo AND h.idHistorico = (SELECT MAX(x.idHistorico) FROM TitulosHistorico x WHERE x.idTitulo = t.idTitulo)
+GO
+CREATE VIEW RelatCartoes AS
+SELECT t.idEmitente, t.idTitulo, t.idCartao, c.Descricao Cartao, b.Descricao Bandeira, r.Nome Rede, t.idPessoa, p.Nome, t.Emissao, t.Vencimento, t.DataBaixa, t.Documento, t.CrtAutorizacao, t.Valor, t.TarifaCartao, t.Total, t.TotalPago, t.RP, t.Inativo
+FROM Titulos t JOIN Cartoes c ON c.idCartao = t.idCartao LEFT JOIN CartoesBandeiras b ON b.idBandeira = c.idBandeira LEFT JOIN CartoesRedes r ON r.idRede = c.idRede LEFT JOIN Pessoas p ON p.idPessoa = t.idPessoa
+GO
+CREATE VIEW RelatTitulosAntecipacao AS
+SELECT ta.idAntecipacao, ta.Numero, ta.DataContrato, ta.DataProcessamento, ta.Desconto, ta.idGFinanceiro, g.DescFull,
+(SELECT COALESCE(SUM(t.Total), 0) FROM TitulosAntecipacaoItens ti JOIN Titulos t ON t.idTitulo = ti.idTitulo WHERE ti.idAntecipacao = ta.idAntecipacao) ValorTotal
+FROM TitulosAntecipacao ta LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = ta.idGFinanceiro
+GO
+CREATE VIEW RelatTitulosAntecipacaoItens AS
+SELECT ti.idAntecipacao, ti.idTitulo, t.idPessoa, p.Nome, t.Documento, t.Emissao, t.Vencimento, t.Valor, t.Total, t.DataBaixa, ti.DataEstorno, ti.idContaEstorno, ti.idArquivoEstorno
+FROM TitulosAntecipacaoItens ti JOIN Titulos t ON t.idTitulo = ti.idTitulo LEFT JOIN Pessoas p ON p.idPessoa = t.idPessoa
+GO
+CREATE VIEW RelatLancExcluidos AS
+SELECT l.idEmitente, l.idLancamento, l.idConta, c.Descricao Conta, l.DataLancamento, l.Documento, l.Historico, l.Valor, l.Tipo, l.idPessoa, l.Atualizacao, l.xidPessoaDel, p.Nome UsuarioDel
+FROM Lancamentos l LEFT JOIN Contas c ON c.idConta = l.idConta LEFT JOIN Pessoas p ON p.idPessoa = l.xidPessoaDel
+WHERE l.xDel = 1
+GO
+CREATE VIEW RelatArqRetornoDetalhe AS
+SELECT d.idConta, d.idArquivo, a.NomeArquivo, a.DataArquivo, d.NumSequencial, d.NossoNumero, d.SeuNumero, t.idTitulo, d.Ocorrencia, d.Ocorrencia OcorrenciaDetalhe, d.DataOcorrencia, d.Vencimento, d.ValorTitulo, d.ValorPago, d.Juros, d.Multa
+FROM ArquivoRetornoDetalhes d JOIN ArquivoRetorno a ON a.idConta = d.idConta AND a.idArquivo = d.idArquivo LEFT JOIN Titulos t ON t.BoletoNossoNumero = d.NossoNumero AND t.BoletoIdConta = d.idConta
+GO
+CREATE VIEW RelatAtendObjetos AS
+SELECT a.idEmitente, a.idAtendimento, a.Tipo, a.Abertura, a.Fechamento, a.idPessoa, p.Nome, a.Identificador1, a.Identificador2, a.Identificador3, a.Identificador4, a.Identificador5, a.Frota, a.Cor, a.Renavam, a.Chassi, a.Prisma, a.ProblemaReclamado, ISNULL(a.Total, 0) Total
+FROM Atendimentos a LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa
+WHERE a.DataCancelamento IS NULL
+GO
+CREATE VIEW RelatAuditoriaPermissoes AS
+SELECT ap.idEmitente, ap.idAuditoriaPermissao, ap.DataHora, ap.Chave, t.Descricao Permissao, ap.idPessoaUser, u.Nome Usuario, ap.idPessoaMaster, m.Nome Autorizador, ap.Maquina
+FROM AuditoriaPermissoes ap LEFT JOIN AcessoTipos t ON t.Chave = ap.Chave LEFT JOIN Pessoas u ON u.idPessoa = ap.idPessoaUser LEFT JOIN Pessoas m ON m.idPessoa = ap.idPessoaMaster
+GO
+CREATE VIEW RelatChamados AS
+SELECT c.idChamado, c.Abertura, c.Atualizacao, c.Contato, c.Problema, c.Solucao, c.idPessoa, p.Nome, c.idAtendente, a.Nome Atendente, c.idStatus, s.Descricao Status, c.idCategoria, ca.Descricao Categoria,
+c.idProcesso, pr.Descricao Processo, c.idOrigem, o.Descricao Origem, c.idItem, i.Descricao Item
+FROM Chamados c LEFT JOIN Pessoas p ON p.idPessoa = c.idPessoa LEFT JOIN Pessoas a ON a.idPessoa = c.idAtendente LEFT JOIN ChamadosStatus s ON s.idStatus = c.idStatus
+LEFT JOIN ChamadosCategorias ca ON ca.idCategoria = c.idCategoria LEFT JOIN ChamadosProcessos pr ON pr.idProcesso = c.idProcesso LEFT JOIN ChamadosOrigens o ON o.idOrigem = c.idOrigem LEFT JOIN Itens i ON i.idItem = c.idItem
+GO
+CREATE VIEW RelatCotacoes AS
+SELECT c.idEmitente, c.idCotacao, c.idPessoa, c.Nome, c.Contato, c.FoneRes, c.FoneCom, c.Celular, c.Email, c.idAtendente, c.NomeAtendente, c.Cadastro, c.DataCancelamento, c.DataFechamento, c.Atualizacao, c.Obs,
+c.idStatus, s.Descricao Status, s.Altera, s.Finaliza, s.Cancela, (SELECT COALESCE(SUM(ci.Quantidade * ci.ValUnitario), 0) FROM CotacoesItens ci WHERE ci.idCotacao = c.idCotacao) Total
+FROM Cotacoes c LEFT JOIN CotacoesStatus s ON s.idStatus = c.idStatus
+GO
+CREATE VIEW RelatDFiscalNatOpe AS
+SELECT DISTINCT df.Natureza, CASE df.TipoOperacao WHEN 0 THEN 'ENTRADA' ELSE 'SAÍDA' END Operacao FROM DocumentosFiscais df WHERE df.Natureza IS NOT NULL
+GO
+CREATE VIEW RelatDocFiscalMesmaNatOpe AS
+SELECT df.idEmitente, df.idDFiscal, df.ChaveNfe ChaveNFe, df.Numero, df.Modelo, df.Serie, df.Emissao, df.Nome, df.CPFCNPJ, df.TotalNota, df.Natureza, df.TipoOperacao, df.Status
+FROM DocumentosFiscais df
+GO
+CREATE VIEW RelatItensQtdManual AS
+SELECT q.idEmitente, q.idQtdManual, q.idItem, cb.Codigo CodBarras, cb.idMedida, i.Descricao, q.Cadastro, q.idPessoa, q.Nome, q.Quantidade, ie.Custo, ie.CustoMedio, q.Quantidade * ie.Custo CustoTotal, q.Quantidade * ie.CustoMedio CustoMedioTotal, q.Obs
+FROM ItensQtdManual q JOIN Itens i ON i.idItem = q.idItem LEFT JOIN ItensCodBarras cb ON cb.idItem = i.idItem AND cb.idCodBarras = i.idCodBarras LEFT JOIN ItensEmitente ie ON ie.idItem = q.idItem AND ie.idEmitente = q.idEmitente
+GO
+CREATE VIEW RelatPedidosCompras AS
+SELECT pc.idEmitente, pc.idPedidoCompra, pc.DataAbertura, pc.DataFechamento, pc.DataCancelamento, pc.DataEntrega, pc.idPessoa, p.Nome Fornecedor, pc.Contato, pc.FormaPagto, pc.Observacoes, pc.idUsuario, u.Nome Usuario, pc.idDFiscal,
+(SELECT COALESCE(SUM(i.CustoTotal), 0) FROM PedidosComprasItens i WHERE i.idPedidoCompra = pc.idPedidoCompra) Total
+FROM PedidosCompras pc LEFT JOIN Pessoas p ON p.idPessoa = pc.idPessoa LEFT JOIN Pessoas u ON u.idPessoa = pc.idUsuario
+GO
+CREATE FUNCTION split(@lista varchar(max), @sep varchar(5)) RETURNS TABLE AS RETURN (
+SELECT LTRIM(RTRIM(SUBSTRING(@lista, n.n, CHARINDEX(@sep, @lista + @sep, n.n) - n.n))) item_array
+FROM (SELECT a.d + b.d * 10 + c.d * 100 + e.d * 1000 + 1 n FROM (SELECT 0 d UNION ALL SELECT 1 UNION ALL SELECT 2 UNION ALL SELECT 3 UNION ALL SELECT 4 UNION ALL SELECT 5 UNION ALL SELECT 6 UNION ALL SELECT 7 UNION ALL SELECT 8 UNION ALL SELECT 9) a
+CROSS JOIN (SELECT 0 d UNION ALL SELECT 1 UNION ALL SELECT 2 UNION ALL SELECT 3 UNION ALL SELECT 4 UNION ALL SELECT 5 UNION ALL SELECT 6 UNION ALL SELECT 7 UNION ALL SELECT 8 UNION ALL SELECT 9) b
+CROSS JOIN (SELECT 0 d UNION ALL SELECT 1 UNION ALL SELECT 2 UNION ALL SELECT 3 UNION ALL SELECT 4 UNION ALL SELECT 5 UNION ALL SELECT 6 UNION ALL SELECT 7 UNION ALL SELECT 8 UNION ALL SELECT 9) c
+CROSS JOIN (SELECT 0 d UNION ALL SELECT 1 UNION ALL SELECT 2 UNION ALL SELECT 3 UNION ALL SELECT 4 UNION ALL SELECT 5 UNION ALL SELECT 6 UNION ALL SELECT 7 UNION ALL SELECT 8 UNION ALL SELECT 9) e) n
+WHERE n.n <= LEN(@lista) AND SUBSTRING(@sep + @lista, n.n, LEN(@sep)) = @sep)
+GO
+CREATE FUNCTION ItensCloud() RETURNS TABLE AS RETURN (
+SELECT i.idItem, i.SKU, ie.Quantidade - ISNULL(i.QtdAtendimento, 0) QtdDisponivel, i.Descricao, ie.infAdic, ie.Preco, ie.CustoMedio, REPLACE(REPLACE(REPLACE(e.CNPJ, '.', ''), '/', ''), '-', '') EmpresaCnpj
+FROM Itens i JOIN ItensEmitente ie ON ie.idItem = i.idItem JOIN Emitentes e ON e.idEmitente = ie.idEmitente
+WHERE ISNULL(i.Inativo, 0) = 0 AND ISNULL(ie.Inativo, 0) = 0)
+GO
+CREATE FUNCTION RelatItensTP(@idTabelaPreco int) RETURNS TABLE AS RETURN (
+SELECT i.idItem, cb.idCodBarras, cb.Codigo, i.Descricao, i.Referencia, i.LocalItem, ISNULL(cb.Fator, 1) Fator, ie.Quantidade, ISNULL(i.QtdAtendimento, 0) QtdAtend, ISNULL(i.QtdPendente, 0) QtdPendente,
+ISNULL(ie.Quantidade, 0) - ISNULL(i.QtdAtendimento, 0) QtdDisponivel, COALESCE(tpi.Preco, ie.Preco) Preco, ie.Custo, ie.CustoMedio
+FROM Itens i JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = (SELECT MAX(idEmitente) FROM EmitentePadrao)
+LEFT JOIN ItensCodBarras cb ON cb.idItem = i.idItem LEFT JOIN TabelaPrecoItens tpi ON tpi.idTabelaPreco = @idTabelaPreco AND tpi.idItem = i.idItem
+WHERE ISNULL(i.Inativo, 0) = 0)
+GO
+CREATE FUNCTION LotesVenc() RETURNS TABLE AS RETURN (
+SELECT p.idProducao, p.Lote, p.Fabricacao, p.Validade, p.Quantidade FROM Producoes p WHERE p.Validade < GETDATE() AND p.Descarte IS NULL AND p.Cancelamento IS NULL)
+GO
+CREATE FUNCTION ListaDifEstoque() RETURNS TABLE AS RETURN (
+SELECT i.idItem, i.Descricao, i.Referencia, i.LocalItem, ie.Quantidade QtdEstoque, ISNULL(m.Qtd, 0) QtdMovimento, ISNULL(m.Qtd, 0) - ISNULL(ie.Quantidade, 0) Diferenca
+FROM Itens i JOIN ItensEmitente ie ON ie.idItem = i.idItem
+LEFT JOIN (SELECT dfi.idItem, SUM(CASE WHEN df.TipoOperacao = 0 THEN dfi.QtdeComercial ELSE -dfi.QtdeComercial END) Qtd FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal
+ WHERE df.DataCancelamento IS NULL AND ISNULL(dfi.Cancelado, 0) = 0 AND ISNULL(dfi.xEstoque, 1) = 1 GROUP BY dfi.idItem) m ON m.idItem = i.idItem
+WHERE i.Tipo <> 'S' AND ISNULL(m.Qtd, 0) <> ISNULL(ie.Quantidade, 0))
+GO
+CREATE FUNCTION RelatContas() RETURNS TABLE AS RETURN (
+SELECT c.idEmitente, c.idConta, c.Descricao descricao, c.Tipo, b.Descricao Banco, c.Agencia, c.Conta, c.DataEncerramento,
+(SELECT COALESCE(SUM(l.Valor), 0) FROM Lancamentos l WHERE l.idConta = c.idConta AND ISNULL(l.xDel, 0) = 0) Saldo
+FROM Contas c LEFT JOIN Bancos b ON b.idBanco = c.idBanco)
+GO
+CREATE FUNCTION RelatAtendTecnicos() RETURNS TABLE AS RETURN (
+SELECT a.idAtendimento, ai.idAtendimentoItem, a.Tipo, a.Abertura, a.Fechamento, a.DataFatura, a.Ocorrencia, ai.idTecnico, t.Nome NomeTecnico, a.Identificador1, a.Identificador2, a.Identificador3, a.Identificador4, a.Identificador5,
+a.Prisma, p.Nome NomeCliente, ai.Tipo TipoItem, ai.idItem, ai.Descricao, gh.Codigo, gh.DescFull, i.idGenero, g.Descricao DescGenero, ai.Quantidade, ai.ValorUnitario, ai.Quantidade * ai.ValorUnitario SubTotal,
+ai.DescontoTotal, ai.AcrescimoTotal, ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) Total
+FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento JOIN Pessoas t ON t.idPessoa = ai.idTecnico LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa
+LEFT JOIN Itens i ON i.idItem = ai.idItem LEFT JOIN GruposH gh ON gh.idGrupo = i.idGrupo LEFT JOIN Generos g ON g.idGenero = i.idGenero
+WHERE a.DataCancelamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0)
+GO
+CREATE FUNCTION RelatAtendItens(@idAtendimento bigint) RETURNS TABLE AS RETURN (
+SELECT ai.idAtendimento, ai.idAtendimentoItem, ai.idItem, ai.idCodBarras, ai.Descricao, ai.Tipo, ai.Quantidade, ai.ValorUnitario, ai.DescontoTotal, ai.AcrescimoTotal,
+ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) Total, ai.idAtendente, ai.idTecnico, ai.Cancelado, a.Abertura, a.Fechamento
+FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento
+WHERE @idAtendimento IS NULL OR ai.idAtendimento = @idAtendimento)
+GO
+CREATE FUNCTION RelatidAtendEntrega(@comEntrega bit) RETURNS TABLE AS RETURN (
+SELECT a.idAtendimento, a.Abertura,
+CASE WHEN EXISTS(SELECT 1 FROM AtendimentosItensEntrega e WHERE e.idAtendimento = a.idAtendimento AND e.DataEntrega IS NULL) THEN 1 ELSE 0 END mnuTipoComEntregaPendente,
+CASE WHEN EXISTS(SELECT 1 FROM AtendimentosItensEntrega e WHERE e.idAtendimento = a.idAtendimento AND e.DataEntrega IS NOT NULL) THEN 1 ELSE 0 END mnuTipoComEntregaEfetuada,
+CASE WHEN EXISTS(SELECT 1 FROM AtendimentosItensEntrega e WHERE e.idAtendimento = a.idAtendimento) THEN 1 ELSE 0 END mnuTipoComEntregaPendenteEfetuada,
+CASE WHEN EXISTS(SELECT 1 FROM AtendimentosItensEntrega e WHERE e.idAtendimento = a.idAtendimento) THEN 0 ELSE 1 END mnuTipoSemEntrega, 1 mnuTipoComSemEntrega
+FROM Atendimentos a WHERE @comEntrega IS NULL OR @comEntrega = 0 OR EXISTS(SELECT 1 FROM AtendimentosItensEntrega e WHERE e.idAtendimento = a.idAtendimento))
+GO
+CREATE FUNCTION ExibirAtendimento(@idAtendimento bigint) RETURNS TABLE AS RETURN (
+SELECT a.idEmitente, a.idAtendimento, a.idPessoa, a.idEndereco, a.CPFCNPJ, a.Abertura, a.Ocorrencia, a.Atualizacao, a.CCF, a.CodPreVenda, a.COO, a.COOImpresso, a.DataCancelamento, a.DataFatura,
+a.DataEntregaPrev, a.HoraEntregaPrev, a.DataEntrega, a.HoraEntrega, a.DAV, a.DAVVinculado, a.DAVImpresso, a.Fechamento, a.Parcial_P, a.Parcial_S, a.Parcial, a.Identificador1, a.Identificador2, a.Identificador3,
+a.Identificador4, a.Identificador5, a.NumSerie, a.NumSerieImpresso, a.Observacoes, a.InfoInterna, a.Prisma, a.ProblemaReclamado, a.Frota, a.Cor, a.Renavam, a.Chassi, a.Autorizacao, a.Tipo, a.idResponsavel,
+a.NomeResponsavel, a.TotalP TotalProdutos, a.TotalS TotalServicos, a.Subtotal, a.Descontos, a.Acrescimos, a.Total, a.CondicData, a.CondicObs, a.Anotacoes, a.FormaPagtoDetalhes, a.InfCpl, a.InfAdFisco, a.NC,
+a.Finalizado, a.PIX, a.ValeCompra, a.Dinheiro, a.Cheque, a.Cartao, a.Carteira, a.idAtendimentoOrigem, a.idClasse, a.idContrato, a.idObjeto, a.idCotacao, a.Identificacao, a.idCaixa, a.idContaCaixa
+FROM Atendimentos a WHERE a.idAtendimento = @idAtendimento)
+GO
+CREATE FUNCTION ExibirItensPorAtendimento2(@idAtendimento bigint, @idAtendimentoItem int) RETURNS TABLE AS RETURN (
+SELECT i.*, n.Descricao NCM_Descricao, n.Capitulo NCM_Capitulo, n.AliqNac NCM_AliqNac, n.AliqImp NCM_AliqImp, n.Atualizacao NCM_Atualizacao, n.NBS NCM_NBS, n.Vencimento NCM_Vencimento, n.Chave NCM_Chave,
+n.Versao NCM_Versao, n.Fonte NCM_Fonte, cb.idCodBarras CodBarra_idCodBarras, cb.idItem CodBarra_idItem, cb.idMedida CodBarra_idMedida, cb.Codigo CodBarra_Codigo, cb.Fator CodBarra_Fator, cb.Desconto CodBarra_Desconto,
+cb.idAuxiliar CodBarra_idAuxiliar, cb.Venda CodBarra_Venda, cb.CRI CodBarra_CRI, cb.Inativo CodBarra_Inativo, cb.Fracao CodBarra_Fracao
+FROM AtendimentosItens ai JOIN Itens i ON i.idItem = ai.idItem LEFT JOIN TabelaNCM n ON n.NCM = i.NCM LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras
+WHERE ai.idAtendimento = @idAtendimento AND (@idAtendimentoItem IS NULL OR ai.idAtendimentoItem = @idAtendimentoItem))
+GO
+CREATE FUNCTION ListaAtendAbertosPorItem(@idItem bigint) RETURNS TABLE AS RETURN (
+SELECT ai.idAtendimentoItem, a.idAtendimento, a.DAV, a.Abertura, a.Tipo, ai.Quantidade, p.Nome, pa.Nome Atendente
+FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa LEFT JOIN Pessoas pa ON pa.idPessoa = ai.idAtendente
+WHERE ai.idItem = @idItem AND a.Fechamento IS NULL AND a.DataCancelamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0)
+GO
+CREATE FUNCTION ListarPrecoMinQuatDisp(@idAtendimento bigint) RETURNS TABLE AS RETURN (
+SELECT ai.idItem, ai.idCodBarras, i.Descricao, ISNULL(cb.Fator, 1) Fator, ISNULL(ie.Quantidade, 0) - ISNULL(i.QtdAtendimento, 0) QtdDisponivel, i.PrecoMinimo, cb.Fracao, i.Tipo
+FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento JOIN Itens i ON i.idItem = ai.idItem LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = a.idEmitente
+LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras
+WHERE ai.idAtendimento = @idAtendimento)
+GO
+CREATE FUNCTION RelatAtendimentos(@dataIni datetime, @dataFim datetime, @campoFiltroData varchar(50)) RETURNS TABLE AS RETURN (
+SELECT p.Pessoa, a.idAtendimento, a.DAV, a.DAVVinculado, a.Tipo, c.Descricao Classe, a.Abertura, a.Ocorrencia, a.CondicData, a.Fechamento, a.DataEntregaPrev, a.DataEntrega, DATEDIFF(day, a.DataEntregaPrev, a.DataEntrega) DataEntregaDif,
+a.DataCancelamento, a.DataFatura, p.idAuxiliar, a.idPessoa, a.idEndereco, p.Nome, p.Fantasia, a.CPFCNPJ, ISNULL(e.Logradouro, '') + ISNULL(', ' + e.Numero, '') + ISNULL(' - ' + e.Bairro, '') Endereco,
+p.TelefoneRes, p.TelefoneCom, p.Celular, a.Observacoes, a.Identificador1, a.Identificador2, a.Identificador3, a.Identificador4, a.Identificador5, a.Frota, a.Cor, a.Renavam, a.Chassi, a.Prisma,
+ISNULL(a.TotalP, 0) TotalProdutos, ISNULL(a.TotalS, 0) TotalServicos, CASE WHEN a.Tipo = 'DV' THEN 0 ELSE ISNULL(a.Total, 0) END TotalVendido, CASE WHEN a.Tipo = 'DV' THEN ISNULL(a.Total, 0) ELSE 0 END TotalDevolvido,
+(SELECT COALESCE(SUM(df.TotalFrete), 0) FROM DocumentosFiscais df WHERE df.idAtendimento = a.idAtendimento) Frete,
+ISNULL(a.Total, 0) Total, ISNULL(a.PIX, 0) PIX, ISNULL(a.Dinheiro, 0) Dinheiro, ISNULL(a.Cheque, 0) Cheque, ISNULL(a.Cartao, 0) Cartao, ISNULL(a.Carteira, 0) Carteira, ISNULL(a.ValeCompra, 0) ValeCompra,
+a.Atualizacao, a.Finalizado, a.Anotacoes, a.Parcial, a.idEmitente, a.idCaixa
+FROM Atendimentos a LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa LEFT JOIN Enderecos e ON e.idPessoa = a.idPessoa AND e.idEndereco = a.idEndereco LEFT JOIN AtendimentosClasse c ON c.idClasse = a.idClasse
+WHERE CAST(CASE @campoFiltroData WHEN 'Fechamento' THEN a.Fechamento WHEN 'DataCancelamento' THEN a.DataCancelamento WHEN 'DataFatura' THEN a.DataFatura WHEN 'CondicData' THEN a.CondicData WHEN 'DataEntregaPrev' THEN a.DataEntregaPrev WHEN 'DataEntrega' THEN a.DataEntrega ELSE a.Abertura END AS date) BETWEEN @dataIni AND @dataFim)
+GO
+CREATE FUNCTION RelatAtendimentosCaixa(@idCaixa bigint) RETURNS TABLE AS RETURN (
+SELECT * FROM RelatAtendimentos('19000101', '99991231', 'Abertura') WHERE idCaixa = @idCaixa)
+GO
+CREATE FUNCTION RelatAtendAnaliseGrid(@ids varchar(max)) RETURNS TABLE AS RETURN (
+SELECT SUM(CASE WHEN ai.Tipo = 'S' THEN 0 ELSE ai.Quantidade * ai.ValorUnitario END) ProdutoBruto, SUM(CASE WHEN ai.Tipo = 'S' THEN ai.Quantidade * ai.ValorUnitario ELSE 0 END) ServicoBruto,
+SUM(CASE WHEN ai.Tipo = 'S' THEN 0 ELSE ISNULL(ai.DescontoTotal, 0) END) ProdutoDesconto, SUM(CASE WHEN ai.Tipo = 'S' THEN ISNULL(ai.DescontoTotal, 0) ELSE 0 END) ServicoDesconto,
+SUM(CASE WHEN ai.Tipo = 'S' THEN 0 ELSE ISNULL(ai.AcrescimoTotal, 0) END) ProdutoAcrescimo, SUM(CASE WHEN ai.Tipo = 'S' THEN ISNULL(ai.AcrescimoTotal, 0) ELSE 0 END) ServicoAcrescimo,
+SUM(CASE WHEN ai.Tipo = 'S' THEN 0 ELSE ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) END) ProdutoLiquido,
+SUM(CASE WHEN ai.Tipo = 'S' THEN ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) ELSE 0 END) ServicoLiquido,
+SUM(CASE WHEN ai.Tipo = 'S' THEN 0 ELSE ai.Quantidade * ISNULL(ai.CustoMedio, 0) END) ProdutoCusto, SUM(CASE WHEN ai.Tipo = 'S' THEN ai.Quantidade * ISNULL(ai.CustoMedio, 0) ELSE 0 END) ServicoCusto,
+SUM(CASE WHEN ai.Tipo = 'S' THEN 0 ELSE (ai.Quantidade * ai.ValorUnitario) * ISNULL(ie.Comissao_a, 0) / 100 END) ProdutoComissao, SUM(CASE WHEN ai.Tipo = 'S' THEN (ai.Quantidade * ai.ValorUnitario) * ISNULL(ie.Comissao_t, 0) / 100 ELSE 0 END) ServicoComissao,
+CAST(0 AS decimal(18,4)) ProdutoImposto, CAST(0 AS decimal(18,4)) ServicoImposto,
+SUM(CASE WHEN ai.Tipo = 'S' THEN 0 ELSE ai.Quantidade * ISNULL(ai.CustoMedio, 0) + (ai.Quantidade * ai.ValorUnitario) * ISNULL(ie.Comissao_a, 0) / 100 END) ProdutoCustoEfetivo,
+SUM(CASE WHEN ai.Tipo = 'S' THEN ai.Quantidade * ISNULL(ai.CustoMedio, 0) + (ai.Quantidade * ai.ValorUnitario) * ISNULL(ie.Comissao_t, 0) / 100 ELSE 0 END) ServicoCustoEfetivo,
+SUM(CASE WHEN ai.Tipo = 'S' THEN 0 ELSE ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) - ai.Quantidade * ISNULL(ai.CustoMedio, 0) END) LucroProduto,
+SUM(CASE WHEN ai.Tipo = 'S' THEN ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) - ai.Quantidade * ISNULL(ai.CustoMedio, 0) ELSE 0 END) LucroServico
+FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensEmitente ie ON ie.idItem = ai.idItem AND ie.idEmitente = a.idEmitente
+WHERE ISNULL(ai.Cancelado, 0) = 0 AND ',' + @ids + ',' LIKE '%,' + CAST(ai.idAtendimento AS varchar(20)) + ',%')
+GO
+CREATE FUNCTION RelatAtendCanceladosPorItem(@idItem bigint, @dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
+SELECT a.idAtendimento, a.Abertura, a.DataCancelamento, p.Nome, ai.Quantidade, ai.ValorUnitario Unitario, ai.Quantidade * ai.ValorUnitario Subtotal, ai.DescontoTotal Desconto, ai.AcrescimoTotal Acrescimo,
+ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) Total, pa.Nome Atendente
+FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa LEFT JOIN Pessoas pa ON pa.idPessoa = ai.idAtendente
+WHERE ai.idItem = @idItem AND (ai.Cancelado = 1 OR a.DataCancelamento IS NOT NULL) AND CAST(COALESCE(a.DataCancelamento, ai.Atualizacao, a.Abertura) AS date) BETWEEN @dataIni AND @dataFim)
+GO
+CREATE FUNCTION RelatItensAtendCanceladosAnalitico(@dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
+SELECT a.idAtendimento, ai.idAtendimentoItem, a.Abertura, a.DataCancelamento, a.idPessoa, p.Nome, ai.idItem, ai.Descricao, ai.Quantidade, ai.ValorUnitario Unitario,
+ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) Total, pa.Nome Atendente
+FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa LEFT JOIN Pessoas pa ON pa.idPessoa = ai.idAtendente
+WHERE (ai.Cancelado = 1 OR a.DataCancelamento IS NOT NULL) AND CAST(COALESCE(a.DataCancelamento, ai.Atualizacao, a.Abertura) AS date) BETWEEN @dataIni AND @dataFim)
+GO
+CREATE FUNCTION RelatItensAtendCancelados(@dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
+SELECT idItem, Descricao, SUM(Quantidade) Quantidade, SUM(Total) Total, COUNT(DISTINCT idAtendimento) Atendimentos FROM RelatItensAtendCanceladosAnalitico(@dataIni, @dataFim) GROUP BY idItem, Descricao)
+GO
+CREATE FUNCTION RelatFinanceiroPorAtendimento(@id bigint) RETURNS TABLE AS RETURN (
+SELECT t.RP Tipo, g.DescFull DescConta, t.idTitulo id, t.Emissao, t.Documento, t.Historico, t.Vencimento, t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Deducao, t.Desconto, t.Total, t.TotalPago, t.DataBaixa, t.Inativo, t.Atualizacao
+FROM Titulos t LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro WHERE t.idAtendimento = @id OR t.idDFiscal = @id
+UNION ALL
+SELECT 'L', g.DescFull, l.idLancamento, l.DataEmissao, l.Documento, l.Historico, l.DataVencimento, l.Valor, 0, 0, 0, 0, 0, 0, l.Valor, l.Valor, l.DataCompensado, CAST(0 AS bit), l.Atualizacao
+FROM Lancamentos l LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = l.idGFinanceiro WHERE (l.idAtendimento = @id OR l.idDFiscal = @id) AND l.idTitulo IS NULL AND ISNULL(l.xDel, 0) = 0)
+GO
+CREATE FUNCTION RelatFinanceiroPorDocFiscal(@idDFiscal bigint) RETURNS TABLE AS RETURN (
+SELECT t.RP Tipo, g.DescFull DescConta, t.idTitulo id, t.Emissao, t.Documento, t.Historico, t.Vencimento, t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Deducao, t.Desconto, t.Total, t.TotalPago, t.DataBaixa, t.Inativo, t.Atualizacao
+FROM Titulos t LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro WHERE t.idDFiscal = @idDFiscal)
+GO
+CREATE FUNCTION RelatFinanceiroPorDocFiscalTransp(@idDFiscal bigint) RETURNS TABLE AS RETURN (
+SELECT t.RP Tipo, g.DescFull DescConta, t.idTitulo id, t.Emissao, t.Documento, t.Historico, t.Vencimento, t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Deducao, t.Desconto, t.Total, t.TotalPago, t.DataBaixa, t.Inativo, t.Atualizacao
+FROM Titulos t LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro WHERE t.idDFiscalTransp = @idDFiscal)
+GO
+CREATE FUNCTION RelatFinanceiroPorDocFiscalEnergia(@idDFiscal bigint) RETURNS TABLE AS RETURN (
+SELECT t.RP Tipo, g.DescFull DescConta, t.idTitulo id, t.Emissao, t.Documento, t.Historico, t.Vencimento, t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Deducao, t.Desconto, t.Total, t.TotalPago, t.DataBaixa, t.Inativo, t.Atualizacao
+FROM Titulos t LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro WHERE t.idDFiscalEnergia = @idDFiscal)
+GO
+CREATE FUNCTION RelatFinanceiroPorDocFiscalTele(@idDFiscal bigint) RETURNS TABLE AS RETURN (
+SELECT t.RP Tipo, g.DescFull DescConta, t.idTitulo id, t.Emissao, t.Documento, t.Historico, t.Vencimento, t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Deducao, t.Desconto, t.Total, t.TotalPago, t.DataBaixa, t.Inativo, t.Atualizacao
+FROM Titulos t LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro WHERE t.idDFiscalTele = @idDFiscal)
+GO
+CREATE FUNCTION RelatLancamentos(@idConta bigint, @DataInicial datetime, @DataFinal datetime, @campoFiltroData varchar(50)) RETURNS TABLE AS RETURN (
+SELECT l.idEmitente, l.idLancamento, l.idConta, c.Descricao Conta, l.DataLancamento, l.DataEmissao, l.DataOcorrencia, l.DataVencimento, l.DataCompensado, l.Documento, l.Historico, l.Nominal, l.NumControle,
+CASE WHEN l.Valor < 0 THEN -l.Valor ELSE 0 END Debito, CASE WHEN l.Valor >= 0 THEN l.Valor ELSE 0 END Credito, l.Valor, l.idGFinanceiro, g.DescFull, l.idPessoa, p.Nome, l.idCentro, ce.CodCentro, ce.Descricao Centro, l.Obs, l.idTitulo, l.Cadastro, l.Atualizacao
+FROM Lancamentos l LEFT JOIN Contas c ON c.idConta = l.idConta LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = l.idGFinanceiro LEFT JOIN Pessoas p ON p.idPessoa = l.idPessoa LEFT JOIN Centros ce ON ce.idCentro = l.idCentro
+WHERE (@idConta IS NULL OR @idConta = 0 OR l.idConta = @idConta) AND ISNULL(l.xDel, 0) = 0
+AND CAST(CASE @campoFiltroData WHEN 'DataCompensado' THEN l.DataCompensado WHEN 'DataEmissao' THEN l.DataEmissao WHEN 'DataOcorrencia' THEN l.DataOcorrencia WHEN 'DataVencimento' THEN l.DataVencimento ELSE l.DataLancamento END AS date) BETWEEN @DataInicial AND @DataFinal)
+GO
+CREATE FUNCTION RelatBalancete(@dataInicial datetime, @dataFinal datetime, @idContas varchar(max), @idCentros varchar(max), @campoFiltroData varchar(50)) RETURNS TABLE AS RETURN (
+SELECT 'L' Titulo, 'C' C, l.idLancamento, l.DataLancamento, l.DataEmissao Emissao, l.DataOcorrencia Ocorrencia, l.Documento, l.DataVencimento Vencimento, l.idGFinanceiro, g.Codigo Codigo_Grupo, g.DescFull Descricao_Grupo,
+l.idPessoa, p.Nome, l.Historico, l.Nominal, CASE WHEN l.Valor < 0 THEN -l.Valor ELSE 0 END Debito, CASE WHEN l.Valor >= 0 THEN l.Valor ELSE 0 END Credito, l.Valor, CASE WHEN l.Valor < 0 THEN 'D' ELSE 'C' END DC,
+CAST(0 AS decimal(18,4)) Saldo, l.DataCompensado Compensado, CAST(l.DataCompensado AS date) CompensadoDia, l.U, l.NumControle, c.Descricao ContaBancaria, l.Obs Observacao, l.Tipo, l.Cadastro, pi.Nome UsuarioIns, l.Atualizacao, pu.Nome UsuarioUpd,
+g.Nivel, l.idTitulo, l.idCentro, ce.CodCentro, ce.Descricao Centro, l.idConta
+FROM Lancamentos l LEFT JOIN Contas c ON c.idConta = l.idConta LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = l.idGFinanceiro LEFT JOIN Pessoas p ON p.idPessoa = l.idPessoa LEFT JOIN Centros ce ON ce.idCentro = l.idCentro
+LEFT JOIN Pessoas pi ON pi.idPessoa = l.xidPessoaIns LEFT JOIN Pessoas pu ON pu.idPessoa = l.xidPessoaUpd
+WHERE ISNULL(l.xDel, 0) = 0 AND (ISNULL(@idContas, '') = '' OR ',' + @idContas + ',' LIKE '%,' + CAST(l.idConta AS varchar(20)) + ',%')
+AND (ISNULL(@idCentros, '') = '' OR ',' + @idCentros + ',' LIKE '%,' + CAST(l.idCentro AS varchar(20)) + ',%')
+AND CAST(CASE @campoFiltroData WHEN 'DataCompensado' THEN l.DataCompensado WHEN 'DataEmissao' THEN l.DataEmissao WHEN 'DataOcorrencia' THEN l.DataOcorrencia WHEN 'DataVencimento' THEN l.DataVencimento ELSE l.DataLancamento END AS date) BETWEEN @dataInicial AND @dataFinal)
+GO
+CREATE FUNCTION RelatBalanceteAnual(@ano int, @mesIni int, @mesFim int, @CodigoGF varchar(100), @TipoGF varchar(10), @idContas varchar(max), @idCentros varchar(max), @CampoFiltro varchar(50)) RETURNS TABLE AS RETURN (
+SELECT g.Codigo, g.DescFull, g.Movimentacao, g.Nivel,
+SUM(CASE WHEN MONTH(l.DataLancamento) = 1 THEN l.Valor ELSE 0 END) Janeiro, SUM(CASE WHEN MONTH(l.DataLancamento) = 2 THEN l.Valor ELSE 0 END) Fevereiro, SUM(CASE WHEN MONTH(l.DataLancamento) = 3 THEN l.Valor ELSE 0 END) Marco,
+SUM(CASE WHEN MONTH(l.DataLancamento) = 4 THEN l.Valor ELSE 0 END) Abril, SUM(CASE WHEN MONTH(l.DataLancamento) = 5 THEN l.Valor ELSE 0 END) Maio, SUM(CASE WHEN MONTH(l.DataLancamento) = 6 THEN l.Valor ELSE 0 END) Junho,
+SUM(CASE WHEN MONTH(l.DataLancamento) = 7 THEN l.Valor ELSE 0 END) Julho, SUM(CASE WHEN MONTH(l.DataLancamento) = 8 THEN l.Valor ELSE 0 END) Agosto, SUM(CASE WHEN MONTH(l.DataLancamento) = 9 THEN l.Valor ELSE 0 END) Setembro,
+SUM(CASE WHEN MONTH(l.DataLancamento) = 10 THEN l.Valor ELSE 0 END) Outubro, SUM(CASE WHEN MONTH(l.DataLancamento) = 11 THEN l.Valor ELSE 0 END) Novembro, SUM(CASE WHEN MONTH(l.DataLancamento) = 12 THEN l.Valor ELSE 0 END) Dezembro
+FROM GFinanceiroH g LEFT JOIN Lancamentos l ON l.idGFinanceiro = g.idGFinanceiro AND ISNULL(l.xDel, 0) = 0 AND YEAR(l.DataLancamento) = @ano AND MONTH(l.DataLancamento) BETWEEN @mesIni AND @mesFim
+AND (ISNULL(@idContas, '') = '' OR ',' + @idContas + ',' LIKE '%,' + CAST(l.idConta AS varchar(20)) + ',%') AND (ISNULL(@idCentros, '') = '' OR ',' + @idCentros + ',' LIKE '%,' + CAST(l.idCentro AS varchar(20)) + ',%')
+WHERE (ISNULL(@CodigoGF, '') = '' OR g.Codigo LIKE @CodigoGF + '%') AND (ISNULL(@TipoGF, '') = '' OR g.Movimentacao = @TipoGF)
+GROUP BY g.Codigo, g.DescFull, g.Movimentacao, g.Nivel)
+GO
+CREATE FUNCTION RelatPrevFinanceira(@ano int, @mesIni int, @mesFim int) RETURNS TABLE AS RETURN (
+SELECT g.Codigo, g.idGFinanceiro,
+SUM(CASE WHEN pf.RefMes = 1 THEN pf.Valor ELSE 0 END) Janeiro, SUM(CASE WHEN pf.RefMes = 2 THEN pf.Valor ELSE 0 END) Fevereiro, SUM(CASE WHEN pf.RefMes = 3 THEN pf.Valor ELSE 0 END) Marco,
+SUM(CASE WHEN pf.RefMes = 4 THEN pf.Valor ELSE 0 END) Abril, SUM(CASE WHEN pf.RefMes = 5 THEN pf.Valor ELSE 0 END) Maio, SUM(CASE WHEN pf.RefMes = 6 THEN pf.Valor ELSE 0 END) Junho,
+SUM(CASE WHEN pf.RefMes = 7 THEN pf.Valor ELSE 0 END) Julho, SUM(CASE WHEN pf.RefMes = 8 THEN pf.Valor ELSE 0 END) Agosto, SUM(CASE WHEN pf.RefMes = 9 THEN pf.Valor ELSE 0 END) Setembro,
+SUM(CASE WHEN pf.RefMes = 10 THEN pf.Valor ELSE 0 END) Outubro, SUM(CASE WHEN pf.RefMes = 11 THEN pf.Valor ELSE 0 END) Novembro, SUM(CASE WHEN pf.RefMes = 12 THEN pf.Valor ELSE 0 END) Dezembro
+FROM GFinanceiroH g LEFT JOIN PrevFinanc pf ON pf.idGFinanceiro = g.idGFinanceiro AND pf.RefAno = @ano AND pf.RefMes BETWEEN @mesIni AND @mesFim
+GROUP BY g.Codigo, g.idGFinanceiro)
+GO
+CREATE FUNCTION RelatTitulosPorGFinanceiro(@ano int, @mesIni int, @mesFim int, @idContas varchar(max), @idCentros varchar(max), @baixado bit, @tipo varchar(10), @semContaPrevista bit) RETURNS TABLE AS RETURN (
+SELECT g.idGFinanceiro, g.Codigo, g.Descricao, g.DescFull, g.Nivel, g.Movimentacao,
+SUM(CASE WHEN MONTH(t.Vencimento) = 1 THEN t.Total ELSE 0 END) Janeiro, SUM(CASE WHEN MONTH(t.Vencimento) = 2 THEN t.Total ELSE 0 END) Fevereiro, SUM(CASE WHEN MONTH(t.Vencimento) = 3 THEN t.Total ELSE 0 END) Marco,
+SUM(CASE WHEN MONTH(t.Vencimento) = 4 THEN t.Total ELSE 0 END) Abril, SUM(CASE WHEN MONTH(t.Vencimento) = 5 THEN t.Total ELSE 0 END) Maio, SUM(CASE WHEN MONTH(t.Vencimento) = 6 THEN t.Total ELSE 0 END) Junho,
+SUM(CASE WHEN MONTH(t.Vencimento) = 7 THEN t.Total ELSE 0 END) Julho, SUM(CASE WHEN MONTH(t.Vencimento) = 8 THEN t.Total ELSE 0 END) Agosto, SUM(CASE WHEN MONTH(t.Vencimento) = 9 THEN t.Total ELSE 0 END) Setembro,
+SUM(CASE WHEN MONTH(t.Vencimento) = 10 THEN t.Total ELSE 0 END) Outubro, SUM(CASE WHEN MONTH(t.Vencimento) = 11 THEN t.Total ELSE 0 END) Novembro, SUM(CASE WHEN MONTH(t.Vencimento) = 12 THEN t.Total ELSE 0 END) Dezembro
+FROM GFinanceiroH g LEFT JOIN Titulos t ON t.idGFinanceiro = g.idGFinanceiro AND ISNULL(t.Inativo, 0) = 0 AND YEAR(t.Vencimento) = @ano AND MONTH(t.Vencimento) BETWEEN @mesIni AND @mesFim
+AND (ISNULL(@tipo, '') = '' OR t.RP = @tipo) AND (@baixado IS NULL OR (@baixado = 1 AND t.DataBaixa IS NOT NULL) OR (@baixado = 0 AND t.DataBaixa IS NULL))
+AND (ISNULL(@idCentros, '') = '' OR ',' + @idCentros + ',' LIKE '%,' + CAST(t.idCentro AS varchar(20)) + ',%')
+AND ((@semContaPrevista = 1 AND t.idContaPrevista IS NULL) OR ISNULL(@idContas, '') = '' OR ',' + @idContas + ',' LIKE '%,' + CAST(t.idContaPrevista AS varchar(20)) + ',%')
+GROUP BY g.idGFinanceiro, g.Codigo, g.Descricao, g.DescFull, g.Nivel, g.Movimentacao)
+GO
+CREATE FUNCTION RelatTitulosPorGFinanceiroData(@dataIni datetime, @dataFim datetime, @idContas varchar(max), @idCentros varchar(max), @baixado bit, @tipo varchar(10), @semContaPrevista bit) RETURNS TABLE AS RETURN (
+SELECT g.idGFinanceiro, g.Codigo, g.Descricao, g.DescFull, g.Nivel, g.Movimentacao, t.idCentro, COALESCE(SUM(t.Total), 0) Valor
+FROM GFinanceiroH g LEFT JOIN Titulos t ON t.idGFinanceiro = g.idGFinanceiro AND ISNULL(t.Inativo, 0) = 0 AND CAST(t.Vencimento AS date) BETWEEN @dataIni AND @dataFim
+AND (ISNULL(@tipo, '') = '' OR t.RP = @tipo) AND (@baixado IS NULL OR (@baixado = 1 AND t.DataBaixa IS NOT NULL) OR (@baixado = 0 AND t.DataBaixa IS NULL))
+AND (ISNULL(@idCentros, '') = '' OR ',' + @idCentros + ',' LIKE '%,' + CAST(t.idCentro AS varchar(20)) + ',%')
+AND ((@semContaPrevista = 1 AND t.idContaPrevista IS NULL) OR ISNULL(@idContas, '') = '' OR ',' + @idContas + ',' LIKE '%,' + CAST(t.idContaPrevista AS varchar(20)) + ',%')
+GROUP BY g.idGFinanceiro, g.Codigo, g.Descricao, g.DescFull, g.Nivel, g.Movimentacao, t.idCentro)
+GO
+CREATE FUNCTION RelatTitulosRecorrentes(@dataIni datetime, @dataFim datetime, @RP varchar(1)) RETURNS TABLE AS RETURN (
+SELECT t.idTitulo, t.RP, t.idPessoa, p.Nome, t.idContrato, t.idObjeto, t.Documento, t.Emissao, t.Vencimento, t.Valor, t.Total, t.DataBaixa, g.DescFull
+FROM Titulos t LEFT JOIN Pessoas p ON p.idPessoa = t.idPessoa LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro
+WHERE t.idContrato IS NOT NULL AND (ISNULL(@RP, '') = '' OR t.RP = @RP) AND CAST(t.Vencimento AS date) BETWEEN @dataIni AND @dataFim)
+GO
+CREATE FUNCTION FluxoCaixa(@dataInicial datetime, @dataFinal datetime, @contas varchar(max)) RETURNS TABLE AS RETURN (
+SELECT CAST(t.Vencimento AS date) Vencimento, SUM(CASE WHEN t.RP = 'R' THEN t.Total ELSE -t.Total END) Valor,
+(SELECT COALESCE(SUM(l.Valor), 0) FROM Lancamentos l WHERE ISNULL(l.xDel, 0) = 0 AND (ISNULL(@contas, '') = '' OR ',' + @contas + ',' LIKE '%,' + CAST(l.idConta AS varchar(20)) + ',%'))
++ (SELECT COALESCE(SUM(CASE WHEN x.RP = 'R' THEN x.Total ELSE -x.Total END), 0) FROM Titulos x WHERE x.DataBaixa IS NULL AND ISNULL(x.Inativo, 0) = 0 AND CAST(x.Vencimento AS date) BETWEEN @dataInicial AND CAST(t.Vencimento AS date)) Saldo
+FROM Titulos t WHERE t.DataBaixa IS NULL AND ISNULL(t.Inativo, 0) = 0 AND CAST(t.Vencimento AS date) BETWEEN @dataInicial AND @dataFinal
+GROUP BY CAST(t.Vencimento AS date))
+GO
+CREATE FUNCTION ListaDetalhesArqRetorno(@idConta bigint, @idArquivo int, @Ano int, @Mes int) RETURNS TABLE AS RETURN (
+SELECT c.idBanco, d.idConta, d.idArquivo, a.NomeArquivo, a.Cadastro, t.idPessoa, p.idAuxiliar, p.Nome, t.idTitulo, t.Emissao, t.DataBaixa, t.Documento, t.Historico, d.NumSequencial, d.NossoNumero,
+d.Ocorrencia, d.Ocorrencia OcorrenciaDetalhe, d.DataOcorrencia, d.SeuNumero, d.Vencimento, t.Total ValorSistema, d.ValorTitulo, d.Especie, d.Especie EspecieDetalhe, d.DespesasCobranca, d.DespesasCustoProcesso,
+d.AbatimentoConcedido, d.DescontoConcedido, d.ValorPago, d.Juros, d.Multa, d.Motivo1, d.Motivo1 Motivo1Detalhe, d.Motivo2, d.Motivo2 Motivo2Detalhe, d.Motivo3, d.Motivo3 Motivo3Detalhe,
+d.Motivo4, d.Motivo4 Motivo4Detalhe, d.Motivo5, d.Motivo5 Motivo5Detalhe, d.DataLancamento, a.DataArquivo
+FROM ArquivoRetornoDetalhes d JOIN ArquivoRetorno a ON a.idConta = d.idConta AND a.idArquivo = d.idArquivo LEFT JOIN Contas c ON c.idConta = d.idConta
+LEFT JOIN Titulos t ON t.BoletoNossoNumero = d.NossoNumero AND t.BoletoIdConta = d.idConta LEFT JOIN Pessoas p ON p.idPessoa = t.idPessoa
+WHERE (@idConta IS NULL OR d.idConta = @idConta) AND (@idArquivo IS NULL OR @idArquivo = 0 OR d.idArquivo = @idArquivo)
+AND (@Ano IS NULL OR @Ano = 0 OR YEAR(a.DataArquivo) = @Ano) AND (@Mes IS NULL OR @Mes = 0 OR MONTH(a.DataArquivo) = @Mes))
+GO
+CREATE PROCEDURE RegistrarResumoDiario AS
+BEGIN
+DECLARE @hoje datetime, @ant datetime, @idEmitente int
+SET @hoje = CAST(GETDATE() AS date)
+SELECT @idEmitente = MAX(idEmitente) FROM EmitentePadrao
+SELECT @ant = MAX(DataMovimento) FROM ResumoDiario WHERE DataMovimento < @hoje
+IF NOT EXISTS(SELECT 1 FROM ResumoDiario WHERE DataMovimento = @hoje)
+INSERT INTO ResumoDiario(idEmitente, DataRegistro, DataMovimento, EstoqueInicial, ReceberInicial, PagarInicial, BancosInicial, CapitalInicial)
+SELECT @idEmitente, GETDATE(), @hoje, ISNULL(r.EstoqueFinal, 0), ISNULL(r.ReceberFinal, 0), ISNULL(r.PagarFinal, 0), ISNULL(r.BancosFinal, 0), ISNULL(r.CapitalAtual, 0)
+FROM (SELECT 1 x) u LEFT JOIN ResumoDiario r ON r.DataMovimento = @ant
+UPDATE ResumoDiario SET DataRegistro = GETDATE(),
+EstoqueFinal = (SELECT COALESCE(SUM(ie.Quantidade * ie.CustoMedio), 0) FROM ItensEmitente ie WHERE ie.Quantidade > 0),
+ReceberFinal = (SELECT COALESCE(SUM(Total), 0) FROM Titulos WHERE RP = 'R' AND DataBaixa IS NULL AND ISNULL(Inativo, 0) = 0),
+PagarFinal = (SELECT COALESCE(SUM(Total), 0) FROM Titulos WHERE RP = 'P' AND DataBaixa IS NULL AND ISNULL(Inativo, 0) = 0),
+BancosFinal = (SELECT COALESCE(SUM(Valor), 0) FROM Lancamentos WHERE ISNULL(xDel, 0) = 0),
+JurosMulta = (SELECT COALESCE(SUM(ISNULL(Juros, 0) + ISNULL(Multa, 0)), 0) FROM Titulos WHERE RP = 'R' AND CAST(DataBaixa AS date) = @hoje),
+DescontosR = (SELECT COALESCE(SUM(Desconto), 0) FROM Titulos WHERE RP = 'R' AND CAST(DataBaixa AS date) = @hoje),
+Despesas = (SELECT COALESCE(SUM(TotalPago), 0) FROM Titulos WHERE RP = 'P' AND CAST(DataBaixa AS date) = @hoje),
+LucroProdutos = (SELECT COALESCE(SUM(ai.Quantidade * (ai.ValorUnitario - ISNULL(ai.CustoMedio, 0)) - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)), 0) FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento WHERE ai.Tipo <> 'S' AND ISNULL(ai.Cancelado, 0) = 0 AND a.DataCancelamento IS NULL AND CAST(a.Fechamento AS date) = @hoje),
+LucroServicos = (SELECT COALESCE(SUM(ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)), 0) FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento WHERE ai.Tipo = 'S' AND ISNULL(ai.Cancelado, 0) = 0 AND a.DataCancelamento IS NULL AND CAST(a.Fechamento AS date) = @hoje)
+WHERE DataMovimento = @hoje
+UPDATE ResumoDiario SET LucroLiquido = ISNULL(LucroProdutos, 0) + ISNULL(LucroServicos, 0) + ISNULL(JurosMulta, 0) - ISNULL(DescontosR, 0) - ISNULL(Despesas, 0),
+CapitalAtual = ISNULL(EstoqueFinal, 0) + ISNULL(ReceberFinal, 0) + ISNULL(BancosFinal, 0) - ISNULL(PagarFinal, 0) WHERE DataMovimento = @hoje
+UPDATE ResumoConfiguracao SET UltimoResumo = GETDATE()
+END
+GO
+CREATE PROCEDURE SP_Inventario AS
+BEGIN
+DECLARE @mes int, @ano int
+SET @mes = MONTH(GETDATE())
+SET @ano = YEAR(GETDATE())
+IF NOT EXISTS(SELECT 1 FROM ItensInventario WHERE RefMes = @mes AND RefAno = @ano)
+INSERT INTO ItensInventario(Data, idItem, QRef, CustoMedio, Custo, Quantidade, Inativo, RefMes, RefAno)
+SELECT GETDATE(), i.idItem, NULL, ie.CustoMedio, ie.Custo, ie.Quantidade, i.Inativo, @mes, @ano
+FROM Itens i JOIN ItensEmitente ie ON ie.idItem = i.idItem WHERE i.Tipo <> 'S'
+END
+GO
+CREATE PROCEDURE SP_PrevFinanc AS
+BEGIN
+DECLARE @mes int, @ano int
+SET @mes = MONTH(GETDATE())
+SET @ano = YEAR(GETDATE())
+INSERT INTO PrevFinanc(idGFinanceiro, RefMes, RefAno, Valor, Cadastro, Atualizacao)
+SELECT g.idGFinanceiro, @mes, @ano, ISNULL(g.PrevValor, 0), GETDATE(), GETDATE() FROM GFinanceiros g
+WHERE g.Analitico = 1 AND NOT EXISTS(SELECT 1 FROM PrevFinanc p WHERE p.idGFinanceiro = g.idGFinanceiro AND p.RefMes = @mes AND p.RefAno = @ano)
+END
+GO
+CREATE PROCEDURE SP_Metas AS
+BEGIN
+DECLARE @mes int, @ano int, @id int
+SET @mes = MONTH(GETDATE())
+SET @ano = YEAR(GETDATE())
+IF NOT EXISTS(SELECT 1 FROM Metas WHERE RefMes = @mes AND RefAno = @ano)
+BEGIN
+SELECT @id = COALESCE(MAX(idMeta), 0) FROM Metas
+INSERT INTO Metas(idMeta, idIndicador, idClasse, ValorMeta, ValorFinal, RefMes, RefAno)
+SELECT @id + ROW_NUMBER() OVER(ORDER BY x.idIndicador, x.idClasse), x.idIndicador, x.idClasse, x.ValorMeta, 0, @mes, @ano FROM
+(SELECT mi.idIndicador, NULL idClasse, mi.ValorMeta FROM MetasIndicadores mi WHERE ISNULL(mi.xUsaClasse, 0) = 0
+UNION ALL SELECT mc.idIndicador, mc.idClasse, mc.ValorMeta FROM MetasIndicadoresClasse mc JOIN MetasIndicadores mi ON mi.idIndicador = mc.idIndicador WHERE mi.xUsaClasse = 1) x
+END
+END
+GO
+CREATE PROCEDURE ObterProximoValor AS
+BEGIN
+IF NOT EXISTS(SELECT 1 FROM Controle) INSERT INTO Controle(idEmitente, Atualizacao, ProximoValor) SELECT MAX(idEmitente), GETDATE(), 0 FROM EmitentePadrao
+UPDATE Controle SET ProximoValor = ISNULL(ProximoValor, 0) + 1
+SELECT MAX(ProximoValor) FROM Controle
+END
+GO
+CREATE PROCEDURE ProxNossoNumero @ano int, @idConta bigint AS
+BEGIN
+UPDATE Contas SET UltNNum = ISNULL(UltNNum, 0) + 1 WHERE idConta = @idConta
+SELECT UltNNum FROM Contas WHERE idConta = @idConta
+END
+GO
+CREATE PROCEDURE SetQtdMovToQtdEstoque AS
+BEGIN
+UPDATE ItensEmitente SET Quantidade = (SELECT d.QtdMovimento FROM ListaDifEstoque() d WHERE d.idItem = ItensEmitente.idItem)
+WHERE idItem IN (SELECT idItem FROM ListaDifEstoque())
+END
+GO
+CREATE PROCEDURE PessoasDePara @idPessoaOld bigint, @idEnderecoOld int, @idPessoaNew bigint, @idEnderecoNew int AS
+BEGIN
+UPDATE Atendimentos SET idPessoa = @idPessoaNew, idEndereco = @idEnderecoNew WHERE idPessoa = @idPessoaOld AND (@idEnderecoOld IS NULL OR idEndereco = @idEnderecoOld)
+UPDATE DocumentosFiscais SET idPessoa = @idPessoaNew, idEndereco = @idEnderecoNew WHERE idPessoa = @idPessoaOld AND (@idEnderecoOld IS NULL OR idEndereco = @idEnderecoOld)
+UPDATE Titulos SET idPessoa = @idPessoaNew WHERE idPessoa = @idPessoaOld
+UPDATE Lancamentos SET idPessoa = @idPessoaNew WHERE idPessoa = @idPessoaOld
+UPDATE Cotacoes SET idPessoa = @idPessoaNew WHERE idPessoa = @idPessoaOld
+UPDATE PreVendas SET idPessoa = @idPessoaNew, idEndereco = @idEnderecoNew WHERE idPessoa = @idPessoaOld
+END
+GO
+CREATE PROCEDURE TitulosAntecipacaoProcessar @idAntecipacao bigint AS
+BEGIN
+UPDATE Titulos SET idAntecipacao = @idAntecipacao, DataBaixa = (SELECT DataProcessamento FROM TitulosAntecipacao WHERE idAntecipacao = @idAntecipacao), TotalPago = Total, Atualizacao = GETDATE()
+WHERE idTitulo IN (SELECT idTitulo FROM TitulosAntecipacaoItens WHERE idAntecipacao = @idAntecipacao)
+END
+GO
+CREATE PROCEDURE TitulosAntecipacaoDesfazProcessar @idAntecipacao bigint AS
+BEGIN
+UPDATE Titulos SET idAntecipacao = NULL, DataBaixa = NULL, TotalPago = 0, Atualizacao = GETDATE() WHERE idAntecipacao = @idAntecipacao
+END
+GO
+CREATE PROCEDURE TituloPagtoParcial @idTitulo bigint, @TotalInformado decimal(18,4), @Diferenca decimal(18,4) AS
+BEGIN
+DECLARE @novo bigint
+SELECT @novo = (COALESCE(MAX(idTitulo / 10000), 0) + 1) * 10000 + (SELECT idEmitente FROM Titulos WHERE idTitulo = @idTitulo) FROM Titulos
+INSERT INTO Titulos(idTitulo, idEmitente, RP, idPessoa, idCentro, idGFinanceiro, idContaPrevista, Emissao, Documento, Vencimento, VencimentoOriginal, Historico, Valor, Total, TotalPago, idTituloRepar, idAtendimento, idDFiscal, Inativo, Cadastro, Atualizacao)
+SELECT @novo, idEmitente, RP, idPessoa, idCentro, idGFinanceiro, idContaPrevista, Emissao, Documento, Vencimento, VencimentoOriginal, Historico, @Diferenca, @Diferenca, 0, @idTitulo, idAtendimento, idDFiscal, 0, GETDATE(), GETDATE()
+FROM Titulos WHERE idTitulo = @idTitulo
+UPDATE Titulos SET Valor = @TotalInformado, Total = @TotalInformado, Atualizacao = GETDATE() WHERE idTitulo = @idTitulo
+SELECT @novo
+END
+GO
+CREATE PROCEDURE LancamentoToTitulo @idLancamento bigint AS
+BEGIN
+DECLARE @novo bigint, @idEmitente int
+SELECT @idEmitente = idEmitente FROM Lancamentos WHERE idLancamento = @idLancamento
+SELECT @novo = (COALESCE(MAX(idTitulo / 10000), 0) + 1) * 10000 + @idEmitente FROM Titulos
+INSERT INTO Titulos(idTitulo, idEmitente, RP, idPessoa, idCentro, idGFinanceiro, Emissao, Documento, Vencimento, VencimentoOriginal, DataBaixa, Historico, Nominal, NumControle, Valor, Total, TotalPago, idLancamento, idAtendimento, idDFiscal, Inativo, Cadastro, Atualizacao)
+SELECT @novo, idEmitente, CASE WHEN Valor < 0 THEN 'P' ELSE 'R' END, idPessoa, idCentro, idGFinanceiro, COALESCE(DataEmissao, DataLancamento), Documento, COALESCE(DataVencimento, DataLancamento), COALESCE(DataVencimento, DataLancamento), DataLancamento,
+Historico, Nominal, NumControle, ABS(Valor), ABS(Valor), ABS(Valor), idLancamento, idAtendimento, idDFiscal, 0, GETDATE(), GETDATE() FROM Lancamentos WHERE idLancamento = @idLancamento
+UPDATE Lancamentos SET idTitulo = @novo WHERE idLancamento = @idLancamento
+SELECT @novo
+END
+GO
+CREATE PROCEDURE ClonarAtendimento @idAtendimento bigint AS
+BEGIN
+DECLARE @novo bigint, @idEmitente int
+SELECT @idEmitente = idEmitente FROM Atendimentos WHERE idAtendimento = @idAtendimento
+SELECT @novo = (COALESCE(MAX(idAtendimento / 10000), 0) + 1) * 10000 + @idEmitente FROM Atendimentos
+INSERT INTO Atendimentos(idAtendimento, idEmitente, Tipo, Abertura, Atualizacao, idPessoa, CPFCNPJ, idEndereco, Observacoes, InfoInterna, Identificador1, Identificador2, Identificador3, Identificador4, Identificador5, Frota, Cor, Renavam, Chassi, Prisma, idClasse, TotalP, TotalS, Subtotal, Descontos, Acrescimos, Total)
+SELECT @novo, idEmitente, Tipo, GETDATE(), GETDATE(), idPessoa, CPFCNPJ, idEndereco, Observacoes, InfoInterna, Identificador1, Identificador2, Identificador3, Identificador4, Identificador5, Frota, Cor, Renavam, Chassi, Prisma, idClasse, TotalP, TotalS, Subtotal, Descontos, Acrescimos, Total
+FROM Atendimentos WHERE idAtendimento = @idAtendimento
+INSERT INTO AtendimentosItens(idAtendimento, idAtendimentoItem, idItem, idCodBarras, Descricao, InfoAdicional, Quantidade, ValorUnitario, idAtendente, idTecnico, PrecoMinimo, Tipo, Cancelado, Custo, CustoMedio, Observacoes, Referencia, DescontoTotal, AcrescimoTotal, percDesconto, percAcrescimo, Atualizacao)
+SELECT @novo, idAtendimentoItem, idItem, idCodBarras, Descricao, InfoAdicional, Quantidade, ValorUnitario, idAtendente, idTecnico, PrecoMinimo, Tipo, Cancelado, Custo, CustoMedio, Observacoes, Referencia, DescontoTotal, AcrescimoTotal, percDesconto, percAcrescimo, GETDATE()
+FROM AtendimentosItens WHERE idAtendimento = @idAtendimento AND ISNULL(Cancelado, 0) = 0
+SELECT @novo
+END
+GO
+CREATE PROCEDURE ImportarDAV @idAtendimento bigint AS
+BEGIN
+DECLARE @novo bigint, @idEmitente int
+SELECT @idEmitente = idEmitente FROM Atendimentos WHERE idAtendimento = @idAtendimento
+SELECT @novo = (COALESCE(MAX(idAtendimento / 10000), 0) + 1) * 10000 + @idEmitente FROM Atendimentos
+INSERT INTO Atendimentos(idAtendimento, idEmitente, Tipo, Abertura, Atualizacao, idPessoa, CPFCNPJ, idEndereco, Observacoes, DAVVinculado, idClasse, TotalP, TotalS, Subtotal, Descontos, Acrescimos, Total)
+SELECT @novo, idEmitente, 'VD', GETDATE(), GETDATE(), idPessoa, CPFCNPJ, idEndereco, Observacoes, DAV, idClasse, TotalP, TotalS, Subtotal, Descontos, Acrescimos, Total FROM Atendimentos WHERE idAtendimento = @idAtendimento
+INSERT INTO AtendimentosItens(idAtendimento, idAtendimentoItem, idItem, idCodBarras, Descricao, InfoAdicional, Quantidade, ValorUnitario, idAtendente, idTecnico, PrecoMinimo, Tipo, Cancelado, Custo, CustoMedio, Observacoes, Referencia, DescontoTotal, AcrescimoTotal, percDesconto, percAcrescimo, Atualizacao)
+SELECT @novo, idAtendimentoItem, idItem, idCodBarras, Descricao, InfoAdicional, Quantidade, ValorUnitario, idAtendente, idTecnico, PrecoMinimo, Tipo, Cancelado, Custo, CustoMedio, Observacoes, Referencia, DescontoTotal, AcrescimoTotal, percDesconto, percAcrescimo, GETDATE()
+FROM AtendimentosItens WHERE idAtendimento = @idAtendimento AND ISNULL(Cancelado, 0) = 0
+SELECT @novo
+END
+GO
+CREATE PROCEDURE SepararAtendProdServ @idAtendimento bigint AS
+BEGIN
+DECLARE @novo bigint, @idEmitente int
+IF EXISTS(SELECT 1 FROM AtendimentosItens WHERE idAtendimento = @idAtendimento AND Tipo = 'S') AND EXISTS(SELECT 1 FROM AtendimentosItens WHERE idAtendimento = @idAtendimento AND Tipo <> 'S')
+BEGIN
+SELECT @idEmitente = idEmitente FROM Atendimentos WHERE idAtendimento = @idAtendimento
+SELECT @novo = (COALESCE(MAX(idAtendimento / 10000), 0) + 1) * 10000 + @idEmitente FROM Atendimentos
+INSERT INTO Atendimentos(idAtendimento, idEmitente, Tipo, Abertura, Fechamento, Atualizacao, idPessoa, CPFCNPJ, idEndereco, Observacoes, idAtendimentoOrigem, idClasse, idCaixa, idContaCaixa)
+SELECT @novo, idEmitente, Tipo, Abertura, Fechamento, GETDATE(), idPessoa, CPFCNPJ, idEndereco, Observacoes, @idAtendimento, idClasse, idCaixa, idContaCaixa FROM Atendimentos WHERE idAtendimento = @idAtendimento
+UPDATE AtendimentosItens SET idAtendimento = @novo WHERE idAtendimento = @idAtendimento AND Tipo = 'S'
+UPDATE Atendimentos SET TotalS = 0, Total = ISNULL(TotalP, 0) - ISNULL(Descontos, 0) + ISNULL(Acrescimos, 0) WHERE idAtendimento = @idAtendimento
+UPDATE Atendimentos SET TotalP = 0, TotalS = (SELECT COALESCE(SUM(Quantidade * ValorUnitario - ISNULL(DescontoTotal, 0) + ISNULL(AcrescimoTotal, 0)), 0) FROM AtendimentosItens WHERE idAtendimento = @novo) WHERE idAtendimento = @novo
+UPDATE Atendimentos SET Total = TotalS WHERE idAtendimento = @novo
+END
+END
+GO
+CREATE PROCEDURE PreVendaToAtendimento @idPreVenda bigint, @idAtendimento bigint, @idContaCaixa bigint, @idCaixa bigint, @isDAV bit AS
+BEGIN
+DECLARE @novo bigint, @idEmitente int
+SELECT @idEmitente = idEmitente FROM PreVendas WHERE idPreVenda = @idPreVenda
+SET @novo = @idAtendimento
+IF @novo IS NULL
+BEGIN
+SELECT @novo = (COALESCE(MAX(idAtendimento / 10000), 0) + 1) * 10000 + @idEmitente FROM Atendimentos
+INSERT INTO Atendimentos(idAtendimento, idEmitente, Tipo, Abertura, Atualizacao, idPessoa, idEndereco, CodPreVenda, idContaCaixa, idCaixa)
+SELECT @novo, idEmitente, CASE WHEN @isDAV = 1 THEN 'OR' ELSE 'VD' END, GETDATE(), GETDATE(), idPessoa, idEndereco, Numero, @idContaCaixa, @idCaixa FROM PreVendas WHERE idPreVenda = @idPreVenda
+END
+INSERT INTO AtendimentosItens(idAtendimento, idAtendimentoItem, idItem, idCodBarras, Descricao, Quantidade, ValorUnitario, idAtendente, Tipo, Cancelado, DescontoTotal, AcrescimoTotal, percDesconto, percAcrescimo, Custo, CustoMedio, Atualizacao)
+SELECT @novo, (SELECT COALESCE(MAX(idAtendimentoItem), 0) FROM AtendimentosItens WHERE idAtendimento = @novo) + ROW_NUMBER() OVER(ORDER BY pi.idPreVendaItem), pi.idItem, pi.idCodBarras, pi.Descricao, pi.Quantidade, pi.ValorUnitario, pi.idAtendente, i.Tipo, 0,
+pi.DescontoTotal, pi.AcrescimoTotal, pi.percDesconto, pi.percAcrescimo, ie.Custo, ie.CustoMedio, GETDATE()
+FROM PreVendasItens pi JOIN PreVendas p ON p.idPreVenda = pi.idPreVenda LEFT JOIN Itens i ON i.idItem = pi.idItem LEFT JOIN ItensEmitente ie ON ie.idItem = pi.idItem AND ie.idEmitente = p.idEmitente
+WHERE pi.idPreVenda = @idPreVenda AND ISNULL(pi.Cancelado, 0) = 0
+UPDATE Atendimentos SET TotalP = (SELECT COALESCE(SUM(Quantidade * ValorUnitario - ISNULL(DescontoTotal, 0) + ISNULL(AcrescimoTotal, 0)), 0) FROM AtendimentosItens WHERE idAtendimento = @novo AND Tipo <> 'S' AND ISNULL(Cancelado, 0) = 0),
+TotalS = (SELECT COALESCE(SUM(Quantidade * ValorUnitario - ISNULL(DescontoTotal, 0) + ISNULL(AcrescimoTotal, 0)), 0) FROM AtendimentosItens WHERE idAtendimento = @novo AND Tipo = 'S' AND ISNULL(Cancelado, 0) = 0) WHERE idAtendimento = @novo
+UPDATE Atendimentos SET Total = ISNULL(TotalP, 0) + ISNULL(TotalS, 0) WHERE idAtendimento = @novo
+UPDATE PreVendas SET idAtendimento = @novo, Fechamento = GETDATE(), Atualizacao = GETDATE() WHERE idPreVenda = @idPreVenda
+SELECT @novo
+END
+GO
+CREATE PROCEDURE RatearValoresNF @idDFiscal bigint, @Valor decimal(18,4), @Local varchar(20) AS
+BEGIN
+DECLARE @total decimal(18,4)
+SELECT @total = COALESCE(SUM(ValorTotal), 0) FROM DocumentosFiscaisItens WHERE idDFiscal = @idDFiscal AND ISNULL(Cancelado, 0) = 0
+IF @total > 0
+BEGIN
+IF @Local = 'FRETE' UPDATE DocumentosFiscaisItens SET Frete = ROUND(@Valor * ValorTotal / @total, 2) WHERE idDFiscal = @idDFiscal AND ISNULL(Cancelado, 0) = 0
+ELSE IF @Local = 'SEGURO' UPDATE DocumentosFiscaisItens SET Seguro = ROUND(@Valor * ValorTotal / @total, 2) WHERE idDFiscal = @idDFiscal AND ISNULL(Cancelado, 0) = 0
+ELSE IF @Local = 'DESCONTO' UPDATE DocumentosFiscaisItens SET DescontoTotal = ROUND(@Valor * ValorTotal / @total, 2) WHERE idDFiscal = @idDFiscal AND ISNULL(Cancelado, 0) = 0
+ELSE UPDATE DocumentosFiscaisItens SET Outros = ROUND(@Valor * ValorTotal / @total, 2) WHERE idDFiscal = @idDFiscal AND ISNULL(Cancelado, 0) = 0
+END
+END
+GO
+CREATE PROCEDURE ClonarDocFiscal @idDFiscal bigint, @Numero int, @Serie varchar(5), @cNF varchar(10), @idResponsavel bigint AS
+BEGIN
+DECLARE @novo bigint, @idEmitente int
+SELECT @idEmitente = idEmitente FROM DocumentosFiscais WHERE idDFiscal = @idDFiscal
+SELECT @novo = (COALESCE(MAX(idDFiscal / 10000), 0) + 1) * 10000 + @idEmitente FROM DocumentosFiscais
+INSERT INTO DocumentosFiscais(idDFiscal, idEmitente, Tipo, Emissao, DataSaida, HoraSaida, idResponsavel, idPessoa, idEndereco, Nome, CPFCNPJ, IE, IndIEDest, IsentoIE, IM, Email, Telefone, Pais, codPais, Logradouro, NumEndereco, Cep, Bairro, Cidade, UF, codUF, Complemento,
+cNF, Modelo, Serie, Numero, Natureza, TipoEmissao, TipoOperacao, FormaPagamento, ModFrete, InfoAdicionais, InfoContribuinte, Quantidade, Especie, Marca, Numeracao, Finalidade, Status, Homolog, idDest, IndicPresenca,
+idTransportador, idEnderecoTrans, TranspNome, TranspCPFCNPJ, TranspUF, TranspIE, TranspLogradouro, TranspCidade, Acrescimo, Desconto, TotalProdutos, TotalServicos, TotalSeguro, OutrasDespesas, TotalFrete, TotalDesconto, TotalNota, Cadastro, Atualizacao)
+SELECT @novo, idEmitente, Tipo, GETDATE(), GETDATE(), HoraSaida, @idResponsavel, idPessoa, idEndereco, Nome, CPFCNPJ, IE, IndIEDest, IsentoIE, IM, Email, Telefone, Pais, codPais, Logradouro, NumEndereco, Cep, Bairro, Cidade, UF, codUF, Complemento,
+@cNF, Modelo, @Serie, @Numero, Natureza, TipoEmissao, TipoOperacao, FormaPagamento, ModFrete, InfoAdicionais, InfoContribuinte, Quantidade, Especie, Marca, Numeracao, Finalidade, 'DI', Homolog, idDest, IndicPresenca,
+idTransportador, idEnderecoTrans, TranspNome, TranspCPFCNPJ, TranspUF, TranspIE, TranspLogradouro, TranspCidade, Acrescimo, Desconto, TotalProdutos, TotalServicos, TotalSeguro, OutrasDespesas, TotalFrete, TotalDesconto, TotalNota, GETDATE(), GETDATE()
+FROM DocumentosFiscais WHERE idDFiscal = @idDFiscal
+INSERT INTO DocumentosFiscaisItens(idDFiscal, idDFiscalItem, Tipo, idItem, idCodBarras, Referencia, idPessoa, idTecnico, Descricao, InfoAdicional, NCM, CEST, CFOP, Custo, CustoMedio, EANComercial, UnidComercial, QtdeComercial, VUnitComercial,
+EANTributavel, UnidTributavel, QtdeTributavel, VUnitTributavel, ValorTotal, Frete, Seguro, DescontoTotal, AcrescimoTotal, Outros, CompoeTotalNF, Cancelado, Atualizacao)
+SELECT @novo, idDFiscalItem, Tipo, idItem, idCodBarras, Referencia, idPessoa, idTecnico, Descricao, InfoAdicional, NCM, CEST, CFOP, Custo, CustoMedio, EANComercial, UnidComercial, QtdeComercial, VUnitComercial,
+EANTributavel, UnidTributavel, QtdeTributavel, VUnitTributavel, ValorTotal, Frete, Seguro, DescontoTotal, AcrescimoTotal, Outros, CompoeTotalNF, Cancelado, GETDATE()
+FROM DocumentosFiscaisItens WHERE idDFiscal = @idDFiscal
+SELECT @novo
+END
 GO
