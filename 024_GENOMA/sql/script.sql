@@ -4316,6 +4316,194 @@ LEFT JOIN Titulos t ON t.BoletoNossoNumero = d.NossoNumero AND t.BoletoIdConta =
 WHERE (@idConta IS NULL OR d.idConta = @idConta) AND (@idArquivo IS NULL OR @idArquivo = 0 OR d.idArquivo = @idArquivo)
 AND (@Ano IS NULL OR @Ano = 0 OR YEAR(a.DataArquivo) = @Ano) AND (@Mes IS NULL OR @Mes = 0 OR MONTH(a.DataArquivo) = @Mes))
 GO
+CREATE FUNCTION AnaliseCredito(@idPessoa bigint, @ValorCompra decimal(18,4)) RETURNS TABLE AS RETURN (
+SELECT p.idPessoa, p.Nome, p.xLimitar, p.ValorLimite, p.TipoLimite,
+(SELECT COALESCE(SUM(t.Total), 0) FROM Titulos t WHERE t.idPessoa = p.idPessoa AND t.RP = 'R' AND t.DataBaixa IS NULL AND ISNULL(t.Inativo, 0) = 0) TotalAberto,
+(SELECT COALESCE(SUM(t.Total), 0) FROM Titulos t WHERE t.idPessoa = p.idPessoa AND t.RP = 'R' AND t.DataBaixa IS NULL AND ISNULL(t.Inativo, 0) = 0 AND t.Vencimento < CAST(GETDATE() AS date)) TotalVencido,
+@ValorCompra ValorCompra,
+ISNULL(p.ValorLimite, 0) - (SELECT COALESCE(SUM(t.Total), 0) FROM Titulos t WHERE t.idPessoa = p.idPessoa AND t.RP = 'R' AND t.DataBaixa IS NULL AND ISNULL(t.Inativo, 0) = 0) - @ValorCompra Saldo
+FROM Pessoas p WHERE p.idPessoa = @idPessoa)
+GO
+CREATE FUNCTION PessoaAnalises(@idPessoa bigint) RETURNS TABLE AS RETURN (
+SELECT p.idPessoa, p.Nome, p.Cadastro, p.UltimoAtendimento,
+(SELECT COUNT(*) FROM Atendimentos a WHERE a.idPessoa = p.idPessoa AND a.DataCancelamento IS NULL) QtdAtendimentos,
+(SELECT COALESCE(SUM(a.Total), 0) FROM Atendimentos a WHERE a.idPessoa = p.idPessoa AND a.DataCancelamento IS NULL AND a.Tipo <> 'DV') TotalCompras,
+(SELECT COALESCE(SUM(t.Total), 0) FROM Titulos t WHERE t.idPessoa = p.idPessoa AND t.RP = 'R' AND t.DataBaixa IS NULL AND ISNULL(t.Inativo, 0) = 0) TotalAberto,
+(SELECT COALESCE(SUM(t.Total), 0) FROM Titulos t WHERE t.idPessoa = p.idPessoa AND t.RP = 'R' AND t.DataBaixa IS NULL AND ISNULL(t.Inativo, 0) = 0 AND t.Vencimento < CAST(GETDATE() AS date)) TotalVencido,
+(SELECT MAX(DATEDIFF(day, t.Vencimento, t.DataBaixa)) FROM Titulos t WHERE t.idPessoa = p.idPessoa AND t.RP = 'R' AND t.DataBaixa IS NOT NULL) MaiorAtraso
+FROM Pessoas p WHERE p.idPessoa = @idPessoa)
+GO
+CREATE FUNCTION IndicadoresAtendimento(@idEmitente int, @dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
+SELECT COUNT(*) Quantidade, COALESCE(SUM(a.Total), 0) Total, CASE WHEN COUNT(*) = 0 THEN 0 ELSE COALESCE(SUM(a.Total), 0) / COUNT(*) END TicketMedio,
+SUM(CASE WHEN a.DataCancelamento IS NOT NULL THEN 1 ELSE 0 END) Cancelados, COALESCE(SUM(a.TotalP), 0) TotalProdutos, COALESCE(SUM(a.TotalS), 0) TotalServicos
+FROM Atendimentos a WHERE a.idEmitente = @idEmitente AND CAST(a.Abertura AS date) BETWEEN @dataIni AND @dataFim)
+GO
+CREATE FUNCTION DadosFechamentoCaixa(@idCaixa bigint) RETURNS TABLE AS RETURN (
+SELECT 'ATENDIMENTOS' Tipo,
+SUM(CASE WHEN adp.tPag = 1 THEN adp.vPag - ISNULL(adp.Troco, 0) ELSE 0 END) TotalDinheiro, SUM(CASE WHEN adp.tPag = 2 THEN adp.vPag ELSE 0 END) TotalCheque,
+SUM(CASE WHEN adp.tPag = 3 THEN adp.vPag ELSE 0 END) TotalCartaoCredito, SUM(CASE WHEN adp.tPag = 4 THEN adp.vPag ELSE 0 END) TotalCartaoDebito,
+SUM(CASE WHEN adp.tPag = 5 THEN adp.vPag ELSE 0 END) TotalCarteira, SUM(CASE WHEN adp.tPag = 10 THEN adp.vPag ELSE 0 END) TotalValeCompra, SUM(CASE WHEN adp.tPag = 17 THEN adp.vPag ELSE 0 END) TotalPIX,
+CAST(0 AS decimal(18,4)) TotalSangria, CAST(0 AS decimal(18,4)) TotalSuprimento
+FROM AtendimentosDetalhesPagto adp JOIN Atendimentos a ON a.idAtendimento = adp.idAtendimento WHERE a.idCaixa = @idCaixa AND a.DataCancelamento IS NULL
+UNION ALL
+SELECT 'MOVIMENTOS', 0, 0, 0, 0, 0, 0, 0, COALESCE(SUM(CASE WHEN l.Valor < 0 THEN -l.Valor ELSE 0 END), 0), COALESCE(SUM(CASE WHEN l.Valor > 0 AND l.idAtendimento IS NULL THEN l.Valor ELSE 0 END), 0)
+FROM Lancamentos l WHERE l.idCaixa = @idCaixa AND ISNULL(l.xDel, 0) = 0)
+GO
+CREATE FUNCTION DadosRegistro1601(@RefMes int, @RefAno int) RETURNS TABLE AS RETURN (
+SELECT r.CNPJ COD_PART_IP, r.Nome COD_PART_IT, SUM(CASE WHEN ISNULL(b.Opc, '') <> 'D' THEN t.Total ELSE 0 END) TOT_VS, SUM(CASE WHEN b.Opc = 'D' THEN t.Total ELSE 0 END) TOT_ISS, CAST(0 AS decimal(18,4)) TOT_OUTROS
+FROM Titulos t JOIN Cartoes c ON c.idCartao = t.idCartao JOIN CartoesRedes r ON r.idRede = c.idRede LEFT JOIN CartoesBandeiras b ON b.idBandeira = c.idBandeira
+WHERE MONTH(t.Emissao) = @RefMes AND YEAR(t.Emissao) = @RefAno
+GROUP BY r.CNPJ, r.Nome)
+GO
+CREATE FUNCTION RelatComisAtendente(@idAtendente bigint, @DataIni datetime, @DataFim datetime) RETURNS TABLE AS RETURN (
+SELECT ai.idItem, ai.Descricao, SUM(ai.Quantidade) Quantidade, SUM(ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)) Total,
+MAX(ISNULL(ie.Comissao_a, 0)) Percentual, SUM((ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)) * ISNULL(ie.Comissao_a, 0) / 100) Comissao
+FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensEmitente ie ON ie.idItem = ai.idItem AND ie.idEmitente = a.idEmitente
+WHERE ai.idAtendente = @idAtendente AND a.DataCancelamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0 AND a.Fechamento IS NOT NULL AND CAST(a.Fechamento AS date) BETWEEN @DataIni AND @DataFim
+GROUP BY ai.idItem, ai.Descricao)
+GO
+CREATE FUNCTION RelatComisTecnico(@idTecnico bigint, @DataIni datetime, @DataFim datetime) RETURNS TABLE AS RETURN (
+SELECT ai.idItem, ai.Descricao, SUM(ai.Quantidade) Quantidade, SUM(ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)) Total,
+MAX(ISNULL(ie.Comissao_t, 0)) Percentual, SUM((ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)) * ISNULL(ie.Comissao_t, 0) / 100) Comissao
+FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensEmitente ie ON ie.idItem = ai.idItem AND ie.idEmitente = a.idEmitente
+WHERE ai.idTecnico = @idTecnico AND a.DataCancelamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0 AND a.Fechamento IS NOT NULL AND CAST(a.Fechamento AS date) BETWEEN @DataIni AND @DataFim
+GROUP BY ai.idItem, ai.Descricao)
+GO
+CREATE FUNCTION RelatConfItens(@idAtendimento bigint, @confAlmoxarifado bit) RETURNS TABLE AS RETURN (
+SELECT ai.idItem, ai.idCodBarras, cb.Codigo, ai.Descricao, i.LocalItem, i.Referencia, SUM(ai.Quantidade) Quantidade, COALESCE((SELECT SUM(c.Quantidade) FROM AtendConfItens c WHERE c.idAtendimento = ai.idAtendimento AND c.idItem = ai.idItem AND c.idCodBarras = ai.idCodBarras), 0) QtdConferida
+FROM AtendimentosItens ai JOIN Itens i ON i.idItem = ai.idItem LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras
+WHERE ai.idAtendimento = @idAtendimento AND ISNULL(ai.Cancelado, 0) = 0 AND (ISNULL(@confAlmoxarifado, 0) = 0 OR i.Tipo <> 'S')
+GROUP BY ai.idAtendimento, ai.idItem, ai.idCodBarras, cb.Codigo, ai.Descricao, i.LocalItem, i.Referencia)
+GO
+CREATE FUNCTION RelatConsOpniaoResultado(@idEmitente int, @dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
+SELECT c.Nota, COUNT(*) qtdVotos, CAST(COUNT(*) * 100.0 / (SELECT COUNT(*) FROM ConsultaOpniao x WHERE x.idEmitente = @idEmitente) AS decimal(18,4)) Percentual
+FROM ConsultaOpniao c WHERE c.idEmitente = @idEmitente GROUP BY c.Nota)
+GO
+CREATE FUNCTION RelatDFiscalVendAtend(@idItem bigint, @idAtendente bigint, @dataInicial datetime, @dataFinal datetime) RETURNS TABLE AS RETURN (
+SELECT p.Nome, a.idAtendimento, a.Abertura, a.Fechamento, df.Tipo, df.Numero, df.Cadastro, dfi.QtdeComercial Quantidade
+FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal LEFT JOIN Atendimentos a ON a.idAtendimento = df.idAtendimento LEFT JOIN Pessoas p ON p.idPessoa = dfi.idPessoa
+WHERE dfi.idItem = @idItem AND (@idAtendente IS NULL OR @idAtendente = 0 OR dfi.idPessoa = @idAtendente) AND ISNULL(dfi.Cancelado, 0) = 0 AND CAST(df.Cadastro AS date) BETWEEN @dataInicial AND @dataFinal)
+GO
+CREATE FUNCTION RelatDFiscalVendTec(@idItem bigint, @idTecnico bigint, @dataInicial datetime, @dataFinal datetime) RETURNS TABLE AS RETURN (
+SELECT p.Nome, a.idAtendimento, a.Abertura, a.Fechamento, df.Tipo, df.Numero, df.Cadastro, dfi.QtdeComercial Quantidade
+FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal LEFT JOIN Atendimentos a ON a.idAtendimento = df.idAtendimento LEFT JOIN Pessoas p ON p.idPessoa = dfi.idTecnico
+WHERE dfi.idItem = @idItem AND (@idTecnico IS NULL OR @idTecnico = 0 OR dfi.idTecnico = @idTecnico) AND ISNULL(dfi.Cancelado, 0) = 0 AND CAST(df.Cadastro AS date) BETWEEN @dataInicial AND @dataFinal)
+GO
+CREATE FUNCTION CalculoDIFAL(@ano int, @origem varchar(2), @bc decimal(18,4), @fcp decimal(18,4), @ufo varchar(2), @ufd varchar(2)) RETURNS TABLE AS RETURN (
+SELECT @bc * ISNULL(@fcp, 0) / 100 ValorFCP, CASE WHEN @origem IN ('1', '2', '3', '8') THEN CAST(4 AS decimal(18,4)) WHEN @ufo IN ('MG', 'PR', 'RJ', 'RS', 'SC', 'SP') AND @ufd NOT IN ('MG', 'PR', 'RJ', 'RS', 'SC', 'SP') THEN CAST(7 AS decimal(18,4)) ELSE CAST(12 AS decimal(18,4)) END AliquotaOrigem,
+CAST(18 AS decimal(18,4)) AliquotaDestino, CAST(0 AS decimal(18,4)) ValorUFOrigem,
+@bc * (18 - CASE WHEN @origem IN ('1', '2', '3', '8') THEN 4 WHEN @ufo IN ('MG', 'PR', 'RJ', 'RS', 'SC', 'SP') AND @ufd NOT IN ('MG', 'PR', 'RJ', 'RS', 'SC', 'SP') THEN 7 ELSE 12 END) / 100 ValorUFDestino)
+GO
+CREATE FUNCTION RelatDIFAL(@dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
+SELECT df.UF, dfi.pICMSInter Aliquota, SUM(dfi.vBCUFDest) BaseCalculo, SUM(dfi.vFCPUFDest) FCP, SUM(dfi.vICMSUFDest) ICMSUFDest, SUM(dfi.vICMSUFRemet) ICMSUFRemet
+FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal
+WHERE df.Status = 'AU' AND ISNULL(dfi.Cancelado, 0) = 0 AND CAST(df.Emissao AS date) BETWEEN @dataIni AND @dataFim AND ISNULL(dfi.vICMSUFDest, 0) + ISNULL(dfi.vFCPUFDest, 0) <> 0
+GROUP BY df.UF, dfi.pICMSInter)
+GO
+CREATE FUNCTION RelatDevolucoes(@dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
+SELECT * FROM ListaDevolucoes WHERE CAST(Abertura AS date) BETWEEN @dataIni AND @dataFim)
+GO
+CREATE FUNCTION RelatItensCurvaABC(@dataInicial datetime, @dataFinal datetime, @horaInicial varchar(8), @horaFinal varchar(8), @idItens varchar(max), @grupo varchar(100)) RETURNS TABLE AS RETURN (
+SELECT ir.idItem, ir.Descricao, ir.Referencia, ir.DescFull, SUM(ir.QtdeComercial) Quantidade, SUM(ir.TotalFinal) Total, SUM(ir.custoMedioTotal) CustoMedioTotal, SUM(ir.TotalFinal) - SUM(ir.custoMedioTotal) Lucro,
+CAST(SUM(ir.TotalFinal) * 100 / NULLIF((SELECT SUM(x.TotalFinal) FROM ItensRetirados x WHERE x.Status = 'AU' AND ISNULL(x.Cancelado, 0) = 0 AND CAST(x.Cadastro AS date) BETWEEN @dataInicial AND @dataFinal), 0) AS decimal(18,4)) Percentual
+FROM ItensRetirados ir
+WHERE ir.Status = 'AU' AND ISNULL(ir.Cancelado, 0) = 0 AND CAST(ir.Cadastro AS date) BETWEEN @dataInicial AND @dataFinal
+AND (ISNULL(@idItens, '') = '' OR ',' + @idItens + ',' LIKE '%,' + CAST(ir.idItem AS varchar(20)) + ',%') AND (ISNULL(@grupo, '') = '' OR ir.Codigo LIKE @grupo + '%')
+GROUP BY ir.idItem, ir.Descricao, ir.Referencia, ir.DescFull)
+GO
+CREATE FUNCTION RelatItensCurvaABCQtd(@dataInicial datetime, @dataFinal datetime, @horaInicial varchar(8), @horaFinal varchar(8), @idItens varchar(max), @grupo varchar(100)) RETURNS TABLE AS RETURN (
+SELECT ir.idItem, ir.Descricao, ir.Referencia, ir.DescFull, SUM(ir.QtdeComercial) Quantidade, SUM(ir.TotalFinal) Total,
+CAST(SUM(ir.QtdeComercial) * 100 / NULLIF((SELECT SUM(x.QtdeComercial) FROM ItensRetirados x WHERE x.Status = 'AU' AND ISNULL(x.Cancelado, 0) = 0 AND CAST(x.Cadastro AS date) BETWEEN @dataInicial AND @dataFinal), 0) AS decimal(18,4)) Percentual
+FROM ItensRetirados ir
+WHERE ir.Status = 'AU' AND ISNULL(ir.Cancelado, 0) = 0 AND CAST(ir.Cadastro AS date) BETWEEN @dataInicial AND @dataFinal
+AND (ISNULL(@idItens, '') = '' OR ',' + @idItens + ',' LIKE '%,' + CAST(ir.idItem AS varchar(20)) + ',%') AND (ISNULL(@grupo, '') = '' OR ir.Codigo LIKE @grupo + '%')
+GROUP BY ir.idItem, ir.Descricao, ir.Referencia, ir.DescFull)
+GO
+CREATE FUNCTION RelatItensCurvaABCCaixaVendas(@dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
+SELECT ir.idItem, ir.Descricao, ir.Referencia, ir.DescFull, SUM(ir.QtdeComercial) Quantidade, SUM(ir.TotalFinal) Total, SUM(ir.custoMedioTotal) CustoMedioTotal
+FROM ItensRetiradosCaixa ir WHERE ISNULL(ir.Cancelado, 0) = 0 AND CAST(ir.Emissao AS date) BETWEEN @dataIni AND @dataFim
+GROUP BY ir.idItem, ir.Descricao, ir.Referencia, ir.DescFull)
+GO
+CREATE FUNCTION RelatItensCurvaABCCaixaQtd(@dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
+SELECT * FROM RelatItensCurvaABCCaixaVendas(@dataIni, @dataFim))
+GO
+CREATE FUNCTION RelatItensPessoa(@idPessoa bigint, @dataIni datetime, @dataFim datetime, @tipo varchar(10)) RETURNS TABLE AS RETURN (
+SELECT ir.idItem, ir.Descricao, ir.DescFull, ir.QtdeComercial Quantidade, ir.TotalFinal Total, ir.Cadastro, ir.tipoItem Tipo
+FROM ItensRetirados ir WHERE ir.idPessoa = @idPessoa AND ISNULL(ir.Cancelado, 0) = 0 AND CAST(ir.Cadastro AS date) BETWEEN @dataIni AND @dataFim AND (ISNULL(@tipo, '') = '' OR ir.tipoItem = @tipo))
+GO
+CREATE FUNCTION RelatItensPessoaDetalhado(@idPessoa bigint, @idItem bigint, @dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
+SELECT ir.ChaveNFe Chave, ir.Cadastro, ir.Tipo, ir.QtdeComercial Quantidade, ir.valUnitario Unitario, ir.DescontoTotal Desconto, ir.AcrescimoTotal Acrescimo, ir.TotalFinal Total, ir.Nome, ir.Numero, ir.Modelo, ir.Serie
+FROM ItensRetirados ir WHERE ir.idPessoa = @idPessoa AND ir.idItem = @idItem AND ISNULL(ir.Cancelado, 0) = 0 AND CAST(ir.Cadastro AS date) BETWEEN @dataIni AND @dataFim)
+GO
+CREATE FUNCTION RelatPessoasCurvaABC(@dataIni datetime, @dataFim datetime, @tipo varchar(10), @pessoa varchar(10)) RETURNS TABLE AS RETURN (
+SELECT ir.idPessoa, ir.nomeDestinatario Nome, ir.CPFCNPJ, SUM(ir.TotalFinal) Total, SUM(ir.QtdeComercial) Quantidade,
+CAST(SUM(ir.TotalFinal) * 100 / NULLIF((SELECT SUM(x.TotalFinal) FROM ItensRetirados x WHERE ISNULL(x.Cancelado, 0) = 0 AND CAST(x.Cadastro AS date) BETWEEN @dataIni AND @dataFim), 0) AS decimal(18,4)) Percentual
+FROM ItensRetirados ir WHERE ISNULL(ir.Cancelado, 0) = 0 AND CAST(ir.Cadastro AS date) BETWEEN @dataIni AND @dataFim AND (ISNULL(@tipo, '') = '' OR ir.tipoItem = @tipo)
+GROUP BY ir.idPessoa, ir.nomeDestinatario, ir.CPFCNPJ)
+GO
+CREATE FUNCTION RelatRecebPorAtend(@idAtendente bigint, @dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
+SELECT pa.Nome Vendedor, t.idTitulo, t.idPessoa, p.Nome, t.Documento, t.Vencimento, t.DataBaixa, t.TotalPago Valor
+FROM Titulos t JOIN Atendimentos a ON a.idAtendimento = t.idAtendimento LEFT JOIN Pessoas p ON p.idPessoa = t.idPessoa
+LEFT JOIN Pessoas pa ON pa.idPessoa = (SELECT MIN(ai.idAtendente) FROM AtendimentosItens ai WHERE ai.idAtendimento = a.idAtendimento)
+WHERE t.RP = 'R' AND t.DataBaixa IS NOT NULL AND CAST(t.DataBaixa AS date) BETWEEN @dataIni AND @dataFim
+AND (@idAtendente IS NULL OR EXISTS(SELECT 1 FROM AtendimentosItens ai WHERE ai.idAtendimento = a.idAtendimento AND ai.idAtendente = @idAtendente)))
+GO
+CREATE FUNCTION Resultado(@dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
+SELECT ir.tipoItem TIPO, SUM(ir.TotalFinal) TOTAL, SUM(ISNULL(dfi.ICMS, 0)) ICMS, SUM(ISNULL(dfi.ValorISS, 0)) ISSQN, SUM(ISNULL(dfi.PIS, 0)) PIS, SUM(ISNULL(dfi.COFINS, 0)) COFINS, SUM(ir.custoMedioTotal) CUSTOMEDIO,
+SUM(ir.TotalFinal * ISNULL(ie.Comissao_t, 0) / 100) COM_TECNICO, SUM(ir.TotalFinal * ISNULL(ie.Comissao_a, 0) / 100) COM_ATENDENTE,
+SUM(ir.TotalFinal) - SUM(ISNULL(dfi.ICMS, 0) + ISNULL(dfi.ValorISS, 0) + ISNULL(dfi.PIS, 0) + ISNULL(dfi.COFINS, 0)) - SUM(ir.custoMedioTotal) - SUM(ir.TotalFinal * (ISNULL(ie.Comissao_t, 0) + ISNULL(ie.Comissao_a, 0)) / 100) LIQUIDO
+FROM ItensRetirados ir JOIN DocumentosFiscaisItens dfi ON dfi.idDFiscal = ir.idDFiscal AND dfi.idDFiscalItem = ir.idDFiscalItem LEFT JOIN ItensEmitente ie ON ie.idItem = ir.idItem AND ie.idEmitente = ir.idEmitente
+WHERE ir.Status = 'AU' AND ISNULL(ir.Cancelado, 0) = 0 AND CAST(ir.Cadastro AS date) BETWEEN @dataIni AND @dataFim
+GROUP BY ir.tipoItem)
+GO
+CREATE FUNCTION ResultadoVendas(@dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
+SELECT ir.Tipo TIPO, ir.tipoItem TIPOITEM, SUM(ir.TotalFinal) VALOR FROM ItensRetirados ir
+WHERE ir.Status = 'AU' AND ISNULL(ir.Cancelado, 0) = 0 AND CAST(ir.Cadastro AS date) BETWEEN @dataIni AND @dataFim GROUP BY ir.Tipo, ir.tipoItem)
+GO
+CREATE FUNCTION ResumoCFOP(@tipo varchar(1), @destino varchar(2), @dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
+SELECT dfi.CFOP, c.Descricao, c.Tipo, c.Destino, SUM(dfi.ValorTotal) TotalBruto, SUM(ISNULL(dfi.DescontoTotal, 0)) Desconto, SUM(ISNULL(dfi.Frete, 0)) Frete, SUM(ISNULL(dfi.Seguro, 0)) Seguro, SUM(ISNULL(dfi.Outros, 0)) Outros,
+SUM(dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.Frete, 0) + ISNULL(dfi.Seguro, 0) + ISNULL(dfi.Outros, 0)) TotalFinal,
+SUM(ISNULL(dfi.BC_ICMS, 0)) BC_ICMS, SUM(ISNULL(dfi.ICMS, 0)) ICMS, SUM(ISNULL(dfi.BCIPI, 0)) BC_IPI, SUM(ISNULL(dfi.IPI, 0)) IPI, SUM(ISNULL(dfi.BC_ICMS_ST, 0)) BC_ICMS_ST, SUM(ISNULL(dfi.ICMS_ST, 0)) ICMS_ST,
+SUM(ISNULL(dfi.BCPIS, 0)) BC_PIS, SUM(ISNULL(dfi.PIS, 0)) PIS, SUM(ISNULL(dfi.BCCOFINS, 0)) BC_COFINS, SUM(ISNULL(dfi.COFINS, 0)) COFINS
+FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal LEFT JOIN TabelaCFOP c ON c.CFOP = dfi.CFOP
+WHERE df.Status = 'AU' AND ISNULL(dfi.Cancelado, 0) = 0 AND CAST(df.Emissao AS date) BETWEEN @dataIni AND @dataFim
+AND (ISNULL(@tipo, '') = '' OR @tipo = 'T' OR c.Tipo = @tipo) AND (ISNULL(@destino, '') = '' OR @destino = 'TO' OR c.Destino = @destino)
+GROUP BY dfi.CFOP, c.Descricao, c.Tipo, c.Destino)
+GO
+CREATE FUNCTION ResumoDoDia() RETURNS TABLE AS RETURN (
+SELECT r.DataMovimento Data, r.EstoqueInicial, r.EstoqueFinal EstoqueAtual, r.ReceberInicial, r.ReceberFinal ReceberAtual, r.BancosInicial, r.BancosFinal BancosAtual, r.PagarInicial, r.PagarFinal PagarAtual,
+r.CapitalInicial, r.JurosMulta, r.DescontosR, r.LucroProdutos Produtos, r.LucroServicos Servicos, r.Despesas, r.LucroLiquido, ISNULL(r.CapitalInicial, 0) + ISNULL(r.LucroLiquido, 0) CapitalPrevisto, r.CapitalAtual,
+ISNULL(r.CapitalAtual, 0) - ISNULL(r.CapitalInicial, 0) - ISNULL(r.LucroLiquido, 0) CapitalDiferenca
+FROM ResumoDiario r WHERE r.DataMovimento = (SELECT MAX(DataMovimento) FROM ResumoDiario))
+GO
+CREATE FUNCTION MetasPainel(@dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
+SELECT mi.Descricao Descricao_Indicador, ac.Descricao Descricao_Classe, m.idIndicador, m.idClasse, mi.xExibir, m.ValorMeta, m.ValorFinal
+FROM Metas m JOIN MetasIndicadores mi ON mi.idIndicador = m.idIndicador LEFT JOIN AtendimentosClasse ac ON ac.idClasse = m.idClasse
+WHERE m.RefAno * 100 + m.RefMes BETWEEN YEAR(@dataIni) * 100 + MONTH(@dataIni) AND YEAR(@dataFim) * 100 + MONTH(@dataFim))
+GO
+CREATE FUNCTION Accera_Produtos(@cnpj bigint) RETURNS TABLE AS RETURN (
+SELECT i.idItem, i.idItem CodProduto, i.Descricao DescProduto, i.idGrupo CodGrupo, g.Descricao DescGrupo, cb.Codigo CodBarras, CASE WHEN ISNULL(i.Inativo, 0) = 1 THEN 'I' ELSE 'A' END Status, i.Cadastro
+FROM Itens i LEFT JOIN Grupos g ON g.idGrupo = i.idGrupo LEFT JOIN ItensCodBarras cb ON cb.idItem = i.idItem AND cb.idCodBarras = i.idCodBarras
+WHERE i.idItem IN (SELECT dfi.idItem FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal
+WHERE df.TipoOperacao = 0 AND REPLACE(REPLACE(REPLACE(df.CPFCNPJ, '.', ''), '/', ''), '-', '') = CAST(@cnpj AS varchar(20))))
+GO
+CREATE FUNCTION Accera_PosEstoque(@cnpj bigint) RETURNS TABLE AS RETURN (
+SELECT p.idItem, p.CodBarras, ie.Quantidade * 1000 Quantidade FROM Accera_Produtos(@cnpj) p JOIN ItensEmitente ie ON ie.idItem = p.idItem AND ie.idEmitente = (SELECT MAX(idEmitente) FROM EmitentePadrao))
+GO
+CREATE FUNCTION Accera_Vendas(@cnpj bigint) RETURNS TABLE AS RETURN (
+SELECT df.idDFiscal, df.idPessoa, df.idEndereco, cb.Codigo CodBarras, dfi.QtdeComercial * 1000 Quantidade, (dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0)) * 100 ValorFinal, df.Numero, df.Emissao,
+CASE WHEN c.xDevol = 1 THEN 'D' ELSE 'V' END Tipo, dfi.CFOP Cfop, CASE WHEN LEN(df.CPFCNPJ) > 14 THEN 'J' ELSE 'F' END TipoPDV, df.CPFCNPJ, df.Nome, df.Cep,
+CASE WHEN LEN(df.CPFCNPJ) > 14 THEN 'PESSOA JURIDICA' ELSE 'PESSOA FISICA' END Classificacao, pv.Nome Vendedor
+FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal LEFT JOIN ItensCodBarras cb ON cb.idItem = dfi.idItem AND cb.idCodBarras = dfi.idCodBarras
+LEFT JOIN TabelaCFOP c ON c.CFOP = dfi.CFOP LEFT JOIN Pessoas pv ON pv.idPessoa = dfi.idPessoa
+WHERE df.TipoOperacao = 1 AND df.Status = 'AU' AND ISNULL(dfi.Cancelado, 0) = 0 AND dfi.idItem IN (SELECT idItem FROM Accera_Produtos(@cnpj)))
+GO
+CREATE FUNCTION Accera_Clientes(@cnpj bigint) RETURNS TABLE AS RETURN (
+SELECT p.idPessoa, p.CPFCNPJ, p.Nome, p.Fantasia, e.Estado, e.Cidade, e.Bairro, ISNULL(e.Logradouro, '') + ISNULL(', ' + e.Numero, '') Endereco, CASE p.Pessoa WHEN 'J' THEN 'PESSOA JURIDICA' ELSE 'PESSOA FISICA' END Classificacao,
+p.Cadastro, e.CEP Cep, p.Email Contato, CASE WHEN ISNULL(p.Inativo, 0) = 1 THEN 'I' ELSE 'A' END Status
+FROM Pessoas p LEFT JOIN Enderecos e ON e.idPessoa = p.idPessoa AND e.idEndereco = (SELECT MIN(x.idEndereco) FROM Enderecos x WHERE x.idPessoa = p.idPessoa)
+WHERE p.xCliente = 1 AND EXISTS(SELECT 1 FROM Accera_Vendas(@cnpj) v WHERE v.idPessoa = p.idPessoa))
+GO
 CREATE PROCEDURE RegistrarResumoDiario AS
 BEGIN
 DECLARE @hoje datetime, @ant datetime, @idEmitente int
