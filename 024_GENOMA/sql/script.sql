@@ -717,6 +717,12 @@ idEstado nvarchar(255),
 codCidade int,
 SIAFI nvarchar(255))
 GO
+CREATE TABLE ConfigAccera(
+CNPJ bigint,
+Grupos nvarchar(max),
+UltimaExportacao datetime,
+FilesFolder nvarchar(255))
+GO
 CREATE TABLE ConfiguracaoEnvioAutomaticoXml(
 IdConfiguracaoEnvioAutomaticoXml int IDENTITY(1,1) PRIMARY KEY,
 QuantidadeDeXMLsEnviados bit DEFAULT 0,
@@ -2051,6 +2057,11 @@ IdEnvioEmailAutomatico int IDENTITY(1,1) PRIMARY KEY,
 FoiEnviado bit DEFAULT 0,
 TipoEnvioAutomaticoDescadastrado int,
 Destinatario nvarchar(255))
+GO
+CREATE TABLE erros(
+chave nvarchar(100),
+operacao nvarchar(1),
+mensagem nvarchar(max))
 GO
 CREATE TABLE Estados(
 idEstado nvarchar(255) NOT NULL PRIMARY KEY,
@@ -3427,6 +3438,20 @@ idTabelaPreco int,
 idItem bigint,
 Margem nvarchar(255),
 Preco decimal(18,4))
+GO
+CREATE TABLE TabelaUUID(
+UUID uniqueidentifier)
+GO
+CREATE TABLE TintaBase(
+NomeBase nvarchar(100),
+TipoDeBase int,
+IdItem_QT bigint,
+Quantidade_QT decimal(18,4),
+IdItem_GL bigint,
+Quantidade_GL decimal(18,4),
+IdItem_LT bigint,
+Quantidade_LT decimal(18,4),
+TamanhosDaBase int)
 GO
 CREATE TABLE TintaCor(
 MarcaTinta nvarchar(255),
