@@ -132,12 +132,12 @@ Cadastro datetime,
 Atualizacao datetime)
 GO
 CREATE TABLE AgendaAtendimentos(
-Id int,
+Id int IDENTITY(1,1) PRIMARY KEY,
 IdAgenda int,
 IdAtendimento bigint)
 GO
 CREATE TABLE AgendaDFiscais(
-Id int,
+Id int IDENTITY(1,1) PRIMARY KEY,
 IdAgenda int,
 IdDFiscal bigint)
 GO
@@ -547,7 +547,7 @@ IdConta bigint,
 IdEndereco int)
 GO
 CREATE TABLE BoletosApiLiquidados(
-Id bigint,
+Id bigint IDENTITY(1,1) PRIMARY KEY,
 IdConta bigint,
 NossoNumero nvarchar(255),
 SeuNumero nvarchar(255),
@@ -623,7 +623,7 @@ Descricao nvarchar(255),
 Opc smallint)
 GO
 CREATE TABLE CartoesCredenciadorasVinculos(
-idVinculo int,
+idVinculo int IDENTITY(1,1) PRIMARY KEY,
 idGerenciadora int,
 IndiceCredenciadora int,
 RedeCredenciadora nvarchar(255),
@@ -691,19 +691,19 @@ idItem bigint,
 idOrigem int)
 GO
 CREATE TABLE ChamadosCategorias(
-idCategoria int,
+idCategoria int IDENTITY(1,1) PRIMARY KEY,
 Descricao nvarchar(255))
 GO
 CREATE TABLE ChamadosOrigens(
-idOrigem int,
+idOrigem int IDENTITY(1,1) PRIMARY KEY,
 Descricao nvarchar(255))
 GO
 CREATE TABLE ChamadosProcessos(
-idProcesso int,
+idProcesso int IDENTITY(1,1) PRIMARY KEY,
 Descricao nvarchar(255))
 GO
 CREATE TABLE ChamadosStatus(
-idStatus int,
+idStatus int IDENTITY(1,1) PRIMARY KEY,
 Descricao nvarchar(255),
 Padrao bit DEFAULT 0,
 CorR nvarchar(255),
@@ -2562,7 +2562,7 @@ idLancamentoUniao int,
 xidPessoaUpd nvarchar(255))
 GO
 CREATE TABLE LojasConect(
-idConect int,
+idConect int IDENTITY(1,1) PRIMARY KEY,
 Nome nvarchar(255),
 Servidor nvarchar(255),
 BancoDados nvarchar(255),
@@ -2901,7 +2901,7 @@ Valor decimal(18,4),
 DataLancamento datetime)
 GO
 CREATE TABLE PContasContabil(
-idPCC int,
+idPCC int IDENTITY(1,1) PRIMARY KEY,
 DT_ALT datetime,
 COD_NAT_CC smallint,
 IND_CTA nvarchar(255),
