@@ -482,9 +482,11 @@ idPessoa bigint,
 Versao int)
 GO
 CREATE TABLE Avisos(
-CNPJ nvarchar(255),
 idAviso int NOT NULL PRIMARY KEY,
-Imagem varbinary(max))
+CNPJ nvarchar(max),
+Imagem varbinary(max),
+DataIni datetime,
+DataFim datetime)
 GO
 CREATE TABLE AvisosFechados(
 idAviso int,
@@ -672,8 +674,8 @@ CONSTRAINT UK_CodCentro UNIQUE (idEmitente, CodCentro))
 GO
 CREATE TABLE CESTxNCM(
 CEST nvarchar(10),
-NCM1 nvarchar(10),
-NCM2 nvarchar(10))
+NCMinicial nvarchar(10),
+NCMfinal nvarchar(10))
 GO
 CREATE TABLE Chamados(
 idChamado int IDENTITY(1,1) PRIMARY KEY,
@@ -2634,7 +2636,8 @@ CREATE TABLE MDFeConfig(
 idEmitente int,
 tpAmb smallint DEFAULT 2,
 AvisoExpiraCertificado smallint DEFAULT 20,
-tpEmis smallint DEFAULT 1)
+tpEmis smallint DEFAULT 1,
+NoSerieCertificado nvarchar(100))
 GO
 CREATE TABLE MDFeItens(
 idMDFe bigint NOT NULL,
@@ -2745,8 +2748,8 @@ AvisoExpiraCertificado smallint,
 DanfeCanhoto nvarchar(10),
 tpImp smallint,
 DanfeTipoDesconto nvarchar(10),
-Extra1 nvarchar(255),
-Extra2 nvarchar(255),
+PathPrincipal nvarchar(255),
+NoSerieCertificado nvarchar(100),
 vProc nvarchar(20),
 EmissaoPaP bit,
 xDesistir bit,
@@ -3880,6 +3883,43 @@ CREATE TYPE SmallIntList AS TABLE(Value smallint)
 GO
 CREATE TYPE typeTabelaNCM AS TABLE(NCM int, Descricao nvarchar(max), Capitulo int, AliqNac decimal(18,4), AliqImp decimal(18,4), NBS bit, Vencimento datetime, Chave nvarchar(100), Versao nvarchar(50), Fonte nvarchar(255))
 GO
+CREATE FUNCTION lpad(@texto varchar(max), @tamanho int, @caractere varchar(1)) RETURNS varchar(max) AS
+BEGIN
+RETURN CASE WHEN LEN(@texto) >= @tamanho THEN @texto ELSE RIGHT(REPLICATE(@caractere, @tamanho) + ISNULL(@texto, ''), @tamanho) END
+END
+GO
+CREATE FUNCTION SoNumeros(@texto varchar(max)) RETURNS varchar(max) AS
+BEGIN
+RETURN REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(@texto, ' ', ''), '(', ''), ')', ''), '-', ''), '.', ''), '/', ''), '+', ''), ',', ''), '_', '')
+END
+GO
+CREATE FUNCTION difDatas(@dataIni datetime, @dataFim datetime) RETURNS varchar(50) AS
+BEGIN
+RETURN CASE WHEN @dataIni IS NULL OR @dataFim IS NULL THEN NULL ELSE CAST(DATEDIFF(minute, @dataIni, @dataFim) / 1440 AS varchar(10)) + ' dia(s) ' + CAST(ABS(DATEDIFF(minute, @dataIni, @dataFim)) % 1440 / 60 AS varchar(2)) + ' hora(s) ' + CAST(ABS(DATEDIFF(minute, @dataIni, @dataFim)) % 60 AS varchar(2)) + ' minuto(s)' END
+END
+GO
+CREATE FUNCTION BackupPath() RETURNS nvarchar(400) AS
+BEGIN
+RETURN CAST(SERVERPROPERTY('InstanceDefaultBackupPath') AS nvarchar(400))
+END
+GO
+CREATE FUNCTION CriarCNF(@Numero int) RETURNS varchar(8) AS
+BEGIN
+RETURN RIGHT('0000000' + CAST((CAST(@Numero AS bigint) * 7919 + 104729) % 99999989 + 1 AS varchar(8)), 8)
+END
+GO
+CREATE FUNCTION CriarChaveDFe(@modelo varchar(2), @serie varchar(3), @Numero int, @cNF varchar(8), @tpEmis varchar(1)) RETURNS varchar(44) AS
+BEGIN
+RETURN (SELECT c.k + CAST(CASE WHEN SUM(CAST(SUBSTRING(c.k, 44 - n.n, 1) AS int) * (2 + (n.n - 1) % 8)) % 11 < 2 THEN 0 ELSE 11 - SUM(CAST(SUBSTRING(c.k, 44 - n.n, 1) AS int) * (2 + (n.n - 1) % 8)) % 11 END AS varchar(1))
+FROM (SELECT RIGHT('00' + CAST(uf.codEstado AS varchar(2)), 2) + RIGHT('0' + CAST(YEAR(GETDATE()) % 100 AS varchar(2)), 2) + RIGHT('0' + CAST(MONTH(GETDATE()) AS varchar(2)), 2)
++ RIGHT('00000000000000' + REPLACE(REPLACE(REPLACE(e.CNPJ, '.', ''), '/', ''), '-', ''), 14) + RIGHT('00' + @modelo, 2) + RIGHT('000' + @serie, 3) + RIGHT('000000000' + CAST(@Numero AS varchar(9)), 9)
++ LEFT(@tpEmis, 1) + RIGHT('00000000' + @cNF, 8) k
+FROM EmitentePadrao ep JOIN Emitentes e ON e.idEmitente = ep.idEmitente JOIN Cidades ci ON ci.idCidade = e.idCidade JOIN Estados uf ON uf.idEstado = ci.idEstado) c
+CROSS JOIN (SELECT a.d + b.d * 10 + 1 n FROM (SELECT 0 d UNION ALL SELECT 1 UNION ALL SELECT 2 UNION ALL SELECT 3 UNION ALL SELECT 4 UNION ALL SELECT 5 UNION ALL SELECT 6 UNION ALL SELECT 7 UNION ALL SELECT 8 UNION ALL SELECT 9) a
+CROSS JOIN (SELECT 0 d UNION ALL SELECT 1 UNION ALL SELECT 2 UNION ALL SELECT 3 UNION ALL SELECT 4) b) n
+WHERE n.n <= 43 GROUP BY c.k)
+END
+GO
 CREATE VIEW MenuH AS
 SELECT m.idMenu, m.idMenuSuperior, CASE WHEN s.idMenu IS NULL THEN 0 WHEN s2.idMenu IS NULL THEN 1 ELSE 2 END Nivel, m.Descricao,
 ISNULL(s2.Descricao + ' > ', '') + ISNULL(s.Descricao + ' > ', '') + m.Descricao DescFull,
@@ -4194,7 +4234,7 @@ LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idC
 WHERE ai.idAtendimento = @idAtendimento)
 GO
 CREATE FUNCTION RelatAtendimentos(@dataIni datetime, @dataFim datetime, @campoFiltroData varchar(50)) RETURNS TABLE AS RETURN (
-SELECT p.Pessoa, a.idAtendimento, a.DAV, a.DAVVinculado, a.Tipo, c.Descricao Classe, a.Abertura, a.Ocorrencia, a.CondicData, a.Fechamento, a.DataEntregaPrev, a.DataEntrega, DATEDIFF(day, a.DataEntregaPrev, a.DataEntrega) DataEntregaDif,
+SELECT p.Pessoa, a.idAtendimento, a.DAV, a.DAVVinculado, a.Tipo, c.Descricao Classe, a.Abertura, a.Ocorrencia, a.CondicData, a.Fechamento, a.DataEntregaPrev, a.DataEntrega, dbo.difDatas(a.DataEntregaPrev, a.DataEntrega) DataEntregaDif,
 a.DataCancelamento, a.DataFatura, p.idAuxiliar, a.idPessoa, a.idEndereco, p.Nome, p.Fantasia, a.CPFCNPJ, ISNULL(e.Logradouro, '') + ISNULL(', ' + e.Numero, '') + ISNULL(' - ' + e.Bairro, '') Endereco,
 p.TelefoneRes, p.TelefoneCom, p.Celular, a.Observacoes, a.Identificador1, a.Identificador2, a.Identificador3, a.Identificador4, a.Identificador5, a.Frota, a.Cor, a.Renavam, a.Chassi, a.Prisma,
 ISNULL(a.TotalP, 0) TotalProdutos, ISNULL(a.TotalS, 0) TotalServicos, CASE WHEN a.Tipo = 'DV' THEN 0 ELSE ISNULL(a.Total, 0) END TotalVendido, CASE WHEN a.Tipo = 'DV' THEN ISNULL(a.Total, 0) ELSE 0 END TotalDevolvido,
