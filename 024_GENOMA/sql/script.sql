@@ -3885,7 +3885,7 @@ CREATE TYPE typeTabelaNCM AS TABLE(NCM int, Descricao nvarchar(max), Capitulo in
 GO
 CREATE FUNCTION lpad(@texto varchar(max), @tamanho int, @caractere varchar(1)) RETURNS varchar(max) AS
 BEGIN
-RETURN CASE WHEN LEN(@texto) >= @tamanho THEN @texto ELSE RIGHT(REPLICATE(@caractere, @tamanho) + ISNULL(@texto, ''), @tamanho) END
+RETURN RIGHT(REPLICATE(@caractere, @tamanho) + @texto, (LEN(@texto) + @tamanho + ABS(LEN(@texto) - @tamanho)) / 2)
 END
 GO
 CREATE FUNCTION SoNumeros(@texto varchar(max)) RETURNS varchar(max) AS
@@ -3895,7 +3895,7 @@ END
 GO
 CREATE FUNCTION difDatas(@dataIni datetime, @dataFim datetime) RETURNS varchar(50) AS
 BEGIN
-RETURN CASE WHEN @dataIni IS NULL OR @dataFim IS NULL THEN NULL ELSE CAST(DATEDIFF(minute, @dataIni, @dataFim) / 1440 AS varchar(10)) + ' dia(s) ' + CAST(ABS(DATEDIFF(minute, @dataIni, @dataFim)) % 1440 / 60 AS varchar(2)) + ' hora(s) ' + CAST(ABS(DATEDIFF(minute, @dataIni, @dataFim)) % 60 AS varchar(2)) + ' minuto(s)' END
+RETURN SUBSTRING(CAST(DATEDIFF(minute, @dataIni, @dataFim) / 1440 AS varchar(10)) + ' dia(s) ' + CAST(ABS(DATEDIFF(minute, @dataIni, @dataFim)) % 1440 / 60 AS varchar(2)) + ' hora(s) ' + CAST(ABS(DATEDIFF(minute, @dataIni, @dataFim)) % 60 AS varchar(2)) + ' minuto(s)', 1, 50 + DATEDIFF(minute, @dataIni, @dataFim) * 0)
 END
 GO
 CREATE FUNCTION BackupPath() RETURNS nvarchar(400) AS
