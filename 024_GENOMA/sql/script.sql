@@ -29,7 +29,7 @@ CnpjLoja nvarchar(255),
 CodigoIdentificadorPneu nvarchar(255),
 NumeroLote nvarchar(255),
 DataValidadeLote datetime,
-QuantidadeEstoque nvarchar(255),
+QuantidadeEstoque decimal(18,4),
 TipoEstoque nvarchar(255),
 DataEstoque datetime)
 GO
@@ -74,7 +74,7 @@ NumeroIdentificacaoPneu nvarchar(255),
 NumeroLote nvarchar(255),
 DataValidadeLote datetime,
 Quantidade decimal(18,4),
-ValorFinalTransicao nvarchar(255),
+ValorFinalTransicao decimal(18,4),
 NumeroNF nvarchar(255),
 DataTransacao datetime,
 TipoTransacao nvarchar(255),
@@ -306,10 +306,10 @@ idClasse int,
 idContrato bigint,
 idObjeto int,
 idCotacao bigint,
-TotalD nvarchar(255),
+TotalD decimal(18,4),
 idContaCaixa bigint,
 idCaixa bigint,
-Integrar nvarchar(255),
+Integrar bit DEFAULT 0,
 idMesclado int)
 GO
 CREATE TABLE AtendimentosClasse(
@@ -500,7 +500,7 @@ NomeBackup nvarchar(255),
 Caminho nvarchar(255),
 Usuario nvarchar(255),
 Computador nvarchar(255),
-Data nvarchar(255))
+Data datetime)
 GO
 CREATE TABLE Bancos(
 idBanco int NOT NULL PRIMARY KEY,
@@ -931,7 +931,7 @@ TituloIdent2 nvarchar(255),
 TituloIdent3 nvarchar(255),
 TituloIdent4 nvarchar(255),
 TituloIdent5 nvarchar(255),
-UsaECF nvarchar(255),
+UsaECF bit DEFAULT 0,
 ApiNFSe nvarchar(255),
 EstoqueMinimoComparer nvarchar(255),
 GenomaTokenDFe nvarchar(255),
@@ -1653,8 +1653,8 @@ idTabelaA nvarchar(255),
 idTabelaB nvarchar(255),
 BC_ICMS_ST_RETIDO_UF_REMETENTE nvarchar(255),
 ICMS_ST_RETIDO_UF_REMETENTE nvarchar(255),
-PercDesc nvarchar(255),
-PercAcre nvarchar(255),
+PercDesc decimal(18,4),
+PercAcre decimal(18,4),
 vBCSTDest decimal(18,4),
 vICMSSTDest decimal(18,4))
 GO
@@ -2050,7 +2050,7 @@ Recorrencia int,
 StatusNotas int,
 EnvioAutomaticoAtivado bit DEFAULT 0,
 NomeContabilista nvarchar(255),
-QuantidadeDeXMLsEnviados bit DEFAULT 0,
+QuantidadeDeXMLsEnviados decimal(18,4),
 NomeDoComputador nvarchar(255),
 ModeloNotaFiscal int)
 GO
@@ -2492,7 +2492,7 @@ pAliqEfetIBS decimal(18,4),
 cClassTrib nvarchar(255))
 GO
 CREATE TABLE ItensInventario(
-Data nvarchar(255),
+Data datetime,
 idItem bigint,
 QRef nvarchar(255),
 CustoMedio decimal(18,4),
@@ -2607,7 +2607,7 @@ NCM int,
 CEPLocalCarrega nvarchar(255),
 CEPLocalDescarrega nvarchar(255),
 ChaveMDFe nvarchar(100),
-QtdNFe nvarchar(255),
+QtdNFe decimal(18,4),
 ValorCargaTotal decimal(18,4),
 PesoBrutoTotal decimal(18,4),
 Recibo nvarchar(255),
@@ -2857,7 +2857,7 @@ TipoTroco nvarchar(255),
 DescricaoECF nvarchar(255),
 ValorMin decimal(18,4),
 ValorMax decimal(18,4),
-Integrar nvarchar(255))
+Integrar bit DEFAULT 0)
 GO
 CREATE TABLE PagtoPlano(
 idPagtoPlano int NOT NULL PRIMARY KEY,
@@ -2877,7 +2877,7 @@ AcreMin decimal(18,4),
 AcreMax decimal(18,4),
 DescProd bit DEFAULT 0,
 FPGPNT nvarchar(255),
-Integrar nvarchar(255))
+Integrar bit DEFAULT 0)
 GO
 CREATE TABLE Paises(
 idPais int,
@@ -3076,7 +3076,7 @@ RegimeTributarioEspecial int,
 OrgaoPublico bit DEFAULT 0,
 IncentivadorCultural bit DEFAULT 0,
 IncentivoFiscal bit DEFAULT 0,
-Integrar nvarchar(255),
+Integrar bit DEFAULT 0,
 idVendedor int,
 idOperador int,
 NomeOperador nvarchar(255),
