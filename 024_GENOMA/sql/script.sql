@@ -1001,7 +1001,7 @@ AppKey nvarchar(255),
 Password nvarchar(255),
 ClientId nvarchar(255),
 ClientSecret nvarchar(255),
-CertificadoDigital nvarchar(255),
+CertificadoDigital varbinary(max),
 QRCode bit DEFAULT 0,
 UltimaConsulta datetime)
 GO
@@ -1329,7 +1329,7 @@ vFCPSTRetTot decimal(18,4),
 vIPIDevolTot decimal(18,4),
 xImprimeFatura bit DEFAULT 0,
 xMovimentaFinanceiro bit DEFAULT 0,
-ArquivoNFe nvarchar(255),
+ArquivoNFe varbinary(max),
 ProtAutorizacaoNFSe nvarchar(255),
 ProtCancelamentoNFSe nvarchar(255),
 idNFSe nvarchar(255),
@@ -1351,12 +1351,12 @@ IND_NAT_REC nvarchar(255),
 IND_DEC nvarchar(255),
 TipoRecolhimento nvarchar(255),
 MD5 nvarchar(255),
-ArquivoXMLCanc nvarchar(max),
+ArquivoXMLCanc varbinary(max),
 ArqLog nvarchar(max))
 GO
 CREATE TABLE DocumentosFiscaisArquivos(
-ArquivoNFe nvarchar(255),
-ArquivoXMLCanc nvarchar(max),
+ArquivoNFe varbinary(max),
+ArquivoXMLCanc varbinary(max),
 idDFiscal bigint,
 ArqLog nvarchar(max))
 GO
