@@ -1,3 +1,41 @@
+CREATE TABLE CartoesBandeiras(
+idBandeira int NOT NULL PRIMARY KEY,
+Descricao nvarchar(255),
+Opc smallint)
+GO
+CREATE TABLE CartoesRedes(
+idRede int NOT NULL PRIMARY KEY,
+Nome nvarchar(255),
+CNPJ nvarchar(255))
+GO
+CREATE TABLE Enderecos(
+idEndereco int NOT NULL,
+idPessoa bigint NOT NULL,
+Tipo nvarchar(10),
+xCobranca bit DEFAULT 0,
+Logradouro nvarchar(255),
+Numero nvarchar(255),
+CEP nvarchar(255),
+Complemento nvarchar(255),
+idCidade int,
+Bairro nvarchar(255),
+idUF nvarchar(255),
+idPais int,
+idRegiao int,
+TipoRural nvarchar(255),
+NomeRural nvarchar(255),
+IE nvarchar(255),
+Cidade nvarchar(255),
+Pais nvarchar(255),
+CodCidade nvarchar(255),
+CodPais int,
+CodUF int,
+Estado nvarchar(10),
+NomeCF nvarchar(255),
+Inativo bit DEFAULT 0,
+DataInativo datetime,
+PRIMARY KEY (idPessoa, idEndereco))
+GO
 CREATE TABLE AcceraClientesItens(
 Fornecedor nvarchar(255),
 Codigo bigint IDENTITY(1,1) PRIMARY KEY,
@@ -465,7 +503,8 @@ Numeracao nvarchar(255),
 PesoLiquido decimal(18,4),
 PesoBruto decimal(18,4),
 idTransportador bigint,
-idEnderecoTrans int)
+idEnderecoTrans int,
+CONSTRAINT FK_AtendimentosTransp_Enderecos FOREIGN KEY (idTransportador, idEnderecoTrans) REFERENCES Enderecos(idPessoa, idEndereco))
 GO
 CREATE TABLE AuditoriaPermissoes(
 idEmitente int,
@@ -617,12 +656,9 @@ Dias1Vencto int,
 Cadastro datetime,
 Atualizacao datetime,
 Inativo bit DEFAULT 0,
-CNPJ nvarchar(255))
-GO
-CREATE TABLE CartoesBandeiras(
-idBandeira int,
-Descricao nvarchar(255),
-Opc smallint)
+CNPJ nvarchar(255),
+CONSTRAINT FK_Cartoes_CartoesBandeiras FOREIGN KEY (idBandeira) REFERENCES CartoesBandeiras(idBandeira),
+CONSTRAINT FK_Cartoes_CartoesRedes FOREIGN KEY (idRede) REFERENCES CartoesRedes(idRede))
 GO
 CREATE TABLE CartoesCredenciadorasVinculos(
 idVinculo int IDENTITY(1,1) PRIMARY KEY,
@@ -635,11 +671,6 @@ GO
 CREATE TABLE CartoesGerenciadoras(
 idGerenciadora int,
 Nome nvarchar(255))
-GO
-CREATE TABLE CartoesRedes(
-idRede int,
-Nome nvarchar(255),
-CNPJ nvarchar(255))
 GO
 CREATE TABLE CatalogoJaltevia(
 TOTA1 nvarchar(255),
@@ -2010,34 +2041,6 @@ IRPJ decimal(18,4),
 CSLL decimal(18,4),
 idEmitente int)
 GO
-CREATE TABLE Enderecos(
-idEndereco int NOT NULL,
-idPessoa bigint NOT NULL,
-Tipo nvarchar(10),
-xCobranca bit DEFAULT 0,
-Logradouro nvarchar(255),
-Numero nvarchar(255),
-CEP nvarchar(255),
-Complemento nvarchar(255),
-idCidade int,
-Bairro nvarchar(255),
-idUF nvarchar(255),
-idPais int,
-idRegiao int,
-TipoRural nvarchar(255),
-NomeRural nvarchar(255),
-IE nvarchar(255),
-Cidade nvarchar(255),
-Pais nvarchar(255),
-CodCidade nvarchar(255),
-CodPais int,
-CodUF int,
-Estado nvarchar(10),
-NomeCF nvarchar(255),
-Inativo bit DEFAULT 0,
-DataInativo datetime,
-PRIMARY KEY (idPessoa, idEndereco))
-GO
 CREATE TABLE EnvioAutomaticoXml(
 IdEnvioAutomaticoXml int IDENTITY(1,1) PRIMARY KEY,
 DataInicialDosArquivos datetime,
@@ -3158,7 +3161,8 @@ Descricao nvarchar(255),
 Tipo nvarchar(10),
 Cadastro datetime,
 Atualizacao datetime,
-Chave nvarchar(100))
+Chave nvarchar(100),
+CONSTRAINT UK_PIX UNIQUE (Chave))
 GO
 CREATE TABLE PlanoContas(
 Codigo nvarchar(255),
@@ -3566,7 +3570,8 @@ BoletoAuxCode nvarchar(255),
 idAtendimentoVC bigint,
 DescFull nvarchar(255),
 BoletoNossoNumero int,
-idBoleto int)
+idBoleto int,
+CONSTRAINT FK_Titulos_Cartoes FOREIGN KEY (idCartao) REFERENCES Cartoes(idCartao))
 GO
 CREATE TABLE Titulos_xDel(
 idEmitente int,
@@ -3735,7 +3740,8 @@ TotalPago decimal(18,4),
 Obs nvarchar(max),
 ComputerName nvarchar(255),
 UserName nvarchar(255),
-JustAltVenctoBoleto nvarchar(255))
+JustAltVenctoBoleto nvarchar(255),
+CONSTRAINT FK_TitulosHistorico_Usuarios FOREIGN KEY (idUsuario) REFERENCES Pessoas(idPessoa))
 GO
 CREATE TABLE TitulosHistorico_xDel(
 IdDel int,
@@ -3878,6 +3884,8 @@ IE nvarchar(255),
 IEUF nvarchar(255),
 tpProp smallint,
 idVeiculo int NOT NULL PRIMARY KEY)
+GO
+CREATE UNIQUE INDEX UK_AjustEstoq_Titulo ON AjustEstoq(Titulo) WHERE Titulo IS NOT NULL
 GO
 CREATE TYPE SmallIntList AS TABLE(Value smallint)
 GO

@@ -616,6 +616,26 @@ INSERT INTO Menu(idMenu, idMenuSuperior, Descricao, PermissaoChave, Comando, xFo
 (904, 9, N'Suporte Online', NULL, N'btSuporte', 1, 0, 0),
 (905, 9, N'Manual', NULL, N'btManual', 1, 0, 0)
 GO
+INSERT INTO CartoesBandeiras(idBandeira, Descricao, Opc) VALUES
+(1, N'VISA', '01'),
+(2, N'MASTERCARD', '02'),
+(3, N'AMERICAN EXPRESS', '03'),
+(4, N'SOROCRED', '04'),
+(5, N'DINERS CLUB', '05'),
+(6, N'ELO', '06'),
+(7, N'HIPERCARD', '07'),
+(8, N'AURA', '08'),
+(9, N'CABAL', '09'),
+(10, N'OUTROS', '99')
+GO
+INSERT INTO CartoesRedes(idRede, Nome, CNPJ) VALUES
+(1, N'CIELO', N'01.027.058/0001-91'),
+(2, N'REDE', N'01.425.787/0001-04'),
+(3, N'STONE', NULL),
+(4, N'GETNET', NULL),
+(5, N'PAGSEGURO', NULL),
+(6, N'OUTRA', NULL)
+GO
 INSERT INTO CotacoesStatus(idStatus, Descricao, Altera, Finaliza, PosVenda, Cancela) VALUES
 (1, N'ABERTA', 1, 0, 0, 0),
 (2, N'EM NEGOCIAÇÃO', 1, 0, 0, 0),
