@@ -639,8 +639,8 @@ GO
 INSERT INTO CotacoesStatus(idStatus, Descricao, Altera, Finaliza, PosVenda, Cancela) VALUES
 (1, N'ABERTA', 1, 0, 0, 0),
 (2, N'EM NEGOCIAÇÃO', 1, 0, 0, 0),
-(3, N'PÓS-VENDA', 1, 0, 1, 0),
-(4, N'FINALIZADA', 0, 1, 0, 0),
+(3, N'VENDIDO', 0, 1, 1, 0),
+(4, N'NÃO VENDIDO', 0, 1, 0, 0),
 (5, N'CANCELADA', 0, 0, 0, 1)
 GO
 INSERT INTO ChamadosStatus(Descricao, CorR, CorG, CorB, Padrao) VALUES (N'ABERTO', 255, 255, 255, 1), (N'EM ANDAMENTO', 255, 255, 192, 0), (N'CONCLUÍDO', 192, 255, 192, 0)
