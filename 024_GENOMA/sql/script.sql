@@ -4696,8 +4696,9 @@ DECLARE @novo bigint, @idEmitente int
 SELECT @idEmitente = idEmitente FROM Lancamentos WHERE idLancamento = @idLancamento
 SELECT @novo = (COALESCE(MAX(idTitulo / 10000), 0) + 1) * 10000 + @idEmitente FROM Titulos
 INSERT INTO Titulos(idTitulo, idEmitente, RP, idPessoa, idCentro, idGFinanceiro, Emissao, Documento, Vencimento, VencimentoOriginal, DataBaixa, Historico, Nominal, NumControle, Valor, Total, TotalPago, idLancamento, idAtendimento, idDFiscal, Inativo, Cadastro, Atualizacao)
-SELECT @novo, idEmitente, CASE WHEN Valor < 0 THEN 'P' ELSE 'R' END, idPessoa, idCentro, idGFinanceiro, COALESCE(DataEmissao, DataLancamento), Documento, COALESCE(DataVencimento, DataLancamento), COALESCE(DataVencimento, DataLancamento), DataLancamento,
+SELECT @novo, idEmitente, 'R', idPessoa, idCentro, idGFinanceiro, COALESCE(DataEmissao, DataLancamento), Documento, COALESCE(DataVencimento, DataLancamento), COALESCE(DataVencimento, DataLancamento), DataLancamento,
 Historico, Nominal, NumControle, ABS(Valor), ABS(Valor), ABS(Valor), idLancamento, idAtendimento, idDFiscal, 0, GETDATE(), GETDATE() FROM Lancamentos WHERE idLancamento = @idLancamento
+UPDATE Titulos SET RP = 'P' WHERE idTitulo = @novo AND EXISTS(SELECT 1 FROM Lancamentos WHERE idLancamento = @idLancamento AND Valor < 0)
 UPDATE Lancamentos SET idTitulo = @novo WHERE idLancamento = @idLancamento
 SELECT @novo
 END
@@ -4747,14 +4748,16 @@ END
 GO
 CREATE PROCEDURE PreVendaToAtendimento @idPreVenda bigint, @idAtendimento bigint, @idContaCaixa bigint, @idCaixa bigint, @isDAV bit AS
 BEGIN
-DECLARE @novo bigint, @idEmitente int
+DECLARE @novo bigint, @idEmitente int, @tipo varchar(2)
 SELECT @idEmitente = idEmitente FROM PreVendas WHERE idPreVenda = @idPreVenda
+SET @tipo = 'VD'
+IF @isDAV = 1 SET @tipo = 'OR'
 SET @novo = @idAtendimento
 IF @novo IS NULL
 BEGIN
 SELECT @novo = (COALESCE(MAX(idAtendimento / 10000), 0) + 1) * 10000 + @idEmitente FROM Atendimentos
 INSERT INTO Atendimentos(idAtendimento, idEmitente, Tipo, Abertura, Atualizacao, idPessoa, idEndereco, CodPreVenda, idContaCaixa, idCaixa)
-SELECT @novo, idEmitente, CASE WHEN @isDAV = 1 THEN 'OR' ELSE 'VD' END, GETDATE(), GETDATE(), idPessoa, idEndereco, Numero, @idContaCaixa, @idCaixa FROM PreVendas WHERE idPreVenda = @idPreVenda
+SELECT @novo, idEmitente, @tipo, GETDATE(), GETDATE(), idPessoa, idEndereco, Numero, @idContaCaixa, @idCaixa FROM PreVendas WHERE idPreVenda = @idPreVenda
 END
 INSERT INTO AtendimentosItens(idAtendimento, idAtendimentoItem, idItem, idCodBarras, Descricao, Quantidade, ValorUnitario, idAtendente, Tipo, Cancelado, DescontoTotal, AcrescimoTotal, percDesconto, percAcrescimo, Custo, CustoMedio, Atualizacao)
 SELECT @novo, (SELECT COALESCE(MAX(idAtendimentoItem), 0) FROM AtendimentosItens WHERE idAtendimento = @novo) + ROW_NUMBER() OVER(ORDER BY pi.idPreVendaItem), pi.idItem, pi.idCodBarras, pi.Descricao, pi.Quantidade, pi.ValorUnitario, pi.idAtendente, i.Tipo, 0,
