@@ -4038,8 +4038,11 @@ SELECT a.idEmitente, c.idAtendimento, c.idAtendimentoItem, c.idItem, i.Descricao
 FROM AtendimentosItensConsumo c JOIN Atendimentos a ON a.idAtendimento = c.idAtendimento LEFT JOIN Itens i ON i.idItem = c.idItem
 GO
 CREATE VIEW ListaCheques AS
-SELECT t.idEmitente, t.idTitulo, t.RP, t.idPessoa, p.Nome, t.Emissao, t.Vencimento, t.DataBaixa, t.Documento, t.Valor, t.Total, t.ckNumero, t.ckTitular, t.ckCPFCNPJ, t.ckidBanco, b.Descricao Banco, t.ckAgencia, t.ckNumConta, t.ckCMC7, t.Inativo
-FROM Titulos t LEFT JOIN Pessoas p ON p.idPessoa = t.idPessoa LEFT JOIN Bancos b ON b.idBanco = t.ckidBanco
+SELECT t.idEmitente, t.idTitulo, t.RP, t.Emissao, t.Documento, t.idGFinanceiro, g.Codigo, g.Descricao, g.DescFull, t.Vencimento, t.Historico, t.idPessoa, p.idAuxiliar, p.Nome, p.CPFCNPJ, p.IE,
+ISNULL(p.TelefoneCom, ISNULL(p.TelefoneRes, p.Celular)) Telefone, p.Email, t.Nominal, t.Valor, t.CkTroco ckTroco, ISNULL(t.Total, 0) - ISNULL(t.TotalPago, 0) Saldo, t.TotalPago, t.CkCMC7 ckCMC7, t.CkCPFCNPJ ckCPFCNPJ,
+t.CkTitular ckTitular, t.ckAgencia, t.ckNumConta, t.CkNumero ckNumero, b.Descricao Instituicao, t.DataBaixa, t.Obs, t.idVinculado, t.Cadastro, t.Atualizacao, t.Inativo,
+ISNULL(p.Nome, '') + ' ' + CAST(t.idPessoa AS varchar(20)) OrdemCobranca
+FROM Titulos t LEFT JOIN Pessoas p ON p.idPessoa = t.idPessoa LEFT JOIN Bancos b ON b.idBanco = t.CkidBanco LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro
 WHERE t.Cheque = 1
 GO
 CREATE VIEW ListaCuponsEmitidos AS
@@ -4096,13 +4099,19 @@ CREATE VIEW RelatTitulos AS
 SELECT t.idEmitente, t.idTitulo, h.idHistorico, h.Tipo, h.DataHora, t.idPessoa, h.idUsuario, t.Documento, t.Vencimento, t.VencimentoOriginal, t.DataBaixa, t.Historico,
 t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Desconto, t.Deducao, t.Total, t.TotalPago, t.NumControle, t.Portador, t.idGFinanceiro, t.idDFiscal, t.xDespAcess, t.idAtendimento,
 t.idTituloUniao, t.idTituloRepar, t.Cheque, t.Cartao, t.ckNumero, t.CkTroco ckTroco, t.ckCPFCNPJ, t.ckTitular, t.ckAgencia, t.ckNumConta, t.ckidBanco, t.idVinculado, t.Emissao, t.Nominal,
-p.Nome, t.idCentro, c.CodCentro, c.Descricao Centro, g.DescFull, t.TarifaCartao, t.Inativo, t.RP, t.Obs, t.BoletoNossoNumero, t.BoletoNumeroDocumento, t.BoletoIdConta BoletoidConta, t.idArquivo, t.idContaPrevista
+p.Nome, t.idCentro, c.CodCentro, c.Descricao Centro, g.DescFull, t.TarifaCartao, t.Inativo, t.RP, t.Obs, t.BoletoNossoNumero, t.BoletoNumeroDocumento, t.BoletoIdConta BoletoidConta, t.idArquivo, t.idContaPrevista,
+p.idAuxiliar, p.CPFCNPJ, p.IE, ISNULL(p.TelefoneCom, ISNULL(p.TelefoneRes, p.Celular)) Telefone, p.Email, ISNULL(p.Nome, '') + ' ' + CAST(t.idPessoa AS varchar(20)) OrdemCobranca
 FROM Titulos t LEFT JOIN Pessoas p ON p.idPessoa = t.idPessoa LEFT JOIN Centros c ON c.idCentro = t.idCentro LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro
 LEFT JOIN TitulosHistorico h ON h.idTitulo = t.idTitulo AND h.idHistorico = (SELECT MAX(x.idHistorico) FROM TitulosHistorico x WHERE x.idTitulo = t.idTitulo)
 GO
 CREATE VIEW RelatCartoes AS
-SELECT t.idEmitente, t.idTitulo, t.idCartao, c.Descricao Cartao, b.Descricao Bandeira, r.Nome Rede, t.idPessoa, p.Nome, t.Emissao, t.Vencimento, t.DataBaixa, t.Documento, t.CrtAutorizacao, t.Valor, t.TarifaCartao, t.Total, t.TotalPago, t.RP, t.Inativo
-FROM Titulos t JOIN Cartoes c ON c.idCartao = t.idCartao LEFT JOIN CartoesBandeiras b ON b.idBandeira = c.idBandeira LEFT JOIN CartoesRedes r ON r.idRede = c.idRede LEFT JOIN Pessoas p ON p.idPessoa = t.idPessoa
+SELECT t.idEmitente, t.idTitulo, t.RP, t.Emissao, t.Documento, t.idGFinanceiro, g.Codigo, g.Descricao, g.DescFull, t.Vencimento, t.NumControle, t.Portador, t.Historico, t.idPessoa, p.Nome, p.idAuxiliar, p.CPFCNPJ, p.IE, p.Email,
+ISNULL(p.TelefoneCom, ISNULL(p.TelefoneRes, p.Celular)) Telefone, t.Valor, t.TarifaCartao, t.Total, t.TotalPago, t.DataBaixa,
+(SELECT MIN(pa.Nome) FROM AtendimentosItens ai JOIN Pessoas pa ON pa.idPessoa = ai.idAtendente WHERE ai.idAtendimento = t.idAtendimento) Atendente, t.Inativo, t.Obs, t.idDFiscal, t.idAtendimento,
+CASE WHEN t.idAtendimento IS NOT NULL THEN 'ATENDIMENTO' WHEN t.idDFiscal IS NOT NULL THEN 'DOCUMENTO FISCAL' WHEN t.idContrato IS NOT NULL THEN 'CONTRATO' ELSE 'TÍTULO' END Origem,
+t.Cadastro, t.Atualizacao, t.idContrato, t.idObjeto, g.DescFull ContaFinanceira, t.idCentro, ce.CodCentro, ce.Descricao Centro, t.idCartao, c.Descricao DescCartao, b.Descricao DescBandeira, c.Operacao, r.Nome Rede, t.CrtAutorizacao
+FROM Titulos t JOIN Cartoes c ON c.idCartao = t.idCartao LEFT JOIN CartoesBandeiras b ON b.idBandeira = c.idBandeira LEFT JOIN CartoesRedes r ON r.idRede = c.idRede
+LEFT JOIN Pessoas p ON p.idPessoa = t.idPessoa LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro LEFT JOIN Centros ce ON ce.idCentro = t.idCentro
 GO
 CREATE VIEW RelatTitulosAntecipacao AS
 SELECT ta.idAntecipacao, ta.Numero, ta.DataContrato, ta.DataProcessamento, ta.Desconto, ta.idGFinanceiro, g.DescFull,
@@ -4143,7 +4152,7 @@ c.idStatus, s.Descricao Status, s.Altera, s.Finaliza, s.Cancela, (SELECT COALESC
 FROM Cotacoes c LEFT JOIN CotacoesStatus s ON s.idStatus = c.idStatus
 GO
 CREATE VIEW RelatDFiscalNatOpe AS
-SELECT DISTINCT df.Natureza, CASE df.TipoOperacao WHEN 0 THEN 'ENTRADA' ELSE 'SAÍDA' END Operacao FROM DocumentosFiscais df WHERE df.Natureza IS NOT NULL
+SELECT df.idEmitente, df.idDFiscal, df.Natureza, CASE df.TipoOperacao WHEN 0 THEN 'ENTRADA' ELSE 'SAÍDA' END Operacao, df.TotalNota Valor, df.Emissao, df.Status FROM DocumentosFiscais df WHERE df.Natureza IS NOT NULL
 GO
 CREATE VIEW RelatDocFiscalMesmaNatOpe AS
 SELECT df.idEmitente, df.idDFiscal, df.ChaveNfe ChaveNFe, df.Numero, df.Modelo, df.Serie, df.Emissao, df.Nome, df.CPFCNPJ, df.TotalNota, df.Natureza, df.TipoOperacao, df.Status
