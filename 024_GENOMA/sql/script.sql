@@ -4382,11 +4382,12 @@ FROM Titulos t LEFT JOIN Pessoas p ON p.idPessoa = t.idPessoa LEFT JOIN GFinance
 WHERE t.idContrato IS NOT NULL AND (ISNULL(@RP, '') = '' OR t.RP = @RP) AND CAST(t.Vencimento AS date) BETWEEN @dataIni AND @dataFim)
 GO
 CREATE FUNCTION FluxoCaixa(@dataInicial datetime, @dataFinal datetime, @contas varchar(max)) RETURNS TABLE AS RETURN (
-SELECT CAST(t.Vencimento AS date) Vencimento, SUM(CASE WHEN t.RP = 'R' THEN t.Total ELSE -t.Total END) Valor,
+SELECT d.Vencimento, d.Valor,
 (SELECT COALESCE(SUM(l.Valor), 0) FROM Lancamentos l WHERE ISNULL(l.xDel, 0) = 0 AND (ISNULL(@contas, '') = '' OR ',' + @contas + ',' LIKE '%,' + CAST(l.idConta AS varchar(20)) + ',%'))
-+ (SELECT COALESCE(SUM(CASE WHEN x.RP = 'R' THEN x.Total ELSE -x.Total END), 0) FROM Titulos x WHERE x.DataBaixa IS NULL AND ISNULL(x.Inativo, 0) = 0 AND CAST(x.Vencimento AS date) BETWEEN @dataInicial AND CAST(t.Vencimento AS date)) Saldo
++ (SELECT COALESCE(SUM(CASE WHEN x.RP = 'R' THEN x.Total ELSE -x.Total END), 0) FROM Titulos x WHERE x.DataBaixa IS NULL AND ISNULL(x.Inativo, 0) = 0 AND CAST(x.Vencimento AS date) BETWEEN @dataInicial AND d.Vencimento) Saldo
+FROM (SELECT CAST(t.Vencimento AS date) Vencimento, SUM(CASE WHEN t.RP = 'R' THEN t.Total ELSE -t.Total END) Valor
 FROM Titulos t WHERE t.DataBaixa IS NULL AND ISNULL(t.Inativo, 0) = 0 AND CAST(t.Vencimento AS date) BETWEEN @dataInicial AND @dataFinal
-GROUP BY CAST(t.Vencimento AS date))
+GROUP BY CAST(t.Vencimento AS date)) d)
 GO
 CREATE FUNCTION ListaDetalhesArqRetorno(@idConta bigint, @idArquivo int, @Ano int, @Mes int) RETURNS TABLE AS RETURN (
 SELECT c.idBanco, d.idConta, d.idArquivo, a.NomeArquivo, a.Cadastro, t.idPessoa, p.idAuxiliar, p.Nome, t.idTitulo, t.Emissao, t.DataBaixa, t.Documento, t.Historico, d.NumSequencial, d.NossoNumero,
