@@ -2,7 +2,7 @@ using Auxiliar;
 using DAL;
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using System;
 using System.Drawing;

@@ -79,7 +79,7 @@ namespace GENOMA.UserInterface
             this.cboBanco.SelectedValue = conta.idBanco;
             // Index 0 means checking and 1 means savings, matching the order of the cboTipo items;
             // any type other than checking shows as savings.
-            this.cboTipo.SelectedIndex = conta.Tipo == Modelos.PessoaTipoConta.ContaCorrente ? 0 : 1;
+            this.cboTipo.SelectedIndex = conta.Tipo == Modelos.PessoaTipoConta.Corrente ? 0 : 1;
             this.txtAgencia.Text = conta.Agencia;
             this.txtConta.Text = conta.Conta;
             this.txtObs.Text = conta.Obs;
@@ -392,7 +392,7 @@ namespace GENOMA.UserInterface
                 contas.idConta = this.idC;
                 contas.idBanco = Convert.ToInt32(this.cboBanco.SelectedValue);
                 // No selection (-1) is saved as checking.
-                contas.Tipo = this.cboTipo.SelectedIndex <= 0 ? Modelos.PessoaTipoConta.ContaCorrente : Modelos.PessoaTipoConta.Poupanca;
+                contas.Tipo = this.cboTipo.SelectedIndex <= 0 ? Modelos.PessoaTipoConta.Corrente : Modelos.PessoaTipoConta.Poupanca;
                 contas.Agencia = this.txtAgencia.Text;
                 contas.Conta = this.txtConta.Text;
                 contas.Obs = this.txtObs.Text;

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.MontaFiltro;
 using GENOMA.UserGeral;
 using Auxiliar;

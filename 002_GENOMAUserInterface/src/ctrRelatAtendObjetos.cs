@@ -9,7 +9,7 @@ using System.Collections.Generic;
 using Auxiliar;
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using DevExpress.XtraTab;
 using DevExpress.Utils;

@@ -9,7 +9,7 @@ using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.UserGeral;
 using Auxiliar;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.MontaFiltro;
 using zFerramentas;
 

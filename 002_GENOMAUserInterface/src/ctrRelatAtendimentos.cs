@@ -11,7 +11,7 @@ using Auxiliar;
 using GENOMA.BLL;
 using DevExpress.Utils;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.UserGeral;
 using GENOMA.MontaFiltro;
 #endregion

@@ -11,7 +11,7 @@ using GENOMA.MontaFiltro;
 using Auxiliar;
 using GENOMA.UserGeral;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.BLL;
 
 namespace GENOMA.UserInterface

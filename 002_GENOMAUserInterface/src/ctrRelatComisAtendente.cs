@@ -4,7 +4,7 @@ using zFerramentas;
 using GENOMA.Modelos;
 using GENOMA.UserGeral;
 using Auxiliar;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.MontaFiltro;
 using GENOMA.BLL;
 using System.Data;

@@ -8,7 +8,7 @@ using GENOMA.BLL;
 using System.Threading;
 using zFerramentas;
 using GENOMA.UserGeral;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 
 namespace GENOMA.UserInterface {
     public partial class ctrRelatContas : UserControl {

@@ -7,7 +7,7 @@ using GENOMA.BLL;
 using GENOMA.Modelos;
 using System.IO;
 using System.Diagnostics;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.UserGeral;
 using Auxiliar;
 

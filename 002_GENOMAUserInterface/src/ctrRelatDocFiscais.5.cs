@@ -22,7 +22,7 @@ using XmlSources.Classes.Bases;
 using XmlSources.Classes.NFe.procNFe_v4_00;
 using GENOMA.Modelos.ReformaTributaria;
 using System.Linq;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using WelvaRa;
 
 namespace GENOMA.UserInterface

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using static GENOMA.Modelos.Enums;
 using GENOMA.Modelos;
 using GENOMA.BLL;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 
 namespace GENOMA.UserInterface

@@ -10,7 +10,7 @@ using System.IO;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.MontaFiltro;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 
 using Auxiliar;

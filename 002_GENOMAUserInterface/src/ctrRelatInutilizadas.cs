@@ -11,7 +11,7 @@ using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.UserGeral;
 using GENOMA.MontaFiltro;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 
 namespace GENOMA.UserInterface
 {

@@ -8,7 +8,7 @@ using GENOMA.Modelos.Dados;
 using GENOMA.UserGeral;
 using zFerramentas;
 using System.Linq;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTab;
 using System.Data;

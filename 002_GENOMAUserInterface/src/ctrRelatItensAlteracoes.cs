@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using zFerramentas;
 using GENOMA.UserGeral;
 using Auxiliar;

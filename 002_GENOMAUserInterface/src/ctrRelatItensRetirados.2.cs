@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.UserGeral;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.BLL.Util;
 using GENOMA.Modelos.Dados;
 using System.Drawing;

@@ -7,7 +7,7 @@ using Auxiliar;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using System.Data;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using GENOMA.MontaFiltro;
 using zFerramentas;

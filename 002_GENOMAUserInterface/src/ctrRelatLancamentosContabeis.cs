@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 using GENOMA.Modelos;
 using GENOMA.BLL;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using DevExpress.XtraEditors;
 
 using Auxiliar;

@@ -10,7 +10,7 @@ using Auxiliar;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Dados;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using zFerramentas;
 using System.Data.SqlClient;

@@ -7,7 +7,7 @@ using Auxiliar;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.UserGeral;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 
 namespace GENOMA.UserInterface
 {

@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using GENOMA.BLL;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using Auxiliar;
 using GENOMA.Modelos;
 using GENOMA.UserGeral;
 using GENOMA.MontaFiltro;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using System.Net.Http;
 
 namespace GENOMA.UserInterface

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Dados;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using zFerramentas;
 using Config = GENOMA.Modelos.Util.Config;

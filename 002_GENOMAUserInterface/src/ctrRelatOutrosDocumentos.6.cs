@@ -3,7 +3,7 @@ using GENOMA.BLL;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using System;
 using System.Collections.Generic;
 using System.Data;

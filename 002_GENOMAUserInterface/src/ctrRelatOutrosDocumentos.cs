@@ -3,7 +3,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using GENOMA.zFerramentas;
 using GENOMA.MontaFiltro;

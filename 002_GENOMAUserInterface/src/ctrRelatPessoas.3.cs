@@ -11,7 +11,7 @@ using GENOMA.BLL;
 using GENOMA.BLL.Interface;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using GENOMA.UserInterface.Properties;
 using RelatorioFastReport;

@@ -9,7 +9,7 @@ using GENOMA.MontaFiltro;
 using GENOMA.Modelos;
 using System.Collections.Generic;
 using Auxiliar;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using System.Data.SqlClient;
 using System.Drawing.Imaging;
 using System.IO;

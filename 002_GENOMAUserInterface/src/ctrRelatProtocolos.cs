@@ -10,7 +10,7 @@ using Auxiliar;
 using GENOMA.BLL;
 using GENOMA.MontaFiltro;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using System.Drawing.Drawing2D;
 using GENOMA.DAL;

@@ -11,7 +11,7 @@ using GENOMA.BLL;
 using Auxiliar;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Dados;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using DevExpress.XtraEditors;
 using zFerramentas;

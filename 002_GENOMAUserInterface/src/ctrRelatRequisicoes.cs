@@ -10,7 +10,7 @@ using GENOMA.BLL;
 using GENOMA.Modelos;
 using Auxiliar;
 using DevExpress.XtraEditors.Controls;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using DevExpress.XtraTab;
 using DevExpress.XtraTab.ViewInfo;
 using System.Drawing.Drawing2D;

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using zFerramentas;
 using zFerramentas.Modelos;
 using GENOMA.MontaFiltro;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 
 namespace GENOMA.UserInterface
 {

@@ -5,7 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Auxiliar;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 
 #endregion

@@ -7,7 +7,7 @@ using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.DAL;
 using zFerramentas;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using System.Collections;
 using GENOMA.UserInterface.Formularios;

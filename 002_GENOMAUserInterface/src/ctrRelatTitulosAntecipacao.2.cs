@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using GENOMA.Modelos;
 using System.Drawing;
 using GENOMA.UserGeral;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 
 namespace GENOMA.UserInterface
 {

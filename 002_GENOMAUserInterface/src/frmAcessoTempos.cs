@@ -1,7 +1,7 @@
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.UserGeral;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;

@@ -9,7 +9,7 @@ using System.Linq;
 using System.Data;
 using Microsoft.Win32;
 using GENOMA.UserGeral;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.Modelos;
 using System.Diagnostics;
 using GENOMA.BLL;

@@ -5,7 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.UserGeral;
 using GENOMA.UserInterface.Properties;
 

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using zFerramentas;
 
 namespace GENOMA.UserInterface

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using GENOMA.UserGeral;
 using GENOMA.Modelos;
 using Auxiliar;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.BLL;
 using GENOMA.UserInterface.CRM;
 using zFerramentas;

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Linq;
 using GENOMA.Modelos;
 using GENOMA.DAL;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using zFerramentas;
 using System.Windows.Forms;
 using GENOMA.Modelos.Modelo;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using GENOMA.Modelos;
 using GENOMA.BLL;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using zFerramentas;
 

@@ -2,7 +2,7 @@ using GENOMA.BLL;
 using DevExpress.XtraEditors;
 using Microsoft.VisualBasic;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using Newtonsoft.Json;
 using System.Xml.Serialization;
 using zFerramentas;

@@ -3,7 +3,7 @@ using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Events.Args;
 using GENOMA.Modelos.Base.Infraestructure.Events.Handler;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.UserGeral;
 using System;
 using System.Collections.Generic;

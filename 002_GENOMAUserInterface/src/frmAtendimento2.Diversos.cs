@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using GENOMA.Modelos;
 using GENOMA.BLL;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using DevExpress.XtraEditors;
 

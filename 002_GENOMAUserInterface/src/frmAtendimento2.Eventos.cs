@@ -9,7 +9,7 @@ using System.Drawing;
 using DevExpress.XtraEditors;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Dados;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 
 namespace GENOMA.UserInterface
 {

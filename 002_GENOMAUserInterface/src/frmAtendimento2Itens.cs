@@ -8,8 +8,8 @@ using System.Windows.Forms;
 using GENOMA.BLL;
 using GENOMA.UserGeral;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Util;
 using Auxiliar;
 using zFerramentas;
 

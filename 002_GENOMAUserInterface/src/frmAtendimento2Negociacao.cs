@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using Auxiliar;
 

@@ -3,7 +3,7 @@ using DevExpress.Utils.Win;
 using DevExpress.XtraEditors;
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using System;
 using System.Collections.Generic;

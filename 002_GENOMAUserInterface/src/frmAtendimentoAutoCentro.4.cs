@@ -1,8 +1,8 @@
 using DevExpress.XtraEditors;
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using System;
 using System.Data;

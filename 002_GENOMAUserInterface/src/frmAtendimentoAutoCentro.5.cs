@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using Auxiliar;
 using GENOMA.BLL;

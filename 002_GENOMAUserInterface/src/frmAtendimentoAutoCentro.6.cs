@@ -4,7 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using zFerramentas;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;

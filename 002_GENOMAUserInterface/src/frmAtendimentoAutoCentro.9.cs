@@ -9,7 +9,7 @@ using Auxiliar;
 
 using System.Linq;
 using GENOMA.Modelos.Dados;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.UserGeral;
 
 #endregion

@@ -7,7 +7,7 @@ using System.Data;
 using GENOMA.Modelos;
 using GENOMA.BLL;
 using GENOMA.UserGeral;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using System.Drawing;
 using zFerramentas;
 

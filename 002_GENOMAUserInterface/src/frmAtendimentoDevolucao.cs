@@ -1,7 +1,7 @@
 using DevExpress.Utils;
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using System;
 using System.Collections.Generic;

@@ -7,8 +7,8 @@ using System.Windows.Forms;
 using GENOMA.Modelos;
 using GENOMA.BLL;
 using BoletoNet;
-using GENOMA.Modelos.Enums;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Util;
 
 namespace GENOMA.UserInterface
 {

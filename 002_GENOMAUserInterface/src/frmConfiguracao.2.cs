@@ -4,7 +4,7 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using System.Windows.Forms;
 using System;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using System.Collections.Generic;
 

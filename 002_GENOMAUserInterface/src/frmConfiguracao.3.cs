@@ -1,6 +1,6 @@
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;

@@ -10,7 +10,7 @@ using GENOMA.BLL;
 using GENOMA.Modelos.Negocio;
 using ESC;
 using GENOMA.OBJ;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserInterface.Editores;
 using GENOMA.BLL.FOCUSNFe;
 using GENOMA.OBJ.Focus;

@@ -4,7 +4,7 @@ using static GENOMA.Modelos.Util;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using zFerramentas;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 
 namespace GENOMA.UserInterface
 {

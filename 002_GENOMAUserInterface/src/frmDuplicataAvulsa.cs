@@ -8,7 +8,7 @@ using System.Diagnostics;
 using System.IO;
 using GENOMA.Modelos;
 using GENOMA.BLL;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 
 namespace GENOMA.UserInterface

@@ -1,5 +1,5 @@
 using GENOMA.BLL;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using Auxiliar;
 using zFerramentas;
 using System;

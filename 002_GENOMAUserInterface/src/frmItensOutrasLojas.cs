@@ -1,6 +1,6 @@
 using GENOMA.BLL;
 using GENOMA.Modelos.Dados;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.UserGeral;
 using System;
 using System.Collections.Generic;

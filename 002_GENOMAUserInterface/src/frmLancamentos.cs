@@ -10,7 +10,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.UserGeral;
 using GENOMA.UserInterface.Properties;
 using zFerramentas;

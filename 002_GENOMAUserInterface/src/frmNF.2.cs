@@ -8,7 +8,7 @@ using GENOMA.Boleto.Exportar;
 using GENOMA.Interfaces;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Auxiliar;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using static GENOMA.Modelos.Util;
 using GENOMA.Relatorios.NFes;
 using GENOMA.UserGeral;

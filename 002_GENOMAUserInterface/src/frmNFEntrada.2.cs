@@ -11,7 +11,7 @@ using GENOMA.Modelos.SPEDFiscal;
 using GENOMA.UserGeral;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using Auxiliar;
 using DevExpress.XtraEditors.Repository;
 

@@ -3,7 +3,7 @@ using DevExpress.XtraTab;
 using GENOMA.BLL;
 using GENOMA.DAL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

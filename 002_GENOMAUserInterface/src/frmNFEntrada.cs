@@ -9,7 +9,7 @@ using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using GENOMA.Modelos.Dados;
 using GENOMA.Modelos.ReformaTributaria;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UI;
 using GENOMA.UserGeral;
 using GENOMA.UserInterface.FinancaPJ;

@@ -9,8 +9,8 @@ using zFerramentas;
 using GENOMA.BLL;
 using Auxiliar;
 using GENOMA.UserGeral;
-using GENOMA.Modelos.Util;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Enums;
 using GENOMA.Modelos.ReformaTributaria;
 
 namespace GENOMA.UserInterface

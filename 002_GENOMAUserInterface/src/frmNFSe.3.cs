@@ -3,9 +3,9 @@ using System.Linq;
 using System.Windows.Forms;
 using Modelos = GENOMA.Modelos;
 using DAL = GENOMA.DAL;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.Modelos.Auxiliar;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.BLL;
 using GENOMA.UserGeral;
 

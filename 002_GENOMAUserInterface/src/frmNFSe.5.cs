@@ -1,7 +1,7 @@
 using GENOMA.BLL;
 using GENOMA.DAL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using GENOMA.UserInterface.Faturamento;
 using System;

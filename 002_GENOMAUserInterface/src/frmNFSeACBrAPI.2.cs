@@ -2,7 +2,7 @@ using DevExpress.XtraEditors;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Boleto;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.UserGeral;
 using GENOMA.UserInterface.Formularios;
 using System;

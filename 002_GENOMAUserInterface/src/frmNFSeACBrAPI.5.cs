@@ -10,7 +10,7 @@ using GENOMA.Modelos;
 using CartaoCredito;
 using GENOMA.BLL;
 using System.Linq;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 
 namespace GENOMA.UserInterface {

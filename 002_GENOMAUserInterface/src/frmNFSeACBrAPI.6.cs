@@ -7,8 +7,8 @@ using System.Collections.Generic;
 using GENOMA.BLL;
 using GENOMA.UserGeral;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Util;
 
 namespace GENOMA.UserInterface
 {

@@ -25,8 +25,8 @@ using Newtonsoft.Json.Linq;
 
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using GENOMA.UserInterface.Formularios;
 using GENOMA.Util.ZFocus;

@@ -1,8 +1,8 @@
 using Auxiliar;
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using GENOMA.UserInterface.Properties;
 using System;

@@ -1,7 +1,7 @@
 using GENOMA.BLL;
 using DevExpress.Utils;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using System;
 using System.Data.SqlClient;
 using System.Diagnostics;

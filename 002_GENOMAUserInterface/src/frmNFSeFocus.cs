@@ -9,7 +9,7 @@ using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.ClassesSpecific;
 using GENOMA.Modelos.Serializacao.JSON;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using Brivilia.FocusNFe.Converter;
 using TelriNia.NFSe;

@@ -7,12 +7,12 @@ using GENOMA.DAL;
 using GENOMA.Modelos;
 using GENOMA.UserGeral;
 using Auxiliar;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using System.Linq;
 using DevExpress.XtraEditors;
 using BLL.BLL;
 using System.Data.SqlClient;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 
 namespace GENOMA.UserInterface
 {

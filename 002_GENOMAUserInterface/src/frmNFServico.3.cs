@@ -3,7 +3,7 @@ using GENOMA.BLL;
 using GENOMA.BLL.NotasFiscais;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using GENOMA.UserInterface.Formularios;

@@ -3,7 +3,7 @@ using GENOMA.AcbrAPI;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Auxiliar;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.Modelos.NOTASERVICO;
 using GENOMA.Modelos.TabelaDParam;
 using GENOMA.UserGeral;

@@ -4,7 +4,7 @@ using System;
 using System.Windows.Forms;
 
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 
 #endregion
 

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Auxiliar;
 using DevExpress.XtraEditors.Controls;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using System.Net.Mail;
 
 namespace GENOMA.UserInterface

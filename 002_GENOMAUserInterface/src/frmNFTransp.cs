@@ -6,7 +6,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using zFerramentas;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.BLL;
 using GENOMA.UserGeral;
 

@@ -3,7 +3,7 @@ using DevExpress.XtraTab;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Bases;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.UserGeral;
 using System;
 using System.Collections.Generic;

@@ -9,7 +9,7 @@ using GENOMA.BLL;
 using GENOMA.UserGeral;
 using Auxiliar;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 
 namespace GENOMA.UserInterface
 {

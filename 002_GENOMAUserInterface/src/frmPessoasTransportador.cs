@@ -8,7 +8,7 @@ using ConsultaCNPJ;
 using Modelos = GENOMA.Modelos;
 using GENOMA.BLL;
 using GENOMA.DAL;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.UserGeral;
 using GENOMA.UserInterface.Properties;
 using Auxiliar;

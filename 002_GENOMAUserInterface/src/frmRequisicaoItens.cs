@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using zFerramentas;
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using System.Threading;
 using System.ComponentModel;
 using Auxiliar;

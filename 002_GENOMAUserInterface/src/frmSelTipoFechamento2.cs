@@ -10,7 +10,7 @@ using System.IO;
 using BoletoNet;
 using Auxiliar;
 using zFerramentas;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.BLL.NotasFiscais;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using WelvaRa;

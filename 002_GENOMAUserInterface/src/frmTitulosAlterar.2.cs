@@ -6,7 +6,7 @@ using GENOMA.BLL;
 using GENOMA.DAL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.DTO;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using Microsoft.Win32;
 using System;

@@ -7,8 +7,8 @@ using System.Windows.Forms;
 using zFerramentas;
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 
 namespace GENOMA.UserInterface

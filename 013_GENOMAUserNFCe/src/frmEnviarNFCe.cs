@@ -1,7 +1,7 @@
 using ArquivosTEF;
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using GENOMA.UserInterface;

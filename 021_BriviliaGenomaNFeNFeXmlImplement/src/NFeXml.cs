@@ -5,7 +5,7 @@ using System.Security.Cryptography.X509Certificates;
 using System.IO;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using GENOMA.Modelos.Helpers;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using BLL.NFe;
 using System.Collections.Generic;
 using GENOMA.Modelos;

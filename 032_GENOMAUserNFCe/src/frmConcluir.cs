@@ -5,7 +5,7 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using GENOMA.UserNFCe.Properties;
 using System;

@@ -2,7 +2,7 @@ using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.BoletoApi.Base.Interfaces;
 using GENOMA.Modelos.Base.Infraestructure.Events.Args;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using System;
 using System.Linq;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -12,7 +12,7 @@ using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Events.Args;
 using GENOMA.Modelos.BoletosG;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using zFerramentas;
 using SolsaLor;

@@ -5,7 +5,7 @@ using System.IO;
 using System.Net.Mail;
 using System.Windows.Forms;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 
 namespace GENOMA.UserInterface.Formularios
 {

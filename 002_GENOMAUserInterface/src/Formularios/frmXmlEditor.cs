@@ -1,5 +1,5 @@
 using DiffMatchPatch;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

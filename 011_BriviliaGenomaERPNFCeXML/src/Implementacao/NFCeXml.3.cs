@@ -6,7 +6,7 @@ using System.IO;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Security.Cryptography.Xml;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using NFe4.Wsdl;
 using System.Web;
 using Brivilia.GenomaERP.NFCeXML.Classes;

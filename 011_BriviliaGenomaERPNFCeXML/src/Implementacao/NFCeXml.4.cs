@@ -6,7 +6,7 @@ using iTextSharp.text.pdf;
 using GENOMA.Modelos;
 using Brivilia.ErpCore.Implementacao;
 using GENOMA.Modelos.Auxiliar;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using Brivilia.GenomaERP.NFCeXML.Classes;
 using GENOMA.Modelos.Contabilidades;
 using GENOMA.Regras.DadosPadroes.Notificacoes;

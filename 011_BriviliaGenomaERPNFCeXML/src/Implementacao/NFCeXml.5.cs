@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using Brivilia.GenomaERP.NFCeXML.Classes;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using BLL.Util;
 using System.Windows.Forms;
 using System.IO;

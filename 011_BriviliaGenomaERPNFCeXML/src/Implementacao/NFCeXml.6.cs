@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 using Brivilia.GenomaERP.NFCeXML.Classes;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.BLL.Util;
 
 

@@ -15,7 +15,7 @@ using Auxiliar;
 using GENOMA.BLL;
 using GENOMA.Licenca;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using GENOMA.UserInterface;
 using GENOMA.UserPreVenda;

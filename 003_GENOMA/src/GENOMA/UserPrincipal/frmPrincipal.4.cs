@@ -2,7 +2,7 @@ using Auxiliar;
 using GENOMA.BLL;
 using GENOMA.Licenca;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.UserGeral;
 using GENOMA.UserInterface;
 using GENOMA.UserPreVenda;

@@ -11,7 +11,7 @@ using GENOMA.DAL;
 using GENOMA.UserGeral;
 using System.Text.RegularExpressions;
 using zFerramentas;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 
 #endregion
 

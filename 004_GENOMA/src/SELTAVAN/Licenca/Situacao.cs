@@ -1,6 +1,6 @@
 using GENOMA.DAL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 
 namespace GENOMA.Licenca
 {

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Linq;
 using GENOMA.Modelos;
 using GENOMA.BLL;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using System.Windows.Forms;
 using System.Globalization;
 using System.Drawing.Text;

@@ -11,7 +11,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.UserGeral;
 using GENOMA.UserInterface;
 using GENOMA.UserNFCe;

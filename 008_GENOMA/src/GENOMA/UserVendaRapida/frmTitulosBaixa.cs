@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using GENOMA.UserInterface;
 using System.ComponentModel;
 using GENOMA.UserGeral;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using System.Collections.Generic;
 using System.Linq;
 using GENOMA.BLL;

@@ -92,7 +92,7 @@ namespace GENOMA.Modelos {
                 },
                 deducao = !DF.DeduzirISS ? null : new Deducao {
                     forma = global::BeldeBex.Geral.Enumeradores.Enums.FormaDeducao.Percentual,
-                    tipo = global::BeldeBex.Geral.Enumeradores.Enums.TipoDeducao.Outras,
+                    tipo = global::BeldeBex.Geral.Enumeradores.Enums.TipoDeducao.OutrasDeducoes,
                     valorTotalReferencia = DF.BaseCalculoISS,
                     percentualDeduzir = DF.AliquotaISS,
                     valorDeduzir = DF.TotalISS,
@@ -223,10 +223,10 @@ namespace GENOMA.Modelos {
         private global::BeldeBex.Geral.Enumeradores.Enums.RegimeTributario ObterRegime {
             get {
                 return Util.EmitentePadrao.RegimeTributario == Enums.RegimeTributarioPessoaJuridica.SimplesNacional ? global::BeldeBex.Geral.Enumeradores.Enums.RegimeTributario.SimplesNacional :
-                       Util.EmitentePadrao.RegimeTributario == Enums.RegimeTributarioPessoaJuridica.SimplesNacionalExcessoSublimiteReceitaBruta ? global::BeldeBex.Geral.Enumeradores.Enums.RegimeTributario.SimplesNacionalComExcessao :
-                       Util.EmitentePadrao.RegimeTributario == Enums.RegimeTributarioPessoaJuridica.RegimeNormal ? global::BeldeBex.Geral.Enumeradores.Enums.RegimeTributario.RegimeNormal :
-                       Util.EmitentePadrao.RegimeTributario == Enums.RegimeTributarioPessoaJuridica.SimplesNacionalMicroempreendedorIndividualMEI ? global::BeldeBex.Geral.Enumeradores.Enums.RegimeTributario.RegimeNormal :
-                       global::BeldeBex.Geral.Enumeradores.Enums.RegimeTributario.NaoInformado;
+                       Util.EmitentePadrao.RegimeTributario == Enums.RegimeTributarioPessoaJuridica.SimplesNacionalExcessoSublimiteReceitaBruta ? global::BeldeBex.Geral.Enumeradores.Enums.RegimeTributario.SimplesNacionalExcesso :
+                       Util.EmitentePadrao.RegimeTributario == Enums.RegimeTributarioPessoaJuridica.RegimeNormal ? global::BeldeBex.Geral.Enumeradores.Enums.RegimeTributario.LucroPresumido :
+                       Util.EmitentePadrao.RegimeTributario == Enums.RegimeTributarioPessoaJuridica.SimplesNacionalMicroempreendedorIndividualMEI ? global::BeldeBex.Geral.Enumeradores.Enums.RegimeTributario.LucroPresumido :
+                       global::BeldeBex.Geral.Enumeradores.Enums.RegimeTributario.Nenhum;
             }
         }
     }

@@ -1,5 +1,4 @@
 using Auxiliar;
-using GENOMA.Modelos.Nfe;
 using System;
 using System.Collections.Generic;
 using System.Linq;

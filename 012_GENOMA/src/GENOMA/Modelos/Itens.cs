@@ -1,7 +1,6 @@
 using GENOMA.Modelos.Base.Classes;
 using GENOMA.Modelos.Base.Infraestructure.Attributes;
 using GENOMA.Modelos.ReformaTributaria;
-using Leitor;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -17,7 +17,7 @@ namespace GENOMA.Modelos
         /// Retorna se o anexo é de um arquivo de imagem.
         /// </summary>
         public bool EhAnexoDeImagem => (Enums.TipoArquivo.ArquivosDeImagem)
-            .HasFlag(ArquivoDeAnexo.ExtensaoArquivo.GetEnumByDescription<Enums.TipoArquivo?>() ?? Enums.TipoArquivo.ArquivosComum);
+            .HasFlag(ArquivoDeAnexo.ExtensaoArquivo.GetEnumByDescription<Enums.TipoArquivo?>() ?? Enums.TipoArquivo.TipoDesconhecido);
 
         /// <summary>
         /// Construtor
@@ -28,7 +28,7 @@ namespace GENOMA.Modelos
             ArquivoDeAnexo = arquivo;
             // An extension with no matching enum description falls back to ArquivosComum. HasFlag
             // is true when the parsed value's bits all lie within ArquivosDeImagem.
-            ImageIndex = (Enums.TipoArquivo.ArquivosDeImagem).HasFlag(ArquivoDeAnexo.ExtensaoArquivo.GetEnumByDescription<Enums.TipoArquivo?>() ?? Enums.TipoArquivo.ArquivosComum) ? 0 : 1;
+            ImageIndex = (Enums.TipoArquivo.ArquivosDeImagem).HasFlag(ArquivoDeAnexo.ExtensaoArquivo.GetEnumByDescription<Enums.TipoArquivo?>() ?? Enums.TipoArquivo.TipoDesconhecido) ? 0 : 1;
             // The shown text is name plus extension, as in AnexoArquivo.ToString.
             Text = ArquivoDeAnexo.ToString();
         }

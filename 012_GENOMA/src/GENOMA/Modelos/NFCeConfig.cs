@@ -1,4 +1,3 @@
-using ObjetosDF;
 
 namespace GENOMA.Modelos
 {

@@ -1,6 +1,6 @@
 using GENOMA.Modelos.Base.Classes;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 
 namespace GENOMA.Modelos
 {

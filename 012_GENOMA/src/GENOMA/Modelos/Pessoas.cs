@@ -1,4 +1,3 @@
-using GENOMA.Leitor;
 using GENOMA.Modelos.Base.Classes;
 using System;
 using System.Collections.Generic;

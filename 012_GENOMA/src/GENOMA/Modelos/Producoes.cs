@@ -1,4 +1,3 @@
-using GENOMA.Modelos.Consulta;
 using System;
 using System.Data;
 

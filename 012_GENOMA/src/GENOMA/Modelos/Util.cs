@@ -1,6 +1,4 @@
-using GENOMA.Entidades.Comunicacao;
 using GENOMA.Modelos.Properties;
-using LeitorTintometrico;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.IO;

@@ -1,14 +1,7 @@
 using Auxiliar;
-using FocusNFe.Domain.Types;
-using GENOMA.Modelos.Attributes;
 using GENOMA.Modelos.Base.Classes;
-using GENOMA.Modelos.Base.Infraestructure.DataBase;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using GENOMA.Modelos.Base.Infraestructure.Types;
-using GENOMA.Modelos.Financeiro;
-using GENOMA.Modelos.NFe;
-using GENOMA.Modelos.OrdemProducao;
-using GENOMA.Modelos.TinturariaSamO;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -261,21 +254,21 @@ namespace GENOMA.Modelos
         [Display(Description = "TipoEmissao")]
         public short TipoEmissao { get; set; }
 
-        public FocusNFe.Domain.Types.TipoEmissaoNFe tpEmissaoNFe
+        public TipoEmissaoNFe tpEmissaoNFe
         {
             get
             {
                 // Every emission type other than SVCAN, SVCRS and NFCe offline is sent as Normal.
                 if (TipoEmissao == (int)TipoEmissaoNFe.SVCAN)
-                    return FocusNFe.Domain.Types.TipoEmissaoNFe.SVCAN;
+                    return TipoEmissaoNFe.SVCAN;
 
                 else if (TipoEmissao == (int)TipoEmissaoNFe.SVCRS)
-                    return FocusNFe.Domain.Types.TipoEmissaoNFe.SVCRS;
+                    return TipoEmissaoNFe.SVCRS;
 
                 else if (TipoEmissao == (int)TipoEmissaoNFe.NFCeOffLine)
-                    return FocusNFe.Domain.Types.TipoEmissaoNFe.NFCeOffLine;
+                    return TipoEmissaoNFe.NFCeOffLine;
 
-                else return FocusNFe.Domain.Types.TipoEmissaoNFe.Normal;
+                else return TipoEmissaoNFe.Normal;
             }
         }
 

@@ -1,7 +1,6 @@
 using GENOMA.Modelos.ReformaTributaria;
 using System;
 using System.Linq;
-using TelriNia.NFe.Classes;
 using TelriNia.NFSe.Classes;
 
 namespace GENOMA.Modelos

@@ -1,6 +1,6 @@
 using GENOMA.Modelos;
 using GENOMA.Modelos.Dados;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,6 +1,6 @@
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Classes;
-using GENOMA.Modelos.Base.Enums;
+using static GENOMA.Modelos.Enums;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -11,11 +11,11 @@ using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using GENOMA.Modelos.Base.Output;
 using GENOMA.Modelos.Hibrida;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using PedidosCompra = GENOMA.Modelos.Hibrida.PedidosCompra;
 using Response = GENOMA.Modelos.Base.Output.Response;
 using Newtonsoft.Json.Serialization;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.Modelos.Exception;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
 

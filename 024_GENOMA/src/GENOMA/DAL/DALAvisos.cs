@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Text;
 
 using Auxiliar;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 
 namespace GENOMA.DAL
 {

@@ -4,7 +4,7 @@ using GENOMA.DAL.Base.Interfaces;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Classes;
 using GENOMA.Modelos.Base.Interfaces;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using System.Data.SqlClient;
 
 namespace GENOMA.DAL

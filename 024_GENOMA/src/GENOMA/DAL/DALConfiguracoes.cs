@@ -3,7 +3,7 @@ using System.Text;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 
 namespace GENOMA.DAL
 {

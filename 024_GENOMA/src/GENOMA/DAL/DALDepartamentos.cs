@@ -3,7 +3,7 @@ using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 
 namespace GENOMA.DAL
 {

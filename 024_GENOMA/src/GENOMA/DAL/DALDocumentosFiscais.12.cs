@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
 using GENOMA.Modelos.ReformaTributaria;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using Auxiliar;
 
 namespace GENOMA.DAL

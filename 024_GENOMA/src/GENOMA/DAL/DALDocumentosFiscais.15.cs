@@ -10,7 +10,7 @@ using System.IO;
 using System.Text;
 using Auxiliar;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.Sped;
 using GENOMA.Sped.Fiscal;
 using GENOMA.Sped.Fiscal.Registros;

@@ -5,10 +5,10 @@ using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using System.Windows.Forms;
 using ExcelDataReader;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 
 namespace GENOMA.DAL
 {

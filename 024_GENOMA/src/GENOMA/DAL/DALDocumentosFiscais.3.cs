@@ -2,7 +2,7 @@ using GENOMA.DAL.Base.Classes;
 using GENOMA.DAL.Base.Infraestructure.Extensions;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -9,7 +9,7 @@ using GENOMA.Modelos.Auxiliar;
 using GENOMA.Modelos.Auxiliar.CompararDocumentosFiscais;
 using GENOMA.Modelos.Auxiliar.CompararDocumentosFiscais.Dominios;
 using GENOMA.Modelos.Auxiliar.Fields;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.Modelos.RelatoriosDinamicos;
 using GENOMA.Modelos.RelatoriosDinamicos.DocFiscais;
 using GENOMA.Modelos.Sefaz;

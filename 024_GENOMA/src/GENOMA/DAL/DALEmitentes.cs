@@ -3,7 +3,7 @@ using System.Data;
 using System.Text;
 using System.Data.SqlClient;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using System.Collections.Generic;
 using GENOMA.DAL.Base.Classes;

@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using GENOMA.Modelos;
 using System.IO;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using System.Diagnostics;
 using Auxiliar;
 using System.Globalization;

@@ -1,7 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 
 
 namespace GENOMA.DAL

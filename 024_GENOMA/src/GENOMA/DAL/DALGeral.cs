@@ -2,7 +2,7 @@ using Auxiliar;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Dados;
 using GENOMA.Modelos.Estoque;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using System;
 using System.Collections.Generic;
 using System.Data;

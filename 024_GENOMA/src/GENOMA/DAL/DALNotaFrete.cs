@@ -3,7 +3,7 @@ using System.Linq;
 using System.Data.SqlClient;
 using GENOMA.Modelos;
 using System.Data;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using System.Collections;
 
 namespace GENOMA.DAL

@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
 using Auxiliar;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.Modelos.Dados;
 
 namespace GENOMA.DAL

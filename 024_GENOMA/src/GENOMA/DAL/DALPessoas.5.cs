@@ -53,7 +53,7 @@ namespace GENOMA.DAL
                     cmd.Parameters.AddWithValue("@idPessoa", pr.idPessoa);
                     // The account type is stored as one character. ContaCorrente is written as "C"
                     // and every other PessoaTipoConta value is written as "P".
-                    cmd.Parameters.AddWithValue("@Tipo", pr.Tipo == PessoaTipoConta.ContaCorrente ? "C" : "P");
+                    cmd.Parameters.AddWithValue("@Tipo", pr.Tipo == PessoaTipoConta.Corrente ? "C" : "P");
                     cmd.Parameters.AddWithValue("@idBanco", pr.idBanco);
                     cmd.Parameters.AddWithValue("@Agencia", pr.Agencia);
                     cmd.Parameters.AddWithValue("@Conta", pr.Conta);
@@ -98,7 +98,7 @@ namespace GENOMA.DAL
 
                     // This uses the same encoding as Incluir: "C" for ContaCorrente and "P" for
                     // anything else.
-                    cmd.Parameters.AddWithValue("@Tipo", pr.Tipo == PessoaTipoConta.ContaCorrente ? "C" : "P");
+                    cmd.Parameters.AddWithValue("@Tipo", pr.Tipo == PessoaTipoConta.Corrente ? "C" : "P");
                     cmd.Parameters.AddWithValue("@idBanco", pr.idBanco);
                     cmd.Parameters.AddWithValue("@Agencia", pr.Agencia);
                     cmd.Parameters.AddWithValue("@Conta", pr.Conta);
@@ -182,7 +182,7 @@ namespace GENOMA.DAL
                     pr.idConta = idConta;
                     // Only the exact value "C" reads back as ContaCorrente. Any other stored text,
                     // including NULL (which ToString turns into ""), becomes Poupanca.
-                    pr.Tipo = dt.Rows[0]["Tipo"].ToString() == "C" ? PessoaTipoConta.ContaCorrente : PessoaTipoConta.Poupanca;
+                    pr.Tipo = dt.Rows[0]["Tipo"].ToString() == "C" ? PessoaTipoConta.Corrente : PessoaTipoConta.Poupanca;
                     pr.idBanco = Convert.ToInt32(dt.Rows[0]["idBanco"]);
                     pr.Agencia = dt.Rows[0]["Agencia"].ToString();
                     pr.Conta = dt.Rows[0]["Conta"].ToString();
@@ -225,7 +225,7 @@ namespace GENOMA.DAL
                         pr.idConta = Convert.ToInt32(dr["idConta"]);
                         // This decodes Tipo the same way as the single-row read: "C" gives
                         // ContaCorrente and everything else gives Poupanca.
-                        pr.Tipo = dr["Tipo"].ToString() == "C" ? PessoaTipoConta.ContaCorrente : PessoaTipoConta.Poupanca;
+                        pr.Tipo = dr["Tipo"].ToString() == "C" ? PessoaTipoConta.Corrente : PessoaTipoConta.Poupanca;
                         pr.idBanco = Convert.ToInt32(dr["idBanco"]);
                         pr.Agencia = dr["Agencia"].ToString();
                         pr.Conta = dr["Conta"].ToString();

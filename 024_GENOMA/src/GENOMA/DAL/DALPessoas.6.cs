@@ -5,7 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.DAL.Base.Classes;
 
 namespace GENOMA.DAL

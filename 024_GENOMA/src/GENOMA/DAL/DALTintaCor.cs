@@ -8,7 +8,7 @@ using GENOMA.Modelos.Base.Classes;
 using GENOMA.Modelos.Base.Interfaces;
 using GENOMA.Modelos.Base.Interfaces.Classes;
 using GENOMA.Modelos.Constants;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 
 namespace GENOMA.DAL
 {

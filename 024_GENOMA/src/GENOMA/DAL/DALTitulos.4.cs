@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.Diagnostics;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using System.Windows.Forms;
 using GENOMA.DAL.Base.Classes;
 using System.IO;

@@ -4,7 +4,7 @@ using GENOMA.Modelos;
 using GENOMA.Modelos.Base;
 using GENOMA.Modelos.Base.Interface;
 using GENOMA.Modelos.Dados;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -8,7 +8,7 @@ using GENOMA.Modelos;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
 using Encriptacao;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.DAL.Excessoes;
 using GENOMA.Modelos.CamadaTransporte;
 using static GENOMA.Modelos.Enums;

@@ -7,7 +7,7 @@ using System.Text;
 using GENOMA.DAL;
 using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 
 namespace GENOMA.DAL
 {

@@ -1,7 +1,7 @@
 using Auxiliar;
 using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

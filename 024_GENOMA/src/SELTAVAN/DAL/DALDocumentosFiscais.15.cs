@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 
 namespace GENOMA.DAL
 {

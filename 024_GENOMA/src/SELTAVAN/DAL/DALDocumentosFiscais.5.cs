@@ -1,7 +1,7 @@
 using GENOMA.Engine.Mapeador;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using System;
 using System.Data.SqlClient;
 using System.Linq;

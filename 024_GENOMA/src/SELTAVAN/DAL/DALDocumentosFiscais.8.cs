@@ -4,7 +4,7 @@ using System.IO.Compression;
 using System.Text;
 
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.DAL.Base.Classes;
 using GENOMA.DAL.Base.Enuns;
 using GENOMA.DAL.Base.Models;

@@ -5,8 +5,8 @@ using System.Data.SqlClient;
 using System.Linq;
 using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Util;
 using Auxiliar;
 
 namespace GENOMA.DAL

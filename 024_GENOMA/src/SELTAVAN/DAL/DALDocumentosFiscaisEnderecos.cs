@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 using GENOMA.Modelos;
 using GENOMA.DAL;
 using Auxiliar;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.Modelos.Base.Infraestructure.Types;
 
 namespace GENOMA.DAL

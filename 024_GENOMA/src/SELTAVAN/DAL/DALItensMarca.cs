@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 
 using ArquivosAuxiliares;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 
 namespace GENOMA.DAL
 {

@@ -4,7 +4,7 @@ using GENOMA.DAL.Base;
 using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Classes;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;

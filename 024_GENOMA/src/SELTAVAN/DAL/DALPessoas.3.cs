@@ -2,7 +2,7 @@ using Auxiliar;
 using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Text;
 using System.IO;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using Auxiliar;
 using Sped;
 

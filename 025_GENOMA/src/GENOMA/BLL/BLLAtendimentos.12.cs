@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using GENOMA.DAL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Dados;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using Auxiliar;
 using GENOMA.Modelos.Enumeradores;
 

@@ -6,8 +6,8 @@ using GENOMA.Modelos.Dados;
 using Auxiliar;
 using System;
 using System.Linq;
-using GENOMA.Modelos.Enums;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Util;
 
 namespace GENOMA.BLL
 {

@@ -5,7 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using Auxiliar;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.Modelos.Relatorio;
 using GENOMA.BLL.Base.Classes;
 using LeitorTintometrico;

@@ -7,7 +7,7 @@ using Auxiliar;
 using GENOMA.BLL.Base.Classes;
 using GENOMA.DAL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using SB = System.Text.StringBuilder;
 using System.Drawing.Printing;
 using System.Runtime.InteropServices;

@@ -6,7 +6,7 @@ using GENOMA.Modelos;
 using GENOMA.BLL.Base.Classes;
 using System.Linq;
 using GENOMA.Modelos.Integracao.GP.Genoma.Venda;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using Vip.Printer;
 using System.Text;
 using GENOMA.Modelos.Integracao;

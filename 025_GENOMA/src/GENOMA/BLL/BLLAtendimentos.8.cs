@@ -9,8 +9,8 @@ using System.Collections.Generic;
 using GENOMA.DAL;
 using GENOMA.Modelos;
 using Auxiliar;
-using GENOMA.Modelos.Util;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Enums;
 using GENOMA.Modelos.Dados;
 
 namespace GENOMA.BLL

@@ -11,7 +11,7 @@ using GENOMA.Modelos.Dados;
 using GENOMA.Modelos.Emails;
 using GENOMA.Modelos.Printing;
 using GENOMA.Modelos.Printing.Producao;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.Recursos;
 using NFe.email;
 using Vip.Printer;

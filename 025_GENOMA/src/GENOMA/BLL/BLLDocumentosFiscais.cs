@@ -8,7 +8,7 @@ using GENOMA.BLL.NotasFiscais;
 using GENOMA.DAL.Base;
 using GENOMA.Modelos;
 using Auxiliar;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using static GENOMA.Modelos.Util;
 
 namespace GENOMA.BLL

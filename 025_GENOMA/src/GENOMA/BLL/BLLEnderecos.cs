@@ -9,7 +9,7 @@ using GENOMA.Modelos.Base.Classes;
 using GENOMA.Modelos.Base.Enum;
 using GENOMA.Modelos.Base.Exceptions;
 using GENOMA.Modelos.Base.Interfaces;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 
 namespace GENOMA.BLL
 {

@@ -4,7 +4,7 @@ using System.Linq;
 using GENOMA.DAL;
 using GENOMA.Modelos;
 using System.IO;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using Auxiliar;
 using GENOMA.DAL;
 using System.Diagnostics;

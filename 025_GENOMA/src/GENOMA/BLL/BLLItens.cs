@@ -2,7 +2,7 @@ using GENOMA.BLL.Base.Classes;
 using GENOMA.DAL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Dados;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using GENOMA.DAL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 
 namespace GENOMA.BLL
 {

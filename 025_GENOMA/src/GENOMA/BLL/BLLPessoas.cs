@@ -11,7 +11,7 @@ using System.Windows.Forms;
 using Auxiliar;
 using GENOMA.DAL;
 using GENOMA.Modelos.Dados;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 
 namespace GENOMA.BLL
 {

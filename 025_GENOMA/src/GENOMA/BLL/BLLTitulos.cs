@@ -8,9 +8,9 @@ using GENOMA.Modelos.Base.Extensions;
 using GENOMA.Modelos.Base.Infraestructure.enums;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using GENOMA.Modelos.BoletoApi.Base.Interfaces;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.Modelos.Filtros;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 
 namespace GENOMA.BLL
 {

@@ -6,7 +6,7 @@ using System.Linq;
 using GENOMA.BLL.Base.Classes;
 using GENOMA.DAL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 /*
 Referencia para utilizar a DataTable
 */

@@ -3,7 +3,7 @@ using GENOMA.Critica;
 using GENOMA.DAL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Dados;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using MatrixReporter;
 using System;
 using System.Collections.Generic;

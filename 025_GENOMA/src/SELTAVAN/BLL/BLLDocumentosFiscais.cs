@@ -11,7 +11,7 @@ using GENOMA.DAL;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using GENOMA.BLL.Base.Classes;
 using GENOMA.BLL.NotasFiscais;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 
 namespace GENOMA.BLL
 {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using GENOMA.DAL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 
 namespace GENOMA.BLL
 {

@@ -3,7 +3,7 @@ using GENOMA.DAL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using GENOMA.Modelos.Base.Infraestructure.Interfaces;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using System;
 using System.Collections.Generic;
 using System.Linq;

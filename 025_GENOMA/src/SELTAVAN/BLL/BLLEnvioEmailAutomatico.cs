@@ -1,6 +1,6 @@
 using GENOMA.DAL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using System;
 
 namespace GENOMA.BLL

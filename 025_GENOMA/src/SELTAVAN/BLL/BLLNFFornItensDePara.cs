@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using GENOMA.DAL;
 using Auxiliar;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 
 namespace GENOMA.BLL
 {

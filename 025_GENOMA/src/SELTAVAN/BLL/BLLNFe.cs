@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using GENOMA.DAL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 
 namespace GENOMA.BLL
 {

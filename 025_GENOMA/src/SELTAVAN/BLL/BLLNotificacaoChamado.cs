@@ -1,6 +1,6 @@
 using GENOMA.DAL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -3,7 +3,7 @@ using GENOMA.DAL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Events.Args;
 using GENOMA.Modelos.Base.Infraestructure.Events.Handler;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using System;
 using System.Threading.Tasks;
 

@@ -1,7 +1,7 @@
 using GENOMA.BLL.Base.Classes;
 using GENOMA.DAL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using System;
 using System.Collections.Generic;

@@ -8,7 +8,7 @@ using GENOMA.BLL.Base.Classes;
 using GENOMA.DAL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.BoletoApi.Base.Interfaces;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using static GENOMA.Modelos.Util;
 using ContasBancarias = GENOMA.Modelos.Enums.ContasBancarias;
 

@@ -6,7 +6,7 @@ using Auxiliar;
 
 using GENOMA.Modelos.Accera.Base.Classes;
 using GENOMA.Modelos.Accera.Base.Interfaces;
-using GENOMA.Modelos.Accera.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.Modelos.Accera.Infraestructure;
 using GENOMA.Modelos.Accera.Infraestructure.AcceraTypes;
 

@@ -1,5 +1,3 @@
-using GENOMA.Modelos.Accera.Infraestructure.Extensions;
-using GENOMA.Modelos.Accera.Services;
 using GENOMA.Modelos.Base.Classes;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using System;

@@ -1,6 +1,6 @@
 using GENOMA.Modelos.Accera.Base.Classes;
 using GENOMA.Modelos.Accera.Base.Interfaces;
-using GENOMA.Modelos.Accera.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.Modelos.Accera.Infraestructure;
 using System.ComponentModel;
 

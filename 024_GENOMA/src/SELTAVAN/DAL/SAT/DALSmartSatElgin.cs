@@ -1,7 +1,7 @@
 using ComunicacaoSAT.Interfaces;
 using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos.SAT;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using ComunicacaoSAT.Classes;
 
 namespace GENOMA.DAL.SAT

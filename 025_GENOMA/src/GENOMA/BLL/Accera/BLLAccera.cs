@@ -5,7 +5,7 @@ using GENOMA.Modelos.Accera.Base.Classes;
 using GENOMA.Modelos.Accera.Base.Interfaces;
 using GENOMA.Modelos.Accera.Infraestructure;
 using GENOMA.Modelos.Base.Interfaces;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.Modelos.Retornos;
 using System;
 using System.Collections.Generic;

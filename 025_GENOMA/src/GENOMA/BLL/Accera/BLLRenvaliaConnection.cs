@@ -4,7 +4,7 @@ using GENOMA.Modelos.Accera;
 using GENOMA.Modelos.Accera.Base.Interfaces;
 using GENOMA.Modelos.Base.Classes;
 using GENOMA.Modelos.Base.Interfaces;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using System;
 using System.Collections.Generic;
 using System.Linq;

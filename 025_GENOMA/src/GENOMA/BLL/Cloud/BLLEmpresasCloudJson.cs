@@ -3,7 +3,7 @@ using GENOMA.BLL.Base.Interfaces;
 using GENOMA.BLL.Cloud.Base.Classes;
 using GENOMA.DAL.Cloud;
 using GENOMA.Modelos.Cloud.Classes;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 
 namespace GENOMA.BLL.Cloud
 {

@@ -7,7 +7,7 @@ using GENOMA.DAL.Base.Interfaces;
 using GENOMA.DAL.Cloud;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Cloud.Classes;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 // ReSharper disable SuspiciousTypeConversion.Global
 
 namespace GENOMA.BLL.Cloud

@@ -5,7 +5,7 @@ using GENOMA.BLL.Cloud.Base.Classes;
 using GENOMA.BLL.Cloud.Base.Interfaces;
 using GENOMA.DAL.Cloud;
 using GENOMA.Modelos.Cloud.Classes;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 
 namespace GENOMA.BLL.Cloud
 {

@@ -4,7 +4,6 @@ using GENOMA.Modelos.Cloud.Interfaces;
 using GENOMA.Modelos.Base.Classes;
 using Newtonsoft.Json;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
-using GENOMA.Modelos.Base.Constants;
 #endregion
 
 namespace GENOMA.Modelos.Cloud.Base

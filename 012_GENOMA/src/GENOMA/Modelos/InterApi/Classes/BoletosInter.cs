@@ -1,4 +1,5 @@
 #region Using Diretivas
+using GENOMA.Modelos.BoletoApi.Base.Classes;
 using GENOMA.Modelos.BoletoApi.Base.Interfaces;
 using GENOMA.Modelos.InterApi.Base;
 using System;

@@ -1,7 +1,7 @@
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using GENOMA.Modelos.Base.Interfaces;
 using GENOMA.Modelos.InterApi.Base;
-using GENOMA.Modelos.InterApi.Enums;
+using static GENOMA.Modelos.Enums;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

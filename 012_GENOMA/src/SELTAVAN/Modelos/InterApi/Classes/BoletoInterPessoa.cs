@@ -1,6 +1,6 @@
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using GENOMA.Modelos.InterApi.Base;
-using GENOMA.Modelos.InterApi.Enums;
+using static GENOMA.Modelos.Enums;
 using Newtonsoft.Json;
 using System.ComponentModel;
 

@@ -1,5 +1,5 @@
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
-using GENOMA.Modelos.InterApi.Enums;
+using static GENOMA.Modelos.Enums;
 using Newtonsoft.Json;
 using System.ComponentModel;
 

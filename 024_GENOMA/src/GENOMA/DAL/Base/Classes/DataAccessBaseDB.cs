@@ -5,7 +5,7 @@ using GENOMA.Modelos.Base.Classes;
 using GENOMA.Modelos.Base.Infraestructure.Attributes;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using GENOMA.Modelos.Base.Interfaces;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

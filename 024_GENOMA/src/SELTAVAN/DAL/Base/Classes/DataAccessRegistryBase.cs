@@ -1,6 +1,6 @@
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using GENOMA.Modelos.Base.Interfaces;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;

@@ -7,12 +7,12 @@ using GENOMA.BLL.InterApi.Base;
 using GENOMA.DAL.InterApi.Classes;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Classes;
-using GENOMA.Modelos.Base.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.Modelos.Base.Interfaces;
 using GENOMA.Modelos.BoletoApi.Base.Interfaces;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.Modelos.InterApi.Classes;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using BolInter = GENOMA.Modelos.InterApi.Classes.BoletosInter;
 
 namespace GENOMA.BLL.InterApi.Classes

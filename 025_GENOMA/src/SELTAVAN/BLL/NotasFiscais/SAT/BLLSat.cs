@@ -1,7 +1,7 @@
 using GENOMA.BLL.Base.Interfaces;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Interfaces;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using System;
 using System.Collections.Generic;
 

@@ -175,10 +175,10 @@ namespace GENOMA.Modelos.Base.Interfaces
     public interface IWhereCollection<TModel> where TModel : IModel
     {
         IWhereCollection<TModel>[] Agrupar { get; set; }
-        GENOMA.Modelos.Base.Enums.Criteria Criteria { get; set; }
+        GENOMA.Modelos.Enums.Criteria Criteria { get; set; }
         Expression<Func<TModel, object>> Field { get; set; }
-        GENOMA.Modelos.Base.Enums.Operador? Operador { get; set; }
-        GENOMA.Modelos.Base.Enums.Operador? OperadorPosGrupo { get; set; }
+        GENOMA.Modelos.Enums.Operador? Operador { get; set; }
+        GENOMA.Modelos.Enums.Operador? OperadorPosGrupo { get; set; }
         string CustomWhere { get; set; }
         IList<Base.Classes.ParamWhere> Params { get; set; }
         /// <summary>
@@ -199,7 +199,7 @@ namespace GENOMA.Modelos.BoletoApi.Base.Interfaces
         string NossoNumero { get; set; }
         string SeuNumero { get; set; }
         string Pdf { get; set; }
-        GENOMA.Modelos.BoletoApi.Infraestructure.Enums.SituacaoBoletoApi SituacaoBoleto { get; }
+        GENOMA.Modelos.Enums.SituacaoBoletoApi SituacaoBoleto { get; }
         Color CorSituacao { get; }
         DateTime DataVencimentoBoleto { get; }
         DateTime DataHoraSituacaoBoleto { get; }
@@ -236,7 +236,7 @@ namespace GENOMA.Modelos.BoletoApi.Base.Interfaces
         /// CPF/CNPJ with formatting mask, read-only.
         /// </summary>
         string CpfCnpj_ComMascara { get; }
-        Infraestructure.Enums.TipoDePessoa TipoPessoa { get; }
+        Enums.TipoDePessoa TipoPessoa { get; }
         IEnderecoPagadorBoletoApi Endereco { get; set; }
     }
 }

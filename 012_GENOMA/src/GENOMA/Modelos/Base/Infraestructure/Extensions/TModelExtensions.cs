@@ -121,7 +121,7 @@ namespace GENOMA.Modelos.Base.Infraestructure.Extensions
                         }).ToArray()
                     };
                 }
-                catch (Exception ex)
+                catch (System.Exception ex)
                 {
                     // Wraps the failure so the field and property that could not be read are named
                     // in the message.

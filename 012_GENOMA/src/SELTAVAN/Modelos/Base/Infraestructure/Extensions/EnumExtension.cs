@@ -35,7 +35,7 @@ namespace GENOMA.Modelos.Base.Infraestructure.Extensions
         /// <typeparam name="T">Tipo (Enum) de retorno</typeparam>
         /// <param name="description">Descrição do Enum do Atributo "Display"</param>
         /// <returns>Enum Convertido pela Descrição</returns>
-        public static T GetEnumByDescription<T>(string description)
+        public static T GetEnumByDescription<T>(this string description)
         {
             // A Nullable enum is unwrapped so that T can be, for example, MyEnum?.
             var typeDescription = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
@@ -106,7 +106,7 @@ namespace GENOMA.Modelos.Base.Infraestructure.Extensions
         /// <typeparam name="T">Tipo (Enum) de retorno</typeparam>
         /// <param name="shortName">Descrição do Enum do Atributo "Display" (ShortName)</param>
         /// <returns>Enum Convertido pela Descrição</returns>
-        public static T GetEnumByShortName<T>(string shortName)
+        public static T GetEnumByShortName<T>(this string shortName)
         {
             var typeDescription = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
 

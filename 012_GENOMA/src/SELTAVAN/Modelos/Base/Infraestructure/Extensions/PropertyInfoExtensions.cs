@@ -91,7 +91,7 @@ namespace GENOMA.Modelos.Base.Infraestructure.Extensions
 
                 }
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 // Every failure is wrapped with the target type and the value, so callers see only
                 // ApplicationException.
@@ -126,7 +126,7 @@ namespace GENOMA.Modelos.Base.Infraestructure.Extensions
                 if (!propertyInfo.PropertyType.IsSubclassOf(typeof(ZType)))
                     return propertyInfo.GetValue(obj);
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             { throw new ApplicationException("001 - Erro ao obter valor subjacente da propriedade: " + propertyInfo.Name, ex); }
 
 
@@ -136,7 +136,7 @@ namespace GENOMA.Modelos.Base.Infraestructure.Extensions
             {
                 iZType = (ZType)Activator.CreateInstance(propertyInfo.PropertyType);
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             { throw new ApplicationException("002 - Erro ao obter valor subjacente da propriedade: " + propertyInfo.Name, ex); }
             try
             {
@@ -144,21 +144,21 @@ namespace GENOMA.Modelos.Base.Infraestructure.Extensions
                 // property in a derived class rather than propertyInfo itself.
                 objectValue = obj.GetType().GetProperty(propertyInfo.Name).GetValue(obj);
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             { throw new ApplicationException("003 - Erro ao obter valor subjacente da propriedade: " + propertyInfo.Name, ex); }
 
             try
             {
                 iZType.SetValue(objectValue);
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             { throw new ApplicationException("004 - Erro ao obter valor subjacente da propriedade: " + propertyInfo.Name, ex); }
 
             try
             {
                 return iZType.GetValue();
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             { throw new ApplicationException(string.Format("005 - Erro ao obter valor subjacente da propriedade: {0} - Value: {1}", propertyInfo.Name, objectValue), ex); }
         }
 

@@ -4,7 +4,7 @@ using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Classes;
 using GENOMA.Modelos.Base.Interfaces;
 using GENOMA.Modelos.Cloud.Base;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 
 namespace GENOMA.BLL.Cloud.Base.Classes
 {

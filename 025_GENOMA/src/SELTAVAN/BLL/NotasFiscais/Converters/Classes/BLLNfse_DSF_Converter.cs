@@ -1,7 +1,7 @@
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using GENOMA.Modelos.Nfse;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using LeitorTintometrico.BLL;
 using System;
 using System.Linq;

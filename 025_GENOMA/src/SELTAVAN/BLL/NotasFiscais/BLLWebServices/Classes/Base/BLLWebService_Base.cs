@@ -4,7 +4,7 @@ using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Events.Args;
 using GENOMA.Modelos.Base.Infraestructure.Events.Handler;
 using GENOMA.Modelos.Base.Infraestructure.Exception;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using System;
 using System.Drawing;
 using System.Net;

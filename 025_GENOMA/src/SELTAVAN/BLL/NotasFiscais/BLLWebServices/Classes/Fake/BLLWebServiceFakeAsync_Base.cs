@@ -1,6 +1,6 @@
 using GENOMA.BLL.NotasFiscais.Interfaces;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using System.Net;
 using System.Security.Cryptography.X509Certificates;
 using WebServices.Interfaces;

@@ -2,7 +2,7 @@ using GENOMA.BLL.NotasFiscais.Converters.Interfaces;
 using GENOMA.BLL.NotasFiscais.Converters.Classes;
 using GENOMA.BLL.NotasFiscais.Interfaces;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.Modelos.Models.Email.Enums;
 using MatrixReporter;
 using System;

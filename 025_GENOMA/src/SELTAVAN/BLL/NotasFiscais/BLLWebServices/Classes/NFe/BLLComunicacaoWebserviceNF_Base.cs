@@ -6,7 +6,7 @@ using System.Security.Cryptography.X509Certificates;
 using System.Net;
 using WebServices.Infraestructure.Enums;
 using XmlSources.Classes.Bases;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 
 namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.NFe
 {

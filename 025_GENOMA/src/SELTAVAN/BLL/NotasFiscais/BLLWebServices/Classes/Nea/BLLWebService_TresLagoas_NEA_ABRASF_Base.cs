@@ -1,7 +1,7 @@
 using GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.Base;
 using GENOMA.BLL.NotasFiscais.BLLWebServices.Interfaces;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using System.Drawing;
 using WebServices;
 using WebServices.Interfaces;
