@@ -5,10 +5,11 @@ using System.ComponentModel.DataAnnotations;
 namespace GENOMA.Modelos
 {
     /// <summary>
-    /// Each Display Description repeats the member name, and Description repeats the class name.
+    /// Row of table EmitentePadrao (named so apart from the property Util.EmitentePadrao). Each
+    /// Display Description repeats the member name.
     /// </summary>
     [Description("EmitentePadrao")]
-    public class EmitentePadrao : ModelBase
+    public class TabelaEmitentePadrao : ModelBase
     {
         [Display(Description = "idEmitente")]
         public int IdEmitente { get; set; }

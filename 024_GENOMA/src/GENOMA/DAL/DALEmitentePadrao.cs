@@ -8,7 +8,7 @@ namespace GENOMA.DAL
     /// No members beyond the base class. All behaviour for EmitentePadrao comes from
     /// DataAccessBaseDB.
     /// </summary>
-    public class DALEmitentePadrao : DataAccessBaseDB<EmitentePadrao>
+    public class DALEmitentePadrao : DataAccessBaseDB<TabelaEmitentePadrao>
     {
         public DALEmitentePadrao() : base() { }
         public DALEmitentePadrao(Conexoes conexao) : base(conexao) { }

@@ -7,7 +7,7 @@ namespace GENOMA.BLL
     /// <summary>
     /// Default issuer access with only the base behaviour.
     /// </summary>
-    public class BLLEmitentePadrao: BusinessBase<EmitentePadrao, DALEmitentePadrao>
+    public class BLLEmitentePadrao: BusinessBase<TabelaEmitentePadrao, DALEmitentePadrao>
     {
         public BLLEmitentePadrao()
         {
