@@ -10,7 +10,7 @@ namespace GENOMA.Modelos
     //##################################
     // Classe da tabela Atendimentos
     [System.ComponentModel.Description("Atendimentos")]
-    public class Atendimentos : ModelBase, ICloneable
+    public partial class Atendimentos : ModelBase, ICloneable
     {
         /// <summary>
         /// Obtém o status atual

@@ -11,7 +11,7 @@ namespace GENOMA.Modelos
     /// <summary>
     /// One item on an atendimento: quantity, pricing, discounts, technicians and deliveries.
     /// </summary>
-    public class AtendimentosItens : ModelBase
+    public partial class AtendimentosItens : ModelBase
     {
         [Display(Description = "CodPrimeiraColuna")]
         public string CodPrimeiraColuna

@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace GENOMA.Modelos
 {
-    public class Devolucoes
+    public partial class Devolucoes
     {
         public long IdAtendimento { get; set; }
         public DateTime Abertura { get; set; }

@@ -14,7 +14,7 @@ namespace GENOMA.Modelos
     /// same person in lists, dictionaries and the shared Comparer.
     /// </summary>
     [Description("Pessoas")]
-    public class Pessoas : ModelBase, ICloneable
+    public partial class Pessoas : ModelBase, ICloneable
     {
         /// <summary>
         /// True for null and for any instance whose idPessoa equals that of Empty, which is the
