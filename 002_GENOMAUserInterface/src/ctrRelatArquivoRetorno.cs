@@ -25,7 +25,7 @@ namespace GENOMA.UserInterface
         private GENOMA.MontaFiltro.Filtros filtro;
         private readonly BLLArquivoRetorno ObjAR = new();
         private Enums.ValorConsiderarBoletos valConsid = Enums.ValorConsiderarBoletos.VALOR_BOLETO;
-        private TipoDataBaixaBoletos tipoBaixa = TipoDataBaixaBoletos.OUTRA;
+        private TipoDataBaixaBoletos tipoBaixa = TipoDataBaixaBoletos.Outra;
         /// <summary>
         /// The default baixa date is the server time at construction, replaced when the date panel
         /// is confirmed.
@@ -298,9 +298,9 @@ namespace GENOMA.UserInterface
                         DateTime data = dataBaixa;
                         switch (this.tipoBaixa)
                         {
-                            case TipoDataBaixaBoletos.ARQUIVO: data = ReceberDetalhe.DataArquivo; break;
-                            case TipoDataBaixaBoletos.OCORRENCIA: data = ReceberDetalhe.DataOcorrencia; break;
-                            case TipoDataBaixaBoletos.LANCAMENTO: data = ReceberDetalhe.DataLancamento; break;
+                            case TipoDataBaixaBoletos.Arquivo: data = ReceberDetalhe.DataArquivo; break;
+                            case TipoDataBaixaBoletos.Ocorrencia: data = ReceberDetalhe.DataOcorrencia; break;
+                            case TipoDataBaixaBoletos.Lancamento: data = ReceberDetalhe.DataLancamento; break;
                         }
                         // With VALOR_BOLETO, the file amounts are used: Valor is ValorTitulo,
                         // Dinheiro is ValorPago, and Desconto is DescontoConcedido plus
@@ -316,15 +316,15 @@ namespace GENOMA.UserInterface
                             Cheque = 0,
                             CartaoCredito = 0,
                             CartaoDebito = 0,
-                            Valor = this.valConsid == ValorConsiderarBoletos.VALOR_BOLETO ? ReceberDetalhe.ValorTitulo : ReceberDetalhe.ValorSistema - Titulo.Desconto - Titulo.Deducao,
-                            Dinheiro = this.valConsid == ValorConsiderarBoletos.VALOR_BOLETO ? ReceberDetalhe.ValorPago : ReceberDetalhe.ValorSistema - Titulo.Desconto - Titulo.Deducao,
-                            Desconto = this.valConsid == ValorConsiderarBoletos.VALOR_BOLETO ? ReceberDetalhe.DescontoConcedido + ReceberDetalhe.AbatimentoConcedido : Titulo.Desconto,
-                            Deducao = this.valConsid == ValorConsiderarBoletos.VALOR_BOLETO ? 0 : Titulo.Deducao,
+                            Valor = this.valConsid == ValorConsiderarBoletos.Retorno ? ReceberDetalhe.ValorTitulo : ReceberDetalhe.ValorSistema - Titulo.Desconto - Titulo.Deducao,
+                            Dinheiro = this.valConsid == ValorConsiderarBoletos.Retorno ? ReceberDetalhe.ValorPago : ReceberDetalhe.ValorSistema - Titulo.Desconto - Titulo.Deducao,
+                            Desconto = this.valConsid == ValorConsiderarBoletos.Retorno ? ReceberDetalhe.DescontoConcedido + ReceberDetalhe.AbatimentoConcedido : Titulo.Desconto,
+                            Deducao = this.valConsid == ValorConsiderarBoletos.Retorno ? 0 : Titulo.Deducao,
                             DataBaixa = data
                         };
                         // The initializer above has already read the stored Desconto and Deducao,
                         // so the Titulo changes below do not affect this baixa.
-                        if (this.valConsid == ValorConsiderarBoletos.VALOR_BOLETO)
+                        if (this.valConsid == ValorConsiderarBoletos.Retorno)
                         {
                             Titulo.Total = ReceberDetalhe.ValorPago;
                             Titulo.Desconto = ReceberDetalhe.DescontoConcedido + ReceberDetalhe.AbatimentoConcedido;
@@ -1063,10 +1063,10 @@ namespace GENOMA.UserInterface
             // dataBaixa is read even when another date type is chosen. Baixar ignores it in that
             // case.
             dataBaixa = txtDataBaixa.Valor;
-            if (this.rbDataArquivo.Checked) this.tipoBaixa = TipoDataBaixaBoletos.ARQUIVO;
-            else if (rbDataOcorrencia.Checked) this.tipoBaixa = TipoDataBaixaBoletos.OCORRENCIA;
-            else if (rbDataLancamento.Checked) this.tipoBaixa = TipoDataBaixaBoletos.LANCAMENTO;
-            else if (rbDataOutra.Checked) this.tipoBaixa = TipoDataBaixaBoletos.OUTRA;
+            if (this.rbDataArquivo.Checked) this.tipoBaixa = TipoDataBaixaBoletos.Arquivo;
+            else if (rbDataOcorrencia.Checked) this.tipoBaixa = TipoDataBaixaBoletos.Ocorrencia;
+            else if (rbDataLancamento.Checked) this.tipoBaixa = TipoDataBaixaBoletos.Lancamento;
+            else if (rbDataOutra.Checked) this.tipoBaixa = TipoDataBaixaBoletos.Outra;
             // The baixa acts on the rows currently bound to the grid, which may be narrowed by the
             // text search.
             SortableBindingList<DadosRetornoDetalhe> lista = this.dgvRelatArqRetorno.DataSource as SortableBindingList<DadosRetornoDetalhe>;

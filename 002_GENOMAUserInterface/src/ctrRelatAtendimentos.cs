@@ -1044,7 +1044,7 @@ namespace GENOMA.UserInterface
                 }
             }
 
-            if (fechamento.Fechamento == TipoFechamento.NF_e)
+            if (fechamento.Fechamento == TipoFechamento.NFe)
             {
                 frmNFe nfe = new frmNFe(blldfis.AtendimentoToDFiscal(atend, true, "55", fechamento.TipoItens, fechamento.DestOperacao), false);
                 nfe.ShowDialog();

@@ -64,9 +64,9 @@ namespace GENOMA.UserInterface
             {
                 if (Config.ApiNFSe == ApiNFSe.BRIVILIA)
                     new frmNFSe().ShowDialog();
-                else if (Config.ApiNFSe == ApiNFSe.ACBR)
+                else if (Config.ApiNFSe == ApiNFSe.ACBr)
                     new frmNFSeACBrAPI().ShowDialog();
-                else if (Config.ApiNFSe == ApiNFSe.FOCUS)
+                else if (Config.ApiNFSe == ApiNFSe.Focus)
                     new frmNFSeFocus().ShowDialog();
             }
             else
@@ -171,7 +171,7 @@ namespace GENOMA.UserInterface
                             if (frm.HouveAlteracao) 
                               Carregar();
                         }
-                        else if (Config.ApiNFSe == ApiNFSe.ACBR)
+                        else if (Config.ApiNFSe == ApiNFSe.ACBr)
                         {
                             var frm = new frmNFSeACBrAPI(idDFiscal, "");
                             frm.ShowDialog();
@@ -179,7 +179,7 @@ namespace GENOMA.UserInterface
                             if (frm.HouveAlteracao)
                               Carregar();
                         }
-                        else if (Config.ApiNFSe == ApiNFSe.FOCUS)
+                        else if (Config.ApiNFSe == ApiNFSe.Focus)
                         {
                             var frm = new frmNFSeFocus(idDFiscal, "");
                             frm.ShowDialog();

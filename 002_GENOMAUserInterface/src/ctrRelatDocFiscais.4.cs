@@ -474,7 +474,7 @@ namespace GENOMA.UserInterface
                             // Only an authorized NFS-e, or one cancelled without homologation, has
                             // a PDF to fetch; any other status means no service invoice was issued
                             // for this document yet.
-                            if (df.StatusWrapper != StatusNotasFiscais.Autorizado && df.StatusWrapper != StatusNotasFiscais.CanceladoNaoHomologado)
+                            if (df.StatusWrapper != StatusNotasFiscais.Autorizada && df.StatusWrapper != StatusNotasFiscais.CanceladoNaoHomologado)
                             {
                                 MessageBox.Show("O documento não possui uma nota fiscal vinculada", "NFS-e ainda não emitida...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 return;

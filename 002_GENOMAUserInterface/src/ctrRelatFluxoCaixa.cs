@@ -124,7 +124,7 @@ namespace GENOMA.UserInterface
                 // The query runs on this worker thread and its result is handed to the UI thread
                 // with BeginInvoke. preencheDataGrid runs there and restores the cursors and the
                 // record count.
-                this.BeginInvoke(PreencheDados, objC.FluxoCaixa(txtDataIni.Valor, txtDataFim.Valor, idContas, optGeral.Checked ? TipoSaldo.geral : TipoSaldo.compensado));
+                this.BeginInvoke(PreencheDados, objC.FluxoCaixa(txtDataIni.Valor, txtDataFim.Valor, idContas, optGeral.Checked ? TipoSaldo.Geral : TipoSaldo.Compensado));
             }
             catch (Exception exc)
             {
@@ -147,7 +147,7 @@ namespace GENOMA.UserInterface
             foreach (var item in listaContas.CheckedItems)
             {
                 long idConta = ((Auxiliar.InsereItens)item).Cod;
-                DataTable dt = objC.FluxoCaixa(txtDataIni.Valor, txtDataFim.Valor, new long[] { idConta }, TipoSaldo.geral);
+                DataTable dt = objC.FluxoCaixa(txtDataIni.Valor, txtDataFim.Valor, new long[] { idConta }, TipoSaldo.Geral);
 
                 System.Windows.Forms.DataVisualization.Charting.Series novaserie = new System.Windows.Forms.DataVisualization.Charting.Series();
                 novaserie.BorderWidth = 4;

@@ -848,7 +848,7 @@ namespace GENOMA.UserInterface
                 switch (cboOrigemValor.SelectedIndex)
                 {
                     case 0:
-                        o = GENOMA.Modelos.OrigemValorInventarioExportacao.Preco;
+                        o = GENOMA.Modelos.OrigemValorInventarioExportacao.PrecoVenda;
                         break;
                     case 1:
                         o = GENOMA.Modelos.OrigemValorInventarioExportacao.Custo;

@@ -470,7 +470,7 @@ namespace GENOMA.UserInterface
                 // Config.EstoqueMinimoComparer picks the quantity compared against qtdMinima:
                 // QtdDisponivel when set to that value, otherwise Quantidade. Type 9 is always
                 // left out of the minimum-stock list.
-                if (Config.EstoqueMinimoComparer == EstoqueMinimoComparer.QtdDisponivel)
+                if (Config.EstoqueMinimoComparer == EstoqueMinimoComparer.Disponivel)
                     sqlFiltroQtdMinima = "ControlaQtdMinima = 1 and QtdDisponivel <= qtdMinima and Tipo != 9";
                 else
                     sqlFiltroQtdMinima = "ControlaQtdMinima = 1 and Quantidade <= qtdMinima and Tipo != 9";

@@ -156,7 +156,7 @@ namespace GENOMA.UserInterface
 				// The stock check applies only to records that are not yet billed, have a product
 				// total above zero and are not closed only for services. A service invoice closing
 				// never checks stock.
-				if ( !o.Faturado && !o.Parcial_P && TpItens != TipoFechamentoItens.SomenteServicos &&
+				if ( !o.Faturado && !o.Parcial_P && TpItens != TipoFechamentoItens.Servicos &&
 					o.TotalP > 0 )
 				{
 					if ( TpFechamento != TipoFechamento.Servico )
@@ -210,7 +210,7 @@ namespace GENOMA.UserInterface
                     if (f.IdDFiscal > 0)
                         Carregar();
                 }
-				else if ( TpFechamento == TipoFechamento.NFSe )
+				else if ( TpFechamento == TipoFechamento.NFServico )
 				{
 					#region NFS-e
 					// With native NFS-e, the provider chosen in ApiNFSe picks the form. If none
@@ -219,19 +219,19 @@ namespace GENOMA.UserInterface
 					{
                         #region integração nativa
 
-                        if (Config.ApiNFSe == ApiNFSe.nfsefocus)
+                        if (Config.ApiNFSe == ApiNFSe.Focus)
                         {
                             frmNFSeFocus f = new frmNFSeFocus(objDF.AtendimentoToDFiscal(o, false, "SE", 
-								TipoFechamentoItens.SomenteServicos, TpDestOperacao).idDFiscal, "");
+								TipoFechamentoItens.Servicos, TpDestOperacao).idDFiscal, "");
                             f.ShowDialog();
 
 							if (f.IdDFiscal > 0) Carregar();
 
 						}
-						else if (Config.ApiNFSe == ApiNFSe.acbraAPI)
+						else if (Config.ApiNFSe == ApiNFSe.ACBr)
                         {
 							frmNFSeACBrAPI f = new frmNFSeACBrAPI(objDF.AtendimentoToDFiscal(o, false, "SE",
-								TipoFechamentoItens.SomenteServicos, TpDestOperacao).idDFiscal, "");
+								TipoFechamentoItens.Servicos, TpDestOperacao).idDFiscal, "");
 							f.ShowDialog();
 
 							if (f.IdDFiscal > 0) Carregar();
@@ -239,7 +239,7 @@ namespace GENOMA.UserInterface
                         else if (Config.ApiNFSe == ApiNFSe.xmlsource)
                         {
 							frmNFSe f = new frmNFSe(objDF.AtendimentoToDFiscal(o, false, "SE",
-								TipoFechamentoItens.SomenteServicos, TpDestOperacao).idDFiscal, "");
+								TipoFechamentoItens.Servicos, TpDestOperacao).idDFiscal, "");
 							f.ShowDialog();
 
 							if (f.IdDFiscal > 0) Carregar();
@@ -250,7 +250,7 @@ namespace GENOMA.UserInterface
 					}
 					// Without native NFS-e, the record is closed as a model "SV" service invoice.
 					frmNFServico f2 = new frmNFServico(objDF.AtendimentoToDFiscal(o, false, "SV",
-						TipoFechamentoItens.SomenteServicos, TpDestOperacao).idDFiscal, "PRESTAÇÃO DE SERVIÇO");
+						TipoFechamentoItens.Servicos, TpDestOperacao).idDFiscal, "PRESTAÇÃO DE SERVIÇO");
 					f2.ShowDialog ( );
 
 					if (f2.IdDFiscal > 0) Carregar();

@@ -706,7 +706,7 @@ namespace GENOMA.UserInterface
             if (opcao != "FEC_PED_COM") {
                 if (MessageBox.Show($"Confirma a reabertura do Pedido de Compra:\n{p.idPedidoCompra.ToString()} - {dgvRelatPedidosCompras.SelectedRows[0].Cells["colFornecedor"].Value.ToString()}.", $"GENOMA Empresarial...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                     return;
-                ObjPedido.FecharReabrir(p.idPedidoCompra, 0, TipoOperacaoPedidoCompra.Reabertura);
+                ObjPedido.FecharReabrir(p.idPedidoCompra, 0, TipoOperacaoPedidoCompra.Reabrir);
                 MessageBox.Show($"Pedido de Compra reaberto com sucesso.", "GENOMA Empresarial...", MessageBoxButtons.OK, MessageBoxIcon.Information);
             } else {
                 frmPedidoCompraFechar f = new frmPedidoCompraFechar(p.idPessoa) {ShowInTaskbar = false};
@@ -714,7 +714,7 @@ namespace GENOMA.UserInterface
                 // Closing goes ahead only when the dialog returns an idDFiscal above 0. Otherwise
                 // nothing is saved, but the list still reloads.
                 if (f.idDFiscal > 0) {
-                    ObjPedido.FecharReabrir(p.idPedidoCompra, f.idDFiscal, TipoOperacaoPedidoCompra.Fechamento);
+                    ObjPedido.FecharReabrir(p.idPedidoCompra, f.idDFiscal, TipoOperacaoPedidoCompra.Fechar);
                     MessageBox.Show($"Pedido de Compra concluído com sucesso.", "GENOMA Empresarial...", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }

@@ -141,9 +141,9 @@ namespace GENOMA.UserInterface
                 Cursor = Cursors.WaitCursor;
                 this.pnGeral.Enabled = btIniciar.Enabled = false;
                 BLLDocumentosFiscais lvBllDocFiscais = new BLLDocumentosFiscais();
-                ModeloNotaFiscal lvModeloNotaFiscal = ModeloNotaFiscal.TodosModelos;
+                ModeloNotaFiscal lvModeloNotaFiscal = ModeloNotaFiscal.TodasNotas;
                 if (chk55.Checked && chk65.Checked && !chkFornec.Checked)
-                    lvModeloNotaFiscal = ModeloNotaFiscal.Ambos;
+                    lvModeloNotaFiscal = ModeloNotaFiscal.NFeNFCe;
                 else if (chk55.Checked && !chk65.Checked && !chkFornec.Checked)
                     lvModeloNotaFiscal = ModeloNotaFiscal.Nfe;
                 else if (!chk55.Checked && chk65.Checked && !chkFornec.Checked)
@@ -255,7 +255,7 @@ namespace GENOMA.UserInterface
             txtDestinatarioXmlAutomatico.Text = config?.Destinatario;
             chkUsaEmailContador.Checked = config?.UsarEmailDoContabilista ?? false;
             SetarStatusNotaFiscal(config?.StatusNotasWrapper ?? SituacaoDaNotaFiscal.TodosStatus);
-            SetarModelosNotaFiscal(config?.ModeloNotaFiscalWrapper ?? ModeloNotaFiscal.Ambos);
+            SetarModelosNotaFiscal(config?.ModeloNotaFiscalWrapper ?? ModeloNotaFiscal.NFeNFCe);
             chkGravarArquivosEmPasta.Checked = config?.GravarArquivosAposEnvio ?? false;
             txtCaminhoArquivo.Text = config?.CaminhoArquivoGravacao;
             EnvioAutomaticoAtivado = config?.EnvioAutomaticoAtivado ?? false;
@@ -610,7 +610,7 @@ namespace GENOMA.UserInterface
             if (ConfiguracaoEnvioAutomaticoXml.ModeloNotaFiscalWrapper == ModeloNotaFiscal.Nenhum)
             {
                 MessageBox.Show("Nenhum modelo do documento selecionado", "Modelo...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                ConfiguracaoEnvioAutomaticoXml.ModeloNotaFiscalWrapper = ModeloNotaFiscal.Ambos;
+                ConfiguracaoEnvioAutomaticoXml.ModeloNotaFiscalWrapper = ModeloNotaFiscal.NFeNFCe;
                 SetarModelosNotaFiscal(ConfiguracaoEnvioAutomaticoXml.ModeloNotaFiscalWrapper);
             }
 
@@ -748,7 +748,7 @@ namespace GENOMA.UserInterface
                 new ConfiguracaoEnvioAutomaticoXml()
                 {
                     Destinatario = txtDestinatarioEmailManual.Text,
-                    ModeloNotaFiscalWrapper = ModeloNotaFiscal.Todos,
+                    ModeloNotaFiscalWrapper = ModeloNotaFiscal.TodasNotas,
                     StatusNotasWrapper = SituacaoDaNotaFiscal.TodosStatus,
                     RecorrenciaWrapper = Recorrencia.Mensal,
                 },

@@ -312,7 +312,7 @@ namespace GENOMA.UserInterface
 
                     #region NFSe
 
-                    else if (frm.Fechamento == TipoFechamento.NFSe)
+                    else if (frm.Fechamento == TipoFechamento.NFServico)
                     {
                         // The service document is always built from the unidentified item set. Its
                         // model is "SE" when electronic NFS-e is enabled and "SV" otherwise. The
@@ -906,11 +906,11 @@ namespace GENOMA.UserInterface
 
         private void tipoRetirada_Click(object sender, EventArgs e)
         {
-            EntregaTipo tipo = EntregaTipo.RetirarAgora;
+            EntregaTipo tipo = EntregaTipo.RetiradaImediata;
 
             // The button name decides the type. Only "btRetiradaFutura" means future delivery, and
             // any other sender means pickup now.
-            if (((SimpleButton)sender).Name == "btRetiradaFutura") tipo = EntregaTipo.EntregarFuturo;
+            if (((SimpleButton)sender).Name == "btRetiradaFutura") tipo = EntregaTipo.Entrega;
 
             List<int> ids = new List<int>();
 
@@ -951,7 +951,7 @@ namespace GENOMA.UserInterface
                     return;
                 }
 
-                objAtend.AlterarItemEntrega(OutroDoc.idAtendimento, ids, frm.idEnderecoSelecionado, EntregaTipo.EntregarAgora, true);
+                objAtend.AlterarItemEntrega(OutroDoc.idAtendimento, ids, frm.idEnderecoSelecionado, EntregaTipo.Entrega, true);
                 CarregarEntregaRetirada();
             }
         }

@@ -436,7 +436,7 @@ namespace GENOMA.UserInterface
                         AtendimentosFormaPagto fp = new AtendimentosFormaPagto();
 
                         if (row.Cells["colFormaPagtoPrazoDescricao"].Value.ToString() == "CHEQUE A PRAZO")
-                            fp.FormaPagto = TipoFormaPagto.ChequeAPrazo;
+                            fp.FormaPagto = TipoFormaPagto.ChequePrazo;
                         else if (row.Cells["colFormaPagtoPrazoDescricao"].Value.ToString() == "CONTAS A RECEBER")
                             fp.FormaPagto = TipoFormaPagto.DuplicataMercantil;
                         else if (row.Cells["colFormaPagtoPrazoDescricao"].Value.ToString() == "CARTÃO DE CRÉDITO")

@@ -40,7 +40,7 @@ namespace GENOMA.UserInterface
                 {
                     // An unchecked box means removing the product discount: a rate of zero and an
                     // amount of zero are sent for product items only.
-                    OutroDoc.Atualizacao = objAtend.AplicarDescontoGeral(OutroDoc.idAtendimento, 0, TipoItem.PROD, true, false, 0);
+                    OutroDoc.Atualizacao = objAtend.AplicarDescontoGeral(OutroDoc.idAtendimento, 0, TipoItem.Produto, true, false, 0);
 
                     lblAtualizacao2.Text = Convert.ToDateTime(OutroDoc.Atualizacao).ToString("G");
                     dgvItens.DataSource = objAtend.ListaAtendItens(OutroDoc.idAtendimento).Select(g => g.ItensDataGrid).ToList();
@@ -95,7 +95,7 @@ namespace GENOMA.UserInterface
 
                     // Asks which items would fall below their minimum price at this rate. A null
                     // result is treated the same as an empty list.
-                    var itensAbaixoPrecoMinimo = objAtend.AbaixoPrecoMinimo(OutroDoc.idAtendimento, percentualDesconto, TipoItem.PROD);
+                    var itensAbaixoPrecoMinimo = objAtend.AbaixoPrecoMinimo(OutroDoc.idAtendimento, percentualDesconto, TipoItem.Produto);
                     if ((itensAbaixoPrecoMinimo?.Count ?? 0) > 0)
                     {
                         string itensConcatenado = string.Join("\n", itensAbaixoPrecoMinimo);
@@ -121,7 +121,7 @@ namespace GENOMA.UserInterface
 
                     // The original amount is passed along with the rate when the discount is given
                     // in value. For a percentage discount it is sent as zero.
-                    OutroDoc.Atualizacao = objAtend.AplicarDescontoGeral(OutroDoc.idAtendimento, percentualDesconto, TipoItem.PROD, true, false, rbValorProd.Checked ? txtDescontoProduto.Valor : 0);
+                    OutroDoc.Atualizacao = objAtend.AplicarDescontoGeral(OutroDoc.idAtendimento, percentualDesconto, TipoItem.Produto, true, false, rbValorProd.Checked ? txtDescontoProduto.Valor : 0);
 
                     lblAtualizacao2.Text = Convert.ToDateTime(OutroDoc.Atualizacao).ToString("G");
                     // After each change the items are reloaded from storage and the totals
@@ -161,7 +161,7 @@ namespace GENOMA.UserInterface
 
                 if (!chkDescontoServico.Checked)
                 {
-                    OutroDoc.Atualizacao = objAtend.AplicarDescontoGeral(OutroDoc.idAtendimento, 0, TipoItem.SERV, true, false, 0);
+                    OutroDoc.Atualizacao = objAtend.AplicarDescontoGeral(OutroDoc.idAtendimento, 0, TipoItem.Servico, true, false, 0);
 
                     lblAtualizacao2.Text = Convert.ToDateTime(OutroDoc.Atualizacao).ToString("G");
                     dgvItens.DataSource = objAtend.ListaAtendItens(OutroDoc.idAtendimento).Select(g => g.ItensDataGrid).ToList();
@@ -205,7 +205,7 @@ namespace GENOMA.UserInterface
                     if (rbValorServ.Checked)
                         percentualDesconto = txtDescontoServico.Valor / somaServico;
 
-                    var itensAbaixoPrecoMinimo = objAtend.AbaixoPrecoMinimo(OutroDoc.idAtendimento, percentualDesconto, TipoItem.SERV);
+                    var itensAbaixoPrecoMinimo = objAtend.AbaixoPrecoMinimo(OutroDoc.idAtendimento, percentualDesconto, TipoItem.Servico);
                     if ((itensAbaixoPrecoMinimo?.Count ?? 0) > 0)
                     {
                         string itensConcatenado = string.Join("\n", itensAbaixoPrecoMinimo);
@@ -224,7 +224,7 @@ namespace GENOMA.UserInterface
                             return;
                     }
 
-                    OutroDoc.Atualizacao = objAtend.AplicarDescontoGeral(OutroDoc.idAtendimento, percentualDesconto, TipoItem.SERV, true, false, rbValorServ.Checked ? txtDescontoServico.Valor : 0);
+                    OutroDoc.Atualizacao = objAtend.AplicarDescontoGeral(OutroDoc.idAtendimento, percentualDesconto, TipoItem.Servico, true, false, rbValorServ.Checked ? txtDescontoServico.Valor : 0);
 
                     lblAtualizacao2.Text = Convert.ToDateTime(OutroDoc.Atualizacao).ToString("G");
                     dgvItens.DataSource = objAtend.ListaAtendItens(OutroDoc.idAtendimento).Select(g => g.ItensDataGrid).ToList();

@@ -139,10 +139,10 @@ namespace GENOMA.UserInterface
                     case TipoFormaPagto.Dinheiro:
                         index = 0;
                         break;
-                    case TipoFormaPagto.Cartão_de_Débito:
+                    case TipoFormaPagto.CartaoDebito:
                         index = 1;
                         break;
-                    case TipoFormaPagto.Cartão_de_Crédito:
+                    case TipoFormaPagto.CartaoCredito:
                         index = 0;
                         break;
                     case TipoFormaPagto.Cheque:
@@ -151,7 +151,7 @@ namespace GENOMA.UserInterface
                     case TipoFormaPagto.Boleto:
                         index = 2;
                         break;
-                    case TipoFormaPagto.Crediário:
+                    case TipoFormaPagto.ContaReceber:
                         index = 3;
                         break;
                     case TipoFormaPagto.Promissória:
@@ -159,7 +159,7 @@ namespace GENOMA.UserInterface
                         break;
                 }
 
-                if (forma.FormaPagto == TipoFormaPagto.Dinheiro || forma.FormaPagto == TipoFormaPagto.Cartão_de_Débito)
+                if (forma.FormaPagto == TipoFormaPagto.Dinheiro || forma.FormaPagto == TipoFormaPagto.CartaoDebito)
                 {
                     dgvFormaPagtoVista.Rows[index].Cells[colFormaPagtoVistaValor.Name].Value = forma.Valor.ToString("N2");
                     dgvFormaPagtoVista.Rows[index].Cells[colFormaPagtoVistaObs.Name].Value = forma.Observacoes;

@@ -466,8 +466,8 @@ namespace GENOMA.UserInterface
 
                         // Only the exact descriptions "DINHEIRO" and "CHEQUE À VISTA" set a type;
                         // any other description leaves FormaPagto at its default.
-                        if (row.Cells["colFormaPagtoVistaDescricao"].Value.ToString() == "DINHEIRO") pagt.FormaPagto = TipoFormaPagto.DN;
-                        else if (row.Cells["colFormaPagtoVistaDescricao"].Value.ToString() == "CHEQUE À VISTA") pagt.FormaPagto = TipoFormaPagto.CV;
+                        if (row.Cells["colFormaPagtoVistaDescricao"].Value.ToString() == "DINHEIRO") pagt.FormaPagto = TipoFormaPagto.Dinheiro;
+                        else if (row.Cells["colFormaPagtoVistaDescricao"].Value.ToString() == "CHEQUE À VISTA") pagt.FormaPagto = TipoFormaPagto.ChequeVista;
 
                         pagt.idAtendimento = OutroDoc.idAtendimento;
                         pagt.Valor = Convert.ToDecimal(row.Cells["colFormaPagtoVistaValor"].Value);
@@ -486,11 +486,11 @@ namespace GENOMA.UserInterface
 
                         // Matching is by exact, accented uppercase description text, so a renamed
                         // payment method keeps its default type.
-                        if (row.Cells["colFormaPagtoPrazoDescricao"].Value.ToString() == "CHEQUE A PRAZO") pagt.FormaPagto = TipoFormaPagto.CP;
-                        else if (row.Cells["colFormaPagtoPrazoDescricao"].Value.ToString() == "CONTAS A RECEBER") pagt.FormaPagto = TipoFormaPagto.CR;
-                        else if (row.Cells["colFormaPagtoPrazoDescricao"].Value.ToString() == "CARTÃO DE CRÉDITO") pagt.FormaPagto = TipoFormaPagto.CC;
-                        else if (row.Cells["colFormaPagtoPrazoDescricao"].Value.ToString() == "CARTÃO DE DÉBITO") pagt.FormaPagto = TipoFormaPagto.CD;
-                        else if (row.Cells["colFormaPagtoPrazoDescricao"].Value.ToString() == "FINANCIAMENTO") pagt.FormaPagto = TipoFormaPagto.FN;
+                        if (row.Cells["colFormaPagtoPrazoDescricao"].Value.ToString() == "CHEQUE A PRAZO") pagt.FormaPagto = TipoFormaPagto.ChequePrazo;
+                        else if (row.Cells["colFormaPagtoPrazoDescricao"].Value.ToString() == "CONTAS A RECEBER") pagt.FormaPagto = TipoFormaPagto.ContaReceber;
+                        else if (row.Cells["colFormaPagtoPrazoDescricao"].Value.ToString() == "CARTÃO DE CRÉDITO") pagt.FormaPagto = TipoFormaPagto.CartaoCredito;
+                        else if (row.Cells["colFormaPagtoPrazoDescricao"].Value.ToString() == "CARTÃO DE DÉBITO") pagt.FormaPagto = TipoFormaPagto.CartaoDebito;
+                        else if (row.Cells["colFormaPagtoPrazoDescricao"].Value.ToString() == "FINANCIAMENTO") pagt.FormaPagto = TipoFormaPagto.Financiamento;
 
                         pagt.idAtendimento = OutroDoc.idAtendimento;
                         pagt.Valor = Convert.ToDecimal(row.Cells["colFormaPagtoPrazoValor"].Value);

@@ -158,7 +158,7 @@ namespace GENOMA.UserInterface
                 // and the grid is then reloaded from the stored items.
                 if (!chkDescontoProduto.Checked)
                 {
-                    OutroDoc.Atualizacao = objAtend.AplicarDescontoGeral(OutroDoc.idAtendimento, 0, TipoItem.PRODUTO, true, false, 0);
+                    OutroDoc.Atualizacao = objAtend.AplicarDescontoGeral(OutroDoc.idAtendimento, 0, TipoItem.Produto, true, false, 0);
                     lblAtualizacao2.Text = Convert.ToDateTime(OutroDoc.Atualizacao).ToString("G");
                     dgvItens.DataSource = objAtend.ListaAtendItens(OutroDoc.idAtendimento).Select(g => g.ItensDataGrid).ToList();
 
@@ -202,7 +202,7 @@ namespace GENOMA.UserInterface
                 // 0.125. The fixed value is also passed to AplicarDescontoGeral below.
                 if (rbValorProd.Checked) PercentualDesconto = txtDescontoProduto.Valor / Total;
 
-                var lstItensAbaixoMinimo = objAtend.AbaixoPrecoMinimo(OutroDoc.idAtendimento, PercentualDesconto, TipoItem.PRODUTO);
+                var lstItensAbaixoMinimo = objAtend.AbaixoPrecoMinimo(OutroDoc.idAtendimento, PercentualDesconto, TipoItem.Produto);
                 // A null result counts as an empty list. Any item that would end at zero or below
                 // blocks the discount outright. Otherwise the user must confirm and then pass the
                 // permission check before the discount is applied.
@@ -224,7 +224,7 @@ namespace GENOMA.UserInterface
 
                 // The returned update timestamp is stored on the document and shown. The grid is
                 // rebuilt from the stored items so it shows the discounted values.
-                OutroDoc.Atualizacao = objAtend.AplicarDescontoGeral(OutroDoc.idAtendimento, PercentualDesconto, TipoItem.PRODUTO, true, false, rbValorProd.Checked ? txtDescontoProduto.Valor : 0);
+                OutroDoc.Atualizacao = objAtend.AplicarDescontoGeral(OutroDoc.idAtendimento, PercentualDesconto, TipoItem.Produto, true, false, rbValorProd.Checked ? txtDescontoProduto.Valor : 0);
                 lblAtualizacao2.Text = Convert.ToDateTime(OutroDoc.Atualizacao).ToString("G");
                 dgvItens.DataSource = objAtend.ListaAtendItens(OutroDoc.idAtendimento).Select(g => g.ItensDataGrid).ToList();
 
@@ -259,7 +259,7 @@ namespace GENOMA.UserInterface
                 // An unchecked box removes the service discount by applying rate 0 and value 0.
                 if (!chkDescontoServico.Checked)
                 {
-                    OutroDoc.Atualizacao = objAtend.AplicarDescontoGeral(OutroDoc.idAtendimento, 0, TipoItem.SERVICO, true, false, 0);
+                    OutroDoc.Atualizacao = objAtend.AplicarDescontoGeral(OutroDoc.idAtendimento, 0, TipoItem.Servico, true, false, 0);
                     lblAtualizacao2.Text = Convert.ToDateTime(OutroDoc.Atualizacao).ToString("G");
                     dgvItens.DataSource = objAtend.ListaAtendItens(OutroDoc.idAtendimento).Select(g => g.ItensDataGrid).ToList();
 
@@ -302,7 +302,7 @@ namespace GENOMA.UserInterface
                 if (rbValorServ.Checked) PercentualDesconto = txtDescontoServico.Valor / Total;
 
                 // Same gate as for products, with a separate permission code for services.
-                var lstItensAbaixoMinimo = objAtend.AbaixoPrecoMinimo(OutroDoc.idAtendimento, PercentualDesconto, TipoItem.SERVICO);
+                var lstItensAbaixoMinimo = objAtend.AbaixoPrecoMinimo(OutroDoc.idAtendimento, PercentualDesconto, TipoItem.Servico);
                 if ((lstItensAbaixoMinimo?.Count ?? 0) > 0)
                 {
                     var Confirm = string.Join("\n", lstItensAbaixoMinimo);
@@ -320,7 +320,7 @@ namespace GENOMA.UserInterface
                 }
 
 
-                OutroDoc.Atualizacao = objAtend.AplicarDescontoGeral(OutroDoc.idAtendimento, PercentualDesconto, TipoItem.SERVICO, true, false, rbValorServ.Checked ? txtDescontoServico.Valor : 0);
+                OutroDoc.Atualizacao = objAtend.AplicarDescontoGeral(OutroDoc.idAtendimento, PercentualDesconto, TipoItem.Servico, true, false, rbValorServ.Checked ? txtDescontoServico.Valor : 0);
                 lblAtualizacao2.Text = Convert.ToDateTime(OutroDoc.Atualizacao).ToString("G");
                 dgvItens.DataSource = objAtend.ListaAtendItens(OutroDoc.idAtendimento).Select(g => g.ItensDataGrid).ToList();
 

@@ -405,7 +405,7 @@ namespace GENOMA.UserInterface
                             frmNFCe.ShowDialog();
                             return true;
                         }
-                        else if (frmFecha.Fechamento == TipoFechamento.NFSe)
+                        else if (frmFecha.Fechamento == TipoFechamento.NFServico)
                         {
                             // The service document is built with ItensNaoUsados, so it takes no
                             // parts. Its model is "SE" when NFS-e is enabled and "SV" otherwise.
@@ -418,7 +418,7 @@ namespace GENOMA.UserInterface
                             if (!Config.UsaNFSe)
                                 new frmNFServico(idDFiscal, "PRESTAÇÃO DE SERVIÇOS").ShowDialog();
                             else if (Config.ApiNFSe != Modelos.Enums.ApiNFSe.Franca)
-                                if(Config.ApiNFSe != Modelos.Enums.ApiNFSe.ACBrAPI)
+                                if(Config.ApiNFSe != Modelos.Enums.ApiNFSe.ACBr)
                                     new frmNFSeFocus(idDFiscal, "").ShowDialog();
                                 else
                                     new frmNFSeACBrAPI(idDFiscal, "").ShowDialog();

@@ -111,12 +111,12 @@ namespace GENOMA.UserInterface
 
         private void tipoRetirada_Click(object sender, EventArgs e)
         {
-            var tipo = EntregaTipo.RETIRADA_IMEDIATA;
+            var tipo = EntregaTipo.RetiradaImediata;
 
             // The sender's button name decides the type. Any button other than btRetiradaFutura
             // means immediate pickup.
             if (((DevExpress.XtraEditors.SimpleButton)sender).Name == nameof(this.btRetiradaFutura))
-                tipo = EntregaTipo.RETIRADA_FUTURA;
+                tipo = EntregaTipo.RetiradaFutura;
 
             List<int> sel = new List<int>();
 
@@ -155,7 +155,7 @@ namespace GENOMA.UserInterface
                     return;
                 }
 
-                objAtend.AlterarItemEntrega(OutroDoc.idAtendimento, listSel, af.idEnderecoSelecionado, EntregaTipo.ENTREGAR, true);
+                objAtend.AlterarItemEntrega(OutroDoc.idAtendimento, listSel, af.idEnderecoSelecionado, EntregaTipo.Entrega, true);
 
                 CarregarEntregaRetirada();
             }

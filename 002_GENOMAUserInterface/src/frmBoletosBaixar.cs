@@ -65,7 +65,7 @@ namespace GENOMA.UserInterface
         /// Overwritten from the radio buttons in btDataOk_Click before every settlement, so this
         /// initial value never reaches Baixar. The radio checked at start is rbDataLiquidacao.
         /// </summary>
-        private Modelos.Enums.TipoDataBaixaBoletos tipoBaixa = Modelos.Enums.TipoDataBaixaBoletos.DataOutra;
+        private Modelos.Enums.TipoDataBaixaBoletos tipoBaixa = Modelos.Enums.TipoDataBaixaBoletos.Outra;
 
         private IContainer components = null;
 
@@ -909,10 +909,10 @@ namespace GENOMA.UserInterface
             // Read for every choice, but only used when tipoBaixa is DataOutra.
             DataBaixa = txtDataBaixa.Valor;
 
-            if (rbDataHoje.Checked) tipoBaixa = Modelos.Enums.TipoDataBaixaBoletos.DataHoje;
-            else if (rbDataPagamento.Checked) tipoBaixa = Modelos.Enums.TipoDataBaixaBoletos.DataPagamento;
-            else if (rbDataLiquidacao.Checked) tipoBaixa = Modelos.Enums.TipoDataBaixaBoletos.DataLiquidacao;
-            else if (rbDataOutra.Checked) tipoBaixa = Modelos.Enums.TipoDataBaixaBoletos.DataOutra;
+            if (rbDataHoje.Checked) tipoBaixa = Modelos.Enums.TipoDataBaixaBoletos.Hoje;
+            else if (rbDataPagamento.Checked) tipoBaixa = Modelos.Enums.TipoDataBaixaBoletos.Pagamento;
+            else if (rbDataLiquidacao.Checked) tipoBaixa = Modelos.Enums.TipoDataBaixaBoletos.Liquidacao;
+            else if (rbDataOutra.Checked) tipoBaixa = Modelos.Enums.TipoDataBaixaBoletos.Outra;
 
             // One slip whose bank value differs from the sum of its titles blocks the whole batch;
             // nothing is settled until every slip matches.
@@ -999,10 +999,10 @@ namespace GENOMA.UserInterface
 
                             switch (tipoBaixa)
                             {
-                                case Modelos.Enums.TipoDataBaixaBoletos.DataHoje: baixa.DataBaixa = dataHora; break;
-                                case Modelos.Enums.TipoDataBaixaBoletos.DataPagamento: baixa.DataBaixa = boleto.DataPagamento; break;
-                                case Modelos.Enums.TipoDataBaixaBoletos.DataLiquidacao: baixa.DataBaixa = boleto.DataLiquidacao; break;
-                                case Modelos.Enums.TipoDataBaixaBoletos.DataOutra: baixa.DataBaixa = DataBaixa; break;
+                                case Modelos.Enums.TipoDataBaixaBoletos.Hoje: baixa.DataBaixa = dataHora; break;
+                                case Modelos.Enums.TipoDataBaixaBoletos.Pagamento: baixa.DataBaixa = boleto.DataPagamento; break;
+                                case Modelos.Enums.TipoDataBaixaBoletos.Liquidacao: baixa.DataBaixa = boleto.DataLiquidacao; break;
+                                case Modelos.Enums.TipoDataBaixaBoletos.Outra: baixa.DataBaixa = DataBaixa; break;
                                 default: break;
                             }
 

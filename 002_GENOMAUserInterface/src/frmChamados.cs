@@ -1026,7 +1026,7 @@ namespace GENOMA.UserInterface
             // A clone marked Removido is queued for the next save, and any pending change to the
             // same notification is dropped.
             NotificacaoChamado removidoNotificacao = (NotificacaoChamado)selectedNotificacao.NotificacaoChamado.Clone();
-            removidoNotificacao.EstadoAcompanhamento = Modelos.Enums.EstadoAcompanhamento.Removido;
+            removidoNotificacao.EstadoAcompanhamento = Modelos.Enums.EstadoAcompanhamento.Excluido;
             notificacoesDeletadas.Add(removidoNotificacao);
             notificacoesAlteradas.Remove(removidoNotificacao);
         }
@@ -1043,7 +1043,7 @@ namespace GENOMA.UserInterface
             cboNotificacao.Items.AddRange(lista.OrderByDescending(x => x.NotificacaoChamado.DataNotificar)
                 .ToArray());
 
-            notificacao.NotificacaoChamado.EstadoAcompanhamento = Modelos.Enums.EstadoAcompanhamento.Incluido;
+            notificacao.NotificacaoChamado.EstadoAcompanhamento = Modelos.Enums.EstadoAcompanhamento.Inserido;
             cboNotificacao.SelectedIndex = cboNotificacao.Items.IndexOf(notificacao);
         }
 

@@ -69,27 +69,27 @@ namespace GENOMA.UserInterface
 
             // Each box gets its own list from a separate call, so changing the position in one box
             // does not move another.
-            this.cboCFOP_DE_Padrao.DataSource =  bllNCM.ListaCFOPs(TipoCFOP.Saida, DestinoCFOP.Dentro, false);
-            this.cboCFOP_FE_Padrao.DataSource = bllNCM.ListaCFOPs(TipoCFOP.Saida, DestinoCFOP.Fora, false);
+            this.cboCFOP_DE_Padrao.DataSource =  bllNCM.ListaCFOPs(TipoCFOP.Saida, DestinoCFOP.Estadual, false);
+            this.cboCFOP_FE_Padrao.DataSource = bllNCM.ListaCFOPs(TipoCFOP.Saida, DestinoCFOP.Interestadual, false);
 
-            this.cboCFOP_DE_Transf.DataSource = bllNCM.ListaCFOPs(TipoCFOP.Saida, DestinoCFOP.Dentro, true);
-            this.cboCFOP_FE_Transf.DataSource = bllNCM.ListaCFOPs(TipoCFOP.Saida, DestinoCFOP.Fora, true);
+            this.cboCFOP_DE_Transf.DataSource = bllNCM.ListaCFOPs(TipoCFOP.Saida, DestinoCFOP.Estadual, true);
+            this.cboCFOP_FE_Transf.DataSource = bllNCM.ListaCFOPs(TipoCFOP.Saida, DestinoCFOP.Interestadual, true);
 
-            this.cboCFOP_DE_Transf_Entrada.DataSource = bllNCM.ListaCFOPs(TipoCFOP.Entrada, DestinoCFOP.Dentro, true);
-            this.cboCFOP_FE_Transf_Entrada.DataSource = bllNCM.ListaCFOPs(TipoCFOP.Entrada, DestinoCFOP.Fora, true);
+            this.cboCFOP_DE_Transf_Entrada.DataSource = bllNCM.ListaCFOPs(TipoCFOP.Entrada, DestinoCFOP.Estadual, true);
+            this.cboCFOP_FE_Transf_Entrada.DataSource = bllNCM.ListaCFOPs(TipoCFOP.Entrada, DestinoCFOP.Interestadual, true);
 
             // Internal consumption is offered the same set as outgoing in-state transfers: Saida,
             // Dentro, true.
-            this.cboCFOPConsumoInterno.DataSource = bllNCM.ListaCFOPs(TipoCFOP.Saida, DestinoCFOP.Dentro, true);
+            this.cboCFOPConsumoInterno.DataSource = bllNCM.ListaCFOPs(TipoCFOP.Saida, DestinoCFOP.Estadual, true);
 
             // Devolução de venda
-            this.cboCFOP_DE_Devol.DataSource = bllNCM.ListaCFOPsDevolucao(TipoCFOP.Saida, DestinoCFOP.Dentro);
-            this.cboCFOP_FE_Devol.DataSource = bllNCM.ListaCFOPsDevolucao(TipoCFOP.Saida, DestinoCFOP.Fora);
+            this.cboCFOP_DE_Devol.DataSource = bllNCM.ListaCFOPsDevolucao(TipoCFOP.Saida, DestinoCFOP.Estadual);
+            this.cboCFOP_FE_Devol.DataSource = bllNCM.ListaCFOPsDevolucao(TipoCFOP.Saida, DestinoCFOP.Interestadual);
             this.cboCFOP_EX_Devol.DataSource = bllNCM.ListaCFOPsDevolucao(TipoCFOP.Saida, DestinoCFOP.Exterior);
 
             // Devolução de entrada
-            this.cboCFOP_DE_Devol_Entrada.DataSource = bllNCM.ListaCFOPsDevolucao(TipoCFOP.Entrada, DestinoCFOP.Dentro);
-            this.cboCFOP_FE_Devol_Entrada.DataSource = bllNCM.ListaCFOPsDevolucao(TipoCFOP.Entrada, DestinoCFOP.Fora);
+            this.cboCFOP_DE_Devol_Entrada.DataSource = bllNCM.ListaCFOPsDevolucao(TipoCFOP.Entrada, DestinoCFOP.Estadual);
+            this.cboCFOP_FE_Devol_Entrada.DataSource = bllNCM.ListaCFOPsDevolucao(TipoCFOP.Entrada, DestinoCFOP.Interestadual);
             this.cboCFOP_EX_Devol_Entrada.DataSource = bllNCM.ListaCFOPsDevolucao(TipoCFOP.Entrada, DestinoCFOP.Exterior);
 
             // Chained assignment gives all thirteen boxes the same value, evaluated from right to

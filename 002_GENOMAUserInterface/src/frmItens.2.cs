@@ -220,7 +220,7 @@ namespace GENOMA.UserInterface
             Item.TipoProduto = cboTipoProduto.GetSelectedItemEnum<TipoProduto>();
             // TipoProduto is a flag set. The fuel (ANP) fields are kept only when the Combustivel
             // flag is present and are cleared otherwise.
-            if (Item.TipoProduto.HasFlag(TipoProduto.Combustivel))
+            if (Item.TipoProduto.HasFlag(TipoProduto.CombustivelLubrificante))
             {
                 Item.cProdANP = txtcProdANP.Valor32;
                 Item.DescANP = cboANP.Text;

@@ -109,7 +109,7 @@ namespace GENOMA.UserInterface
                 ListaDataSharing uu = listaDataSharing;
                 // The query runs on this worker thread before BeginInvoke is called, and only its
                 // result is passed to the UI thread, so the form stays responsive while it runs.
-                this.BeginInvoke(uu, new object[] { obj.ItensDataSharing(CampoBuscaDataSharing.itDescricao, descricaoLocalizar) });
+                this.BeginInvoke(uu, new object[] { obj.ItensDataSharing(CampoBuscaDataSharing.Descricao, descricaoLocalizar) });
             }
             catch (Exception erro)
             {

@@ -165,7 +165,7 @@ namespace GENOMA.UserInterface
 
 
             // Only tpAmb 1 means production. Every other value, 0 included, gives homologation.
-            MF.TpAmb = Util.EmitentePadrao.mdfeConfig.tpAmb == 1 ? AmbienteMDFe.TA_Producao : AmbienteMDFe.TA_Homologacao;
+            MF.TpAmb = Util.EmitentePadrao.mdfeConfig.tpAmb == 1 ? AmbienteMDFe.Producao : AmbienteMDFe.Homologacao;
 
             // cancelar is cleared only here. Cancel, Esc and the close box all leave it true for
             // the caller.

@@ -32,7 +32,7 @@ namespace GENOMA.UserInterface
             if (botaoExibir)
             {
                 IdNota = objDF.ExisteNFe(txtNumNF.Valor32, txtModelo.Text, txtSerie.Text,
-                    AmbienteNFe.NFeAmbienteProducao);
+                    AmbienteNFe.Producao);
                 DF = objDF.Exibir(IdNota);
             }
             else
@@ -99,7 +99,7 @@ namespace GENOMA.UserInterface
             // The nature-of-operation list must be loaded for the matching direction before
             // cboNatureza.SelectedValue is set. Otherwise the stored value may not be found.
             // TipoOperacao 1 selects the outgoing list; any other value selects the incoming list.
-            CarregarNaturezaOperacao(DF.TipoOperacao == 1 ? TipoNatOpe.NatOpSaida : TipoNatOpe.NatOpEntrada,
+            CarregarNaturezaOperacao(DF.TipoOperacao == 1 ? TipoNatOpe.Saida : TipoNatOpe.Entrada,
                 NatOperacao);
             VerificarTipoOperacao();
             cboNatureza.SelectedValue = DF.Natureza;
@@ -244,7 +244,7 @@ namespace GENOMA.UserInterface
             // empty string.
             if (txtNumNF.Text.Trim() == string.Empty || txtSerie.Text.Trim() == string.Empty) return;
             long idNF = objDF.ExisteNFe(Convert.ToInt32(txtNumNF.Text), txtModelo.Text, txtSerie.Text,
-                AmbienteNFe.NFeAmbienteProducao);
+                AmbienteNFe.Producao);
             // Only an invoice with related attendances blocks a number already used by another
             // invoice. It shows that invoice's recipient, date and total, then restores the
             // current number. Otherwise the existing-invoice panel is just shown or hidden.
@@ -423,7 +423,7 @@ namespace GENOMA.UserInterface
             cboFinalidade.SelectedIndex = cboFormaPagto.SelectedIndex = cboTipoOperacao.SelectedIndex = 1;
             cboModalidadeFrete.SelectedIndex = 3;
             txtEmissao.Text = DateTime.Today.ToShortDateString();
-            CarregarNaturezaOperacao(TipoNatOpe.NatOpSaida, NatOperacao);
+            CarregarNaturezaOperacao(TipoNatOpe.Saida, NatOperacao);
 
             CarregarDestEnd(-1, true);
             CarregarTranspEnd(-1);

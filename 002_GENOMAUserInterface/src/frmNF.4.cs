@@ -331,7 +331,7 @@ namespace GENOMA.UserInterface
 
                     // The status is saved before the financial and stock reversal, so a failure
                     // below leaves a cancelled invoice with its titles or stock not reversed.
-                    DF.StatusWrapper = StatusNotasFiscais.nfe_CANCELADA;
+                    DF.StatusWrapper = StatusNotasFiscais.Cancelada;
 
                     objDF.AtualizarStatus(DF);
 

@@ -173,7 +173,7 @@ namespace GENOMA.UserInterface
                 this.cboFornecedor.SelectedIndex >= 0 && this.cboFornecedor.SelectedValue != null &&
                 !this.cboFornecedor.SelectedValue.ToString().Contains("System.Data"))
                 || string.IsNullOrEmpty(this.cboFornecedor.SelectedValue.ToString()))
-                this.cboCFOP.DataSource = objD.ListaCFOPsEnergia(TipoCFOP.Entrada, DestinoCFOP.Interno);
+                this.cboCFOP.DataSource = objD.ListaCFOPsEnergia(TipoCFOP.Entrada, DestinoCFOP.Estadual);
             else
             {
                 // The state of the chosen supplier address picks the CFOP list: the issuer's own
@@ -183,13 +183,13 @@ namespace GENOMA.UserInterface
 
                 if (objEntrega != null)
                     if (objEntrega.idUF == EmitentePadrao.idEstado)
-                        this.cboCFOP.DataSource = objD.ListaCFOPsEnergia(TipoCFOP.Entrada, DestinoCFOP.Interno);
+                        this.cboCFOP.DataSource = objD.ListaCFOPsEnergia(TipoCFOP.Entrada, DestinoCFOP.Estadual);
                     else
                         if (objEntrega.idUF == "EX")
                         this.cboCFOP.DataSource = objD.ListaCFOPsEnergia(TipoCFOP.Entrada, DestinoCFOP.Exterior);
-                    else this.cboCFOP.DataSource = objD.ListaCFOPsEnergia(TipoCFOP.Entrada, DestinoCFOP.Externo);
+                    else this.cboCFOP.DataSource = objD.ListaCFOPsEnergia(TipoCFOP.Entrada, DestinoCFOP.Exterior);
                 else
-                    this.cboCFOP.DataSource = objD.ListaCFOPsEnergia(TipoCFOP.Entrada, DestinoCFOP.Interno);
+                    this.cboCFOP.DataSource = objD.ListaCFOPsEnergia(TipoCFOP.Entrada, DestinoCFOP.Estadual);
             }
             this.cboCFOP.DisplayMember = "DescricaoDisplay";
             this.cboCFOP.ValueMember = "NumCFOP";

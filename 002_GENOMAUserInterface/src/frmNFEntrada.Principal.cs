@@ -393,7 +393,7 @@ namespace GENOMA.UserInterface
             CarregarUFeCidade();
             // Calling this ensures this default nature of operation exists, inserting it if
             // needed, before it is selected.
-            CarregarNaturezaOperacao(TipoNatOpe.ENTRADA, "COMPRA PARA COMERCIALIZACAO");
+            CarregarNaturezaOperacao(TipoNatOpe.Entrada, "COMPRA PARA COMERCIALIZACAO");
             
             // The current culture separators are kept for reading and formatting the values typed
             // on screen, which can differ from the XML format above.
@@ -428,7 +428,7 @@ namespace GENOMA.UserInterface
             CarregarDestEnd(-1, "");
             CarregarResponsavel(-1);
             CarregarUFeCidade();
-            CarregarNaturezaOperacao(TipoNatOpe.ENTRADA, "COMPRA PARA COMERCIALIZACAO");
+            CarregarNaturezaOperacao(TipoNatOpe.Entrada, "COMPRA PARA COMERCIALIZACAO");
 
             System.Globalization.NumberFormatInfo currentCulture = System.Globalization.CultureInfo.CurrentCulture.NumberFormat;
             separadorDecimal = currentCulture.NumberDecimalSeparator;
@@ -574,14 +574,14 @@ namespace GENOMA.UserInterface
             if (cboUFTransportador.SelectedIndex > 0)
             {
                 if (cboUFTransportador.SelectedValue.ToString() == GENOMA.Modelos.Util.EmitentePadrao.idEstado)
-                    cboCFOPTransp.DataSource = ObjDF.ListaCFOPsTransporte(TipoCFOP.NaoTributado, DestinoCFOP.DentroEstado);
+                    cboCFOPTransp.DataSource = ObjDF.ListaCFOPsTransporte(TipoCFOP.NaoTributado, DestinoCFOP.Estadual);
                 else if (cboUFTransportador.SelectedValue.ToString() == "EX")
                     cboCFOPTransp.DataSource = ObjDF.ListaCFOPsTransporte(TipoCFOP.NaoTributado, DestinoCFOP.Exterior);
                 else
-                    cboCFOPTransp.DataSource = ObjDF.ListaCFOPsTransporte(TipoCFOP.NaoTributado, DestinoCFOP.ForaEstado);
+                    cboCFOPTransp.DataSource = ObjDF.ListaCFOPsTransporte(TipoCFOP.NaoTributado, DestinoCFOP.Interestadual);
             }
             else
-                cboCFOPTransp.DataSource = ObjDF.ListaCFOPsTransporte(TipoCFOP.NaoTributado, DestinoCFOP.DentroEstado);
+                cboCFOPTransp.DataSource = ObjDF.ListaCFOPsTransporte(TipoCFOP.NaoTributado, DestinoCFOP.Estadual);
 
             cboCFOPTransp.DisplayMember = "DescricaoDisplay";
             cboCFOPTransp.ValueMember = "NumCFOP";

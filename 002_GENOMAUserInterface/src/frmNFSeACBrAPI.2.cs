@@ -389,7 +389,7 @@ namespace GENOMA.UserInterface
         private void frmNFSeACBrAPI_Shown(object sender, EventArgs e)
         {
             // The item grid's tax column header depends on the issuer's tax regime.
-            if (EmitentePadrao.RegimeTributario != RegimeTributarioPessoaJuridica.NSimples)
+            if (EmitentePadrao.RegimeTributario != RegimeTributarioPessoaJuridica.RegimeNormal)
                 colCST.HeaderText = "CSOSN";
 
             // A new document, with no Id, gets the next number before the form is used.
@@ -605,8 +605,8 @@ namespace GENOMA.UserInterface
             // Edit and send are only offered for a pending document that is not currently in save
             // mode.
             mnuAlterar.Enabled = mnuEnviar.Enabled = (status == StatusNotasFiscais.Pendente && !mnuGravar.Enabled);
-            mnuGerarBoleto.Enabled = mnuDuplicatas.Enabled = mnuCancelarNFe.Enabled =  ( status == StatusNotasFiscais.Autorizado );
-            mnuConsultarNFSe.Enabled = mnuImprimir.Enabled = mnuEnviarEmail.Enabled = mnuEnviarWhats.Enabled = (status == StatusNotasFiscais.Autorizado || status == StatusNotasFiscais.Cancelado);
+            mnuGerarBoleto.Enabled = mnuDuplicatas.Enabled = mnuCancelarNFe.Enabled =  ( status == StatusNotasFiscais.Autorizada );
+            mnuConsultarNFSe.Enabled = mnuImprimir.Enabled = mnuEnviarEmail.Enabled = mnuEnviarWhats.Enabled = (status == StatusNotasFiscais.Autorizada || status == StatusNotasFiscais.Cancelada);
 
             var botoes = new BotoesFormularios(this.pnFerramentas, this.mnuOpcoes);
             botoes.AlterarEnabled();

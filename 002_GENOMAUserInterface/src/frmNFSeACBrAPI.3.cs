@@ -44,7 +44,7 @@ namespace GENOMA.UserInterface
             txtHSaida.Text = DateTime.Now.ToShortTimeString();
             cboTipoOperacao.SelectedIndex = cboFormaPagto.SelectedIndex = cboFinalidade.SelectedIndex = 1;
             txtDEmissao.Text = DateTime.Today.ToShortDateString();
-            CarregarNaturezaOperacao(TipoNatOpe.Saída, NatOperacao);
+            CarregarNaturezaOperacao(TipoNatOpe.Saida, NatOperacao);
             CarregarResponsavel(-1L);
             Cursor = Cursors.Default;
             while (dgvItens.Rows.Count > 0)
@@ -581,7 +581,7 @@ namespace GENOMA.UserInterface
         {
             // Reads the operation type stored on the note, which has not yet been updated to the
             // new combo value.
-            CarregarNaturezaOperacao(DF?.TipoOperacao == 0 ? TipoNatOpe.Entrada : TipoNatOpe.Saída, NatOperacao);
+            CarregarNaturezaOperacao(DF?.TipoOperacao == 0 ? TipoNatOpe.Entrada : TipoNatOpe.Saida, NatOperacao);
             if (DF != null) DF.TipoOperacao = Convert.ToInt16(cboTipoOperacao.SelectedIndex);
         }
 
@@ -591,7 +591,7 @@ namespace GENOMA.UserInterface
             frmNaturezas fNat = new frmNaturezas();
             fNat.ShowDialog();
             NatOperacao = fNat.Natureza;
-            CarregarNaturezaOperacao(cboTipoOperacao.SelectedIndex == 1 ? TipoNatOpe.Saída : TipoNatOpe.Entrada,
+            CarregarNaturezaOperacao(cboTipoOperacao.SelectedIndex == 1 ? TipoNatOpe.Saida : TipoNatOpe.Entrada,
                 NatOperacao);
             // The previous selection is restored by index only if the reloaded list is still long
             // enough.

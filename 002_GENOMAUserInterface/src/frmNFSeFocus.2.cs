@@ -380,7 +380,7 @@ namespace GENOMA.UserInterface
 
 		private void frmNFSeFocus_Shown(object sender, EventArgs e)
 		{
-			if (EmitentePadrao.RegimeTributario != RegimeTributarioPessoaJuridica.LucroReal)
+			if (EmitentePadrao.RegimeTributario != RegimeTributarioPessoaJuridica.RegimeNormal)
 				this.colCST.HeaderText = "CSOSN";
 
 			// A new invoice has no Id yet, so the next number is suggested for it.

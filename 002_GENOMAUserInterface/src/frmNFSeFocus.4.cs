@@ -23,7 +23,7 @@ namespace GENOMA.UserInterface
         {
             // The status and cancel date are saved before the financial reversal, and only after
             // the remote service has accepted the cancellation.
-            DF.StatusWrapper = StatusNotasFiscais.StatusNotasFiscaisCancelada;
+            DF.StatusWrapper = StatusNotasFiscais.Cancelada;
             DF.DataCancelamento = dataCancelamento;
             ObjDF.AtualizarStatus(DF);
             GerenciarFinanceiro(true);

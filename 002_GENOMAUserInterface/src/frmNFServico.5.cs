@@ -493,7 +493,7 @@ namespace GENOMA.UserInterface
             try
             {
                 CarregarPessoas Carregar = preencheDataGrid;
-                BeginInvoke(Carregar, objP.LocalizarPessoa(string.Empty, TipoPessoa.TodosPessoas, true));
+                BeginInvoke(Carregar, objP.LocalizarPessoa(string.Empty, TipoPessoa.Todos, true));
             }
             catch (Exception ex)
             {

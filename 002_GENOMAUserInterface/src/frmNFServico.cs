@@ -92,7 +92,7 @@ namespace GENOMA.UserInterface
             cboFormaPagto.SelectedIndex = cboTipoOperacao.SelectedIndex = 1;
             // New notes always load the service-output natures and preselect the default
             // description held in NatOperacao.
-            CarregarNaturezaOperacao(TipoNatOpe.Servico_Saida, NatOperacao);
+            CarregarNaturezaOperacao(TipoNatOpe.Saida, NatOperacao);
             CarregarResponsavel();
             CarregarUFIESubstituto();
             ConfChavePIX();
@@ -130,7 +130,7 @@ namespace GENOMA.UserInterface
             // DF is dereferenced here and below, so ExibirDados must have loaded it before this
             // point; a null DF would throw. The web service indicator is shown only for notes
             // whose wrapper status is Autorizado.
-            lblWebservice.Visible = pbWebService.Visible = DF.StatusWrapper == StatusNotasFiscais.Autorizado;
+            lblWebservice.Visible = pbWebService.Visible = DF.StatusWrapper == StatusNotasFiscais.Autorizada;
             // Fields stay editable only while the status is still "NF", the same value a new note
             // starts with.
             AtivarEdicao(DF.Status == "NF");

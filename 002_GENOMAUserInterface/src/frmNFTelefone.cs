@@ -318,7 +318,7 @@ namespace GENOMA.UserInterface
                     // state lists interstate ones.
                     if (end.idUF == Util.EmitentePadrao.idEstado) this.cboCFOP.DataSource = objDF.ListaCFOPsTele(TipoCFOP.Venda, DestinoCFOP.Todos);
                     else if (end.idUF == "EX") this.cboCFOP.DataSource = objDF.ListaCFOPsTele(TipoCFOP.Venda, DestinoCFOP.Exterior);
-                    else this.cboCFOP.DataSource = objDF.ListaCFOPsTele(TipoCFOP.Venda, DestinoCFOP.ForaEstado);
+                    else this.cboCFOP.DataSource = objDF.ListaCFOPsTele(TipoCFOP.Venda, DestinoCFOP.Interestadual);
                 }
                 else
                     this.cboCFOP.DataSource = objDF.ListaCFOPsTele(TipoCFOP.Venda, DestinoCFOP.Todos);

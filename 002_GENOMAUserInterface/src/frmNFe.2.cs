@@ -204,7 +204,7 @@ namespace GENOMA.UserInterface
             txtHEmissao.Text = DateTime.Now.ToLongTimeString();
 
             RefNF_Configurar();
-            CarregarNaturezaOperacao(TipoNatOpe.Saída, NatOperacao);
+            CarregarNaturezaOperacao(TipoNatOpe.Saida, NatOperacao);
             CarregarTranspEnd(-1);
             CarregarResponsavel(-1);
             CarregarUFCidadeRetencao();

@@ -95,7 +95,7 @@ namespace GENOMA.UserInterface
 
             // Operation type 1 loads exit natures, any other value entry natures; the list must be
             // filled before the nature is selected below.
-            CarregarNaturezaOperacao(DF.TipoOperacao == 1 ? TipoNatOpe.NatOpeSaida : TipoNatOpe.NatOpeEntrada, NatOperacao);
+            CarregarNaturezaOperacao(DF.TipoOperacao == 1 ? TipoNatOpe.Saida : TipoNatOpe.Entrada, NatOperacao);
             VerificarTipoOperacao();
 
             cboNatureza.SelectedValue = DF.Natureza;

@@ -177,7 +177,7 @@ namespace GENOMA.UserInterface
                     this.Close();
             }
             // Outside Simples Nacional the tax-code column is relabelled.
-            if (Util.EmitentePadrao.RegimeTributario != RegimeTributarioPessoaJuridica.Simples_Nacional)
+            if (Util.EmitentePadrao.RegimeTributario != RegimeTributarioPessoaJuridica.SimplesNacional)
                 colCST.HeaderText = "CSOSN";
 
             // Only a new invoice, with no id, gets the next number.

@@ -227,7 +227,7 @@ namespace GENOMA.UserInterface
                         });
                     }
 
-                    var pagtosBoleto = ObjDF.RelatDFiscalDetalhesPagtos(DF.idDFiscal, MeiosPagto.Cobranca);
+                    var pagtosBoleto = ObjDF.RelatDFiscalDetalhesPagtos(DF.idDFiscal, MeiosPagto.BoletoBancario);
                     if (pagtosBoleto != null && pagtosBoleto.Any())
                     {
                         foreach (var pagtoBoleto in pagtosBoleto)
@@ -342,7 +342,7 @@ namespace GENOMA.UserInterface
             {
                 if (chkExibirDadosFatura.Checked)
                 {
-                    var pagtosBoleto = ObjDF.RelatDFiscalDetalhesPagtos(DF.idDFiscal, MeiosPagto.Cobranca);
+                    var pagtosBoleto = ObjDF.RelatDFiscalDetalhesPagtos(DF.idDFiscal, MeiosPagto.BoletoBancario);
                     if (pagtosBoleto != null && pagtosBoleto.Any())
                     {
                         foreach (var pagtoBoleto in pagtosBoleto)

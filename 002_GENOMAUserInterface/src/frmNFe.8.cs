@@ -487,7 +487,7 @@ namespace GENOMA.UserInterface
 
             // An invoice left as sent is checked with the tax service on opening to settle its
             // final status.
-            if(DF?.StatusWrapper == Modelos.Enums.StatusNotasFiscais.Enviada) {
+            if(DF?.StatusWrapper == Modelos.Enums.StatusNotasFiscais.Enviado) {
                 WelvaRa.BriviliaNFeNFCe bLLNFestwd = new WelvaRa.BriviliaNFeNFCe(DF);
                 bLLNFestwd.ConsultarStatusEnviada();
             }

@@ -310,7 +310,7 @@ namespace GENOMA.UserInterface {
                 DF.Situacao = (short)(DF.Finalidade == 2 ? 6 : 0);
 
                 if (ExibirMensagem)
-                    DF.StatusWrapper = Modelos.Enums.StatusNotasFiscais.Validada;
+                    DF.StatusWrapper = Modelos.Enums.StatusNotasFiscais.Valida;
                 else
                     DF.StatusWrapper = this.Status;
 

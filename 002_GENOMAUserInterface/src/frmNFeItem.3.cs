@@ -18,7 +18,7 @@ namespace GENOMA.UserInterface
             if (string.IsNullOrEmpty(txtDescANP.Text))
             {
                 BLLTabelaANP objANP = new BLLTabelaANP();
-                TabelaANP ItemANP = objANP.Exibir(txtcProdANP.Valor32, TipoBuscaANP.Codigo);
+                TabelaANP ItemANP = objANP.Exibir(txtcProdANP.Valor32, TipoBuscaANP.codigo);
                 if (ItemANP != null)
                     txtDescANP.Text = ItemANP.Descricao;
             }

@@ -507,7 +507,7 @@ namespace GENOMA.UserInterface
         private void btConsultar_Click(object sender, EventArgs e)
         {
             // tpAmb 2 selects the homologation portal. Any other value selects production.
-            ConsultarSEFAZ(txtChaveNFe.Text, EmitentePadrao.nfeConfig.tpAmb == 2 ? AmbienteNFe.Homologação : AmbienteNFe.Produção);
+            ConsultarSEFAZ(txtChaveNFe.Text, EmitentePadrao.nfeConfig.tpAmb == 2 ? AmbienteNFe.Homologacao : AmbienteNFe.Producao);
         }
 
         private void txtProtocolo_TextChanged(object sender, EventArgs e)
@@ -557,7 +557,7 @@ namespace GENOMA.UserInterface
             string urlh = "http://hom.nfe.fazenda.gov.br/Portal/consultaRecaptcha.aspx?tipoConsulta=resumo&tipoConteudo=7PhJ+gAVw2g=&nfe=" + chaveNFe;
             string urlp = "http://www.nfe.fazenda.gov.br/Portal/consultaRecaptcha.aspx?tipoConsulta=resumo&tipoConteudo=7PhJ+gAVw2g=&nfe=" + chaveNFe;
             // The portal address is chosen by environment. Only the host differs between the two.
-            url = ambiente == AmbienteNFe.Homologação ? urlh : urlp;
+            url = ambiente == AmbienteNFe.Homologacao ? urlh : urlp;
             ProcessStartInfo vaiPara = new ProcessStartInfo(url) { UseShellExecute = true };
             Process.Start(vaiPara);
         }
@@ -599,7 +599,7 @@ namespace GENOMA.UserInterface
                     else
                     {
                         if (MessageBox.Show("Não foi possível fazer download da NFe selecionada.\nConsulte-a no site da SEFAZ para verificar o motivo.\n\nUm dos motivos é a falta do manifesto do destinatário ou há um manifesto de desconhecimento da operação, protocolado a esta nota.\n\nDeseja consultar a NFe na SEFAZ agora?", "Atenção...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No) return;
-                        ConsultarSEFAZ(chaveNFe, EmitentePadrao.nfeConfig.tpAmb == 2 ? AmbienteNFe.Homologação : AmbienteNFe.Produção);
+                        ConsultarSEFAZ(chaveNFe, EmitentePadrao.nfeConfig.tpAmb == 2 ? AmbienteNFe.Homologacao : AmbienteNFe.Producao);
                     }
                 }
                 else

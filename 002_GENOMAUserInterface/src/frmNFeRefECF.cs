@@ -25,7 +25,7 @@ namespace GENOMA.UserInterface
 		private void CarregarDestEnd(long idPessoa)
 		{
 			BLLPessoas bll = new BLLPessoas();
-			DataSet ds = bll.ListarClienteEnderecos(idPessoa, false, false, PessoaTipo.All);
+			DataSet ds = bll.ListarClienteEnderecos(idPessoa, false, false, PessoaTipo.Todos);
 			// Both combos share one DataSet, and the address paths run through the Clientes.CxE
 			// relation, so the address list follows whichever customer is selected.
 			cboDestinatario.DataSource = ds;

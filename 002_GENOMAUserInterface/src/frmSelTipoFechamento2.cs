@@ -1410,16 +1410,16 @@ namespace GENOMA.UserInterface
 
             // PIX rows open a single summary of all PIX payments of the order, using the first
             // row's key and the summed value.
-            if ((Convert.ToInt16(dgvPagtos.Rows[e.RowIndex].Cells[xcoltPag.Name].Value)) == (int)Modelos.Enums.MeiosPagto.PIX)
+            if ((Convert.ToInt16(dgvPagtos.Rows[e.RowIndex].Cells[xcoltPag.Name].Value)) == (int)Modelos.Enums.MeiosPagto.PagamentoInstantaneoPIX)
             {
-                var _LstPix = ObjA.RelatAtendDetalhesPagtos(Atend.idAtendimento, Modelos.Enums.MeiosPagto.PIX);
+                var _LstPix = ObjA.RelatAtendDetalhesPagtos(Atend.idAtendimento, Modelos.Enums.MeiosPagto.PagamentoInstantaneoPIX);
                 frmPIX f = new frmPIX(new DetalhesPagto
                 {
                     id = Atend.idAtendimento,
                     ChavePIX = _LstPix.First().ChavePIX,
                     TipoChavePIX = _LstPix.First().TipoChavePIX,
                     vPag = _LstPix.Sum(p => p.vPag),
-                    tPag = (short)Modelos.Enums.MeiosPagto.PIX
+                    tPag = (short)Modelos.Enums.MeiosPagto.PagamentoInstantaneoPIX
                 });
 
                 f.ShowDialog();

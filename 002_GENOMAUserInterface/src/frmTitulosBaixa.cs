@@ -447,7 +447,7 @@ namespace GENOMA.UserInterface
                 Multa = txtMulta.Valor,
                 TxCartorio = txtTxCartorio.Valor,
                 TxOutras = txtTxOutras.Valor,
-                Credito = (trataDif == TrataDiferenca.ReceberCredito) ? txtDiferenca.Valor * -1 : 0,
+                Credito = (trataDif == TrataDiferenca.Credito) ? txtDiferenca.Valor * -1 : 0,
                 Desconto = txtDesconto.Valor,
                 Deducao = txtDeducao.Valor,
                 Valor = txtValor.Valor,

@@ -170,7 +170,7 @@ namespace ArquivosTEF
                 sb.AppendLine("001-000 = " + Identificacao());
 
                 // With getcard, SITEF gets only 716, while other types also get 701.
-                if (this.tipoTef == TipoTEF.SITEF)
+                if (this.tipoTef == TipoTEF.Sitef)
                 {
                     if (getcard)
                     {
@@ -296,7 +296,7 @@ namespace ArquivosTEF
                 // becomes 1234, 12.345 becomes 1234, and 12.355 becomes 1236.
                 sb.AppendLine("003-000 = " + Convert.ToInt64((valor * 100)).ToString());
                 // SITEF always sends 004-000; other types send it only with getcard.
-                if (this.tipoTef == TipoTEF.SITEF)
+                if (this.tipoTef == TipoTEF.Sitef)
                 {
                     sb.AppendLine("004-000 = 0");
                     if (getcard)
@@ -451,7 +451,7 @@ namespace ArquivosTEF
         /// </summary>
         private string GetExeTEF()
         {
-            if (tipoTef == TipoTEF.SITEF)
+            if (tipoTef == TipoTEF.Sitef)
                 return @"C:\Cliente\ClientSitef.exe";
             else
                 return @"C:\Tef_Dial\Tef_Dial.exe";
@@ -462,7 +462,7 @@ namespace ArquivosTEF
         /// </summary>
         private string GetNomeProcessoTEF()
         {
-            if (tipoTef == TipoTEF.SITEF)
+            if (tipoTef == TipoTEF.Sitef)
                 return "ClientSitef";
             else
                 return "Tef_Dial";
@@ -484,7 +484,7 @@ namespace ArquivosTEF
             if (File.Exists(file))
                 File.Delete(file);
 
-            if (tipoTef == TipoTEF.SITEF)
+            if (tipoTef == TipoTEF.Sitef)
             {
                 File.WriteAllText(tmp, conteudo, Encoding.ASCII);
                 File.Move(tmp, file);

@@ -54,7 +54,7 @@ namespace GENOMA.UserNFCe
 				btSair.Enabled = true;
 				return;
 			}
-			DF = ObjDF.AtendimentoToNFCe(Atend, TipoFechamentoItens.Nenhum, DestinoDaOperacao.OperacaoInterna, CPFCNPJ, Chave);
+			DF = ObjDF.AtendimentoToNFCe(Atend, TipoFechamentoItens.Nenhum, DestinoDaOperacao.Interna, CPFCNPJ, Chave);
             DF.IdContaCaixa = idContaCaixa;
 			if (ContingenciaForcada)
             {

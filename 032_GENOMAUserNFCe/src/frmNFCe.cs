@@ -728,7 +728,7 @@ namespace GENOMA.UserNFCe
             }
 
             decimal QtdDisponivel = itemPDVSelecionado.QtdDisponivel;
-            if (itemPDVSelecionado.Tipo != (int)TipoItem.Serviço && !Config.EstoqueNegativoAtend && QtdDisponivel < lblQuantidade.Valor && !Permissao.Permitir("REA_ATE_SEM_EST_DIS", true))
+            if (itemPDVSelecionado.Tipo != (int)TipoItem.Servico && !Config.EstoqueNegativoAtend && QtdDisponivel < lblQuantidade.Valor && !Permissao.Permitir("REA_ATE_SEM_EST_DIS", true))
                 return false;
             #endregion
 
@@ -1769,7 +1769,7 @@ namespace GENOMA.UserNFCe
                                 if (!Config.MiniImpressora)
                                     bll.ImpCompPIX_HTML(Atend.idAtendimento, GENOMA.Modelos.Enums.OrigemPIX.VendaPDV);
                                 else
-                                    bll.ImpCompPIX(Atend.idAtendimento, Config.ModeloMiniImpressora, GENOMA.BLL.LocalMiniImpressora.Usuario, Modelos.Enums.OrigemPIX.VendaPDV);
+                                    bll.ImpCompPIX(Atend.idAtendimento, Config.ModeloMiniImpressora, GENOMA.BLL.LocalMiniImpressora.Usuario, Modelos.Enums.OrigemPIX.Venda);
                             }
                             Limpar(true);
                             ConfigTela(Modelos.Enums.TelaPDV.TelaLivre);

@@ -892,7 +892,7 @@ namespace GENOMA.UserNFCe
                 obj.TxOutras = txtTxOutras.Valor;
                 // Credit is only filled when the user chose to turn the excess into credit.
                 // Negating the difference gives a positive credit, so -2,00 becomes 2,00.
-                obj.Credito = _trataDif == TrataDiferenca.GerarCredito ? txtDiferenca.Valor * -1 : 0;
+                obj.Credito = _trataDif == TrataDiferenca.Credito ? txtDiferenca.Valor * -1 : 0;
                 obj.Desconto = txtDesconto.Valor;
                 obj.Valor = txtValor.Valor;
                 obj.Dinheiro = dinheiro;

@@ -53,12 +53,12 @@ namespace GENOMA.UserInterface.Controles
                 var tipoDeBase = value.TipoDeBase != TipoDeBase.SemInformacao
                                             ? value.TipoDeBase
                                             : value.NomeBase.RemoverAcentuacao().Contains("AGUA")
-                                                ? TipoDeBase.Agua
+                                                ? TipoDeBase.BaseAgua
                                                 : value.NomeBase.RemoverAcentuacao().Contains("VERNIZ")
                                                     ? TipoDeBase.Verniz
                                                     : value.NomeBase.RemoverAcentuacao().Contains("ESMALTE")
                                                         ? TipoDeBase.Esmalte
-                                                        : TipoDeBase.Agua;
+                                                        : TipoDeBase.BaseAgua;
 
                 cboTipoBase.SetEnum(tipoDeBase);
 
@@ -70,9 +70,9 @@ namespace GENOMA.UserInterface.Controles
                 this.EstaBloqueado = !(value.IdItem_QT <= 0 && value.IdItem_GL <= 0) || value.IdItem_LT > 0;
                 // Checking the boxes fires chk_CheckedChanged. On a locked row that selection is
                 // ignored, so the grey lock colour stays.
-                chk_QT.Checked = value.TamanhosDaBase.HasFlag(TamanhoBase.QT);
-                chk_GL.Checked = value.TamanhosDaBase.HasFlag(TamanhoBase.GL);
-                chk_LT.Checked = value.TamanhosDaBase.HasFlag(TamanhoBase.LT);
+                chk_QT.Checked = value.TamanhosDaBase.HasFlag(TamanhoBase.Litro);
+                chk_GL.Checked = value.TamanhosDaBase.HasFlag(TamanhoBase.Galao);
+                chk_LT.Checked = value.TamanhosDaBase.HasFlag(TamanhoBase.Lata);
                 // "N0" shows whole numbers only, while AlterarQuantidade_* writes the full
                 // decimal.
                 txtQuantidade_QT.Text = value.Quantidade_QT.ToString("N0");

@@ -133,7 +133,7 @@ namespace GENOMA.UserInterface.Controles
         {
             OnPrintScreen(this, new DataItemEventArgs<IBoletoApi>(Boleto));
 
-            if (Boleto.SituacaoBoleto == SituacaoBoletoApi.CANCELADO)
+            if (Boleto.SituacaoBoleto == SituacaoBoletoApi.Cancelado)
                 MessageBox.Show("Este boleto está cancelado. Ele não pode ser usado para realizar pagamentos.", "Atenção!",
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }

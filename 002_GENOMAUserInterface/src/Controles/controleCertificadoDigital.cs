@@ -58,10 +58,10 @@ namespace GENOMA.UserInterface.Controles
                 var status = this.StatusVencimento;
                 // The checks run in this order and the first flag found decides the colour. If no
                 // flag matches, the default Color.Empty is returned.
-                if (status.HasFlag(StatusVencimentoCertificadoDigital.OK)) return Color.ForestGreen;
-                if (status.HasFlag(StatusVencimentoCertificadoDigital.A_VENCER)) return Color.DarkGoldenrod;
-                if (status.HasFlag(StatusVencimentoCertificadoDigital.VENCENDO_HOJE)) return Color.OrangeRed;
-                if (status.HasFlag(StatusVencimentoCertificadoDigital.VENCIDO)) return Color.Crimson;
+                if (status.HasFlag(StatusVencimentoCertificadoDigital.CertificadoValido)) return Color.ForestGreen;
+                if (status.HasFlag(StatusVencimentoCertificadoDigital.CertificadoProximoDoVencimento)) return Color.DarkGoldenrod;
+                if (status.HasFlag(StatusVencimentoCertificadoDigital.CertificadoVenceHoje)) return Color.OrangeRed;
+                if (status.HasFlag(StatusVencimentoCertificadoDigital.CertificadoVencido)) return Color.Crimson;
                 if (status.HasFlag(StatusVencimentoCertificadoDigital.INVALIDO)) return Color.Black;
 
                 return default;
@@ -83,12 +83,12 @@ namespace GENOMA.UserInterface.Controles
 
                 // These are flags and can combine: 0 days gives OK|VENCENDO_HOJE, 1 to 20 days
                 // gives OK|A_VENCER, and 21 or more gives OK alone.
-                var status = StatusVencimentoCertificadoDigital.NULL;
+                var status = StatusVencimentoCertificadoDigital.CertificadoNaoInformado;
 
-                if (diasParaVencer < 0) status |= StatusVencimentoCertificadoDigital.VENCIDO;
-                if (diasParaVencer >= 0) status |= StatusVencimentoCertificadoDigital.OK;
-                if (diasParaVencer == 0) status |= StatusVencimentoCertificadoDigital.VENCENDO_HOJE;
-                if (diasParaVencer > 0 && diasParaVencer <= 20) status |= StatusVencimentoCertificadoDigital.A_VENCER; 
+                if (diasParaVencer < 0) status |= StatusVencimentoCertificadoDigital.CertificadoVencido;
+                if (diasParaVencer >= 0) status |= StatusVencimentoCertificadoDigital.CertificadoValido;
+                if (diasParaVencer == 0) status |= StatusVencimentoCertificadoDigital.CertificadoVenceHoje;
+                if (diasParaVencer > 0 && diasParaVencer <= 20) status |= StatusVencimentoCertificadoDigital.CertificadoProximoDoVencimento; 
 
                 return status;
             }
@@ -110,9 +110,9 @@ namespace GENOMA.UserInterface.Controles
 
                 var status = this.StatusVencimento;
 
-                if (status.HasFlag(StatusVencimentoCertificadoDigital.VENCENDO_HOJE))
+                if (status.HasFlag(StatusVencimentoCertificadoDigital.CertificadoVenceHoje))
                     dvenc = "Vencendo Hoje";
-                if (status.HasFlag(StatusVencimentoCertificadoDigital.VENCIDO))
+                if (status.HasFlag(StatusVencimentoCertificadoDigital.CertificadoVencido))
                     dvenc = "Certificado está vencido";
 
                 return $"{certificado.NotAfter.ToShortDateString()} - {dvenc}";

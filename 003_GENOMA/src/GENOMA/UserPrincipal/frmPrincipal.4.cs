@@ -247,13 +247,13 @@ namespace GENOMA.UserPrincipal
             // used.
             if (Util.Config.UsaNFSe)
             {
-                if (Util.Config.ApiNFSe == ApiNFSe.FocusNfe)
+                if (Util.Config.ApiNFSe == ApiNFSe.Focus)
                     this.AbrirFormulario(new UserInterface.frmNFSe());
                 else
-                if (Util.Config.ApiNFSe == ApiNFSe.ACBr_API)
+                if (Util.Config.ApiNFSe == ApiNFSe.ACBr)
                     this.AbrirFormulario(new UserInterface.frmNFSeACBrAPI());
                 else
-                if (Util.Config.ApiNFSe == ApiNFSe.Focus_NFSe)
+                if (Util.Config.ApiNFSe == ApiNFSe.Focus)
                     this.AbrirFormulario(new frmNFSeFocus());
             }
             else

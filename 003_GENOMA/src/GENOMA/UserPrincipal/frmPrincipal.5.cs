@@ -152,7 +152,7 @@ namespace GENOMA.UserPrincipal
         }
         private void btRegEntrega_LinkClicked(object sender, EventArgs e)
         {
-            AbrirFormulario(new frmAtendimentosRetirada(Modelos.Enums.EntregaTipo.ENTREGA));
+            AbrirFormulario(new frmAtendimentosRetirada(Modelos.Enums.EntregaTipo.Entrega));
         }
         private void btRegioes_LinkClicked(object sender, EventArgs e)
         {

@@ -695,7 +695,7 @@ namespace GENOMA.UserVendaRapida
                                         dPagto.Vencimento = DateTime.Today;
                                         dPagto.Documento = $"PIX.{Atend.idAtendimento}";
                                         dPagto.cAut_Opc = result_Venda.Item3._041 ?? result_Venda.Item3._001.ToString();
-                                        dPagto.tPag = (int)MeiosPagto.Pix;
+                                        dPagto.tPag = (int)MeiosPagto.PagamentoInstantaneoPIX;
                                         dPagto.GFinanceiro = new GFinanceiros { idGFinanceiro = Util.Config.idGFinanceiroPIX, };
                                         dPagto.Cartao = null;
                                         dPagto.CNPJ_Opc = string.Empty;
@@ -1085,7 +1085,7 @@ namespace GENOMA.UserVendaRapida
             {
                 // Assumes at least one PIX row exists. The key comes from the first row and the
                 // value is the sum of them all.
-                List<DetalhesPagto> Det = objAtend.RelatAtendDetalhesPagtos(Atend.idAtendimento, MeiosPagto.Pix);
+                List<DetalhesPagto> Det = objAtend.RelatAtendDetalhesPagtos(Atend.idAtendimento, MeiosPagto.PagamentoInstantaneoPIX);
 
                 frmPIX frm = new frmPIX(
                     new DetalhesPagto
@@ -1094,7 +1094,7 @@ namespace GENOMA.UserVendaRapida
                         ChavePIX = Det.First().ChavePIX,
                         TipoChavePIX = Det.First().TipoChavePIX,
                         vPag = Det.Sum(x => x.vPag),
-                        tPag = (short)MeiosPagto.Pix
+                        tPag = (short)MeiosPagto.PagamentoInstantaneoPIX
                     });
                 frm.ShowDialog();
             }

@@ -1065,7 +1065,7 @@ namespace GENOMA.UserVendaRapida
                         if (!Config.MiniImpressora)
                             objPIX.ImpCompPIX_HTML(Titulo.idTitulo, GENOMA.Modelos.Enums.OrigemPIX.Titulo);
                         else
-                            objPIX.ImpCompPIX(Titulo.idTitulo, Config.ModeloMiniImpressora, LocalMiniImpressora.CadastroDeTitulo, Modelos.Enums.OrigemPIX.Titulo);
+                            objPIX.ImpCompPIX(Titulo.idTitulo, Config.ModeloMiniImpressora, LocalMiniImpressora.CadastroDeTitulo, Modelos.Enums.OrigemPIX.Crediario);
                     }
 
                     this.Close();

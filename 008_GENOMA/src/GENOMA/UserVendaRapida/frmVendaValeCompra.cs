@@ -535,8 +535,8 @@ namespace GENOMA.UserVendaRapida
                     if (tipoPagto.PIX > 0)
                     {
                         var bllPIX = new BLLPIX();
-                        if (!Config.MiniImpressora) bllPIX.ImpCompPIX_HTML(Atend.idAtendimento, Modelos.Enums.OrigemPIX.Atendimento);
-                        else bllPIX.ImpCompPIX(Atend.idAtendimento, Config.ModeloMiniImpressora, LocalMiniImpressora.Impressora, Modelos.Enums.OrigemPIX.Atendimento);
+                        if (!Config.MiniImpressora) bllPIX.ImpCompPIX_HTML(Atend.idAtendimento, Modelos.Enums.OrigemPIX.Venda);
+                        else bllPIX.ImpCompPIX(Atend.idAtendimento, Config.ModeloMiniImpressora, LocalMiniImpressora.Impressora, Modelos.Enums.OrigemPIX.Venda);
                     }
                 }
                 return retorno;

@@ -223,9 +223,9 @@ namespace GENOMA.DAL
                 sb.AppendLine("and a.DataCancelamento is null and (a.Fechamento is null or a.Parcial = 1) and a.DAV is null");
                 sb.AppendLine("and a.idAtendimento not in (select distinct ai.idAtendimento from AtendimentosItens ai where ai.idItem is null)");
 
-                if (tipo == TipoFechamentoItens.SO_PRODUTOS)
+                if (tipo == TipoFechamentoItens.Produtos)
                     sb.AppendLine("and a.idAtendimento in (select distinct ai.idAtendimento from AtendimentosItens ai where ai.Tipo != 9 and ai.idDFiscal is null)");
-                else if (tipo == TipoFechamentoItens.SO_SERVICOS)
+                else if (tipo == TipoFechamentoItens.Servicos)
                     sb.AppendLine("and a.idAtendimento in (select distinct ai.idAtendimento from AtendimentosItens ai where ai.Tipo = 9 and ai.idDFiscal is null)");
                 else
                     sb.AppendLine("and a.idAtendimento in (select distinct ai.idAtendimento from AtendimentosItens ai where ai.idDFiscal is null)");
@@ -328,12 +328,12 @@ namespace GENOMA.DAL
                 {
                     strConsulta += " and DataCancelamento IS NOT NULL ";
                 }
-                else if (status == StatusAtend.FechadoSemFatura)
+                else if (status == StatusAtend.Fechado)
                 {
                     strConsulta += " and Fechamento IS NOT NULL "
                                 + " and DataCancelamento IS NULL ";
                 }
-                else if (status == StatusAtend.FechadoComFatura)
+                else if (status == StatusAtend.Faturado)
                 {
                     strConsulta += " and DataFatura IS NOT NULL "
                                 + " and DataCancelamento IS NULL ";

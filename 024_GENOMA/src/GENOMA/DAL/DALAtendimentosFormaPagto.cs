@@ -31,27 +31,27 @@ namespace GENOMA.DAL
                 case TipoFormaPagto.VincularCupom:
                     strFP = "VC";
                     break;
-                case TipoFormaPagto.DIN:
+                case TipoFormaPagto.Dinheiro:
                     strFP = "DI";
                     break;
-                case TipoFormaPagto.CHQ:
+                case TipoFormaPagto.ChequeVista:
                     // Plain cheque is stored as "CV", not "CH"; rows already saved depend on this
                     // code.
                     strFP = "CV";
                     break;
-                case TipoFormaPagto.CHQPRE:
+                case TipoFormaPagto.ChequePrazo:
                     strFP = "CP";
                     break;
-                case TipoFormaPagto.CRE:
+                case TipoFormaPagto.CartaoCredito:
                     strFP = "CR";
                     break;
                 case TipoFormaPagto.CREDEV:
                     strFP = "CC";
                     break;
-                case TipoFormaPagto.DBT:
+                case TipoFormaPagto.CartaoDebito:
                     strFP = "CD";
                     break;
-                case TipoFormaPagto.FIN:
+                case TipoFormaPagto.Financiamento:
                     strFP = "FI";
                     break;
                 default:
@@ -157,13 +157,13 @@ namespace GENOMA.DAL
                 // unknown code leaves FormaPagto at its default value.
                 if (dr["FormaPagto"].ToString() == "PX") item.FormaPagto = TipoFormaPagto.PIX;
                 if (dr["FormaPagto"].ToString() == "VC") item.FormaPagto = TipoFormaPagto.VincularCupom;
-                else if (dr["FormaPagto"].ToString() == "DI") item.FormaPagto = TipoFormaPagto.DIN;
-                else if (dr["FormaPagto"].ToString() == "CV") item.FormaPagto = TipoFormaPagto.CHQ;
-                else if (dr["FormaPagto"].ToString() == "CP") item.FormaPagto = TipoFormaPagto.CHQPRE;
-                else if (dr["FormaPagto"].ToString() == "CR") item.FormaPagto = TipoFormaPagto.CRE;
+                else if (dr["FormaPagto"].ToString() == "DI") item.FormaPagto = TipoFormaPagto.Dinheiro;
+                else if (dr["FormaPagto"].ToString() == "CV") item.FormaPagto = TipoFormaPagto.ChequeVista;
+                else if (dr["FormaPagto"].ToString() == "CP") item.FormaPagto = TipoFormaPagto.ChequePrazo;
+                else if (dr["FormaPagto"].ToString() == "CR") item.FormaPagto = TipoFormaPagto.CartaoCredito;
                 else if (dr["FormaPagto"].ToString() == "CC") item.FormaPagto = TipoFormaPagto.CREDEV;
-                else if (dr["FormaPagto"].ToString() == "CD") item.FormaPagto = TipoFormaPagto.DBT;
-                else if (dr["FormaPagto"].ToString() == "FI") item.FormaPagto = TipoFormaPagto.FIN;
+                else if (dr["FormaPagto"].ToString() == "CD") item.FormaPagto = TipoFormaPagto.CartaoDebito;
+                else if (dr["FormaPagto"].ToString() == "FI") item.FormaPagto = TipoFormaPagto.Financiamento;
 
                 item.Valor = Convert.ToDecimal(dr["Valor"]);
                 item.QtdParcela = Convert.ToInt32(dr["QtdParcela"]);

@@ -29,7 +29,7 @@ namespace GENOMA.DAL
             if (atends.Count() == 1)
             {
                 Atendimentos atd = atends[0];
-                DestinoDaOperacao idDest = atd.Endereco.idUF != EmitentePadrao.idEstado ? DestinoDaOperacao.InterEstadual : DestinoDaOperacao.Interno;
+                DestinoDaOperacao idDest = atd.Endereco.idUF != EmitentePadrao.idEstado ? DestinoDaOperacao.Interestadual : DestinoDaOperacao.Interna;
                 return AtendimentoToDFiscal(atd, NFe, modeloDF, tipoItens, idDest);
             }
             using (SqlConnection cn = new SqlConnection(Dados.StringDeConexao))
@@ -146,7 +146,7 @@ namespace GENOMA.DAL
                     DFiscal.Marca = "VARIADA(S)";
                     DFiscal.Modelo = modeloDF;
                     DFiscal.ModFrete = EmitentePadrao.nfeConfig.AutoModFrete;
-                    DFiscal.Natureza = tipoItens == TipoFechamentoItens.Servico ? "PRESTAÇÃO DE SERVIÇO" : "VENDA";
+                    DFiscal.Natureza = tipoItens == TipoFechamentoItens.Servicos ? "PRESTAÇÃO DE SERVIÇO" : "VENDA";
                     // The address name wins over the person name whenever an address was loaded.
                     DFiscal.Nome = end != null ? end.NomeCF : pes.Nome;
                     DFiscal.NumEndereco = end.Numero;
@@ -186,10 +186,10 @@ namespace GENOMA.DAL
                     {
                         // Only these combinations are kept. Material keeps non-service items,
                         // Servico keeps service items, and Ambos keeps both.
-                        if (Convert.ToInt16(atdItem.Tipo) != (int)CategoriaItem.Servico && tipoItens == TipoFechamentoItens.Ambos ||
-                        Convert.ToInt16(atdItem.Tipo) != (int)CategoriaItem.Servico && tipoItens == TipoFechamentoItens.Material ||
-                        Convert.ToInt16(atdItem.Tipo) == (int)CategoriaItem.Servico && tipoItens == TipoFechamentoItens.Servico ||
-                        Convert.ToInt16(atdItem.Tipo) == (int)CategoriaItem.Servico && tipoItens == TipoFechamentoItens.Ambos)
+                        if (Convert.ToInt16(atdItem.Tipo) != (int)CategoriaItem.Servico && tipoItens == TipoFechamentoItens.Todos ||
+                        Convert.ToInt16(atdItem.Tipo) != (int)CategoriaItem.Servico && tipoItens == TipoFechamentoItens.Produtos ||
+                        Convert.ToInt16(atdItem.Tipo) == (int)CategoriaItem.Servico && tipoItens == TipoFechamentoItens.Servicos ||
+                        Convert.ToInt16(atdItem.Tipo) == (int)CategoriaItem.Servico && tipoItens == TipoFechamentoItens.Todos)
                         {
                             if (Convert.ToInt16(atdItem.Tipo) == (short)CategoriaItem.Servico)
                             {

@@ -690,7 +690,7 @@ namespace GENOMA.DAL
             tb.ICMSST_DEVID_UF = false;
             tb.idTabelaA = "0";
             // Both Simples Nacional regimes get "102"; every other regime gets "00".
-            tb.idTabelaB = emitente.RegimeTributario == RegimeTributarioPessoaJuridica.Simples_Nacional || emitente.RegimeTributario == RegimeTributarioPessoaJuridica.Simples_Nacional_Excesso_de_Sublimite_da_Receita_Bruta ? "102" : "00";
+            tb.idTabelaB = emitente.RegimeTributario == RegimeTributarioPessoaJuridica.SimplesNacional || emitente.RegimeTributario == RegimeTributarioPessoaJuridica.SimplesNacionalExcessoSublimiteReceitaBruta ? "102" : "00";
             tb.MOD_BC_ICMS = 3;
             tb.MOD_BC_ICMS_ST = 3;
             tb.MOTIVO_DESON_ICMS = 0;
@@ -1172,7 +1172,7 @@ namespace GENOMA.DAL
                     if (retorno["RegimeTributario"] != DBNull.Value)
                         emitente.RegimeTributario = Convert.ToInt32(retorno["RegimeTributario"]).GetEnumByOrder<RegimeTributarioPessoaJuridica>();
                     else
-                        emitente.RegimeTributario = RegimeTributarioPessoaJuridica.Simples_Nacional;
+                        emitente.RegimeTributario = RegimeTributarioPessoaJuridica.SimplesNacional;
                     emitente.RegimeTributarioEspecial = Convert.ToInt32(retorno["RegimeTributarioEspecial"]);
                     emitente.RegimeTributarioApuracao = Convert.ToInt32(retorno["RegimeTributarioApuracao"]);
                     emitente.IncentivadorCultural = Convert.ToBoolean(retorno["IncentivadorCultural"]);

@@ -649,7 +649,7 @@ namespace GENOMA.DAL
                             // In the detailed mode each child account is listed under its parent.
                             // The children do not add to the group totals, which come only from
                             // the parent rows.
-                            if (tipo == TipoDRE.Detalhadamente)
+                            if (tipo == TipoDRE.Detalhado)
                             {
                                 foreach (EstruturaDREGruposItens item in itemConsolidado.Itens)
                                 {
@@ -822,7 +822,7 @@ namespace GENOMA.DAL
                             streamWriter.WriteLine("\t\t\t\t\t</td>");
                             streamWriter.WriteLine("\t\t\t\t</tr>");
 
-                            if (tipo == TipoDRE.Detalhadamente)
+                            if (tipo == TipoDRE.Detalhado)
                             {
                                 foreach (EstruturaDREGruposItens item in itemConsolidado.Itens)
                                 {

@@ -1871,7 +1871,7 @@ namespace GENOMA.DAL
             cmd.Parameters.AddWithValue("@idEmitente", Modelos.Util.EmitentePadrao.idEmitente);
             cmd.Parameters.AddWithValue("@idConta", idConta);
             cmd.Parameters.AddWithValue("@idPessoaIns", Modelos.Util.UsuarioAtual.idPessoa);
-            cmd.Parameters.AddWithValue("@Tipo", tipo != Modelos.Enums.TipoTransacao.Credito ? "R" : "D");
+            cmd.Parameters.AddWithValue("@Tipo", tipo != Modelos.Enums.TipoTransacao.Receita ? "R" : "D");
             try
             {
                 cmd.ExecuteNonQuery();
@@ -1892,7 +1892,7 @@ namespace GENOMA.DAL
             cmd = con.CreateCommand();
             cmd.Transaction = trans;
             cmd.CommandText = sql.ToString();
-            cmd.Parameters.AddWithValue("@Tipo", tipo == Modelos.Enums.TipoTransacao.Credito ? "R" : "D");
+            cmd.Parameters.AddWithValue("@Tipo", tipo == Modelos.Enums.TipoTransacao.Receita ? "R" : "D");
             try
             {
                 cmd.ExecuteNonQuery();
@@ -2108,7 +2108,7 @@ namespace GENOMA.DAL
                         Nominal = dr2["Nominal"].ToString(),
                         NumControle = dr2["NumControle"].ToString(),
                         Obs = dr2["Obs"].ToString(),
-                        Tipo = dr2["Tipo"] != DBNull.Value ? (dr2["Tipo"].ToString() == "R" ? Modelos.Enums.TipoTransacao.Credito : Modelos.Enums.TipoTransacao.Debito) : 0,
+                        Tipo = dr2["Tipo"] != DBNull.Value ? (dr2["Tipo"].ToString() == "R" ? Modelos.Enums.TipoTransacao.Receita : Modelos.Enums.TipoTransacao.Despesa) : 0,
                         idPessoa = dr2["idPessoa"] != DBNull.Value ? Convert.ToInt64(dr2["idPessoa"]) : 0,
                         idLancamentoUnificado = dr2["idLancamentoUniao"] != DBNull.Value ? Convert.ToInt64(dr2["idLancamentoUniao"]) : 0,
                         U = Convert.ToBoolean(dr2["U"]),
@@ -2245,7 +2245,7 @@ namespace GENOMA.DAL
                         Nominal = dr2["Nominal"].ToString(),
                         NumControle = dr2["NumControle"].ToString(),
                         Obs = dr2["Obs"].ToString(),
-                        Tipo = dr2["Tipo"] != DBNull.Value ? (dr2["Tipo"].ToString() == "R" ? Modelos.Enums.TipoTransacao.Credito : Modelos.Enums.TipoTransacao.Debito) : 0,
+                        Tipo = dr2["Tipo"] != DBNull.Value ? (dr2["Tipo"].ToString() == "R" ? Modelos.Enums.TipoTransacao.Receita : Modelos.Enums.TipoTransacao.Despesa) : 0,
                         idPessoa = dr2["idPessoa"] != DBNull.Value ? Convert.ToInt64(dr2["idPessoa"]) : 0,
                         idLancamentoUnificado = dr2["idLancamentoUniao"] != DBNull.Value ? Convert.ToInt64(dr2["idLancamentoUniao"]) : 0,
                         U = Convert.ToBoolean(dr2["U"]),

@@ -123,7 +123,7 @@ namespace GENOMA.DAL
                 case TipoPessoa.Transportador:
                     sql.AppendLine("AND p.xTransportador = 1");
                     break;
-                case TipoPessoa.Condutor:
+                case TipoPessoa.CondutorVeiculo:
                     sql.AppendLine("AND p.xCondutor = 1");
                     break;
                 case TipoPessoa.Funcionario:
@@ -132,7 +132,7 @@ namespace GENOMA.DAL
                 case TipoPessoa.Colaborador:
                     sql.AppendLine("AND p.xColaborador = 1");
                     break;
-                case TipoPessoa.Contador:
+                case TipoPessoa.Contabilista:
                     sql.AppendLine("AND p.xContador = 1");
                     break;
             }

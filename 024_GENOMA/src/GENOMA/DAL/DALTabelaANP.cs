@@ -115,7 +115,7 @@ namespace GENOMA.DAL
         {
             try
             {
-                String sql = String.Format("select * from TabelaANP where {0} = @valor order by Descricao;", tipo == TipoBuscaANP.Codigo ? "cProdANP" : "idANP");
+                String sql = String.Format("select * from TabelaANP where {0} = @valor order by Descricao;", tipo == TipoBuscaANP.codigo ? "cProdANP" : "idANP");
                 SqlDataAdapter da = new SqlDataAdapter(sql, Dados.StringDeConexao);
                 da.SelectCommand.Parameters.AddWithValue("@valor", valor);
 

@@ -37,12 +37,12 @@ namespace GENOMA.DAL
         public IEnumerable<TintaCor> ExibirPorFiltro(IEnumerable<string> marcas, TintaCor filtro)
         {
             var result = Exibir(
-                WhereCollection<TintaCor>.CreateWhere($"(MarcaTinta = '{string.Join("' OR MarcaTinta = '", marcas.Select(marca => marca?.Replace("'", "''")))}')", Operador.AND),
-                string.IsNullOrEmpty(filtro?.CodigoCor) ? WhereCollection<TintaCor>.Empty : WhereCollection<TintaCor>.CreateWhere($"CodigoCor LIKE '%{filtro?.CodigoCor?.Replace("'", "''") ?? string.Empty}%'", Operador.AND),
-                string.IsNullOrEmpty(filtro?.NomeCor) ? WhereCollection<TintaCor>.Empty : WhereCollection<TintaCor>.CreateWhere($"NomeCor LIKE '%{filtro?.NomeCor?.Replace("'", "''") ?? string.Empty}%'", Operador.AND),
-                string.IsNullOrEmpty(filtro?.NomeBase) ? WhereCollection<TintaCor>.Empty : WhereCollection<TintaCor>.CreateWhere($"NomeBase LIKE '%{filtro?.NomeBase?.Replace("'", "''") ?? string.Empty}%'", Operador.AND),
-                string.IsNullOrEmpty(filtro?.Colecao) ? WhereCollection<TintaCor>.Empty : WhereCollection<TintaCor>.CreateWhere($"Colecao LIKE '%{filtro?.Colecao?.Replace("'", "''") ?? string.Empty}%'", Operador.AND),
-                string.IsNullOrEmpty(filtro?.SubColecao) ? WhereCollection<TintaCor>.Empty : WhereCollection<TintaCor>.CreateWhere($"SubColecao LIKE '%{filtro?.SubColecao?.Replace("'", "''") ?? string.Empty}%'", Operador.AND),
+                WhereCollection<TintaCor>.CreateWhere($"(MarcaTinta = '{string.Join("' OR MarcaTinta = '", marcas.Select(marca => marca?.Replace("'", "''")))}')", Operador.And),
+                string.IsNullOrEmpty(filtro?.CodigoCor) ? WhereCollection<TintaCor>.Empty : WhereCollection<TintaCor>.CreateWhere($"CodigoCor LIKE '%{filtro?.CodigoCor?.Replace("'", "''") ?? string.Empty}%'", Operador.And),
+                string.IsNullOrEmpty(filtro?.NomeCor) ? WhereCollection<TintaCor>.Empty : WhereCollection<TintaCor>.CreateWhere($"NomeCor LIKE '%{filtro?.NomeCor?.Replace("'", "''") ?? string.Empty}%'", Operador.And),
+                string.IsNullOrEmpty(filtro?.NomeBase) ? WhereCollection<TintaCor>.Empty : WhereCollection<TintaCor>.CreateWhere($"NomeBase LIKE '%{filtro?.NomeBase?.Replace("'", "''") ?? string.Empty}%'", Operador.And),
+                string.IsNullOrEmpty(filtro?.Colecao) ? WhereCollection<TintaCor>.Empty : WhereCollection<TintaCor>.CreateWhere($"Colecao LIKE '%{filtro?.Colecao?.Replace("'", "''") ?? string.Empty}%'", Operador.And),
+                string.IsNullOrEmpty(filtro?.SubColecao) ? WhereCollection<TintaCor>.Empty : WhereCollection<TintaCor>.CreateWhere($"SubColecao LIKE '%{filtro?.SubColecao?.Replace("'", "''") ?? string.Empty}%'", Operador.And),
                 string.IsNullOrEmpty(filtro?.Produto) ? WhereCollection<TintaCor>.Empty : WhereCollection<TintaCor>.CreateWhere($"Produto LIKE '%{filtro?.Produto?.Replace("'", "''") ?? string.Empty}%'"));
 
             return result;

@@ -726,7 +726,7 @@ from DocumentosFiscais d1
                     case TipoCFOP.Entrada:
                         concatEmitente = "tc.Tipo = 'E' and";
                         break;
-                    case TipoCFOP.Saída:
+                    case TipoCFOP.Saida:
                         concatEmitente = "tc.Tipo = 'S' and";
                         break;
                     default:

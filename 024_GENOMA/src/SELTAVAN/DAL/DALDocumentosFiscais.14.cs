@@ -215,17 +215,17 @@ namespace GENOMA.DAL
                     case TipoCFOP.Saida:
                         adapter.SelectCommand.Parameters.AddWithValue("@tipo", "S");
                         break;
-                    case TipoCFOP.Ambos:
+                    case TipoCFOP.Todos:
                         adapter.SelectCommand.Parameters.AddWithValue("@tipo", DBNull.Value);
                         break;
                 }
 
                 switch (destino)
                 {
-                    case DestinoCFOP.Dentro:
+                    case DestinoCFOP.Estadual:
                         adapter.SelectCommand.Parameters.AddWithValue("@destino", "DE");
                         break;
-                    case DestinoCFOP.Fora:
+                    case DestinoCFOP.Interestadual:
                         adapter.SelectCommand.Parameters.AddWithValue("@destino", "FE");
                         break;
                     case DestinoCFOP.Exterior:

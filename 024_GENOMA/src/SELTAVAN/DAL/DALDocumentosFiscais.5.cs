@@ -67,7 +67,7 @@ namespace GENOMA.DAL
             {
                 // Both authorised states run the sync. AutorizadoDownloadXML skips the receivables
                 // step further down.
-                if (documentosFiscais.StatusWrapper == StatusNotasFiscais.Autorizado || documentosFiscais.StatusWrapper == StatusNotasFiscais.AutorizadoDownloadXML)
+                if (documentosFiscais.StatusWrapper == StatusNotasFiscais.Autorizada || documentosFiscais.StatusWrapper == StatusNotasFiscais.AutorizadoDownloadXML)
                 {
                     //Atualiza Status
                     command = connection.CreateCommand();
@@ -166,7 +166,7 @@ namespace GENOMA.DAL
                         throw new Exception(ex.Message);
                     }
                     //Atualiza dados do titulo para equivalente com fiscal
-                    if (documentosFiscais.StatusWrapper == StatusNotasFiscais.Autorizado)
+                    if (documentosFiscais.StatusWrapper == StatusNotasFiscais.Autorizada)
                     {
                         command = connection.CreateCommand();
                         command.Transaction = transaction;
@@ -200,8 +200,8 @@ namespace GENOMA.DAL
                         throw new Exception(ex.Message);
                     }
                 }
-                else if (documentosFiscais.StatusWrapper == StatusNotasFiscais.Cancelado ||
-                         documentosFiscais.StatusWrapper == StatusNotasFiscais.Denegado ||
+                else if (documentosFiscais.StatusWrapper == StatusNotasFiscais.Cancelada ||
+                         documentosFiscais.StatusWrapper == StatusNotasFiscais.Denegada ||
                          documentosFiscais.StatusWrapper == StatusNotasFiscais.Rejeitado)
                 {
                     // Cancela a DFiscal
@@ -215,13 +215,13 @@ namespace GENOMA.DAL
                     // is stored for them.
                     documentosFiscais.DataCancelamento = DateTime.Now;
                     command.Parameters.AddWithValue("@dataCancelamento",
-                        documentosFiscais.StatusWrapper == StatusNotasFiscais.Cancelado
+                        documentosFiscais.StatusWrapper == StatusNotasFiscais.Cancelada
                             ? (object)(documentosFiscais.DataCancelamento ?? DateTime.Now)
                             : DBNull.Value);
                     // A justification is stored only for Cancelado. Denegado and Rejeitado write
                     // NULL.
                     command.Parameters.AddWithValue("@justCancelamento",
-                        documentosFiscais.StatusWrapper == StatusNotasFiscais.Cancelado
+                        documentosFiscais.StatusWrapper == StatusNotasFiscais.Cancelada
                             ? (object)documentosFiscais.JustCancelamento
                             : DBNull.Value);
                     command.Parameters.AddWithValue("@chaveNFSe", documentosFiscais.ChaveNFe ?? (object)DBNull.Value);
@@ -354,11 +354,11 @@ namespace GENOMA.DAL
                 command.CommandText = queryAtualizarValoresDFNV;
                 command.Parameters.AddWithValue("@status", documentosFiscais.Status);
                 command.Parameters.AddWithValue("@dataCancelamento",
-                    documentosFiscais.StatusWrapper == StatusNotasFiscais.Cancelado
+                    documentosFiscais.StatusWrapper == StatusNotasFiscais.Cancelada
                         ? (object)(documentosFiscais.DataCancelamento ?? DateTime.Now)
                         : DBNull.Value);
                 command.Parameters.AddWithValue("@justCancelamento",
-                    documentosFiscais.StatusWrapper == StatusNotasFiscais.Cancelado
+                    documentosFiscais.StatusWrapper == StatusNotasFiscais.Cancelada
                         ? (object)documentosFiscais.JustCancelamento
                         : DBNull.Value);
                 command.Parameters.AddWithValue("@dataAutorizacao",
@@ -391,7 +391,7 @@ namespace GENOMA.DAL
             }
 
             //Registrar Itens x Estoque Vendidos Caso a Nota Tenha Sido Autorizada
-            if (documentosFiscais.StatusWrapper == StatusNotasFiscais.Autorizado)
+            if (documentosFiscais.StatusWrapper == StatusNotasFiscais.Autorizada)
             {
                 command = connection.CreateCommand();
                 command.Transaction = transaction;
@@ -464,7 +464,7 @@ namespace GENOMA.DAL
             // false reverses it.
             documentosFiscais.IdAtendDocFiscal?.ToList().ForEach(x =>
             {
-                VerificarItensUtilServicos(x, documentosFiscais.idDFiscal, documentosFiscais.StatusWrapper == StatusNotasFiscais.Autorizado);
+                VerificarItensUtilServicos(x, documentosFiscais.idDFiscal, documentosFiscais.StatusWrapper == StatusNotasFiscais.Autorizada);
             });
         }
 

@@ -321,11 +321,11 @@ namespace GENOMA.DAL
             // picks which group goes into the document, with TUDO taking both.
             DFiscal.Itens = atendItens.Where(atendItem => !atendItem.Cancelado
                                         && (atendItem.Tipo != 9
-                                            && (tipoItens == TipoFechamentoItens.PRODUTOS
-                                                || tipoItens == TipoFechamentoItens.TUDO))
+                                            && (tipoItens == TipoFechamentoItens.Produtos
+                                                || tipoItens == TipoFechamentoItens.Todos))
                                         || (atendItem.Tipo == 9
-                                            && (tipoItens == TipoFechamentoItens.SERVICOS
-                                                || tipoItens == TipoFechamentoItens.TUDO))).ToList().Select(atendItem =>
+                                            && (tipoItens == TipoFechamentoItens.Servicos
+                                                || tipoItens == TipoFechamentoItens.Todos))).ToList().Select(atendItem =>
             {
                 if (atendItem.Tipo == 9)
                 {

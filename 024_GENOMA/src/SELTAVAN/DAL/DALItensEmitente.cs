@@ -25,7 +25,7 @@ namespace GENOMA.DAL
             if (!(idItens?.Any() ?? false)) return Enumerable.Empty<ItensEmitente>();
 
             return this.Exibir(
-                WhereCollection<ItensEmitente>.CreateWhere(x => x.IdEmitente, idEmitente, Operador.AND),
+                WhereCollection<ItensEmitente>.CreateWhere(x => x.IdEmitente, idEmitente, Operador.And),
                 WhereCollection<ItensEmitente>.CreateWhere($"IdItem IN ({string.Join(", ", idItens)})")
             );
         }

@@ -593,11 +593,11 @@ namespace GENOMA.DAL
         {
             // When SeuNumero is not numeric, "1 = 0" makes the id branch false, so only the
             // grouped value, date and name test can match.
-            var condicao = WhereCollection<Titulos>.CreateWhere(long.TryParse(Convert.ToString(boleto.SeuNumero), out long seuNumero) ? "idTitulo = " + seuNumero : "1 = 0", Modelos.Enums.Operador.OU);
+            var condicao = WhereCollection<Titulos>.CreateWhere(long.TryParse(Convert.ToString(boleto.SeuNumero), out long seuNumero) ? "idTitulo = " + seuNumero : "1 = 0", Modelos.Enums.Operador.Or);
             condicao.Agrupar = new[]
             {
-                WhereCollection<Titulos>.CreateWhere("t.Valor = " + boleto.ValorBoleto.ToString().Replace(".", string.Empty).Replace(",", "."), Modelos.Enums.Operador.E),
-                WhereCollection<Titulos>.CreateWhere(string.Format("t.Vencimento = '{0:yyyyMMdd}'", boleto.DataVencimentoBoleto.Date), Modelos.Enums.Operador.E),
+                WhereCollection<Titulos>.CreateWhere("t.Valor = " + boleto.ValorBoleto.ToString().Replace(".", string.Empty).Replace(",", "."), Modelos.Enums.Operador.And),
+                WhereCollection<Titulos>.CreateWhere(string.Format("t.Vencimento = '{0:yyyyMMdd}'", boleto.DataVencimentoBoleto.Date), Modelos.Enums.Operador.And),
                 WhereCollection<Titulos>.CreateWhere("p.Nome = '" + boleto.Pagador.Nome?.Replace("'", "''") + "'")
             };
 

@@ -28,9 +28,9 @@ namespace GENOMA.BLL
         /// </summary>
         private readonly Dictionary<string, ModeloNotaFiscal?> dicConverterModelo = new Dictionary<string, ModeloNotaFiscal?>
         {
-            { "55", ModeloNotaFiscal.NFe },
-            { "65", ModeloNotaFiscal.NFCe },
-            { "SE", ModeloNotaFiscal.NFSe },
+            { "55", ModeloNotaFiscal.Nfe },
+            { "65", ModeloNotaFiscal.Nfce },
+            { "SE", ModeloNotaFiscal.Nfse },
             { "F", ModeloNotaFiscal.NFF },
             { "N", null }
         };
@@ -341,11 +341,11 @@ namespace GENOMA.BLL
                 return lista.Where(x => x.Tipo == "E" && x.Destino == "DE").ToList();
             else if (tipo == TipoCFOP.Saida && destino == DestinoCFOP.Estadual)
                 return lista.Where(x => x.Tipo == "S" && x.Destino == "DE").ToList();
-            else if (tipo == TipoCFOP.Devolucao && destino == DestinoCFOP.Fora_do_estado)
+            else if (tipo == TipoCFOP.Devolucao && destino == DestinoCFOP.Interestadual)
                 return lista.Where(x => x.Destino == "FE").ToList();
-            else if (tipo == TipoCFOP.Entrada && destino == DestinoCFOP.Fora_do_estado)
+            else if (tipo == TipoCFOP.Entrada && destino == DestinoCFOP.Interestadual)
                 return lista.Where(x => x.Tipo == "E" && x.Destino == "FE").ToList();
-            else if (tipo == TipoCFOP.Saida && destino == DestinoCFOP.Fora_do_estado)
+            else if (tipo == TipoCFOP.Saida && destino == DestinoCFOP.Interestadual)
                 return lista.Where(x => x.Tipo == "S" && x.Destino == "FE").ToList();
             else if (tipo == TipoCFOP.Devolucao && destino == DestinoCFOP.Exterior)
                 return lista.Where(x => x.Destino != "EX").ToList();
@@ -353,11 +353,11 @@ namespace GENOMA.BLL
                 return lista.Where(x => x.Tipo == "E" && x.Destino != "EX").ToList();
             else if (tipo == TipoCFOP.Saida && destino == DestinoCFOP.Exterior)
                 return lista.Where(x => x.Tipo == "S" && x.Destino != "EX").ToList();
-            else if (tipo == TipoCFOP.Devolucao && destino == DestinoCFOP.ExteriorComercial)
+            else if (tipo == TipoCFOP.Devolucao && destino == DestinoCFOP.Exterior)
                 return lista.Where(x => x.Destino == "EX").ToList();
-            else if (tipo == TipoCFOP.Entrada && destino == DestinoCFOP.ExteriorComercial)
+            else if (tipo == TipoCFOP.Entrada && destino == DestinoCFOP.Exterior)
                 return lista.Where(x => x.Tipo == "E" && x.Destino == "EX").ToList();
-            else if (tipo == TipoCFOP.Saida && destino == DestinoCFOP.ExteriorComercial)
+            else if (tipo == TipoCFOP.Saida && destino == DestinoCFOP.Exterior)
                 return lista.Where(x => x.Tipo == "S" && x.Destino == "EX").ToList();
             else
                 return lista;

@@ -54,7 +54,7 @@ namespace GENOMA.BLL
 
                 // Each size flag set on the base yields its own item, in the order GL, L, QT. A
                 // base with no flags yields nothing.
-                if (@base.TamanhosDaBase.HasFlag(TamanhoBase.GL))
+                if (@base.TamanhosDaBase.HasFlag(TamanhoBase.Galao))
                 {
                     item.idItem = @base.IdItem_GL;
                     item.Descricao = @base.NomeBase_GL;
@@ -63,7 +63,7 @@ namespace GENOMA.BLL
                     yield return (Itens)item.Clone();
                 }
 
-                if (@base.TamanhosDaBase.HasFlag(TamanhoBase.L))
+                if (@base.TamanhosDaBase.HasFlag(TamanhoBase.Litro))
                 {
                     item.idItem = @base.IdItem_LT;
                     item.Descricao = @base.NomeBase_LT;
@@ -72,7 +72,7 @@ namespace GENOMA.BLL
                     yield return (Itens)item.Clone();
                 }
 
-                if (@base.TamanhosDaBase.HasFlag(TamanhoBase.QT))
+                if (@base.TamanhosDaBase.HasFlag(TamanhoBase.Litro))
                 {
                     item.idItem = @base.IdItem_QT;
                     item.Descricao = @base.NomeBase_QT;

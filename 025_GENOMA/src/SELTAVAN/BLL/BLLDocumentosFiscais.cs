@@ -381,10 +381,10 @@ namespace GENOMA.BLL
                 this.ObjDFiscal.Exibir(
                     dataInicial,
                     dataFinal,
-                    (modelo).HasFlag(ModeloNotaFiscal.NFe),
-                    (modelo).HasFlag(ModeloNotaFiscal.NFCe),
+                    (modelo).HasFlag(ModeloNotaFiscal.Nfe),
+                    (modelo).HasFlag(ModeloNotaFiscal.Nfce),
                     (modelo).HasFlag(ModeloNotaFiscal.FiscalOperacoes),
-                    (status).HasFlag(SituacaoDaNotaFiscal.Emitida),
+                    (status).HasFlag(SituacaoDaNotaFiscal.Autorizada),
                     (status).HasFlag(SituacaoDaNotaFiscal.Cancelada));
 
             var arquivosXmlDasNotasFiscais =

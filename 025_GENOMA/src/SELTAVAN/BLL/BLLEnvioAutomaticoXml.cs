@@ -114,7 +114,7 @@ namespace GENOMA.BLL
                 .Select(xml => new AnexoEmail(xml.Conteudo)
                 {
                     NomeArquivo = xml.NomeArquivo,
-                    TipoDeAnexo = TipoAnexoEmail.Zipado,
+                    TipoDeAnexo = TipoAnexoEmail.AplicacaoZip,
                     NomeArquivoZipParaAgrupar = nomeArquivoZip,
                     NomePastaZip = xml.DataArquivo.ToString("yyyyMM")
                 })
@@ -123,7 +123,7 @@ namespace GENOMA.BLL
                     .Select(xml => new AnexoEmail(xml.NotaCancelada.Conteudo)
                     {
                         NomeArquivo = xml.NotaCancelada.NomeArquivo,
-                        TipoDeAnexo = TipoAnexoEmail.Zipado,
+                        TipoDeAnexo = TipoAnexoEmail.AplicacaoZip,
                         NomeArquivoZipParaAgrupar = nomeArquivoZip,
                         NomePastaZip = xml.DataArquivo.ToString("yyyyMM")
                     })

@@ -24,10 +24,10 @@ namespace GENOMA.BLL
             // state missing from this table throws KeyNotFoundException.
             Dictionary<EstadoAcompanhamento, Func<NotificacaoChamado, NotificacaoChamado>> dicAcao = new Dictionary<EstadoAcompanhamento, Func<NotificacaoChamado, NotificacaoChamado>>
             {
-                { EstadoAcompanhamento.Inserir,    Incluir},
-                { EstadoAcompanhamento.Alterando,  Alterar},
-                { EstadoAcompanhamento.Excluindo,  Excluir},
-                { EstadoAcompanhamento.Normal,     null}
+                { EstadoAcompanhamento.Inserido,    Incluir},
+                { EstadoAcompanhamento.Alterado,  Alterar},
+                { EstadoAcompanhamento.Excluido,  Excluir},
+                { EstadoAcompanhamento.NaoModificado,     null}
             };
 
             // ToList forces the Select to run here, so the database writes happen during this call
@@ -43,12 +43,12 @@ namespace GENOMA.BLL
                 {
                     // A reminder edited before it was ever saved has no id yet, so it is inserted
                     // instead of updated.
-                    if(notificacaoChamado.EstadoAcompanhamento == EstadoAcompanhamento.Alterando && notificacaoChamado.IdNotificacaoChamado == 0)
-                        notificacaoChamado.EstadoAcompanhamento = EstadoAcompanhamento.Inserir;
+                    if(notificacaoChamado.EstadoAcompanhamento == EstadoAcompanhamento.Alterado && notificacaoChamado.IdNotificacaoChamado == 0)
+                        notificacaoChamado.EstadoAcompanhamento = EstadoAcompanhamento.Inserido;
                     // The DAL result replaces the item; when no action applies, or the action
                     // returns null, the original object is kept.
                     notificacaoChamado = dicAcao[notificacaoChamado.EstadoAcompanhamento]?.Invoke(notificacaoChamado) ?? notificacaoChamado;
-                    notificacaoChamado.EstadoAcompanhamento = EstadoAcompanhamento.Normal;
+                    notificacaoChamado.EstadoAcompanhamento = EstadoAcompanhamento.NaoModificado;
                     return notificacaoChamado;
                 }
                 catch (Exception e)

@@ -32,7 +32,7 @@ namespace GENOMA.BLL
             #region [ Envio de Email para o cliente ]
 
             var bllEnvioAutomatico  = new BLLEnvioEmailAutomatico();
-            var envioAutomatico     = new EnvioEmailAutomatico { DadosDoEmail = instance.DadosDoEmail, TipoEnvioAutomatico = TipoEnvioAutomatico.PesquisaSatisfacaoChamado };
+            var envioAutomatico     = new EnvioEmailAutomatico { DadosDoEmail = instance.DadosDoEmail, TipoEnvioAutomatico = TipoEnvioAutomatico.PesquisaSatisfacao };
 
             // StartNew begins the send at once; the queue only awaits this task that is already
             // running.

@@ -337,10 +337,10 @@ namespace GENOMA.BLL
         private Dictionary<ContasBancarias, Func<long, IBLLBoletoApi>> DicBoletoApi => new Dictionary<ContasBancarias, Func<long, IBLLBoletoApi>>
         {
             { ContasBancarias.Sicredi, null},
-            { ContasBancarias.Brasil, null},
-            { ContasBancarias.Brades, null},
+            { ContasBancarias.BancoDoBrasil, null},
+            { ContasBancarias.Bradesco, null},
             { ContasBancarias.Itau, null},
-            { ContasBancarias.Caixa, null },
+            { ContasBancarias.CaixaEconomicaFederal, null },
             { ContasBancarias.Santander, null },
             { ContasBancarias.Sicoob, null },
             { ContasBancarias.Banrisul, null },

@@ -487,7 +487,7 @@ namespace GENOMA.BLL.NotasFiscais
                 return;
             }
 
-            documentosFiscais.StatusWrapper = StatusNotasFiscais.ENVIADA;
+            documentosFiscais.StatusWrapper = StatusNotasFiscais.Enviado;
             new BLLDocumentosFiscais().AtualizarDigestValue(documentosFiscais.idDFiscal, envioXmlClass.DigestValue, documentosFiscais.StatusWrapper);
             documentosFiscais.DigestValue = envioXmlClass.DigestValue;
 
@@ -501,7 +501,7 @@ namespace GENOMA.BLL.NotasFiscais
                 var isInternet = Auxiliar.Verificar.IsInternet(true);
 
                 if (documentosFiscais.StatusWrapper != StatusNotasFiscais.EMITIR)
-                    documentosFiscais.StatusWrapper = isInternet ? StatusNotasFiscais.ENVIADA : StatusNotasFiscais.EMITIR;
+                    documentosFiscais.StatusWrapper = isInternet ? StatusNotasFiscais.Enviado : StatusNotasFiscais.EMITIR;
 
                 new BLLDocumentosFiscais().AtualizarStatus(documentosFiscais);
 
@@ -640,7 +640,7 @@ namespace GENOMA.BLL.NotasFiscais
             documentosFiscais.DataAutorizacao = bllConverter.ObterDataHoraAutorizacao(resposta);
             documentosFiscais.cMsg = bllConverter.ObterCodigoMensagem(resposta);
             documentosFiscais.xMsg = bllConverter.ObterTextoMensagem(resposta);
-            documentosFiscais.StatusWrapper = StatusNotasFiscais.AUTORIZADA;
+            documentosFiscais.StatusWrapper = StatusNotasFiscais.Autorizada;
             documentosFiscais.verAplic = bllConverter.ObterVersaoDaAplicacaoNfe(resposta);
             Log(this, new LogEventArgs("Nota Fiscal AUTORIZADA! - Protocolo: " + documentosFiscais.ProtAutorizacao));
 
@@ -667,7 +667,7 @@ namespace GENOMA.BLL.NotasFiscais
             documentosFiscais.ProtCancelamento = bllConverter.ObterProtocoloDeCancelamento(resposta);
             documentosFiscais.DataCancelamento = bllConverter.ObterDataHoraCancelamento(resposta);
             documentosFiscais.JustCancelamento = bllConverter.ObterMotivoCancelamento(resposta);
-            documentosFiscais.StatusWrapper = StatusNotasFiscais.CANCELADA;
+            documentosFiscais.StatusWrapper = StatusNotasFiscais.Cancelada;
             Log(this, new LogEventArgs("Nota Fiscal CANCELADA! - Protocolo: " + documentosFiscais.ProtCancelamento));
 
             var bll = new BLLDocumentosFiscais();

@@ -159,7 +159,7 @@ namespace GENOMA.BLL.NotasFiscais
 
             // A rejection that says the invoice is already cancelled is stored as cancelled. Any
             // other rejection keeps the current status.
-            documentosFiscaisCorrigidos.StatusWrapper = args.Resposta.NotaJaCancelada ? StatusNotasFiscais.ENVIADA_CANCELADA : documentosFiscaisCorrigidos.StatusWrapper;
+            documentosFiscaisCorrigidos.StatusWrapper = args.Resposta.NotaJaCancelada ? StatusNotasFiscais.Cancelada : documentosFiscaisCorrigidos.StatusWrapper;
             bllDocumentosFiscais.AtualizarStatus(documentosFiscaisCorrigidos);
             bllDocumentosFiscais.Alterar(documentosFiscaisCorrigidos);
 
@@ -223,7 +223,7 @@ namespace GENOMA.BLL.NotasFiscais
                 // Only the first returned invoice's XML is stored. Issuing sends one document at a
                 // time.
                 bllDocumentosFiscais.GravarXML(documentosFiscais.idDFiscal, classRetornoXml.NotasFiscais.FirstOrDefault().ByteXml);
-                documentosFiscais.StatusWrapper = StatusNotasFiscais.ENVIADA_AUTORIZADA;
+                documentosFiscais.StatusWrapper = StatusNotasFiscais.Autorizada;
                 documentosFiscais.Numero = classRetornoXml.NotaUnica.NumeroNota;
                 documentosFiscais.CodVerificacao = classRetornoXml.NotaUnica.CodigoVerificacao;
                 documentosFiscais.ChaveNFe = classRetornoXml.NotaUnica.ChaveNFSe;
@@ -276,7 +276,7 @@ namespace GENOMA.BLL.NotasFiscais
 
             if (classRetornoXml.Sucesso)
             {
-                documentosFiscais.StatusWrapper = StatusNotasFiscais.ENVIADA_CANCELADA;
+                documentosFiscais.StatusWrapper = StatusNotasFiscais.Cancelada;
 
                 BLLDocumentosFiscais bllDocumentosFiscais = new BLLDocumentosFiscais();
                 bllDocumentosFiscais.GravarArquivoXMLCanc(documentosFiscais.idDFiscal, classRetornoXml.ByteXml);
@@ -381,7 +381,7 @@ namespace GENOMA.BLL.NotasFiscais
                 {
                     if (classRetornoXml.NotaUnica.NotaEstaCancelada)
                     {
-                        documentosFiscais.StatusWrapper = StatusNotasFiscais.ENVIADA_CANCELADA;
+                        documentosFiscais.StatusWrapper = StatusNotasFiscais.Cancelada;
                         bllDocumentosFiscais.GravarArquivoXMLCanc(documentosFiscais.idDFiscal, classRetornoXml.NotaUnica.ByteXml);
                         bllDocumentosFiscais.AtualizarStatus(documentosFiscais);
                         // Reloaded before the reason is set so the reason lands on the fresh copy
@@ -392,7 +392,7 @@ namespace GENOMA.BLL.NotasFiscais
                     }
                     else
                     {
-                        documentosFiscais.StatusWrapper = StatusNotasFiscais.ENVIADA_AUTORIZADA;
+                        documentosFiscais.StatusWrapper = StatusNotasFiscais.Autorizada;
                         documentosFiscais.Numero = classRetornoXml.NotaUnica.NumeroNota;
                         documentosFiscais.CodVerificacao = classRetornoXml.NotaUnica.CodigoVerificacao;
                         documentosFiscais.ChaveNFe = classRetornoXml.NotaUnica.ChaveNFSe;

@@ -252,7 +252,7 @@ namespace GENOMA.DAL.Base.Classes
                 string valueParameter = string.Empty;
                 // A NULL comparison takes no parameter. Otherwise the parameter is named after an
                 // alias when one is given, or else after the column.
-                if (!criteria.Criteria.HasFlag(Criteria.NULO))
+                if (!criteria.Criteria.HasFlag(Criteria.IsNull))
                     valueParameter = string.IsNullOrEmpty(criteria.Params?.FirstOrDefault()?.Alias) ?
                         $"@{displayName}" :
                         $"@{criteria.Params?.FirstOrDefault()?.Alias}";

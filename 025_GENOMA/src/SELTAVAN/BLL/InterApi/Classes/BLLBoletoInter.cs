@@ -81,7 +81,7 @@ namespace GENOMA.BLL.InterApi.Classes
                 },
                 SeuNumero = titulo.idTitulo.ToString(),
                 ValorNominal = titulo.Total,
-                Multa = Config.TipoMultaBoleto == TipoMultaBoleto.Isento 
+                Multa = Config.TipoMultaBoleto == TipoMultaBoleto.NaoTemMulta 
                     ? null 
                     :  new BoletoInterMulta
                         {
@@ -90,7 +90,7 @@ namespace GENOMA.BLL.InterApi.Classes
                             Valor = 0,
                             DataWrapper = titulo.Vencimento.AddDays(Config.Tolerancia+1)
                         },
-                Mora = Config.TipoMoraBoleto == TipoMoraBoleto.Sem_Mora 
+                Mora = Config.TipoMoraBoleto == TipoMoraBoleto.Isento 
                     ? null 
                     : new BoletoInterMora
                         {
@@ -157,7 +157,7 @@ namespace GENOMA.BLL.InterApi.Classes
             {
                 DataInicialWrapper = dataInicial,
                 DataFinalWrapper = dataFinal,
-                FiltrarDataPorWrapper = FiltrarPorBoletoInter.Emissão
+                FiltrarDataPorWrapper = FiltrarPorBoletoInter.Emissao
             };
 
             return Exibir(filtro);

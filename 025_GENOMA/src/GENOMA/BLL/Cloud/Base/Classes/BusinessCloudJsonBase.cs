@@ -27,7 +27,7 @@ namespace GENOMA.BLL.Cloud.Base.Classes
         {
             var auth = new AuthCloud
             {
-                Email = "cloud@empresa.example", Password = "<SENHA>", AcaoWrapper = FuncaoTokenCloudApi.Web
+                Email = "cloud@empresa.example", Password = "<SENHA>", AcaoWrapper = FuncaoTokenCloudApi.Admin
             };
 
             // The credentials are posted as a save on the sign-in entity; the returned object

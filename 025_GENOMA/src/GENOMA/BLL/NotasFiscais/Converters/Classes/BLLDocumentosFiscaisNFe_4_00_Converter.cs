@@ -433,7 +433,7 @@ namespace GENOMA.BLL.NotasFiscais.Converters.Classes
                                                                                   // Any other type leaves Item null.
                                                                                   object item = itemRef.TipoDoc == TipoDFiscalRefNF.NF ? (object)resolver.Resolve<ITNFeInfNFeIdeNFrefRefNF>() :
                                                                                                 (itemRef.TipoDoc == TipoDFiscalRefNF.NFP) ? (object)resolver.Resolve<ITNFeInfNFeIdeNFrefRefNFP>() :
-                                                                                                (itemRef.TipoDoc == TipoDFiscalRefNF.NFe) ? itemRef.ChaveNFe : null;
+                                                                                                (itemRef.TipoDoc == TipoDFiscalRefNF.NFE) ? itemRef.ChaveNFe : null;
                                                                                   nfeRef.Item = item;
                                                                                   if (item is ITipoNFeReferenciada)
                                                                                   {

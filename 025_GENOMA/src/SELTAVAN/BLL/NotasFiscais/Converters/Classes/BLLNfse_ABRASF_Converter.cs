@@ -186,7 +186,7 @@ namespace GENOMA.BLL.NotasFiscais.Converters.Classes
                                         InscricaoMunicipal = documentosFiscais.IM
                                     }
                                 },
-                                OptanteSimplesNacional = Modelos.Util.EmitentePadrao.RegimeTributario != Modelos.Enums.RegimeTributarioPessoaJuridica.SN ? TRUE : FALSE,
+                                OptanteSimplesNacional = Modelos.Util.EmitentePadrao.RegimeTributario != Modelos.Enums.RegimeTributarioPessoaJuridica.SimplesNacional ? TRUE : FALSE,
                                 IncentivoFiscal = Modelos.Util.Config.nfseConfig.IncentivoFiscal ? TRUE : FALSE,
                             }
                         }

@@ -69,7 +69,7 @@ namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fake
         /// </summary>
         public override MotivoCancelamentoNFSe? MotivoCancelamentoDefault(DocumentosFiscais e)
         {
-            return MotivoCancelamentoNFSe.ErroNaEmissao;
+            return MotivoCancelamentoNFSe.ErroEmissao;
         }
         #endregion
     }
