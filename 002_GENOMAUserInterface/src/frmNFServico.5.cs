@@ -3,7 +3,7 @@ using GENOMA.AcbrAPI;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Auxiliar;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.Modelos.NOTASERVICO;
 using GENOMA.Modelos.TabelaDParam;
 using GENOMA.UserGeral;
@@ -493,7 +493,7 @@ namespace GENOMA.UserInterface
             try
             {
                 CarregarPessoas Carregar = preencheDataGrid;
-                BeginInvoke(Carregar, objP.LocalizarPessoa(string.Empty, TipoPessoa.TodosPessoas, true));
+                BeginInvoke(Carregar, objP.LocalizarPessoa(string.Empty, TipoPessoa.Todos, true));
             }
             catch (Exception ex)
             {

@@ -5,8 +5,8 @@ using System.Data.SqlClient;
 using System.Linq;
 using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Util;
 using Auxiliar;
 
 namespace GENOMA.DAL
@@ -321,11 +321,11 @@ namespace GENOMA.DAL
             // picks which group goes into the document, with TUDO taking both.
             DFiscal.Itens = atendItens.Where(atendItem => !atendItem.Cancelado
                                         && (atendItem.Tipo != 9
-                                            && (tipoItens == TipoFechamentoItens.PRODUTOS
-                                                || tipoItens == TipoFechamentoItens.TUDO))
+                                            && (tipoItens == TipoFechamentoItens.Produtos
+                                                || tipoItens == TipoFechamentoItens.Todos))
                                         || (atendItem.Tipo == 9
-                                            && (tipoItens == TipoFechamentoItens.SERVICOS
-                                                || tipoItens == TipoFechamentoItens.TUDO))).ToList().Select(atendItem =>
+                                            && (tipoItens == TipoFechamentoItens.Servicos
+                                                || tipoItens == TipoFechamentoItens.Todos))).ToList().Select(atendItem =>
             {
                 if (atendItem.Tipo == 9)
                 {
