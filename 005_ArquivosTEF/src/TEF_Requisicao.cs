@@ -238,7 +238,7 @@ namespace ArquivosTEF
                     sb.AppendLine("012-000 = 000000");
                 sb.AppendLine("027-000 = " + codControle);
 
-                if (tipoTef == TipoTEF.DIAL101 && getcard)
+                if (tipoTef == TipoTEF.Scope && getcard)
                 {
                     sb.AppendLine("733-000 = 212");
                     sb.AppendLine("738-000 = " + registro);
