@@ -11,7 +11,7 @@ using Auxiliar;
 using GENOMA.BLL;
 using DevExpress.Utils;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.UserGeral;
 using GENOMA.MontaFiltro;
 #endregion
@@ -1044,7 +1044,7 @@ namespace GENOMA.UserInterface
                 }
             }
 
-            if (fechamento.Fechamento == TipoFechamento.NF_e)
+            if (fechamento.Fechamento == TipoFechamento.NFe)
             {
                 frmNFe nfe = new frmNFe(blldfis.AtendimentoToDFiscal(atend, true, "55", fechamento.TipoItens, fechamento.DestOperacao), false);
                 nfe.ShowDialog();

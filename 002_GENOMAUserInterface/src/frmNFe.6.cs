@@ -1,7 +1,7 @@
 using DevExpress.XtraEditors;
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.UserGeral;
 using GENOMA.UserInterface.Formularios;
 using System;
@@ -227,7 +227,7 @@ namespace GENOMA.UserInterface
                         });
                     }
 
-                    var pagtosBoleto = ObjDF.RelatDFiscalDetalhesPagtos(DF.idDFiscal, MeiosPagto.Cobranca);
+                    var pagtosBoleto = ObjDF.RelatDFiscalDetalhesPagtos(DF.idDFiscal, MeiosPagto.BoletoBancario);
                     if (pagtosBoleto != null && pagtosBoleto.Any())
                     {
                         foreach (var pagtoBoleto in pagtosBoleto)
@@ -342,7 +342,7 @@ namespace GENOMA.UserInterface
             {
                 if (chkExibirDadosFatura.Checked)
                 {
-                    var pagtosBoleto = ObjDF.RelatDFiscalDetalhesPagtos(DF.idDFiscal, MeiosPagto.Cobranca);
+                    var pagtosBoleto = ObjDF.RelatDFiscalDetalhesPagtos(DF.idDFiscal, MeiosPagto.BoletoBancario);
                     if (pagtosBoleto != null && pagtosBoleto.Any())
                     {
                         foreach (var pagtoBoleto in pagtosBoleto)

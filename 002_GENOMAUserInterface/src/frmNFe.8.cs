@@ -10,12 +10,12 @@ using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Events.Args;
 using GENOMA.Modelos.Entidades;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.Modelos.TEF;
 using GENOMA.Modelos.TEF.Enums;
 using GENOMA.Modelos.TEF.Interfaces;
 using GENOMA.Modelos.TEF.V2;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.Symbol.Core;
 using GENOMA.UserGeral;
 using GENOMA.UserInterface.Formularios;
@@ -487,7 +487,7 @@ namespace GENOMA.UserInterface
 
             // An invoice left as sent is checked with the tax service on opening to settle its
             // final status.
-            if(DF?.StatusWrapper == Modelos.Enums.StatusNotasFiscais.Enviada) {
+            if(DF?.StatusWrapper == Modelos.Enums.StatusNotasFiscais.Enviado) {
                 WelvaRa.BriviliaNFeNFCe bLLNFestwd = new WelvaRa.BriviliaNFeNFCe(DF);
                 bLLNFestwd.ConsultarStatusEnviada();
             }

@@ -2,7 +2,7 @@ using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.BoletoApi.Base.Interfaces;
 using GENOMA.Modelos.Base.Infraestructure.Events.Args;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -133,7 +133,7 @@ namespace GENOMA.UserInterface.Controles
         {
             OnPrintScreen(this, new DataItemEventArgs<IBoletoApi>(Boleto));
 
-            if (Boleto.SituacaoBoleto == SituacaoBoletoApi.CANCELADO)
+            if (Boleto.SituacaoBoleto == SituacaoBoletoApi.Cancelado)
                 MessageBox.Show("Este boleto está cancelado. Ele não pode ser usado para realizar pagamentos.", "Atenção!",
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }

@@ -4,7 +4,7 @@ using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Classes;
 using GENOMA.Modelos.Base.Interfaces;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 
 namespace GENOMA.DAL
 {
@@ -25,7 +25,7 @@ namespace GENOMA.DAL
             if (!(idItens?.Any() ?? false)) return Enumerable.Empty<ItensEmitente>();
 
             return this.Exibir(
-                WhereCollection<ItensEmitente>.CreateWhere(x => x.IdEmitente, idEmitente, Operador.AND),
+                WhereCollection<ItensEmitente>.CreateWhere(x => x.IdEmitente, idEmitente, Operador.And),
                 WhereCollection<ItensEmitente>.CreateWhere($"IdItem IN ({string.Join(", ", idItens)})")
             );
         }

@@ -11,7 +11,7 @@ using GENOMA.DAL;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using GENOMA.BLL.Base.Classes;
 using GENOMA.BLL.NotasFiscais;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 
 namespace GENOMA.BLL
 {
@@ -381,10 +381,10 @@ namespace GENOMA.BLL
                 this.ObjDFiscal.Exibir(
                     dataInicial,
                     dataFinal,
-                    (modelo).HasFlag(ModeloNotaFiscal.NFe),
-                    (modelo).HasFlag(ModeloNotaFiscal.NFCe),
+                    (modelo).HasFlag(ModeloNotaFiscal.Nfe),
+                    (modelo).HasFlag(ModeloNotaFiscal.Nfce),
                     (modelo).HasFlag(ModeloNotaFiscal.FiscalOperacoes),
-                    (status).HasFlag(SituacaoDaNotaFiscal.Emitida),
+                    (status).HasFlag(SituacaoDaNotaFiscal.Autorizada),
                     (status).HasFlag(SituacaoDaNotaFiscal.Cancelada));
 
             var arquivosXmlDasNotasFiscais =

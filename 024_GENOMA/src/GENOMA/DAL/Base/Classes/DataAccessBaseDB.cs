@@ -5,7 +5,7 @@ using GENOMA.Modelos.Base.Classes;
 using GENOMA.Modelos.Base.Infraestructure.Attributes;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using GENOMA.Modelos.Base.Interfaces;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -252,7 +252,7 @@ namespace GENOMA.DAL.Base.Classes
                 string valueParameter = string.Empty;
                 // A NULL comparison takes no parameter. Otherwise the parameter is named after an
                 // alias when one is given, or else after the column.
-                if (!criteria.Criteria.HasFlag(Criteria.NULO))
+                if (!criteria.Criteria.HasFlag(Criteria.IsNull))
                     valueParameter = string.IsNullOrEmpty(criteria.Params?.FirstOrDefault()?.Alias) ?
                         $"@{displayName}" :
                         $"@{criteria.Params?.FirstOrDefault()?.Alias}";

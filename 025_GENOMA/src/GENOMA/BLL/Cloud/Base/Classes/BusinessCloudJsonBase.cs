@@ -4,7 +4,7 @@ using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Classes;
 using GENOMA.Modelos.Base.Interfaces;
 using GENOMA.Modelos.Cloud.Base;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 
 namespace GENOMA.BLL.Cloud.Base.Classes
 {
@@ -27,7 +27,7 @@ namespace GENOMA.BLL.Cloud.Base.Classes
         {
             var auth = new AuthCloud
             {
-                Email = "cloud@empresa.example", Password = "<SENHA>", AcaoWrapper = FuncaoTokenCloudApi.Web
+                Email = "cloud@empresa.example", Password = "<SENHA>", AcaoWrapper = FuncaoTokenCloudApi.Admin
             };
 
             // The credentials are posted as a save on the sign-in entity; the returned object
