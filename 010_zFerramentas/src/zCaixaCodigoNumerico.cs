@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Text.RegularExpressions;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using zFerramentas.Base;
 
 namespace zFerramentas
 {

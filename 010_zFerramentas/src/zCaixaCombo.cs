@@ -5,11 +5,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Collections.Generic;
 using System.Collections;
-using SeldeLix.Base.Modelos.Base.Infraestructure.Extensions;
 using System.Reflection;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using System.Linq;
-using zFerramentas.Base;
 
 namespace zFerramentas
 {
