@@ -5,7 +5,7 @@ using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
-using GENOMA.zFerramentas;
+using zFerramentas;
 using GENOMA.MontaFiltro;
 using System;
 using System.Collections.Generic;

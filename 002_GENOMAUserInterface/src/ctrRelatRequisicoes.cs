@@ -246,7 +246,7 @@ namespace GENOMA.UserInterface
         {
             // The toolbar buttons made in ctrRelatRequisicoes_Load carry the menu item name as
             // Tag. A Tag with no case here, such as mnuFiltrar, does nothing.
-            string aux = ((GENOMA.zFerramentas.zBotao)sender).Tag.ToString();
+            string aux = ((zFerramentas.zBotao)sender).Tag.ToString();
             switch (aux)
             {
                 case "mnuNovo":

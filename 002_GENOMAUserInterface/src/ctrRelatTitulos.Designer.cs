@@ -3851,7 +3851,7 @@ namespace GENOMA.UserInterface
             this.cboFiltrarPor.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboFiltrarPor.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboFiltrarPor.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboFiltrarPor.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Indefinido;
+            this.cboFiltrarPor.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboFiltrarPor.Dock = System.Windows.Forms.DockStyle.Top;
             this.cboFiltrarPor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboFiltrarPor.EnterToTab = true;

@@ -160,7 +160,7 @@ namespace GENOMA.UserInterface
             this.pnLancaItens.Controls.Add(this.panel20);
             this.pnLancaItens.Controls.Add(this.panel18);
             this.pnLancaItens.Dock = System.Windows.Forms.DockStyle.Top;
-            this.pnLancaItens.GradientMode = GENOMA.zFerramentas.LinearGradientMode.Horizontal;
+            this.pnLancaItens.GradientMode = zFerramentas.LinearGradientMode.Horizontal;
             this.pnLancaItens.Location = new System.Drawing.Point(2, 2);
             this.pnLancaItens.Margin = new System.Windows.Forms.Padding(3, 3, 3, 1);
             this.pnLancaItens.Name = "pnLancaItens";
@@ -565,7 +565,7 @@ namespace GENOMA.UserInterface
             this.cboAtendente.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             this.cboAtendente.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             this.cboAtendente.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboAtendente.CharacterCasing = GENOMA.zFerramentas.zCaixaCombo.Casing.Upper;
+            this.cboAtendente.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Upper;
             this.cboAtendente.Dock = System.Windows.Forms.DockStyle.Fill;
             this.cboAtendente.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboAtendente.EnterToTab = true;
@@ -586,7 +586,7 @@ namespace GENOMA.UserInterface
             this.cboTecnico.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             this.cboTecnico.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             this.cboTecnico.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboTecnico.CharacterCasing = GENOMA.zFerramentas.zCaixaCombo.Casing.Upper;
+            this.cboTecnico.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Upper;
             this.cboTecnico.Dock = System.Windows.Forms.DockStyle.Right;
             this.cboTecnico.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboTecnico.EnterToTab = true;

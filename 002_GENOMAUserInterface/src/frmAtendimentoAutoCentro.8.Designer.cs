@@ -264,7 +264,7 @@ partial class frmAtendimentoAutoCentro {
         cboTranspModalidade.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
         cboTranspModalidade.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
         cboTranspModalidade.BackColorAoSair = System.Drawing.Color.Empty;
-        cboTranspModalidade.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+        cboTranspModalidade.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
         cboTranspModalidade.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
         cboTranspModalidade.EnterToTab = true;
         cboTranspModalidade.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
@@ -307,7 +307,7 @@ partial class frmAtendimentoAutoCentro {
         cboTranspEndereco.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
         cboTranspEndereco.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
         cboTranspEndereco.BackColorAoSair = System.Drawing.Color.Empty;
-        cboTranspEndereco.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+        cboTranspEndereco.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
         cboTranspEndereco.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
         cboTranspEndereco.EnterToTab = true;
         cboTranspEndereco.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
@@ -326,7 +326,7 @@ partial class frmAtendimentoAutoCentro {
         cboTranspTransportadora.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
         cboTranspTransportadora.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
         cboTranspTransportadora.BackColorAoSair = System.Drawing.Color.Empty;
-        cboTranspTransportadora.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+        cboTranspTransportadora.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
         cboTranspTransportadora.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
         cboTranspTransportadora.EnterToTab = true;
         cboTranspTransportadora.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);

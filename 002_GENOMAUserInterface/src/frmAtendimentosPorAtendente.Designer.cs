@@ -233,7 +233,7 @@ namespace GENOMA.UserInterface
             this.cboOrdem.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboOrdem.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboOrdem.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboOrdem.CharacterCasing = zFerramentas.zCaixaCombo.Casing.None;
+            this.cboOrdem.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboOrdem.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboOrdem.EnterToTab = true;
             this.cboOrdem.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -416,7 +416,7 @@ namespace GENOMA.UserInterface
             this.cboContaTransfSangria.BackColorAoEntrar = Color.FromArgb(255,255,0xc0);
             this.cboContaTransfSangria.BackColorAoPassarMouse = Color.FromArgb(240,240,240);
             this.cboContaTransfSangria.BackColorAoSair = Color.Empty;
-            this.cboContaTransfSangria.CharacterCasing = zCaixaCombo.Casing.Default;
+            this.cboContaTransfSangria.CharacterCasing = zCaixaCombo.Casing.Normal;
             this.cboContaTransfSangria.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cboContaTransfSangria.Enabled = false;
             this.cboContaTransfSangria.EnterToTab = true;
@@ -577,7 +577,7 @@ namespace GENOMA.UserInterface
             this.cboModalidadeFrete.BackColorAoEntrar = Color.FromArgb(255,255,0xc0);
             this.cboModalidadeFrete.BackColorAoPassarMouse = Color.FromArgb(240,240,240);
             this.cboModalidadeFrete.BackColorAoSair = Color.Empty;
-            this.cboModalidadeFrete.CharacterCasing = zCaixaCombo.Casing.Default;
+            this.cboModalidadeFrete.CharacterCasing = zCaixaCombo.Casing.Normal;
             this.cboModalidadeFrete.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cboModalidadeFrete.EnterToTab = true;
             this.cboModalidadeFrete.Font = new Font("Tahoma",8.25f,FontStyle.Regular,GraphicsUnit.Point,0);

@@ -369,7 +369,7 @@ namespace GENOMA.UserInterface
             this.zCaixaCombo1.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.zCaixaCombo1.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.zCaixaCombo1.BackColorAoSair = System.Drawing.Color.Empty;
-            this.zCaixaCombo1.CharacterCasing = zFerramentas.zCaixaCombo.Casing.None;
+            this.zCaixaCombo1.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.zCaixaCombo1.Dock = System.Windows.Forms.DockStyle.Right;
             this.zCaixaCombo1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.zCaixaCombo1.EnterToTab = true;
@@ -521,7 +521,7 @@ namespace GENOMA.UserInterface
             this.zCaixaCombo2.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.zCaixaCombo2.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.zCaixaCombo2.BackColorAoSair = System.Drawing.Color.Empty;
-            this.zCaixaCombo2.CharacterCasing = zFerramentas.zCaixaCombo.Casing.None;
+            this.zCaixaCombo2.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.zCaixaCombo2.Dock = System.Windows.Forms.DockStyle.Right;
             this.zCaixaCombo2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.zCaixaCombo2.EnterToTab = true;
@@ -564,7 +564,7 @@ namespace GENOMA.UserInterface
             this.zCaixaCombo3.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.zCaixaCombo3.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.zCaixaCombo3.BackColorAoSair = System.Drawing.Color.Empty;
-            this.zCaixaCombo3.CharacterCasing = zFerramentas.zCaixaCombo.Casing.None;
+            this.zCaixaCombo3.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.zCaixaCombo3.Dock = System.Windows.Forms.DockStyle.Right;
             this.zCaixaCombo3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.zCaixaCombo3.EnterToTab = true;
@@ -727,7 +727,7 @@ namespace GENOMA.UserInterface
             this.zCaixaCombo4.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.zCaixaCombo4.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.zCaixaCombo4.BackColorAoSair = System.Drawing.Color.Empty;
-            this.zCaixaCombo4.CharacterCasing = zFerramentas.zCaixaCombo.Casing.None;
+            this.zCaixaCombo4.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.zCaixaCombo4.Dock = System.Windows.Forms.DockStyle.Right;
             this.zCaixaCombo4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.zCaixaCombo4.EnterToTab = true;
@@ -767,7 +767,7 @@ namespace GENOMA.UserInterface
             this.zCaixaCombo5.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.zCaixaCombo5.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.zCaixaCombo5.BackColorAoSair = System.Drawing.Color.Empty;
-            this.zCaixaCombo5.CharacterCasing = zFerramentas.zCaixaCombo.Casing.None;
+            this.zCaixaCombo5.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.zCaixaCombo5.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.zCaixaCombo5.DropDownWidth = 273;
             this.zCaixaCombo5.EnterToTab = true;

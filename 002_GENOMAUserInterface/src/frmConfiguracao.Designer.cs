@@ -37,7 +37,7 @@ namespace GENOMA.UserInterface
 			cboCDebito.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
 			cboCDebito.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
 			cboCDebito.BackColorAoSair = System.Drawing.Color.Empty;
-			cboCDebito.CharacterCasing = zCaixaCombo.Casing.Default;
+			cboCDebito.CharacterCasing = zCaixaCombo.Casing.Normal;
 			cboCDebito.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			cboCDebito.EnterToTab = true;
 			cboCDebito.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -55,7 +55,7 @@ namespace GENOMA.UserInterface
 			cboCheque.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
 			cboCheque.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
 			cboCheque.BackColorAoSair = System.Drawing.Color.Empty;
-			cboCheque.CharacterCasing = zCaixaCombo.Casing.Default;
+			cboCheque.CharacterCasing = zCaixaCombo.Casing.Normal;
 			cboCheque.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			cboCheque.EnterToTab = true;
 			cboCheque.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -91,7 +91,7 @@ namespace GENOMA.UserInterface
 			cboCCredito.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
 			cboCCredito.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
 			cboCCredito.BackColorAoSair = System.Drawing.Color.Empty;
-			cboCCredito.CharacterCasing = zCaixaCombo.Casing.Default;
+			cboCCredito.CharacterCasing = zCaixaCombo.Casing.Normal;
 			cboCCredito.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			cboCCredito.EnterToTab = true;
 			cboCCredito.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -662,7 +662,7 @@ namespace GENOMA.UserInterface
             this.cboCEST.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             this.cboCEST.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             this.cboCEST.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboCEST.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboCEST.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboCEST.ContextMenuStrip = this.ctxMenuMarca;
             this.cboCEST.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboCEST.DropDownWidth = 471;
@@ -781,7 +781,7 @@ namespace GENOMA.UserInterface
             this.cboGenero.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             this.cboGenero.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             this.cboGenero.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboGenero.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboGenero.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboGenero.ContextMenuStrip = this.ctxMenuGenero;
             this.cboGenero.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboGenero.EnterToTab = true;
@@ -952,7 +952,7 @@ namespace GENOMA.UserInterface
             this.cboMarca.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             this.cboMarca.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             this.cboMarca.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboMarca.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboMarca.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboMarca.ContextMenuStrip = this.ctxMenuMarca;
             InitializeComponentPart2();
             InitializeComponentPart3();

@@ -113,7 +113,7 @@ namespace GENOMA.UserInterface
 			this.cboCSTICMSCompra.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
 			this.cboCSTICMSCompra.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
 			this.cboCSTICMSCompra.BackColorAoSair = System.Drawing.Color.Empty;
-			this.cboCSTICMSCompra.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Default;
+			this.cboCSTICMSCompra.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
 			this.cboCSTICMSCompra.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cboCSTICMSCompra.DropDownWidth = 500;
 			this.cboCSTICMSCompra.EnterToTab = true;
@@ -131,7 +131,7 @@ namespace GENOMA.UserInterface
 			this.cboOrigemCompra.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
 			this.cboOrigemCompra.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
 			this.cboOrigemCompra.BackColorAoSair = System.Drawing.Color.Empty;
-			this.cboOrigemCompra.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Default;
+			this.cboOrigemCompra.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
 			this.cboOrigemCompra.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cboOrigemCompra.DropDownWidth = 300;
 			this.cboOrigemCompra.EnterToTab = true;
@@ -188,7 +188,7 @@ namespace GENOMA.UserInterface
 			this.cboCSTIPICompra.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
 			this.cboCSTIPICompra.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
 			this.cboCSTIPICompra.BackColorAoSair = System.Drawing.Color.Empty;
-			this.cboCSTIPICompra.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Default;
+			this.cboCSTIPICompra.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
 			this.cboCSTIPICompra.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cboCSTIPICompra.EnterToTab = true;
 			this.cboCSTIPICompra.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -255,7 +255,7 @@ namespace GENOMA.UserInterface
 			this.cboCSTPISCompra.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
 			this.cboCSTPISCompra.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
 			this.cboCSTPISCompra.BackColorAoSair = System.Drawing.Color.Empty;
-			this.cboCSTPISCompra.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Default;
+			this.cboCSTPISCompra.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
 			this.cboCSTPISCompra.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cboCSTPISCompra.EnterToTab = true;
 			this.cboCSTPISCompra.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -362,7 +362,7 @@ namespace GENOMA.UserInterface
 			this.cboCSTCOFINSCompra.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
 			this.cboCSTCOFINSCompra.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
 			this.cboCSTCOFINSCompra.BackColorAoSair = System.Drawing.Color.Empty;
-			this.cboCSTCOFINSCompra.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Default;
+			this.cboCSTCOFINSCompra.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
 			this.cboCSTCOFINSCompra.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cboCSTCOFINSCompra.EnterToTab = true;
 			this.cboCSTCOFINSCompra.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -449,7 +449,7 @@ namespace GENOMA.UserInterface
 			this.cboCFOPEX_Entrada.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
 			this.cboCFOPEX_Entrada.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
 			this.cboCFOPEX_Entrada.BackColorAoSair = System.Drawing.Color.Empty;
-			this.cboCFOPEX_Entrada.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Default;
+			this.cboCFOPEX_Entrada.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
 			this.cboCFOPEX_Entrada.DropDownWidth = 700;
 			this.cboCFOPEX_Entrada.EnterToTab = true;
 			this.cboCFOPEX_Entrada.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -468,7 +468,7 @@ namespace GENOMA.UserInterface
 			this.cboCFOPFE_Entrada.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
 			this.cboCFOPFE_Entrada.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
 			this.cboCFOPFE_Entrada.BackColorAoSair = System.Drawing.Color.Empty;
-			this.cboCFOPFE_Entrada.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Default;
+			this.cboCFOPFE_Entrada.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
 			this.cboCFOPFE_Entrada.DropDownWidth = 700;
 			this.cboCFOPFE_Entrada.EnterToTab = true;
 			this.cboCFOPFE_Entrada.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -487,7 +487,7 @@ namespace GENOMA.UserInterface
 			this.cboCFOPDE_Entrada.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
 			this.cboCFOPDE_Entrada.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
 			this.cboCFOPDE_Entrada.BackColorAoSair = System.Drawing.Color.Empty;
-			this.cboCFOPDE_Entrada.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Default;
+			this.cboCFOPDE_Entrada.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
 			this.cboCFOPDE_Entrada.DropDownWidth = 700;
 			this.cboCFOPDE_Entrada.EnterToTab = true;
 			this.cboCFOPDE_Entrada.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -547,7 +547,7 @@ namespace GENOMA.UserInterface
 			this.cboCFOPEX.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
 			this.cboCFOPEX.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
 			this.cboCFOPEX.BackColorAoSair = System.Drawing.Color.Empty;
-			this.cboCFOPEX.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Default;
+			this.cboCFOPEX.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
 			this.cboCFOPEX.DropDownWidth = 700;
 			this.cboCFOPEX.EnterToTab = true;
 			this.cboCFOPEX.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -566,7 +566,7 @@ namespace GENOMA.UserInterface
 			this.cboCFOPFE.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
 			this.cboCFOPFE.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
 			this.cboCFOPFE.BackColorAoSair = System.Drawing.Color.Empty;
-			this.cboCFOPFE.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Default;
+			this.cboCFOPFE.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
 			this.cboCFOPFE.DropDownWidth = 700;
 			this.cboCFOPFE.EnterToTab = true;
 			this.cboCFOPFE.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -585,7 +585,7 @@ namespace GENOMA.UserInterface
 			this.cboCFOPDE.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
 			this.cboCFOPDE.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
 			this.cboCFOPDE.BackColorAoSair = System.Drawing.Color.Empty;
-			this.cboCFOPDE.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Default;
+			this.cboCFOPDE.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
 			this.cboCFOPDE.DropDownWidth = 700;
 			this.cboCFOPDE.EnterToTab = true;
 			this.cboCFOPDE.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -709,7 +709,7 @@ namespace GENOMA.UserInterface
 			this.cboUFOrigComb.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
 			this.cboUFOrigComb.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
 			this.cboUFOrigComb.BackColorAoSair = System.Drawing.Color.Empty;
-			this.cboUFOrigComb.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Default;
+			this.cboUFOrigComb.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
 			this.cboUFOrigComb.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cboUFOrigComb.DropDownWidth = 72;
 			this.cboUFOrigComb.EnterToTab = true;
@@ -738,7 +738,7 @@ namespace GENOMA.UserInterface
 			this.cboIndImport.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
 			this.cboIndImport.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
 			this.cboIndImport.BackColorAoSair = System.Drawing.Color.Empty;
-			this.cboIndImport.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Default;
+			this.cboIndImport.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
 			this.cboIndImport.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cboIndImport.DropDownWidth = 126;
 			this.cboIndImport.EnterToTab = true;

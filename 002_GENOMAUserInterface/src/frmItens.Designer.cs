@@ -1048,7 +1048,7 @@ namespace GENOMA.UserInterface
             this.cboSimilar.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboSimilar.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboSimilar.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboSimilar.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboSimilar.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboSimilar.EnterToTab = true;
             this.cboSimilar.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboSimilar.FormattingEnabled = true;
@@ -1159,7 +1159,7 @@ namespace GENOMA.UserInterface
             this.cboUFDevido.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboUFDevido.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboUFDevido.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboUFDevido.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboUFDevido.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboUFDevido.Dock = System.Windows.Forms.DockStyle.Right;
             this.cboUFDevido.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboUFDevido.EnterToTab = true;

@@ -619,7 +619,7 @@ namespace GENOMA.UserInterface
             this.cboTranspMunicipioRetencao.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboTranspMunicipioRetencao.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboTranspMunicipioRetencao.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboTranspMunicipioRetencao.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Undefined;
+            this.cboTranspMunicipioRetencao.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboTranspMunicipioRetencao.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboTranspMunicipioRetencao.EnterToTab = true;
             this.cboTranspMunicipioRetencao.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -636,7 +636,7 @@ namespace GENOMA.UserInterface
             this.cboTranspUFRetencao.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboTranspUFRetencao.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboTranspUFRetencao.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboTranspUFRetencao.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Undefined;
+            this.cboTranspUFRetencao.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboTranspUFRetencao.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboTranspUFRetencao.EnterToTab = true;
             this.cboTranspUFRetencao.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -861,7 +861,7 @@ namespace GENOMA.UserInterface
             this.cboUFVeiculo.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboUFVeiculo.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboUFVeiculo.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboUFVeiculo.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Undefined;
+            this.cboUFVeiculo.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboUFVeiculo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboUFVeiculo.EnterToTab = true;
             this.cboUFVeiculo.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -936,7 +936,7 @@ namespace GENOMA.UserInterface
             this.cboUFEmbarque.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboUFEmbarque.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboUFEmbarque.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboUFEmbarque.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Undefined;
+            this.cboUFEmbarque.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboUFEmbarque.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboUFEmbarque.EnterToTab = true;
             this.cboUFEmbarque.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

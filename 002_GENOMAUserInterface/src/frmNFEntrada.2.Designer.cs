@@ -572,7 +572,7 @@ namespace GENOMA.UserInterface
             this.cboCFOPTransp.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboCFOPTransp.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboCFOPTransp.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboCFOPTransp.CharacterCasing = zFerramentas.zCaixaCombo.Casing.None;
+            this.cboCFOPTransp.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboCFOPTransp.DropDownWidth = 600;
             this.cboCFOPTransp.EnterToTab = true;
             this.cboCFOPTransp.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -663,7 +663,7 @@ namespace GENOMA.UserInterface
             this.cboCidadeTransportador.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboCidadeTransportador.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboCidadeTransportador.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboCidadeTransportador.CharacterCasing = zFerramentas.zCaixaCombo.Casing.None;
+            this.cboCidadeTransportador.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboCidadeTransportador.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboCidadeTransportador.EnterToTab = true;
             this.cboCidadeTransportador.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -698,7 +698,7 @@ namespace GENOMA.UserInterface
             this.cboUFTransportador.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboUFTransportador.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboUFTransportador.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboUFTransportador.CharacterCasing = zFerramentas.zCaixaCombo.Casing.None;
+            this.cboUFTransportador.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboUFTransportador.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboUFTransportador.EnterToTab = true;
             this.cboUFTransportador.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -836,7 +836,7 @@ namespace GENOMA.UserInterface
             this.cboModalidadeFrete.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboModalidadeFrete.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboModalidadeFrete.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboModalidadeFrete.CharacterCasing = zFerramentas.zCaixaCombo.Casing.None;
+            this.cboModalidadeFrete.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboModalidadeFrete.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboModalidadeFrete.EnterToTab = true;
             this.cboModalidadeFrete.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

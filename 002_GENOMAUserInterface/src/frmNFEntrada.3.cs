@@ -998,7 +998,7 @@ using System;
             this.cboCentroP.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboCentroP.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboCentroP.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboCentroP.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Padrao;
+            this.cboCentroP.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboCentroP.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboCentroP.EnterToTab = true;
             this.cboCentroP.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -654,7 +654,7 @@ namespace GENOMA.UserInterface
             cboResponsavel.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             cboResponsavel.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             cboResponsavel.BackColorAoSair = System.Drawing.Color.Empty;
-            cboResponsavel.CharacterCasing = zFerramentas.zCaixaCombo.Casing.UpperCase;
+            cboResponsavel.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Upper;
             cboResponsavel.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             cboResponsavel.EnterToTab = true;
             cboResponsavel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
@@ -819,7 +819,7 @@ namespace GENOMA.UserInterface
             cboFornecedor.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             cboFornecedor.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             cboFornecedor.BackColorAoSair = System.Drawing.Color.Empty;
-            cboFornecedor.CharacterCasing = zFerramentas.zCaixaCombo.Casing.UpperCase;
+            cboFornecedor.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Upper;
             cboFornecedor.EnterToTab = true;
             cboFornecedor.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             cboFornecedor.FormattingEnabled = true;

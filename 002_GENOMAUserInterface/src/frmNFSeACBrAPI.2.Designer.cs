@@ -130,7 +130,7 @@ namespace GENOMA.UserInterface
             cboResponsavel.BackColorAoEntrar = Color.FromArgb(255, 255, 192);
             cboResponsavel.BackColorAoPassarMouse = Color.FromArgb(240, 240, 240);
             cboResponsavel.BackColorAoSair = Color.Empty;
-            cboResponsavel.CharacterCasing = zFerramentas.zCaixaCombo.Casing.UpperFirst;
+            cboResponsavel.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Upper;
             cboResponsavel.DropDownStyle = ComboBoxStyle.DropDownList;
             cboResponsavel.EnterToTab = true;
             cboResponsavel.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);

@@ -588,7 +588,7 @@ namespace GENOMA.UserInterface
             this.cboCentroR.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboCentroR.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboCentroR.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboCentroR.CharacterCasing = zFerramentas.zCaixaCombo.Casing.NoChange;
+            this.cboCentroR.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboCentroR.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboCentroR.EnterToTab = true;
             this.cboCentroR.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

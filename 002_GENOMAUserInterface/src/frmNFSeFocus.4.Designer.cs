@@ -265,7 +265,7 @@ namespace GENOMA.UserInterface
             this.cboTipoRetenPisCofinsCsll.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboTipoRetenPisCofinsCsll.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboTipoRetenPisCofinsCsll.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboTipoRetenPisCofinsCsll.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Manual;
+            this.cboTipoRetenPisCofinsCsll.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboTipoRetenPisCofinsCsll.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboTipoRetenPisCofinsCsll.EnterToTab = true;
             this.cboTipoRetenPisCofinsCsll.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -7,7 +7,7 @@ using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using GENOMA.Modelos.Enums;
 using GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
-using GENOMA.zFerramentas;
+using zFerramentas;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -951,7 +951,7 @@ namespace GENOMA.UserInterface
             this.cboTipoRecolhimento.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboTipoRecolhimento.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboTipoRecolhimento.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboTipoRecolhimento.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboTipoRecolhimento.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboTipoRecolhimento.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboTipoRecolhimento.EnterToTab = true;
             this.cboTipoRecolhimento.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

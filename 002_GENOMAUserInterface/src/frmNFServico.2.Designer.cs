@@ -221,7 +221,7 @@ namespace GENOMA.UserInterface
             this.cboResponsavel.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboResponsavel.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboResponsavel.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboResponsavel.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Unir;
+            this.cboResponsavel.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Upper;
             this.cboResponsavel.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboResponsavel.EnterToTab = true;
             this.cboResponsavel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -256,7 +256,7 @@ namespace GENOMA.UserInterface
             cboModelo.BackColorAoEntrar = Color.FromArgb(255, 255, 192);
             cboModelo.BackColorAoPassarMouse = Color.FromArgb(240, 240, 240);
             cboModelo.BackColorAoSair = Color.Empty;
-            cboModelo.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Default;
+            cboModelo.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             cboModelo.DropDownStyle = ComboBoxStyle.DropDownList;
             cboModelo.EnterToTab = true;
             cboModelo.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -305,7 +305,7 @@ namespace GENOMA.UserInterface
             cboTipoAssinante.BackColorAoEntrar = Color.FromArgb(255, 255, 192);
             cboTipoAssinante.BackColorAoPassarMouse = Color.FromArgb(240, 240, 240);
             cboTipoAssinante.BackColorAoSair = Color.Empty;
-            cboTipoAssinante.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Default;
+            cboTipoAssinante.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             cboTipoAssinante.DropDownStyle = ComboBoxStyle.DropDownList;
             cboTipoAssinante.EnterToTab = true;
             cboTipoAssinante.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -333,7 +333,7 @@ namespace GENOMA.UserInterface
             cboSituacao.BackColorAoEntrar = Color.FromArgb(255, 255, 192);
             cboSituacao.BackColorAoPassarMouse = Color.FromArgb(240, 240, 240);
             cboSituacao.BackColorAoSair = Color.Empty;
-            cboSituacao.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Default;
+            cboSituacao.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             cboSituacao.DropDownStyle = ComboBoxStyle.DropDownList;
             cboSituacao.EnterToTab = true;
             cboSituacao.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -571,7 +571,7 @@ namespace GENOMA.UserInterface
             cboEndereco.BackColorAoEntrar = Color.FromArgb(255, 255, 192);
             cboEndereco.BackColorAoPassarMouse = Color.FromArgb(240, 240, 240);
             cboEndereco.BackColorAoSair = Color.Empty;
-            cboEndereco.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Default;
+            cboEndereco.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             cboEndereco.DropDownStyle = ComboBoxStyle.DropDownList;
             cboEndereco.EnterToTab = false;
             cboEndereco.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -744,7 +744,7 @@ namespace GENOMA.UserInterface
             cboNatBCCredCOFINS.BackColorAoEntrar = Color.FromArgb(255, 255, 192);
             cboNatBCCredCOFINS.BackColorAoPassarMouse = Color.FromArgb(240, 240, 240);
             cboNatBCCredCOFINS.BackColorAoSair = Color.Empty;
-            cboNatBCCredCOFINS.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Default;
+            cboNatBCCredCOFINS.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             cboNatBCCredCOFINS.DropDownStyle = ComboBoxStyle.DropDownList;
             cboNatBCCredCOFINS.DropDownWidth = 500;
             cboNatBCCredCOFINS.EnterToTab = true;
@@ -772,7 +772,7 @@ namespace GENOMA.UserInterface
             cboNatBCCredPIS.BackColorAoEntrar = Color.FromArgb(255, 255, 192);
             cboNatBCCredPIS.BackColorAoPassarMouse = Color.FromArgb(240, 240, 240);
             cboNatBCCredPIS.BackColorAoSair = Color.Empty;
-            cboNatBCCredPIS.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Default;
+            cboNatBCCredPIS.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             cboNatBCCredPIS.DropDownStyle = ComboBoxStyle.DropDownList;
             cboNatBCCredPIS.DropDownWidth = 500;
             cboNatBCCredPIS.EnterToTab = true;
@@ -876,7 +876,7 @@ namespace GENOMA.UserInterface
             cboCFOP.BackColorAoEntrar = Color.FromArgb(255, 255, 192);
             cboCFOP.BackColorAoPassarMouse = Color.FromArgb(240, 240, 240);
             cboCFOP.BackColorAoSair = Color.Empty;
-            cboCFOP.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Default;
+            cboCFOP.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             cboCFOP.DropDownWidth = 600;
             cboCFOP.EnterToTab = true;
             cboCFOP.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -911,7 +911,7 @@ namespace GENOMA.UserInterface
             cboTabelaB.BackColorAoEntrar = Color.FromArgb(255, 255, 192);
             cboTabelaB.BackColorAoPassarMouse = Color.FromArgb(240, 240, 240);
             cboTabelaB.BackColorAoSair = Color.Empty;
-            cboTabelaB.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Default;
+            cboTabelaB.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             cboTabelaB.DropDownStyle = ComboBoxStyle.DropDownList;
             cboTabelaB.DropDownWidth = 500;
             cboTabelaB.EnterToTab = true;
@@ -929,7 +929,7 @@ namespace GENOMA.UserInterface
             cboTabelaA.BackColorAoEntrar = Color.FromArgb(255, 255, 192);
             cboTabelaA.BackColorAoPassarMouse = Color.FromArgb(240, 240, 240);
             cboTabelaA.BackColorAoSair = Color.Empty;
-            cboTabelaA.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Default;
+            cboTabelaA.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             cboTabelaA.DropDownStyle = ComboBoxStyle.DropDownList;
             cboTabelaA.DropDownWidth = 300;
             cboTabelaA.EnterToTab = true;
@@ -1106,7 +1106,7 @@ namespace GENOMA.UserInterface
             cboCSTCOFINS.BackColorAoEntrar = Color.FromArgb(255, 255, 192);
             cboCSTCOFINS.BackColorAoPassarMouse = Color.FromArgb(240, 240, 240);
             cboCSTCOFINS.BackColorAoSair = Color.Empty;
-            cboCSTCOFINS.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Default;
+            cboCSTCOFINS.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             cboCSTCOFINS.DropDownStyle = ComboBoxStyle.DropDownList;
             cboCSTCOFINS.EnterToTab = true;
             cboCSTCOFINS.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -1239,7 +1239,7 @@ namespace GENOMA.UserInterface
             cboCSTPIS.BackColorAoEntrar = Color.FromArgb(255, 255, 192);
             cboCSTPIS.BackColorAoPassarMouse = Color.FromArgb(240, 240, 240);
             cboCSTPIS.BackColorAoSair = Color.Empty;
-            cboCSTPIS.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Default;
+            cboCSTPIS.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             cboCSTPIS.DropDownStyle = ComboBoxStyle.DropDownList;
             cboCSTPIS.EnterToTab = true;
             cboCSTPIS.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -1796,7 +1796,7 @@ namespace GENOMA.UserInterface
             cboContaP.BackColorAoEntrar = Color.FromArgb(255, 255, 192);
             cboContaP.BackColorAoPassarMouse = Color.FromArgb(240, 240, 240);
             cboContaP.BackColorAoSair = Color.Empty;
-            cboContaP.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Default;
+            cboContaP.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             cboContaP.DropDownStyle = ComboBoxStyle.DropDownList;
             cboContaP.EnterToTab = true;
             cboContaP.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -1823,7 +1823,7 @@ namespace GENOMA.UserInterface
             cboCentroP.BackColorAoEntrar = Color.FromArgb(255, 255, 192);
             cboCentroP.BackColorAoPassarMouse = Color.FromArgb(240, 240, 240);
             cboCentroP.BackColorAoSair = Color.Empty;
-            cboCentroP.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Default;
+            cboCentroP.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             cboCentroP.DropDownStyle = ComboBoxStyle.DropDownList;
             cboCentroP.EnterToTab = true;
             cboCentroP.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);

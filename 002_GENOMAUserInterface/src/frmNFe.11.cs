@@ -193,7 +193,7 @@ namespace GENOMA.UserInterface
             this.cboEntregaCidade.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboEntregaCidade.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboEntregaCidade.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboEntregaCidade.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboEntregaCidade.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboEntregaCidade.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboEntregaCidade.EnterToTab = true;
             this.cboEntregaCidade.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -243,7 +243,7 @@ namespace GENOMA.UserInterface
             this.cboEntregaUF.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboEntregaUF.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboEntregaUF.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboEntregaUF.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboEntregaUF.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboEntregaUF.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboEntregaUF.EnterToTab = true;
             this.cboEntregaUF.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -338,7 +338,7 @@ namespace GENOMA.UserInterface
             this.cboTransportador.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboTransportador.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboTransportador.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboTransportador.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Maiúsculo;
+            this.cboTransportador.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Upper;
             this.cboTransportador.EnterToTab = true;
             this.cboTransportador.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboTransportador.FormattingEnabled = true;
@@ -358,7 +358,7 @@ namespace GENOMA.UserInterface
             this.cboTransportadorEndereco.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboTransportadorEndereco.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboTransportadorEndereco.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboTransportadorEndereco.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboTransportadorEndereco.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboTransportadorEndereco.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboTransportadorEndereco.EnterToTab = true;
             this.cboTransportadorEndereco.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -417,7 +417,7 @@ namespace GENOMA.UserInterface
             this.cboModalidadeFrete.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboModalidadeFrete.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboModalidadeFrete.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboModalidadeFrete.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboModalidadeFrete.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboModalidadeFrete.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboModalidadeFrete.EnterToTab = true;
             this.cboModalidadeFrete.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

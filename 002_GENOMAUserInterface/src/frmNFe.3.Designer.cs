@@ -406,7 +406,7 @@ namespace GENOMA.UserInterface
             this.cboTpNFDebitoCredito.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboTpNFDebitoCredito.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboTpNFDebitoCredito.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboTpNFDebitoCredito.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboTpNFDebitoCredito.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboTpNFDebitoCredito.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboTpNFDebitoCredito.Enabled = false;
             this.cboTpNFDebitoCredito.EnterToTab = true;
@@ -435,7 +435,7 @@ namespace GENOMA.UserInterface
             this.cboidDest.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboidDest.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboidDest.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboidDest.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboidDest.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboidDest.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboidDest.EnterToTab = true;
             this.cboidDest.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -467,7 +467,7 @@ namespace GENOMA.UserInterface
             this.cboIndIEDest.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboIndIEDest.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboIndIEDest.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboIndIEDest.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboIndIEDest.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboIndIEDest.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboIndIEDest.EnterToTab = true;
             this.cboIndIEDest.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -499,7 +499,7 @@ namespace GENOMA.UserInterface
             this.cboIndicPresenca.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboIndicPresenca.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboIndicPresenca.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboIndicPresenca.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboIndicPresenca.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboIndicPresenca.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboIndicPresenca.EnterToTab = true;
             this.cboIndicPresenca.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -619,7 +619,7 @@ namespace GENOMA.UserInterface
             this.cboEstoque.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboEstoque.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboEstoque.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboEstoque.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboEstoque.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboEstoque.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboEstoque.Enabled = false;
             this.cboEstoque.EnterToTab = true;
@@ -695,7 +695,7 @@ namespace GENOMA.UserInterface
             this.cboUFIESubstituto.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboUFIESubstituto.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboUFIESubstituto.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboUFIESubstituto.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboUFIESubstituto.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboUFIESubstituto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboUFIESubstituto.EnterToTab = true;
             this.cboUFIESubstituto.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -762,7 +762,7 @@ namespace GENOMA.UserInterface
             this.cboResponsavel.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboResponsavel.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboResponsavel.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboResponsavel.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Maiuscula;
+            this.cboResponsavel.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Upper;
             this.cboResponsavel.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboResponsavel.EnterToTab = true;
             this.cboResponsavel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -911,7 +911,7 @@ namespace GENOMA.UserInterface
             this.cboFormaPagto.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboFormaPagto.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboFormaPagto.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboFormaPagto.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboFormaPagto.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboFormaPagto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboFormaPagto.EnterToTab = true;
             this.cboFormaPagto.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -933,7 +933,7 @@ namespace GENOMA.UserInterface
             this.cboTipoEmissao.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboTipoEmissao.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboTipoEmissao.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboTipoEmissao.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboTipoEmissao.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboTipoEmissao.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboTipoEmissao.EnterToTab = true;
             this.cboTipoEmissao.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -965,7 +965,7 @@ namespace GENOMA.UserInterface
             this.cboFinalidade.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboFinalidade.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboFinalidade.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboFinalidade.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboFinalidade.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboFinalidade.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboFinalidade.EnterToTab = true;
             this.cboFinalidade.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1003,7 +1003,7 @@ namespace GENOMA.UserInterface
             this.cboNatureza.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboNatureza.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboNatureza.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboNatureza.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboNatureza.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboNatureza.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboNatureza.EnterToTab = true;
             this.cboNatureza.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -480,7 +480,7 @@ namespace GENOMA.UserInterface {
             this.cboTranspCFOP.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             this.cboTranspCFOP.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             this.cboTranspCFOP.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboTranspCFOP.CharacterCasing = zFerramentas.zCaixaCombo.Casing.NoChange;
+            this.cboTranspCFOP.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             ((System.Windows.Forms.ComboBox)this.cboTranspCFOP).DropDownWidth = 600;
             this.cboTranspCFOP.EnterToTab = true;
             ((System.Windows.Forms.Control)this.cboTranspCFOP).Font = (System.Drawing.Font)  new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
@@ -506,7 +506,7 @@ namespace GENOMA.UserInterface {
             this.cboTranspMunicipioRetencao.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             this.cboTranspMunicipioRetencao.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             this.cboTranspMunicipioRetencao.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboTranspMunicipioRetencao.CharacterCasing = zFerramentas.zCaixaCombo.Casing.NoChange;
+            this.cboTranspMunicipioRetencao.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             ((System.Windows.Forms.ComboBox)this.cboTranspMunicipioRetencao).DropDownStyle =
                 System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboTranspMunicipioRetencao.EnterToTab = true;
@@ -525,7 +525,7 @@ namespace GENOMA.UserInterface {
             this.cboTranspUFRetencao.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             this.cboTranspUFRetencao.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             this.cboTranspUFRetencao.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboTranspUFRetencao.CharacterCasing = zFerramentas.zCaixaCombo.Casing.NoChange;
+            this.cboTranspUFRetencao.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             ((System.Windows.Forms.ComboBox)this.cboTranspUFRetencao).DropDownStyle =
                 System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboTranspUFRetencao.EnterToTab = true;
@@ -898,7 +898,7 @@ namespace GENOMA.UserInterface {
             this.cboUFVeiculo.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             this.cboUFVeiculo.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             this.cboUFVeiculo.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboUFVeiculo.CharacterCasing = zFerramentas.zCaixaCombo.Casing.NoChange;
+            this.cboUFVeiculo.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             ((System.Windows.Forms.ComboBox)this.cboUFVeiculo).DropDownStyle =
                 System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboUFVeiculo.EnterToTab = true;

@@ -62,7 +62,7 @@ namespace GENOMA.UserInterface
             this.cboTipoOperacao.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             this.cboTipoOperacao.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             this.cboTipoOperacao.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboTipoOperacao.CharacterCasing = zFerramentas.zCaixaCombo.Casing.None;
+            this.cboTipoOperacao.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboTipoOperacao.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboTipoOperacao.DropDownWidth = 471;
             this.cboTipoOperacao.EnterToTab = true;
@@ -151,7 +151,7 @@ namespace GENOMA.UserInterface
             this.cboCondicVeiculo.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             this.cboCondicVeiculo.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             this.cboCondicVeiculo.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboCondicVeiculo.CharacterCasing = zFerramentas.zCaixaCombo.Casing.None;
+            this.cboCondicVeiculo.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboCondicVeiculo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboCondicVeiculo.DropDownWidth = 471;
             this.cboCondicVeiculo.EnterToTab = true;
@@ -182,7 +182,7 @@ namespace GENOMA.UserInterface
             this.cboEspecieVeiculo.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             this.cboEspecieVeiculo.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             this.cboEspecieVeiculo.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboEspecieVeiculo.CharacterCasing = zFerramentas.zCaixaCombo.Casing.None;
+            this.cboEspecieVeiculo.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboEspecieVeiculo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboEspecieVeiculo.DropDownWidth = 471;
             this.cboEspecieVeiculo.EnterToTab = true;
@@ -216,7 +216,7 @@ namespace GENOMA.UserInterface
             this.cboTipoVeiculo.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             this.cboTipoVeiculo.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             this.cboTipoVeiculo.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboTipoVeiculo.CharacterCasing = zFerramentas.zCaixaCombo.Casing.None;
+            this.cboTipoVeiculo.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboTipoVeiculo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboTipoVeiculo.DropDownWidth = 471;
             this.cboTipoVeiculo.EnterToTab = true;
@@ -383,7 +383,7 @@ namespace GENOMA.UserInterface
             this.cboTipoCombustivel.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             this.cboTipoCombustivel.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             this.cboTipoCombustivel.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboTipoCombustivel.CharacterCasing = zFerramentas.zCaixaCombo.Casing.None;
+            this.cboTipoCombustivel.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboTipoCombustivel.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboTipoCombustivel.DropDownWidth = 471;
             this.cboTipoCombustivel.EnterToTab = true;
@@ -513,7 +513,7 @@ namespace GENOMA.UserInterface
             this.cboTabelaA.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             this.cboTabelaA.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             this.cboTabelaA.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboTabelaA.CharacterCasing = zFerramentas.zCaixaCombo.Casing.None;
+            this.cboTabelaA.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboTabelaA.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboTabelaA.DropDownWidth = 300;
             this.cboTabelaA.EnterToTab = true;
@@ -555,7 +555,7 @@ namespace GENOMA.UserInterface
             this.cboTabelaB.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             this.cboTabelaB.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             this.cboTabelaB.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboTabelaB.CharacterCasing = zFerramentas.zCaixaCombo.Casing.None;
+            this.cboTabelaB.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboTabelaB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboTabelaB.DropDownWidth = 500;
             this.cboTabelaB.EnterToTab = true;
@@ -842,7 +842,7 @@ namespace GENOMA.UserInterface
             this.cboModDetBCICMS.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             this.cboModDetBCICMS.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             this.cboModDetBCICMS.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboModDetBCICMS.CharacterCasing = zFerramentas.zCaixaCombo.Casing.None;
+            this.cboModDetBCICMS.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboModDetBCICMS.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboModDetBCICMS.DropDownWidth = 200;
             this.cboModDetBCICMS.EnterToTab = true;
@@ -877,7 +877,7 @@ namespace GENOMA.UserInterface
             this.cboMotivoDesoneracao.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             this.cboMotivoDesoneracao.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             this.cboMotivoDesoneracao.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboMotivoDesoneracao.CharacterCasing = zFerramentas.zCaixaCombo.Casing.None;
+            this.cboMotivoDesoneracao.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboMotivoDesoneracao.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboMotivoDesoneracao.DropDownWidth = 400;
             this.cboMotivoDesoneracao.Enabled = false;

@@ -8,7 +8,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Modelos;
 using zFerramentas;
-using zFerramentas.zCaixaCombo;
+using static zFerramentas.zCaixaCombo;
 using TelriNiaNFe;
 
 

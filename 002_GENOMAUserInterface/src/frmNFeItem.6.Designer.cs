@@ -89,7 +89,7 @@ namespace GENOMA.UserInterface
             this.cboTipoCalculoCOFINSST.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             this.cboTipoCalculoCOFINSST.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             this.cboTipoCalculoCOFINSST.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboTipoCalculoCOFINSST.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboTipoCalculoCOFINSST.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboTipoCalculoCOFINSST.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboTipoCalculoCOFINSST.EnterToTab = true;
             this.cboTipoCalculoCOFINSST.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -313,7 +313,7 @@ namespace GENOMA.UserInterface
             this.cboTipoCalculoCOFINS.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             this.cboTipoCalculoCOFINS.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             this.cboTipoCalculoCOFINS.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboTipoCalculoCOFINS.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboTipoCalculoCOFINS.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboTipoCalculoCOFINS.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboTipoCalculoCOFINS.Enabled = false;
             this.cboTipoCalculoCOFINS.EnterToTab = true;
@@ -360,7 +360,7 @@ namespace GENOMA.UserInterface
             this.cboCSTCOFINS.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             this.cboCSTCOFINS.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             this.cboCSTCOFINS.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboCSTCOFINS.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboCSTCOFINS.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboCSTCOFINS.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboCSTCOFINS.EnterToTab = true;
             this.cboCSTCOFINS.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -546,7 +546,7 @@ namespace GENOMA.UserInterface
             this.cboIncentivoFiscal.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             this.cboIncentivoFiscal.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             this.cboIncentivoFiscal.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboIncentivoFiscal.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboIncentivoFiscal.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboIncentivoFiscal.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboIncentivoFiscal.EnterToTab = true;
             this.cboIncentivoFiscal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -575,7 +575,7 @@ namespace GENOMA.UserInterface
             this.cboISSCidadeIncidencia.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             this.cboISSCidadeIncidencia.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             this.cboISSCidadeIncidencia.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboISSCidadeIncidencia.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboISSCidadeIncidencia.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboISSCidadeIncidencia.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboISSCidadeIncidencia.EnterToTab = true;
             this.cboISSCidadeIncidencia.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -592,7 +592,7 @@ namespace GENOMA.UserInterface
             this.cboISSUFIncidencia.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             this.cboISSUFIncidencia.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             this.cboISSUFIncidencia.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboISSUFIncidencia.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboISSUFIncidencia.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboISSUFIncidencia.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboISSUFIncidencia.EnterToTab = true;
             this.cboISSUFIncidencia.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -782,7 +782,7 @@ namespace GENOMA.UserInterface
             this.cboExigISS.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             this.cboExigISS.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             this.cboExigISS.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboExigISS.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboExigISS.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboExigISS.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboExigISS.EnterToTab = true;
             this.cboExigISS.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -870,7 +870,7 @@ namespace GENOMA.UserInterface
             this.cboISSCidadeOcorrencia.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             this.cboISSCidadeOcorrencia.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             this.cboISSCidadeOcorrencia.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboISSCidadeOcorrencia.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboISSCidadeOcorrencia.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboISSCidadeOcorrencia.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboISSCidadeOcorrencia.EnterToTab = true;
             this.cboISSCidadeOcorrencia.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -887,7 +887,7 @@ namespace GENOMA.UserInterface
             this.cboISSUFOcorrencia.BackColorAoEntrar = System.Drawing.Color.FromArgb(255, 255, 192);
             this.cboISSUFOcorrencia.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(240, 240, 240);
             this.cboISSUFOcorrencia.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboISSUFOcorrencia.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboISSUFOcorrencia.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboISSUFOcorrencia.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboISSUFOcorrencia.EnterToTab = true;
             this.cboISSUFOcorrencia.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

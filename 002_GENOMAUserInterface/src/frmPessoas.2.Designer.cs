@@ -104,7 +104,7 @@ namespace GENOMA.UserInterface
             this.cboUFIE.BackColorAoEntrar = Color.FromArgb(255, 255, 192);
             this.cboUFIE.BackColorAoPassarMouse = Color.FromArgb(240, 240, 240);
             this.cboUFIE.BackColorAoSair = Color.Empty;
-            this.cboUFIE.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboUFIE.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboUFIE.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cboUFIE.Enabled = false;
             this.cboUFIE.EnterToTab = true;
@@ -236,7 +236,7 @@ namespace GENOMA.UserInterface
             this.cboOE.BackColorAoEntrar = Color.FromArgb(255, 255, 192);
             this.cboOE.BackColorAoPassarMouse = Color.FromArgb(240, 240, 240);
             this.cboOE.BackColorAoSair = Color.Empty;
-            this.cboOE.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboOE.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboOE.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cboOE.EnterToTab = true;
             this.cboOE.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
@@ -282,7 +282,7 @@ namespace GENOMA.UserInterface
             this.cboOEUF.BackColorAoEntrar = Color.FromArgb(255, 255, 192);
             this.cboOEUF.BackColorAoPassarMouse = Color.FromArgb(240, 240, 240);
             this.cboOEUF.BackColorAoSair = Color.Empty;
-            this.cboOEUF.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboOEUF.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboOEUF.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cboOEUF.EnterToTab = true;
             this.cboOEUF.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
@@ -386,7 +386,7 @@ namespace GENOMA.UserInterface
             this.cboEstadoCivil.BackColorAoEntrar = Color.FromArgb(255, 255, 192);
             this.cboEstadoCivil.BackColorAoPassarMouse = Color.FromArgb(240, 240, 240);
             this.cboEstadoCivil.BackColorAoSair = Color.Empty;
-            this.cboEstadoCivil.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboEstadoCivil.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboEstadoCivil.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cboEstadoCivil.EnterToTab = true;
             this.cboEstadoCivil.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
@@ -438,7 +438,7 @@ namespace GENOMA.UserInterface
             this.cboSexo.BackColorAoEntrar = Color.FromArgb(255, 255, 192);
             this.cboSexo.BackColorAoPassarMouse = Color.FromArgb(240, 240, 240);
             this.cboSexo.BackColorAoSair = Color.Empty;
-            this.cboSexo.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboSexo.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboSexo.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cboSexo.EnterToTab = true;
             this.cboSexo.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
@@ -524,7 +524,7 @@ namespace GENOMA.UserInterface
             this.cboTipo.BackColorAoEntrar = Color.FromArgb(255, 255, 192);
             this.cboTipo.BackColorAoPassarMouse = Color.FromArgb(240, 240, 240);
             this.cboTipo.BackColorAoSair = Color.Empty;
-            this.cboTipo.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Nenhum;
+            this.cboTipo.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboTipo.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cboTipo.EnterToTab = true;
             this.cboTipo.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));

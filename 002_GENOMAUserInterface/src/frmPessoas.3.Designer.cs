@@ -110,7 +110,7 @@ namespace GENOMA.UserInterface
             this.cboGrupoAcesso.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboGrupoAcesso.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboGrupoAcesso.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboGrupoAcesso.CharacterCasing = zFerramentas.zCaixaCombo.Casing.DEFAULT;
+            this.cboGrupoAcesso.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboGrupoAcesso.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboGrupoAcesso.EnterToTab = true;
             this.cboGrupoAcesso.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -144,7 +144,7 @@ namespace GENOMA.UserInterface
             this.cboFuncao.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboFuncao.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboFuncao.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboFuncao.CharacterCasing = zFerramentas.zCaixaCombo.Casing.DEFAULT;
+            this.cboFuncao.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboFuncao.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboFuncao.EnterToTab = true;
             this.cboFuncao.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -169,7 +169,7 @@ namespace GENOMA.UserInterface
             this.cboDepartamento.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboDepartamento.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboDepartamento.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboDepartamento.CharacterCasing = zFerramentas.zCaixaCombo.Casing.DEFAULT;
+            this.cboDepartamento.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboDepartamento.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboDepartamento.EnterToTab = true;
             this.cboDepartamento.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -342,7 +342,7 @@ namespace GENOMA.UserInterface
             this.cboTipoProprietario.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.cboTipoProprietario.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.cboTipoProprietario.BackColorAoSair = System.Drawing.Color.Empty;
-            this.cboTipoProprietario.CharacterCasing = zFerramentas.zCaixaCombo.Casing.DEFAULT;
+            this.cboTipoProprietario.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboTipoProprietario.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboTipoProprietario.EnterToTab = true;
             this.cboTipoProprietario.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -862,7 +862,7 @@ namespace GENOMA.UserInterface.Controles
             this.cboSigla.BackColorAoEntrar = Color.Empty;
             this.cboSigla.BackColorAoPassarMouse = Color.Empty;
             this.cboSigla.BackColorAoSair = Color.Empty;
-            this.cboSigla.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Default;
+            this.cboSigla.CharacterCasing = zFerramentas.zCaixaCombo.Casing.Normal;
             this.cboSigla.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cboSigla.EnterToTab = true;
             this.cboSigla.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));

@@ -10,7 +10,6 @@ using GENOMA.Licenca;
 using GENOMA.Modelos;
 using GENOMA.UserGeral;
 using GENOMA.UserInterface;
-using Enc = GENOMA.zFerramentas.Encriptacao;
 
 
 namespace GENOMA.UserPrincipal {
