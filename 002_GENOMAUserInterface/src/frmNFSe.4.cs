@@ -392,7 +392,7 @@ namespace GENOMA.UserInterface
 
             if (!confGridPessoas)
             {
-                dgvListarPessoas.ConfigurarDataGrid();
+                GerenciarColunas.ConfigurarDataGrid(dgvListarPessoas, string.Empty);
                 confGridPessoas = true;
             }
 
@@ -642,7 +642,7 @@ namespace GENOMA.UserInterface
 
         #region [Shortcut]
 
-        private void mnuGerenciarColunas_Click(object sender, EventArgs e) => dgvListarPessoas.ConfigurarColunas();
+        private void mnuGerenciarColunas_Click(object sender, EventArgs e) => GerenciarColunas.ConfigurarColunas(dgvListarPessoas, string.Empty);
 
         #endregion
     }
