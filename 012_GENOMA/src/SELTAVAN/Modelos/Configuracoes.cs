@@ -1134,7 +1134,7 @@ namespace GENOMA.Modelos
         /// <summary>
         /// Token da API DF-e da Seltavan para disparo de sistemas auxiliares — no desktop, guarda uma chave genérica, pois cada computador terá a sua chave específica a ser assinada.
         /// </summary>
-        public string SeltavanTokenDFe { get; set; }
+        public string GenomaTokenDFe { get; set; }
 
         /// <summary>
         /// Indica a API para emissão de NFSe.
