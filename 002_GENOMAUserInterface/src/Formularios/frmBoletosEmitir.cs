@@ -11,7 +11,7 @@ using Auxiliar;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Events.Args;
-using GENOMA.Modelos.BoletosG;
+using static GENOMA.Modelos.BoletosG;
 using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using zFerramentas;

@@ -8,7 +8,7 @@ using GENOMA.BLL.Base.Classes;
 using GENOMA.DAL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Dados;
-using GENOMA.Modelos.Emails;
+using static GENOMA.Modelos.Emails;
 using GENOMA.Modelos.Printing;
 using GENOMA.Modelos.Printing.Producao;
 using static GENOMA.Modelos.Util;
