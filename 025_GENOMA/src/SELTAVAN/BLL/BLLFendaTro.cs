@@ -10,13 +10,13 @@ namespace GENOMA.BLL
         /// A single record is wrapped in a one-element list, so both overloads use the same batch
         /// save.
         /// </summary>
-        public static void Salvar(FendaTro zacbr) => DALFendaTro.Salvar(new List<FendaTro>() { zacbr });
-        public static void Salvar(IEnumerable<FendaTro> lstZacbr) => DALFendaTro.Salvar(lstZacbr);
+        public static void Salvar(Modelos.FendaTro zacbr) => DALFendaTro.Salvar(new List<Modelos.FendaTro>() { zacbr });
+        public static void Salvar(IEnumerable<Modelos.FendaTro> lstZacbr) => DALFendaTro.Salvar(lstZacbr);
         public static void Excluir(long idDFiscal) => DALFendaTro.Excluir(idDFiscal);
-        public static FendaTro Exibir(long idDFiscal) => DALFendaTro.Exibir(idDFiscal);
+        public static Modelos.FendaTro Exibir(long idDFiscal) => DALFendaTro.Exibir(idDFiscal);
         /// <summary>
         /// Fetches every record whose batch protocol matches protLote.
         /// </summary>
-        public static List<FendaTro> ExibirLote(string protLote) => DALFendaTro.ExibirLote(protLote);
+        public static List<Modelos.FendaTro> ExibirLote(string protLote) => DALFendaTro.ExibirLote(protLote);
     }
 }
