@@ -3,7 +3,7 @@ using GENOMA.DAL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Events.Args;
 using GENOMA.Modelos.Base.Infraestructure.Events.Handler;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using System;
 using System.Threading.Tasks;
 
@@ -32,7 +32,7 @@ namespace GENOMA.BLL
             #region [ Envio de Email para o cliente ]
 
             var bllEnvioAutomatico  = new BLLEnvioEmailAutomatico();
-            var envioAutomatico     = new EnvioEmailAutomatico { DadosDoEmail = instance.DadosDoEmail, TipoEnvioAutomatico = TipoEnvioAutomatico.PesquisaSatisfacaoChamado };
+            var envioAutomatico     = new EnvioEmailAutomatico { DadosDoEmail = instance.DadosDoEmail, TipoEnvioAutomatico = TipoEnvioAutomatico.PesquisaSatisfacao };
 
             // StartNew begins the send at once; the queue only awaits this task that is already
             // running.
