@@ -1,0 +1,690 @@
+// Stand-in for Microsoft SQL Server: runs T-SQL batches of one session on SQLite (one file per
+// database): control flow, variables, transactions, database commands and result typing.
+using Microsoft.Data.Sqlite;
+using System.Globalization;
+using System.Text.RegularExpressions;
+
+namespace SqlServerStandIn;
+
+public class Resultado
+{
+    public List<Coluna> Colunas;
+    public List<object[]> Linhas;
+    public long Afetadas = -1;
+}
+
+public class Variavel { public string Tipo; public object Valor; public bool Tabela; }
+
+class Retorno : Exception { }
+class Quebra : Exception { }
+class Continua : Exception { }
+
+/// <summary>The database files of the data folder.</summary>
+public static class Bases
+{
+    public static string Pasta;
+    public static readonly object Trava = new object();
+
+    public static string Arquivo(string nome) => Path.Combine(Pasta, nome + ".db");
+
+    public static string NomeReal(string nome)
+    {
+        foreach (var f in Directory.GetFiles(Pasta, "*.db"))
+        {
+            var n = Path.GetFileNameWithoutExtension(f);
+            if (string.Equals(n, nome, StringComparison.OrdinalIgnoreCase)) return n;
+        }
+        return null;
+    }
+
+    public static bool Existe(string nome) => NomeReal(nome) != null;
+
+    public static List<string> Listar() => Directory.GetFiles(Pasta, "*.db").Select(Path.GetFileNameWithoutExtension)
+        .OrderBy(n => n == "master" ? 0 : 1).ThenBy(n => n).ToList();
+
+    public static void Criar(string nome, bool seExistir = true)
+    {
+        if (string.IsNullOrWhiteSpace(nome) || nome.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
+            throw new SqlErro(102, $"Incorrect syntax near '{nome}'.", 15);
+        lock (Trava)
+        {
+            if (Existe(nome))
+            {
+                if (seExistir) throw new SqlErro(1801, $"Database '{nome}' already exists. Choose a different database name.");
+                return;
+            }
+            using var c = new SqliteConnection("Data Source=" + Arquivo(nome));
+            c.Open();
+            using var cmd = c.CreateCommand();
+            cmd.CommandText = "PRAGMA journal_mode=WAL; CREATE TABLE IF NOT EXISTS __tds_objetos (nome TEXT COLLATE NOCASE PRIMARY KEY, tipo TEXT, definicao TEXT);"
+                + "CREATE TABLE IF NOT EXISTS __tds_identidade (tabela TEXT COLLATE NOCASE, coluna TEXT COLLATE NOCASE, tipo TEXT);";
+            cmd.ExecuteNonQuery();
+        }
+    }
+}
+
+public partial class Motor
+{
+    readonly int _spid;
+    public SqliteConnection Con;
+    public string Base;
+    public int TranCount;
+    public bool Transacao => TranCount > 0;
+    public List<int> MudancasTransacao = new();
+    public string NovaBase;
+    public bool NoCount;
+    public List<Resultado> Resultados = new();
+    public List<string> Mensagens = new();
+    public List<(string nome, object valor, string tipo)> Saidas = new();
+    Dictionary<string, Variavel> _vars = new(StringComparer.OrdinalIgnoreCase);
+    long _linhasUltimo;
+    readonly HashSet<int> _identidadeNaLista = new();
+    object _identidade;
+    SqlErro _erroCatch;
+    int _nivel;
+
+    public Motor(int spid) { _spid = spid; }
+
+    public void Fechar()
+    {
+        if (Con == null) return;
+        try { if (TranCount > 0) Exec("ROLLBACK"); } catch { }
+        Con.Close(); Con.Dispose(); Con = null; TranCount = 0;
+    }
+
+    public void Usar(string nome)
+    {
+        var real = Bases.NomeReal(nome);
+        if (real == null) throw new SqlErro(911, $"Database '{nome}' does not exist. Make sure that the name is entered correctly.");
+        if (real == Base && Con != null) return;
+        if (TranCount > 0) throw new SqlErro(50000, "USE of another database inside an open transaction is not supported by this server.");
+        Con?.Close(); Con?.Dispose();
+        Con = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = Bases.Arquivo(real), Pooling = false, DefaultTimeout = 60 }.ToString());
+        Con.Open();
+        Funcoes.Registrar(Con, this);
+        Exec("PRAGMA busy_timeout=60000; PRAGMA case_sensitive_like=OFF;");
+        using (var cmd = Con.CreateCommand())
+        {
+            cmd.CommandText = "SELECT nome FROM __tds_objetos WHERE tipo = 'FN'";
+            var nomes = new List<string>();
+            try { using var r = cmd.ExecuteReader(); while (r.Read()) nomes.Add(r.GetString(0)); } catch (SqliteException) { }
+            foreach (var n in nomes) Funcoes2.RegistrarEscalar(Con, this, n);
+        }
+        if (Base != null && Base != real) NovaBase = real;
+        Base = real;
+        _esquema = null;
+    }
+
+    internal void Exec(string sql)
+    {
+        using var c = Con.CreateCommand();
+        c.CommandText = sql;
+        c.ExecuteNonQuery();
+    }
+
+    internal object Escalar(string sql, params (string, object)[] pars)
+    {
+        using var c = Con.CreateCommand();
+        c.CommandText = sql;
+        foreach (var (n, v) in pars) c.Parameters.AddWithValue(n, v ?? DBNull.Value);
+        var r = c.ExecuteScalar();
+        return r is DBNull ? null : r;
+    }
+
+    // ---------------- transactions ----------------
+    public void Iniciar()
+    {
+        if (TranCount == 0) { Exec("BEGIN"); MudancasTransacao.Add(8); }
+        TranCount++;
+    }
+
+    public void Confirmar(bool tm)
+    {
+        if (TranCount == 0) throw new SqlErro(3902, "The COMMIT TRANSACTION request has no corresponding BEGIN TRANSACTION.");
+        if (tm) TranCount = 1;
+        if (--TranCount == 0) { Exec("COMMIT"); MudancasTransacao.Add(9); }
+    }
+
+    public void Desfazer(bool tm)
+    {
+        if (TranCount == 0) throw new SqlErro(3903, "The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.");
+        TranCount = 0;
+        Exec("ROLLBACK");
+        MudancasTransacao.Add(10);
+    }
+
+    public static bool ErroDesfazTransacao(SqlErro e) => false;
+
+    public static SqlErro TraduzirErro(SqliteException e)
+    {
+        string m = e.Message;
+        var um = Regex.Match(m, @"UNIQUE constraint failed: ([^']+)");
+        if (um.Success)
+        {
+            var partes = um.Groups[1].Value.Split('.');
+            string tabela = partes[0].Trim('\'');
+            string cols = string.Join(", ", um.Groups[1].Value.TrimEnd('\'', '.').Split(", ").Select(x => x.Split('.').Last()));
+            if (e.SqliteExtendedErrorCode == 1555)
+                return new SqlErro(2627, $"Violation of PRIMARY KEY constraint 'PK_{tabela}'. Cannot insert duplicate key in object 'dbo.{tabela}'. Key column(s): {cols}.", 14);
+            return new SqlErro(2627, $"Violation of UNIQUE KEY constraint on column(s) {cols}. Cannot insert duplicate key in object 'dbo.{tabela}'.", 14);
+        }
+        var nn = Regex.Match(m, @"NOT NULL constraint failed: ([^.\s']+)\.([^.\s']+)");
+        if (nn.Success)
+            return new SqlErro(515, $"Cannot insert the value NULL into column '{nn.Groups[2].Value}', table '{nn.Groups[1].Value}'; column does not allow nulls. INSERT fails.");
+        var nt = Regex.Match(m, @"no such table: (?:main\.)?([^\s']+)");
+        if (nt.Success) return new SqlErro(208, $"Invalid object name '{nt.Groups[1].Value}'.");
+        var nc = Regex.Match(m, @"no such column: ([^\s']+)");
+        if (nc.Success) return new SqlErro(207, $"Invalid column name '{nc.Groups[1].Value.Split('.').Last()}'.");
+        if (m.Contains("already exists")) return new SqlErro(2714, "There is already an object named in the database. " + m);
+        if (m.Contains("FOREIGN KEY")) return new SqlErro(547, "The statement conflicted with a FOREIGN KEY constraint. " + m);
+        if (m.Contains("syntax error")) return new SqlErro(102, "Incorrect syntax. " + m, 15);
+        return new SqlErro(50000, m);
+    }
+
+    // ---------------- batches ----------------
+    public void ExecutarLote(string sql, Dictionary<string, Variavel> vars)
+    {
+        var antes = _vars;
+        _vars = vars ?? new(StringComparer.OrdinalIgnoreCase);
+        try
+        {
+            var cmds = Divisor.Dividir(Lexer.Ler(sql));
+            int i = 0;
+            try { while (i < cmds.Count) i = Executar(cmds, i); }
+            catch (Retorno) { }
+        }
+        finally
+        {
+            foreach (var v in _vars.Where(v => v.Value.Tabela).ToList())
+                try { Exec($"DROP TABLE IF EXISTS temp.\"{v.Key}\""); } catch { }
+            _vars = antes;
+        }
+    }
+
+    public void ExecutarRpc(string proc, List<(string nome, object valor, string tipo, bool saida)> pars)
+    {
+        if (proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
+        {
+            if (pars.Count == 0) throw new SqlErro(201, "Procedure or function 'sp_executesql' expects parameter '@statement', which was not supplied.");
+            string sql = pars[0].valor as string ?? "";
+            var vars = new Dictionary<string, Variavel>(StringComparer.OrdinalIgnoreCase);
+            var tipos = pars.Count > 1 && pars[1].valor is string decl ? Declaracoes(decl) : new();
+            for (int k = 2; k < pars.Count; k++)
+            {
+                var p = pars[k];
+                string tipo = tipos.TryGetValue(p.nome, out var t) ? t : p.tipo;
+                vars[p.nome] = new Variavel { Tipo = tipo, Valor = p.valor };
+            }
+            ExecutarLote(sql, vars);
+            foreach (var p in pars.Skip(2).Where(p => p.saida))
+                Saidas.Add((p.nome, vars[p.nome].Valor, vars[p.nome].Tipo));
+            return;
+        }
+        if (proc.Equals("sp_reset_connection", StringComparison.OrdinalIgnoreCase)) return;
+        ExecutarProcedimento(proc, pars.Select(p => (p.nome, (object)p.valor, p.tipo, p.saida)).ToList(), true);
+    }
+
+    static Dictionary<string, string> Declaracoes(string decl)
+    {
+        var r = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        foreach (var item in DividirVirgulas(Lexer.Ler(decl)))
+            if (item.Count > 1 && item[0].T == TT.Var)
+                r[item[0].S] = Lexer.Texto(item.Skip(1).TakeWhile(t => !t.IsAny("OUTPUT", "OUT") && !(t.T == TT.Op && t.S == "=")));
+        return r;
+    }
+
+    internal static List<List<Tok>> DividirVirgulas(List<Tok> ts)
+    {
+        var r = new List<List<Tok>>(); var at = new List<Tok>(); int p = 0;
+        foreach (var t in ts)
+        {
+            if (t.T == TT.LPar) p++; else if (t.T == TT.RPar) p--;
+            if (p == 0 && t.T == TT.Comma) { r.Add(at); at = new(); continue; }
+            at.Add(t);
+        }
+        if (at.Count > 0) r.Add(at);
+        return r;
+    }
+
+    int Pular(List<List<Tok>> cmds, int i)
+    {
+        var c = cmds[i];
+        if (c[0].Is("BEGIN") && (c.Count == 1 || c[1].IsAny("TRY", "CATCH")))
+        {
+            i++;
+            while (i < cmds.Count && !cmds[i][0].Is("END")) i = Pular(cmds, i);
+            return i + 1;
+        }
+        if (c[0].IsAny("IF", "WHILE"))
+        {
+            i = Pular(cmds, i + 1);
+            if (c[0].Is("IF") && i < cmds.Count && cmds[i][0].Is("ELSE")) i = Pular(cmds, i + 1);
+            return i;
+        }
+        return i + 1;
+    }
+
+    int Executar(List<List<Tok>> cmds, int i)
+    {
+        var c = cmds[i];
+        if (c[0].Is("BEGIN") && c.Count == 1)
+        {
+            i++;
+            while (i < cmds.Count && !cmds[i][0].Is("END")) i = Executar(cmds, i);
+            return i + 1;
+        }
+        if (c[0].Is("BEGIN") && c[1].Is("TRY"))
+        {
+            int fim = Pular(cmds, i);
+            SqlErro erro = null;
+            try
+            {
+                int j = i + 1;
+                while (j < cmds.Count && !cmds[j][0].Is("END")) j = Executar(cmds, j);
+            }
+            catch (SqlErro e) { erro = e; }
+            catch (SqliteException e) { erro = TraduzirErro(e); }
+            if (fim < cmds.Count && cmds[fim][0].Is("BEGIN") && cmds[fim].Count > 1 && cmds[fim][1].Is("CATCH"))
+            {
+                int depois = Pular(cmds, fim);
+                if (erro != null)
+                {
+                    var antes = _erroCatch; _erroCatch = erro;
+                    try { Executar(cmds, fim); } finally { _erroCatch = antes; }
+                }
+                return depois;
+            }
+            return fim;
+        }
+        if (c[0].Is("BEGIN") && c[1].Is("CATCH"))
+        {
+            i++;
+            while (i < cmds.Count && !cmds[i][0].Is("END")) i = Executar(cmds, i);
+            return i + 1;
+        }
+        if (c[0].Is("IF"))
+        {
+            bool v = Condicao(c.Skip(1).ToList());
+            if (i + 1 >= cmds.Count) return i + 1;
+            int depois = Pular(cmds, i + 1);
+            if (v) Executar(cmds, i + 1);
+            if (depois < cmds.Count && cmds[depois][0].Is("ELSE"))
+            {
+                int fimElse = Pular(cmds, depois + 1);
+                if (!v) Executar(cmds, depois + 1);
+                return fimElse;
+            }
+            return depois;
+        }
+        if (c[0].Is("WHILE"))
+        {
+            var cond = c.Skip(1).ToList();
+            int depois = Pular(cmds, i + 1);
+            int voltas = 0;
+            while (Condicao(cond))
+            {
+                if (++voltas > 1000000) throw new SqlErro(50000, "WHILE loop runs too long.");
+                try { Executar(cmds, i + 1); }
+                catch (Quebra) { break; }
+                catch (Continua) { }
+            }
+            return depois;
+        }
+        if (c[0].Is("ELSE")) return Pular(cmds, i + 1);
+        if (c[0].Is("END")) return i + 1;
+        Comando(c);
+        return i + 1;
+    }
+
+    bool Condicao(List<Tok> cond)
+    {
+        var sql = "SELECT CASE WHEN " + Traduzir(cond) + " THEN 1 ELSE 0 END";
+        var r = Consultar(sql, out _);
+        return r.Count > 0 && Convert.ToInt64(r[0][0] ?? 0L) == 1;
+    }
+
+    // ---------------- one statement ----------------
+    void Comando(List<Tok> c)
+    {
+        var k = c[0];
+        string kw = k.T == TT.Ident ? k.U : "";
+        switch (kw)
+        {
+            case "USE":
+                Usar(c[1].S); NovaBase = Base;
+                return;
+            case "SET": ComandoSet(c); return;
+            case "DECLARE": Declarar(c); return;
+            case "PRINT": Mensagens.Add(Convert.ToString(Avaliar(c.Skip(1).ToList()), CultureInfo.InvariantCulture)); return;
+            case "RETURN":
+                if (c.Count > 1 && _vars.ContainsKey("@__retorno")) _vars["@__retorno"].Valor = Avaliar(c.Skip(1).ToList());
+                throw new Retorno();
+            case "BREAK": throw new Quebra();
+            case "CONTINUE": throw new Continua();
+            case "BEGIN":
+                if (c.Count > 1 && c[1].Is("DISTRIBUTED")) { Iniciar(); return; }
+                Iniciar(); return;
+            case "COMMIT": if (TranCount > 0) Confirmar(false); else throw new SqlErro(3902, "The COMMIT TRANSACTION request has no corresponding BEGIN TRANSACTION."); return;
+            case "ROLLBACK": Desfazer(false); return;
+            case "SAVE": return;
+            case "RAISERROR":
+                {
+                    var args = DividirVirgulas(c.Skip(1).SkipWhile(t => t.T == TT.LPar).ToList());
+                    string msg = Convert.ToString(Avaliar(args[0]));
+                    int sev = args.Count > 1 ? Convert.ToInt32(Avaliar(args[1])) : 16;
+                    if (sev <= 10) { Mensagens.Add(msg); return; }
+                    throw new SqlErro(50000, msg, (byte)Math.Min(sev, 16));
+                }
+            case "THROW":
+                {
+                    if (c.Count == 1 && _erroCatch != null) throw _erroCatch;
+                    var args = DividirVirgulas(c.Skip(1).ToList());
+                    throw new SqlErro(Convert.ToInt32(Avaliar(args[0])), Convert.ToString(Avaliar(args[1])));
+                }
+            case "EXEC": case "EXECUTE": ComandoExec(c); return;
+            case "GRANT": case "DENY": case "REVOKE": case "DBCC": case "CHECKPOINT": case "DEALLOCATE": case "CLOSE": case "OPEN": return;
+            case "CREATE": case "ALTER": case "DROP": case "TRUNCATE":
+                if (Ddl(c)) return;
+                break;
+            case "BACKUP": case "RESTORE": CopiaSeguranca(c); return;
+        }
+        ExecutarSql(c);
+    }
+
+    void ComandoSet(List<Tok> c)
+    {
+        if (c.Count > 1 && c[1].T == TT.Var)
+        {
+            string nome = c[1].S;
+            if (!_vars.TryGetValue(nome, out var v)) throw new SqlErro(137, $"Must declare the scalar variable \"{nome}\".", 15);
+            var op = c[2].S;
+            var expr = c.Skip(3).ToList();
+            if (op.Length == 2) expr = new List<Tok> { new Tok(TT.Var, nome), new Tok(TT.Op, op.Substring(0, 1)) }.Concat(new[] { new Tok(TT.LPar, "(") }).Concat(expr).Append(new Tok(TT.RPar, ")")).ToList();
+            v.Valor = Funcoes.ConverterPara(v.Tipo, Avaliar(expr));
+            return;
+        }
+        if (c.Count > 2 && c[1].Is("NOCOUNT")) { NoCount = c[2].Is("ON"); return; }
+        // SET TRANSACTION ISOLATION LEVEL, SET ANSI_*, SET DATEFORMAT, SET IDENTITY_INSERT, SET XACT_ABORT ...: accepted
+    }
+
+    void Declarar(List<Tok> c)
+    {
+        foreach (var item in DividirVirgulas(c.Skip(1).ToList()))
+        {
+            if (item.Count == 0 || item[0].T != TT.Var) continue;
+            string nome = item[0].S;
+            int p = 1;
+            if (item.Count > p && item[p].Is("AS")) p++;
+            if (item.Count > p && item[p].Is("TABLE"))
+            {
+                Exec($"DROP TABLE IF EXISTS temp.\"{nome}\"");
+                var def = new List<Tok> { new Tok(TT.Ident, "CREATE"), new Tok(TT.Ident, "TABLE"), new Tok(TT.Ident, "#" + nome) };
+                def.AddRange(item.Skip(p + 1));
+                CriarTabela(def, temporaria: true, nomeForcado: nome);
+                _vars[nome] = new Variavel { Tipo = "table", Tabela = true };
+                continue;
+            }
+            var tipoToks = item.Skip(p).TakeWhile(t => !(t.T == TT.Op && t.S == "=")).ToList();
+            var v = new Variavel { Tipo = Lexer.Texto(tipoToks) };
+            int eq = item.FindIndex(t => t.T == TT.Op && t.S == "=");
+            _vars[nome] = v;
+            if (eq > 0) v.Valor = Funcoes.ConverterPara(v.Tipo, Avaliar(item.Skip(eq + 1).ToList()));
+        }
+    }
+
+    object Avaliar(List<Tok> expr)
+    {
+        var r = Consultar("SELECT " + Traduzir(expr), out _);
+        return r.Count > 0 ? r[0][0] : null;
+    }
+
+    // ---------------- running SQL on SQLite ----------------
+    List<object[]> Consultar(string sql, out List<Coluna> cols, bool tipar = false)
+    {
+        using var cmd = Con.CreateCommand();
+        cmd.CommandText = sql;
+        Vincular(cmd, sql);
+        using var r = cmd.ExecuteReader();
+        var linhas = new List<object[]>();
+        cols = null;
+        if (r.FieldCount > 0)
+        {
+            while (r.Read())
+            {
+                var l = new object[r.FieldCount];
+                for (int i = 0; i < l.Length; i++) l[i] = r.IsDBNull(i) ? null : r.GetValue(i);
+                linhas.Add(l);
+            }
+            if (tipar) cols = Tipar(sql, r, linhas);
+        }
+        _linhasUltimo = r.RecordsAffected;
+        return linhas;
+    }
+
+    static readonly Regex ReVar = new Regex(@"@[\w@#$]+", RegexOptions.Compiled);
+
+    void Vincular(SqliteCommand cmd, string sql)
+    {
+        if (sql.IndexOf('@') < 0) return;
+        var vistos = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        foreach (Match m in ReVar.Matches(sql))
+        {
+            if (!vistos.Add(m.Value)) continue;
+            object v;
+            if (m.Value.Equals("@__identidade", StringComparison.OrdinalIgnoreCase)) v = _identidade;
+            else if (m.Value.Equals("@__linhas", StringComparison.OrdinalIgnoreCase)) v = _linhasUltimo;
+            else if (m.Value.Equals("@__trancount", StringComparison.OrdinalIgnoreCase)) v = (long)TranCount;
+            else if (_vars.TryGetValue(m.Value, out var var)) { if (var.Tabela) continue; v = var.Valor; }
+            else continue;
+            cmd.Parameters.AddWithValue(m.Value, v ?? DBNull.Value);
+        }
+    }
+
+    void ExecutarSql(List<Tok> c)
+    {
+        // SELECT @a = x, @b = y FROM ...
+        if (c[0].Is("SELECT"))
+        {
+            int p = 1;
+            if (c.Count > p && c[p].Is("TOP")) p += c[p + 1].T == TT.LPar ? 4 : 2;
+            if (c.Count > p + 1 && c[p].T == TT.Var && c[p + 1].T == TT.Op && c[p + 1].S == "=")
+            {
+                AtribuirSelect(c, p); return;
+            }
+        }
+        // SELECT ... INTO #t FROM ...
+        int into = c[0].Is("SELECT") ? IndiceProf0(c, "INTO") : -1;
+        if (into > 0)
+        {
+            var nome = c[into + 1];
+            var sem = c.Take(into).Concat(c.Skip(into + 2)).ToList();
+            string alvo = nome.S.StartsWith("#") ? $"TEMP TABLE \"{nome.S}\"" : $"TABLE \"{nome.S}\"";
+            Exec2($"CREATE {alvo} AS " + Traduzir(sem));
+            Resultados.Add(new Resultado { Afetadas = _linhasUltimo });
+            return;
+        }
+        _identidadeNaLista.Clear();
+        if (c[0].Is("SELECT"))
+        {
+            int from = IndiceProf0(c, "FROM");
+            var itens = DividirVirgulas(c.GetRange(1, (from > 0 ? from : c.Count) - 1));
+            for (int k = 0; k < itens.Count; k++)
+                if (itens[k].Any(t => t.IsAny("SCOPE_IDENTITY", "IDENT_CURRENT") || (t.T == TT.Var && t.S.Equals("@@IDENTITY", StringComparison.OrdinalIgnoreCase))))
+                    _identidadeNaLista.Add(k);
+        }
+        string sql = Traduzir(c);
+        var linhas = Consultar(sql, out var cols, tipar: true);
+        bool insere = c[0].Is("INSERT");
+        if (insere) _identidade = (double)Con.CreateCommandScalar("SELECT last_insert_rowid()");
+        if (cols != null) Resultados.Add(new Resultado { Colunas = cols, Linhas = linhas });
+        else if (c[0].IsAny("INSERT", "UPDATE", "DELETE", "MERGE")) Resultados.Add(new Resultado { Afetadas = _linhasUltimo });
+        else if (!c[0].IsAny("CREATE", "ALTER", "DROP")) Resultados.Add(new Resultado());
+        if (cols != null && c[0].IsAny("INSERT", "UPDATE", "DELETE")) _linhasUltimo = linhas.Count;
+    }
+
+    void Exec2(string sql)
+    {
+        using var cmd = Con.CreateCommand();
+        cmd.CommandText = sql;
+        Vincular(cmd, sql);
+        _linhasUltimo = cmd.ExecuteNonQuery();
+    }
+
+    static int IndiceProf0(List<Tok> c, string kw)
+    {
+        int p = 0;
+        for (int i = 0; i < c.Count; i++)
+        {
+            if (c[i].T == TT.LPar) p++; else if (c[i].T == TT.RPar) p--;
+            else if (p == 0 && c[i].Is(kw)) return i;
+        }
+        return -1;
+    }
+
+    void AtribuirSelect(List<Tok> c, int p)
+    {
+        int from = IndiceProf0(c, "FROM");
+        int fimLista = from > 0 ? from : c.Count;
+        foreach (var kw in new[] { "WHERE", "ORDER", "GROUP" }) { int x = IndiceProf0(c, kw); if (x > 0 && x < fimLista) fimLista = x; }
+        var itens = DividirVirgulas(c.GetRange(p, fimLista - p));
+        var alvos = new List<string>();
+        var nova = c.Take(p).ToList();
+        foreach (var it in itens)
+        {
+            if (nova.Count > p) nova.Add(new Tok(TT.Comma, ","));
+            alvos.Add(it[0].S);
+            if (it[1].S.Length == 2)
+                nova.AddRange(new[] { it[0], new Tok(TT.Op, it[1].S.Substring(0, 1)), new Tok(TT.LPar, "(") }.Concat(it.Skip(2)).Append(new Tok(TT.RPar, ")")));
+            else nova.AddRange(it.Skip(2));
+        }
+        nova.AddRange(c.Skip(fimLista));
+        var linhas = Consultar(Traduzir(nova), out _);
+        foreach (var l in linhas)
+            for (int i = 0; i < alvos.Count; i++)
+                if (_vars.TryGetValue(alvos[i], out var v)) v.Valor = Funcoes.ConverterPara(v.Tipo, l[i]);
+                else throw new SqlErro(137, $"Must declare the scalar variable \"{alvos[i]}\".", 15);
+        _linhasUltimo = linhas.Count;
+    }
+
+    // ---------------- result typing ----------------
+    static readonly Regex ReData = new Regex(@"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d\.\d{3}$", RegexOptions.Compiled);
+
+    List<Coluna> Tipar(string sql, SqliteDataReader r, List<object[]> linhas)
+    {
+        var decl = Funcoes.TiposDeclarados(Con, sql, r.FieldCount);
+        var cols = new List<Coluna>();
+        for (int i = 0; i < r.FieldCount; i++)
+        {
+            string nome = r.GetName(i);
+            Coluna col = null;
+            if (decl[i] != null)
+            {
+                if (decl[i] == "INTEGER") col = new Coluna { Nome = nome, Tipo = TipoIdentidade(nome), Identity = true };
+                else col = Coluna.DeTipo(nome, decl[i]);
+            }
+            if (col == null) col = Inferir(nome, linhas, i, _identidadeNaLista.Contains(i));
+            col.Nome = nome;
+            cols.Add(col);
+            foreach (var l in linhas) l[i] = Converter(col, l[i]);
+        }
+        return cols;
+    }
+
+    static Coluna Inferir(string nome, List<object[]> linhas, int i, bool escala0)
+    {
+        bool temLong = false, temDouble = false, temTexto = false, temBlob = false, todasDatas = true;
+        long min = 0, max = 0; int escala = 0, tam = 0;
+        foreach (var l in linhas)
+        {
+            var v = l[i];
+            switch (v)
+            {
+                case null: break;
+                case long n: temLong = true; min = Math.Min(min, n); max = Math.Max(max, n); break;
+                case double d:
+                    temDouble = true;
+                    var s = Math.Round((decimal)d, 8).ToString(CultureInfo.InvariantCulture);
+                    int pt = s.IndexOf('.');
+                    if (pt >= 0) escala = Math.Max(escala, s.TrimEnd('0').Length - pt - 1);
+                    break;
+                case string s2: temTexto = true; tam = Math.Max(tam, s2.Length); if (!ReData.IsMatch(s2)) todasDatas = false; break;
+                case byte[]: temBlob = true; break;
+            }
+        }
+        if (temBlob) return new Coluna { Nome = nome, Tipo = "varbinary", Tamanho = -1 };
+        if (temTexto)
+        {
+            if (todasDatas && !temLong && !temDouble) return new Coluna { Nome = nome, Tipo = "datetime" };
+            return new Coluna { Nome = nome, Tipo = "nvarchar", Tamanho = tam <= 4000 ? 4000 : -1 };
+        }
+        if (temDouble) return new Coluna { Nome = nome, Tipo = "decimal", Precisao = 38, Escala = (byte)(escala0 ? escala : Math.Max(escala, 2)) };
+        if (temLong && (min < int.MinValue || max > int.MaxValue)) return new Coluna { Nome = nome, Tipo = "bigint" };
+        return new Coluna { Nome = nome, Tipo = "int" };
+    }
+
+    Dictionary<string, string> _tiposIdentidade;
+    string TipoIdentidade(string coluna)
+    {
+        if (_tiposIdentidade == null)
+        {
+            _tiposIdentidade = new(StringComparer.OrdinalIgnoreCase);
+            using var cmd = Con.CreateCommand();
+            cmd.CommandText = "SELECT coluna, tipo FROM __tds_identidade";
+            try
+            {
+                using var r = cmd.ExecuteReader();
+                while (r.Read()) _tiposIdentidade[r.GetString(0)] = r.GetString(1);
+            }
+            catch (SqliteException) { }
+        }
+        return _tiposIdentidade.TryGetValue(coluna, out var t) && t == "bigint" ? "bigint" : "int";
+    }
+
+    public static object Converter(Coluna c, object v)
+    {
+        if (v == null || v is DBNull) return null;
+        try
+        {
+            switch (c.Tipo)
+            {
+                case "int": case "bigint": case "smallint": case "tinyint":
+                    return v switch { long l => l, double d => (long)d, string s => long.Parse(s.Trim(), CultureInfo.InvariantCulture), bool b => b ? 1L : 0L, _ => Convert.ToInt64(v) };
+                case "bit":
+                    return v switch { long l => l != 0, double d => d != 0, string s => s == "1" || s.Equals("true", StringComparison.OrdinalIgnoreCase), _ => Convert.ToBoolean(v) };
+                case "decimal": case "money": case "smallmoney":
+                    return v switch { long l => (decimal)l, double d => (decimal)d, string s => decimal.Parse(s.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture), _ => Convert.ToDecimal(v) };
+                case "float": case "real":
+                    return v switch { string s => double.Parse(s, CultureInfo.InvariantCulture), _ => Convert.ToDouble(v) };
+                case "datetime": case "smalldatetime": case "date":
+                    var dt = Datas.Ler(v);
+                    return c.Tipo == "date" ? dt.Date : dt;
+                case "uniqueidentifier":
+                    return v is byte[] g ? new Guid(g) : Guid.Parse(Convert.ToString(v));
+                case "varbinary":
+                    return v is byte[] ? v : TdsEscritor.Latin1.GetBytes(Convert.ToString(v, CultureInfo.InvariantCulture));
+                default:
+                    return v switch
+                    {
+                        string s => s,
+                        byte[] b => TdsEscritor.Latin1.GetString(b),
+                        double d => d.ToString(CultureInfo.InvariantCulture),
+                        _ => Convert.ToString(v, CultureInfo.InvariantCulture)
+                    };
+            }
+        }
+        catch (FormatException)
+        {
+            throw new SqlErro(245, $"Conversion failed when converting the value '{v}' to data type {c.Tipo}.");
+        }
+    }
+}
+
+static class ConExt
+{
+    public static object CreateCommandScalar(this SqliteConnection c, string sql)
+    {
+        using var cmd = c.CreateCommand();
+        cmd.CommandText = sql;
+        return Convert.ToDouble(cmd.ExecuteScalar());
+    }
+}

@@ -1,0 +1,489 @@
+// Stand-in for Microsoft SQL Server: rewrites one T-SQL statement (tokens) into SQLite SQL.
+using Microsoft.Data.Sqlite;
+
+namespace SqlServerStandIn;
+
+public partial class Motor
+{
+    // column name -> is text, for the string '+' of T-SQL
+    Dictionary<string, bool> _esquema;
+    HashSet<string> _funcoesTabela;
+
+    Dictionary<string, bool> Esquema()
+    {
+        if (_esquema != null) return _esquema;
+        var r = new Dictionary<string, bool>(StringComparer.OrdinalIgnoreCase);
+        using var cmd = Con.CreateCommand();
+        cmd.CommandText = "SELECT p.name, p.type FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type IN ('table','view')";
+        using (var rd = cmd.ExecuteReader())
+            while (rd.Read())
+            {
+                string n = rd.GetString(0); string t = rd.IsDBNull(1) ? "" : rd.GetString(1).ToLowerInvariant();
+                bool texto = t.Contains("char") || t.Contains("text") || t.Contains("uniqueidentifier") || t.Contains("xml") || t.Contains("sysname");
+                if (!r.ContainsKey(n)) r[n] = texto;
+            }
+        _funcoesTabela = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        cmd.CommandText = "SELECT nome FROM __tds_objetos WHERE tipo IN ('IF','TF')";
+        try
+        {
+            using var rd = cmd.ExecuteReader();
+            while (rd.Read()) _funcoesTabela.Add(rd.GetString(0));
+        }
+        catch (SqliteException) { }
+        return _esquema = r;
+    }
+
+    static readonly HashSet<string> FuncoesTexto = new(StringComparer.OrdinalIgnoreCase) {
+        "tsql_left", "tsql_right", "substr", "upper", "lower", "ltrim", "rtrim", "trim", "replace", "tsql_replicate", "tsql_space",
+        "tsql_str", "tsql_format", "tsql_concat", "tsql_newid", "char", "tsql_char", "quotename", "tsql_stuff", "reverse", "tsql_datename", "tsql_fn_sqlvarbasetostr" };
+
+    static readonly Dictionary<string, string> Renomear = new(StringComparer.OrdinalIgnoreCase) {
+        ["ISNULL"] = "ifnull", ["LEN"] = "tsql_len", ["CHARINDEX"] = "tsql_charindex", ["NEWID"] = "tsql_newid", ["SUBSTRING"] = "substr",
+        ["GETDATE"] = "tsql_getdate", ["SYSDATETIME"] = "tsql_getdate", ["GETUTCDATE"] = "tsql_getutcdate", ["LEFT"] = "tsql_left", ["RIGHT"] = "tsql_right",
+        ["REPLICATE"] = "tsql_replicate", ["SPACE"] = "tsql_space", ["STR"] = "tsql_str", ["CEILING"] = "tsql_ceiling", ["FLOOR"] = "tsql_floor",
+        ["POWER"] = "tsql_power", ["SQRT"] = "tsql_sqrt", ["ROUND"] = "tsql_round", ["ISNUMERIC"] = "tsql_isnumeric", ["ISDATE"] = "tsql_isdate",
+        ["EOMONTH"] = "tsql_eomonth", ["DATEFROMPARTS"] = "tsql_datefromparts", ["FORMAT"] = "tsql_format", ["CONCAT"] = "tsql_concat",
+        ["HASHBYTES"] = "tsql_hashbytes", ["fn_sqlvarbasetostr"] = "tsql_fn_sqlvarbasetostr", ["DATALENGTH"] = "length", ["COUNT_BIG"] = "count",
+        ["STUFF"] = "tsql_stuff", ["CHAR"] = "tsql_char", ["NCHAR"] = "tsql_char", ["ASCII"] = "unicode", ["UNICODE"] = "unicode", ["STRING_AGG"] = "group_concat",
+        ["PATINDEX"] = "tsql_patindex", ["LOG"] = "tsql_log", ["ERROR_MESSAGE"] = "tsql_error_message", ["ERROR_NUMBER"] = "tsql_error_number",
+        ["RAND"] = "tsql_rand", ["QUOTENAME"] = "tsql_quotename", ["REVERSE"] = "tsql_reverse", ["IIF"] = "iif"
+    };
+
+    static readonly HashSet<string> PartesData = new(StringComparer.OrdinalIgnoreCase) { "DATEADD", "DATEDIFF", "DATEPART", "DATENAME", "DATEDIFF_BIG" };
+
+    public string Traduzir(List<Tok> entrada) => Lexer.Texto(Reescrever(entrada));
+
+    List<Tok> Reescrever(List<Tok> entrada)
+    {
+        var ts = new List<Tok>(entrada);
+        TirarPrefixos(ts);
+        TabelasSistema(ts);
+        var esq = Esquema();
+        for (int i = 0; i < ts.Count; i++)
+        {
+            var t = ts[i];
+            bool chamada = i + 1 < ts.Count && ts[i + 1].T == TT.LPar && t.T == TT.Ident;
+            if (t.T == TT.Ident && t.Is("WITH") && i + 1 < ts.Count && ts[i + 1].T == TT.LPar && i > 0 && (ts[i - 1].Nome || ts[i - 1].T == TT.Var))
+            {
+                // table hints: WITH (NOLOCK)
+                int f = Fecha(ts, i + 1);
+                if (ts.Skip(i + 2).Take(f - i - 2).All(x => x.T == TT.Ident || x.T == TT.Comma))
+                { ts.RemoveRange(i, f - i + 1); i--; continue; }
+            }
+            if (t.T == TT.LPar && i > 0 && i + 2 < ts.Count && ts[i + 1].IsAny("NOLOCK", "READUNCOMMITTED", "ROWLOCK", "UPDLOCK", "HOLDLOCK", "READPAST") && ts[i + 2].T == TT.RPar)
+            { ts.RemoveRange(i, 3); i--; continue; }
+            if (t.T == TT.Str && t.N) { ts[i] = new Tok(TT.Str, t.S); }
+            if (t.T == TT.Ident && t.Is("COLLATE") && i + 1 < ts.Count) { ts[i + 1] = new Tok(TT.Ident, "NOCASE"); i++; continue; }
+            if (t.T == TT.Ident && t.IsAny("CURRENT_TIMESTAMP") && !chamada) { ts[i] = new Tok(TT.Ident, "tsql_getdate()"); continue; }
+            if (t.T == TT.Var)
+            {
+                if (t.S.StartsWith("@@"))
+                {
+                    string u = t.U;
+                    ts[i] = u switch
+                    {
+                        "@@IDENTITY" => new Tok(TT.Var, "@__identidade"),
+                        "@@ROWCOUNT" => new Tok(TT.Var, "@__linhas"),
+                        "@@TRANCOUNT" => new Tok(TT.Var, "@__trancount"),
+                        "@@ERROR" => new Tok(TT.Num, "0"),
+                        "@@SPID" => new Tok(TT.Num, _spid.ToString()),
+                        "@@VERSION" => new Tok(TT.Str, "Microsoft SQL Server 2012 (stand-in on SQLite)"),
+                        "@@SERVERNAME" => new Tok(TT.Str, "GENOMA-SQL"),
+                        "@@FETCH_STATUS" => new Tok(TT.Num, "-1"),
+                        _ => new Tok(TT.Ident, "NULL")
+                    };
+                }
+                else if (_vars.TryGetValue(t.S, out var vv) && vv.Tabela) ts[i] = new Tok(TT.Quoted, t.S);
+                continue;
+            }
+            if (!chamada) continue;
+            string nome = t.S;
+            if (nome.Equals("CAST", StringComparison.OrdinalIgnoreCase) || nome.Equals("TRY_CAST", StringComparison.OrdinalIgnoreCase))
+            {
+                int f = Fecha(ts, i + 1);
+                int asI = -1, p = 0;
+                for (int k = i + 2; k < f; k++)
+                {
+                    if (ts[k].T == TT.LPar) p++; else if (ts[k].T == TT.RPar) p--;
+                    else if (p == 0 && ts[k].Is("AS")) asI = k;
+                }
+                if (asI < 0) continue;
+                string tipo = Lexer.Texto(ts.GetRange(asI + 1, f - asI - 1)).Replace(" ", "");
+                var expr = ts.GetRange(i + 2, asI - i - 2);
+                var novo = new List<Tok> { new Tok(TT.Ident, "tsql_convert"), new Tok(TT.LPar, "("), new Tok(TT.Str, tipo), new Tok(TT.Comma, ",") };
+                novo.AddRange(expr); novo.Add(new Tok(TT.RPar, ")"));
+                ts.RemoveRange(i, f - i + 1); ts.InsertRange(i, novo);
+                continue;
+            }
+            if (nome.Equals("CONVERT", StringComparison.OrdinalIgnoreCase) || nome.Equals("TRY_CONVERT", StringComparison.OrdinalIgnoreCase))
+            {
+                int f = Fecha(ts, i + 1);
+                int v = i + 2, p = 0;
+                for (; v < f; v++) { if (ts[v].T == TT.LPar) p++; else if (ts[v].T == TT.RPar) p--; else if (p == 0 && ts[v].T == TT.Comma) break; }
+                string tipo = Lexer.Texto(ts.GetRange(i + 2, v - i - 2)).Replace(" ", "");
+                ts.RemoveRange(i + 2, v - i - 2);
+                ts.Insert(i + 2, new Tok(TT.Str, tipo));
+                ts[i] = new Tok(TT.Ident, "tsql_convert");
+                continue;
+            }
+            if (PartesData.Contains(nome))
+            {
+                ts[i] = new Tok(TT.Ident, "tsql_" + nome.ToLowerInvariant().Replace("_big", ""));
+                if (ts[i + 2].T == TT.Ident) ts[i + 2] = new Tok(TT.Str, ts[i + 2].S.ToLowerInvariant());
+                continue;
+            }
+            if (nome.Equals("YEAR", StringComparison.OrdinalIgnoreCase) || nome.Equals("MONTH", StringComparison.OrdinalIgnoreCase) || nome.Equals("DAY", StringComparison.OrdinalIgnoreCase))
+            {
+                ts[i] = new Tok(TT.Ident, "tsql_datepart");
+                ts.Insert(i + 2, new Tok(TT.Str, nome.ToLowerInvariant()));
+                ts.Insert(i + 3, new Tok(TT.Comma, ","));
+                continue;
+            }
+            if (nome.Equals("HASHBYTES", StringComparison.OrdinalIgnoreCase))
+            {
+                // a unicode argument (nvarchar variable, N'' literal, nvarchar column) hashes its UTF-16 bytes
+                int f = Fecha(ts, i + 1);
+                var arg = ts[f - 1];
+                bool uni = (arg.T == TT.Var && _vars.TryGetValue(arg.S, out var av) && (av.Tipo ?? "").StartsWith("n", StringComparison.OrdinalIgnoreCase))
+                    || (arg.T == TT.Str && arg.N);
+                ts.Insert(f, new Tok(TT.Num, uni ? "1" : "0"));
+                ts.Insert(f, new Tok(TT.Comma, ","));
+                ts[i] = new Tok(TT.Ident, "tsql_hashbytes");
+                continue;
+            }
+            if (nome.Equals("SCOPE_IDENTITY", StringComparison.OrdinalIgnoreCase))
+            {
+                ts.RemoveRange(i, 3); ts.Insert(i, new Tok(TT.Var, "@__identidade")); continue;
+            }
+            if (nome.Equals("IDENT_CURRENT", StringComparison.OrdinalIgnoreCase))
+            {
+                int f = Fecha(ts, i + 1);
+                string tab = ts[i + 2].S.Split('.').Last().Trim('[', ']');
+                ts.RemoveRange(i, f - i + 1);
+                ts.InsertRange(i, Lexer.Ler($"(SELECT CAST(seq AS REAL) FROM sqlite_sequence WHERE name = '{tab.Replace("'", "''")}')"));
+                continue;
+            }
+            if (nome.Equals("OBJECT_ID", StringComparison.OrdinalIgnoreCase) || nome.Equals("DB_ID", StringComparison.OrdinalIgnoreCase)
+                || nome.Equals("DB_NAME", StringComparison.OrdinalIgnoreCase) || nome.Equals("FULLTEXTSERVICEPROPERTY", StringComparison.OrdinalIgnoreCase)
+                || nome.Equals("SERVERPROPERTY", StringComparison.OrdinalIgnoreCase) || nome.Equals("SUSER_SNAME", StringComparison.OrdinalIgnoreCase)
+                || nome.Equals("USER_NAME", StringComparison.OrdinalIgnoreCase) || nome.Equals("HOST_NAME", StringComparison.OrdinalIgnoreCase)
+                || nome.Equals("APP_NAME", StringComparison.OrdinalIgnoreCase) || nome.Equals("DATABASEPROPERTYEX", StringComparison.OrdinalIgnoreCase))
+            {
+                int f = Fecha(ts, i + 1);
+                string arg = f > i + 2 && ts[i + 2].T == TT.Str ? ts[i + 2].S : null;
+                Tok valor = ValorDeSistema(nome.ToUpperInvariant(), arg);
+                ts.RemoveRange(i, f - i + 1); ts.Insert(i, valor);
+                continue;
+            }
+            if (Renomear.TryGetValue(nome, out var novoNome)) { ts[i] = new Tok(TT.Ident, novoNome); continue; }
+            if (_funcoesTabela != null && _funcoesTabela.Contains(nome) && i > 0 && (ts[i - 1].IsAny("FROM", "JOIN", "APPLY") || ts[i - 1].T == TT.Comma))
+            {
+                int f = Fecha(ts, i + 1);
+                var args = DividirVirgulas(ts.GetRange(i + 2, f - i - 2));
+                var sub = FuncaoTabela(nome, args);
+                ts.RemoveRange(i, f - i + 1);
+                ts.InsertRange(i, sub);
+                i += sub.Count - 1;
+                continue;
+            }
+        }
+        Top(ts);
+        Output(ts);
+        OffsetFetch(ts);
+        Concatenacao(ts, esq);
+        return ts;
+    }
+
+    Tok ValorDeSistema(string f, string arg)
+    {
+        switch (f)
+        {
+            case "OBJECT_ID":
+                {
+                    if (arg == null) return new Tok(TT.Ident, "NULL");
+                    string n = arg.Split('.').Last().Trim('[', ']');
+                    bool temp = n.StartsWith("#");
+                    var r = Escalar(temp ? "SELECT rowid FROM sqlite_temp_master WHERE name = @n" :
+                        "SELECT rowid FROM sqlite_master WHERE name = @n COLLATE NOCASE UNION ALL SELECT 100000 + rowid FROM __tds_objetos WHERE nome = @n", ("@n", n));
+                    return r == null ? new Tok(TT.Ident, "NULL") : new Tok(TT.Num, Convert.ToString(r));
+                }
+            case "DB_ID":
+                {
+                    var lista = Bases.Listar();
+                    int idx = lista.FindIndex(x => x.Equals(arg ?? Base, StringComparison.OrdinalIgnoreCase));
+                    return idx < 0 ? new Tok(TT.Ident, "NULL") : new Tok(TT.Num, (idx == 0 ? 1 : idx + 4).ToString());
+                }
+            case "DB_NAME": return new Tok(TT.Str, Base);
+            case "FULLTEXTSERVICEPROPERTY": return new Tok(TT.Num, "0");
+            case "SERVERPROPERTY":
+                return (arg ?? "").ToUpperInvariant() switch
+                {
+                    "PRODUCTVERSION" => new Tok(TT.Str, "11.0.2100.60"),
+                    "EDITION" => new Tok(TT.Str, "Express Edition"),
+                    "SERVERNAME" or "MACHINENAME" => new Tok(TT.Str, "GENOMA-SQL"),
+                    "ISFULLTEXTINSTALLED" => new Tok(TT.Num, "0"),
+                    _ => new Tok(TT.Ident, "NULL")
+                };
+            case "DATABASEPROPERTYEX": return new Tok(TT.Str, "ONLINE");
+            case "HOST_NAME": return new Tok(TT.Str, Environment.MachineName);
+            case "APP_NAME": return new Tok(TT.Str, ".Net SqlClient Data Provider");
+            default: return new Tok(TT.Str, "sa");
+        }
+    }
+
+    internal static int Fecha(List<Tok> ts, int abre)
+    {
+        int p = 0;
+        for (int k = abre; k < ts.Count; k++)
+        {
+            if (ts[k].T == TT.LPar) p++;
+            else if (ts[k].T == TT.RPar && --p == 0) return k;
+        }
+        throw new SqlErro(102, "Incorrect syntax near '('.", 15);
+    }
+
+    /// <summary>dbo.X, [db].dbo.X, db..X -> X</summary>
+    static void TirarPrefixos(List<Tok> ts)
+    {
+        for (int i = 0; i < ts.Count; i++)
+        {
+            if (ts[i].Nome && ts[i].S.Equals("dbo", StringComparison.OrdinalIgnoreCase) && i + 2 < ts.Count && ts[i + 1].T == TT.Dot && ts[i + 2].Nome)
+            {
+                int ini = i;
+                if (i >= 2 && ts[i - 1].T == TT.Dot && ts[i - 2].Nome) ini = i - 2;
+                ts.RemoveRange(ini, i + 2 - ini);
+                i = ini;
+            }
+            else if (ts[i].Nome && i + 3 < ts.Count && ts[i + 1].T == TT.Dot && ts[i + 2].T == TT.Dot && ts[i + 3].Nome)
+            {
+                ts.RemoveRange(i, 3);
+            }
+            else if (ts[i].Nome && ts[i].S.Equals("sys", StringComparison.OrdinalIgnoreCase) && i + 2 < ts.Count && ts[i + 1].T == TT.Dot
+                && ts[i + 2].T == TT.Ident && ts[i + 2].S.StartsWith("fn_", StringComparison.OrdinalIgnoreCase))
+            {
+                ts.RemoveRange(i, 2);
+            }
+        }
+    }
+
+    /// <summary>sys.databases, INFORMATION_SCHEMA.* : filled into temporary tables before the statement runs.</summary>
+    void TabelasSistema(List<Tok> ts)
+    {
+        for (int i = 0; i + 2 < ts.Count; i++)
+        {
+            if (!(ts[i].Nome && ts[i + 1].T == TT.Dot && ts[i + 2].Nome)) continue;
+            string a = ts[i].S.ToLowerInvariant(), b = ts[i + 2].S.ToLowerInvariant();
+            int ini = i;
+            if (i >= 2 && ts[i - 1].T == TT.Dot && ts[i - 2].Nome && ts[i - 2].S.Equals("master", StringComparison.OrdinalIgnoreCase)) ini = i - 2;
+            string alvo = null;
+            if (a == "sys" && (b == "databases" || b == "sysdatabases")) { alvo = "sys_databases"; PreencherBases(); }
+            else if (a == "information_schema" && (b == "tables" || b == "columns" || b == "constraint_column_usage" || b == "routines" || b == "views"))
+            { alvo = "is_" + b; PreencherInformationSchema(); }
+            else if (a == "sys" && (b == "tables" || b == "objects" || b == "columns" || b == "indexes" || b == "views" || b == "procedures" || b == "sysobjects" || b == "dm_db_index_physical_stats"))
+            { alvo = "sys_" + b; PreencherSys(); }
+            if (alvo == null) continue;
+            ts.RemoveRange(ini, i + 3 - ini);
+            ts.Insert(ini, new Tok(TT.Ident, "temp"));
+            ts.Insert(ini + 1, new Tok(TT.Dot, "."));
+            ts.Insert(ini + 2, new Tok(TT.Quoted, alvo));
+            i = ini + 2;
+        }
+        for (int i = 0; i < ts.Count; i++)
+            if (ts[i].Nome && (ts[i].S.Equals("sysdatabases", StringComparison.OrdinalIgnoreCase)) && (i == 0 || ts[i - 1].T != TT.Dot || true) && i > 0 && ts[i - 1].IsAny("FROM", "JOIN"))
+            { ts[i] = new Tok(TT.Quoted, "sys_databases"); PreencherBases(); }
+    }
+
+    void PreencherBases()
+    {
+        Exec("CREATE TEMP TABLE IF NOT EXISTS sys_databases (name TEXT COLLATE NOCASE, database_id int, state_desc TEXT, create_date TEXT, dbid int, filename TEXT); DELETE FROM temp.sys_databases;");
+        var lista = Bases.Listar();
+        for (int k = 0; k < lista.Count; k++)
+        {
+            int id = k == 0 ? 1 : k + 4;
+            using var cmd = Con.CreateCommand();
+            cmd.CommandText = "INSERT INTO temp.sys_databases VALUES (@n, @id, 'ONLINE', @d, @id, @f)";
+            cmd.Parameters.AddWithValue("@n", lista[k]);
+            cmd.Parameters.AddWithValue("@id", id);
+            cmd.Parameters.AddWithValue("@d", Datas.Texto(File.GetCreationTime(Bases.Arquivo(lista[k]))));
+            cmd.Parameters.AddWithValue("@f", Bases.Arquivo(lista[k]));
+            cmd.ExecuteNonQuery();
+        }
+    }
+
+    void PreencherInformationSchema()
+    {
+        Exec(@"CREATE TEMP TABLE IF NOT EXISTS is_tables (TABLE_CATALOG TEXT, TABLE_SCHEMA TEXT, TABLE_NAME TEXT COLLATE NOCASE, TABLE_TYPE TEXT);
+CREATE TEMP TABLE IF NOT EXISTS is_views (TABLE_CATALOG TEXT, TABLE_SCHEMA TEXT, TABLE_NAME TEXT COLLATE NOCASE, VIEW_DEFINITION TEXT);
+CREATE TEMP TABLE IF NOT EXISTS is_routines (ROUTINE_CATALOG TEXT, ROUTINE_SCHEMA TEXT, ROUTINE_NAME TEXT COLLATE NOCASE, ROUTINE_TYPE TEXT, ROUTINE_DEFINITION TEXT);
+CREATE TEMP TABLE IF NOT EXISTS is_columns (TABLE_CATALOG TEXT, TABLE_SCHEMA TEXT, TABLE_NAME TEXT COLLATE NOCASE, COLUMN_NAME TEXT COLLATE NOCASE, ORDINAL_POSITION int,
+  COLUMN_DEFAULT TEXT, IS_NULLABLE TEXT, DATA_TYPE TEXT, CHARACTER_MAXIMUM_LENGTH int, NUMERIC_PRECISION int, NUMERIC_SCALE int);
+CREATE TEMP TABLE IF NOT EXISTS is_constraint_column_usage (TABLE_CATALOG TEXT, TABLE_SCHEMA TEXT, TABLE_NAME TEXT COLLATE NOCASE, COLUMN_NAME TEXT COLLATE NOCASE,
+  CONSTRAINT_CATALOG TEXT, CONSTRAINT_SCHEMA TEXT, CONSTRAINT_NAME TEXT);
+DELETE FROM temp.is_tables; DELETE FROM temp.is_columns; DELETE FROM temp.is_constraint_column_usage; DELETE FROM temp.is_views; DELETE FROM temp.is_routines;");
+        using var cmd = Con.CreateCommand();
+        cmd.Parameters.AddWithValue("@b", Base);
+        cmd.CommandText = @"INSERT INTO temp.is_tables SELECT @b, 'dbo', name, CASE type WHEN 'table' THEN 'BASE TABLE' ELSE 'VIEW' END FROM sqlite_master
+  WHERE type IN ('table','view') AND name NOT LIKE 'sqlite\_%' ESCAPE '\' AND name NOT LIKE '\_\_tds%' ESCAPE '\';
+INSERT INTO temp.is_views SELECT @b, 'dbo', name, sql FROM sqlite_master WHERE type = 'view';
+INSERT INTO temp.is_routines SELECT @b, 'dbo', nome, CASE WHEN tipo = 'P' THEN 'PROCEDURE' ELSE 'FUNCTION' END, definicao FROM __tds_objetos;
+INSERT INTO temp.is_columns SELECT @b, 'dbo', m.name, p.name, p.cid + 1, p.dflt_value, CASE WHEN p.""notnull"" THEN 'NO' ELSE 'YES' END,
+  CASE WHEN p.type = 'INTEGER' THEN ifnull((SELECT tipo FROM __tds_identidade i WHERE i.tabela = m.name AND i.coluna = p.name), 'int') ELSE p.type END, NULL, NULL, NULL
+  FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type IN ('table','view') AND m.name NOT LIKE 'sqlite\_%' ESCAPE '\' AND m.name NOT LIKE '\_\_tds%' ESCAPE '\';
+INSERT INTO temp.is_constraint_column_usage SELECT @b, 'dbo', m.name, p.name, @b, 'dbo', 'PK_' || m.name
+  FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type = 'table' AND p.pk > 0;";
+        cmd.ExecuteNonQuery();
+        // T-SQL type name, length, precision and scale from the declared type
+        var linhas = new List<(long rowid, string tipo)>();
+        cmd.CommandText = "SELECT rowid, DATA_TYPE FROM temp.is_columns";
+        using (var r = cmd.ExecuteReader()) while (r.Read()) linhas.Add((r.GetInt64(0), r.IsDBNull(1) ? "" : r.GetString(1)));
+        foreach (var (id, tipo) in linhas)
+        {
+            var c = Coluna.DeTipo("", tipo.ToLowerInvariant().Replace("text ", "").Replace("blob ", "").Replace("real ", ""));
+            string bruto = tipo.ToLowerInvariant().Replace("text ", "").Replace("blob ", "").Replace("real ", "");
+            int pp = bruto.IndexOf('('); if (pp >= 0) bruto = bruto.Substring(0, pp);
+            using var u = Con.CreateCommand();
+            u.CommandText = "UPDATE temp.is_columns SET DATA_TYPE = @t, CHARACTER_MAXIMUM_LENGTH = @l, NUMERIC_PRECISION = @p, NUMERIC_SCALE = @s WHERE rowid = @id";
+            u.Parameters.AddWithValue("@t", bruto.Trim());
+            u.Parameters.AddWithValue("@l", c != null && (c.Tipo.Contains("char") || c.Tipo == "varbinary") ? c.Tamanho : DBNull.Value);
+            u.Parameters.AddWithValue("@p", c != null && c.Tipo == "decimal" ? c.Precisao : DBNull.Value);
+            u.Parameters.AddWithValue("@s", c != null && c.Tipo == "decimal" ? c.Escala : DBNull.Value);
+            u.Parameters.AddWithValue("@id", id);
+            u.ExecuteNonQuery();
+        }
+    }
+
+    void PreencherSys()
+    {
+        Exec(@"CREATE TEMP TABLE IF NOT EXISTS sys_objects (name TEXT COLLATE NOCASE, object_id int, type TEXT, type_desc TEXT, schema_id int);
+CREATE TEMP TABLE IF NOT EXISTS sys_tables (name TEXT COLLATE NOCASE, object_id int, type TEXT, schema_id int);
+CREATE TEMP TABLE IF NOT EXISTS sys_views (name TEXT COLLATE NOCASE, object_id int, type TEXT, schema_id int);
+CREATE TEMP TABLE IF NOT EXISTS sys_procedures (name TEXT COLLATE NOCASE, object_id int, type TEXT, schema_id int);
+CREATE TEMP TABLE IF NOT EXISTS sys_sysobjects (name TEXT COLLATE NOCASE, id int, xtype TEXT, type TEXT);
+CREATE TEMP TABLE IF NOT EXISTS sys_columns (name TEXT COLLATE NOCASE, object_id int, column_id int);
+CREATE TEMP TABLE IF NOT EXISTS sys_indexes (name TEXT COLLATE NOCASE, object_id int, index_id int, type_desc TEXT);
+CREATE TEMP TABLE IF NOT EXISTS sys_dm_db_index_physical_stats (object_id int, index_id int, avg_fragmentation_in_percent REAL);
+DELETE FROM temp.sys_objects; DELETE FROM temp.sys_tables; DELETE FROM temp.sys_views; DELETE FROM temp.sys_procedures; DELETE FROM temp.sys_sysobjects;
+DELETE FROM temp.sys_columns; DELETE FROM temp.sys_indexes;
+INSERT INTO temp.sys_objects SELECT name, rowid, CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' ELSE 'X' END, CASE type WHEN 'table' THEN 'USER_TABLE' ELSE 'VIEW' END, 1
+  FROM sqlite_master WHERE type IN ('table','view') AND name NOT LIKE 'sqlite\_%' ESCAPE '\' AND name NOT LIKE '\_\_tds%' ESCAPE '\';
+INSERT INTO temp.sys_objects SELECT nome, 100000 + rowid, tipo, CASE tipo WHEN 'P' THEN 'SQL_STORED_PROCEDURE' WHEN 'IF' THEN 'SQL_INLINE_TABLE_VALUED_FUNCTION'
+  WHEN 'TF' THEN 'SQL_TABLE_VALUED_FUNCTION' ELSE 'SQL_SCALAR_FUNCTION' END, 1 FROM __tds_objetos;
+INSERT INTO temp.sys_tables SELECT name, object_id, type, 1 FROM temp.sys_objects WHERE type = 'U';
+INSERT INTO temp.sys_views SELECT name, object_id, type, 1 FROM temp.sys_objects WHERE type = 'V';
+INSERT INTO temp.sys_procedures SELECT name, object_id, type, 1 FROM temp.sys_objects WHERE type = 'P';
+INSERT INTO temp.sys_sysobjects SELECT name, object_id, type, type FROM temp.sys_objects;
+INSERT INTO temp.sys_columns SELECT p.name, m.rowid, p.cid + 1 FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type IN ('table','view');
+INSERT INTO temp.sys_indexes SELECT i.name, m.rowid, i.rowid, 'NONCLUSTERED' FROM sqlite_master i JOIN sqlite_master m ON m.name = i.tbl_name AND m.type = 'table' WHERE i.type = 'index';");
+    }
+
+    /// <summary>SELECT TOP n ... -> SELECT ... LIMIT n (per SELECT, nested ones included)</summary>
+    static void Top(List<Tok> ts)
+    {
+        for (int i = 0; i < ts.Count; i++)
+        {
+            if (!ts[i].Is("TOP") || i == 0) continue;
+            int sel = i - 1;
+            if (ts[sel].IsAny("DISTINCT", "ALL")) sel--;
+            if (sel < 0) continue;
+            bool ehSelect = ts[sel].Is("SELECT");
+            List<Tok> n;
+            int fimN;
+            if (ts[i + 1].T == TT.LPar) { fimN = Fecha(ts, i + 1); n = ts.GetRange(i + 1, fimN - i); }
+            else { fimN = i + 1; n = new List<Tok> { ts[i + 1] }; }
+            int fimTop = fimN;
+            bool percent = fimTop + 1 < ts.Count && ts[fimTop + 1].Is("PERCENT");
+            if (percent) fimTop++;
+            if (fimTop + 2 < ts.Count && ts[fimTop + 1].Is("WITH") && ts[fimTop + 2].Is("TIES")) fimTop += 2;
+            ts.RemoveRange(i, fimTop - i + 1);
+            if (!ehSelect || percent) { i--; continue; }
+            // end of this SELECT: closing parenthesis of its level or end of the statement
+            int p = 0, k = i;
+            for (; k < ts.Count; k++)
+            {
+                if (ts[k].T == TT.LPar) p++;
+                else if (ts[k].T == TT.RPar) { if (p == 0) break; p--; }
+                else if (p == 0 && ts[k].IsAny("UNION", "EXCEPT", "INTERSECT")) break;
+            }
+            var lim = new List<Tok> { new Tok(TT.Ident, "LIMIT") };
+            lim.AddRange(n);
+            ts.InsertRange(k, lim);
+            i--;
+        }
+    }
+
+    /// <summary>OUTPUT INSERTED.x / DELETED.x -> RETURNING x</summary>
+    static void Output(List<Tok> ts)
+    {
+        int o = IndiceProf0(ts, "OUTPUT");
+        if (o < 0 || !(ts[0].IsAny("INSERT", "UPDATE", "DELETE"))) return;
+        int fim = o + 1, p = 0;
+        for (; fim < ts.Count; fim++)
+        {
+            if (ts[fim].T == TT.LPar) p++; else if (ts[fim].T == TT.RPar) p--;
+            else if (p == 0 && ts[fim].IsAny("VALUES", "SELECT", "DEFAULT", "FROM", "WHERE", "INTO", "EXEC", "EXECUTE")) break;
+        }
+        var cols = ts.GetRange(o + 1, fim - o - 1);
+        ts.RemoveRange(o, fim - o);
+        for (int i = 0; i + 1 < cols.Count; i++)
+            if (cols[i].IsAny("INSERTED", "DELETED") && cols[i + 1].T == TT.Dot) { cols.RemoveRange(i, 2); i--; }
+        ts.Add(new Tok(TT.Ident, "RETURNING"));
+        ts.AddRange(cols);
+    }
+
+    /// <summary>ORDER BY ... OFFSET n ROWS FETCH NEXT m ROWS ONLY -> LIMIT m OFFSET n</summary>
+    static void OffsetFetch(List<Tok> ts)
+    {
+        for (int i = 0; i < ts.Count; i++)
+        {
+            if (!ts[i].Is("OFFSET") || i + 2 >= ts.Count || !ts[i + 2].IsAny("ROWS", "ROW")) continue;
+            var off = ts[i + 1];
+            int f = i + 3;
+            Tok lim = new Tok(TT.Num, "-1");
+            if (f + 4 < ts.Count && ts[f].Is("FETCH")) { lim = ts[f + 2]; ts.RemoveRange(f, 5); }
+            ts.RemoveRange(i, 3);
+            ts.InsertRange(i, new[] { new Tok(TT.Ident, "LIMIT"), lim, new Tok(TT.Ident, "OFFSET"), off });
+        }
+    }
+
+    /// <summary>'a' + b -> 'a' || b where an operand is text</summary>
+    void Concatenacao(List<Tok> ts, Dictionary<string, bool> esq)
+    {
+        for (int i = 1; i + 1 < ts.Count; i++)
+        {
+            if (ts[i].T != TT.Op || (ts[i].S != "+" && ts[i].S != "+=")) continue;
+            if (EhTexto(ts, i - 1, true, esq) || EhTexto(ts, i + 1, false, esq))
+                ts[i] = new Tok(TT.Op, "||");
+        }
+    }
+
+    bool EhTexto(List<Tok> ts, int k, bool esquerda, Dictionary<string, bool> esq)
+    {
+        var t = ts[k];
+        if (t.T == TT.Str) return true;
+        if (t.T == TT.Var) return _vars.TryGetValue(t.S, out var v) && v.Tipo != null && (v.Tipo.Contains("char", StringComparison.OrdinalIgnoreCase) || v.Tipo.Contains("text", StringComparison.OrdinalIgnoreCase));
+        if (esquerda && t.T == TT.RPar)
+        {
+            int p = 0, a = k;
+            for (; a >= 0; a--) { if (ts[a].T == TT.RPar) p++; else if (ts[a].T == TT.LPar && --p == 0) break; }
+            if (a > 0 && ts[a - 1].T == TT.Ident) return FuncaoTexto(ts, a - 1);
+            if (a >= 0 && a + 1 < k) return EhTexto(ts, a + 1, false, esq) || EhTexto(ts, k - 1, true, esq);
+            return false;
+        }
+        if (!esquerda && t.T == TT.LPar) return k + 1 < ts.Count && EhTexto(ts, k + 1, false, esq);
+        if (!esquerda && t.T == TT.Ident && k + 1 < ts.Count && ts[k + 1].T == TT.LPar) return FuncaoTexto(ts, k);
+        if (t.Nome)
+        {
+            int c = k;
+            if (!esquerda) while (c + 2 < ts.Count && ts[c + 1].T == TT.Dot && ts[c + 2].Nome) c += 2;
+            return esq.TryGetValue(ts[c].S, out var tx) && tx;
+        }
+        return false;
+    }
+
+    static bool FuncaoTexto(List<Tok> ts, int f)
+    {
+        if (ts[f].Is("tsql_convert")) return f + 2 < ts.Count && ts[f + 2].T == TT.Str && (ts[f + 2].S.Contains("char", StringComparison.OrdinalIgnoreCase) || ts[f + 2].S.Contains("text", StringComparison.OrdinalIgnoreCase));
+        if (ts[f].IsAny("ifnull", "coalesce")) return f + 2 < ts.Count && (ts[f + 2].T == TT.Str || (f + 3 < ts.Count && ts[f + 3].T == TT.Comma && false));
+        return FuncoesTexto.Contains(ts[f].S);
+    }
+}
