@@ -576,6 +576,7 @@ public partial class Motor
         for (int i = 0; i < r.FieldCount; i++)
         {
             string nome = r.GetName(i);
+            if (nome.StartsWith("@") || nome.Contains('(') || nome.Contains(' ') || nome.StartsWith("'") || (nome.Length > 0 && char.IsDigit(nome[0]))) nome = "";
             Coluna col = null;
             if (decl[i] != null)
             {

@@ -214,7 +214,9 @@ public static class Divisor
             return !prim.IsAny("GRANT", "DENY", "REVOKE");
         }
         if (t.Is("WITH")) return i + 1 < toks.Count && toks[i + 1].Nome && !toks[i + 1].IsAny("CHECK", "NOCHECK", "NOLOCK", "TIES", "ROLLUP", "CUBE", "ENCRYPTION", "SCHEMABINDING", "RECOMPILE", "REPLACE", "MOVE", "NORECOVERY", "RECOVERY", "INIT", "FORMAT", "STATS", "NOINIT", "NOFORMAT", "COMPRESSION", "VALUES") && prim.T == TT.Ident && !prim.IsAny("BACKUP", "RESTORE", "CREATE", "ALTER", "RAISERROR");
-        if (t.IsAny("DROP", "ALTER")) return !(prim.Is("ALTER") && atual.Count > 1 && atual[1].Is("TABLE"));
+        if (t.IsAny("DROP", "ALTER"))
+            return !(prim.Is("ALTER") && atual.Count > 1 && atual[1].Is("TABLE") && i + 1 < toks.Count && !toks[i + 1].IsAny("TABLE", "VIEW", "INDEX", "PROCEDURE", "PROC",
+                "FUNCTION", "DATABASE", "TRIGGER", "TYPE", "SCHEMA", "STATISTICS", "FULLTEXT", "USER", "LOGIN", "SYNONYM", "AUTHORIZATION"));
         if (t.Is("CLOSE") || t.Is("OPEN")) return !(prim.Is("ALTER"));
         if (t.IsAny("GRANT", "DENY", "REVOKE")) return !(ant.Is("WITH"));
         if (t.IsAny("BEGIN", "IF", "WHILE", "ELSE")) return true;
