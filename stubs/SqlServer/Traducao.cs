@@ -187,6 +187,7 @@ public partial class Motor
                 continue;
             }
         }
+        ForXmlPath(ts);
         Top(ts);
         Output(ts);
         OffsetFetch(ts);
@@ -374,6 +375,39 @@ INSERT INTO temp.sys_procedures SELECT name, object_id, type, 1 FROM temp.sys_ob
 INSERT INTO temp.sys_sysobjects SELECT name, object_id, type, type FROM temp.sys_objects;
 INSERT INTO temp.sys_columns SELECT p.name, m.rowid, p.cid + 1 FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type IN ('table','view');
 INSERT INTO temp.sys_indexes SELECT i.name, m.rowid, i.rowid, 'NONCLUSTERED' FROM sqlite_master i JOIN sqlite_master m ON m.name = i.tbl_name AND m.type = 'table' WHERE i.type = 'index';");
+    }
+
+    /// <summary>(SELECT ', ', x AS [data()] FROM ... FOR XML PATH('')) -> (SELECT group_concat(', ' || x, '') FROM ...)</summary>
+    static void ForXmlPath(List<Tok> ts)
+    {
+        for (int i = 0; i + 3 < ts.Count; i++)
+        {
+            if (!(ts[i].Is("FOR") && ts[i + 1].Is("XML") && ts[i + 2].Is("PATH"))) continue;
+            int fimPath = Fecha(ts, i + 3);
+            // the SELECT of this level: walk back to the opening parenthesis
+            int p = 0, a = i - 1;
+            for (; a >= 0; a--) { if (ts[a].T == TT.RPar) p++; else if (ts[a].T == TT.LPar) { if (p == 0) break; p--; } }
+            int sel = a + 1;
+            if (!ts[sel].Is("SELECT")) continue;
+            ts.RemoveRange(i, fimPath - i + 1);
+            int from = sel + 1; p = 0;
+            for (; from < i; from++) { if (ts[from].T == TT.LPar) p++; else if (ts[from].T == TT.RPar) p--; else if (p == 0 && ts[from].Is("FROM")) break; }
+            var itens = DividirVirgulas(ts.GetRange(sel + 1, from - sel - 1));
+            var expr = new List<Tok> { new Tok(TT.Ident, "group_concat"), new Tok(TT.LPar, "(") };
+            for (int k = 0; k < itens.Count; k++)
+            {
+                var it = itens[k];
+                int asI = it.FindLastIndex(t => t.Is("AS"));
+                if (asI > 0) it = it.Take(asI).ToList();
+                if (k > 0) expr.Add(new Tok(TT.Op, "||"));
+                expr.AddRange(new[] { new Tok(TT.Ident, "ifnull"), new Tok(TT.LPar, "(") });
+                expr.AddRange(it);
+                expr.AddRange(new[] { new Tok(TT.Comma, ","), new Tok(TT.Str, ""), new Tok(TT.RPar, ")") });
+            }
+            expr.AddRange(new[] { new Tok(TT.Comma, ","), new Tok(TT.Str, ""), new Tok(TT.RPar, ")") });
+            ts.RemoveRange(sel + 1, from - sel - 1);
+            ts.InsertRange(sel + 1, expr);
+        }
     }
 
     /// <summary>SELECT TOP n ... -> SELECT ... LIMIT n (per SELECT, nested ones included)</summary>
