@@ -57,6 +57,8 @@ public partial class Motor
     {
         var ts = new List<Tok>(entrada);
         TirarPrefixos(ts);
+        Dml(ts);
+        AliasIgual(ts);
         TabelasSistema(ts);
         var esq = Esquema();
         for (int i = 0; i < ts.Count; i++)
@@ -193,6 +195,162 @@ public partial class Motor
         OffsetFetch(ts);
         Concatenacao(ts, esq);
         return ts;
+    }
+
+    /// <summary>DELETE t -> DELETE FROM t; INSERT t -> INSERT INTO t; UPDATE a SET .. FROM T a JOIN .. -> UPDATE T AS a SET .. FROM ..</summary>
+    static void Dml(List<Tok> ts)
+    {
+        int ini = 0;
+        if (ts.Count > 0 && ts[0].Is("WITH"))
+        {
+            int p = 0;
+            for (ini = 0; ini < ts.Count; ini++) { if (ts[ini].T == TT.LPar) p++; else if (ts[ini].T == TT.RPar) p--; else if (p == 0 && ts[ini].IsAny("SELECT", "INSERT", "UPDATE", "DELETE")) break; }
+            if (ini >= ts.Count) return;
+        }
+        if (ts.Count < ini + 2) return;
+        if (ts[ini].Is("INSERT") && !ts[ini + 1].Is("INTO")) { ts.Insert(ini + 1, new Tok(TT.Ident, "INTO")); return; }
+        if (ts[ini].Is("DELETE"))
+        {
+            int k = ini + 1;
+            if (ts[k].Is("TOP")) return;
+            if (ts[k].Is("FROM"))
+            {
+                // DELETE FROM a FROM T a JOIN ... (second FROM)
+                int f2 = IndiceProf0De(ts, "FROM", k + 1);
+                if (f2 < 0) return;
+                k++;
+            }
+            int from = IndiceProf0De(ts, "FROM", k);
+            if (from < 0) { ts.Insert(k, new Tok(TT.Ident, "FROM")); return; }
+            // DELETE a FROM T a JOIN X ... WHERE ... -> DELETE FROM T WHERE rowid IN (SELECT a.rowid FROM T a JOIN X ... WHERE ...)
+            string alvo = ts[k].S;
+            var resto = ts.GetRange(from + 1, ts.Count - from - 1);
+            string tabela = alvo;
+            for (int i = 0; i + 1 < resto.Count; i++)
+                if (resto[i].Nome && (resto[i].S.Equals(alvo, StringComparison.OrdinalIgnoreCase) || (resto[i + 1].Nome && resto[i + 1].S.Equals(alvo, StringComparison.OrdinalIgnoreCase)) || (resto[i + 1].Is("AS") && i + 2 < resto.Count && resto[i + 2].S.Equals(alvo, StringComparison.OrdinalIgnoreCase))))
+                { tabela = resto[i].S; break; }
+            var novo = new List<Tok>(ts.Take(ini));
+            novo.AddRange(Lexer.Ler($"DELETE FROM \"{tabela.Replace("\"", "\"\"")}\" WHERE rowid IN (SELECT \"{alvo.Replace("\"", "\"\"")}\".rowid FROM"));
+            novo.AddRange(resto);
+            novo.Add(new Tok(TT.RPar, ")"));
+            ts.Clear(); ts.AddRange(novo);
+            return;
+        }
+        if (ts[ini].Is("UPDATE"))
+        {
+            int set = IndiceProf0De(ts, "SET", ini + 1);
+            int from = IndiceProf0De(ts, "FROM", set + 1);
+            if (set < 0) return;
+            // SET a.Col = ... -> SET Col = ...
+            for (int i = set + 1; i + 3 < ts.Count && (from < 0 || i < from); i++)
+                if ((i == set + 1 || ts[i - 1].T == TT.Comma) && ts[i].Nome && ts[i + 1].T == TT.Dot && ts[i + 2].Nome && ts[i + 3].T == TT.Op && ts[i + 3].S == "=")
+                { ts.RemoveRange(i, 2); if (from > 0) from -= 2; }
+            if (from < 0 || set != ini + 2) return;
+            string alvo = ts[ini + 1].S;
+            int where = IndiceProf0De(ts, "WHERE", from + 1);
+            int fimFrom = where < 0 ? ts.Count : where;
+            // FROM items at depth 0: (join words, source tokens, ON condition)
+            var itens = new List<(List<Tok> juncao, List<Tok> fonte, List<Tok> cond)>();
+            var jun = new List<Tok>(); var fonte = new List<Tok>(); List<Tok> cond = null;
+            int p = 0;
+            for (int i = from + 1; i < fimFrom; i++)
+            {
+                var t = ts[i];
+                if (t.T == TT.LPar) p++; else if (t.T == TT.RPar) p--;
+                bool sep = p == 0 && (t.T == TT.Comma || t.IsAny("JOIN", "INNER", "LEFT", "RIGHT", "FULL", "CROSS", "OUTER"));
+                if (sep)
+                {
+                    if (fonte.Count > 0) { itens.Add((jun, fonte, cond)); jun = new(); fonte = new(); cond = null; }
+                    jun.Add(t); continue;
+                }
+                if (p == 0 && t.Is("ON") && cond == null) { cond = new List<Tok>(); continue; }
+                if (cond != null) cond.Add(t); else fonte.Add(t);
+            }
+            if (fonte.Count > 0) itens.Add((jun, fonte, cond));
+            int alvoIdx = -1; string tabela = null, alias = null;
+            for (int k = 0; k < itens.Count; k++)
+            {
+                var f = itens[k].fonte;
+                if (!f[0].Nome) continue;
+                string al = f.Count >= 2 ? f[^1].S : null;
+                if (f[0].S.Equals(alvo, StringComparison.OrdinalIgnoreCase) || (al != null && al.Equals(alvo, StringComparison.OrdinalIgnoreCase)))
+                { alvoIdx = k; tabela = f[0].S; alias = al ?? f[0].S; break; }
+            }
+            if (alvoIdx < 0) return;
+            var conds = new List<List<Tok>>();
+            var novoFrom = new List<Tok>();
+            for (int k = 0; k < itens.Count; k++)
+            {
+                var (j, f, c) = itens[k];
+                if (k == alvoIdx) { if (c != null) conds.Add(c); continue; }
+                bool externa = j.Any(x => x.IsAny("LEFT", "RIGHT", "FULL"));
+                if (novoFrom.Count == 0) { novoFrom.AddRange(f); if (c != null) conds.Add(c); continue; }
+                if (externa) { novoFrom.AddRange(j); novoFrom.AddRange(f); if (c != null) { novoFrom.Add(new Tok(TT.Ident, "ON")); novoFrom.AddRange(c); } }
+                else { novoFrom.Add(new Tok(TT.Comma, ",")); novoFrom.AddRange(f); if (c != null) conds.Add(c); }
+            }
+            var whereOrig = where >= 0 ? ts.GetRange(where + 1, ts.Count - where - 1) : new List<Tok>();
+            var novo = ts.GetRange(0, from);
+            novo[ini + 1] = new Tok(TT.Quoted, tabela);
+            if (!alias.Equals(tabela, StringComparison.OrdinalIgnoreCase)) novo.InsertRange(ini + 2, new[] { new Tok(TT.Ident, "AS"), new Tok(TT.Quoted, alias) });
+            if (novoFrom.Count > 0) { novo.Add(new Tok(TT.Ident, "FROM")); novo.AddRange(novoFrom); }
+            if (whereOrig.Count > 0) conds.Add(whereOrig);
+            for (int k = 0; k < conds.Count; k++)
+            {
+                novo.Add(new Tok(TT.Ident, k == 0 ? "WHERE" : "AND"));
+                novo.Add(new Tok(TT.LPar, "(")); novo.AddRange(conds[k]); novo.Add(new Tok(TT.RPar, ")"));
+            }
+            ts.Clear(); ts.AddRange(novo);
+        }
+    }
+
+    static int IndiceProf0De(List<Tok> c, string kw, int de)
+    {
+        int p = 0;
+        for (int i = de; i < c.Count; i++)
+        {
+            if (c[i].T == TT.LPar) p++; else if (c[i].T == TT.RPar) { p--; if (p < 0) return -1; }
+            else if (p == 0 && c[i].Is(kw)) return i;
+        }
+        return -1;
+    }
+
+    /// <summary>SELECT alias = expr -> SELECT expr AS alias</summary>
+    static void AliasIgual(List<Tok> ts)
+    {
+        for (int s = 0; s < ts.Count; s++)
+        {
+            if (!ts[s].Is("SELECT")) continue;
+            int i = s + 1, p = 0;
+            if (i < ts.Count && ts[i].IsAny("DISTINCT", "ALL")) i++;
+            if (i < ts.Count && ts[i].Is("TOP")) i += ts[i + 1].T == TT.LPar ? Fecha(ts, i + 1) - i + 1 : 2;
+            int inicioItem = i;
+            for (; i < ts.Count; i++)
+            {
+                var t = ts[i];
+                if (t.T == TT.LPar) { p++; continue; }
+                if (t.T == TT.RPar) { if (--p < 0) break; continue; }
+                if (p > 0) continue;
+                if (t.IsAny("FROM", "WHERE", "INTO", "UNION", "ORDER", "GROUP") || t.T == TT.Semi) break;
+                if (t.T == TT.Comma) { inicioItem = i + 1; continue; }
+                if (i == inicioItem && t.Nome && i + 2 < ts.Count && ts[i + 1].T == TT.Op && ts[i + 1].S == "=")
+                {
+                    // find the end of the item
+                    int e = i + 2, q = 0;
+                    for (; e < ts.Count; e++)
+                    {
+                        if (ts[e].T == TT.LPar) q++;
+                        else if (ts[e].T == TT.RPar) { if (--q < 0) break; }
+                        else if (q == 0 && (ts[e].T == TT.Comma || ts[e].IsAny("FROM", "WHERE", "INTO", "UNION", "ORDER", "GROUP"))) break;
+                    }
+                    var nome = t;
+                    ts.RemoveRange(i, 2);
+                    e -= 2;
+                    ts.Insert(e, new Tok(TT.Ident, "AS"));
+                    ts.Insert(e + 1, new Tok(TT.Quoted, nome.S));
+                    i = e + 1;
+                }
+            }
+        }
     }
 
     Tok ValorDeSistema(string f, string arg)

@@ -189,6 +189,12 @@ public static class Divisor
         var prim = atual[0];
         var ant = atual[^1];
         if (t.Is("END")) return caso == 0;
+        if (prim.Is("WITH") && ant.T == TT.RPar && t.IsAny("SELECT", "INSERT", "UPDATE", "DELETE", "MERGE"))
+        {
+            int p = 0; bool principal = false;
+            foreach (var x in atual) { if (x.T == TT.LPar) p++; else if (x.T == TT.RPar) p--; else if (p == 0 && x.IsAny("SELECT", "INSERT", "UPDATE", "DELETE")) principal = true; }
+            if (!principal) return false;
+        }
         if (prim.Is("BEGIN") || prim.Is("COMMIT") || prim.Is("ROLLBACK"))
             return !(t.IsAny("TRAN", "TRANSACTION", "WORK"));
         if (t.Is("SELECT"))
