@@ -97,7 +97,19 @@ public partial class Motor
                     if (tipo == "FN") Funcoes2.RegistrarEscalar(Con, this, nome);
                     return true;
                 }
-            case ("CREATE", "TYPE"): case ("CREATE", "FULLTEXT"): case ("CREATE", "STATISTICS"): case ("CREATE", "SCHEMA"):
+            case ("CREATE", "TYPE"):
+                {
+                    int k = i + 1; string nome = NomeObjeto(c, ref k);
+                    if (k + 1 < c.Count && c[k].Is("AS") && c[k + 1].Is("TABLE"))
+                    {
+                        using var cmd = Con.CreateCommand();
+                        cmd.CommandText = "INSERT OR REPLACE INTO __tds_objetos (nome, tipo, definicao) VALUES (@n, 'TT', @d)";
+                        cmd.Parameters.AddWithValue("@n", nome); cmd.Parameters.AddWithValue("@d", Lexer.Texto(c.Skip(k + 2)));
+                        cmd.ExecuteNonQuery();
+                    }
+                    return true;
+                }
+            case ("CREATE", "FULLTEXT"): case ("CREATE", "STATISTICS"): case ("CREATE", "SCHEMA"):
             case ("CREATE", "LOGIN"): case ("CREATE", "USER"): case ("CREATE", "TRIGGER"): case ("ALTER", "TRIGGER"): case ("DROP", "TRIGGER"):
             case ("DROP", "TYPE"): case ("DROP", "FULLTEXT"): case ("DROP", "STATISTICS"): case ("ALTER", "FULLTEXT"): case ("ALTER", "INDEX"):
             case ("ALTER", "AUTHORIZATION"): case ("DROP", "USER"): case ("DROP", "LOGIN"): case ("DROP", "SCHEMA"):
@@ -133,6 +145,28 @@ public partial class Motor
                 return true;
         }
         return false;
+    }
+
+    /// <summary>A table variable (or table-valued parameter) of a user table type: a temp table named as the variable.</summary>
+    internal bool CriarVariavelTabela(string nomeVar, string tipo, TdsBuffer.Tvp linhas = null)
+    {
+        string t = tipo.Split('.').Last().Trim('[', ']', '"');
+        var def = (string)Escalar("SELECT definicao FROM __tds_objetos WHERE nome = @n AND tipo = 'TT'", ("@n", t));
+        if (def == null) return false;
+        Exec($"DROP TABLE IF EXISTS temp.\"{nomeVar}\"");
+        var toks = new List<Tok> { new Tok(TT.Ident, "CREATE"), new Tok(TT.Ident, "TABLE"), new Tok(TT.Ident, "#" + nomeVar) };
+        toks.AddRange(Lexer.Ler(def));
+        CriarTabela(toks, true, nomeVar);
+        _vars[nomeVar] = new Variavel { Tipo = "table", Tabela = true };
+        if (linhas != null)
+            foreach (var l in linhas.Linhas)
+            {
+                using var cmd = Con.CreateCommand();
+                cmd.CommandText = $"INSERT INTO temp.\"{nomeVar}\" VALUES ({string.Join(", ", l.Select((_, k) => "@p" + k))})";
+                for (int k = 0; k < l.Length; k++) cmd.Parameters.AddWithValue("@p" + k, l[k] ?? DBNull.Value);
+                cmd.ExecuteNonQuery();
+            }
+        return true;
     }
 
     // ---------------- CREATE TABLE ----------------

@@ -215,6 +215,16 @@ public partial class Motor
                 string tipo = tipos.TryGetValue(p.nome, out var t) ? t : p.tipo;
                 vars[p.nome] = new Variavel { Tipo = tipo, Valor = p.valor };
             }
+            var antes = _vars; _vars = vars;
+            try
+            {
+                foreach (var p in pars.Skip(2).Where(p => p.valor is TdsBuffer.Tvp).ToList())
+                {
+                    var tvp = (TdsBuffer.Tvp)p.valor;
+                    if (!CriarVariavelTabela(p.nome, tvp.Tipo, tvp)) throw new SqlErro(2715, $"Column, parameter, or variable {p.nome}: Cannot find data type {tvp.Tipo}.");
+                }
+            }
+            finally { _vars = antes; }
             ExecutarLote(sql, vars);
             foreach (var p in pars.Skip(2).Where(p => p.saida))
                 Saidas.Add((p.nome, vars[p.nome].Valor, vars[p.nome].Tipo));
@@ -425,6 +435,8 @@ public partial class Motor
                 continue;
             }
             var tipoToks = item.Skip(p).TakeWhile(t => !(t.T == TT.Op && t.S == "=")).ToList();
+            if (tipoToks.Count == 1 || (tipoToks.Count == 3 && tipoToks[1].T == TT.Dot))
+                if (Coluna.DeTipo("", tipoToks[^1].S) == null && CriarVariavelTabela(nome, tipoToks[^1].S)) continue;
             var v = new Variavel { Tipo = Lexer.Texto(tipoToks) };
             int eq = item.FindIndex(t => t.T == TT.Op && t.S == "=");
             _vars[nome] = v;
@@ -444,7 +456,14 @@ public partial class Motor
         using var cmd = Con.CreateCommand();
         cmd.CommandText = sql;
         Vincular(cmd, sql);
-        using var r = cmd.ExecuteReader();
+        SqliteDataReader r;
+        try { r = cmd.ExecuteReader(); }
+        catch (InvalidOperationException e) when (e.Message.StartsWith("Must add values"))
+        {
+            var faltam = ReVar.Matches(sql).Select(m => m.Value).Where(n => !cmd.Parameters.Contains(n)).Distinct();
+            throw new SqlErro(137, $"Must declare the scalar variable \"{string.Join("\", \"", faltam)}\".", 15);
+        }
+        using var _r = r;
         var linhas = new List<object[]>();
         cols = null;
         if (r.FieldCount > 0)
