@@ -484,7 +484,7 @@ DELETE FROM temp.is_tables; DELETE FROM temp.is_columns; DELETE FROM temp.is_con
         cmd.CommandText = @"INSERT INTO temp.is_tables SELECT @b, 'dbo', name, CASE type WHEN 'table' THEN 'BASE TABLE' ELSE 'VIEW' END FROM sqlite_master
   WHERE type IN ('table','view') AND name NOT LIKE 'sqlite\_%' ESCAPE '\' AND name NOT LIKE '\_\_tds%' ESCAPE '\';
 INSERT INTO temp.is_views SELECT @b, 'dbo', name, sql FROM sqlite_master WHERE type = 'view';
-INSERT INTO temp.is_routines SELECT @b, 'dbo', nome, CASE WHEN tipo = 'P' THEN 'PROCEDURE' ELSE 'FUNCTION' END, definicao FROM __tds_objetos;
+INSERT INTO temp.is_routines SELECT @b, 'dbo', nome, CASE WHEN tipo = 'P' THEN 'PROCEDURE' ELSE 'FUNCTION' END, definicao FROM __tds_objetos WHERE tipo <> 'TT';
 INSERT INTO temp.is_columns SELECT @b, 'dbo', m.name, p.name, p.cid + 1, p.dflt_value, CASE WHEN p.""notnull"" THEN 'NO' ELSE 'YES' END,
   CASE WHEN p.type = 'INTEGER' THEN ifnull((SELECT tipo FROM __tds_identidade i WHERE i.tabela = m.name AND i.coluna = p.name), 'int') ELSE p.type END, NULL, NULL, NULL
   FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type IN ('table','view') AND m.name NOT LIKE 'sqlite\_%' ESCAPE '\' AND m.name NOT LIKE '\_\_tds%' ESCAPE '\';
@@ -657,13 +657,24 @@ INSERT INTO temp.sys_indexes SELECT i.name, m.rowid, i.rowid, 'NONCLUSTERED' FRO
         {
             int p = 0, a = k;
             for (; a >= 0; a--) { if (ts[a].T == TT.RPar) p++; else if (ts[a].T == TT.LPar && --p == 0) break; }
-            if (a > 0 && ts[a - 1].T == TT.Ident) return FuncaoTexto(ts, a - 1);
-            if (a >= 0 && a + 1 < k) return EhTexto(ts, a + 1, false, esq) || EhTexto(ts, k - 1, true, esq);
-            return false;
+            if (a > 0 && ts[a - 1].T == TT.Ident && !ts[a - 1].IsAny("AND", "OR", "NOT", "IN", "ON", "WHERE", "SELECT", "THEN", "ELSE", "WHEN")) return FuncaoTexto(ts, a - 1, esq);
+            return a >= 0 && GrupoTexto(ts, a + 1, k, esq);
         }
-        if (!esquerda && t.T == TT.LPar) return k + 1 < ts.Count && EhTexto(ts, k + 1, false, esq);
-        if (!esquerda && t.T == TT.Ident && k + 1 < ts.Count && ts[k + 1].T == TT.LPar) return FuncaoTexto(ts, k);
-        if (t.Nome)
+        if (!esquerda && t.T == TT.LPar) return GrupoTexto(ts, k + 1, Fecha(ts, k), esq);
+        if (!esquerda && t.T == TT.Ident && k + 1 < ts.Count && ts[k + 1].T == TT.LPar) return FuncaoTexto(ts, k, esq);
+        if (esquerda && t.Is("END"))
+        {
+            int p = 0, a = k - 1, casos = 0;
+            for (; a >= 0; a--) { if (ts[a].T == TT.RPar) p++; else if (ts[a].T == TT.LPar) p--; else if (p == 0 && ts[a].Is("END")) casos++; else if (p == 0 && ts[a].Is("CASE")) { if (casos == 0) break; casos--; } }
+            return a >= 0 && ValoresCasoTexto(ts, a + 1, k, esq);
+        }
+        if (!esquerda && t.Is("CASE"))
+        {
+            int p = 0, e = k + 1, casos = 0;
+            for (; e < ts.Count; e++) { if (ts[e].T == TT.LPar) p++; else if (ts[e].T == TT.RPar) p--; else if (p == 0 && ts[e].Is("CASE")) casos++; else if (p == 0 && ts[e].Is("END")) { if (casos == 0) break; casos--; } }
+            return ValoresCasoTexto(ts, k + 1, e, esq);
+        }
+        if (t.Nome && !t.IsAny("NULL", "END", "CASE"))
         {
             int c = k;
             if (!esquerda) while (c + 2 < ts.Count && ts[c + 1].T == TT.Dot && ts[c + 2].Nome) c += 2;
@@ -672,10 +683,50 @@ INSERT INTO temp.sys_indexes SELECT i.name, m.rowid, i.rowid, 'NONCLUSTERED' FRO
         return false;
     }
 
-    static bool FuncaoTexto(List<Tok> ts, int f)
+    /// <summary>THEN/ELSE values of a CASE between ini and fim: text if one is text.</summary>
+    bool ValoresCasoTexto(List<Tok> ts, int ini, int fim, Dictionary<string, bool> esq)
+    {
+        int p = 0;
+        for (int i = ini; i < fim; i++)
+        {
+            if (ts[i].T == TT.LPar) p++; else if (ts[i].T == TT.RPar) p--;
+            else if (p == 0 && ts[i].IsAny("THEN", "ELSE") && i + 1 < fim && EhTexto(ts, i + 1, false, esq)) return true;
+        }
+        return false;
+    }
+
+    /// <summary>An expression between ini and fim (exclusive) is text: it holds || or starts with text.</summary>
+    bool GrupoTexto(List<Tok> ts, int ini, int fim, Dictionary<string, bool> esq)
+    {
+        if (ini >= fim) return false;
+        int p = 0;
+        for (int i = ini; i < fim; i++)
+        {
+            if (ts[i].T == TT.LPar) p++; else if (ts[i].T == TT.RPar) p--;
+            else if (p == 0 && ts[i].T == TT.Op && ts[i].S == "||") return true;
+            else if (p == 0 && ts[i].T == TT.Op) return false;
+            else if (p == 0 && ts[i].IsAny("SELECT")) return false;
+        }
+        return EhTexto(ts, ini, false, esq) || EhTexto(ts, fim - 1, true, esq);
+    }
+
+    bool FuncaoTexto(List<Tok> ts, int f, Dictionary<string, bool> esq)
     {
         if (ts[f].Is("tsql_convert")) return f + 2 < ts.Count && ts[f + 2].T == TT.Str && (ts[f + 2].S.Contains("char", StringComparison.OrdinalIgnoreCase) || ts[f + 2].S.Contains("text", StringComparison.OrdinalIgnoreCase));
-        if (ts[f].IsAny("ifnull", "coalesce")) return f + 2 < ts.Count && (ts[f + 2].T == TT.Str || (f + 3 < ts.Count && ts[f + 3].T == TT.Comma && false));
+        if (ts[f].IsAny("ifnull", "coalesce", "iif", "nullif", "max", "min"))
+        {
+            int fim = Fecha(ts, f + 1), p = 0, ini = f + 2;
+            for (int i = f + 2; i <= fim; i++)
+            {
+                if (i == fim || (p == 0 && ts[i].T == TT.Comma))
+                {
+                    if (!(ts[f].Is("iif") && ini == f + 2) && GrupoTexto(ts, ini, i, esq)) return true;
+                    ini = i + 1; continue;
+                }
+                if (ts[i].T == TT.LPar) p++; else if (ts[i].T == TT.RPar) p--;
+            }
+            return false;
+        }
         return FuncoesTexto.Contains(ts[f].S);
     }
 }
