@@ -591,6 +591,79 @@ public partial class Motor
         }
     }
 
+    // ---------------- MERGE ----------------
+    /// <summary>MERGE runs as UPDATE ... FROM (matched), DELETE (not matched by source) and INSERT ... SELECT (not matched).</summary>
+    void Merge(List<Tok> c)
+    {
+        int i = 1;
+        if (c[i].Is("INTO")) i++;
+        var alvo = new List<Tok>();
+        while (!c[i].IsAny("AS", "USING") && !(c[i].Nome && c[i + 1].Is("USING") && alvo.Count > 0 && alvo[^1].T != TT.Dot)) alvo.Add(c[i++]);
+        if (c[i].Is("AS")) i++;
+        string aliasAlvo = c[i].Is("USING") ? alvo[^1].S : c[i++].S;
+        i++; // USING
+        int ini = i;
+        int on = IndiceProf0De(c, "ON", i);
+        var fonte = c.GetRange(ini, on - ini);   // source and its alias
+        string aliasFonte = fonte[^1].S;
+        int p = 0, w = on + 1;
+        for (; w < c.Count; w++) { if (c[w].T == TT.LPar) p++; else if (c[w].T == TT.RPar) p--; else if (p == 0 && c[w].Is("WHEN")) break; }
+        var cond = c.GetRange(on + 1, w - on - 1);
+        var clausulas = new List<(string tipo, List<Tok> extra, List<Tok> acao)>();
+        while (w < c.Count && c[w].Is("WHEN"))
+        {
+            int k = w + 1; string tipo;
+            if (c[k].Is("MATCHED")) { tipo = "M"; k++; }
+            else { k += 2; tipo = "N"; if (k < c.Count && c[k].Is("BY")) { tipo = c[k + 1].Is("SOURCE") ? "S" : "N"; k += 2; } }
+            var extra = new List<Tok>();
+            if (c[k].Is("AND")) { k++; while (!c[k].Is("THEN")) extra.Add(c[k++]); }
+            k++; // THEN
+            int fim = k; p = 0;
+            for (; fim < c.Count; fim++) { if (c[fim].T == TT.LPar) p++; else if (c[fim].T == TT.RPar) p--; else if (p == 0 && c[fim].IsAny("WHEN", "OUTPUT")) break; }
+            clausulas.Add((tipo, extra, c.GetRange(k, fim - k)));
+            w = fim;
+        }
+        List<Tok> L(string s) => Lexer.Ler(s);
+        List<Tok> E(List<Tok> extra) => extra.Count == 0 ? new List<Tok>() : L("AND (").Concat(extra).Concat(L(")")).ToList();
+        long total = 0;
+        void Rodar(List<Tok> cmd)
+        {
+            var antes = Resultados.Count;
+            ExecutarSql(cmd);
+            total += Math.Max(0, _linhasUltimo);
+            Resultados.RemoveRange(antes, Resultados.Count - antes);
+        }
+        var juncao = new List<Tok>(alvo); juncao.Add(new Tok(TT.Quoted, aliasAlvo));
+        juncao.AddRange(L("JOIN")); juncao.AddRange(fonte); juncao.AddRange(L("ON (")); juncao.AddRange(cond); juncao.AddRange(L(")"));
+        foreach (var (tipo, extra, acao) in clausulas.Where(x => x.tipo != "N"))
+        {
+            if (tipo == "M" && acao[0].Is("UPDATE"))
+                Rodar(L($"UPDATE \"{aliasAlvo}\"").Concat(acao.Skip(1)).Concat(L("FROM")).Concat(juncao).Concat(extra.Count > 0 ? L("WHERE (").Concat(extra).Concat(L(")")) : new List<Tok>()).ToList());
+            else if (tipo == "M" && acao[0].Is("DELETE"))
+                Rodar(L($"DELETE \"{aliasAlvo}\" FROM").Concat(juncao).Concat(extra.Count > 0 ? L("WHERE (").Concat(extra).Concat(L(")")) : new List<Tok>()).ToList());
+            else if (tipo == "S")
+            {
+                var naoExiste = L("WHERE NOT EXISTS (SELECT 1 FROM").Concat(fonte).Concat(L("WHERE")).Concat(cond).Concat(L(")")).Concat(E(extra)).ToList();
+                if (acao[0].Is("DELETE")) Rodar(L($"DELETE \"{aliasAlvo}\" FROM").Concat(alvo).Concat(new[] { new Tok(TT.Quoted, aliasAlvo) }).Concat(naoExiste).ToList());
+                else Rodar(L($"UPDATE \"{aliasAlvo}\"").Concat(acao.Skip(1)).Concat(L("FROM")).Concat(alvo).Concat(new[] { new Tok(TT.Quoted, aliasAlvo) }).Concat(naoExiste).ToList());
+            }
+        }
+        foreach (var (tipo, extra, acao) in clausulas.Where(x => x.tipo == "N"))
+        {
+            // INSERT (cols) VALUES (vals) -> INSERT INTO alvo (cols) SELECT vals FROM fonte WHERE NOT EXISTS (...)
+            int a = 1;
+            var cols = new List<Tok>();
+            if (acao[a].T == TT.LPar) { int f = Fecha(acao, a); cols = acao.GetRange(a, f - a + 1); a = f + 1; }
+            var vals = new List<Tok>();
+            if (acao[a].Is("VALUES")) { int f = Fecha(acao, a + 1); vals = acao.GetRange(a + 2, f - a - 2); }
+            var cmd = L("INSERT INTO").Concat(alvo).Concat(cols).Concat(L("SELECT")).Concat(vals).Concat(L("FROM")).Concat(fonte)
+                .Concat(L("WHERE NOT EXISTS (SELECT 1 FROM")).Concat(alvo).Concat(new[] { new Tok(TT.Quoted, aliasAlvo) }).Concat(L("WHERE")).Concat(cond).Concat(L(")")).Concat(E(extra)).ToList();
+            Rodar(cmd);
+        }
+        _linhasUltimo = total;
+        Resultados.Add(new Resultado { Afetadas = total });
+    }
+
     // ---------------- BACKUP / RESTORE ----------------
     void CopiaSeguranca(List<Tok> c)
     {

@@ -397,6 +397,7 @@ public partial class Motor
                 if (Ddl(c)) return;
                 break;
             case "BACKUP": case "RESTORE": CopiaSeguranca(c); return;
+            case "MERGE": Merge(c); return;
         }
         ExecutarSql(c);
     }

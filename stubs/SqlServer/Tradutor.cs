@@ -188,6 +188,7 @@ public static class Divisor
         if (atual.Count == 0) return true;
         var prim = atual[0];
         var ant = atual[^1];
+        if (prim.Is("MERGE")) return false;
         if (t.Is("END")) return caso == 0;
         if (prim.Is("WITH") && ant.T == TT.RPar && t.IsAny("SELECT", "INSERT", "UPDATE", "DELETE", "MERGE"))
         {
