@@ -189,6 +189,7 @@ public partial class Motor
                 continue;
             }
         }
+        Pivot(ts);
         ForXmlPath(ts);
         Top(ts);
         Output(ts);
@@ -533,6 +534,59 @@ INSERT INTO temp.sys_procedures SELECT name, object_id, type, 1 FROM temp.sys_ob
 INSERT INTO temp.sys_sysobjects SELECT name, object_id, type, type FROM temp.sys_objects;
 INSERT INTO temp.sys_columns SELECT p.name, m.rowid, p.cid + 1 FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type IN ('table','view');
 INSERT INTO temp.sys_indexes SELECT i.name, m.rowid, i.rowid, 'NONCLUSTERED' FROM sqlite_master i JOIN sqlite_master m ON m.name = i.tbl_name AND m.type = 'table' WHERE i.type = 'index';");
+    }
+
+    /// <summary>FROM src [a] PIVOT (AGG(x) FOR col IN ([v1], ...)) P -> FROM (SELECT others, AGG(CASE WHEN col = v1 THEN x END) "v1", ... FROM src a GROUP BY others) P</summary>
+    void Pivot(List<Tok> ts)
+    {
+        for (int i = 1; i < ts.Count; i++)
+        {
+            if (!ts[i].Is("PIVOT") || ts[i + 1].T != TT.LPar) continue;
+            int fim = Fecha(ts, i + 1);
+            // source: back to FROM
+            int from = i - 1;
+            while (from >= 0 && !ts[from].Is("FROM")) from--;
+            if (from < 0) continue;
+            var fonte = ts.GetRange(from + 1, i - from - 1);
+            var corpo = ts.GetRange(i + 2, fim - i - 2);
+            int forI = corpo.FindIndex(t => t.Is("FOR"));
+            var agg = corpo.Take(forI).ToList();
+            int inI = corpo.FindIndex(forI, t => t.Is("IN"));
+            var col = corpo.GetRange(forI + 1, inI - forI - 1);
+            var valores = DividirVirgulas(corpo.GetRange(inI + 2, corpo.Count - inI - 3)).Select(v => v[0].S).ToList();
+            string tabela = fonte[0].S;
+            var colunas = new List<string>();
+            using (var cmd = Con.CreateCommand())
+            {
+                cmd.CommandText = "SELECT name FROM pragma_table_info(@t)";
+                cmd.Parameters.AddWithValue("@t", tabela);
+                using var r = cmd.ExecuteReader();
+                while (r.Read()) colunas.Add(r.GetString(0));
+            }
+            var usadas = new HashSet<string>(agg.Concat(col).Where(t => t.Nome).Select(t => t.S), StringComparer.OrdinalIgnoreCase);
+            var outras = colunas.Where(c => !usadas.Contains(c)).Select(c => "\"" + c + "\"").ToList();
+            // AGG ( x ) -> AGG(CASE WHEN col = v THEN x END)
+            int ap = agg.FindIndex(t => t.T == TT.LPar);
+            var fn = agg.Take(ap).ToList();
+            var x = agg.GetRange(ap + 1, agg.Count - ap - 2);
+            var sel = new List<Tok>(Lexer.Ler("(SELECT"));
+            foreach (var o in outras) { sel.AddRange(Lexer.Ler(o)); sel.Add(new Tok(TT.Comma, ",")); }
+            for (int k = 0; k < valores.Count; k++)
+            {
+                if (k > 0) sel.Add(new Tok(TT.Comma, ","));
+                string v = valores[k];
+                var lit = double.TryParse(v, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _) ? new Tok(TT.Num, v) : new Tok(TT.Str, v);
+                sel.AddRange(fn); sel.Add(new Tok(TT.LPar, "(")); sel.AddRange(Lexer.Ler("CASE WHEN")); sel.AddRange(col);
+                sel.Add(new Tok(TT.Op, "=")); sel.Add(lit); sel.Add(new Tok(TT.Ident, "THEN")); sel.AddRange(x); sel.Add(new Tok(TT.Ident, "END"));
+                sel.Add(new Tok(TT.RPar, ")")); sel.Add(new Tok(TT.Quoted, v));
+            }
+            sel.Add(new Tok(TT.Ident, "FROM")); sel.AddRange(fonte);
+            if (outras.Count > 0) { sel.AddRange(Lexer.Ler("GROUP BY " + string.Join(", ", outras))); }
+            sel.Add(new Tok(TT.RPar, ")"));
+            ts.RemoveRange(from + 1, fim - from);
+            ts.InsertRange(from + 1, sel);
+            i = from + sel.Count;
+        }
     }
 
     /// <summary>(SELECT ', ', x AS [data()] FROM ... FOR XML PATH('')) -> (SELECT group_concat(', ' || x, '') FROM ...)</summary>
