@@ -33,8 +33,61 @@ public static class Funcoes
     static DateTime D(object v) => Datas.Ler(v);
     static string T(DateTime d) => Datas.Texto(d);
 
+    // Latin1_General_CI_AS: case-insensitive, accents ordered next to their base letter
+    const string ComAcento = "áàâãäéèêëíìîïóòôõöúùûüçñÁÀÂÃÄÉÈÊËÍÌÎÏÓÒÔÕÖÚÙÛÜÇÑ";
+    const string SemAcento = "aaaaaeeeeiiiiooooouuuucnAAAAAEEEEIIIIOOOOOUUUUCN";
+    static string Base(string s)
+    {
+        if (s.IndexOfAny(ComAcento.ToCharArray()) < 0) return s;
+        var a = s.ToCharArray();
+        for (int i = 0; i < a.Length; i++) { int k = ComAcento.IndexOf(a[i]); if (k >= 0) a[i] = SemAcento[k]; }
+        return new string(a);
+    }
+    public static int Comparar(string a, string b)
+    {
+        int r = string.Compare(Base(a), Base(b), StringComparison.OrdinalIgnoreCase);
+        return r != 0 ? r : string.Compare(a, b, StringComparison.OrdinalIgnoreCase);
+    }
+
+    static readonly System.Collections.Concurrent.ConcurrentDictionary<string, System.Text.RegularExpressions.Regex> Padroes = new();
+    /// <summary>T-SQL LIKE: % _ [abc] [a-z] [^a], case-insensitive.</summary>
+    public static long? Like(object padrao, object valor, object escape)
+    {
+        if (padrao == null || valor == null) return null;
+        string p = Str(padrao);
+        string esc = escape == null ? null : Str(escape);
+        var re = Padroes.GetOrAdd(p + "\u0001" + esc, _ =>
+        {
+            var sb = new StringBuilder("^");
+            for (int i = 0; i < p.Length; i++)
+            {
+                char ch = p[i];
+                if (esc != null && esc.Length == 1 && ch == esc[0] && i + 1 < p.Length) { sb.Append(System.Text.RegularExpressions.Regex.Escape(p[++i].ToString())); continue; }
+                if (ch == '%') sb.Append(".*");
+                else if (ch == '_') sb.Append('.');
+                else if (ch == '[')
+                {
+                    int f = p.IndexOf(']', i + 1);
+                    if (f < 0) { sb.Append("\\["); continue; }
+                    string conj = p.Substring(i + 1, f - i - 1);
+                    bool neg = conj.StartsWith("^");
+                    if (neg) conj = conj.Substring(1);
+                    sb.Append('[').Append(neg ? "^" : "").Append(conj.Replace("\\", "\\\\").Replace("[", "\\[")).Append(']');
+                    i = f;
+                }
+                else sb.Append(System.Text.RegularExpressions.Regex.Escape(ch.ToString()));
+            }
+            sb.Append('$');
+            return new System.Text.RegularExpressions.Regex(sb.ToString(), System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline | System.Text.RegularExpressions.RegexOptions.CultureInvariant);
+        });
+        return re.IsMatch(Str(valor)) ? 1L : 0L;
+    }
+
     public static void Registrar(SqliteConnection c, Motor m)
     {
+        c.CreateCollation("NOCASE", Comparar);
+        c.CreateFunction("like", (object p, object v) => Like(p, v, null), true);
+        c.CreateFunction("like", (object p, object v, object e) => Like(p, v, e), true);
         c.CreateFunction("tsql_getdate", () => T(DateTime.Now), false);
         c.CreateFunction("tsql_getutcdate", () => T(DateTime.UtcNow), false);
         c.CreateFunction("tsql_newid", () => Guid.NewGuid().ToString().ToUpperInvariant(), false);

@@ -51,6 +51,8 @@ public partial class Motor
 
     static readonly HashSet<string> PartesData = new(StringComparer.OrdinalIgnoreCase) { "DATEADD", "DATEDIFF", "DATEPART", "DATENAME", "DATEDIFF_BIG" };
 
+    static readonly System.Text.RegularExpressions.Regex ReDataLiteral = new(@"^\d{4}-\d\d-\d\d([ T]\d\d:\d\d(:\d\d(\.\d{1,3})?)?)?$");
+
     public string Traduzir(List<Tok> entrada) => Lexer.Texto(Reescrever(entrada));
 
     List<Tok> Reescrever(List<Tok> entrada)
@@ -75,6 +77,7 @@ public partial class Motor
             if (t.T == TT.LPar && i > 0 && i + 2 < ts.Count && ts[i + 1].IsAny("NOLOCK", "READUNCOMMITTED", "ROWLOCK", "UPDLOCK", "HOLDLOCK", "READPAST") && ts[i + 2].T == TT.RPar)
             { ts.RemoveRange(i, 3); i--; continue; }
             if (t.T == TT.Str && t.N) { ts[i] = new Tok(TT.Str, t.S); }
+            if (t.T == TT.Str && t.S.Length >= 10 && t.S.Length <= 23 && ReDataLiteral.IsMatch(t.S) && Datas.TentarLer(t.S, out var dl)) ts[i] = new Tok(TT.Str, Datas.Texto(dl));
             if (t.T == TT.Ident && t.Is("COLLATE") && i + 1 < ts.Count) { ts[i + 1] = new Tok(TT.Ident, "NOCASE"); i++; continue; }
             if (t.T == TT.Ident && t.IsAny("CURRENT_TIMESTAMP") && !chamada) { ts[i] = new Tok(TT.Ident, "tsql_getdate()"); continue; }
             if (t.T == TT.Var)
