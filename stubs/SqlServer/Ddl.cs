@@ -13,7 +13,12 @@ public partial class Motor
     {
         // [db].[dbo].[X] / dbo.X / X
         string nome = c[i].S;
-        while (i + 2 < c.Count && c[i + 1].T == TT.Dot && c[i + 2].Nome) { i += 2; nome = c[i].S; }
+        while (i + 2 < c.Count && c[i + 1].T == TT.Dot && (c[i + 2].Nome || c[i + 2].T == TT.Dot))
+        {
+            i++;
+            while (c[i + 1].T == TT.Dot) i++;
+            i++; nome = c[i].S;
+        }
         i++;
         return nome;
     }
@@ -467,6 +472,27 @@ public partial class Motor
                 case "sp_configure": case "sp_dboption": case "sp_updatestats": case "sp_msforeachtable": case "sp_addlogin": case "sp_adduser":
                 case "sp_grantdbaccess": case "sp_addrolemember": case "sp_changedbowner": case "sp_recompile": case "sp_refreshview": case "sp_detach_db":
                     Resultados.Add(new Resultado()); return;
+                case "sp_tablecollations_100": case "sp_tablecollations_90": case "sp_tablecollations":
+                    {
+                        string t = Convert.ToString(args[0].valor).Split('.').Last().Trim('[', ']');
+                        var cols = new List<Coluna> { new Coluna { Nome = "colid", Tipo = "int" }, new Coluna { Nome = "name", Tipo = "nvarchar", Tamanho = 128 },
+                            new Coluna { Nome = "tds_collation", Tipo = "varbinary", Tamanho = 5 }, new Coluna { Nome = "collation_name", Tipo = "nvarchar", Tamanho = 128 } };
+                        var linhas = new List<object[]>();
+                        using (var cmd = Con.CreateCommand())
+                        {
+                            cmd.CommandText = "SELECT cid + 1, name, type FROM pragma_table_info(@t)";
+                            cmd.Parameters.AddWithValue("@t", t);
+                            using var r = cmd.ExecuteReader();
+                            while (r.Read())
+                            {
+                                string tp = r.IsDBNull(2) ? "" : r.GetString(2).ToLowerInvariant();
+                                bool texto = tp.Contains("char") || tp.Contains("text");
+                                linhas.Add(new object[] { r.GetInt64(0), r.GetString(1), texto ? TdsEscritor.Collation : null, texto ? "SQL_Latin1_General_CP1_CI_AS" : null });
+                            }
+                        }
+                        Resultados.Add(new Resultado { Colunas = cols, Linhas = linhas });
+                        return;
+                    }
                 case "sp_rename":
                     {
                         string velho = Convert.ToString(args[0].valor).Split('.').Last().Trim('[', ']'), novo = Convert.ToString(args[1].valor);
@@ -589,6 +615,80 @@ public partial class Motor
             Resultados.RemoveRange(antes, Resultados.Count - antes);
             return Lexer.Ler($"(SELECT * FROM temp.\"{varTab}\")");
         }
+    }
+
+    // ---------------- BULK LOAD ----------------
+    string _bulkTabela;
+
+    /// <summary>insert bulk T (cols) with (...): the table that the next BULK LOAD message fills.</summary>
+    void InserirBulk(List<Tok> c)
+    {
+        int i = 2; _bulkTabela = NomeObjeto(c, ref i);
+        Resultados.Add(new Resultado());
+    }
+
+    /// <summary>BULK LOAD message: COLMETADATA, ROW tokens, DONE; rows go into the table named by insert bulk.</summary>
+    public void CarregarBulk(TdsBuffer b)
+    {
+        if (_bulkTabela == null) throw new SqlErro(4022, "Bulk load data was expected but not sent.");
+        var tipos = new List<TdsBuffer.TipoTds>(); var nomes = new List<string>();
+        long n = 0;
+        string tabela = _bulkTabela; _bulkTabela = null;
+        string alvo = tabela.StartsWith("#") ? $"temp.\"{tabela}\"" : $"\"{tabela}\"";
+        SqliteCommand cmd = null;
+        while (!b.Fim)
+        {
+            byte tok = b.Byte();
+            if (tok == 0x81)
+            {
+                int cnt = b.UShort();
+                for (int k = 0; k < cnt; k++)
+                {
+                    b.UInt(); b.UShort();
+                    var ti = b.LerTipo();
+                    if (ti.T == 0x22 || ti.T == 0x23 || ti.T == 0x63) { int partes = b.Byte(); for (int z = 0; z < partes; z++) b.Unicode(b.UShort()); }
+                    tipos.Add(ti); nomes.Add(b.BVarchar());
+                }
+                cmd = Con.CreateCommand();
+                cmd.CommandText = $"INSERT INTO {alvo} ({string.Join(", ", nomes.Select(x => "\"" + x + "\""))}) VALUES ({string.Join(", ", nomes.Select((_, k) => "@p" + k))})";
+            }
+            else if (tok == 0xD1)
+            {
+                cmd.Parameters.Clear();
+                for (int k = 0; k < tipos.Count; k++)
+                {
+                    var ti = tipos[k];
+                    object v;
+                    if (ti.T == 0x22 || ti.T == 0x23 || ti.T == 0x63)
+                    {
+                        int tp = b.Byte();
+                        if (tp == 0) v = null;
+                        else { b.Bytes(tp + 8); v = b.LerDadoTexto(ti); }
+                    }
+                    else if (ti.T == 0x6A || ti.T == 0x6C)
+                    {
+                        // Mono's SqlBulkCopy writes the length of the column metadata, then the sign and all 16 bytes
+                        int len = b.Byte();
+                        if (len == 0) v = null;
+                        else
+                        {
+                            byte sinal = b.Byte();
+                            decimal d = (decimal)new System.Numerics.BigInteger(b.Bytes(16), isUnsigned: true, isBigEndian: false);
+                            for (int z = 0; z < ti.Escala; z++) d /= 10;
+                            v = (double)(sinal == 0 ? -d : d);
+                        }
+                    }
+                    else v = b.LerDado(ti).valor;
+                    cmd.Parameters.AddWithValue("@p" + k, v ?? DBNull.Value);
+                }
+                cmd.ExecuteNonQuery();
+                n++;
+            }
+            else if (tok == 0xFD) break;
+            else break;
+        }
+        cmd?.Dispose();
+        Resultados.Add(new Resultado { Afetadas = n });
     }
 
     // ---------------- MERGE ----------------

@@ -78,6 +78,7 @@ public partial class Motor
     public List<(string nome, object valor, string tipo)> Saidas = new();
     Dictionary<string, Variavel> _vars = new(StringComparer.OrdinalIgnoreCase);
     long _linhasUltimo;
+    bool _fmtOnly;
     readonly HashSet<int> _identidadeNaLista = new();
     object _identidade;
     SqlErro _erroCatch;
@@ -398,6 +399,7 @@ public partial class Motor
                 break;
             case "BACKUP": case "RESTORE": CopiaSeguranca(c); return;
             case "MERGE": Merge(c); return;
+            case "INSERT": if (c.Count > 1 && c[1].Is("BULK")) { InserirBulk(c); return; } break;
         }
         ExecutarSql(c);
     }
@@ -415,6 +417,7 @@ public partial class Motor
             return;
         }
         if (c.Count > 2 && c[1].Is("NOCOUNT")) { NoCount = c[2].Is("ON"); return; }
+        if (c.Count > 2 && c[1].Is("FMTONLY")) { _fmtOnly = c[2].Is("ON"); return; }
         // SET TRANSACTION ISOLATION LEVEL, SET ANSI_*, SET DATEFORMAT, SET IDENTITY_INSERT, SET XACT_ABORT ...: accepted
     }
 
@@ -469,7 +472,7 @@ public partial class Motor
         cols = null;
         if (r.FieldCount > 0)
         {
-            while (r.Read())
+            while (!(_fmtOnly && tipar) && r.Read())
             {
                 var l = new object[r.FieldCount];
                 for (int i = 0; i < l.Length; i++) l[i] = r.IsDBNull(i) ? null : r.GetValue(i);

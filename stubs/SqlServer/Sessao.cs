@@ -35,6 +35,7 @@ public class Sessao
                     case 0x01: Lote(dados); break;
                     case 0x03: Rpc(dados); break;
                     case 0x0E: Transacao(dados); break;
+                    case 0x07: Bulk(dados); break;
                     case 0x06:
                         _esc.Done(0xFD, TdsEscritor.DoneAttn, 0); _esc.Enviar(); break;
                     default:
@@ -120,7 +121,14 @@ public class Sessao
         var b = new TdsBuffer(d);
         b.PularAllHeaders();
         string sql = Encoding.Unicode.GetString(d, b.P, d.Length - b.P);
+        if (Environment.GetEnvironmentVariable("TDS_DEBUG") == "1") Console.Error.WriteLine("BATCH: " + sql);
         Responder(() => _motor.ExecutarLote(sql, null), false);
+    }
+
+    void Bulk(byte[] d)
+    {
+        if (Environment.GetEnvironmentVariable("TDS_DEBUG") == "1") Console.Error.WriteLine("BULK: " + Convert.ToHexString(d, 0, Math.Min(d.Length, 400)));
+        Responder(() => _motor.CarregarBulk(new TdsBuffer(d)), false);
     }
 
     void Rpc(byte[] d)
