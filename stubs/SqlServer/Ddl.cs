@@ -795,8 +795,11 @@ public partial class Motor
             string real = Bases.NomeReal(nome) ?? nome;
             if (real.Equals(Base, StringComparison.OrdinalIgnoreCase)) throw new SqlErro(3101, "Exclusive access could not be obtained because the database is in use.");
             SqliteConnection.ClearAllPools();
-            foreach (var f in new[] { "-wal", "-shm" }) File.Delete(Bases.Arquivo(real) + f);
-            File.Copy(arquivo, Bases.Arquivo(real), true);
+            string destino = Bases.Arquivo(real);
+            File.Copy(arquivo, destino + ".restore", true);
+            foreach (var f in new[] { "-wal", "-shm" }) File.Delete(destino + f);
+            File.Move(destino + ".restore", destino, true);
+            Bases.Geracao.AddOrUpdate(real, 1, (_, g) => g + 1);
             Mensagens.Add($"RESTORE DATABASE successfully processed.");
         }
         Resultados.Add(new Resultado());

@@ -39,6 +39,9 @@ public static class Bases
 
     public static bool Existe(string nome) => NomeReal(nome) != null;
 
+    /// <summary>Raised when a database file is replaced (RESTORE): sessions reopen it before their next request.</summary>
+    public static readonly System.Collections.Concurrent.ConcurrentDictionary<string, int> Geracao = new(StringComparer.OrdinalIgnoreCase);
+
     public static List<string> Listar() => Directory.GetFiles(Pasta, "*.db").Select(Path.GetFileNameWithoutExtension)
         .OrderBy(n => n == "master" ? 0 : 1).ThenBy(n => n).ToList();
 
@@ -85,6 +88,17 @@ public partial class Motor
     int _nivel;
 
     public Motor(int spid) { _spid = spid; }
+    int _geracao;
+
+    /// <summary>Reopens the database when its file was replaced by a RESTORE of another session.</summary>
+    public void Verificar()
+    {
+        if (Base == null || Bases.Geracao.GetValueOrDefault(Base) == _geracao) return;
+        string b = Base;
+        Con?.Close(); Con?.Dispose(); Con = null; TranCount = 0; Base = null;
+        Usar(b);
+        NovaBase = null;
+    }
 
     public void Fechar()
     {
@@ -113,6 +127,7 @@ public partial class Motor
         }
         if (Base != null && Base != real) NovaBase = real;
         Base = real;
+        _geracao = Bases.Geracao.GetValueOrDefault(real);
         _esquema = null;
     }
 
@@ -135,7 +150,7 @@ public partial class Motor
     // ---------------- transactions ----------------
     public void Iniciar()
     {
-        if (TranCount == 0) { Exec("BEGIN"); MudancasTransacao.Add(8); }
+        if (TranCount == 0) { Exec("BEGIN IMMEDIATE"); MudancasTransacao.Add(8); }
         TranCount++;
     }
 

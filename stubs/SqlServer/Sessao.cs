@@ -216,6 +216,7 @@ public class Sessao
     void Responder(Action executar, bool rpc)
     {
         SqlErro erro = null;
+        _motor.Verificar();
         _motor.Resultados.Clear();
         _motor.Mensagens.Clear();
         try { executar(); }
