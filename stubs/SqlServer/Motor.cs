@@ -542,13 +542,21 @@ public partial class Motor
             return;
         }
         _identidadeNaLista.Clear();
+        _dicas.Clear();
         if (c[0].Is("SELECT"))
         {
             int from = IndiceProf0(c, "FROM");
-            var itens = DividirVirgulas(c.GetRange(1, (from > 0 ? from : c.Count) - 1));
-            for (int k = 0; k < itens.Count; k++)
-                if (itens[k].Any(t => t.IsAny("SCOPE_IDENTITY", "IDENT_CURRENT") || (t.T == TT.Var && t.S.Equals("@@IDENTITY", StringComparison.OrdinalIgnoreCase))))
-                    _identidadeNaLista.Add(k);
+            int ini = 1;
+            if (c.Count > 1 && c[1].IsAny("DISTINCT", "ALL")) ini++;
+            if (c.Count > ini + 1 && c[ini].Is("TOP")) ini += c[ini + 1].T == TT.LPar ? Fecha(c, ini + 1) - ini + 1 : 2;
+            var itens = from > ini || (from < 0 && c.Count > ini) ? DividirVirgulas(c.GetRange(ini, (from > 0 ? from : c.Count) - ini)) : new List<List<Tok>>();
+            if (!itens.Any(it => it.Any(t => t.T == TT.Op && t.S == "*") && it.Count <= 3))
+                for (int k = 0; k < itens.Count; k++)
+                {
+                    if (itens[k].Any(t => t.IsAny("SCOPE_IDENTITY", "IDENT_CURRENT") || (t.T == TT.Var && t.S.Equals("@@IDENTITY", StringComparison.OrdinalIgnoreCase))))
+                        _identidadeNaLista.Add(k);
+                    _dicas[k] = Dica(itens[k]);
+                }
         }
         string sql = Traduzir(c);
         var linhas = Consultar(sql, out var cols, tipar: true);
@@ -621,7 +629,7 @@ public partial class Motor
                 if (decl[i] == "INTEGER") col = new Coluna { Nome = nome, Tipo = TipoIdentidade(nome), Identity = true };
                 else col = Coluna.DeTipo(nome, decl[i]);
             }
-            if (col == null) col = Inferir(nome, linhas, i, _identidadeNaLista.Contains(i));
+            if (col == null) col = Inferir(nome, linhas, i, _identidadeNaLista.Contains(i), _dicas.GetValueOrDefault(i));
             col.Nome = nome;
             cols.Add(col);
             foreach (var l in linhas) l[i] = Converter(col, l[i]);
@@ -629,8 +637,50 @@ public partial class Motor
         return cols;
     }
 
-    static Coluna Inferir(string nome, List<object[]> linhas, int i, bool escala0)
+    readonly Dictionary<int, Coluna> _dicas = new();
+
+    /// <summary>Type an expression of the select list points to: a CAST/CONVERT target, a decimal literal or a typed column it uses.</summary>
+    Coluna Dica(List<Tok> item)
     {
+        var ts = item;
+        int asI = ts.FindLastIndex(t => t.Is("AS"));
+        if (asI > 0 && asI == ts.Count - 2) ts = ts.Take(asI).ToList();
+        if (ts.Count == 0 || ts.Any(t => t.IsAny("COUNT", "COUNT_BIG", "LEN", "DATALENGTH", "CHARINDEX", "DATEDIFF", "DATEPART", "YEAR", "MONTH", "DAY", "ROW_NUMBER", "RANK", "DENSE_RANK"))) return null;
+        var f = ts.FindIndex(t => t.IsAny("CAST", "CONVERT") );
+        if (f == 0)
+        {
+            string tipo = null;
+            if (ts[0].Is("CONVERT")) { int v = ts.FindIndex(t => t.T == TT.Comma); if (v > 2) tipo = Lexer.Texto(ts.GetRange(2, v - 2)); }
+            else { int a = ts.FindLastIndex(t => t.Is("AS")); if (a > 0) tipo = Lexer.Texto(ts.GetRange(a + 1, ts.Count - a - 2)); }
+            if (tipo != null) { var c = Coluna.DeTipo("", tipo.Replace(" ", "")); if (c != null) return c; }
+        }
+        Esquema();
+        Coluna melhor = null;
+        foreach (var t in ts)
+        {
+            if (t.T == TT.Num && t.S.Contains('.')) return new Coluna { Tipo = "decimal", Precisao = 38, Escala = (byte)Math.Max(2, t.S.Length - t.S.IndexOf('.') - 1) };
+            if (!t.Nome || !_tiposColunas.TryGetValue(t.S, out var tp)) continue;
+            var c = Coluna.DeTipo("", tp);
+            if (c == null) continue;
+            if (c.Tipo is "decimal" or "money" or "float" or "real") return new Coluna { Tipo = "decimal", Precisao = 38, Escala = c.Tipo == "decimal" ? c.Escala : (byte)4 };
+            melhor ??= c;
+        }
+        return melhor;
+    }
+
+    static Coluna Inferir(string nome, List<object[]> linhas, int i, bool escala0, Coluna dica)
+    {
+        if (dica != null && linhas.All(l => l[i] == null || l[i] is long || (dica.Tipo is "decimal" && l[i] is double)
+            || (dica.Tipo is "datetime" or "date" && l[i] is string s && Datas.TentarLer(s, out _))
+            || (dica.Tipo is "varchar" or "nvarchar" && l[i] is string)))
+        {
+            if (dica.Tipo is "decimal" or "datetime" or "date" or "varchar" or "nvarchar" || linhas.All(l => l[i] == null))
+            {
+                var d = Coluna.DeTipo(nome, dica.Tipo == "decimal" ? $"decimal({dica.Precisao},{dica.Escala})" : dica.Tipo + (dica.Tipo.EndsWith("char") ? "(max)" : "")) ?? dica;
+                if (d.Tipo == "date") d.Tipo = "datetime";
+                return d;
+            }
+        }
         bool temLong = false, temDouble = false, temTexto = false, temBlob = false, todasDatas = true;
         long min = 0, max = 0; int escala = 0, tam = 0;
         foreach (var l in linhas)

@@ -9,9 +9,12 @@ public partial class Motor
     Dictionary<string, bool> _esquema;
     HashSet<string> _funcoesTabela;
 
+    readonly Dictionary<string, string> _tiposColunas = new(StringComparer.OrdinalIgnoreCase);
+
     Dictionary<string, bool> Esquema()
     {
         if (_esquema != null) return _esquema;
+        _tiposColunas.Clear();
         var r = new Dictionary<string, bool>(StringComparer.OrdinalIgnoreCase);
         using var cmd = Con.CreateCommand();
         cmd.CommandText = "SELECT p.name, p.type FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type IN ('table','view')";
@@ -21,6 +24,7 @@ public partial class Motor
                 string n = rd.GetString(0); string t = rd.IsDBNull(1) ? "" : rd.GetString(1).ToLowerInvariant();
                 bool texto = t.Contains("char") || t.Contains("text") || t.Contains("uniqueidentifier") || t.Contains("xml") || t.Contains("sysname");
                 if (!r.ContainsKey(n)) r[n] = texto;
+                if (!_tiposColunas.ContainsKey(n) && t.Length > 0 && t != "integer") _tiposColunas[n] = t;
             }
         _funcoesTabela = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         cmd.CommandText = "SELECT nome FROM __tds_objetos WHERE tipo IN ('IF','TF')";
