@@ -145,9 +145,13 @@ public partial class Motor
                     return true;
                 }
             case ("ALTER", "TABLE"):
-                AlterarTabela(c);
-                _esquema = null;
-                return true;
+                {
+                    AlterarTabela(c);
+                    int k = 2; string tab = NomeObjeto(c, ref k);
+                    GatilhosDeData(tab, tab.StartsWith("#"));
+                    _esquema = null;
+                    return true;
+                }
         }
         return false;
     }
@@ -280,12 +284,40 @@ public partial class Motor
         if (identidade.Count > 0) restricoes.RemoveAll(r => r.StartsWith("PRIMARY KEY"));
         string sql = $"CREATE {(temporaria ? "TEMP " : "")}TABLE \"{nome}\" ({string.Join(", ", defs.Concat(restricoes))})";
         Exec2(sql);
+        GatilhosDeData(nome, temporaria);
         if (!temporaria)
             foreach (var (col, tipo) in identidade)
             {
                 Escalar("INSERT INTO __tds_identidade (tabela, coluna, tipo) VALUES (@t, @c, @y)", ("@t", nome), ("@c", col), ("@y", tipo));
                 _tiposIdentidade = null;
             }
+    }
+
+    /// <summary>date/datetime columns keep SQL Server's values: a written value is converted to the column type
+    /// (a date loses its time, text in another date format becomes 'yyyy-MM-dd HH:mm:ss.fff').</summary>
+    void GatilhosDeData(string tabela, bool temporaria)
+    {
+        string esquema = temporaria ? "temp." : "";
+        var cols = new List<(string nome, string tipo)>();
+        using (var cmd = Con.CreateCommand())
+        {
+            cmd.CommandText = $"SELECT name, type FROM {(temporaria ? "temp." : "main.")}pragma_table_info(@t)";
+            cmd.Parameters.AddWithValue("@t", tabela);
+            using var r = cmd.ExecuteReader();
+            while (r.Read())
+            {
+                string t = r.IsDBNull(1) ? "" : r.GetString(1).ToLowerInvariant();
+                if (t.StartsWith("text ")) t = t.Substring(5);
+                if (t is "date" or "datetime" or "smalldatetime" or "datetime2" || t.StartsWith("datetime2(")) cols.Add((r.GetString(0), t == "date" ? "date" : "datetime"));
+            }
+        }
+        string q = tabela.Replace("\"", "\"\"");
+        Exec($"DROP TRIGGER IF EXISTS {esquema}\"__data_ins_{q}\"; DROP TRIGGER IF EXISTS {esquema}\"__data_upd_{q}\";");
+        if (cols.Count == 0) return;
+        string sets = string.Join(", ", cols.Select(c => $"\"{c.nome}\" = tsql_convert('{c.tipo}', \"{c.nome}\")"));
+        string lista = string.Join(", ", cols.Select(c => $"\"{c.nome}\""));
+        Exec($"CREATE {(temporaria ? "TEMP " : "")}TRIGGER \"__data_ins_{q}\" AFTER INSERT ON \"{q}\" BEGIN UPDATE \"{q}\" SET {sets} WHERE rowid = NEW.rowid; END;" +
+             $"CREATE {(temporaria ? "TEMP " : "")}TRIGGER \"__data_upd_{q}\" AFTER UPDATE OF {lista} ON \"{q}\" BEGIN UPDATE \"{q}\" SET {sets} WHERE rowid = NEW.rowid; END;");
     }
 
     void AlterarTabela(List<Tok> c)
@@ -413,6 +445,7 @@ public partial class Motor
         Exec2($"DROP TABLE \"{real}\"");
         Exec2($"ALTER TABLE \"__novo_{real}\" RENAME TO \"{real}\"");
         foreach (var ix in indices) Exec2(ix);
+        GatilhosDeData(real, false);
     }
 
     // ---------------- EXEC ----------------

@@ -174,6 +174,7 @@ public partial class Motor
     public static SqlErro TraduzirErro(SqliteException e)
     {
         string m = e.Message;
+        if (SqlErro.Ultimo != null && m.Contains(SqlErro.Ultimo.Message)) return SqlErro.Ultimo;
         var um = Regex.Match(m, @"UNIQUE constraint failed: ([^']+)");
         if (um.Success)
         {
