@@ -7,6 +7,18 @@ namespace SqlServerStandIn;
 public partial class Motor
 {
     public string MensagemErro => _erroCatch?.Message;
+
+    public long? IdObjeto(string nome)
+    {
+        string n = nome.Split('.').Last().Trim('[', ']');
+        var r = Escalar(n.StartsWith("#") ? "SELECT rowid FROM sqlite_temp_master WHERE name = @n" :
+            "SELECT rowid FROM sqlite_master WHERE name = @n COLLATE NOCASE AND type IN ('table','view') UNION ALL SELECT 100000 + rowid FROM __tds_objetos WHERE nome = @n", ("@n", n));
+        return r == null ? null : Convert.ToInt64(r);
+    }
+
+    public string NomeObjetoId(long id) => (string)(id >= 100000
+        ? Escalar("SELECT nome FROM __tds_objetos WHERE rowid = @i", ("@i", id - 100000))
+        : Escalar("SELECT name FROM sqlite_master WHERE rowid = @i", ("@i", id)));
     public long? NumeroErro => _erroCatch?.Numero;
 
     static string NomeObjeto(List<Tok> c, ref int i)
@@ -102,6 +114,16 @@ public partial class Motor
                     if (tipo == "FN") Funcoes2.RegistrarEscalar(Con, this, nome);
                     return true;
                 }
+            case ("CREATE", "TRIGGER"): case ("ALTER", "TRIGGER"):
+                {
+                    // kept so that OBJECT_ID and sys.triggers see it; the trigger body is not run by this server
+                    int k = i + 1; string nome = NomeObjeto(c, ref k);
+                    using var cmd = Con.CreateCommand();
+                    cmd.CommandText = "INSERT OR REPLACE INTO __tds_objetos (nome, tipo, definicao) VALUES (@n, 'TR', @d)";
+                    cmd.Parameters.AddWithValue("@n", nome); cmd.Parameters.AddWithValue("@d", Lexer.Texto(c));
+                    cmd.ExecuteNonQuery();
+                    return true;
+                }
             case ("CREATE", "TYPE"):
                 {
                     int k = i + 1; string nome = NomeObjeto(c, ref k);
@@ -115,7 +137,7 @@ public partial class Motor
                     return true;
                 }
             case ("CREATE", "FULLTEXT"): case ("CREATE", "STATISTICS"): case ("CREATE", "SCHEMA"):
-            case ("CREATE", "LOGIN"): case ("CREATE", "USER"): case ("CREATE", "TRIGGER"): case ("ALTER", "TRIGGER"): case ("DROP", "TRIGGER"):
+            case ("CREATE", "LOGIN"): case ("CREATE", "USER"): case ("DROP", "TRIGGER"):
             case ("DROP", "TYPE"): case ("DROP", "FULLTEXT"): case ("DROP", "STATISTICS"): case ("ALTER", "FULLTEXT"): case ("ALTER", "INDEX"):
             case ("ALTER", "AUTHORIZATION"): case ("DROP", "USER"): case ("DROP", "LOGIN"): case ("DROP", "SCHEMA"):
                 return true;

@@ -132,6 +132,11 @@ public static class Funcoes
         c.CreateFunction("tsql_format", (object v, string f, string cult) => Formatar(v, f), true);
         c.CreateFunction("tsql_concat", (object[] a) => string.Concat(a.Select(x => x == null ? "" : Str(x))), true);
         c.CreateFunction("tsql_error_message", () => m.MensagemErro, false);
+        c.CreateFunction("tsql_object_id", (object n) => n == null ? null : m.IdObjeto(Str(n)), false);
+        c.CreateFunction("tsql_object_id", (object n, object t) => n == null ? null : m.IdObjeto(Str(n)), false);
+        c.CreateFunction("tsql_object_name", (object id) => id == null ? null : m.NomeObjetoId(Convert.ToInt64(id)), false);
+        c.CreateFunction("tsql_objectproperty", (object id, object prop) => id == null || m.NomeObjetoId(Convert.ToInt64(id)) == null ? (long?)null
+            : Str(prop).Equals("IsUserTable", StringComparison.OrdinalIgnoreCase) || Str(prop).Equals("IsTable", StringComparison.OrdinalIgnoreCase) ? (Convert.ToInt64(id) < 100000 ? 1L : 0L) : 0L, false);
         c.CreateFunction("tsql_error_number", () => m.NumeroErro, false);
     }
 

@@ -50,7 +50,7 @@ public partial class Motor
         ["HASHBYTES"] = "tsql_hashbytes", ["fn_sqlvarbasetostr"] = "tsql_fn_sqlvarbasetostr", ["DATALENGTH"] = "length", ["COUNT_BIG"] = "count",
         ["STUFF"] = "tsql_stuff", ["CHAR"] = "tsql_char", ["NCHAR"] = "tsql_char", ["ASCII"] = "unicode", ["UNICODE"] = "unicode", ["STRING_AGG"] = "group_concat",
         ["PATINDEX"] = "tsql_patindex", ["LOG"] = "tsql_log", ["ERROR_MESSAGE"] = "tsql_error_message", ["ERROR_NUMBER"] = "tsql_error_number",
-        ["RAND"] = "tsql_rand", ["QUOTENAME"] = "tsql_quotename", ["REVERSE"] = "tsql_reverse", ["IIF"] = "iif"
+        ["RAND"] = "tsql_rand", ["OBJECT_NAME"] = "tsql_object_name", ["OBJECTPROPERTY"] = "tsql_objectproperty", ["QUOTENAME"] = "tsql_quotename", ["REVERSE"] = "tsql_reverse", ["IIF"] = "iif"
     };
 
     static readonly HashSet<string> PartesData = new(StringComparer.OrdinalIgnoreCase) { "DATEADD", "DATEDIFF", "DATEPART", "DATENAME", "DATEDIFF_BIG" };
@@ -172,6 +172,8 @@ public partial class Motor
                 ts.InsertRange(i, Lexer.Ler($"(SELECT CAST(seq AS REAL) FROM sqlite_sequence WHERE name = '{tab.Replace("'", "''")}')"));
                 continue;
             }
+            if (nome.Equals("OBJECT_ID", StringComparison.OrdinalIgnoreCase) && !(ts[i + 2].T == TT.Str && ts[i + 3].T == TT.RPar))
+            { ts[i] = new Tok(TT.Ident, "tsql_object_id"); continue; }
             if (nome.Equals("OBJECT_ID", StringComparison.OrdinalIgnoreCase) || nome.Equals("DB_ID", StringComparison.OrdinalIgnoreCase)
                 || nome.Equals("DB_NAME", StringComparison.OrdinalIgnoreCase) || nome.Equals("FULLTEXTSERVICEPROPERTY", StringComparison.OrdinalIgnoreCase)
                 || nome.Equals("SERVERPROPERTY", StringComparison.OrdinalIgnoreCase) || nome.Equals("SUSER_SNAME", StringComparison.OrdinalIgnoreCase)
@@ -446,10 +448,12 @@ public partial class Motor
             if (a == "sys" && (b == "databases" || b == "sysdatabases")) { alvo = "sys_databases"; PreencherBases(); }
             else if (a == "information_schema" && (b == "tables" || b == "columns" || b == "constraint_column_usage" || b == "routines" || b == "views"))
             { alvo = "is_" + b; PreencherInformationSchema(); }
-            else if (a == "sys" && (b == "tables" || b == "objects" || b == "columns" || b == "indexes" || b == "views" || b == "procedures" || b == "sysobjects" || b == "dm_db_index_physical_stats"))
+            else if (a == "sys" && (b == "tables" || b == "objects" || b == "columns" || b == "indexes" || b == "views" || b == "procedures" || b == "sysobjects" || b == "dm_db_index_physical_stats" || b == "triggers"))
             { alvo = "sys_" + b; PreencherSys(); }
             if (alvo == null) continue;
-            ts.RemoveRange(ini, i + 3 - ini);
+            int fimNome = i + 3;
+            if (b == "dm_db_index_physical_stats" && fimNome < ts.Count && ts[fimNome].T == TT.LPar) fimNome = Fecha(ts, fimNome) + 1;
+            ts.RemoveRange(ini, fimNome - ini);
             ts.Insert(ini, new Tok(TT.Ident, "temp"));
             ts.Insert(ini + 1, new Tok(TT.Dot, "."));
             ts.Insert(ini + 2, new Tok(TT.Quoted, alvo));
@@ -527,8 +531,11 @@ CREATE TEMP TABLE IF NOT EXISTS sys_views (name TEXT COLLATE NOCASE, object_id i
 CREATE TEMP TABLE IF NOT EXISTS sys_procedures (name TEXT COLLATE NOCASE, object_id int, type TEXT, schema_id int);
 CREATE TEMP TABLE IF NOT EXISTS sys_sysobjects (name TEXT COLLATE NOCASE, id int, xtype TEXT, type TEXT);
 CREATE TEMP TABLE IF NOT EXISTS sys_columns (name TEXT COLLATE NOCASE, object_id int, column_id int);
-CREATE TEMP TABLE IF NOT EXISTS sys_indexes (name TEXT COLLATE NOCASE, object_id int, index_id int, type_desc TEXT);
-CREATE TEMP TABLE IF NOT EXISTS sys_dm_db_index_physical_stats (object_id int, index_id int, avg_fragmentation_in_percent REAL);
+CREATE TEMP TABLE IF NOT EXISTS sys_indexes (name TEXT COLLATE NOCASE, object_id int, index_id int, type_desc TEXT, is_unique bit, is_primary_key bit);
+CREATE TEMP TABLE IF NOT EXISTS sys_dm_db_index_physical_stats (object_id int, index_id int, avg_fragmentation_in_percent REAL, page_count bigint, index_type_desc TEXT);
+CREATE TEMP TABLE IF NOT EXISTS sys_triggers (name TEXT COLLATE NOCASE, object_id int, parent_id int, is_disabled bit);
+DELETE FROM temp.sys_triggers;
+INSERT INTO temp.sys_triggers SELECT nome, 100000 + rowid, NULL, 0 FROM __tds_objetos WHERE tipo = 'TR';
 DELETE FROM temp.sys_objects; DELETE FROM temp.sys_tables; DELETE FROM temp.sys_views; DELETE FROM temp.sys_procedures; DELETE FROM temp.sys_sysobjects;
 DELETE FROM temp.sys_columns; DELETE FROM temp.sys_indexes;
 INSERT INTO temp.sys_objects SELECT name, rowid, CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' ELSE 'X' END, CASE type WHEN 'table' THEN 'USER_TABLE' ELSE 'VIEW' END, 1
@@ -540,7 +547,7 @@ INSERT INTO temp.sys_views SELECT name, object_id, type, 1 FROM temp.sys_objects
 INSERT INTO temp.sys_procedures SELECT name, object_id, type, 1 FROM temp.sys_objects WHERE type = 'P';
 INSERT INTO temp.sys_sysobjects SELECT name, object_id, type, type FROM temp.sys_objects;
 INSERT INTO temp.sys_columns SELECT p.name, m.rowid, p.cid + 1 FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type IN ('table','view');
-INSERT INTO temp.sys_indexes SELECT i.name, m.rowid, i.rowid, 'NONCLUSTERED' FROM sqlite_master i JOIN sqlite_master m ON m.name = i.tbl_name AND m.type = 'table' WHERE i.type = 'index';");
+INSERT INTO temp.sys_indexes SELECT i.name, m.rowid, i.rowid, 'NONCLUSTERED', CASE WHEN i.sql LIKE 'CREATE UNIQUE%' THEN 1 ELSE 0 END, 0 FROM sqlite_master i JOIN sqlite_master m ON m.name = i.tbl_name AND m.type = 'table' WHERE i.type = 'index';");
     }
 
     /// <summary>FROM src [a] PIVOT (AGG(x) FOR col IN ([v1], ...)) P -> FROM (SELECT others, AGG(CASE WHEN col = v1 THEN x END) "v1", ... FROM src a GROUP BY others) P</summary>
