@@ -188,6 +188,13 @@ public static class Divisor
         if (atual.Count == 0) return true;
         var prim = atual[0];
         var ant = atual[^1];
+        if (prim.Is("WITH"))
+        {
+            // the statement after the common table expressions decides
+            int p = 0;
+            foreach (var x in atual) { if (x.T == TT.LPar) p++; else if (x.T == TT.RPar) p--; else if (p == 0 && x.IsAny("SELECT", "INSERT", "UPDATE", "DELETE", "MERGE")) { prim = x; break; } }
+            if (prim.Is("MERGE")) return false;
+        }
         if (prim.Is("MERGE")) return false;
         if (t.Is("END")) return caso == 0;
         if (prim.Is("WITH") && ant.T == TT.RPar && t.IsAny("SELECT", "INSERT", "UPDATE", "DELETE", "MERGE"))
