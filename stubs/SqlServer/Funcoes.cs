@@ -132,6 +132,7 @@ public static class Funcoes
         c.CreateFunction("tsql_format", (object v, string f, string cult) => Formatar(v, f), true);
         c.CreateFunction("tsql_concat", (object[] a) => string.Concat(a.Select(x => x == null ? "" : Str(x))), true);
         c.CreateFunction("tsql_error_message", () => m.MensagemErro, false);
+        c.CreateFunction("tsql_dec", (object v, long escala) => v == null ? null : v is string ? v : Math.Round(Convert.ToDecimal(v), (int)escala, MidpointRounding.AwayFromZero).ToString("F" + escala, Inv), true);
         c.CreateFunction("tsql_object_id", (object n) => n == null ? null : m.IdObjeto(Str(n)), false);
         c.CreateFunction("tsql_object_id", (object n, object t) => n == null ? null : m.IdObjeto(Str(n)), false);
         c.CreateFunction("tsql_object_name", (object id) => id == null ? null : m.NomeObjetoId(Convert.ToInt64(id)), false);

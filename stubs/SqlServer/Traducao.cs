@@ -119,6 +119,7 @@ public partial class Motor
                 if (asI < 0) continue;
                 string tipo = Lexer.Texto(ts.GetRange(asI + 1, f - asI - 1)).Replace(" ", "");
                 var expr = ts.GetRange(i + 2, asI - i - 2);
+                expr = DecimalComoTexto(tipo, expr);
                 var novo = new List<Tok> { new Tok(TT.Ident, "tsql_convert"), new Tok(TT.LPar, "("), new Tok(TT.Str, tipo), new Tok(TT.Comma, ",") };
                 novo.AddRange(expr); novo.Add(new Tok(TT.RPar, ")"));
                 ts.RemoveRange(i, f - i + 1); ts.InsertRange(i, novo);
@@ -130,6 +131,13 @@ public partial class Motor
                 int v = i + 2, p = 0;
                 for (; v < f; v++) { if (ts[v].T == TT.LPar) p++; else if (ts[v].T == TT.RPar) p--; else if (p == 0 && ts[v].T == TT.Comma) break; }
                 string tipo = Lexer.Texto(ts.GetRange(i + 2, v - i - 2)).Replace(" ", "");
+                {
+                    int fimExpr = v + 1, q = 0;
+                    for (; fimExpr < f; fimExpr++) { if (ts[fimExpr].T == TT.LPar) q++; else if (ts[fimExpr].T == TT.RPar) q--; else if (q == 0 && ts[fimExpr].T == TT.Comma) break; }
+                    var ex = ts.GetRange(v + 1, fimExpr - v - 1);
+                    var ex2 = DecimalComoTexto(tipo, ex);
+                    if (ex2 != ex) { ts.RemoveRange(v + 1, fimExpr - v - 1); ts.InsertRange(v + 1, ex2); }
+                }
                 ts.RemoveRange(i + 2, v - i - 2);
                 ts.Insert(i + 2, new Tok(TT.Str, tipo));
                 ts[i] = new Tok(TT.Ident, "tsql_convert");
@@ -361,6 +369,21 @@ public partial class Motor
                 }
             }
         }
+    }
+
+    /// <summary>A decimal column converted to text keeps its scale (10.50, not 10.5).</summary>
+    List<Tok> DecimalComoTexto(string tipo, List<Tok> expr)
+    {
+        if (!(tipo.Contains("char", StringComparison.OrdinalIgnoreCase))) return expr;
+        if (!(expr.Count == 1 || (expr.Count == 3 && expr[1].T == TT.Dot)) || !expr[^1].Nome) return expr;
+        Esquema();
+        if (!_tiposColunas.TryGetValue(expr[^1].S, out var tp)) return expr;
+        var c = Coluna.DeTipo("", tp);
+        if (c == null || !(c.Tipo is "decimal" or "money" or "smallmoney")) return expr;
+        int escala = c.Tipo == "decimal" ? c.Escala : 2;
+        var r = new List<Tok> { new Tok(TT.Ident, "tsql_dec"), new Tok(TT.LPar, "(") };
+        r.AddRange(expr); r.Add(new Tok(TT.Comma, ",")); r.Add(new Tok(TT.Num, escala.ToString())); r.Add(new Tok(TT.RPar, ")"));
+        return r;
     }
 
     Tok ValorDeSistema(string f, string arg)
