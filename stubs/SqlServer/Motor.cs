@@ -496,7 +496,7 @@ public partial class Motor
             }
             if (tipar) cols = Tipar(sql, r, linhas);
         }
-        _linhasUltimo = r.RecordsAffected;
+        _linhasUltimo = r.FieldCount > 0 && r.RecordsAffected < 0 ? linhas.Count : r.RecordsAffected;
         return linhas;
     }
 
