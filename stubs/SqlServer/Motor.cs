@@ -117,7 +117,7 @@ public partial class Motor
         Con = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = Bases.Arquivo(real), Pooling = false, DefaultTimeout = 60 }.ToString());
         Con.Open();
         Funcoes.Registrar(Con, this);
-        Exec("PRAGMA busy_timeout=60000;");
+        Exec("PRAGMA busy_timeout=60000; PRAGMA synchronous=NORMAL;");
         using (var cmd = Con.CreateCommand())
         {
             cmd.CommandText = "SELECT nome FROM __tds_objetos WHERE tipo = 'FN'";

@@ -26,6 +26,7 @@ public static class Program
         while (true)
         {
             var cliente = escuta.AcceptTcpClient();
+            cliente.NoDelay = true;
             int id = Interlocked.Increment(ref spid);
             var t = new Thread(() => new Sessao(cliente, id).Rodar()) { IsBackground = true };
             t.Start();

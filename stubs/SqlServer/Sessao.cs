@@ -101,7 +101,8 @@ public class Sessao
             _esc.Mensagem(true, 18456, 1, 14, $"Login failed for user '{usuario}'.");
             _esc.Done(0xFD, TdsEscritor.DoneError, 0);
             _esc.Enviar();
-            return;
+            // as SQL Server does, the connection ends with the failed login
+            throw new EndOfStreamException();
         }
         _baseLogin = Bases.NomeReal(nomeBase);
         _motor = new Motor(_spid);
