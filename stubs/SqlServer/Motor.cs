@@ -505,7 +505,7 @@ public partial class Motor
     void Vincular(SqliteCommand cmd, string sql)
     {
         if (sql.IndexOf('@') < 0) return;
-        var vistos = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        var vistos = new HashSet<string>(StringComparer.Ordinal);
         foreach (Match m in ReVar.Matches(sql))
         {
             if (!vistos.Add(m.Value)) continue;

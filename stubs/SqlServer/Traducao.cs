@@ -226,6 +226,25 @@ public partial class Motor
             if (ini >= ts.Count) return;
         }
         if (ts.Count < ini + 2) return;
+        if (ini > 0 && ts[ini].Is("DELETE") && ts[ini + 1].Is("FROM") && ini + 2 < ts.Count && ts[1].Nome && ts[2].Is("AS") && ts[3].T == TT.LPar
+            && ts[ini + 2].S.Equals(ts[1].S, StringComparison.OrdinalIgnoreCase) && Fecha(ts, 3) == ini - 1)
+        {
+            // WITH x AS (SELECT ... FROM T ...) DELETE FROM x WHERE ... -> DELETE FROM T WHERE rowid IN (SELECT rid FROM (SELECT rowid rid, ... FROM T ...) WHERE ...)
+            var corpo = ts.GetRange(4, ini - 5);
+            int from = IndiceProf0De(corpo, "FROM", 0);
+            if (corpo.Count > 0 && corpo[0].Is("SELECT") && from > 0 && from + 1 < corpo.Count && corpo[from + 1].Nome)
+            {
+                var tabela = corpo[from + 1];
+                var novo = new List<Tok> { new Tok(TT.Ident, "DELETE"), new Tok(TT.Ident, "FROM"), tabela };
+                novo.AddRange(Lexer.Ler("WHERE rowid IN (SELECT \"__rid\" FROM (SELECT rowid AS \"__rid\","));
+                novo.AddRange(corpo.Skip(1));
+                novo.Add(new Tok(TT.RPar, ")"));
+                novo.AddRange(ts.Skip(ini + 3));
+                novo.Add(new Tok(TT.RPar, ")"));
+                ts.Clear(); ts.AddRange(novo);
+                return;
+            }
+        }
         if (ts[ini].Is("INSERT") && !ts[ini + 1].Is("INTO")) { ts.Insert(ini + 1, new Tok(TT.Ident, "INTO")); return; }
         if (ts[ini].Is("DELETE"))
         {
