@@ -57,6 +57,31 @@ public partial class Motor
 
     static readonly System.Text.RegularExpressions.Regex ReDataLiteral = new(@"^\d{4}-\d\d-\d\d([ T]\d\d:\d\d(:\d\d(\.\d{1,3})?)?)?$");
 
+    static readonly System.Text.RegularExpressions.Regex ReDataCompacta = new(@"^(\d{8}|\d\d/\d\d/\d{4}( \d\d:\d\d(:\d\d)?)?)$");
+
+    /// <summary>A literal compared (=, <, >, BETWEEN) with a date column, a date variable or a date expression.</summary>
+    bool ComparadoComData(List<Tok> ts, int i)
+    {
+        int k = i - 1;
+        if (k >= 0 && ts[k].Is("AND") && k >= 2 && ts[k - 2].Is("BETWEEN")) k -= 2;
+        if (k < 1) return false;
+        if (!(ts[k].Is("BETWEEN") || (ts[k].T == TT.Op && ts[k].S is "=" or "<" or ">" or "<=" or ">=" or "<>" or "!="))) return false;
+        int j = k - 1;
+        var e = ts[j];
+        if (e.T == TT.Var) return _vars.TryGetValue(e.S, out var v) && (v.Tipo ?? "").Contains("date", StringComparison.OrdinalIgnoreCase);
+        if (e.Nome) { Esquema(); return _tiposColunas.TryGetValue(e.S, out var tp) && (tp.Contains("date") || tp.Contains("time")); }
+        if (e.T == TT.RPar)
+        {
+            int p = 0, a = j;
+            for (; a >= 0; a--) { if (ts[a].T == TT.RPar) p++; else if (ts[a].T == TT.LPar && --p == 0) break; }
+            if (a <= 0) return false;
+            var f = ts[a - 1];
+            if (f.Is("tsql_convert")) return a + 1 < ts.Count && ts[a + 1].T == TT.Str && ts[a + 1].S.Contains("date", StringComparison.OrdinalIgnoreCase);
+            return f.IsAny("tsql_getdate", "tsql_dateadd", "tsql_eomonth", "tsql_datefromparts", "max", "min") && (f.IsAny("max", "min") ? a + 1 < ts.Count && ts[a + 1].Nome && _tiposColunas.TryGetValue(ts[a + 1].S, out var t2) && t2.Contains("date") : true);
+        }
+        return false;
+    }
+
     public string Traduzir(List<Tok> entrada) => Lexer.Texto(Reescrever(entrada));
 
     List<Tok> Reescrever(List<Tok> entrada)
@@ -82,6 +107,11 @@ public partial class Motor
             { ts.RemoveRange(i, 3); i--; continue; }
             if (t.T == TT.Str && t.N) { ts[i] = new Tok(TT.Str, t.S); }
             if (t.T == TT.Str && t.S.Length >= 10 && t.S.Length <= 23 && ReDataLiteral.IsMatch(t.S) && Datas.TentarLer(t.S, out var dl)) ts[i] = new Tok(TT.Str, Datas.Texto(dl));
+            else if (t.T == TT.Str && t.S.Length == 10 && ReDataLiteral.IsMatch(t.S) && DateTime.TryParseExact(t.S, "yyyy-dd-MM", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out var ydm))
+                ts[i] = new Tok(TT.Str, Datas.Texto(ydm));   // year-day-month, as a server with a dmy language reads it
+            else if (t.T == TT.Str && (t.S.Length == 8 || t.S.Length == 10 || t.S.Length == 19 || t.S.Length == 16) && ReDataCompacta.IsMatch(t.S) && ComparadoComData(ts, i)
+                && DateTime.TryParseExact(t.S, new[] { "yyyyMMdd", "dd/MM/yyyy", "dd/MM/yyyy HH:mm:ss", "dd/MM/yyyy HH:mm" }, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out var dc))
+                ts[i] = new Tok(TT.Str, Datas.Texto(dc));
             if (t.T == TT.Ident && t.Is("COLLATE") && i + 1 < ts.Count) { ts[i + 1] = new Tok(TT.Ident, "NOCASE"); i++; continue; }
             if (t.T == TT.Ident && t.IsAny("CURRENT_TIMESTAMP") && !chamada) { ts[i] = new Tok(TT.Ident, "tsql_getdate()"); continue; }
             if (t.T == TT.Var)
