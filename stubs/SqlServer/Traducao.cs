@@ -133,6 +133,13 @@ public partial class Motor
                     };
                 }
                 else if (_vars.TryGetValue(t.S, out var vv) && vv.Tabela) ts[i] = new Tok(TT.Quoted, t.S);
+                else if (vv != null && vv.Valor is string && (vv.Tipo ?? "").Contains("char", StringComparison.OrdinalIgnoreCase) && ComparadoComData(ts, i))
+                {
+                    // a text parameter compared with a date is read as a date, as SQL Server converts it
+                    ts.InsertRange(i, new[] { new Tok(TT.Ident, "tsql_convert"), new Tok(TT.LPar, "("), new Tok(TT.Str, "datetime"), new Tok(TT.Comma, ",") });
+                    ts.Insert(i + 5, new Tok(TT.RPar, ")"));
+                    i += 5;
+                }
                 continue;
             }
             if (!chamada) continue;
