@@ -79,6 +79,7 @@ public partial class Motor
     public List<Resultado> Resultados = new();
     public List<string> Mensagens = new();
     public List<(string nome, object valor, string tipo)> Saidas = new();
+    public int RetornoRpc;
     Dictionary<string, Variavel> _vars = new(StringComparer.OrdinalIgnoreCase);
     long _linhasUltimo;
     bool _fmtOnly;
@@ -248,7 +249,8 @@ public partial class Motor
             return;
         }
         if (proc.Equals("sp_reset_connection", StringComparison.OrdinalIgnoreCase)) return;
-        ExecutarProcedimento(proc, pars.Select(p => (p.nome, (object)p.valor, p.tipo, p.saida)).ToList(), true);
+        var ret = ExecutarProcedimento(proc, pars.Select(p => (p.nome, (object)p.valor, p.tipo, p.saida)).ToList(), true);
+        RetornoRpc = ret == null ? 0 : Convert.ToInt32(ret);
     }
 
     static Dictionary<string, string> Declaracoes(string decl)

@@ -268,7 +268,8 @@ public class Sessao
                 _esc.Valor(c2, Motor.Converter(c2, valor));
             }
             _motor.Saidas.Clear();
-            _esc.Byte(0x79); _esc.Int(erro == null ? 0 : -6);
+            _esc.Byte(0x79); _esc.Int(erro == null ? _motor.RetornoRpc : -6);
+            _motor.RetornoRpc = 0;
             _esc.Done(0xFE, erro != null ? TdsEscritor.DoneError : 0, 0);
         }
         if (lista.Count == 0 && erro == null && !rpc) _esc.Done(0xFD, 0, 0);
