@@ -86,6 +86,10 @@ public static class Funcoes
     public static void Registrar(SqliteConnection c, Motor m)
     {
         c.CreateCollation("NOCASE", Comparar);
+        c.CreateFunction("upper", (object v) => v == null ? null : v is string || v is byte[] ? Str(v).ToUpperInvariant() : v, true);
+        c.CreateFunction("lower", (object v) => v == null ? null : v is string || v is byte[] ? Str(v).ToLowerInvariant() : v, true);
+        c.CreateFunction("replace", (object v, object de, object para) => v == null || de == null || para == null ? null
+            : Str(de).Length == 0 ? Str(v) : Str(v).Replace(Str(de), Str(para), StringComparison.OrdinalIgnoreCase), true);
         c.CreateFunction("like", (object p, object v) => Like(p, v, null), true);
         c.CreateFunction("like", (object p, object v, object e) => Like(p, v, e), true);
         c.CreateFunction("tsql_getdate", () => T(DateTime.Now), false);
