@@ -752,6 +752,12 @@ public partial class Motor
                     return c.Tipo == "date" ? dt.Date : dt;
                 case "uniqueidentifier":
                     return v is byte[] g ? new Guid(g) : Guid.Parse(Convert.ToString(v));
+                case "time":
+                    {
+                        string s = Convert.ToString(v, CultureInfo.InvariantCulture).Trim();
+                        if (TimeSpan.TryParse(s, CultureInfo.InvariantCulture, out var ts) && ts.Days == 0) return ts;
+                        return Datas.Ler(v).TimeOfDay;
+                    }
                 case "varbinary":
                     return v is byte[] ? v : TdsEscritor.Latin1.GetBytes(Convert.ToString(v, CultureInfo.InvariantCulture));
                 default:
