@@ -823,10 +823,36 @@ public partial class Motor
     void CopiaSeguranca(List<Tok> c)
     {
         // BACKUP DATABASE [x] TO DISK = 'file' ... / RESTORE DATABASE [x] FROM DISK = 'file' ...
-        if (!c[1].Is("DATABASE")) { if (c[1].IsAny("FILELISTONLY", "HEADERONLY", "VERIFYONLY")) { Resultados.Add(new Resultado()); return; } throw new SqlErro(3013, "BACKUP/RESTORE of this kind is not supported."); }
+        if (c[1].IsAny("FILELISTONLY", "HEADERONLY", "VERIFYONLY", "LABELONLY"))
+        {
+            int dd = c.FindIndex(t => t.Is("DISK"));
+            string bak = Convert.ToString(Avaliar(c.Skip(dd + 2).TakeWhile(t => !t.Is("WITH") && t.T != TT.Comma && t.T != TT.Semi).ToList())).Replace('\\', Path.DirectorySeparatorChar);
+            bool valido = File.Exists(bak) && new FileInfo(bak).Length >= 16 && TdsEscritor.Latin1.GetString(File.ReadAllBytes(bak).AsSpan(0, 15)) == "SQLite format 3";
+            if (!File.Exists(bak)) throw new SqlErro(3201, $"Cannot open backup device '{bak}'. Operating system error 2(The system cannot find the file specified.).");
+            if (!valido) throw new SqlErro(3241, $"The media family on device '{bak}' is incorrectly formed. SQL Server cannot process this media family.");
+            string logico = Path.GetFileNameWithoutExtension(bak);
+            if (c[1].Is("VERIFYONLY")) { Mensagens.Add("The backup set on file 1 is valid."); Resultados.Add(new Resultado()); return; }
+            if (c[1].Is("FILELISTONLY"))
+            {
+                var cols = new List<Coluna> { new Coluna { Nome = "LogicalName", Tipo = "nvarchar", Tamanho = 128 }, new Coluna { Nome = "PhysicalName", Tipo = "nvarchar", Tamanho = 260 },
+                    new Coluna { Nome = "Type", Tipo = "varchar", Tamanho = 1 }, new Coluna { Nome = "FileGroupName", Tipo = "nvarchar", Tamanho = 128 },
+                    new Coluna { Nome = "Size", Tipo = "decimal", Precisao = 20 }, new Coluna { Nome = "MaxSize", Tipo = "decimal", Precisao = 20 }, new Coluna { Nome = "FileId", Tipo = "bigint" } };
+                long tam = new FileInfo(bak).Length;
+                Resultados.Add(new Resultado { Colunas = cols, Linhas = new List<object[]> {
+                    new object[] { logico, bak, "D", "PRIMARY", (decimal)tam, 35184372080640m, 1L },
+                    new object[] { logico + "_log", bak, "L", null, 0m, 2199023255552m, 2L } } });
+                return;
+            }
+            var colsH = new List<Coluna> { new Coluna { Nome = "BackupName", Tipo = "nvarchar", Tamanho = 128 }, new Coluna { Nome = "DatabaseName", Tipo = "nvarchar", Tamanho = 128 },
+                new Coluna { Nome = "BackupStartDate", Tipo = "datetime" }, new Coluna { Nome = "BackupFinishDate", Tipo = "datetime" }, new Coluna { Nome = "BackupSize", Tipo = "decimal", Precisao = 20 } };
+            var quando = File.GetLastWriteTime(bak);
+            Resultados.Add(new Resultado { Colunas = colsH, Linhas = new List<object[]> { new object[] { logico, logico, quando, quando, (decimal)new FileInfo(bak).Length } } });
+            return;
+        }
+        if (!c[1].Is("DATABASE")) throw new SqlErro(3013, "BACKUP/RESTORE of this kind is not supported.");
         string nome = c[2].T == TT.Var ? Convert.ToString(_vars[c[2].S].Valor) : c[2].S;
         int d = c.FindIndex(t => t.Is("DISK"));
-        object arq = Avaliar(c.Skip(d + 2).TakeWhile(t => !t.Is("WITH") && t.T != TT.Comma).ToList());
+        object arq = Avaliar(c.Skip(d + 2).TakeWhile(t => !t.Is("WITH") && t.T != TT.Comma && t.T != TT.Semi).ToList());
         string arquivo = Convert.ToString(arq).Replace('\\', Path.DirectorySeparatorChar);
         if (c[0].Is("BACKUP"))
         {

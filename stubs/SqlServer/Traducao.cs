@@ -88,6 +88,7 @@ public partial class Motor
     {
         var ts = new List<Tok>(entrada);
         TirarPrefixos(ts);
+        OpenRowset(ts);
         Dml(ts);
         AliasIgual(ts);
         TabelasSistema(ts);
@@ -470,6 +471,8 @@ public partial class Motor
                     "EDITION" => new Tok(TT.Str, "Express Edition"),
                     "SERVERNAME" or "MACHINENAME" => new Tok(TT.Str, "GENOMA-SQL"),
                     "ISFULLTEXTINSTALLED" => new Tok(TT.Num, "0"),
+                    "INSTANCEDEFAULTBACKUPPATH" => new Tok(TT.Str, Directory.CreateDirectory(Path.Combine(Bases.Pasta, "Backup")).FullName),
+                    "INSTANCEDEFAULTDATAPATH" or "INSTANCEDEFAULTLOGPATH" => new Tok(TT.Str, Bases.Pasta),
                     _ => new Tok(TT.Ident, "NULL")
                 };
             case "DATABASEPROPERTYEX": return new Tok(TT.Str, "ONLINE");
@@ -541,6 +544,29 @@ public partial class Motor
         for (int i = 0; i < ts.Count; i++)
             if (ts[i].Nome && (ts[i].S.Equals("sysdatabases", StringComparison.OrdinalIgnoreCase)) && (i == 0 || ts[i - 1].T != TT.Dot || true) && i > 0 && ts[i - 1].IsAny("FROM", "JOIN"))
             { ts[i] = new Tok(TT.Quoted, "sys_databases"); PreencherBases(); }
+    }
+
+    int _openrowset;
+    /// <summary>OPENROWSET(BULK 'file', SINGLE_BLOB) -> a one-row temporary table with the file in BulkColumn.</summary>
+    void OpenRowset(List<Tok> ts)
+    {
+        for (int i = 0; i + 3 < ts.Count; i++)
+        {
+            if (!(ts[i].Is("OPENROWSET") && ts[i + 1].T == TT.LPar && ts[i + 2].Is("BULK") && ts[i + 3].T == TT.Str)) continue;
+            int f = Fecha(ts, i + 1);
+            string arq = ts[i + 3].S.Replace('\\', Path.DirectorySeparatorChar);
+            if (!File.Exists(arq)) throw new SqlErro(4860, $"Cannot bulk load. The file \"{ts[i + 3].S}\" does not exist or you don't have file access rights.");
+            string nome = "openrowset_" + (++_openrowset);
+            Exec($"CREATE TEMP TABLE \"{nome}\" (BulkColumn BLOB)");
+            using (var cmd = Con.CreateCommand())
+            {
+                cmd.CommandText = $"INSERT INTO temp.\"{nome}\" VALUES (@b)";
+                cmd.Parameters.AddWithValue("@b", File.ReadAllBytes(arq));
+                cmd.ExecuteNonQuery();
+            }
+            ts.RemoveRange(i, f - i + 1);
+            ts.InsertRange(i, new[] { new Tok(TT.Ident, "temp"), new Tok(TT.Dot, "."), new Tok(TT.Quoted, nome) });
+        }
     }
 
     void PreencherBases()
