@@ -3,6 +3,11 @@ namespace GENOMA.Modelos
     public partial class Atendimentos
     {
         /// <summary>
+        /// Name of the table, for SQL built in code.
+        /// </summary>
+        public const string NomeTabela = "Atendimentos";
+
+        /// <summary>
         /// Column names of the table Atendimentos, for SQL built in code.
         /// </summary>
         public static class ColunasVinculo
@@ -25,6 +30,11 @@ namespace GENOMA.Modelos
 
     public partial class AtendimentosItens
     {
+        /// <summary>
+        /// Name of the table, for SQL built in code.
+        /// </summary>
+        public const string NomeTabela = "AtendimentosItens";
+
         /// <summary>
         /// Column names of the table AtendimentosItens, for SQL built in code.
         /// </summary>
@@ -72,6 +82,11 @@ namespace GENOMA.Modelos
 
     public partial class Pessoas
     {
+        /// <summary>
+        /// Name of the table, for SQL built in code.
+        /// </summary>
+        public const string NomeTabela = "Pessoas";
+
         /// <summary>
         /// Column names of the table Pessoas, for SQL built in code.
         /// </summary>

@@ -57,14 +57,14 @@ namespace GENOMA.DAL
 		/// Insere as informações referente ao Plugnotas de uma coleção de documentos fiscais.
 		/// </summary>
 		/// <param name="zpns">Informações referente ao Plugnotas do documento fiscal</param>
-		public static void Salvar(IEnumerable<Modelos.BeldeBex> zpns)
+		public static void Salvar(IEnumerable<BeldeBex> zpns)
 		{
 			if (zpns == null)
 				return;
 
 			// An existing IList is reused without copying. Any other sequence is enumerated once
 			// into an array, so lazy sources run only one time.
-			var items = (zpns as IList<Modelos.BeldeBex> ?? zpns.ToArray());
+			var items = (zpns as IList<BeldeBex> ?? zpns.ToArray());
 
 			if (items.Count == 0)
 				return;
@@ -209,7 +209,7 @@ namespace GENOMA.DAL
 		/// </summary>
 		/// <param name="idDFiscal">Id do documento fiscal.</param>
 		/// <returns>Retorna as informações referente ao Plugnotas do documento fiscal</returns>
-		public static Modelos.BeldeBex Exibir(Int64 idDFiscal)
+		public static BeldeBex Exibir(Int64 idDFiscal)
 		{
 			if (!OpenConnection())
 				return null;
@@ -242,14 +242,14 @@ namespace GENOMA.DAL
 				throw new Exception(e.Message);
 			}
 
-			Modelos.BeldeBex zpn = null;
+			BeldeBex zpn = null;
 			if (dr.HasRows)
 			{
 				// If more than one row matches, the last row read wins. When there are no rows,
 				// the method returns null rather than an empty object.
 				while (dr.Read())
 				{
-					zpn = new Modelos.BeldeBex(null)
+					zpn = new BeldeBex(null)
 					{
 						IdDFiscal = idDFiscal,
 						Id = dr["Id"].ToString(),
@@ -271,7 +271,7 @@ namespace GENOMA.DAL
 		/// </summary>
 		/// <param name="protLote">Protocolo do lote</param>
 		/// <returns>Retorna as informações referente ao Plugnotas do documento fiscal</returns>
-		public static List<Modelos.BeldeBex> ExibirLote(string protLote)
+		public static List<BeldeBex> ExibirLote(string protLote)
 		{
 			if (!OpenConnection())
 				return null;
@@ -301,13 +301,13 @@ namespace GENOMA.DAL
 			}
 
 			// Returns null, not an empty list, when no row has this batch protocol.
-			List<Modelos.BeldeBex> zpns = null;
+			List<BeldeBex> zpns = null;
 			if (dr.HasRows)
 			{
-				zpns = new List<Modelos.BeldeBex>();
+				zpns = new List<BeldeBex>();
 				while (dr.Read())
 				{
-					zpns.Add(new Modelos.BeldeBex(null)
+					zpns.Add(new BeldeBex(null)
 					{
 						IdDFiscal = Convert.ToInt64(dr["IdDFiscal"]),
 						Id = dr["Id"].ToString(),
@@ -369,12 +369,12 @@ namespace GENOMA.DAL
 		/// Insere as informações referente ao ACBrAPI de uma coleção de documentos fiscais.
 		/// </summary>
 		/// <param name="zacbr">Informações referente ao ACBrAPI do documento fiscal</param>
-		public static void Salvar(IEnumerable<Modelos.FendaTro> zacbr)
+		public static void Salvar(IEnumerable<FendaTro> zacbr)
 		{
 			if (zacbr == null)
 				return;
 
-			var items = (zacbr as IList<Modelos.FendaTro> ?? zacbr.ToArray());
+			var items = (zacbr as IList<FendaTro> ?? zacbr.ToArray());
 
 			if (items.Count == 0)
 				return;
@@ -508,7 +508,7 @@ namespace GENOMA.DAL
 		/// </summary>
 		/// <param name="idDFiscal">Id do documento fiscal.</param>
 		/// <returns>Retorna as informações referente ao ACBrAPI do documento fiscal</returns>
-		public static Modelos.FendaTro Exibir(Int64 idDFiscal)
+		public static FendaTro Exibir(Int64 idDFiscal)
 		{
 			if (!OpenConnection())
 				return null;
@@ -540,14 +540,14 @@ namespace GENOMA.DAL
 				throw new Exception(e.Message);
 			}
 
-			Modelos.FendaTro zacbr = null;
+			FendaTro zacbr = null;
 			if (dr.HasRows)
 			{
 				// With several matching rows the last one is returned. With none, the result is
 				// null.
 				while (dr.Read())
 				{
-					zacbr = new Modelos.FendaTro(null)
+					zacbr = new FendaTro(null)
 					{
 						IdDFiscal = idDFiscal,
 						Id = dr["Id"].ToString(),
@@ -569,7 +569,7 @@ namespace GENOMA.DAL
 		/// </summary>
 		/// <param name="protLote">Protocolo do lote</param>
 		/// <returns>Retorna as informações referente ao ACBrAPI do documento fiscal</returns>
-		public static List<Modelos.FendaTro> ExibirLote(string protLote)
+		public static List<FendaTro> ExibirLote(string protLote)
 		{
 			if (!OpenConnection())
 				return null;
@@ -599,13 +599,13 @@ namespace GENOMA.DAL
 			}
 
 			// The result is null when the batch has no rows, never an empty list.
-			List<Modelos.FendaTro> zacbrs = null;
+			List<FendaTro> zacbrs = null;
 			if (dr.HasRows)
 			{
-				zacbrs = new List<Modelos.FendaTro>();
+				zacbrs = new List<FendaTro>();
 				while (dr.Read())
 				{
-					zacbrs.Add(new Modelos.FendaTro(null)
+					zacbrs.Add(new FendaTro(null)
 					{
 						IdDFiscal = Convert.ToInt64(dr["IdDFiscal"]),
 						Id = dr["Id"].ToString(),

@@ -373,7 +373,7 @@ namespace GENOMA.DAL
                 // The plug-in record exists only when the joined zpn_IdDFiscal column is non-null.
                 // Its Cadastro and Atualizacao columns are then required, while ProtCancelamento
                 // may be null.
-                tempDFiscais.BriviliaPlug = row["zpn_IdDFiscal"] == DBNull.Value ? null : new Modelos.BeldeBex(null)
+                tempDFiscais.BriviliaPlug = row["zpn_IdDFiscal"] == DBNull.Value ? null : new BeldeBex(null)
                 {
                     IdDFiscal = Convert.ToInt64(row["zpn_IdDFiscal"]),
                     Id = row["zpn_Id"].ToString(),
@@ -388,7 +388,7 @@ namespace GENOMA.DAL
 
                 // This follows the same rule as BriviliaPlug: it is null when no zacbr row was
                 // joined, and the dates are required when one was.
-                tempDFiscais.BriviliaACBr = row["zacbr_IdDFiscal"] == DBNull.Value ? null : new Modelos.FendaTro(null)
+                tempDFiscais.BriviliaACBr = row["zacbr_IdDFiscal"] == DBNull.Value ? null : new FendaTro(null)
                 {
                     IdDFiscal = Convert.ToInt64(row["zacbr_IdDFiscal"]),
                     Id = row["zacbr_Id"].ToString(),

@@ -166,7 +166,7 @@ namespace GENOMA.Modelos.Base.Infraestructure.Extensions
         /// Caso exista uma Display com valor de order necessario,
         /// o Enum será setado
         /// </summary>
-        public static T GetEnumByOrder<T>(int order) where T : Enum
+        public static T GetEnumByOrder<T>(this int order) where T : Enum
         {
             // Only members with a Display attribute are considered. When several have the same
             // Order, the first one declared wins.
