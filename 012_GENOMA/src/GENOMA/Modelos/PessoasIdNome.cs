@@ -5,7 +5,7 @@ namespace GENOMA.Modelos
     /// </summary>
     public class PessoasIdNome
     {
-        public long Id { get; set; }
+        public long? Id { get; set; }
         public string Nome { get; set; }
     }
 }

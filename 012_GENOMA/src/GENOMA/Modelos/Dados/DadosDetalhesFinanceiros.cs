@@ -23,7 +23,7 @@ namespace GENOMA.Modelos.Dados
         public decimal Desconto { get; set; }
         public decimal Total { get; set; }
         public decimal TotalPago { get; set; }
-        public DateTime DataBaixa { get; set; }
+        public DateTime? DataBaixa { get; set; }
         public bool Inativo { get; set; }
         public DateTime Atualizacao { get; set; }
     }

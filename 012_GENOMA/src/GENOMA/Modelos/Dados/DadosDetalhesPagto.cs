@@ -11,7 +11,7 @@ namespace GENOMA.Modelos.Dados
         public string Tipo { get; set; }
         public int TPag { get; set; }
         public string Documento { get; set; }
-        public DateTime Vencimento { get; set; }
+        public DateTime? Vencimento { get; set; }
         public decimal Valor { get; set; }
         public decimal Troco { get; set; }
         public decimal Pago { get; set; }
