@@ -356,7 +356,7 @@ namespace GENOMA.UserInterface
             DateTime dtHoraServ = BLLGeral.DataHoraServidor;
             // A note already past typing may be reopened only on the server's current date; a note
             // still being typed can always be edited.
-            if (this.DF.StatusWrapper != Modelos.Enums.StatusNotasFiscais.Digitacao && this.DF.Emissao.Date != dtHoraServ.Date)
+            if (this.DF.StatusWrapper != Modelos.Enums.StatusNotasFiscais.NF && this.DF.Emissao.Date != dtHoraServ.Date)
             {
                 if (exibirMensagem)
                 {
@@ -369,7 +369,7 @@ namespace GENOMA.UserInterface
             // Existing movements are removed before the status returns to typing, so a later save
             // does not count them twice.
             ObjDF.ExcluirMovimetacao(DF.idDFiscal, DF.idEmitente);
-            DF.StatusWrapper = Modelos.Enums.StatusNotasFiscais.Digitacao;
+            DF.StatusWrapper = Modelos.Enums.StatusNotasFiscais.NF;
             Alterado = true;
 
             ObjDF.AtualizarStatus(DF);

@@ -26,7 +26,7 @@ namespace GENOMA.UserInterface
         {
             // A zero status is treated as still being typed, so a fresh form never starts in an
             // undefined state.
-            Status = status == 0 ? StatusNotasFiscais.Em_Digitacao : status;
+            Status = status == 0 ? StatusNotasFiscais.NF : status;
             mnuNovo.Enabled = true;
             // The wait cursor shows only while the status falls inside the combined flag set of
             // in-flight or rejected states; "Nenhum" is excluded explicitly because HasFlag on a

@@ -109,7 +109,7 @@ namespace GENOMA.DAL
                 throw new Exception(e.Message);
             }
 
-            StatusNotasFiscais Status = StatusNotasFiscais.nfeDigitando;
+            StatusNotasFiscais Status = StatusNotasFiscais.NF;
             if (result.HasRows)
             {
                 while (result.Read())

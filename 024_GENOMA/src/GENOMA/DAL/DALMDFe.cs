@@ -127,7 +127,7 @@ namespace GENOMA.DAL
                 cmd.Parameters.AddWithValue("@tpCarga", mdfe.tpCarga);
             else
                 cmd.Parameters.AddWithValue("@tpCarga", DBNull.Value);
-            cmd.Parameters.AddWithValue("@TpEmit", mdfe.TpEmit == TipoEmitenteMDFe.PessoaFisica ? 1 : 2);
+            cmd.Parameters.AddWithValue("@TpEmit", mdfe.TpEmit == TipoEmitenteMDFe.PrestadorServicoDeTransporte ? 1 : 2);
 
             //Carga unitÃ¡ria
             if (string.IsNullOrEmpty(mdfe.xProd))
@@ -312,7 +312,7 @@ namespace GENOMA.DAL
                 cmd.Parameters.AddWithValue("@tpCarga", mdfe.tpCarga);
             else
                 cmd.Parameters.AddWithValue("@tpCarga", DBNull.Value);
-            cmd.Parameters.AddWithValue("@TpEmit", mdfe.TpEmit == TipoEmitenteMDFe.PessoaFisica ? 1 : 2);
+            cmd.Parameters.AddWithValue("@TpEmit", mdfe.TpEmit == TipoEmitenteMDFe.PrestadorServicoDeTransporte ? 1 : 2);
 
             //Carga unitÃ¡ria
             if (string.IsNullOrEmpty(mdfe.xProd))
@@ -560,7 +560,7 @@ namespace GENOMA.DAL
                     mdfe.idMDFe = Convert.ToInt64(reader["idMDFe"]);
                     mdfe.TpAmb = Convert.ToBoolean(reader["Homolog"]) ? AmbienteMDFe.Homologacao : AmbienteMDFe.Producao;
                     mdfe.TpEmis = TipoEmissaoMDFe.Normal;
-                    mdfe.TpEmit = (Convert.ToInt16(reader["TpEmit"]) == 1) ? TipoEmitenteMDFe.PessoaFisica : TipoEmitenteMDFe.PessoaJuridica;
+                    mdfe.TpEmit = (Convert.ToInt16(reader["TpEmit"]) == 1) ? TipoEmitenteMDFe.PrestadorServicoDeTransporte : TipoEmitenteMDFe.TransportadorCargaPropria;
                     mdfe.Numero = Convert.ToInt32(reader["Numero"]);
                     mdfe.Serie = Convert.ToInt16(reader["Serie"]);
                     mdfe.Emissao = Convert.ToDateTime(reader["Emissao"]);
@@ -723,7 +723,7 @@ namespace GENOMA.DAL
                     mdfe.idMDFe = Convert.ToInt64(reader["idMDFe"]);
                     mdfe.TpAmb = Convert.ToBoolean(reader["Homolog"]) ? AmbienteMDFe.Homologacao : AmbienteMDFe.Producao;
                     mdfe.TpEmis = TipoEmissaoMDFe.Normal;
-                    mdfe.TpEmit = (Convert.ToInt16(reader["TpEmit"]) == 1) ? TipoEmitenteMDFe.PessoaFisica : TipoEmitenteMDFe.PessoaJuridica;
+                    mdfe.TpEmit = (Convert.ToInt16(reader["TpEmit"]) == 1) ? TipoEmitenteMDFe.PrestadorServicoDeTransporte : TipoEmitenteMDFe.TransportadorCargaPropria;
                     mdfe.Numero = Convert.ToInt32(reader["Numero"]);
                     mdfe.Serie = Convert.ToInt16(reader["Serie"]);
                     mdfe.Emissao = Convert.ToDateTime(reader["Emissao"]);
@@ -1076,7 +1076,7 @@ namespace GENOMA.DAL
             dadosIniciais.Emissao = DALGeral.DataHoraServidor;
             dadosIniciais.Numero = proximoNum.Item1;
             dadosIniciais.Serie = proximoNum.Item2;
-            dadosIniciais.TpEmit = TipoEmitenteMDFe.PessoaJuridica;
+            dadosIniciais.TpEmit = TipoEmitenteMDFe.TransportadorCargaPropria;
 
             Incluir(dadosIniciais);
 

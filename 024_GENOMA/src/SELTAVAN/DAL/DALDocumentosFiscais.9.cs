@@ -213,7 +213,7 @@ namespace GENOMA.DAL
             DFiscal.UF = destEnd.idUF;
             // Saida maps to 1, Entrada to 2 and anything else to 3. This value decides the CFOP
             // branch and whether DIFAL runs.
-            DFiscal.idDest = Convert.ToInt16(idDest == DestinoDaOperacao.Saida ? 1 : idDest == DestinoDaOperacao.Entrada ? 2 : 3);
+            DFiscal.idDest = Convert.ToInt16(idDest == DestinoDaOperacao.Interna ? 1 : idDest == DestinoDaOperacao.Interestadual ? 2 : 3);
             DFiscal.xImprimeFatura = true;
             DFiscal.xMovimentaFinanceiro = true;
             DFiscal.InfoAdicionais = atend.InfAdFisco;
