@@ -24,7 +24,7 @@ namespace GENOMA.UserInterface
         private readonly BLLContas ObjC = new();
         private GENOMA.MontaFiltro.Filtros filtro;
         private readonly BLLArquivoRetorno ObjAR = new();
-        private Enums.ValorConsiderarBoletos valConsid = Enums.ValorConsiderarBoletos.VALOR_BOLETO;
+        private Enums.ValorConsiderarBoletos valConsid = Enums.ValorConsiderarBoletos.Retorno;
         private TipoDataBaixaBoletos tipoBaixa = TipoDataBaixaBoletos.Outra;
         /// <summary>
         /// The default baixa date is the server time at construction, replaced when the date panel
@@ -1178,7 +1178,7 @@ namespace GENOMA.UserInterface
         {
             // valConsid is a field and keeps this choice. Later baixas without differing values
             // reuse whatever was last chosen.
-            this.valConsid = this.optValDifRetorno.Checked ? Enums.ValorConsiderarBoletos.VALOR_BOLETO : Enums.ValorConsiderarBoletos.VALOR_SISTEMA;
+            this.valConsid = this.optValDifRetorno.Checked ? Enums.ValorConsiderarBoletos.Retorno : Enums.ValorConsiderarBoletos.Sistema;
             SortableBindingList<DadosRetornoDetalhe> lista = this.dgvRelatArqRetorno.DataSource as SortableBindingList<DadosRetornoDetalhe>;
             this.Baixar(lista.ToList());
         }

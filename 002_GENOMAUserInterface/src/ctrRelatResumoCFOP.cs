@@ -28,7 +28,7 @@ namespace GENOMA.UserInterface
         /// These defaults must match the items checked in the designer, mnuTipoEntradaSaida and
         /// mnuTipoDEFEEX. Otherwise the menu shows one choice while the first query uses another.
         /// </summary>
-        private Modelos.TipoCFOP tipoCFOP = Modelos.TipoCFOP.EntradaSaida;
+        private Modelos.TipoCFOP tipoCFOP = Modelos.TipoCFOP.Todos;
         private Modelos.DestinoCFOP destinoCFOP = Modelos.DestinoCFOP.DentroForaExterior;
 
         /// <summary>
@@ -309,7 +309,7 @@ namespace GENOMA.UserInterface
             var mnu = (ToolStripMenuItem)sender;
 
             // Any sender other than the two named items falls back to EntradaSaida.
-            tipoCFOP = Modelos.TipoCFOP.EntradaSaida;
+            tipoCFOP = Modelos.TipoCFOP.Todos;
             if (mnu.Name == "mnuTipoEntrada")
                 tipoCFOP = Modelos.TipoCFOP.Entrada;
             else if (mnu.Name == "mnuTipoSaida")
@@ -332,9 +332,9 @@ namespace GENOMA.UserInterface
             // Any sender not matched below, including mnuTipoDEFEEX, selects DentroForaExterior.
             destinoCFOP = Modelos.DestinoCFOP.DentroForaExterior;
             if (mnu.Name == "mnuTipoDE")
-                destinoCFOP = Modelos.DestinoCFOP.DentroEstado;
+                destinoCFOP = Modelos.DestinoCFOP.Estadual;
             else if (mnu.Name == "mnuTipoFE")
-                destinoCFOP = Modelos.DestinoCFOP.ForaEstado;
+                destinoCFOP = Modelos.DestinoCFOP.Interestadual;
             else if (mnu.Name == "mnuTipoEX")
                 destinoCFOP = Modelos.DestinoCFOP.Exterior;
             else if (mnu.Name == "mnuTipoDEFE")

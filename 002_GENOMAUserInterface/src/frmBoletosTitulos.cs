@@ -86,7 +86,7 @@ namespace GENOMA.UserInterface
         BLLContasBoletoApi objContaApi = new BLLContasBoletoApi();
 
         Enums.ValorConsiderarBoletos valConsid = Enums.ValorConsiderarBoletos.TitulosConsiderados;
-        Enums.TipoDataBaixaBoletos tipoBaixa = Enums.TipoDataBaixaBoletos.DataInformada;
+        Enums.TipoDataBaixaBoletos tipoBaixa = Enums.TipoDataBaixaBoletos.Outra;
 
         private DateTime DataBaixa { get; set; }
 
@@ -786,11 +786,11 @@ namespace GENOMA.UserInterface
             if (rbDataHoje.Checked)
                 tipoBaixa = Enums.TipoDataBaixaBoletos.Hoje;
             else if (rbDataPagamento.Checked)
-                tipoBaixa = Enums.TipoDataBaixaBoletos.DataPagamento;
+                tipoBaixa = Enums.TipoDataBaixaBoletos.Pagamento;
             else if (rbDataLiquidacao.Checked)
-                tipoBaixa = Enums.TipoDataBaixaBoletos.DataLiquidacao;
+                tipoBaixa = Enums.TipoDataBaixaBoletos.Liquidacao;
             else if (rbDataOutra.Checked)
-                tipoBaixa = Enums.TipoDataBaixaBoletos.DataInformada;
+                tipoBaixa = Enums.TipoDataBaixaBoletos.Outra;
 
 
             // Boletos that still have at least one open título.
@@ -900,13 +900,13 @@ namespace GENOMA.UserInterface
                                 case Enums.TipoDataBaixaBoletos.Hoje:
                                     lcBaixa.DataBaixa = dataHoraAgora;
                                     break;
-                                case Enums.TipoDataBaixaBoletos.DataPagamento:
+                                case Enums.TipoDataBaixaBoletos.Pagamento:
                                     lcBaixa.DataBaixa = item.DataPagamento;
                                     break;
-                                case Enums.TipoDataBaixaBoletos.DataLiquidacao:
+                                case Enums.TipoDataBaixaBoletos.Liquidacao:
                                     lcBaixa.DataBaixa = item.DataLiquidacao;
                                     break;
-                                case Enums.TipoDataBaixaBoletos.DataInformada:
+                                case Enums.TipoDataBaixaBoletos.Outra:
                                     lcBaixa.DataBaixa = DataBaixa;
                                     break;
                             }

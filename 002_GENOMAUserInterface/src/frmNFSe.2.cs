@@ -389,7 +389,7 @@ namespace GENOMA.UserInterface
         /// </summary>
         private void frmNFSe_Shown(object sender, EventArgs e)
         {
-            if (Modelos.Util.EmitentePadrao.RegimeTributario != Enums.RegimeTributarioPessoaJuridica.SimplesNacional2012)
+            if (Modelos.Util.EmitentePadrao.RegimeTributario != Enums.RegimeTributarioPessoaJuridica.SimplesNacional)
                 colCST.HeaderText = "CSOSN";
 
             if (Id <= 0)

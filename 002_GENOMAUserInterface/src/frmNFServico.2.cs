@@ -499,7 +499,7 @@ namespace GENOMA.UserInterface
             // The stock/financial movements are removed before the status goes back to
             // EmDigitacao, so a save through Alterar rebuilds them instead of doubling them.
             objDF.ExcluirMovimetacao(DF.idDFiscal, DF.idEmitente);
-            DF.StatusWrapper = GENOMA.Modelos.Enums.StatusNotasFiscais.EmDigitacao;
+            DF.StatusWrapper = GENOMA.Modelos.Enums.StatusNotasFiscais.NF;
             Alterado = true;
             objDF.AtualizarStatus(DF);
 

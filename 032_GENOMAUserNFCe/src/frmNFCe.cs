@@ -611,13 +611,13 @@ namespace GENOMA.UserNFCe
         private bool AdicionarItem()
         {
             // Every non-service item needs an NCM above zero before it can be sold.
-            if (itemPDVSelecionado.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Serviço && itemPDVSelecionado.NCM <= 0)
+            if (itemPDVSelecionado.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Servico && itemPDVSelecionado.NCM <= 0)
             {
                 MessageBox.Show("NCM\nÉ uma informação obrigatória.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
 
-            if (itemPDVSelecionado.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Serviço && !Config.EstoqueNegativoAtend)
+            if (itemPDVSelecionado.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Servico && !Config.EstoqueNegativoAtend)
             {
                 // Stock is checked only for non-services and only when negative stock is not
                 // allowed. A user with REA_ATE_SEM_EST_DIS may go on, and with xAlertSemEstoq is
@@ -639,7 +639,7 @@ namespace GENOMA.UserNFCe
             // for permission. Zero values skip this check and are refused by the next one.
             if (lblTotal.Valor < Convert.ToDecimal((itemPDVSelecionado.PrecoMinimo * Convert.ToDecimal(Quantidade)).ToString("N2")) && lblTotal.Valor > 0 && lblUnitario.Valor > 0)
             {
-                if (Permissao.Permitir(itemPDVSelecionado.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Serviço ? "VEN_PRO_ABA_MIN_PER" : "VEN_SER_ABA_MIN_PER", true))
+                if (Permissao.Permitir(itemPDVSelecionado.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Servico ? "VEN_PRO_ABA_MIN_PER" : "VEN_SER_ABA_MIN_PER", true))
                 {
                     string txt = string.Format("Você está tentando vender {0} por um valor abaixo de {1} (valor mínimo configurado no sistema).\nPorém seu grupo de acesso permite tal procedimento.\n\nDeseja realmente vender abaixo do mínimo permitido?", itemPDVSelecionado.Descricao, itemPDVSelecionado.PrecoMinimo.ToString("C2"));
                     if (MessageBox.Show(txt, "Atenção...", MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.No)
@@ -711,7 +711,7 @@ namespace GENOMA.UserNFCe
             #region Verificar
             if (lblTotal.Valor < itemPDVSelecionado.PrecoMinimo * Convert.ToDecimal(Quantidade) && lblTotal.Valor > 0 && lblUnitario.Valor > 0)
             {
-                if (Permissao.Permitir(itemPDVSelecionado.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Serviço ? "VEN_PRO_ABA_MIN_PER" : "VEN_SER_ABA_MIN_PER", true))
+                if (Permissao.Permitir(itemPDVSelecionado.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Servico ? "VEN_PRO_ABA_MIN_PER" : "VEN_SER_ABA_MIN_PER", true))
                 {
                     string txt = string.Format("Você está tentando vender {0} por um valor abaixo de {1} (valor mínimo configurado no sistema).\nPorém seu grupo de acesso permite tal procedimento.\n\nDeseja realmente vender abaixo do mínimo permitido?", itemPDVSelecionado.Descricao, itemPDVSelecionado.PrecoMinimo.ToString("C2"));
                     if (MessageBox.Show(txt, "Atenção...", MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.No)
@@ -1767,7 +1767,7 @@ namespace GENOMA.UserNFCe
                             {
                                 BLLPIX bll = new BLLPIX();
                                 if (!Config.MiniImpressora)
-                                    bll.ImpCompPIX_HTML(Atend.idAtendimento, GENOMA.Modelos.Enums.OrigemPIX.VendaPDV);
+                                    bll.ImpCompPIX_HTML(Atend.idAtendimento, GENOMA.Modelos.Enums.OrigemPIX.Venda);
                                 else
                                     bll.ImpCompPIX(Atend.idAtendimento, Config.ModeloMiniImpressora, GENOMA.BLL.LocalMiniImpressora.Usuario, Modelos.Enums.OrigemPIX.Venda);
                             }
@@ -2145,7 +2145,7 @@ namespace GENOMA.UserNFCe
                 // keep their values. Select changes the visor's objects in place.
                 var lstTemp = ListItensVendaRapida.OrderBy(x => x.idAtendimentoItem).Select(x =>
                 {
-                    if (x.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Serviço)
+                    if (x.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Servico)
                     {
                         x.AcrescimoTotal = 0;
                         x.DescontoTotal = Math.Round(x.Quantidade * x.ValorUnitario * percentual, 2);
@@ -2158,8 +2158,8 @@ namespace GENOMA.UserNFCe
                     // The rounding leftover goes to the first product line, so the lines add up to
                     // the typed amount. Example: 10,00 over three lines of 33,33 (total 99,99)
                     // gives 3,33 each, 9,99 in all, so the first line gets 3,34.
-                    var ab = frm.Valor - lstTemp.Where(x => x.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Serviço).Sum(x => x.DescontoTotal);
-                    lstTemp.Where(x => x.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Serviço).First().DescontoTotal += ab;
+                    var ab = frm.Valor - lstTemp.Where(x => x.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Servico).Sum(x => x.DescontoTotal);
+                    lstTemp.Where(x => x.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Servico).First().DescontoTotal += ab;
                 }
 
                 ControleListaItens.Clear();
@@ -2179,9 +2179,9 @@ namespace GENOMA.UserNFCe
                 }
 
                 objAtend.AplicarAcrescimoGeral(Atend.idAtendimento, percentual, frm.TipoValor == TipoValorPDV.Valor ? frm.Valor : 0);
-                var lstTemp = ListItensVendaRapida.OrderBy(x => x.idAtendimentoItem).Where(x => x.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Serviço).Select(x =>
+                var lstTemp = ListItensVendaRapida.OrderBy(x => x.idAtendimentoItem).Where(x => x.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Servico).Select(x =>
                 {
-                    if (x.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Serviço)
+                    if (x.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Servico)
                     {
                         x.AcrescimoTotal = Math.Round(x.Quantidade * x.ValorUnitario * percentual, 2);
                         x.DescontoTotal = 0;
@@ -2192,8 +2192,8 @@ namespace GENOMA.UserNFCe
                 if (frm.TipoValor == TipoValorPDV.Valor)
                 {
                     // Same leftover rule as for the discount, applied to the surcharge.
-                    var ab = frm.Valor - lstTemp.Where(x => x.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Serviço).Sum(x => x.AcrescimoTotal);
-                    lstTemp.Where(x => x.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Serviço).First().AcrescimoTotal += ab;
+                    var ab = frm.Valor - lstTemp.Where(x => x.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Servico).Sum(x => x.AcrescimoTotal);
+                    lstTemp.Where(x => x.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Servico).First().AcrescimoTotal += ab;
                 }
 
                 ControleListaItens.Clear();

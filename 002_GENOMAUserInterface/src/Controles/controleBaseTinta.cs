@@ -37,9 +37,9 @@ namespace GENOMA.UserInterface.Controles
                     Quantidade_GL = decimal.Parse(txtQuantidade_GL.Text),
                     Quantidade_QT = decimal.Parse(txtQuantidade_QT.Text),
                     Quantidade_LT = decimal.Parse(txtQuantidade_LT.Text),
-                    TamanhosDaBase = (chk_GL.Checked ? GENOMA.Modelos.Enums.TamanhoBase.GL : 0) |
-                                     (chk_LT.Checked ? GENOMA.Modelos.Enums.TamanhoBase.LT : 0) |
-                                     (chk_QT.Checked ? GENOMA.Modelos.Enums.TamanhoBase.QT : 0),
+                    TamanhosDaBase = (chk_GL.Checked ? GENOMA.Modelos.Enums.TamanhoBase.Galao : 0) |
+                                     (chk_LT.Checked ? GENOMA.Modelos.Enums.TamanhoBase.Lata : 0) |
+                                     (chk_QT.Checked ? GENOMA.Modelos.Enums.TamanhoBase.Litro : 0),
                     TipoDeBase = cboTipoBase.GetSelectedItemEnum<TipoDeBase>()
                 };
             }

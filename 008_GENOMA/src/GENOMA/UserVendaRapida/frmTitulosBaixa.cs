@@ -1063,7 +1063,7 @@ namespace GENOMA.UserVendaRapida
                     {
                         BLLPIX objPIX = new BLLPIX();
                         if (!Config.MiniImpressora)
-                            objPIX.ImpCompPIX_HTML(Titulo.idTitulo, GENOMA.Modelos.Enums.OrigemPIX.Titulo);
+                            objPIX.ImpCompPIX_HTML(Titulo.idTitulo, GENOMA.Modelos.Enums.OrigemPIX.Crediario);
                         else
                             objPIX.ImpCompPIX(Titulo.idTitulo, Config.ModeloMiniImpressora, LocalMiniImpressora.CadastroDeTitulo, Modelos.Enums.OrigemPIX.Crediario);
                     }
