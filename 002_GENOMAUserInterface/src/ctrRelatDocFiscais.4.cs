@@ -341,7 +341,7 @@ namespace GENOMA.UserInterface
 
         private void CarregarCFOPsUtilizados()
         {
-            var dtCFOPs = ObjDF.RelatCFOPUtilizados(TipoCFOP.VendaEMercadoria);
+            var dtCFOPs = ObjDF.RelatCFOPUtilizados(TipoCFOP.Saida);
 
             listCFOP.Items.Clear();
             foreach (DataRow row in dtCFOPs.Rows)

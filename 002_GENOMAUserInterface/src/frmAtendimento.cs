@@ -738,7 +738,7 @@ namespace GENOMA.UserInterface
             }
             else
             {
-                if (itemSelecionado.TipoProduto == TipoProduto.Kit) //SIMPLES COMPOSTO OU KIT
+                if (itemSelecionado.TipoProduto == TipoProduto.Composto) //SIMPLES COMPOSTO OU KIT
                 {
                     if (!AdicionarItemComposto(itemSelecionado))
                         return;

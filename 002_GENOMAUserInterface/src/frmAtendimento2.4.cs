@@ -538,7 +538,7 @@ namespace GENOMA.UserInterface
                 }
                 #endregion
 
-                if (itemSelecionado.TipoProduto == Enums.TipoProduto.Composicao)
+                if (itemSelecionado.TipoProduto == Enums.TipoProduto.Composto)
                 {
                     if (AdicionarItemComposto(itemSelecionado) == false)
                         return;

@@ -336,7 +336,7 @@ namespace GENOMA.UserInterface
                     MessageBox.Show($"A quantidade informada deve ser múltipla de {itemCodBarraSelecionado.VendaMultipla}.\nVerifique e tente novamente.", "Quantidade inválida...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
-                else if (itemSelecionado.TipoProduto == TipoProduto.Composicao)
+                else if (itemSelecionado.TipoProduto == TipoProduto.Composto)
                 {
                     if (!AdicionarItemComposto(itemSelecionado))
                         return;

@@ -340,7 +340,7 @@ namespace GENOMA.UserInterface
         {
             if (!Validar(true)) return;
 
-            frmPagtoDinheiro frmPD = new frmPagtoDinheiro(lblTroco.Valor, TipoDetalhePagamento_DR.RECEBIMENTO, false);
+            frmPagtoDinheiro frmPD = new frmPagtoDinheiro(lblTroco.Valor, TipoDetalhePagamento_DR.Receita, false);
 
             // The dialog can set Abort in its constructor. In that case it is never shown and
             // nothing is recorded.
@@ -391,7 +391,7 @@ namespace GENOMA.UserInterface
             if(solSenhaCheque)
                 if (!Permissao.Permitir("ACE_CHE_CLI_RES", true)) return;
 
-            frmPagtoCheque frmcheq = new frmPagtoCheque(lblTroco.Valor, OutroDoc.idAtendimento, TipoDoc.Atendimento, TipoDetalhePagamento_DR.RECEBIMENTO);
+            frmPagtoCheque frmcheq = new frmPagtoCheque(lblTroco.Valor, OutroDoc.idAtendimento, TipoDoc.Atendimento, TipoDetalhePagamento_DR.Receita);
 
             if (frmcheq.DialogResult == DialogResult.Abort) return;
 
@@ -450,7 +450,7 @@ namespace GENOMA.UserInterface
 
             if (!Validar(true)) return;
 
-            frmPagtoCartao frmcart = new frmPagtoCartao(lblTroco.Valor, OutroDoc.idAtendimento, TipoDoc.Atendimento, TipoDetalhePagamento_DR.RECEBIMENTO, 0);
+            frmPagtoCartao frmcart = new frmPagtoCartao(lblTroco.Valor, OutroDoc.idAtendimento, TipoDoc.Atendimento, TipoDetalhePagamento_DR.Receita, 0);
 
             if (frmcart.DialogResult == DialogResult.Abort) return;
 
@@ -506,7 +506,7 @@ namespace GENOMA.UserInterface
                 if (!Permissao.Permitir("VEN_PRA_CLI_RES", true)) return;
 
             frmPagtoCarteira frmCart = new frmPagtoCarteira(lblTroco.Valor, OutroDoc.idAtendimento, TipoDoc.Atendimento, $"FT{OutroDoc.idAtendimento.ToString()}",
-                 TipoDetalhePagamento_DR.RECEBIMENTO, false, OutroDoc.Pessoa.QtdDias1Vencto, OutroDoc.Autorizacao);
+                 TipoDetalhePagamento_DR.Receita, false, OutroDoc.Pessoa.QtdDias1Vencto, OutroDoc.Autorizacao);
 
             if (frmCart.DialogResult == DialogResult.Abort) return;
 

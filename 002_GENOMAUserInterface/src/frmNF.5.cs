@@ -22,7 +22,7 @@ namespace GENOMA.UserInterface
                 return;
             }
             frmPagtoDinheiro frm = new frmPagtoDinheiro(lblTroco.Valor,
-                cboTipoOperacao.SelectedIndex == 0 ? Modelos.Enums.TipoDetalhePagamento_DR.Emissao : Modelos.Enums.TipoDetalhePagamento_DR.Devolucao, 
+                cboTipoOperacao.SelectedIndex == 0 ? Modelos.Enums.TipoDetalhePagamento_DR.Receita : Modelos.Enums.TipoDetalhePagamento_DR.Despesa, 
                 cboFinalidade.SelectedIndex == 3);
             // The form can set Abort while being built, before it is shown, so the check comes
             // first.
@@ -72,7 +72,7 @@ namespace GENOMA.UserInterface
             }
             if (solSenhaCheque && !Permissao.Permitir("ACE_CHE_CLI_RES", true)) return;
             frmPagtoCheque frm = new frmPagtoCheque(lblTroco.Valor, DF.idDFiscal, TipoDoc.DocumentoFiscal, 
-                cboTipoOperacao.SelectedIndex == 0 ? Modelos.Enums.TipoDetalhePagamento_DR.Emissao : Modelos.Enums.TipoDetalhePagamento_DR.Devolucao);
+                cboTipoOperacao.SelectedIndex == 0 ? Modelos.Enums.TipoDetalhePagamento_DR.Receita : Modelos.Enums.TipoDetalhePagamento_DR.Despesa);
             frm.ShowInTaskbar = false;
             frm.ShowDialog();
             if (frm.DialogResult == DialogResult.Abort) return;
@@ -127,7 +127,7 @@ namespace GENOMA.UserInterface
                 return;
             }
             frmPagtoCartao frm = new frmPagtoCartao(lblTroco.Valor, DF.idDFiscal, TipoDoc.DocumentoFiscal, 
-                cboTipoOperacao.SelectedIndex == 0 ? Modelos.Enums.TipoDetalhePagamento_DR.Emissao : Modelos.Enums.TipoDetalhePagamento_DR.Devolucao, DF.Numero);
+                cboTipoOperacao.SelectedIndex == 0 ? Modelos.Enums.TipoDetalhePagamento_DR.Receita : Modelos.Enums.TipoDetalhePagamento_DR.Despesa, DF.Numero);
             frm.ShowInTaskbar = false;
             frm.ShowDialog();
             if (frm.DialogResult == DialogResult.Abort) return;
@@ -172,7 +172,7 @@ namespace GENOMA.UserInterface
             }
             if (solSenhaTitulo && !Permissao.Permitir("VEN_PRA_CLI_RES", true)) return;
             frmPagtoCarteira frm = new frmPagtoCarteira(lblTroco.Valor, DF.idDFiscal, TipoDoc.DocumentoFiscal, "NFe" + txtNumNF.Valor64.ToString(),
-                cboTipoOperacao.SelectedIndex == 0 ? Modelos.Enums.TipoDetalhePagamento_DR.Emissao : Modelos.Enums.TipoDetalhePagamento_DR.Devolucao, 
+                cboTipoOperacao.SelectedIndex == 0 ? Modelos.Enums.TipoDetalhePagamento_DR.Receita : Modelos.Enums.TipoDetalhePagamento_DR.Despesa, 
                 cboFinalidade.SelectedIndex == 3, DF.destinatario.QtdDias1Vencto, 
                 DF.ListaAtendimentosRelacionados?.FirstOrDefault()?.Autorizacao ?? string.Empty);
             // As with cash, the dialog may abort during construction, so the result is checked

@@ -39,7 +39,7 @@ namespace GENOMA.UserInterface
 
             frmPagtoCartao frmPC =
                 new frmPagtoCartao(lblTroco.Valor, DF.idDFiscal, TipoDoc.DocumentoFiscal,
-                                   (cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.Saida : TipoDetalhePagamento_DR.Entrada),
+                                   (cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.Receita : TipoDetalhePagamento_DR.Despesa),
                                    txtNumNF.Valor32);
             frmPC.ShowInTaskbar = false;
             frmPC.ShowDialog();
@@ -101,7 +101,7 @@ namespace GENOMA.UserInterface
                 long chaveEnv = DF.idDFiscal;
                 int TipDocu = 1;
                 string cNfEsp = "NFS" + txtNumNF.Valor64;
-                TipoDetalhePagamento_DR TipoDocLibCarteira = (cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.Saida : TipoDetalhePagamento_DR.Entrada);
+                TipoDetalhePagamento_DR TipoDocLibCarteira = (cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.Receita : TipoDetalhePagamento_DR.Despesa);
                 // Finalidade index 3 marks a return, and that flag is passed on to the credit
                 // dialog.
                 bool cudev = (cboFinalidade.SelectedIndex == 3);

@@ -589,7 +589,7 @@ namespace GENOMA.UserInterface
             }
 
             // Verificando se já encerrou o caixa
-            frmPagtoDinheiro frm = new frmPagtoDinheiro(lblTroco.Valor, cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.Entrada : TipoDetalhePagamento_DR.Saida, cboFinalidade.SelectedIndex == 3);
+            frmPagtoDinheiro frm = new frmPagtoDinheiro(lblTroco.Valor, cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.Despesa : TipoDetalhePagamento_DR.Receita, cboFinalidade.SelectedIndex == 3);
             // Checked before ShowDialog, so it catches an Abort set while the form was being
             // built; the comment above links this to a closed cash register.
             if (frm.DialogResult == DialogResult.Abort) return;
@@ -652,7 +652,7 @@ namespace GENOMA.UserInterface
 
                     if (solSenhaCheque) if (!Permissao.Permitir("ACE_CHE_CLI_RES", true)) return;
 
-                    frmPagtoCheque frm = new frmPagtoCheque(lblTroco.Valor, DF.idDFiscal, TipoDoc.DocumentoFiscal, cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.Entrada : TipoDetalhePagamento_DR.Saida);
+                    frmPagtoCheque frm = new frmPagtoCheque(lblTroco.Valor, DF.idDFiscal, TipoDoc.DocumentoFiscal, cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.Despesa : TipoDetalhePagamento_DR.Receita);
                     frm.ShowInTaskbar = false;
                     frm.ShowDialog();
                     // Unlike the cash flow, Abort is checked after the dialog has closed.

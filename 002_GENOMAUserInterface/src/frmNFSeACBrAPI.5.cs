@@ -40,7 +40,7 @@ namespace GENOMA.UserInterface {
             }
             // This branch only runs when the operation index is not 0, so the payment kind passed
             // here always resolves to Recto.
-            frmPagtoCartao tela = new frmPagtoCartao(lblTroco.Valor, DF.idDFiscal, TipoDoc.DocumentoFiscal, (cboTipoOperacao.SelectedIndex == 0 ? Modelos.Enums.TipoDetalhePagamento_DR.Pagto : Modelos.Enums.TipoDetalhePagamento_DR.Recto), txtNumNF.Valor32);
+            frmPagtoCartao tela = new frmPagtoCartao(lblTroco.Valor, DF.idDFiscal, TipoDoc.DocumentoFiscal, (cboTipoOperacao.SelectedIndex == 0 ? Modelos.Enums.TipoDetalhePagamento_DR.Despesa : Modelos.Enums.TipoDetalhePagamento_DR.Receita), txtNumNF.Valor32);
             tela.ShowInTaskbar = false;
             tela.ShowDialog();
 
@@ -100,7 +100,7 @@ namespace GENOMA.UserInterface {
             long idDFiscal = DF.idDFiscal;
             int tDoc = 1;
             string documento = "NFS" + txtNumNF.Valor64.ToString();
-            Modelos.Enums.TipoDetalhePagamento_DR recebe = (cboTipoOperacao.SelectedIndex == 0 ? Modelos.Enums.TipoDetalhePagamento_DR.Pagto : Modelos.Enums.TipoDetalhePagamento_DR.Recto);
+            Modelos.Enums.TipoDetalhePagamento_DR recebe = (cboTipoOperacao.SelectedIndex == 0 ? Modelos.Enums.TipoDetalhePagamento_DR.Despesa : Modelos.Enums.TipoDetalhePagamento_DR.Receita);
             bool mostrarBtnPerfis = cboFinalidade.SelectedIndex == 3;
             short qtdDiasEntVcto1 = DF.destinatario.QtdDias1Vencto;
             string autorizacao = DF.ListaAtendimentosRelacionados?.FirstOrDefault()?.Autorizacao ?? string.Empty;            

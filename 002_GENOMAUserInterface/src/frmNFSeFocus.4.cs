@@ -50,7 +50,7 @@ namespace GENOMA.UserInterface
                             DF.JustCancelamento = frm.MotivoCancelamento.GetDisplayDescription();
                             // Only Equivoco and Emissao map to a service reason; every other
                             // choice is sent as Nenhum.
-                            var motivo = frm.MotivoCancelamento == MotivoCancelamentoNFSe.Equivoco ? TelriNia.Geral.Classes.Enums.MotivoCancelamentoNFse.CancelamentoSubstituicao : frm.MotivoCancelamento == MotivoCancelamentoNFSe.Emissao ? TelriNia.Geral.Classes.Enums.MotivoCancelamentoNFse.ErroEmissao : TelriNia.Geral.Classes.Enums.MotivoCancelamentoNFse.Nenhum;
+                            var motivo = frm.MotivoCancelamento == MotivoCancelamentoNFSe.Equivoco ? TelriNia.Geral.Classes.Enums.MotivoCancelamentoNFse.CancelamentoSubstituicao : frm.MotivoCancelamento == MotivoCancelamentoNFSe.ErroEmissao ? TelriNia.Geral.Classes.Enums.MotivoCancelamentoNFse.ErroEmissao : TelriNia.Geral.Classes.Enums.MotivoCancelamentoNFse.Nenhum;
                             // Local state is not changed here; the cancellation only takes effect
                             // when the service answers.
                             await ObjZfocus.CancelarAsync(DF.RefAPI, motivo.GetDescription(), DF.idDFiscal, DF.Emissao);
@@ -541,7 +541,7 @@ namespace GENOMA.UserInterface
                 return;
             }
 
-            var frm = new frmPagtoDinheiro(lblTroco.Valor, (cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.TipoDetalhePagamento_Pagar : TipoDetalhePagamento_DR.TipoDetalhePagamento_Receber), cboFinalidade.SelectedIndex == 3);
+            var frm = new frmPagtoDinheiro(lblTroco.Valor, (cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.Despesa : TipoDetalhePagamento_DR.Receita), cboFinalidade.SelectedIndex == 3);
             // This is checked before ShowDialog, so it only catches a dialog that set Abort while
             // being constructed.
             if (frm.DialogResult == DialogResult.Abort)
@@ -599,7 +599,7 @@ namespace GENOMA.UserInterface
             if (solSenhaCheque)
                 if (!Permissao.Permitir("ACE_CHE_CLI_RES", true)) //solicitar senha autorizada - mesmo usuario poderá autorizar
                     return;
-            var frm = new frmPagtoCheque(lblTroco.Valor, DF.idDFiscal, TipoDoc.DocumentoFiscal, (cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.TipoDetalhePagamento_Pagar : TipoDetalhePagamento_DR.TipoDetalhePagamento_Receber));
+            var frm = new frmPagtoCheque(lblTroco.Valor, DF.idDFiscal, TipoDoc.DocumentoFiscal, (cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.Despesa : TipoDetalhePagamento_DR.Receita));
             frm.ShowInTaskbar = false;
             frm.ShowDialog();
             if (frm.DialogResult == DialogResult.Abort)

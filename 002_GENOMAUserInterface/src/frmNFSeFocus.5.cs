@@ -41,7 +41,7 @@ namespace GENOMA.UserInterface
                 return;
             }
 
-            frmPagtoCartao frmCartao = new frmPagtoCartao(lblTroco.Valor, DF.idDFiscal, TipoDoc.DocumentoFiscal, cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.SAIDA : TipoDetalhePagamento_DR.ENTRADA, Convert.ToInt32(txtNumNF.Valor32));
+            frmPagtoCartao frmCartao = new frmPagtoCartao(lblTroco.Valor, DF.idDFiscal, TipoDoc.DocumentoFiscal, cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.Receita : TipoDetalhePagamento_DR.Despesa, Convert.ToInt32(txtNumNF.Valor32));
             frmCartao.ShowInTaskbar = false;
             frmCartao.ShowDialog();
 
@@ -115,7 +115,7 @@ namespace GENOMA.UserInterface
                     DF.idDFiscal,
                     TipoDoc.DocumentoFiscal,
                     "NFS" + txtNumNF.Valor64.ToString(),
-                    cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.SAIDA : TipoDetalhePagamento_DR.ENTRADA,
+                    cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.Receita : TipoDetalhePagamento_DR.Despesa,
                     cboFinalidade.SelectedIndex == 3,
                     DF.destinatario.QtdDias1Vencto,
                     DF.ListaAtendimentosRelacionados?.FirstOrDefault()?.Autorizacao ?? string.Empty);

@@ -140,7 +140,7 @@ namespace GENOMA.UserInterface
         {
             // Operation index 0 is treated as a return (Devolucao). Any other index is a normal
             // payment.
-            var tPag = cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.Devolucao : TipoDetalhePagamento_DR.Normal;
+            var tPag = cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.Despesa : TipoDetalhePagamento_DR.Receita;
 
             if (DF == null || DF.idDFiscal <= 0)
             {
@@ -206,7 +206,7 @@ namespace GENOMA.UserInterface
                 if (!Permissao.Permitir("ACE_CHE_CLI_RES", true))
                     return;
 
-            var chk = new frmPagtoCheque(lblTroco.Valor, DF.idDFiscal, TipoDoc.DocumentoFiscal, cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.Devolucao : TipoDetalhePagamento_DR.Normal);
+            var chk = new frmPagtoCheque(lblTroco.Valor, DF.idDFiscal, TipoDoc.DocumentoFiscal, cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.Despesa : TipoDetalhePagamento_DR.Receita);
 
             chk.ShowInTaskbar = false;
             chk.ShowDialog();
@@ -268,7 +268,7 @@ namespace GENOMA.UserInterface
                 return;
             }
 
-            var chk = new frmPagtoCartao(lblTroco.Valor, DF.idDFiscal, TipoDoc.DocumentoFiscal, cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.Devolucao : TipoDetalhePagamento_DR.Normal, txtNumNF.Valor32);
+            var chk = new frmPagtoCartao(lblTroco.Valor, DF.idDFiscal, TipoDoc.DocumentoFiscal, cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.Despesa : TipoDetalhePagamento_DR.Receita, txtNumNF.Valor32);
 
             chk.ShowInTaskbar = false;
             chk.ShowDialog();
@@ -331,7 +331,7 @@ namespace GENOMA.UserInterface
             // DF.destinatario is dereferenced here, so the on-account flow depends on a customer
             // being set. Validar(false) does not guarantee this when destinatario is null.
             var pagCart = new frmPagtoCarteira(lblTroco.Valor, DF.idDFiscal, TipoDoc.DocumentoFiscal, "NFS" + txtNumNF.Valor64.ToString(),
-                cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.Devolucao : TipoDetalhePagamento_DR.Normal, cboFinalidade.SelectedIndex == 3, DF.destinatario.QtdDias1Vencto,
+                cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.Despesa : TipoDetalhePagamento_DR.Receita, cboFinalidade.SelectedIndex == 3, DF.destinatario.QtdDias1Vencto,
                 DF.ListaAtendimentosRelacionados?.FirstOrDefault()?.Autorizacao ?? string.Empty);
 
             // As with cash, the dialog can abort during construction, so the check precedes

@@ -306,7 +306,7 @@ namespace GENOMA.UserInterface
             if (this.cboEndereco.SelectedIndex < 0 || this.cboEndereco.SelectedValue == null || this.cboEndereco.SelectedValue.ToString().Contains("System.Data") || string.IsNullOrEmpty(this.cboEndereco.SelectedValue.ToString())
                 || this.cboFornecedor.SelectedIndex < 0 || this.cboFornecedor.SelectedValue == null || this.cboFornecedor.SelectedValue.ToString().Contains("System.Data") || string.IsNullOrEmpty(this.cboFornecedor.SelectedValue.ToString()))
             {
-                this.cboCFOP.DataSource = objDF.ListaCFOPsTele(TipoCFOP.Venda,DestinoCFOP.Todos);    
+                this.cboCFOP.DataSource = objDF.ListaCFOPsTele(TipoCFOP.Saida,DestinoCFOP.Todos);    
             }
             else
             {
@@ -316,12 +316,12 @@ namespace GENOMA.UserInterface
                     // The destination group follows the supplier address state. The same state as
                     // the default issuer lists all CFOPs, "EX" lists foreign ones, and any other
                     // state lists interstate ones.
-                    if (end.idUF == Util.EmitentePadrao.idEstado) this.cboCFOP.DataSource = objDF.ListaCFOPsTele(TipoCFOP.Venda, DestinoCFOP.Todos);
-                    else if (end.idUF == "EX") this.cboCFOP.DataSource = objDF.ListaCFOPsTele(TipoCFOP.Venda, DestinoCFOP.Exterior);
-                    else this.cboCFOP.DataSource = objDF.ListaCFOPsTele(TipoCFOP.Venda, DestinoCFOP.Interestadual);
+                    if (end.idUF == Util.EmitentePadrao.idEstado) this.cboCFOP.DataSource = objDF.ListaCFOPsTele(TipoCFOP.Saida, DestinoCFOP.Todos);
+                    else if (end.idUF == "EX") this.cboCFOP.DataSource = objDF.ListaCFOPsTele(TipoCFOP.Saida, DestinoCFOP.Exterior);
+                    else this.cboCFOP.DataSource = objDF.ListaCFOPsTele(TipoCFOP.Saida, DestinoCFOP.Interestadual);
                 }
                 else
-                    this.cboCFOP.DataSource = objDF.ListaCFOPsTele(TipoCFOP.Venda, DestinoCFOP.Todos);
+                    this.cboCFOP.DataSource = objDF.ListaCFOPsTele(TipoCFOP.Saida, DestinoCFOP.Todos);
             }
             this.cboCFOP.DisplayMember = "DescricaoDisplay";
             this.cboCFOP.ValueMember = "NumCFOP";

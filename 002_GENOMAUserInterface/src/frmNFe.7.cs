@@ -124,7 +124,7 @@ namespace GENOMA.UserInterface
             else
             {
                 //formulario de pagamento
-                frmPagtoDinheiro _frm = new frmPagtoDinheiro(lblTroco.Valor, cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.Devolução : TipoDetalhePagamento_DR.Venda,
+                frmPagtoDinheiro _frm = new frmPagtoDinheiro(lblTroco.Valor, cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.Despesa : TipoDetalhePagamento_DR.Receita,
                     cboFinalidade.SelectedIndex == 3);
 
                 // The form's constructor may already have set Abort, so this is checked before the
@@ -185,7 +185,7 @@ namespace GENOMA.UserInterface
                     if (!Permissao.Permitir("ACE_CHE_CLI_RES")) return;
 
                 frmPagtoCheque _frm = new frmPagtoCheque(lblTroco.Valor, DF.idDFiscal, TipoDoc.DocumentoFiscal,
-                    cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.Devolução : TipoDetalhePagamento_DR.Venda);
+                    cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.Despesa : TipoDetalhePagamento_DR.Receita);
                 _frm.ShowInTaskbar = false;
 
                 _frm.ShowDialog();
@@ -243,8 +243,8 @@ namespace GENOMA.UserInterface
             {
                 frmPagtoCartao frm = new frmPagtoCartao(lblTroco.Valor, DF.idDFiscal, TipoDoc.DocumentoFiscal,
                     cboTipoOperacao.SelectedIndex == 0
-                        ? TipoDetalhePagamento_DR.Devolução
-                        : TipoDetalhePagamento_DR.Venda, DF.Numero);
+                        ? TipoDetalhePagamento_DR.Despesa
+                        : TipoDetalhePagamento_DR.Receita, DF.Numero);
                 frm.ShowInTaskbar = false;
 
                 frm.ShowDialog();
@@ -317,7 +317,7 @@ namespace GENOMA.UserInterface
                 int tpDoc = (int)TipoDoc.DocumentoFiscal;
                 // The document number sent to the instalment form is prefixed with "DF.".
                 string numDoc = "DF." + txtNumNF.Valor64;
-                TipoDetalhePagamento_DR tipoPagto = cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.Devolução : TipoDetalhePagamento_DR.Venda;
+                TipoDetalhePagamento_DR tipoPagto = cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.Despesa : TipoDetalhePagamento_DR.Receita;
                 bool gerarFinanceiro = cboFinalidade.SelectedIndex == 3;
                 var PrazoPadraoDoCliente = DF.destinatario.QtdDias1Vencto;
                 // The authorisation of the first related service order is passed on, or an empty

@@ -224,7 +224,7 @@ namespace GENOMA.UserInterface
                 return;
 
             // Kits are added as their component items, never as the kit itself.
-            if (itemSelecionado.TipoProduto == Modelos.Enums.TipoProduto.KIT)
+            if (itemSelecionado.TipoProduto == Modelos.Enums.TipoProduto.Composto)
             {
                 if (!AdicionarItemComposto(this.itemSelecionado))
                     return;

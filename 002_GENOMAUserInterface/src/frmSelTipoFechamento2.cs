@@ -493,7 +493,7 @@ namespace GENOMA.UserInterface
             if (!Validar(true))
                 return;
 
-            frmPagtoDinheiro f = new frmPagtoDinheiro(lblTroco.Valor, TipoDetalhePagamento_DR.Faturamento);
+            frmPagtoDinheiro f = new frmPagtoDinheiro(lblTroco.Valor, TipoDetalhePagamento_DR.Receita);
             // A payment form may already be in the Abort state before it is shown. It is then
             // discarded without being displayed.
             if (f.DialogResult == DialogResult.Abort)
@@ -546,7 +546,7 @@ namespace GENOMA.UserInterface
                 if (!Permissao.Permitir("ACE_CHE_CLI_RES", true))
                     return;
 
-            frmPagtoCheque f = new frmPagtoCheque(lblTroco.Valor, Atend.idAtendimento, TipoDoc.Atendimento, TipoDetalhePagamento_DR.Faturamento);
+            frmPagtoCheque f = new frmPagtoCheque(lblTroco.Valor, Atend.idAtendimento, TipoDoc.Atendimento, TipoDetalhePagamento_DR.Receita);
             if (f.DialogResult == DialogResult.Abort)
                 return;
 
@@ -604,7 +604,7 @@ namespace GENOMA.UserInterface
             if (!Validar(true))
                 return;
 
-            frmPagtoCartao f = new frmPagtoCartao(lblTroco.Valor, Atend.idAtendimento, TipoDoc.Atendimento, TipoDetalhePagamento_DR.Faturamento, 0);
+            frmPagtoCartao f = new frmPagtoCartao(lblTroco.Valor, Atend.idAtendimento, TipoDoc.Atendimento, TipoDetalhePagamento_DR.Receita, 0);
             if (f.DialogResult == DialogResult.Abort)
                 return;
 
@@ -664,7 +664,7 @@ namespace GENOMA.UserInterface
                 if (!Permissao.Permitir("VEN_PRA_CLI_RES", true))
                     return;
 
-            frmPagtoCarteira f = new frmPagtoCarteira(lblTroco.Valor, Atend.idAtendimento, TipoDoc.Atendimento, String.Format("FT{0}", Atend.idAtendimento), TipoDetalhePagamento_DR.Faturamento, false, Atend.Pessoa.QtdDias1Vencto, Atend.Autorizacao);
+            frmPagtoCarteira f = new frmPagtoCarteira(lblTroco.Valor, Atend.idAtendimento, TipoDoc.Atendimento, String.Format("FT{0}", Atend.idAtendimento), TipoDetalhePagamento_DR.Receita, false, Atend.Pessoa.QtdDias1Vencto, Atend.Autorizacao);
             if (f.DialogResult == DialogResult.Abort)
                 return;
 

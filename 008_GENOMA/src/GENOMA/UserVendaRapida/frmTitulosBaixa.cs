@@ -367,7 +367,7 @@ namespace GENOMA.UserVendaRapida
                     _trataDif = f.TratamentoEscolhido;
 
                     // Verificar se foi opção 'Outras despesas' e zerar o resto dos detalhes do pagto
-                    if (_trataDif == TrataDiferenca.Despesa)
+                    if (_trataDif == TrataDiferenca.OutrasDespesas)
                     {
                         // The excess becomes "other expenses". Change already stored on the
                         // payment details is zeroed and TxOutras takes the absolute difference.

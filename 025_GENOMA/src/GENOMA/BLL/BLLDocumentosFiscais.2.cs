@@ -555,7 +555,7 @@ namespace GENOMA.BLL
         {
             // The consignment type is rejected before any lookup. Its message refers to it as Vale
             // Compras.
-            if (atend.TipoAtendimento == TipoAtendimento.Consignado)
+            if (atend.TipoAtendimento == TipoAtendimento.Condicional)
                 throw new Exception("Atendimento do tipo Vale Compras não pode ser convertido em Documento Fiscal.");
             try
             {
