@@ -12,7 +12,7 @@ namespace GENOMA.DAL
     /// <summary>
     /// classe de acesso a base de dados, tipo atendimentos
     /// </summary>
-    public class DALAtendimentos : GENOMA.DAL.Base.Classes.DataAccessBaseDB<Atendimentos>
+    public partial class DALAtendimentos : GENOMA.DAL.Base.Classes.DataAccessBaseDB<Atendimentos>
     {
         /// <summary>
         /// busca os tipos e valores de pagamento do atendimento especificado

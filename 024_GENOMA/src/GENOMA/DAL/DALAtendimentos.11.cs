@@ -12,7 +12,7 @@ using GENOMA.Modelos.Dados;
 
 namespace GENOMA.DAL
 {
-	public class DALAtendimentos : DataAccessBaseDB<Atendimentos>
+	public partial class DALAtendimentos : DataAccessBaseDB<Atendimentos>
 	{
 		#region Relatórios
 

@@ -10,7 +10,7 @@ using GENOMA.Modelos.Base.Classes;
 
 namespace GENOMA.DAL
 {
-    public class DALAtendimentos : DataAccessBaseDB<Atendimentos>
+    public partial class DALAtendimentos : DataAccessBaseDB<Atendimentos>
     {
        
         public List<DadosAtendimentosPorCliente> RelatAtendimentosPorCliente(string filtro, DateTime dataIni, DateTime dataFim, long idAtendente, bool identificador, string campofiltrodata)

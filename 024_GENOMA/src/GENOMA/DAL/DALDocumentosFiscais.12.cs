@@ -11,9 +11,8 @@ using Auxiliar;
 
 namespace GENOMA.DAL
 {
-    public class DALDocumentosFiscais : DataAccessBaseDB<DocumentosFiscais>
+    public partial class DALDocumentosFiscais : DataAccessBaseDB<DocumentosFiscais>
     {
-        private DocumentosFiscais DFiscal;
         /// <summary>
         /// Conversão da estrutura do ATENDIMENTO para DF, já incluindo o DF
         /// </summary>

@@ -13,7 +13,7 @@ using System.Text;
 #endregion
 namespace GENOMA.DAL
 {
-    public class DALDocumentosFiscais : DataAccessBaseDB<DocumentosFiscais>
+    public partial class DALDocumentosFiscais : DataAccessBaseDB<DocumentosFiscais>
     {
         public void RelatItensRetiradosGrupo(DateTime dataInicial, DateTime dataFinal, string TituloPeriodo, string filtro)
         {

@@ -10,7 +10,7 @@ using static GENOMA.Modelos.Util;
 
 namespace GENOMA.DAL
 {
-    public class DALDocumentosFiscais : DataAccessBaseDB<Modelos.DocumentosFiscais>
+    public partial class DALDocumentosFiscais : DataAccessBaseDB<Modelos.DocumentosFiscais>
     {
         public DataTable RelatRetornoRPS(int numLote)
         {

@@ -9,7 +9,7 @@ namespace GENOMA.DAL
   using GENOMA.DAL.Base.Classes;
   using GENOMA.Modelos;
 
-  public class DALTitulos : DataAccessBaseDB<Titulos>
+  public partial class DALTitulos : DataAccessBaseDB<Titulos>
   {
     #region Public Methods
 

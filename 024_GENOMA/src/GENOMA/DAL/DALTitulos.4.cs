@@ -11,7 +11,7 @@ using System.IO;
 
 namespace GENOMA.DAL
 {
-    public class DALTitulos : DataAccessBaseDB<Titulos>
+    public partial class DALTitulos : DataAccessBaseDB<Titulos>
     {
 
         /// <summary>

@@ -12,11 +12,10 @@ using EmitentePadrao = GENOMA.Modelos.Util.EmitentePadrao;
 
 namespace GENOMA.DAL
 {
-    public class DALDocumentosFiscais : DataAccessBaseDB<GENOMA.Modelos.DocumentosFiscais>
+    public partial class DALDocumentosFiscais : DataAccessBaseDB<GENOMA.Modelos.DocumentosFiscais>
     {
         #region Variaveis
 
-        GENOMA.Modelos.DocumentosFiscais DFiscal;
 
         #endregion;
 

@@ -10,7 +10,7 @@ using System.Data;
 
 namespace GENOMA.DAL
 {
-    public class DALDocumentosFiscais : DataAccessBaseDB<DocumentosFiscais>
+    public partial class DALDocumentosFiscais : DataAccessBaseDB<DocumentosFiscais>
     {
         #region DOCUMENTOS FISCAIS OBS
 

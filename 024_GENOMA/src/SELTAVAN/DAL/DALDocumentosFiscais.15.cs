@@ -8,7 +8,7 @@ using GENOMA.Modelos.Util;
 
 namespace GENOMA.DAL
 {
-    public class DALDocumentosFiscais : DataAccessBaseDB<DocumentosFiscais>
+    public partial class DALDocumentosFiscais : DataAccessBaseDB<DocumentosFiscais>
     {
         #region Função para converter Contrato em Documento
         /// <summary>

@@ -14,7 +14,7 @@ using Auxiliar;
 
 namespace GENOMA.DAL
 {
-    public class DALPessoas : DAL.Base.Classes.DataAccessBaseDB<Pessoas>
+    public partial class DALPessoas : DAL.Base.Classes.DataAccessBaseDB<Pessoas>
     {
         public DALPessoas() : base() { }
 
