@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 using GENOMA.DAL.Base.Classes;
-using GENOMA.DAL.Helper;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Dados;
 using System.Data;

@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
-using ExcelDataReader;
 using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;

@@ -1,6 +1,5 @@
 using GENOMA.DAL.API;
 using GENOMA.DAL.Base.Classes;
-using GENOMA.DAL.Base.ExecuteSql;
 using GENOMA.Modelos;
 using System;
 using System.Data.SqlClient;

@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using System.Net.Http.Headers;
 
 using GENOMA.DAL.Base.Classes;
-using GENOMA.DAL.Exceptions;
 using GENOMA.Modelos;
 using Auxiliar;
 

@@ -5,8 +5,6 @@ using GENOMA.Modelos;
 using System.Data.SqlClient;
 using Auxiliar;
 using DAL = GENOMA.DAL;
-using Sped.Fiscal;
-using Sped.Fiscal.Enums;
 using System.Security.Cryptography.X509Certificates;
 
 namespace GENOMA.DAL 

@@ -7,7 +7,6 @@ using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Enums;
 using System.Windows.Forms;
-using ExcelDataReader;
 using GENOMA.Modelos.Util;
 
 namespace GENOMA.DAL

@@ -1,6 +1,4 @@
 using Auxiliar;
-using Auxiliar.EF;
-using GENOMA.DAL.Auxiliares;
 using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
 using GENOMA.Modelos.ASISTAX.Request;
@@ -14,8 +12,6 @@ using GENOMA.Modelos.RelatoriosDinamicos;
 using GENOMA.Modelos.RelatoriosDinamicos.DocFiscais;
 using GENOMA.Modelos.Sefaz;
 using Modelos;
-using Sped.Efd.CodigosBeneficio;
-using Sped.Efd.Registros;
 using System;
 using System.Collections.Generic;
 using System.Data;

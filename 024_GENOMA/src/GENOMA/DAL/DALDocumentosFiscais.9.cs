@@ -14,7 +14,6 @@ using GENOMA.Modelos.LinqModelos;
 
 using GENOMA.Modelos.BO;
 using System.ComponentModel.DataAnnotations;
-using ExcelDataReader;
 
 namespace GENOMA.DAL
 {

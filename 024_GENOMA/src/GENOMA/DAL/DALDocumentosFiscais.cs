@@ -1,6 +1,5 @@
 using GENOMA.DAL.Base.Classes;
 using GENOMA.DAL.Base.Interfaces;
-using GENOMA.Helper;
 using GENOMA.Modelos;
 using System.Data.SqlClient;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using System.IO.Compression;
 using System.Text;
 using GENOMA.Modelos;
 using System.Data.SqlClient;
-using GENOMA.Auxiliar.Classes.Dados;
 
 namespace GENOMA.DAL
 {

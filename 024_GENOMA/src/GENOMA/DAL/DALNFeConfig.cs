@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Data;
 using GENOMA.Modelos;
 using GENOMA.DAL.Base.Classes;
-using GENOMA.Auxiliar.Classes.Dados;
 
 namespace GENOMA.DAL
 {

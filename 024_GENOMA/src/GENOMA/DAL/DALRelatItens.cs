@@ -1,4 +1,3 @@
-using GENOMA.DAL.Base.Attributes;
 using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Classes;

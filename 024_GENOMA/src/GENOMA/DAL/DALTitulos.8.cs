@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Diagnostics;
 using Auxiliar;
-using GENOMA.DAL.Base.Interface;
 
 namespace GENOMA.DAL
 {

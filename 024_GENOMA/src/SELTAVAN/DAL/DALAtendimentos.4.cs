@@ -1,5 +1,4 @@
 using GENOMA.DAL.Base.Classes;
-using GENOMA.DAL.Base.Helpers;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base;
 using GENOMA.Modelos.Base.Interface;

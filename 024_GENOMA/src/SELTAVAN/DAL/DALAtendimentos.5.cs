@@ -7,9 +7,7 @@ using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
-using Encriptacao;
 using GENOMA.Modelos.Util;
-using GENOMA.DAL.Excessoes;
 using GENOMA.Modelos.CamadaTransporte;
 using static GENOMA.Modelos.Enums;
 using System.Linq;
@@ -23,9 +21,7 @@ using GENOMA.Modelos.CamadaTransporte.ModalDutoviario;
 using GENOMA.Modelos.CamadaTransporte.ModalFerroviario;
 using System.Drawing.Imaging;
 using GENOMA.Modelos.Esocial;
-using Microsoft.SqlServer.Management.Smo;
 using static System.Net.Mime.MediaTypeNames;
-using GENOMA.Sped.Fiscal.Enums;
 using System.Linq.Expressions;
 
 namespace GENOMA.DAL

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.Zip;
-using GENOMA.Funcoes;
 using GENOMA.DAL.Base.Interfaces;
 using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
@@ -15,9 +14,7 @@ using GENOMA.Modelos.Structs;
 using GENOMA.Modelos.Views.Vendas;
 using GENOMA.Modelos.Repositorios.Vendas;
 using Newtonsoft.Json.Linq;
-using GENOMA.Sped.NFe.Classes.Pagamento;
 using Newtonsoft.Json;
-using GENOMA.Sped.NFe.Classes.Endereco;
 
 namespace GENOMA.DAL
 {

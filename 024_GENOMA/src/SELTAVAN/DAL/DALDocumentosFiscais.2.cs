@@ -4,7 +4,6 @@ using GENOMA.Modelos;
 using Auxiliar;
 using System.Data.SqlClient;
 
-using Sped.Fiscal;
 using System.IO;
 
 using System.Windows.Forms;

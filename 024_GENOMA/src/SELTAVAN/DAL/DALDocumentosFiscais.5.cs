@@ -1,4 +1,3 @@
-using GENOMA.Engine.Mapeador;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using GENOMA.Modelos.Enums;
@@ -7,7 +6,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.IO;
 using GENOMA.DAL.Base.Classes;
-using GENOMA.Ferramentas.WS.Packages;
 using Modelos.Enums;
 
 namespace GENOMA.DAL

@@ -6,9 +6,6 @@ using System.Text;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Util;
 using GENOMA.DAL.Base.Classes;
-using GENOMA.DAL.Base.Enuns;
-using GENOMA.DAL.Base.Models;
-using GENOMA.Sped;
 
 using static Auxiliar.WMessageBox;
 
