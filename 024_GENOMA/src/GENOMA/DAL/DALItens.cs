@@ -1,0 +1,1162 @@
+using GENOMA.DAL.Base.Classes;
+using GENOMA.Modelos;
+using static GENOMA.Modelos.Enums;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+
+namespace GENOMA.DAL
+{
+    /// <summary>
+    /// Itens (produtos e serviços): cadastro, códigos de barras, estoque por emitente (ItensEmitente),
+    /// alterações em lote pelo filtro da tela (fragmento " and ..."), inventário e relatórios.
+    /// </summary>
+    public partial class DALItens : DataAccessBaseDB<Itens>
+    {
+        public DALItens() : base() { }
+
+        public DALItens(Conexoes conexao) : base(conexao) { }
+
+        #region Auxiliares
+
+        private static int idEmitentePadrao => Util.EmitentePadrao?.idEmitente ?? 0;
+
+        private DataTable Consultar(string sql, params SqlParameter[] parametros)
+        {
+            try
+            {
+                SqlDataAdapter da = new SqlDataAdapter(sql, StringDeConexao);
+                da.SelectCommand.CommandTimeout = 120;
+                da.SelectCommand.Parameters.AddRange(parametros);
+                DataTable dt = new DataTable();
+                da.Fill(dt);
+                da.SelectCommand.Parameters.Clear();
+                da.Dispose();
+                return dt;
+            }
+            catch (Exception ex) { throw new Exception(ex.Message); }
+        }
+
+        private int Executar(string sql, params SqlParameter[] parametros)
+        {
+            SqlConnection cn = new SqlConnection(StringDeConexao);
+            try
+            {
+                SqlCommand cmd = new SqlCommand(sql, cn) { CommandTimeout = 120 };
+                cmd.Parameters.AddRange(parametros);
+                cn.Open();
+                int linhas = cmd.ExecuteNonQuery();
+                cmd.Parameters.Clear();
+                return linhas;
+            }
+            catch (Exception ex) { throw new Exception(ex.Message); }
+            finally { cn.Close(); }
+        }
+
+        private object Escalar(string sql, params SqlParameter[] parametros)
+        {
+            SqlConnection cn = new SqlConnection(StringDeConexao);
+            try
+            {
+                SqlCommand cmd = new SqlCommand(sql, cn) { CommandTimeout = 120 };
+                cmd.Parameters.AddRange(parametros);
+                cn.Open();
+                object valor = cmd.ExecuteScalar();
+                cmd.Parameters.Clear();
+                return valor;
+            }
+            catch (Exception ex) { throw new Exception(ex.Message); }
+            finally { cn.Close(); }
+        }
+
+        private static SqlParameter P(string nome, object valor) => new SqlParameter(nome, valor ?? DBNull.Value);
+
+        /// <summary>Copia as colunas da linha para as propriedades de mesmo nome (tipos convertidos).</summary>
+        private static T Preencher<T>(DataRow dr) where T : new()
+        {
+            T obj = new T();
+            foreach (DataColumn col in dr.Table.Columns)
+            {
+                PropertyInfo prop = typeof(T).GetProperty(col.ColumnName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+                if (prop == null || !prop.CanWrite || dr[col] == DBNull.Value) continue;
+                Type tipo = Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType;
+                try
+                {
+                    object valor = dr[col];
+                    if (tipo.IsEnum) valor = Enum.ToObject(tipo, Convert.ToInt32(valor));
+                    else if (tipo == typeof(System.Drawing.Image))
+                    {
+                        if (!(valor is byte[] bytes) || bytes.Length == 0) continue;
+                        valor = System.Drawing.Image.FromStream(new MemoryStream(bytes));
+                    }
+                    else if (!tipo.IsInstanceOfType(valor)) valor = Convert.ChangeType(valor, tipo);
+                    prop.SetValue(obj, valor);
+                }
+                catch (InvalidCastException) { }
+                catch (FormatException) { }
+            }
+            return obj;
+        }
+
+        private static string Filtro(string filtro) => string.IsNullOrWhiteSpace(filtro) ? string.Empty : " " + filtro;
+
+        /// <summary>Colunas de Itens gravadas por Incluir/Alterar (a chave e as datas ficam de fora).</summary>
+        private static readonly string[] CamposItens =
+        {
+            "idEmitente", "idGrupo", "idGenero", "idCarcaca", "Descricao", "InformacaoAdicional", "Observacoes", "Sugerir", "LocalItem",
+            "ControlaQtdMinima", "qtdMinima", "qtdMaxima", "InformacoesTinta", "Custo", "CustoMedio", "PrecoMinimo", "Preco", "Inativo",
+            "IAT", "IPPT", "Tipo", "NCM", "CEST", "Referencia", "SKU", "pesoLiquido", "pesoBruto", "usaSerie", "usaKit", "xIndustrializado",
+            "ProdutoManipulado", "QtdProduzir", "usaGrade", "aliquotaInterna", "ALIQT_ISS", "SITTRIBISS", "listaServico", "cnaeServico",
+            "DescontoMaximo", "Perecivel", "Validade", "ValidadeDias", "idMarca", "MargemLucro", "MargemLucroRef", "MargemLucroManter",
+            "idTabelaA", "idTabelaB", "MOD_BC_ICMS", "ALIQT_ICMS", "P_RED_BC_ICMS", "P_BC_OPE_PRO", "MOD_BC_ICMS_ST", "P_RED_BC_ICMS_ST",
+            "P_MARG_VAL_ADIC_ICMS_ST", "ALIQT_ICMS_ST", "MOTIVO_DESON_ICMS", "UF_ICMS_ST_DEVID_OPER", "COM_PART_ICMS_INTER_UF",
+            "ICMSST_DEVID_UF", "ALIQT_APLIC_CALC_CREDITO", "SITTRIBPIS", "TipoCalculoPIS", "PAliquotaPIS", "VAliquotaPIS", "TipoCalculoPISST",
+            "PAliquotaPISST", "VAliquotaPISST", "SITTRIBCOFINS", "TipoCalculoCOFINS", "PAliquotaCOFINS", "VAliquotaCOFINS",
+            "TipoCalculoCOFINSST", "PAliquotaCOFINSST", "VAliquotaCOFINSST", "Comissao_a", "Comissao_t", "CFOP_DE", "CFOP_FE", "CFOP_EX",
+            "CFOP_DE_Entrada", "CFOP_FE_Entrada", "CFOP_EX_Entrada", "idTabelaACompra", "idTabelaBCompra", "AliquotaICMSCompra",
+            "CSTIPICompra", "CSTPISCompra", "AliquotaPISCompra", "CSTCOFINSCompra", "AliquotaCOFINSCompra", "UsaPauta", "ValPauta",
+            "codServico", "pFCP", "xCombustivel", "cProdANP", "DescANP", "pGLP", "pGNn", "pGNi", "vPart", "unidTrib", "qtdTrib", "CODIF",
+            "indImport", "cUFOrig", "xSolInfAdic", "xCodNFe", "cProd", "xRetorno", "xDestacar", "SITTRIBIPI", "ClasseEnquadIPI",
+            "CodEnquadIPI", "AliquotaIPI", "xImpTicket", "xVeiculo"
+        };
+
+        private static List<SqlParameter> ParametrosItem(Itens item)
+        {
+            var lista = new List<SqlParameter>();
+            foreach (string campo in CamposItens)
+            {
+                object valor = typeof(Itens).GetProperty(campo)?.GetValue(item);
+                lista.Add(P("@" + campo, valor));
+            }
+            return lista;
+        }
+
+        private static void ParametroFoto(SqlCommand cmd, Itens item)
+        {
+            if (item.Foto == null)
+                cmd.Parameters.Add("@Foto", SqlDbType.VarBinary, -1).Value = DBNull.Value;
+            else
+            {
+                using (MemoryStream ms = new MemoryStream())
+                {
+                    item.Foto.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                    cmd.Parameters.Add("@Foto", SqlDbType.VarBinary, -1).Value = ms.ToArray();
+                }
+            }
+        }
+
+        #endregion
+
+        #region Cadastro
+
+        public Itens Incluir(Itens item)
+        {
+            SqlConnection cn = new SqlConnection(StringDeConexao);
+            cn.Open();
+            SqlTransaction t = cn.BeginTransaction();
+            try
+            {
+                if (item.idEmitente <= 0) item.idEmitente = idEmitentePadrao;
+
+                StringBuilder sql = new StringBuilder();
+                sql.AppendLine("DECLARE @idItem BIGINT");
+                sql.AppendLine("SELECT @idItem = (COALESCE(MAX(idItem / 10000), 0) + 1) * 10000 + @idEmitente FROM Itens");
+                sql.AppendLine("INSERT INTO Itens (idItem, Foto, Cadastro, Atualizacao, Quantidade, " + string.Join(", ", CamposItens) + ")");
+                sql.AppendLine("VALUES (@idItem, @Foto, GETDATE(), GETDATE(), @Quantidade, " + string.Join(", ", CamposItens.Select(c => "@" + c)) + ")");
+                sql.AppendLine("INSERT INTO ItensEmitente (idItem, idEmitente, Preco, Custo, CustoMedio, Quantidade, EstoqueInicial, Inativo, Comissao_a, Comissao_t, LocalItem, MargemLucro, MargemLucroRef, MargemLucroManter, DescontoMaximo, Atualizacao)");
+                sql.AppendLine("SELECT @idItem, e.idEmitente, @Preco, @Custo, @CustoMedio, CASE WHEN e.idEmitente = @idEmitente THEN @Quantidade ELSE 0 END, CASE WHEN e.idEmitente = @idEmitente THEN @Quantidade ELSE 0 END, @Inativo, @Comissao_a, @Comissao_t, @LocalItem, @MargemLucro, @MargemLucroRef, @MargemLucroManter, @DescontoMaximo, GETDATE() FROM Emitentes e");
+                sql.AppendLine("SELECT @idItem");
+
+                SqlCommand cmd = new SqlCommand(sql.ToString(), cn, t);
+                cmd.Parameters.AddRange(ParametrosItem(item).ToArray());
+                cmd.Parameters.AddWithValue("@Quantidade", item.Quantidade);
+                ParametroFoto(cmd, item);
+                item.idItem = Convert.ToInt64(cmd.ExecuteScalar());
+
+                GravarCodBarras(item, cn, t);
+                t.Commit();
+            }
+            catch (Exception ex)
+            {
+                t.Rollback();
+                throw new Exception(ex.Message);
+            }
+            finally { cn.Close(); }
+
+            GravarComposicao(item);
+            APIEstoque_AtualizaProduto(item.idItem);
+            return item;
+        }
+
+        public void Alterar(Itens item)
+        {
+            SqlConnection cn = new SqlConnection(StringDeConexao);
+            cn.Open();
+            SqlTransaction t = cn.BeginTransaction();
+            try
+            {
+                StringBuilder sql = new StringBuilder();
+                sql.AppendLine("UPDATE Itens SET Foto = @Foto, Atualizacao = GETDATE(), " + string.Join(", ", CamposItens.Select(c => c + " = @" + c)));
+                sql.AppendLine("WHERE idItem = @idItem");
+                sql.AppendLine("UPDATE ItensEmitente SET Preco = @Preco, Custo = @Custo, CustoMedio = @CustoMedio, Inativo = @Inativo, Comissao_a = @Comissao_a, Comissao_t = @Comissao_t,");
+                sql.AppendLine("    LocalItem = @LocalItem, MargemLucro = @MargemLucro, MargemLucroRef = @MargemLucroRef, MargemLucroManter = @MargemLucroManter, DescontoMaximo = @DescontoMaximo, Atualizacao = GETDATE()");
+                sql.AppendLine("WHERE idItem = @idItem AND idEmitente = @idEmitentePadrao");
+
+                SqlCommand cmd = new SqlCommand(sql.ToString(), cn, t);
+                cmd.Parameters.AddRange(ParametrosItem(item).ToArray());
+                cmd.Parameters.AddWithValue("@idItem", item.idItem);
+                cmd.Parameters.AddWithValue("@idEmitentePadrao", idEmitentePadrao);
+                ParametroFoto(cmd, item);
+                cmd.ExecuteNonQuery();
+
+                GravarCodBarras(item, cn, t);
+                t.Commit();
+            }
+            catch (Exception ex)
+            {
+                t.Rollback();
+                throw new Exception(ex.Message);
+            }
+            finally { cn.Close(); }
+
+            GravarComposicao(item);
+            APIEstoque_AtualizaProduto(item.idItem);
+        }
+
+        /// <summary>Regrava as unidades de medida (códigos de barras) do item: as que saíram da lista são apagadas.</summary>
+        private void GravarCodBarras(Itens item, SqlConnection cn, SqlTransaction t)
+        {
+            if (item.ListaItensCodBarras == null) return;
+
+            SqlCommand del = new SqlCommand("DELETE FROM ItensCodBarras WHERE idItem = @idItem" +
+                (item.ListaItensCodBarras.Any(x => x.idCodBarras > 0) ? " AND idCodBarras NOT IN (" + string.Join(", ", item.ListaItensCodBarras.Where(x => x.idCodBarras > 0).Select(x => x.idCodBarras)) + ")" : string.Empty), cn, t);
+            del.Parameters.AddWithValue("@idItem", item.idItem);
+            del.ExecuteNonQuery();
+
+            foreach (ItensCodBarras cb in item.ListaItensCodBarras)
+            {
+                cb.idItem = item.idItem;
+                SqlCommand cmd = new SqlCommand(SqlGravarCodBarras, cn, t);
+                ParametrosCodBarras(cmd, cb);
+                cb.idCodBarras = Convert.ToInt32(cmd.ExecuteScalar());
+            }
+        }
+
+        private const string SqlGravarCodBarras =
+            "IF @idCodBarras > 0 AND EXISTS (SELECT 1 FROM ItensCodBarras WHERE idItem = @idItem AND idCodBarras = @idCodBarras) " +
+            "BEGIN " +
+            "  UPDATE ItensCodBarras SET Codigo = @Codigo, idMedida = @idMedida, Desconto = @Desconto, Fator = @Fator, Inativo = @Inativo, Fracao = @Fracao, Venda = @Venda, CRI = @CRI, VendaMultipla = @VendaMultipla " +
+            "  WHERE idItem = @idItem AND idCodBarras = @idCodBarras " +
+            "  SELECT @idCodBarras " +
+            "END ELSE BEGIN " +
+            "  DECLARE @novo INT, @aux INT " +
+            "  SELECT @novo = COALESCE(MAX(idCodBarras), 0) + 1 FROM ItensCodBarras WHERE idItem = @idItem " +
+            "  SELECT @aux = COALESCE(MAX(idAuxiliar), 0) + 1 FROM ItensCodBarras " +
+            "  INSERT INTO ItensCodBarras (Codigo, idCodBarras, idItem, idMedida, Desconto, Fator, Inativo, Fracao, Venda, CRI, idAuxiliar, VendaMultipla) " +
+            "  VALUES (@Codigo, @novo, @idItem, @idMedida, @Desconto, @Fator, @Inativo, @Fracao, @Venda, @CRI, @aux, @VendaMultipla) " +
+            "  UPDATE Itens SET DtCodBarras = GETDATE() WHERE idItem = @idItem " +
+            "  SELECT @novo " +
+            "END";
+
+        private static void ParametrosCodBarras(SqlCommand cmd, ItensCodBarras cb)
+        {
+            cmd.Parameters.AddWithValue("@idItem", cb.idItem);
+            cmd.Parameters.AddWithValue("@idCodBarras", cb.idCodBarras);
+            cmd.Parameters.AddWithValue("@Codigo", (object)cb.Codigo ?? string.Empty);
+            cmd.Parameters.AddWithValue("@idMedida", (object)cb.idMedida ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@Desconto", cb.Desconto);
+            cmd.Parameters.AddWithValue("@Fator", cb.Fator);
+            cmd.Parameters.AddWithValue("@Inativo", cb.Inativo);
+            cmd.Parameters.AddWithValue("@Fracao", cb.Fracao);
+            cmd.Parameters.AddWithValue("@Venda", cb.Venda);
+            cmd.Parameters.AddWithValue("@CRI", cb.CRI);
+            cmd.Parameters.AddWithValue("@VendaMultipla", cb.VendaMultipla);
+        }
+
+        private void GravarComposicao(Itens item)
+        {
+            if (item.DtComposicao == null) return;
+            DALItensComposicao dalComposicao = new DALItensComposicao();
+            dalComposicao.GravarComposicao(item.DtComposicao, item.idItem, item.xIndustrializado);
+        }
+
+        public void Excluir(long idItem)
+        {
+            Executar("DELETE FROM ItensComposicao WHERE idPrincipal = @idItem OR idItem = @idItem; " +
+                     "DELETE FROM ItensCodBarrasRelacionados WHERE idItem = @idItem; " +
+                     "DELETE FROM ItensCodBarras WHERE idItem = @idItem; " +
+                     "DELETE FROM ItensEmitente WHERE idItem = @idItem; " +
+                     "DELETE FROM Itens WHERE idItem = @idItem;", P("@idItem", idItem));
+        }
+
+        public void AlterarReferencia(long idItem, string Referencia)
+            => Executar("UPDATE Itens SET Referencia = @Referencia, Atualizacao = GETDATE() WHERE idItem = @idItem", P("@Referencia", Referencia), P("@idItem", idItem));
+
+        /// <summary>
+        /// Acerta o estoque do item no emitente para a quantidade informada e registra o acerto
+        /// (ItensQtdManual) com a diferença.
+        /// </summary>
+        public void AlterarQuantidade(long idItem, decimal Quantidade, int idEmitente, long idPessoa, string Obs, int idAjust)
+        {
+            decimal atual = Convert.ToDecimal(Escalar("SELECT COALESCE(Quantidade, 0) FROM ItensEmitente WHERE idItem = @idItem AND idEmitente = @idEmitente",
+                P("@idItem", idItem), P("@idEmitente", idEmitente)) ?? 0m);
+
+            Executar("UPDATE ItensEmitente SET Quantidade = @Quantidade, Atualizacao = GETDATE() WHERE idItem = @idItem AND idEmitente = @idEmitente",
+                P("@Quantidade", Quantidade), P("@idItem", idItem), P("@idEmitente", idEmitente));
+
+            new DALItensQtdManual().Incluir(new ItensQtdManual
+            {
+                idEmitente = idEmitente,
+                idItem = idItem,
+                idPessoa = idPessoa,
+                Quantidade = Quantidade - atual,
+                Obs = idAjust > 0 ? $"{Obs} (ajuste {idAjust})".Trim() : Obs,
+                xManual = idAjust <= 0
+            });
+
+            APIEstoque_AtualizaProduto(idItem);
+        }
+
+        #endregion
+
+        #region Alterações em lote (filtro da tela: " and ...")
+
+        private bool AlterarLote(string atribuicoes, string filtro, params SqlParameter[] parametros)
+            => Executar($"UPDATE Itens SET {atribuicoes}, Atualizacao = GETDATE() WHERE 1 = 1{Filtro(filtro)}", parametros) >= 0;
+
+        private bool AlterarLoteEmitente(string atribuicoes, string filtro, params SqlParameter[] parametros)
+        {
+            var lista = parametros.ToList();
+            lista.Add(P("@idEmitentePadrao", idEmitentePadrao));
+            return Executar($"UPDATE ItensEmitente SET {atribuicoes}, Atualizacao = GETDATE() WHERE idEmitente = @idEmitentePadrao AND idItem IN (SELECT idItem FROM Itens WHERE 1 = 1{Filtro(filtro)})", lista.ToArray()) >= 0;
+        }
+
+        public bool AlterarICMS(Itens Item, string filtro)
+            => AlterarLote("idTabelaA = @idTabelaA, idTabelaB = @idTabelaB, MOD_BC_ICMS = @MOD_BC_ICMS, ALIQT_ICMS = @ALIQT_ICMS, P_RED_BC_ICMS = @P_RED_BC_ICMS, " +
+                           "P_BC_OPE_PRO = @P_BC_OPE_PRO, MOD_BC_ICMS_ST = @MOD_BC_ICMS_ST, P_RED_BC_ICMS_ST = @P_RED_BC_ICMS_ST, P_MARG_VAL_ADIC_ICMS_ST = @P_MARG_VAL_ADIC_ICMS_ST, " +
+                           "ALIQT_ICMS_ST = @ALIQT_ICMS_ST, MOTIVO_DESON_ICMS = @MOTIVO_DESON_ICMS, UF_ICMS_ST_DEVID_OPER = @UF_ICMS_ST_DEVID_OPER, " +
+                           "COM_PART_ICMS_INTER_UF = @COM_PART_ICMS_INTER_UF, ICMSST_DEVID_UF = @ICMSST_DEVID_UF, ALIQT_APLIC_CALC_CREDITO = @ALIQT_APLIC_CALC_CREDITO, UsaPauta = @UsaPauta, ValPauta = @ValPauta",
+                filtro, P("@idTabelaA", Item.idTabelaA), P("@idTabelaB", Item.idTabelaB), P("@MOD_BC_ICMS", Item.MOD_BC_ICMS), P("@ALIQT_ICMS", Item.ALIQT_ICMS),
+                P("@P_RED_BC_ICMS", Item.P_RED_BC_ICMS), P("@P_BC_OPE_PRO", Item.P_BC_OPE_PRO), P("@MOD_BC_ICMS_ST", Item.MOD_BC_ICMS_ST), P("@P_RED_BC_ICMS_ST", Item.P_RED_BC_ICMS_ST),
+                P("@P_MARG_VAL_ADIC_ICMS_ST", Item.P_MARG_VAL_ADIC_ICMS_ST), P("@ALIQT_ICMS_ST", Item.ALIQT_ICMS_ST), P("@MOTIVO_DESON_ICMS", Item.MOTIVO_DESON_ICMS),
+                P("@UF_ICMS_ST_DEVID_OPER", Item.UF_ICMS_ST_DEVID_OPER), P("@COM_PART_ICMS_INTER_UF", Item.COM_PART_ICMS_INTER_UF), P("@ICMSST_DEVID_UF", Item.ICMSST_DEVID_UF),
+                P("@ALIQT_APLIC_CALC_CREDITO", Item.ALIQT_APLIC_CALC_CREDITO), P("@UsaPauta", Item.UsaPauta), P("@ValPauta", Item.ValPauta));
+
+        public bool AlterarIPI(Itens Item, string filtro)
+            => AlterarLote("SITTRIBIPI = @SITTRIBIPI, ClasseEnquadIPI = @ClasseEnquadIPI, CodEnquadIPI = @CodEnquadIPI, AliquotaIPI = @AliquotaIPI", filtro,
+                P("@SITTRIBIPI", Item.SITTRIBIPI), P("@ClasseEnquadIPI", Item.ClasseEnquadIPI), P("@CodEnquadIPI", Item.CodEnquadIPI), P("@AliquotaIPI", Item.AliquotaIPI));
+
+        public bool AlterarISSQN_SitTrib(string sitTrib, string filtro) => AlterarLote("SITTRIBISS = @v", filtro, P("@v", sitTrib));
+
+        public bool AlterarISSQN_Aliquota(decimal aliquota, string filtro) => AlterarLote("ALIQT_ISS = @v", filtro, P("@v", aliquota));
+
+        public bool AlterarISSQN_CNAE(string cnae, string filtro) => AlterarLote("cnaeServico = @v", filtro, P("@v", cnae));
+
+        public bool AlterarISSQN_ListaServico(int listaServ, string filtro) => AlterarLote("listaServico = @v", filtro, P("@v", listaServ));
+
+        public bool AlterarPISCOFINS(Itens Item, string filtro)
+            => AlterarLote("SITTRIBPIS = @SITTRIBPIS, TipoCalculoPIS = @TipoCalculoPIS, PAliquotaPIS = @PAliquotaPIS, VAliquotaPIS = @VAliquotaPIS, " +
+                           "SITTRIBCOFINS = @SITTRIBCOFINS, TipoCalculoCOFINS = @TipoCalculoCOFINS, PAliquotaCOFINS = @PAliquotaCOFINS, VAliquotaCOFINS = @VAliquotaCOFINS", filtro,
+                P("@SITTRIBPIS", Item.SITTRIBPIS), P("@TipoCalculoPIS", Item.TipoCalculoPIS), P("@PAliquotaPIS", Item.PAliquotaPIS), P("@VAliquotaPIS", Item.VAliquotaPIS),
+                P("@SITTRIBCOFINS", Item.SITTRIBCOFINS), P("@TipoCalculoCOFINS", Item.TipoCalculoCOFINS), P("@PAliquotaCOFINS", Item.PAliquotaCOFINS), P("@VAliquotaCOFINS", Item.VAliquotaCOFINS));
+
+        public bool AlterarCFOP(Itens Item, string filtro)
+            => AlterarLote("CFOP_DE = @CFOP_DE, CFOP_FE = @CFOP_FE, CFOP_EX = @CFOP_EX", filtro,
+                P("@CFOP_DE", Item.CFOP_DE), P("@CFOP_FE", Item.CFOP_FE), P("@CFOP_EX", Item.CFOP_EX));
+
+        /// <summary>tipo: "ICMS", "IPI", "PIS", "COFINS" ou "CFOP" (tributação de entrada); outro valor grava todos.</summary>
+        public bool AlterarTributacaoCompra(Itens Item, string filtro, string tipo)
+        {
+            switch ((tipo ?? string.Empty).ToUpper())
+            {
+                case "ICMS":
+                    return AlterarLote("idTabelaACompra = @a, idTabelaBCompra = @b, AliquotaICMSCompra = @c", filtro,
+                        P("@a", Item.idTabelaACompra), P("@b", Item.idTabelaBCompra), P("@c", Item.AliquotaICMSCompra));
+                case "IPI":
+                    return AlterarLote("CSTIPICompra = @a", filtro, P("@a", Item.CSTIPICompra));
+                case "PIS":
+                    return AlterarLote("CSTPISCompra = @a, AliquotaPISCompra = @b", filtro, P("@a", Item.CSTPISCompra), P("@b", Item.AliquotaPISCompra));
+                case "COFINS":
+                    return AlterarLote("CSTCOFINSCompra = @a, AliquotaCOFINSCompra = @b", filtro, P("@a", Item.CSTCOFINSCompra), P("@b", Item.AliquotaCOFINSCompra));
+                case "CFOP":
+                    return AlterarLote("CFOP_DE_Entrada = @a, CFOP_FE_Entrada = @b, CFOP_EX_Entrada = @c", filtro,
+                        P("@a", Item.CFOP_DE_Entrada), P("@b", Item.CFOP_FE_Entrada), P("@c", Item.CFOP_EX_Entrada));
+                default:
+                    return AlterarLote("idTabelaACompra = @a, idTabelaBCompra = @b, AliquotaICMSCompra = @c, CSTIPICompra = @d, CSTPISCompra = @e, AliquotaPISCompra = @f, CSTCOFINSCompra = @g, AliquotaCOFINSCompra = @h", filtro,
+                        P("@a", Item.idTabelaACompra), P("@b", Item.idTabelaBCompra), P("@c", Item.AliquotaICMSCompra), P("@d", Item.CSTIPICompra),
+                        P("@e", Item.CSTPISCompra), P("@f", Item.AliquotaPISCompra), P("@g", Item.CSTCOFINSCompra), P("@h", Item.AliquotaCOFINSCompra));
+            }
+        }
+
+        public bool AlterarComissao(decimal comissao_a, decimal comissao_t, string filtro)
+            => AlterarLote("Comissao_a = @a, Comissao_t = @t", filtro, P("@a", comissao_a), P("@t", comissao_t))
+            && AlterarLoteEmitente("Comissao_a = @a, Comissao_t = @t", filtro, P("@a", comissao_a), P("@t", comissao_t));
+
+        /// <summary>
+        /// Grava a margem e, com aplicarTodos, recalcula o preço pela referência (Custo ou CustoMedio);
+        /// com aplicarSeMaior o preço só muda quando o novo for maior.
+        /// </summary>
+        public bool AlterarMargem(bool manter, decimal margem, string referencia, string filtro, bool aplicarTodos, bool aplicarSeMaior)
+        {
+            string refCol = string.Equals(referencia, "CustoMedio", StringComparison.OrdinalIgnoreCase) || string.Equals(referencia, "CM", StringComparison.OrdinalIgnoreCase) ? "CustoMedio" : "Custo";
+            AlterarLote("MargemLucro = @m, MargemLucroRef = @r, MargemLucroManter = @k", filtro, P("@m", margem), P("@r", referencia), P("@k", manter));
+            AlterarLoteEmitente("MargemLucro = @m, MargemLucroRef = @r, MargemLucroManter = @k", filtro, P("@m", margem), P("@r", referencia), P("@k", manter));
+            if (!aplicarTodos) return true;
+
+            string novoPreco = $"ROUND({refCol} * (1 + @m / 100), 2)";
+            string condicao = aplicarSeMaior ? $" AND {novoPreco} > COALESCE(Preco, 0)" : string.Empty;
+            Executar($"UPDATE Itens SET Preco = {novoPreco}, Atualizacao = GETDATE() WHERE 1 = 1{Filtro(filtro)}{condicao}", P("@m", margem));
+            Executar($"UPDATE ItensEmitente SET Preco = {novoPreco}, Atualizacao = GETDATE() WHERE idEmitente = @e AND idItem IN (SELECT idItem FROM Itens WHERE 1 = 1{Filtro(filtro)}){condicao}",
+                P("@m", margem), P("@e", idEmitentePadrao));
+            return true;
+        }
+
+        public bool AlterarControlaQtdMinima(bool ControlaQtdMinima, string filtro) => AlterarLote("ControlaQtdMinima = @v", filtro, P("@v", ControlaQtdMinima));
+
+        public bool AlterarDestacar(bool destacar, string filtro) => AlterarLote("xDestacar = @v", filtro, P("@v", destacar));
+
+        public bool AlterarTicket(bool impTicket, string filtro) => AlterarLote("xImpTicket = @v", filtro, P("@v", impTicket));
+
+        public bool AlterarLocalItem(string localitem, string filtro)
+            => AlterarLote("LocalItem = @v", filtro, P("@v", localitem)) && AlterarLoteEmitente("LocalItem = @v", filtro, P("@v", localitem));
+
+        public bool AlterarCombustivel(bool combustivel, int cProdANP, string DescANP, string CODIF, string filtro, bool indImport, short? cUFOrig)
+            => AlterarLote("xCombustivel = @x, cProdANP = @c, DescANP = @d, CODIF = @f, indImport = @i, cUFOrig = @u", filtro,
+                P("@x", combustivel), P("@c", cProdANP), P("@d", DescANP), P("@f", CODIF), P("@i", indImport), P("@u", cUFOrig));
+
+        public bool AlterarGenero(long idGenero, string filtro) => AlterarLote("idGenero = @v", filtro, P("@v", idGenero));
+
+        public bool AlterarGrupoSubgrupo(long idGrupo, string filtro) => AlterarLote("idGrupo = @v", filtro, P("@v", idGrupo));
+
+        public bool AlterarDescontoMaximo(decimal desconto, string filtro)
+            => AlterarLote("DescontoMaximo = @v", filtro, P("@v", desconto)) && AlterarLoteEmitente("DescontoMaximo = @v", filtro, P("@v", desconto));
+
+        public bool AlterarStatus(bool Inativo, string filtro)
+            => AlterarLote("Inativo = @v", filtro, P("@v", Inativo)) && AlterarLoteEmitente("Inativo = @v", filtro, P("@v", Inativo));
+
+        public bool AlterarNCM(string NCM, string CEST, string filtro)
+        {
+            int.TryParse(Auxiliar.Converter.SoNumeros(NCM ?? string.Empty), out int ncm);
+            int.TryParse(Auxiliar.Converter.SoNumeros(CEST ?? string.Empty), out int cest);
+            return AlterarLote("NCM = @n, CEST = @c", filtro, P("@n", ncm), P("@c", cest));
+        }
+
+        public bool AlterarMarca(int idMarca, string filtro) => AlterarLote("idMarca = @v", filtro, P("@v", idMarca));
+
+        public bool AlterarFCP(decimal pFCP, string filtro) => AlterarLote("pFCP = @v", filtro, P("@v", pFCP));
+
+        /// <summary>
+        /// alterar: 0 custo, 1 custo médio, 2 ambos; tipo: 0 percentual, 1 valor; acao: "+", "-" ou "=".
+        /// Com alteraPreco, o preço é refeito pela margem de lucro de cada item sobre o custo novo.
+        /// </summary>
+        public bool AlterarCustos(int alterar, int tipo, decimal valor, string acao, bool alteraPreco, string filtro)
+        {
+            Func<string, string> expr = col =>
+            {
+                string delta = tipo == 0 ? $"COALESCE({col}, 0) * @valor / 100" : "@valor";
+                switch (acao)
+                {
+                    case "-": return $"COALESCE({col}, 0) - {delta}";
+                    case "=": return tipo == 0 ? delta : "@valor";
+                    default: return $"COALESCE({col}, 0) + {delta}";
+                }
+            };
+            var cols = new List<string>();
+            if (alterar == 0 || alterar == 2) cols.Add("Custo");
+            if (alterar == 1 || alterar == 2) cols.Add("CustoMedio");
+            string atrib = string.Join(", ", cols.Select(c => $"{c} = ROUND({expr(c)}, 4)"));
+
+            AlterarLote(atrib, filtro, P("@valor", valor));
+            AlterarLoteEmitente(atrib, filtro, P("@valor", valor));
+
+            if (alteraPreco)
+            {
+                string baseCol = alterar == 1 ? "CustoMedio" : "Custo";
+                Executar($"UPDATE Itens SET Preco = ROUND({baseCol} * (1 + COALESCE(MargemLucro, 0) / 100), 2) WHERE COALESCE(MargemLucro, 0) > 0{Filtro(filtro)}");
+                Executar($"UPDATE ItensEmitente SET Preco = ROUND({baseCol} * (1 + COALESCE(MargemLucro, 0) / 100), 2) WHERE idEmitente = @e AND COALESCE(MargemLucro, 0) > 0 AND idItem IN (SELECT idItem FROM Itens WHERE 1 = 1{Filtro(filtro)})",
+                    P("@e", idEmitentePadrao));
+            }
+            return true;
+        }
+
+        public void AlterarPreco(long idItem, decimal Preco)
+        {
+            Executar("UPDATE Itens SET Preco = @Preco, Atualizacao = GETDATE() WHERE idItem = @idItem; " +
+                     "UPDATE ItensEmitente SET Preco = @Preco, Atualizacao = GETDATE() WHERE idItem = @idItem AND idEmitente = @idEmitente",
+                P("@Preco", Preco), P("@idItem", idItem), P("@idEmitente", idEmitentePadrao));
+            APIEstoque_AtualizaProduto(idItem);
+        }
+
+        public void AlterarPrecoMargem(long idItem, decimal Preco, decimal Margem)
+        {
+            Executar("UPDATE Itens SET Preco = @Preco, MargemLucro = @Margem, Atualizacao = GETDATE() WHERE idItem = @idItem; " +
+                     "UPDATE ItensEmitente SET Preco = @Preco, MargemLucro = @Margem, Atualizacao = GETDATE() WHERE idItem = @idItem AND idEmitente = @idEmitente",
+                P("@Preco", Preco), P("@Margem", Margem), P("@idItem", idItem), P("@idEmitente", idEmitentePadrao));
+            APIEstoque_AtualizaProduto(idItem);
+        }
+
+        public void AlterarPrecoCusto(long idItem, decimal Preco, decimal Custo)
+        {
+            Executar("UPDATE Itens SET Preco = @Preco, Custo = @Custo, Atualizacao = GETDATE() WHERE idItem = @idItem; " +
+                     "UPDATE ItensEmitente SET Preco = @Preco, Custo = @Custo, Atualizacao = GETDATE() WHERE idItem = @idItem AND idEmitente = @idEmitente",
+                P("@Preco", Preco), P("@Custo", Custo), P("@idItem", idItem), P("@idEmitente", idEmitentePadrao));
+            APIEstoque_AtualizaProduto(idItem);
+        }
+
+        /// <summary>
+        /// Cria as linhas de ItensEmitente que faltam (cada item em cada emitente) e iguala a
+        /// situação delas à do cadastro do item.
+        /// </summary>
+        public void AtivarInativar()
+        {
+            Executar("INSERT INTO ItensEmitente (idItem, idEmitente, Preco, Custo, CustoMedio, Quantidade, EstoqueInicial, Inativo, Comissao_a, Comissao_t, LocalItem, MargemLucro, MargemLucroRef, MargemLucroManter, DescontoMaximo, Atualizacao) " +
+                     "SELECT i.idItem, e.idEmitente, i.Preco, i.Custo, i.CustoMedio, 0, 0, i.Inativo, i.Comissao_a, i.Comissao_t, i.LocalItem, i.MargemLucro, i.MargemLucroRef, i.MargemLucroManter, i.DescontoMaximo, GETDATE() " +
+                     "FROM Itens i CROSS JOIN Emitentes e " +
+                     "WHERE NOT EXISTS (SELECT 1 FROM ItensEmitente ie WHERE ie.idItem = i.idItem AND ie.idEmitente = e.idEmitente); " +
+                     "UPDATE ItensEmitente SET Inativo = i.Inativo FROM ItensEmitente JOIN Itens i ON i.idItem = ItensEmitente.idItem WHERE COALESCE(ItensEmitente.Inativo, 0) <> COALESCE(i.Inativo, 0);");
+        }
+
+        #endregion
+
+        #region Códigos de barras
+
+        public void CodBarrasAdd(ItensCodBarras itenCodBarra)
+        {
+            SqlConnection cn = new SqlConnection(StringDeConexao);
+            try
+            {
+                SqlCommand cmd = new SqlCommand(SqlGravarCodBarras, cn);
+                itenCodBarra.idCodBarras = 0;
+                ParametrosCodBarras(cmd, itenCodBarra);
+                cn.Open();
+                itenCodBarra.idCodBarras = Convert.ToInt32(cmd.ExecuteScalar());
+            }
+            catch (Exception ex) { throw new Exception(ex.Message); }
+            finally { cn.Close(); }
+        }
+
+        public void CodBarrasUpdate(ItensCodBarras itenCodBarra)
+        {
+            SqlConnection cn = new SqlConnection(StringDeConexao);
+            try
+            {
+                SqlCommand cmd = new SqlCommand(SqlGravarCodBarras, cn);
+                ParametrosCodBarras(cmd, itenCodBarra);
+                cn.Open();
+                cmd.ExecuteScalar();
+            }
+            catch (Exception ex) { throw new Exception(ex.Message); }
+            finally { cn.Close(); }
+        }
+
+        public void CodBarrasRemove(int idCodBarras, long idItem)
+            => Executar("DELETE FROM ItensCodBarrasRelacionados WHERE idItem = @idItem AND idCodBarras = @idCodBarras; " +
+                        "DELETE FROM ItensCodBarras WHERE idItem = @idItem AND idCodBarras = @idCodBarras",
+                P("@idItem", idItem), P("@idCodBarras", idCodBarras));
+
+        private const string SqlCodBarras =
+            "SELECT cb.*, m.Descricao AS DescMedida, m.Fracao AS FracaoMedida FROM ItensCodBarras cb LEFT JOIN Medidas m ON m.idMedida = cb.idMedida ";
+
+        private static ItensCodBarras MontarCodBarras(DataRow dr)
+        {
+            ItensCodBarras cb = Preencher<ItensCodBarras>(dr);
+            cb.Medida = new Medidas
+            {
+                idMedida = cb.idMedida,
+                Descricao = dr["DescMedida"] == DBNull.Value ? null : dr["DescMedida"].ToString(),
+                Fracao = dr["FracaoMedida"] != DBNull.Value && Convert.ToBoolean(dr["FracaoMedida"])
+            };
+            return cb;
+        }
+
+        public List<ItensCodBarras> ItensListarCodBarras(long idItem)
+            => Consultar(SqlCodBarras + "WHERE cb.idItem = @idItem ORDER BY cb.Fator, cb.idCodBarras", P("@idItem", idItem))
+                .Rows.Cast<DataRow>().Select(MontarCodBarras).ToList();
+
+        public DataTable ItensListarCodBarrasCombo(long idItem)
+            => Consultar("SELECT cb.idCodBarras, cb.idMedida + ' COM ' + CAST(CAST(cb.Fator AS INT) AS VARCHAR(20)) + CASE WHEN COALESCE(cb.Codigo, '') <> '' THEN ' - ' + cb.Codigo ELSE '' END AS Descricao, cb.Fator " +
+                         "FROM ItensCodBarras cb WHERE cb.idItem = @idItem AND COALESCE(cb.Inativo, 0) = 0 ORDER BY cb.Fator", P("@idItem", idItem));
+
+        public ItensCodBarras ExibirItemCodBarra(long idItem, int idCodBarras, SqlTransaction transacao = null)
+        {
+            DataTable dt;
+            if (transacao == null)
+                dt = Consultar(SqlCodBarras + "WHERE cb.idItem = @idItem AND cb.idCodBarras = @idCodBarras", P("@idItem", idItem), P("@idCodBarras", idCodBarras));
+            else
+            {
+                SqlCommand cmd = new SqlCommand(SqlCodBarras + "WHERE cb.idItem = @idItem AND cb.idCodBarras = @idCodBarras", transacao.Connection, transacao);
+                cmd.Parameters.AddWithValue("@idItem", idItem);
+                cmd.Parameters.AddWithValue("@idCodBarras", idCodBarras);
+                dt = new DataTable();
+                new SqlDataAdapter(cmd).Fill(dt);
+            }
+            return dt.Rows.Count > 0 ? MontarCodBarras(dt.Rows[0]) : null;
+        }
+
+        public ItensCodBarras ExibirItemCodBarra(string CodBarras)
+        {
+            DataTable dt = Consultar(SqlCodBarras + "WHERE cb.Codigo = @Codigo OR EXISTS (SELECT 1 FROM ItensCodBarrasRelacionados r WHERE r.idItem = cb.idItem AND r.idCodBarras = cb.idCodBarras AND r.Codigo = @Codigo) ORDER BY COALESCE(cb.Inativo, 0)",
+                P("@Codigo", CodBarras));
+            return dt.Rows.Count > 0 ? MontarCodBarras(dt.Rows[0]) : null;
+        }
+
+        public ItensCodBarras ExibirItemCodBarraFator1(long idItem)
+        {
+            DataTable dt = Consultar(SqlCodBarras + "WHERE cb.idItem = @idItem AND cb.Fator = 1 ORDER BY cb.idCodBarras", P("@idItem", idItem));
+            return dt.Rows.Count > 0 ? MontarCodBarras(dt.Rows[0]) : null;
+        }
+
+        public ItensCodBarras ExibirItemCodBarraAuxiliar(int idAuxiliar)
+        {
+            DataTable dt = Consultar(SqlCodBarras + "WHERE cb.idAuxiliar = @idAuxiliar", P("@idAuxiliar", idAuxiliar));
+            return dt.Rows.Count > 0 ? MontarCodBarras(dt.Rows[0]) : null;
+        }
+
+        public long idItemFromAuxiliar(long idAuxiliar)
+            => Convert.ToInt64(Escalar("SELECT idItem FROM ItensCodBarras WHERE idAuxiliar = @idAuxiliar", P("@idAuxiliar", idAuxiliar)) ?? 0L);
+
+        public int idCodBarrasFromAuxiliar(long idAuxiliar)
+            => Convert.ToInt32(Escalar("SELECT idCodBarras FROM ItensCodBarras WHERE idAuxiliar = @idAuxiliar", P("@idAuxiliar", idAuxiliar)) ?? 0);
+
+        public DataTable ListarFatores(long idItem)
+            => Consultar("SELECT idCodBarras, idMedida, Fator, Codigo, Desconto, Venda FROM ItensCodBarras WHERE idItem = @idItem AND COALESCE(Inativo, 0) = 0 ORDER BY Fator", P("@idItem", idItem));
+
+        public List<Itens> ExibirFator(long idItem, int fator = 1)
+        {
+            var lista = new List<Itens>();
+            foreach (DataRow dr in Consultar("SELECT idCodBarras FROM ItensCodBarras WHERE idItem = @idItem AND Fator = @Fator", P("@idItem", idItem), P("@Fator", fator)).Rows)
+                lista.Add(Exibir(idItem, Convert.ToInt32(dr["idCodBarras"]), 0, 0, true, false, false));
+            return lista;
+        }
+
+        public DataSet ListarItensFatores()
+        {
+            DataSet ds = new DataSet();
+            DataTable itens = Consultar("SELECT i.idItem, i.Descricao, i.Referencia, i.SKU FROM Itens i WHERE COALESCE(i.Inativo, 0) = 0 ORDER BY i.Descricao");
+            itens.TableName = "Itens";
+            DataTable fatores = Consultar("SELECT cb.idItem, cb.idCodBarras, cb.idMedida, cb.Fator, cb.Codigo, cb.Desconto FROM ItensCodBarras cb JOIN Itens i ON i.idItem = cb.idItem WHERE COALESCE(i.Inativo, 0) = 0 ORDER BY cb.idItem, cb.Fator");
+            fatores.TableName = "Fatores";
+            ds.Tables.Add(itens);
+            ds.Tables.Add(fatores);
+            ds.Relations.Add("ItensFatores", itens.Columns["idItem"], fatores.Columns["idItem"], false);
+            return ds;
+        }
+
+        #endregion
+
+        #region Consulta
+
+        private const string SqlItemEmitente =
+            "SELECT i.*, ie.Preco AS PrecoEmitente, ie.Custo AS CustoEmitente, ie.CustoMedio AS CustoMedioEmitente, ie.Quantidade AS QtdEmitente, " +
+            "  (SELECT COALESCE(SUM(ai.Quantidade * cb.Fator), 0) FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento " +
+            "     JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras " +
+            "   WHERE ai.idItem = i.idItem AND a.idEmitente = @idEmitente AND a.DataFatura IS NULL AND a.DataCancelamento IS NULL AND a.Tipo NOT IN ('DV', 'VC')) AS QtdAtendimentoCalc " +
+            "FROM Itens i LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente ";
+
+        private Itens MontarItem(DataRow dr)
+        {
+            Itens item = Preencher<Itens>(dr);
+            if (dr["PrecoEmitente"] != DBNull.Value) item.Preco = Convert.ToDecimal(dr["PrecoEmitente"]);
+            if (dr["CustoEmitente"] != DBNull.Value) item.Custo = Convert.ToDecimal(dr["CustoEmitente"]);
+            if (dr["CustoMedioEmitente"] != DBNull.Value) item.CustoMedio = Convert.ToDecimal(dr["CustoMedioEmitente"]);
+            if (dr["QtdEmitente"] != DBNull.Value) item.Quantidade = Convert.ToDecimal(dr["QtdEmitente"]);
+            item.QtdAtendimento = Convert.ToDecimal(dr["QtdAtendimentoCalc"]);
+            return item;
+        }
+
+        /// <summary>
+        /// Lê o item com os valores do emitente padrão; idAtendimento tira da quantidade em
+        /// atendimento o que o próprio atendimento já separou.
+        /// </summary>
+        public Itens Exibir(long idItem, int idCodBarras = 1, long idAtendimento = 0, long idPessoa = 0, bool carregarCodBarras = true, bool carregarComposicao = true, bool carregarSimilares = true)
+        {
+            DataTable dt = Consultar(SqlItemEmitente + "WHERE i.idItem = @idItem", P("@idItem", idItem), P("@idEmitente", idEmitentePadrao));
+            if (dt.Rows.Count == 0) return null;
+
+            Itens item = MontarItem(dt.Rows[0]);
+            item.idCodBarras = idCodBarras;
+
+            if (idAtendimento > 0)
+            {
+                decimal noAtendimento = Convert.ToDecimal(Escalar(
+                    "SELECT COALESCE(SUM(ai.Quantidade * cb.Fator), 0) FROM AtendimentosItens ai JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras WHERE ai.idAtendimento = @idAtendimento AND ai.idItem = @idItem",
+                    P("@idAtendimento", idAtendimento), P("@idItem", idItem)));
+                item.QtdAtendimento = Math.Max(0, item.QtdAtendimento - noAtendimento);
+            }
+
+            if (carregarCodBarras)
+            {
+                item.ListaItensCodBarras = ItensListarCodBarras(idItem);
+                item.ItemCodBarra = item.ListaItensCodBarras.FirstOrDefault(x => x.idCodBarras == idCodBarras);
+            }
+            else
+                item.ItemCodBarra = ExibirItemCodBarra(idItem, idCodBarras);
+
+            if (carregarComposicao)
+                item.DtComposicao = new DALItensComposicao().ItensListarComposicao(idItem);
+
+            if (carregarSimilares)
+                item.ItensSimilares = ListarSimilares(idItem, item.ItemCodBarra?.Fator ?? 1, false);
+
+            return item;
+        }
+
+        public IEnumerable<Itens> ExibirPorDescricao(IEnumerable<string> descricoes)
+        {
+            var lista = descricoes?.Where(d => d != null).ToList() ?? new List<string>();
+            if (!lista.Any()) return Enumerable.Empty<Itens>();
+            var parametros = lista.Select((d, i) => P("@d" + i, d)).ToList();
+            parametros.Add(P("@idEmitente", idEmitentePadrao));
+            return Consultar(SqlItemEmitente + "WHERE i.Descricao IN (" + string.Join(", ", lista.Select((d, i) => "@d" + i)) + ")", parametros.ToArray())
+                .Rows.Cast<DataRow>().Select(MontarItem).ToList();
+        }
+
+        public Tuple<bool, string> VerificarExistenciaDescricao(string Descricao, long idItem, int idEmitente)
+        {
+            DataTable dt = Consultar("SELECT TOP 1 idItem, Descricao FROM Itens WHERE UPPER(LTRIM(RTRIM(Descricao))) = UPPER(LTRIM(RTRIM(@Descricao))) AND idItem <> @idItem AND (idEmitente = @idEmitente OR idEmitente IS NULL)",
+                P("@Descricao", Descricao ?? string.Empty), P("@idItem", idItem), P("@idEmitente", idEmitente));
+            if (dt.Rows.Count == 0) return new Tuple<bool, string>(false, string.Empty);
+            return new Tuple<bool, string>(true, $"Já existe o item {dt.Rows[0]["idItem"]} cadastrado com a descrição \"{dt.Rows[0]["Descricao"]}\".");
+        }
+
+        public long RetornarPrimeiroId(string Descricao)
+            => Convert.ToInt64(Escalar("SELECT MIN(idItem) FROM Itens WHERE Descricao = @Descricao", P("@Descricao", Descricao)) is object o && o != DBNull.Value ? o : 0L);
+
+        public decimal QtdDisponivel(long idItem, int idCodBarras)
+        {
+            Itens item = Exibir(idItem, idCodBarras, 0, 0, false, false, false);
+            if (item == null) return 0;
+            decimal fator = item.ItemCodBarra?.Fator > 0 ? item.ItemCodBarra.Fator : 1;
+            return item.QtdDisponivel / fator;
+        }
+
+        public DataTable QtdPorEmitente(long idItem)
+            => Consultar("SELECT e.idEmitente, e.NomeFantasia, ie.Quantidade, ie.Preco, ie.Custo, ie.CustoMedio FROM ItensEmitente ie JOIN Emitentes e ON e.idEmitente = ie.idEmitente WHERE ie.idItem = @idItem ORDER BY e.idEmitente",
+                P("@idItem", idItem));
+
+        #endregion
+
+        #region Similares
+
+        public void IncluirSimilar(long idItem1, long idItem2)
+            => Executar("IF NOT EXISTS (SELECT 1 FROM ItensSimilares WHERE (idItem1 = @a AND idItem2 = @b) OR (idItem1 = @b AND idItem2 = @a)) " +
+                        "INSERT INTO ItensSimilares (idItem1, idItem2) VALUES (@a, @b)", P("@a", idItem1), P("@b", idItem2));
+
+        public void ExcluirSimilar(long idItem1, long idItem2)
+            => Executar("DELETE FROM ItensSimilares WHERE (idItem1 = @a AND idItem2 = @b) OR (idItem1 = @b AND idItem2 = @a)", P("@a", idItem1), P("@b", idItem2));
+
+        public List<ItensSimilares> ListarSimilares(long idItem, decimal Fator, bool exibirItemPrincipal)
+        {
+            string sql =
+                "SELECT i.idItem, cb.idCodBarras, cb.idAuxiliar, cb.Codigo AS CodBarras, cb.Fator, cb.Venda, cb.idMedida, i.Tipo, i.idGenero, g.Descricao AS DescGenero, i.Descricao, i.NCM, " +
+                "  i.Observacoes AS obs, i.Perecivel, i.usaKit, i.qtdMaxima, i.qtdMinima, ie.Preco AS PrecoUnitario, ie.Preco * cb.Fator AS Preco, i.PrecoMinimo, i.ValPauta AS Pauta, " +
+                "  ie.Custo AS CustoUnitario, ie.CustoMedio AS CustoMedioUnitario, ie.Custo * cb.Fator AS Custo, ie.CustoMedio * cb.Fator AS CustoMedio, cb.Desconto AS DescontoAutomatico, " +
+                "  i.MargemLucro, i.DescontoMaximo, ie.Quantidade / cb.Fator AS Quantidade, ie.Quantidade / cb.Fator AS QtdDisponivel, i.LocalItem, i.Referencia, m.Descricao AS Marca, " +
+                "  gr.Descricao AS Grupo, CAST(i.idItem AS VARCHAR(20)) AS Codigo, i.CFOP_DE, i.CFOP_FE, i.CFOP_EX, i.SITTRIBPIS, i.PAliquotaPIS, i.SITTRIBCOFINS, i.PAliquotaCOFINS, " +
+                "  i.idTabelaA + i.idTabelaB AS csticms, i.ALIQT_ICMS AS aliqt_icms, i.ALIQT_ISS AS aliqt_iss, i.Inativo, i.Cadastro, i.Atualizacao " +
+                "FROM Itens i " +
+                "JOIN ItensCodBarras cb ON cb.idItem = i.idItem AND cb.Fator = @Fator " +
+                "LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente " +
+                "LEFT JOIN Generos g ON g.idGenero = i.idGenero " +
+                "LEFT JOIN Grupos gr ON gr.idGrupo = i.idGrupo " +
+                "LEFT JOIN ItensMarca m ON m.idMarca = i.idMarca " +
+                "WHERE i.idItem IN (SELECT idItem2 FROM ItensSimilares WHERE idItem1 = @idItem UNION SELECT idItem1 FROM ItensSimilares WHERE idItem2 = @idItem" +
+                (exibirItemPrincipal ? " UNION SELECT @idItem" : string.Empty) + ") " +
+                "ORDER BY i.Descricao";
+            return Consultar(sql, P("@idItem", idItem), P("@Fator", Fator), P("@idEmitente", idEmitentePadrao))
+                .Rows.Cast<DataRow>().Select(Preencher<ItensSimilares>).ToList();
+        }
+
+        public DataTable RelacaoItensSimilaridade(long idItem)
+            => Consultar("SELECT i.idItem, i.Descricao, i.Referencia, ie.Preco, ie.Quantidade FROM Itens i LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente " +
+                         "WHERE i.idItem IN (SELECT idItem2 FROM ItensSimilares WHERE idItem1 = @idItem UNION SELECT idItem1 FROM ItensSimilares WHERE idItem2 = @idItem) ORDER BY i.Descricao",
+                P("@idItem", idItem), P("@idEmitente", idEmitentePadrao));
+
+        #endregion
+
+        #region Estoque
+
+        /// <summary>Soma ao estoque do emitente padrão a quantidade na unidade do código de barras (convertida pelo fator).</summary>
+        public bool EstoqueAdd(long idItem, int idCodBarras, decimal Quantidade)
+        {
+            Executar("UPDATE ItensEmitente SET Quantidade = COALESCE(ItensEmitente.Quantidade, 0) + @Quantidade * COALESCE(cb.Fator, 1), Atualizacao = GETDATE() " +
+                     "FROM ItensEmitente LEFT JOIN ItensCodBarras cb ON cb.idItem = ItensEmitente.idItem AND cb.idCodBarras = @idCodBarras " +
+                     "WHERE ItensEmitente.idItem = @idItem AND ItensEmitente.idEmitente = @idEmitente",
+                P("@Quantidade", Quantidade), P("@idItem", idItem), P("@idCodBarras", idCodBarras), P("@idEmitente", idEmitentePadrao));
+            APIEstoque_AtualizaProduto(idItem);
+            return true;
+        }
+
+        /// <summary>Entrada com custo: além da quantidade, refaz o custo médio ponderado e grava o último custo (por unidade do fator 1).</summary>
+        public bool EstoqueAdd(long idItem, int idCodBarras, decimal Quantidade, decimal Custo)
+        {
+            Executar("UPDATE ItensEmitente SET " +
+                     "  CustoMedio = CASE WHEN COALESCE(ItensEmitente.Quantidade, 0) + @Quantidade * COALESCE(cb.Fator, 1) > 0 AND COALESCE(ItensEmitente.Quantidade, 0) > 0 " +
+                     "    THEN (COALESCE(ItensEmitente.Quantidade, 0) * COALESCE(ItensEmitente.CustoMedio, 0) + @Quantidade * @Custo) / (COALESCE(ItensEmitente.Quantidade, 0) + @Quantidade * COALESCE(cb.Fator, 1)) " +
+                     "    ELSE @Custo / COALESCE(NULLIF(cb.Fator, 0), 1) END, " +
+                     "  Custo = @Custo / COALESCE(NULLIF(cb.Fator, 0), 1), " +
+                     "  Quantidade = COALESCE(ItensEmitente.Quantidade, 0) + @Quantidade * COALESCE(cb.Fator, 1), Atualizacao = GETDATE() " +
+                     "FROM ItensEmitente LEFT JOIN ItensCodBarras cb ON cb.idItem = ItensEmitente.idItem AND cb.idCodBarras = @idCodBarras " +
+                     "WHERE ItensEmitente.idItem = @idItem AND ItensEmitente.idEmitente = @idEmitente",
+                P("@Quantidade", Quantidade), P("@Custo", Custo), P("@idItem", idItem), P("@idCodBarras", idCodBarras), P("@idEmitente", idEmitentePadrao));
+            APIEstoque_AtualizaProduto(idItem);
+            return true;
+        }
+
+        private bool EstoqueSubtrair(long idItem, int idCodBarras, decimal Quantidade)
+        {
+            Executar("UPDATE ItensEmitente SET Quantidade = COALESCE(ItensEmitente.Quantidade, 0) - @Quantidade * COALESCE(cb.Fator, 1), Atualizacao = GETDATE() " +
+                     "FROM ItensEmitente LEFT JOIN ItensCodBarras cb ON cb.idItem = ItensEmitente.idItem AND cb.idCodBarras = @idCodBarras " +
+                     "WHERE ItensEmitente.idItem = @idItem AND ItensEmitente.idEmitente = @idEmitente",
+                P("@Quantidade", Quantidade), P("@idItem", idItem), P("@idCodBarras", idCodBarras), P("@idEmitente", idEmitentePadrao));
+            APIEstoque_AtualizaProduto(idItem);
+            return true;
+        }
+
+        public bool EstoqueRemove(AtendimentosItensConsumo atendimentoItemConsumo)
+            => EstoqueSubtrair(atendimentoItemConsumo.idItem, atendimentoItemConsumo.idCodBarras, atendimentoItemConsumo.Quantidade);
+
+        public bool EstoqueRemove(DocumentosFiscaisItens documentosFiscaisItens)
+            => EstoqueSubtrair(documentosFiscaisItens.idItem, documentosFiscaisItens.idCodBarras, documentosFiscaisItens.QtdeComercial);
+
+        public bool EstoqueRemove(AtendimentosItens atendimentoItem)
+            => EstoqueSubtrair(atendimentoItem.idItem, atendimentoItem.idCodBarras, atendimentoItem.Quantidade);
+
+        /// <summary>A carcaça volta ao estoque na quantidade vendida, sem fator (como no atendimento).</summary>
+        public bool CarcacaEstoqueRemove(DocumentosFiscaisItens documentosFiscaisItens)
+        {
+            if (documentosFiscaisItens.idCarcaca <= 0) return false;
+            Executar("UPDATE ItensEmitente SET Quantidade = COALESCE(Quantidade, 0) + @Quantidade, Atualizacao = GETDATE() WHERE idItem = @idCarcaca AND idEmitente = @idEmitente",
+                P("@Quantidade", documentosFiscaisItens.QtdeComercial), P("@idCarcaca", documentosFiscaisItens.idCarcaca), P("@idEmitente", idEmitentePadrao));
+            return true;
+        }
+
+        public DataTable ItensQtdMinima()
+            => Consultar("SELECT i.idItem, i.Descricao, i.Referencia, i.LocalItem, i.qtdMinima, i.qtdMaxima, ie.Quantidade FROM Itens i JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente " +
+                         "WHERE COALESCE(i.ControlaQtdMinima, 0) = 1 AND COALESCE(i.Inativo, 0) = 0 AND COALESCE(ie.Quantidade, 0) <= COALESCE(i.qtdMinima, 0) ORDER BY i.Descricao",
+                P("@idEmitente", idEmitentePadrao));
+
+        public DataTable RelatConfereEstoque(DateTime dataInicial, DateTime dataFinal, string filtro)
+            => Consultar("SELECT i.idItem, i.Descricao, i.Referencia, ie.Quantidade AS Estoque, " +
+                         "  (SELECT COALESCE(SUM(dfi.QtdeComercial * COALESCE(cb.Fator, 1)), 0) FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal LEFT JOIN ItensCodBarras cb ON cb.idItem = dfi.idItem AND cb.idCodBarras = dfi.idCodBarras " +
+                         "     WHERE dfi.idItem = i.idItem AND df.Tipo = 'E' AND df.DataCancelamento IS NULL AND df.Emissao BETWEEN @ini AND @fim) AS Entradas, " +
+                         "  (SELECT COALESCE(SUM(ai.Quantidade * COALESCE(cb.Fator, 1)), 0) FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras " +
+                         "     WHERE ai.idItem = i.idItem AND a.DataFatura BETWEEN @ini AND @fim AND a.DataCancelamento IS NULL) AS Saidas " +
+                         $"FROM Itens i LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente WHERE i.Tipo NOT IN (9){Filtro(filtro)} ORDER BY i.Descricao",
+                P("@ini", dataInicial.Date), P("@fim", dataFinal.Date.AddDays(1).AddSeconds(-1)), P("@idEmitente", idEmitentePadrao));
+
+        public DataTable RelatMovimentacao(long idItem, DateTime dataInicial, DateTime dataFinal)
+            => Consultar("SELECT a.DataFatura AS Data, 'S' AS Movimento, a.idAtendimento AS Documento, a.Nome, ai.Quantidade * COALESCE(cb.Fator, 1) AS Quantidade " +
+                         "FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras " +
+                         "WHERE ai.idItem = @idItem AND a.DataFatura BETWEEN @ini AND @fim AND a.DataCancelamento IS NULL " +
+                         "UNION ALL " +
+                         "SELECT df.Emissao, 'E', df.idDFiscal, df.Nome, dfi.QtdeComercial * COALESCE(cb.Fator, 1) " +
+                         "FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal LEFT JOIN ItensCodBarras cb ON cb.idItem = dfi.idItem AND cb.idCodBarras = dfi.idCodBarras " +
+                         "WHERE dfi.idItem = @idItem AND df.Tipo = 'E' AND df.Emissao BETWEEN @ini AND @fim AND df.DataCancelamento IS NULL " +
+                         "UNION ALL " +
+                         "SELECT q.Cadastro, 'A', q.idQtdManual, q.Nome, q.Quantidade FROM ItensQtdManual q WHERE q.idItem = @idItem AND q.Cadastro BETWEEN @ini AND @fim " +
+                         "ORDER BY 1",
+                P("@idItem", idItem), P("@ini", dataInicial.Date), P("@fim", dataFinal.Date.AddDays(1).AddSeconds(-1)));
+
+        #endregion
+
+        #region Relatórios e listas
+
+        private const string SqlRelatorio =
+            "SELECT i.idItem, i.Descricao, i.Referencia, i.SKU, i.Tipo, i.NCM, i.CEST, i.LocalItem, i.Inativo, i.idGrupo, gr.Descricao AS Grupo, i.idGenero, g.Descricao AS Genero, " +
+            "  m.Descricao AS Marca, cb.Codigo AS CodBarras, cb.idMedida, ie.Quantidade, ie.Custo, ie.CustoMedio, COALESCE(tpi.Preco, ie.Preco) AS Preco, i.MargemLucro, i.Cadastro, i.Atualizacao " +
+            "FROM Itens i " +
+            "LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente " +
+            "LEFT JOIN ItensCodBarras cb ON cb.idItem = i.idItem AND cb.Fator = 1 AND cb.idCodBarras = (SELECT MIN(x.idCodBarras) FROM ItensCodBarras x WHERE x.idItem = i.idItem AND x.Fator = 1) " +
+            "LEFT JOIN TabelaPrecoItens tpi ON tpi.idItem = i.idItem AND tpi.idTabelaPreco = @idTabelaPreco " +
+            "LEFT JOIN Grupos gr ON gr.idGrupo = i.idGrupo " +
+            "LEFT JOIN Generos g ON g.idGenero = i.idGenero " +
+            "LEFT JOIN ItensMarca m ON m.idMarca = i.idMarca ";
+
+        public DataTable Relatorio(string filtro, int idTabelaPreco)
+            => Consultar(SqlRelatorio + $"WHERE 1 = 1{Filtro(filtro)} ORDER BY i.Descricao", P("@idEmitente", idEmitentePadrao), P("@idTabelaPreco", idTabelaPreco));
+
+        /// <summary>tipo: 0 todos, 1 produtos, 2 serviços (Tipo 9), 3 inativos.</summary>
+        public DataTable Relatorio(int tipo, int idTabelaPreco)
+        {
+            string where = tipo == 1 ? "i.Tipo <> 9" : tipo == 2 ? "i.Tipo = 9" : tipo == 3 ? "COALESCE(i.Inativo, 0) = 1" : "1 = 1";
+            return Consultar(SqlRelatorio + $"WHERE {where} ORDER BY i.Descricao", P("@idEmitente", idEmitentePadrao), P("@idTabelaPreco", idTabelaPreco));
+        }
+
+        public DataTable ListarItens(PreferenciasLocalizarItem preferencias)
+        {
+            var where = new List<string>();
+            var parametros = new List<SqlParameter> { P("@idEmitente", idEmitentePadrao), P("@idTabelaPreco", preferencias?.IdTabelaPreco ?? 0) };
+            if (preferencias != null)
+            {
+                if (!preferencias.Exibir_Itens_Inativos) where.Add("COALESCE(i.Inativo, 0) = 0");
+                if (!preferencias.Exibir_Produtos) where.Add("i.Tipo = 9");
+                if (!preferencias.Exibir_Servicos) where.Add("i.Tipo <> 9");
+                if (!preferencias.Exibir_Itens_Compostos) where.Add("COALESCE(i.usaKit, 0) = 0");
+                if (preferencias.Somente_Itens_Para_Revenda) where.Add("i.Tipo = 0");
+                if (preferencias.Somente_Venda) where.Add("COALESCE(cb.Venda, 1) = 1");
+                if (!string.IsNullOrWhiteSpace(preferencias.Campo) && !string.IsNullOrWhiteSpace(preferencias.Valor))
+                {
+                    string campo = new[] { "Descricao", "Referencia", "SKU", "LocalItem", "CodBarras", "idItem" }.FirstOrDefault(c => c.Equals(preferencias.Campo, StringComparison.OrdinalIgnoreCase)) ?? "Descricao";
+                    string coluna = campo == "CodBarras" ? "cb.Codigo" : campo == "idItem" ? "CAST(i.idItem AS VARCHAR(20))" : "i." + campo;
+                    where.Add($"{coluna} LIKE @valor");
+                    parametros.Add(P("@valor", "%" + preferencias.Valor + "%"));
+                }
+            }
+            if (preferencias?.Exibir_Linha_Selecione ?? false)
+                return UnirSelecione(Consultar(SqlRelatorio + (where.Any() ? "WHERE " + string.Join(" AND ", where) : string.Empty) + " ORDER BY i.Descricao", parametros.ToArray()));
+            return Consultar(SqlRelatorio + (where.Any() ? "WHERE " + string.Join(" AND ", where) : string.Empty) + " ORDER BY i.Descricao", parametros.ToArray());
+        }
+
+        private static DataTable UnirSelecione(DataTable dt)
+        {
+            DataRow dr = dt.NewRow();
+            dr["Descricao"] = "(Selecione)";
+            dt.Rows.InsertAt(dr, 0);
+            return dt;
+        }
+
+        public DataTable ListarItensNFCeVR(bool servicos)
+            => Consultar("SELECT i.idItem, cb.idCodBarras, cb.Codigo, i.Descricao, i.Referencia, ie.Preco * cb.Fator AS Preco, cb.idMedida, cb.Fator, ie.Quantidade / cb.Fator AS Quantidade " +
+                         "FROM Itens i JOIN ItensCodBarras cb ON cb.idItem = i.idItem AND COALESCE(cb.Inativo, 0) = 0 AND COALESCE(cb.Venda, 1) = 1 " +
+                         "LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente " +
+                         "WHERE COALESCE(i.Inativo, 0) = 0 AND (@servicos = 1 OR i.Tipo <> 9) ORDER BY i.Descricao",
+                P("@idEmitente", idEmitentePadrao), P("@servicos", servicos));
+
+        public List<ItensPDV> ListarItensPDV(bool servicos)
+        {
+            DataTable dt = Consultar(
+                "SELECT i.idItem, cb.idCodBarras, i.NCM, cb.Codigo, " +
+                "  STUFF((SELECT ',' + r.Codigo FROM ItensCodBarrasRelacionados r WHERE r.idItem = cb.idItem AND r.idCodBarras = cb.idCodBarras FOR XML PATH('')), 1, 1, '') AS CodigosRelacionados, " +
+                "  i.SKU, i.Referencia, i.Descricao, i.InformacaoAdicional AS infAdic, ie.Preco * cb.Fator AS Preco, i.PrecoMinimo, ie.Custo * cb.Fator AS Custo, ie.CustoMedio * cb.Fator AS CustoMedio, " +
+                "  cb.Desconto AS DescontoAutomatico, i.DescontoMaximo, ie.Quantidade / cb.Fator AS Quantidade, ie.Quantidade / cb.Fator AS QtdDisponivel, i.Observacoes AS Obs, i.LocalItem, i.usaKit, i.Tipo, " +
+                "  cb.idMedida, cb.Fracao, i.xSolInfAdic, i.Sugerir, i.idCarcaca " +
+                "FROM Itens i JOIN ItensCodBarras cb ON cb.idItem = i.idItem AND COALESCE(cb.Inativo, 0) = 0 AND COALESCE(cb.Venda, 1) = 1 " +
+                "LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente " +
+                "WHERE COALESCE(i.Inativo, 0) = 0 AND (@servicos = 1 OR i.Tipo <> 9) ORDER BY i.Descricao",
+                P("@idEmitente", idEmitentePadrao), P("@servicos", servicos));
+            var lista = new List<ItensPDV>();
+            foreach (DataRow dr in dt.Rows)
+            {
+                ItensPDV item = Preencher<ItensPDV>(dr);
+                item.Busca = $"{item.Codigo} {item.CodigosRelacionados} {item.SKU} {item.Referencia} {item.Descricao}".ToUpper();
+                item.TabelaPrecos = new List<ItensPDV.TabelaPrecoPDV>();
+                item.Composicao = new List<ItensPDV.ComposicaoPDV>();
+                lista.Add(item);
+            }
+            return lista;
+        }
+
+        public DataTable ListaItensEtiquetas(string codigos, string filtro, string ordem, short qtdDigDescricao, int idTabelaPreco)
+        {
+            var ids = (codigos ?? string.Empty).Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(c => long.TryParse(c, out long v) ? v : -1).Where(v => v >= 0).ToList();
+            string where = ids.Any() ? $"cb.idAuxiliar IN ({string.Join(", ", ids)})" : "1 = 1";
+            return Consultar(SqlEtiquetas(qtdDigDescricao) + $"WHERE {where}{Filtro(filtro)} ORDER BY {OrdemEtiquetas(ordem)}",
+                P("@idEmitente", idEmitentePadrao), P("@idTabelaPreco", idTabelaPreco));
+        }
+
+        public DataTable ListaItensEtiquetas(long idDFiscal, string ordem, short qtdDigDescricao, int idTabelaPreco)
+            => Consultar(SqlEtiquetas(qtdDigDescricao).Replace("SELECT ", "SELECT dfi.QtdeComercial AS QtdEtiquetas, ") +
+                         $"JOIN DocumentosFiscaisItens dfi ON dfi.idItem = i.idItem AND dfi.idCodBarras = cb.idCodBarras WHERE dfi.idDFiscal = @idDFiscal ORDER BY {OrdemEtiquetas(ordem)}",
+                P("@idEmitente", idEmitentePadrao), P("@idTabelaPreco", idTabelaPreco), P("@idDFiscal", idDFiscal));
+
+        private static string SqlEtiquetas(short qtdDigDescricao)
+            => "SELECT i.idItem, cb.idCodBarras, cb.idAuxiliar, cb.Codigo AS CodBarras, cb.idMedida, " +
+               $"LEFT(i.Descricao, {(qtdDigDescricao > 0 ? qtdDigDescricao : (short)255)}) AS Descricao, i.Referencia, i.Observacoes AS Obs, " +
+               "COALESCE(tpi.Preco, ie.Preco) * cb.Fator AS Preco " +
+               "FROM Itens i JOIN ItensCodBarras cb ON cb.idItem = i.idItem " +
+               "LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente " +
+               "LEFT JOIN TabelaPrecoItens tpi ON tpi.idItem = i.idItem AND tpi.idTabelaPreco = @idTabelaPreco ";
+
+        private static string OrdemEtiquetas(string ordem)
+            => new[] { "Descricao", "Referencia", "idItem", "CodBarras" }.FirstOrDefault(o => o.Equals(ordem, StringComparison.OrdinalIgnoreCase)) switch
+            {
+                "Referencia" => "i.Referencia",
+                "idItem" => "i.idItem",
+                "CodBarras" => "cb.Codigo",
+                _ => "i.Descricao"
+            };
+
+        public DataTable ListarParaCombos()
+            => Consultar("SELECT idItem, Descricao FROM Itens WHERE COALESCE(Inativo, 0) = 0 ORDER BY Descricao");
+
+        public DataTable RelatItensBalanca()
+            => Consultar("SELECT i.idItem, cb.Codigo, i.Descricao, ie.Preco * cb.Fator AS Preco, cb.idMedida, i.ValidadeDias FROM Itens i " +
+                         "JOIN ItensCodBarras cb ON cb.idItem = i.idItem AND cb.Codigo LIKE @balanca " +
+                         "LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente WHERE COALESCE(i.Inativo, 0) = 0 ORDER BY i.Descricao",
+                P("@balanca", ItensCodBarras.PRIMEIRO_DIGITO_BALANCA + "%"), P("@idEmitente", idEmitentePadrao));
+
+        public DataTable ItensSKU()
+            => Consultar("SELECT i.idItem, i.SKU, i.Descricao, i.Referencia, ie.Quantidade, ie.Preco, ie.CustoMedio FROM Itens i " +
+                         "LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente WHERE COALESCE(i.SKU, '') <> '' ORDER BY i.SKU",
+                P("@idEmitente", idEmitentePadrao));
+
+        public DataTable ListaAlteracoes(DateTime dataini, DateTime datafim, string filtro)
+            => Consultar("SELECT i.idItem, i.Descricao, i.Referencia, i.Cadastro, i.Atualizacao, ie.Preco, ie.Custo, ie.CustoMedio, ie.Quantidade FROM Itens i " +
+                         "LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente " +
+                         $"WHERE i.Atualizacao BETWEEN @ini AND @fim{Filtro(filtro)} ORDER BY i.Atualizacao DESC",
+                P("@idEmitente", idEmitentePadrao), P("@ini", dataini.Date), P("@fim", datafim.Date.AddDays(1).AddSeconds(-1)));
+
+        /// <summary>
+        /// Sugestão de compra: a venda média diária dos últimos 90 dias projetada até a data, menos o
+        /// estoque; codGrupo restringe aos grupos que começam pelo código.
+        /// </summary>
+        public List<ItemSugestaoCompra> ListaItensSugestaoCompra(long idFornecedor, DateTime dataProjecao, string codGrupo)
+        {
+            int dias = Math.Max(1, (dataProjecao.Date - DateTime.Today).Days);
+            DataTable dt = Consultar(
+                "SELECT i.idItem AS IdItem, i.Descricao, i.Descricao + COALESCE(' - ' + i.Referencia, '') AS DescFull, i.LocalItem, m.Descricao AS Marca, ie.Custo, ie.CustoMedio, " +
+                "  COALESCE(v.Vendido, 0) AS Vendido, COALESCE(ie.Quantidade, 0) AS Estoque, " +
+                "  CASE WHEN COALESCE(v.Vendido, 0) / 90.0 * @dias - COALESCE(ie.Quantidade, 0) > 0 THEN CEILING(COALESCE(v.Vendido, 0) / 90.0 * @dias - COALESCE(ie.Quantidade, 0)) ELSE 0 END AS Sugestao " +
+                "FROM Itens i " +
+                "LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente " +
+                "LEFT JOIN ItensMarca m ON m.idMarca = i.idMarca " +
+                "LEFT JOIN Grupos g ON g.idGrupo = i.idGrupo " +
+                "LEFT JOIN (SELECT ai.idItem, SUM(ai.Quantidade * COALESCE(cb.Fator, 1)) AS Vendido FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento " +
+                "    LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras " +
+                "    WHERE a.DataFatura >= DATEADD(day, -90, GETDATE()) AND a.DataCancelamento IS NULL GROUP BY ai.idItem) v ON v.idItem = i.idItem " +
+                "WHERE COALESCE(i.Inativo, 0) = 0 AND i.Tipo <> 9 " +
+                "AND (@idFornecedor = 0 OR EXISTS (SELECT 1 FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal WHERE dfi.idItem = i.idItem AND df.Tipo = 'E' AND df.idPessoa = @idFornecedor)) " +
+                "AND (COALESCE(@codGrupo, '') = '' OR g.Codigo LIKE @codGrupo + '%') " +
+                "ORDER BY i.Descricao",
+                P("@idEmitente", idEmitentePadrao), P("@dias", dias), P("@idFornecedor", idFornecedor), P("@codGrupo", codGrupo ?? string.Empty));
+            return dt.Rows.Cast<DataRow>().Select(Preencher<ItemSugestaoCompra>).ToList();
+        }
+
+        #endregion
+
+        #region Custo médio
+
+        public List<CustoMedioUpdateItem> ListaItensParaAlteracaoCustoMedio(List<long> ids)
+        {
+            if (ids == null || !ids.Any()) return new List<CustoMedioUpdateItem>();
+            DataTable dt = Consultar($"SELECT ie.idItem AS IdItem, ie.Quantidade, ie.CustoMedio, ie.CustoMedio AS CustoMedioInicial, ie.CustoMedio AS CustoMedioFinal FROM ItensEmitente ie WHERE ie.idEmitente = @idEmitente AND ie.idItem IN ({string.Join(", ", ids)})",
+                P("@idEmitente", idEmitentePadrao));
+            return dt.Rows.Cast<DataRow>().Select(Preencher<CustoMedioUpdateItem>).ToList();
+        }
+
+        /// <summary>Grava o custo médio final de cada item e registra a alteração na auditoria de custo médio.</summary>
+        public void RegistrarAlteracaoCustoMedio(CustoMedioUpdate cmu)
+        {
+            SqlConnection cn = new SqlConnection(StringDeConexao);
+            cn.Open();
+            SqlTransaction t = cn.BeginTransaction();
+            try
+            {
+                SqlCommand cab = new SqlCommand("INSERT INTO CustoMedioUpdate (DataHora, IdPessoa, ComputerName, UserName) VALUES (@DataHora, @IdPessoa, @ComputerName, @UserName); SELECT CAST(SCOPE_IDENTITY() AS INT)", cn, t);
+                cab.Parameters.AddWithValue("@DataHora", cmu.DataHora);
+                cab.Parameters.AddWithValue("@IdPessoa", cmu.IdPessoa);
+                cab.Parameters.AddWithValue("@ComputerName", (object)cmu.ComputerName ?? DBNull.Value);
+                cab.Parameters.AddWithValue("@UserName", (object)cmu.UserName ?? DBNull.Value);
+                cmu.Id = Convert.ToInt32(cab.ExecuteScalar());
+
+                foreach (CustoMedioUpdateItem item in cmu.Itens ?? new List<CustoMedioUpdateItem>())
+                {
+                    SqlCommand cmd = new SqlCommand(
+                        "INSERT INTO CustoMedioUpdateItens (IdCustoMedioUpdate, IdItem, Quantidade, CustoMedioInicial, CustoMedioFinal) VALUES (@Id, @IdItem, @Quantidade, @Inicial, @Final); " +
+                        "UPDATE ItensEmitente SET CustoMedio = @Final, Atualizacao = GETDATE() WHERE idItem = @IdItem AND idEmitente = @idEmitente", cn, t);
+                    cmd.Parameters.AddWithValue("@Id", cmu.Id);
+                    cmd.Parameters.AddWithValue("@IdItem", item.IdItem);
+                    cmd.Parameters.AddWithValue("@Quantidade", item.Quantidade);
+                    cmd.Parameters.AddWithValue("@Inicial", item.CustoMedioInicial);
+                    cmd.Parameters.AddWithValue("@Final", item.CustoMedioFinal);
+                    cmd.Parameters.AddWithValue("@idEmitente", idEmitentePadrao);
+                    cmd.ExecuteNonQuery();
+                }
+                t.Commit();
+            }
+            catch (Exception ex)
+            {
+                t.Rollback();
+                throw new Exception(ex.Message);
+            }
+            finally { cn.Close(); }
+        }
+
+        #endregion
+
+        #region Inventário
+
+        public List<MesAno> InventarioReferencias()
+            => Consultar("SELECT DISTINCT RefMes AS Mes, RefAno AS Ano FROM ItensInventario ORDER BY RefAno DESC, RefMes DESC")
+                .Rows.Cast<DataRow>().Select(Preencher<MesAno>).ToList();
+
+        public DataTable RelatInventario(long idItem)
+            => Consultar("SELECT inv.RefMes, inv.RefAno, inv.Data, inv.Quantidade, inv.Custo, inv.CustoMedio, inv.Quantidade * inv.CustoMedio AS Total FROM ItensInventario inv WHERE inv.idItem = @idItem ORDER BY inv.RefAno DESC, inv.RefMes DESC",
+                P("@idItem", idItem));
+
+        public DataTable RelatInventario(short RefMes, short RefAno, string filtro)
+            => Consultar("SELECT i.idItem, i.Descricao, i.Referencia, i.NCM, cb.idMedida, inv.Quantidade, inv.Custo, inv.CustoMedio, i.Preco, " +
+                         "  inv.Quantidade * inv.Custo AS TotalCusto, inv.Quantidade * inv.CustoMedio AS TotalCustoMedio, inv.Quantidade * i.Preco AS TotalPreco " +
+                         "FROM ItensInventario inv JOIN Itens i ON i.idItem = inv.idItem " +
+                         "LEFT JOIN ItensCodBarras cb ON cb.idItem = i.idItem AND cb.Fator = 1 AND cb.idCodBarras = (SELECT MIN(x.idCodBarras) FROM ItensCodBarras x WHERE x.idItem = i.idItem AND x.Fator = 1) " +
+                         $"WHERE inv.RefMes = @RefMes AND inv.RefAno = @RefAno AND COALESCE(inv.Quantidade, 0) > 0{Filtro(filtro)} ORDER BY i.Descricao",
+                P("@RefMes", RefMes), P("@RefAno", RefAno));
+
+        private static string ColunaValor(OrigemValorInventarioExportacao origem)
+            => origem == OrigemValorInventarioExportacao.Custo ? "Custo" : origem == OrigemValorInventarioExportacao.CustoMedio ? "CustoMedio" : "Preco";
+
+        /// <summary>Arquivo de inventário para o Prosoft: uma linha por item, campos separados por ';'.</summary>
+        public bool InventarioProsoft(string caminho, short RefMes, short RefAno, string filtro, OrigemValorInventarioExportacao origem)
+        {
+            DataTable dt = RelatInventario(RefMes, RefAno, filtro);
+            string col = ColunaValor(origem);
+            var sb = new StringBuilder();
+            foreach (DataRow dr in dt.Rows)
+            {
+                decimal qtd = Convert.ToDecimal(dr["Quantidade"]);
+                decimal unit = dr[col] == DBNull.Value ? 0 : Convert.ToDecimal(dr[col]);
+                sb.AppendLine(string.Join(";", dr["idItem"], dr["Descricao"], dr["NCM"], dr["idMedida"],
+                    qtd.ToString("0.000"), unit.ToString("0.00"), Math.Round(qtd * unit, 2).ToString("0.00")));
+            }
+            File.WriteAllText(caminho, sb.ToString(), Encoding.GetEncoding("ISO-8859-1"));
+            return true;
+        }
+
+        /// <summary>Arquivo de inventário para o Domínio (registro de inventário, campos separados por '|').</summary>
+        public bool InventarioDominio(string caminho, short RefMes, short RefAno, long codEmp, OrigemValorInventarioExportacao origem)
+        {
+            DataTable dt = RelatInventario(RefMes, RefAno, string.Empty);
+            string col = ColunaValor(origem);
+            DateTime data = new DateTime(RefAno < 100 ? RefAno + 2000 : RefAno, RefMes, 1).AddMonths(1).AddDays(-1);
+            var sb = new StringBuilder();
+            foreach (DataRow dr in dt.Rows)
+            {
+                decimal qtd = Convert.ToDecimal(dr["Quantidade"]);
+                decimal unit = dr[col] == DBNull.Value ? 0 : Convert.ToDecimal(dr[col]);
+                sb.AppendLine(string.Join("|", codEmp, data.ToString("dd/MM/yyyy"), dr["idItem"], dr["Descricao"], dr["NCM"], dr["idMedida"],
+                    qtd.ToString("0.000"), unit.ToString("0.00"), Math.Round(qtd * unit, 2).ToString("0.00")));
+            }
+            File.WriteAllText(caminho, sb.ToString(), Encoding.GetEncoding("ISO-8859-1"));
+            return true;
+        }
+
+        #endregion
+
+        #region Data sharing (estoque de outras lojas)
+
+        public List<DadosItensDataSharing> ItensDataSharing(CampoBuscaDataSharing campo, string texto, List<string> bases)
+        {
+            var lista = new List<DadosItensDataSharing>();
+            string coluna = campo == CampoBuscaDataSharing.SKU ? "i.SKU" : "i.Descricao";
+            foreach (string nomeBase in bases ?? new List<string>())
+            {
+                string banco = "[" + nomeBase.Replace("]", "]]") + "]";
+                DataTable dt = Consultar(
+                    $"SELECT i.idItem, i.Descricao, i.SKU, ie.Preco, ie.Quantidade, COALESCE(ie.Quantidade, 0) AS QtdDisponivel, e.NomeFantasia AS Apelido " +
+                    $"FROM {banco}.dbo.Itens i JOIN {banco}.dbo.ItensEmitente ie ON ie.idItem = i.idItem JOIN {banco}.dbo.Emitentes e ON e.idEmitente = ie.idEmitente " +
+                    $"WHERE {coluna} " + (campo == CampoBuscaDataSharing.SKU ? "= @texto" : "LIKE '%' + @texto + '%'") + " AND COALESCE(i.Inativo, 0) = 0",
+                    P("@texto", texto ?? string.Empty));
+                lista.AddRange(dt.Rows.Cast<DataRow>().Select(Preencher<DadosItensDataSharing>));
+            }
+            return lista;
+        }
+
+        #endregion
+    }
+}
