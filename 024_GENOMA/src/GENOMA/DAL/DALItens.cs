@@ -26,82 +26,15 @@ namespace GENOMA.DAL
 
         private static int idEmitentePadrao => Util.EmitentePadrao?.idEmitente ?? 0;
 
-        private DataTable Consultar(string sql, params SqlParameter[] parametros)
-        {
-            try
-            {
-                SqlDataAdapter da = new SqlDataAdapter(sql, StringDeConexao);
-                da.SelectCommand.CommandTimeout = 120;
-                da.SelectCommand.Parameters.AddRange(parametros);
-                DataTable dt = new DataTable();
-                da.Fill(dt);
-                da.SelectCommand.Parameters.Clear();
-                da.Dispose();
-                return dt;
-            }
-            catch (Exception ex) { throw new Exception(ex.Message); }
-        }
+        private DataTable Consultar(string sql, params SqlParameter[] parametros) => ComandosSql.Consultar(StringDeConexao, sql, parametros);
 
-        private int Executar(string sql, params SqlParameter[] parametros)
-        {
-            SqlConnection cn = new SqlConnection(StringDeConexao);
-            try
-            {
-                SqlCommand cmd = new SqlCommand(sql, cn) { CommandTimeout = 120 };
-                cmd.Parameters.AddRange(parametros);
-                cn.Open();
-                int linhas = cmd.ExecuteNonQuery();
-                cmd.Parameters.Clear();
-                return linhas;
-            }
-            catch (Exception ex) { throw new Exception(ex.Message); }
-            finally { cn.Close(); }
-        }
+        private int Executar(string sql, params SqlParameter[] parametros) => ComandosSql.Executar(StringDeConexao, sql, parametros);
 
-        private object Escalar(string sql, params SqlParameter[] parametros)
-        {
-            SqlConnection cn = new SqlConnection(StringDeConexao);
-            try
-            {
-                SqlCommand cmd = new SqlCommand(sql, cn) { CommandTimeout = 120 };
-                cmd.Parameters.AddRange(parametros);
-                cn.Open();
-                object valor = cmd.ExecuteScalar();
-                cmd.Parameters.Clear();
-                return valor;
-            }
-            catch (Exception ex) { throw new Exception(ex.Message); }
-            finally { cn.Close(); }
-        }
+        private object Escalar(string sql, params SqlParameter[] parametros) => ComandosSql.Escalar(StringDeConexao, sql, parametros);
 
-        private static SqlParameter P(string nome, object valor) => new SqlParameter(nome, valor ?? DBNull.Value);
+        private static SqlParameter P(string nome, object valor) => ComandosSql.P(nome, valor);
 
-        /// <summary>Copia as colunas da linha para as propriedades de mesmo nome (tipos convertidos).</summary>
-        private static T Preencher<T>(DataRow dr) where T : new()
-        {
-            T obj = new T();
-            foreach (DataColumn col in dr.Table.Columns)
-            {
-                PropertyInfo prop = typeof(T).GetProperty(col.ColumnName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
-                if (prop == null || !prop.CanWrite || dr[col] == DBNull.Value) continue;
-                Type tipo = Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType;
-                try
-                {
-                    object valor = dr[col];
-                    if (tipo.IsEnum) valor = Enum.ToObject(tipo, Convert.ToInt32(valor));
-                    else if (tipo == typeof(System.Drawing.Image))
-                    {
-                        if (!(valor is byte[] bytes) || bytes.Length == 0) continue;
-                        valor = System.Drawing.Image.FromStream(new MemoryStream(bytes));
-                    }
-                    else if (!tipo.IsInstanceOfType(valor)) valor = Convert.ChangeType(valor, tipo);
-                    prop.SetValue(obj, valor);
-                }
-                catch (InvalidCastException) { }
-                catch (FormatException) { }
-            }
-            return obj;
-        }
+        private static T Preencher<T>(DataRow dr) where T : new() => ComandosSql.Preencher<T>(dr);
 
         private static string Filtro(string filtro) => string.IsNullOrWhiteSpace(filtro) ? string.Empty : " " + filtro;
 
@@ -725,7 +658,7 @@ namespace GENOMA.DAL
         }
 
         public long RetornarPrimeiroId(string Descricao)
-            => Convert.ToInt64(Escalar("SELECT MIN(idItem) FROM Itens WHERE Descricao = @Descricao", P("@Descricao", Descricao)) is object o && o != DBNull.Value ? o : 0L);
+            => Convert.ToInt64(Escalar("SELECT MIN(idItem) FROM Itens WHERE Descricao = @Descricao", P("@Descricao", Descricao)) ?? 0L);
 
         public decimal QtdDisponivel(long idItem, int idCodBarras)
         {
