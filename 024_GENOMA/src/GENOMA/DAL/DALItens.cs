@@ -374,8 +374,8 @@ namespace GENOMA.DAL
 
         public bool AlterarNCM(string NCM, string CEST, string filtro)
         {
-            int.TryParse(Auxiliar.Converter.SoNumeros(NCM ?? string.Empty), out int ncm);
-            int.TryParse(Auxiliar.Converter.SoNumeros(CEST ?? string.Empty), out int cest);
+            int.TryParse(Auxiliar.Converter.toNumeros(NCM ?? string.Empty), out int ncm);
+            int.TryParse(Auxiliar.Converter.toNumeros(CEST ?? string.Empty), out int cest);
             return AlterarLote("NCM = @n, CEST = @c", filtro, P("@n", ncm), P("@c", cest));
         }
 

@@ -150,7 +150,7 @@ namespace GENOMA.DAL.API
             return dt.Rows.Cast<DataRow>().Select(dr =>
             {
                 long id = Convert.ToInt64(dr["idPessoa"]);
-                string doc = Auxiliar.Converter.SoNumeros(dr["CPFCNPJ"]?.ToString() ?? string.Empty);
+                string doc = Auxiliar.Converter.toNumeros(dr["CPFCNPJ"]?.ToString() ?? string.Empty);
                 bool juridica = doc.Length > 11;
                 long versao = Versao(dr["Atualizacao"]);
                 return new PessoasAPI
