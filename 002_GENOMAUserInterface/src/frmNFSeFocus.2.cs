@@ -25,8 +25,8 @@ using Newtonsoft.Json.Linq;
 
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using GENOMA.UserInterface.Formularios;
 using GENOMA.Util.ZFocus;
@@ -380,7 +380,7 @@ namespace GENOMA.UserInterface
 
 		private void frmNFSeFocus_Shown(object sender, EventArgs e)
 		{
-			if (EmitentePadrao.RegimeTributario != RegimeTributarioPessoaJuridica.LucroReal)
+			if (EmitentePadrao.RegimeTributario != RegimeTributarioPessoaJuridica.RegimeNormal)
 				this.colCST.HeaderText = "CSOSN";
 
 			// A new invoice has no Id yet, so the next number is suggested for it.

@@ -3,7 +3,7 @@ using DevExpress.XtraTab;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Bases;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.UserGeral;
 using System;
 using System.Collections.Generic;
@@ -177,7 +177,7 @@ namespace GENOMA.UserInterface
                     this.Close();
             }
             // Outside Simples Nacional the tax-code column is relabelled.
-            if (Util.EmitentePadrao.RegimeTributario != RegimeTributarioPessoaJuridica.Simples_Nacional)
+            if (Util.EmitentePadrao.RegimeTributario != RegimeTributarioPessoaJuridica.SimplesNacional)
                 colCST.HeaderText = "CSOSN";
 
             // Only a new invoice, with no id, gets the next number.

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using GENOMA.UserInterface;
 using System.ComponentModel;
 using GENOMA.UserGeral;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using System.Collections.Generic;
 using System.Linq;
 using GENOMA.BLL;
@@ -1065,7 +1065,7 @@ namespace GENOMA.UserVendaRapida
                         if (!Config.MiniImpressora)
                             objPIX.ImpCompPIX_HTML(Titulo.idTitulo, GENOMA.Modelos.Enums.OrigemPIX.Titulo);
                         else
-                            objPIX.ImpCompPIX(Titulo.idTitulo, Config.ModeloMiniImpressora, LocalMiniImpressora.CadastroDeTitulo, Modelos.Enums.OrigemPIX.Titulo);
+                            objPIX.ImpCompPIX(Titulo.idTitulo, Config.ModeloMiniImpressora, LocalMiniImpressora.CadastroDeTitulo, Modelos.Enums.OrigemPIX.Crediario);
                     }
 
                     this.Close();

@@ -5,9 +5,14 @@ using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using System.Windows.Forms;
+<<<<<<< HEAD
 using GENOMA.Modelos.Util;
+=======
+using ExcelDataReader;
+using static GENOMA.Modelos.Util;
+>>>>>>> modelos
 
 namespace GENOMA.DAL
 {

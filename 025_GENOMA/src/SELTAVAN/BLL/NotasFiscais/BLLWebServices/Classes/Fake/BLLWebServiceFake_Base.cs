@@ -2,7 +2,7 @@ using GENOMA.BLL.NotasFiscais.Converters.Interfaces;
 using GENOMA.BLL.NotasFiscais.Converters.Classes;
 using GENOMA.BLL.NotasFiscais.Interfaces;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.Modelos.Models.Email.Enums;
 using MatrixReporter;
 using System;
@@ -69,7 +69,7 @@ namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fake
         /// </summary>
         public override MotivoCancelamentoNFSe? MotivoCancelamentoDefault(DocumentosFiscais e)
         {
-            return MotivoCancelamentoNFSe.ErroNaEmissao;
+            return MotivoCancelamentoNFSe.ErroEmissao;
         }
         #endregion
     }
