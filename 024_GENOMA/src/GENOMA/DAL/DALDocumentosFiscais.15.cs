@@ -10,15 +10,7 @@ using System.IO;
 using System.Text;
 using Auxiliar;
 using GENOMA.Modelos;
-<<<<<<< HEAD
-using GENOMA.Modelos.Util;
-=======
 using static GENOMA.Modelos.Util;
-using GENOMA.Sped;
-using GENOMA.Sped.Fiscal;
-using GENOMA.Sped.Fiscal.Registros;
-using ExcelDataReader;
->>>>>>> modelos
 using System.Windows.Forms;
 using System.Linq;
 using DAL;

@@ -7,12 +7,7 @@ using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
 using static GENOMA.Modelos.Enums;
 using System.Windows.Forms;
-<<<<<<< HEAD
-using GENOMA.Modelos.Util;
-=======
-using ExcelDataReader;
 using static GENOMA.Modelos.Util;
->>>>>>> modelos
 
 namespace GENOMA.DAL
 {

@@ -7,13 +7,7 @@ using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
-<<<<<<< HEAD
-using GENOMA.Modelos.Util;
-=======
-using Encriptacao;
 using static GENOMA.Modelos.Util;
-using GENOMA.DAL.Excessoes;
->>>>>>> modelos
 using GENOMA.Modelos.CamadaTransporte;
 using static GENOMA.Modelos.Enums;
 using System.Linq;
