@@ -2,7 +2,7 @@ namespace GENOMA.DAL
 {
     using GENOMA.Modelos;
     using GENOMA.Modelos.Base.Infraestructure.Types;
-    using GENOMA.Modelos.BoletosG;
+    using static GENOMA.Modelos.BoletosG;
     using System;
     using System.Collections.Generic;
     using System.Data;

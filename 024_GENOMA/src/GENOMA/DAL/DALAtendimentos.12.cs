@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 using GENOMA.DAL.Base.Classes;
-using GENOMA.Modelos.Partial;
 using GENOMA.DAL;
 
 namespace GENOMA.DAL

@@ -8,14 +8,9 @@ using Newtonsoft.Json;
 using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
-using GENOMA.Modelos.Base.Output;
-using GENOMA.Modelos.Hibrida;
 using static GENOMA.Modelos.Util;
-using PedidosCompra = GENOMA.Modelos.Hibrida.PedidosCompra;
-using Response = GENOMA.Modelos.Base.Output.Response;
 using Newtonsoft.Json.Serialization;
 using static GENOMA.Modelos.Enums;
-using GENOMA.Modelos.Exception;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
 
 namespace GENOMA.DAL

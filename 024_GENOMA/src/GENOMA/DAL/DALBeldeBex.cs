@@ -8,6 +8,9 @@ using System.Data;
 
 namespace GENOMA.DAL
 {
+	using BeldeBex = GENOMA.Modelos.BeldeBex;
+	using FendaTro = GENOMA.Modelos.FendaTro;
+
 	/// <summary>
 	/// Static data-access helpers for the BeldeBex table, keyed by IdDFiscal. Every public
 	/// method replaces the shared static Connection, so concurrent calls on different threads can

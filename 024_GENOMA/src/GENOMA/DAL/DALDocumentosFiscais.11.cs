@@ -27,7 +27,7 @@ namespace GENOMA.DAL
 
                 // Takes the first person whose CPF/CNPJ matches the default issuer; the invoice
                 // recipient is the issuer itself. It throws if there is no match.
-                Pessoas __Responsavel = dalPessoas.ExibirPorCPFCNPJ(Modelos.Util.EmitentePadrao.CNPJ)[0];
+                Pessoas __Responsavel = dalPessoas.ExibirPorCPFCNPJ(Modelos.Util.EmitentePadrao.CNPJ, false)[0];
                 Enderecos __Endereco = dalEnderecos.Exibir(__Responsavel.idPessoa);
 
                 DFiscal = new DocumentosFiscais();

@@ -13,7 +13,6 @@ using GENOMA.Modelos;
 using static GENOMA.Modelos.Util;
 using System.Windows.Forms;
 using System.Linq;
-using DAL;
 using GENOMA.DAL.Base.Classes;
 using GENOMA.DAL.Base;
 

@@ -1,17 +1,7 @@
 using Auxiliar;
 using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
-using GENOMA.Modelos.ASISTAX.Request;
-using GENOMA.Modelos.ASISTAX.Response;
-using GENOMA.Modelos.Auxiliar;
-using GENOMA.Modelos.Auxiliar.CompararDocumentosFiscais;
-using GENOMA.Modelos.Auxiliar.CompararDocumentosFiscais.Dominios;
-using GENOMA.Modelos.Auxiliar.Fields;
 using static GENOMA.Modelos.Enums;
-using GENOMA.Modelos.RelatoriosDinamicos;
-using GENOMA.Modelos.RelatoriosDinamicos.DocFiscais;
-using GENOMA.Modelos.Sefaz;
-using Modelos;
 using System;
 using System.Collections.Generic;
 using System.Data;

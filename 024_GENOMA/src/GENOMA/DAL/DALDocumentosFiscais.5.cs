@@ -12,6 +12,9 @@ using GENOMA.Modelos.Base.Infraestructure.Types;
 
 namespace GENOMA.DAL
 {
+    using BeldeBex = GENOMA.Modelos.BeldeBex;
+    using FendaTro = GENOMA.Modelos.FendaTro;
+
     public partial class DALDocumentosFiscais : DataAccessBaseDB<DocumentosFiscais>
     {
         /// <summary>

@@ -5,7 +5,6 @@ using GENOMA.DAL.ReformaTributaria;
 using System;
 using System.Data.SqlClient;
 using System.Text;
-using Sped;
 
 namespace GENOMA.DAL
 {

@@ -6,13 +6,10 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 using System.Collections;
-using Sped;
 using System.Data;
 using Auxiliar;
 using GENOMA.DAL.Base.Interfaces;
-using GENOMA.Modelos.LinqModelos;
 
-using GENOMA.Modelos.BO;
 using System.ComponentModel.DataAnnotations;
 
 namespace GENOMA.DAL

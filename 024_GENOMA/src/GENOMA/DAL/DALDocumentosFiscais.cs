@@ -3,16 +3,8 @@ using GENOMA.DAL.Base.Interfaces;
 using GENOMA.Modelos;
 using System.Data.SqlClient;
 using System.Collections.Generic;
-using static GENOMA.Modelos.Enumeracao.EnumReportingServices;
 using System.Text;
-using static Auxiliar.Enumeracao.EnumColumns;
 using Auxiliar;
-using static GENOMA.Modelos.Enumeracao.EnumEntradaExcel;
-using static GENOMA.Modelos.Enumeracao.Modulos;
-using static Auxiliar.Enumeracao.EnumSistemaPrincipal;
-using static Auxiliar.Enumeracao.EnumSistemaEmUso;
-using static GENOMA.Modelos.Enumeracao.EnumTipoReferencia;
-using static GENOMA.Modelos.Enumeracao.EnumSerie;
 
 namespace GENOMA.DAL
 {

@@ -1,7 +1,6 @@
 using Auxiliar;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Dados;
-using GENOMA.Modelos.Estoque;
 using static GENOMA.Modelos.Util;
 using System;
 using System.Collections.Generic;

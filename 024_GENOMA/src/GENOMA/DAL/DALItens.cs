@@ -1,5 +1,6 @@
 using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
+using GENOMA.Modelos.Dados;
 using static GENOMA.Modelos.Enums;
 using System;
 using System.Collections.Generic;
@@ -878,8 +879,8 @@ namespace GENOMA.DAL
             {
                 ItensPDV item = Preencher<ItensPDV>(dr);
                 item.Busca = $"{item.Codigo} {item.CodigosRelacionados} {item.SKU} {item.Referencia} {item.Descricao}".ToUpper();
-                item.TabelaPrecos = new List<ItensPDV.TabelaPrecoPDV>();
-                item.Composicao = new List<ItensPDV.ComposicaoPDV>();
+                item.TabelaPrecos = new List<TabelaPrecoPDV>();
+                item.Composicao = new List<ComposicaoPDV>();
                 lista.Add(item);
             }
             return lista;

@@ -10,7 +10,7 @@ namespace GENOMA.DAL
         public void Incluir(PContasContabil pcc)
         {
             SqlConnection cn = new SqlConnection(
-    GENOMA.Auxiliar.Dados.StringDeConexao
+    Dados.StringDeConexao
                     );
 
             try
@@ -61,7 +61,7 @@ namespace GENOMA.DAL
         public void Alterar(PContasContabil pcc)
         {
             SqlConnection cn = new SqlConnection(
-    GENOMA.Auxiliar.Dados.StringDeConexao
+    Dados.StringDeConexao
                     );
 
             try
@@ -104,7 +104,7 @@ namespace GENOMA.DAL
         public void Excluir(int idPCC)
         {
             SqlConnection cn = new SqlConnection(
-    GENOMA.Auxiliar.Dados.StringDeConexao
+    Dados.StringDeConexao
                     );
 
             try
@@ -137,7 +137,7 @@ namespace GENOMA.DAL
                  " WHERE idPCC = @idPCC ";
 
                 SqlDataAdapter da = new SqlDataAdapter(sql,
-    GENOMA.Auxiliar.Dados.StringDeConexao
+    Dados.StringDeConexao
                     );
                 da.SelectCommand.Parameters.AddWithValue(@"@idPCC", idPCC);
 
@@ -183,7 +183,7 @@ namespace GENOMA.DAL
                  " WHERE DT_ALT = @DAT_ALT AND COD_CTA = @COD_CTA ";
 
                 SqlDataAdapter da = new SqlDataAdapter(sql,
-    GENOMA.Auxiliar.Dados.StringDeConexao
+    Dados.StringDeConexao
                     );
                 da.SelectCommand.Parameters.AddWithValue(@"@DAT_ALT", DAT_ALT);
                 da.SelectCommand.Parameters.AddWithValue(@"@COD_CTA", COD_CTA);
@@ -246,7 +246,7 @@ namespace GENOMA.DAL
  $" FROM PContasContabil {filtro} ORDER BY NOME_CTA";
 
                 SqlDataAdapter da = new SqlDataAdapter(sql,
-    GENOMA.Auxiliar.Dados.StringDeConexao
+    Dados.StringDeConexao
                     );
 
 
@@ -272,7 +272,7 @@ namespace GENOMA.DAL
                             @" SELECT idPCC, COD_CTA + ' - ' + NOME_CTA NOME FROM PContasContabil ORDER BY 2 ";
 
                 SqlDataAdapter da = new SqlDataAdapter(sql,
-    GENOMA.Auxiliar.Dados.StringDeConexao
+    Dados.StringDeConexao
                     );
 
 

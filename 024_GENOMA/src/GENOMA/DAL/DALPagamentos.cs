@@ -10,7 +10,7 @@ namespace GENOMA.DAL
         public void IncluirPagtoForma(PagtoForma pf)
         {
             SqlConnection cn = new SqlConnection(
-    GENOMA.Auxiliar.Dados.StringDeConexao
+    Dados.StringDeConexao
                     );
 
             try
@@ -62,7 +62,7 @@ namespace GENOMA.DAL
         public void AlterarPagtoForma(PagtoForma pf)
         {
             SqlConnection cn = new SqlConnection(
-    GENOMA.Auxiliar.Dados.StringDeConexao
+    Dados.StringDeConexao
                     );
 
             try
@@ -102,7 +102,7 @@ namespace GENOMA.DAL
         public void ExcluirPagtoForma(int idPagtoForma)
         {
             SqlConnection cn = new SqlConnection(
-    GENOMA.Auxiliar.Dados.StringDeConexao
+    Dados.StringDeConexao
                     );
 
             try
@@ -133,7 +133,7 @@ namespace GENOMA.DAL
                 string sql = @" SELECT * FROM PagtoForma WHERE idPagtoForma = @idPagtoForma; ";
 
                 SqlDataAdapter da = new SqlDataAdapter(sql, 
-    GENOMA.Auxiliar.Dados.StringDeConexao
+    Dados.StringDeConexao
                     );
                 da.SelectCommand.Parameters.AddWithValue(@"@idPagtoForma", idPagtoForma);
 
@@ -173,7 +173,7 @@ namespace GENOMA.DAL
         public void IncluirPagtoPlano(PagtoPlano pp)
         {
             SqlConnection cn = new SqlConnection(
-    GENOMA.Auxiliar.Dados.StringDeConexao
+    Dados.StringDeConexao
                     );
 
             try
@@ -250,7 +250,7 @@ namespace GENOMA.DAL
         public void AlterarPagtoPlano(PagtoPlano pp)
         {
             SqlConnection cn = new SqlConnection(
-    GENOMA.Auxiliar.Dados.StringDeConexao
+    Dados.StringDeConexao
                     );
 
             try
@@ -307,7 +307,7 @@ namespace GENOMA.DAL
         public void ExcluirPagtoPlano(int idPagtoPlano)
         {
             SqlConnection cn = new SqlConnection(
-    GENOMA.Auxiliar.Dados.StringDeConexao
+    Dados.StringDeConexao
                     );
 
             try
@@ -338,7 +338,7 @@ namespace GENOMA.DAL
                 string sql = @" SELECT * FROM PagtoPlano WHERE idPagtoPlano = @idPagtoPlano; ";
 
                 SqlDataAdapter da = new SqlDataAdapter(sql, 
-    GENOMA.Auxiliar.Dados.StringDeConexao
+    Dados.StringDeConexao
                     );
                 da.SelectCommand.Parameters.AddWithValue(@"@idPagtoPlano", idPagtoPlano);
 
@@ -370,7 +370,7 @@ namespace GENOMA.DAL
                     sql = @" SELECT * FROM PagtoPlanoFormas WHERE idPagtoPlano = @idPagtoPlano; ";
 
                     da = new SqlDataAdapter(sql, 
-    GENOMA.Auxiliar.Dados.StringDeConexao
+    Dados.StringDeConexao
                     );
                     da.SelectCommand.Parameters.AddWithValue(@"@idPagtoPlano", idPagtoPlano);
 

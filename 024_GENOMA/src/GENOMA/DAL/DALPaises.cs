@@ -13,7 +13,7 @@ namespace GENOMA.DAL
             try
             {
                 cn.ConnectionString =
-    GENOMA.Auxiliar.Dados.StringDeConexao
+    Dados.StringDeConexao
                     ;
                 SqlCommand cm = new SqlCommand();
                 cm.Connection = cn;
@@ -46,7 +46,7 @@ namespace GENOMA.DAL
             try
             {
                 cn.ConnectionString =
-    GENOMA.Auxiliar.Dados.StringDeConexao
+    Dados.StringDeConexao
                     ;
                 SqlCommand cm = new SqlCommand();
                 cm.Connection = cn;
@@ -81,7 +81,7 @@ namespace GENOMA.DAL
             try
             {
                 cn.ConnectionString =
-    GENOMA.Auxiliar.Dados.StringDeConexao
+    Dados.StringDeConexao
                     ;
                 SqlCommand cm = new SqlCommand();
                 cm.Connection = cn;
@@ -118,7 +118,7 @@ namespace GENOMA.DAL
                 string sql = "select * from Paises";
                 SqlDataAdapter da =
                     new SqlDataAdapter(sql,
-    GENOMA.Auxiliar.Dados.StringDeConexao
+    Dados.StringDeConexao
                     );
                 da.Fill(dtRetorno);
                 return dtRetorno;
@@ -138,14 +138,14 @@ namespace GENOMA.DAL
                 @"select e.idestado, e.descricao, e.codestado from estados e {0} order by e.idEstado"
                 , exterior?"where e.idEstado = 'EX'":string.Empty)
                 ,
-    GENOMA.Auxiliar.Dados.StringDeConexao
+    Dados.StringDeConexao
                     );
             SqlDataAdapter daCidades = new SqlDataAdapter(
                 string.Format(
                 @"select c.idcidade, c.idestado, c.descricao, c.codcidade from cidades c {0} order by c.descricao"
                 ,exterior?"where c.idEstado = 'EX'": string.Empty)
                 , 
-    GENOMA.Auxiliar.Dados.StringDeConexao
+    Dados.StringDeConexao
                     );
 
             daEstados.Fill(dsRetorno, "Estados");
@@ -162,7 +162,7 @@ namespace GENOMA.DAL
                 string sql = @"select 0 idpais, '(SELECIONE)' descricao union select idpais, Descricao from Paises ";
                 SqlDataAdapter da =
                     new SqlDataAdapter(sql,
-    GENOMA.Auxiliar.Dados.StringDeConexao
+    Dados.StringDeConexao
                     );
                 da.Fill(dtRetorno);
                 return dtRetorno;
@@ -187,7 +187,7 @@ namespace GENOMA.DAL
                 string sql = "select * from Paises where idPais = @idPais";
                 SqlDataAdapter da =
                     new SqlDataAdapter(sql,
-    GENOMA.Auxiliar.Dados.StringDeConexao
+    Dados.StringDeConexao
                     );
                 da.SelectCommand.Parameters.AddWithValue("@idPais", idPais);
                 da.Fill(dtRetorno);
@@ -214,7 +214,7 @@ namespace GENOMA.DAL
                 string sql = "select top 1 * from Paises where codPais = @codPais";
                 SqlDataAdapter da =
                     new SqlDataAdapter(sql,
-    GENOMA.Auxiliar.Dados.StringDeConexao
+    Dados.StringDeConexao
                     );
                 da.SelectCommand.Parameters.AddWithValue("@codPais", Convert.ToInt32(codPais));
                 da.Fill(dtRetorno);

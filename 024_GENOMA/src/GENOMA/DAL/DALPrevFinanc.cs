@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using GENOMA.Modelos;
-using Sped;
 
 namespace GENOMA.DAL
 {

@@ -2,8 +2,6 @@ using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Classes;
 using GENOMA.Modelos.Base.Interfaces;
-using GENOMA.Modelos.Base.Interfaces.Classes;
-using GENOMA.Modelos.Constants;
 using static GENOMA.Modelos.Enums;
 
 namespace GENOMA.DAL

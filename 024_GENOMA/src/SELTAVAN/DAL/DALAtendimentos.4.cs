@@ -1,7 +1,6 @@
 using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base;
-using GENOMA.Modelos.Base.Interface;
 using GENOMA.Modelos.Dados;
 using static GENOMA.Modelos.Util;
 using System;

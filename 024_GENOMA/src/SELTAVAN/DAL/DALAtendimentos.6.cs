@@ -10,9 +10,6 @@ using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
 using static GENOMA.Modelos.Enums;
 using static GENOMA.Modelos.Util;
-using GENOMA.Modelos.Structs;
-using GENOMA.Modelos.Views.Vendas;
-using GENOMA.Modelos.Repositorios.Vendas;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 

@@ -1,7 +1,7 @@
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using GENOMA.Modelos.Base.Infraestructure.Types;
-using GENOMA.Modelos.BoletosG;
+using static GENOMA.Modelos.BoletosG;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -6,9 +6,8 @@ using System.Text;
 using GENOMA.Modelos;
 using Auxiliar;
 using GENOMA.DAL.Base.Classes;
-using GENOMA.Modelos.Mensagens;
 using GENOMA.Modelos.ReformaTributaria;
-using EmitentePadrao = GENOMA.Modelos.Util.EmitentePadrao;
+using static GENOMA.Modelos.Util;
 
 namespace GENOMA.DAL
 {

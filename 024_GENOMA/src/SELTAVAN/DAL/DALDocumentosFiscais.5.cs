@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.IO;
 using GENOMA.DAL.Base.Classes;
-using Modelos.Enums;
 
 namespace GENOMA.DAL
 {

@@ -7,7 +7,6 @@ using GENOMA.Modelos;
 using static GENOMA.Modelos.Util;
 using GENOMA.DAL.Base.Classes;
 
-using static Auxiliar.WMessageBox;
 
 namespace GENOMA.DAL
 {

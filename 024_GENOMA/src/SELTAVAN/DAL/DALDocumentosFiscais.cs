@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
-using Sped;
 
 namespace GENOMA.DAL
 {

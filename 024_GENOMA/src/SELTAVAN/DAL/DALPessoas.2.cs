@@ -3,7 +3,6 @@ using Auxiliar;
 using GENOMA.DAL.Base;
 using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Classes;
 using static GENOMA.Modelos.Util;
 using System.Collections.Generic;
 using System.Data;

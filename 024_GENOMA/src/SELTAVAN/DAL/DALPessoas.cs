@@ -1,15 +1,12 @@
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Classes;
 using GENOMA.Modelos.Base.Interfaces;
-using GENOMA.Modelos.Delegates;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
-using static GENOMA.Modelos.Delegates.Delegates;
-using static Auxiliar.Conversoes;
 using Auxiliar;
 
 namespace GENOMA.DAL
