@@ -627,7 +627,7 @@ namespace GENOMA
                 List<Titulos> lista = new List<Titulos>();
 
                 foreach (string strID in idTitulos)
-                    if (strID.isSoNumero())
+                    if (Verificar.isSoNumero(strID))
                         lista.Add(Exibir(Convert.ToInt64(strID), false));
 
                 return lista;
@@ -852,22 +852,22 @@ namespace GENOMA
                     string extraFiltro = string.Empty;
                     switch (tipo)
                     {
-                        case TipoTitulos.Cheque:
+                        case TipoTitulos.SomenteCheques:
                             extraFiltro = " and t.Cheque = 1 ";
                             break;
-                        case TipoTitulos.Cartão:
+                        case TipoTitulos.SomenteCartoes:
                             extraFiltro = " and t.Cartao = 1 ";
                             break;
-                        case TipoTitulos.Cheque_Cartão:
+                        case TipoTitulos.SomenteChequesCartoes:
                             extraFiltro = " and (t.Cheque = 1 or t.Cartao = 1) ";
                             break;
-                        case TipoTitulos.Conta:
+                        case TipoTitulos.SomenteTitulos:
                             extraFiltro = " and (t.Cheque = 0 and t.Cartao = 0) ";
                             break;
-                        case TipoTitulos.Conta_Cheque:
+                        case TipoTitulos.ComCheques:
                             extraFiltro = " and t.Cartao = 0 ";
                             break;
-                        case TipoTitulos.Conta_Cartão:
+                        case TipoTitulos.ComCartoes:
                             extraFiltro = " and t.Cheque = 0 ";
                             break;
                         default:

@@ -28,7 +28,7 @@ namespace GENOMA.DAL
                 case TipoFormaPagto.PIX:
                     strFP = "PX";
                     break;
-                case TipoFormaPagto.VincularCupom:
+                case TipoFormaPagto.ValeCompra:
                     strFP = "VC";
                     break;
                 case TipoFormaPagto.Dinheiro:
@@ -45,7 +45,7 @@ namespace GENOMA.DAL
                 case TipoFormaPagto.CartaoCredito:
                     strFP = "CR";
                     break;
-                case TipoFormaPagto.CREDEV:
+                case TipoFormaPagto.ContaReceber:
                     strFP = "CC";
                     break;
                 case TipoFormaPagto.CartaoDebito:
@@ -156,12 +156,12 @@ namespace GENOMA.DAL
                 // remaining comparisons; none of them match "PX", so the result is unchanged. An
                 // unknown code leaves FormaPagto at its default value.
                 if (dr["FormaPagto"].ToString() == "PX") item.FormaPagto = TipoFormaPagto.PIX;
-                if (dr["FormaPagto"].ToString() == "VC") item.FormaPagto = TipoFormaPagto.VincularCupom;
+                if (dr["FormaPagto"].ToString() == "VC") item.FormaPagto = TipoFormaPagto.ValeCompra;
                 else if (dr["FormaPagto"].ToString() == "DI") item.FormaPagto = TipoFormaPagto.Dinheiro;
                 else if (dr["FormaPagto"].ToString() == "CV") item.FormaPagto = TipoFormaPagto.ChequeVista;
                 else if (dr["FormaPagto"].ToString() == "CP") item.FormaPagto = TipoFormaPagto.ChequePrazo;
                 else if (dr["FormaPagto"].ToString() == "CR") item.FormaPagto = TipoFormaPagto.CartaoCredito;
-                else if (dr["FormaPagto"].ToString() == "CC") item.FormaPagto = TipoFormaPagto.CREDEV;
+                else if (dr["FormaPagto"].ToString() == "CC") item.FormaPagto = TipoFormaPagto.ContaReceber;
                 else if (dr["FormaPagto"].ToString() == "CD") item.FormaPagto = TipoFormaPagto.CartaoDebito;
                 else if (dr["FormaPagto"].ToString() == "FI") item.FormaPagto = TipoFormaPagto.Financiamento;
 

@@ -36,6 +36,28 @@ namespace GENOMA.DAL
             => AtualizarDF("UPDATE DocumentosFiscais SET vTotTrib = @vTotTrib WHERE idDFiscal = @idDFiscal",
                 Param("@vTotTrib", vTotTrib), Param("@idDFiscal", idDFiscal));
 
+        /// <summary>Total do ISS e total da nota.</summary>
+        public void AlterarISS(long idDFiscal, decimal TotalISS, decimal TotalNota)
+            => AtualizarDF("UPDATE DocumentosFiscais SET TotalISS = @TotalISS, TotalNota = @TotalNota, Atualizacao = GETDATE() WHERE idDFiscal = @idDFiscal",
+                Param("@TotalISS", TotalISS), Param("@TotalNota", TotalNota), Param("@idDFiscal", idDFiscal));
+
+        private static readonly string[] CamposTotais =
+        {
+            "BaseCalculoICMS", "BaseCalculoICMSST", "TotalProdutos", "TotalServicos", "TotalSeguro", "TotalII", "PIS", "OutrasDespesas", "TotalICMS",
+            "TotalICMSST", "TotalFrete", "TotalDesconto", "TotalIPI", "COFINS", "vFCPUFDest", "vICMSUFDest", "vICMSUFRemet", "vTotTrib", "TotalNota",
+            "BaseCalculoISS", "PISServico", "TotalISS", "COFINSServico", "ISSNaoTributICMS", "vICMSDesonTot", "vFCPTot", "vFCPSTTot", "vFCPSTRetTot",
+            "vIPIDevolTot", "Acrescimo", "Desconto"
+        };
+
+        /// <summary>Grava os totais do documento (bases, impostos, produtos, serviços e total da nota).</summary>
+        public void AlterarTotais(DocumentosFiscais DF)
+        {
+            var parametros = CamposTotais.Select(c => Param("@" + c, typeof(DocumentosFiscais).GetProperty(c)?.GetValue(DF))).ToList();
+            parametros.Add(Param("@idDFiscal", DF.idDFiscal));
+            AtualizarDF("UPDATE DocumentosFiscais SET " + string.Join(", ", CamposTotais.Select(c => c + " = @" + c)) + ", Atualizacao = GETDATE() WHERE idDFiscal = @idDFiscal",
+                parametros.ToArray());
+        }
+
         /// <summary>Forma de emissão, entrada em contingência e justificativa.</summary>
         public void AlterarDetalhesContingencia(DocumentosFiscais dFiscal)
             => AtualizarDF("UPDATE DocumentosFiscais SET TipoEmissao = @TipoEmissao, dhCont = @dhCont, JustContingencia = @JustContingencia, Atualizacao = GETDATE() WHERE idDFiscal = @idDFiscal",

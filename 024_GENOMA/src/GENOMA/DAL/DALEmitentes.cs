@@ -1157,7 +1157,7 @@ namespace GENOMA.DAL
                         if (emitente.Aut2Fat)
                             emitente.Senha = retorno["Senha"].ToString();
                         else
-                            emitente.Senha = retorno["Senha"].ToString().DeCripto();
+                            emitente.Senha = Converter.DeCripto(retorno["Senha"].ToString());
                     }
                     else
                         emitente.Senha = String.Empty;
@@ -1170,7 +1170,7 @@ namespace GENOMA.DAL
                     emitente.CodContaAnalitica = retorno["CodContaAnalitica"].ToString();
                     // A NULL regime defaults to Simples Nacional.
                     if (retorno["RegimeTributario"] != DBNull.Value)
-                        emitente.RegimeTributario = Convert.ToInt32(retorno["RegimeTributario"]).GetEnumByOrder<RegimeTributarioPessoaJuridica>();
+                        emitente.RegimeTributario = EnumExtension.GetEnumByOrder<RegimeTributarioPessoaJuridica>(Convert.ToInt32(retorno["RegimeTributario"]));
                     else
                         emitente.RegimeTributario = RegimeTributarioPessoaJuridica.SimplesNacional;
                     emitente.RegimeTributarioEspecial = Convert.ToInt32(retorno["RegimeTributarioEspecial"]);

@@ -761,6 +761,21 @@ namespace GENOMA.DAL
         public bool EstoqueRemove(AtendimentosItens atendimentoItem)
             => EstoqueSubtrair(atendimentoItem.idItem, atendimentoItem.idCodBarras, atendimentoItem.Quantidade);
 
+        /// <summary>Baixa do item do atendimento na transação de quem chamou (sem conexão, numa própria).</summary>
+        public bool EstoqueRemove(AtendimentosItens atendimentoItem, SqlConnection cn, SqlTransaction t)
+        {
+            if (cn == null) return EstoqueRemove(atendimentoItem);
+            SqlCommand cmd = new SqlCommand("UPDATE ItensEmitente SET Quantidade = COALESCE(ItensEmitente.Quantidade, 0) - @Quantidade * COALESCE(cb.Fator, 1), Atualizacao = GETDATE() " +
+                "FROM ItensEmitente LEFT JOIN ItensCodBarras cb ON cb.idItem = ItensEmitente.idItem AND cb.idCodBarras = @idCodBarras " +
+                "WHERE ItensEmitente.idItem = @idItem AND ItensEmitente.idEmitente = @idEmitente", cn, t);
+            cmd.Parameters.AddWithValue("@Quantidade", atendimentoItem.Quantidade);
+            cmd.Parameters.AddWithValue("@idItem", atendimentoItem.idItem);
+            cmd.Parameters.AddWithValue("@idCodBarras", atendimentoItem.idCodBarras);
+            cmd.Parameters.AddWithValue("@idEmitente", idEmitentePadrao);
+            cmd.ExecuteNonQuery();
+            return true;
+        }
+
         /// <summary>A carcaça volta ao estoque na quantidade vendida, sem fator (como no atendimento).</summary>
         public bool CarcacaEstoqueRemove(DocumentosFiscaisItens documentosFiscaisItens)
         {

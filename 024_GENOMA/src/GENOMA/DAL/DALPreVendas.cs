@@ -302,12 +302,12 @@ namespace GENOMA.DAL
             sql.AppendLine("JOIN Enderecos e on e.idPessoa = pv.idPessoa and e.idEndereco = pv.idEndereco");
             sql.AppendLine("JOIN Cidades c on c.idCidade = e.idCidade");
             sql.AppendLine("WHERE pv.Cancelamento IS NULL AND pv.Fechamento IS NULL");
-            if (buscarPreVendaPor == BuscarPreVendaPor.Identificador) sql.AppendLine("AND pv.idPreVenda = @idPreVenda");
+            if (buscarPreVendaPor == BuscarPreVendaPor.idPreVenda) sql.AppendLine("AND pv.idPreVenda = @idPreVenda");
             else sql.AppendLine("AND pv.Numero = @Numero");
 
             SqlConnection con = new SqlConnection(Dados.StringDeConexao);
             SqlCommand cmd = new SqlCommand(sql.ToString(), con);
-            if (buscarPreVendaPor == BuscarPreVendaPor.Identificador) cmd.Parameters.AddWithValue("@idPreVenda", valor);
+            if (buscarPreVendaPor == BuscarPreVendaPor.idPreVenda) cmd.Parameters.AddWithValue("@idPreVenda", valor);
             else cmd.Parameters.AddWithValue("@Numero", valor);
 
             SqlDataReader dr;
@@ -410,7 +410,7 @@ namespace GENOMA.DAL
             {
                 // Exibir returns null when a source id is not an open pre-sale with full customer
                 // and address data. The following access to pv.Itens would then throw.
-                var pv = Exibir(id, BuscarPreVendaPor.Identificador);
+                var pv = Exibir(id, BuscarPreVendaPor.idPreVenda);
 
                 foreach (var item in pv.Itens)
                     if (!item.Cancelado)
@@ -428,7 +428,7 @@ namespace GENOMA.DAL
             // The merged pre-sale is created without idPessoa or idEndereco. Exibir's inner joins
             // then find no row, so this call returns null unless the customer data is set
             // somewhere else.
-            return Exibir(preVendas.idPreVenda, BuscarPreVendaPor.Identificador);
+            return Exibir(preVendas.idPreVenda, BuscarPreVendaPor.idPreVenda);
         }
 
         private void MarcarPreVendasMescladas(long[] IDs, long idMesclado)

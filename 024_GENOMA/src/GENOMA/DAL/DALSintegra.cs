@@ -54,13 +54,13 @@ namespace GENOMA.DAL
                 // The IE digits must fit in 14 characters. More than 14 makes the space count
                 // negative and the string constructor throws.
                 row = row + EmitentePadrao.IE.toNumeros() + new string(' ', 14 - EmitentePadrao.IE.toNumeros().Length);
-                string razao = EmitentePadrao.RazaoSocial.toSemAcentoSemCaracEspeciais();
+                string razao = Converter.toSemAcentoSemCaracEspeciais(EmitentePadrao.RazaoSocial);
                 // Text fields are cut to their width or padded right with spaces, so every record
                 // keeps fixed column positions.
                 if (razao.Length >= 35) row += razao.Substring(0, 35);
                 else
                     row = row + razao + new string(' ', 35 - razao.Length);
-                string cid = EmitentePadrao.Cidade.toSemAcentoSemCaracEspeciais();
+                string cid = Converter.toSemAcentoSemCaracEspeciais(EmitentePadrao.Cidade);
                 if (cid.Length >= 30) row += cid.Substring(0, 30);
                 else
                     row = row + cid + new string(' ', 30 - cid.Length);
@@ -82,21 +82,21 @@ namespace GENOMA.DAL
 
                 listaAtividade.Items.Add("Registro Tipo 11");
                 row = "11";
-                string logr = EmitentePadrao.Logradouro.toSemAcentoSemCaracEspeciais();
+                string logr = Converter.toSemAcentoSemCaracEspeciais(EmitentePadrao.Logradouro);
                 if (logr.Length >= 34) row += logr.Substring(0, 34);
                 else
                     row = row + logr + new string(' ', 34 - logr.Length);
                 row += EmitentePadrao.Numero.toCodigo(5);
-                string compl = EmitentePadrao.Complemento.toSemAcentoSemCaracEspeciais();
+                string compl = Converter.toSemAcentoSemCaracEspeciais(EmitentePadrao.Complemento);
                 if (compl.Length >= 22) row += compl.Substring(0, 22);
                 else
                     row = row + compl + new string(' ', 22 - compl.Length);
-                string bairro = EmitentePadrao.Bairro.toSemAcentoSemCaracEspeciais();
+                string bairro = Converter.toSemAcentoSemCaracEspeciais(EmitentePadrao.Bairro);
                 if (bairro.Length >= 15) row += bairro.Substring(0, 15);
                 else
                     row = row + bairro + new string(' ', 15 - bairro.Length);
                 row += EmitentePadrao.CEP.Trim();
-                string contat = EmitentePadrao.Contato.toSemAcentoSemCaracEspeciais();
+                string contat = Converter.toSemAcentoSemCaracEspeciais(EmitentePadrao.Contato);
                 if (contat.Length >= 28) row += contat.Substring(0, 28);
                 else
                     row = row + contat + new string(' ', 28 - contat.Length);
@@ -356,7 +356,7 @@ namespace GENOMA.DAL
                     row += dataFim.ToString("yyyyMMdd");
                     row += registro["idItem"].ToString().toCodigo(14);
                     row += registro["ncm"].ToString().toCodigo(8);
-                    string des = registro["descricao"].ToString().Trim().toSemAcentoSemCaracEspeciais();
+                    string des = Converter.toSemAcentoSemCaracEspeciais(registro["descricao"].ToString().Trim());
                     if (des.Length >= 53) row += des.Substring(0, 53);
                     else
                         row = row + des + new string(' ', 53 - des.Length);

@@ -49,7 +49,7 @@ namespace GENOMA.DAL
             // Each branch writes different rows. ItensSemServicos touches only rows that are not
             // Tipo 9, ServicosOuSemServicos touches only Tipo 9 rows, and any other value touches
             // every row that is not cancelled.
-            if (tipoItem == Modelos.Enums.TipoItem.ItensSemServicos)
+            if (tipoItem == Modelos.Enums.TipoItem.Produto)
             {
                 strSQL.Clear();
                 strSQL.AppendLine("update AtendimentosItens set");
@@ -116,7 +116,7 @@ namespace GENOMA.DAL
                     }
                 }
             }
-            else if (tipoItem == Modelos.Enums.TipoItem.ServicosOuSemServicos)
+            else if (tipoItem == Modelos.Enums.TipoItem.Servico)
             {
                 // When AtendDescServ is off, the discount is not kept in DescontoTotal. It is
                 // folded straight into ValorUnitario of the Tipo 9 rows, so running it again
@@ -367,7 +367,7 @@ namespace GENOMA.DAL
             // This is the increase counterpart of the discount method. The increase goes into
             // AcrescimoTotal and DescontoTotal is cleared, so only one of the two adjustments
             // stays on a row.
-            if (tipoItem == Modelos.Enums.TipoItem.ItensSemServicos)
+            if (tipoItem == Modelos.Enums.TipoItem.Produto)
             {
                 //SEMPRE SEM SERVIÇOS
                 strSQL.Clear();

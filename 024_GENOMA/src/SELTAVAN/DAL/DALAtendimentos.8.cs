@@ -209,7 +209,7 @@ namespace GENOMA.DAL
                             Tarifa = reader["CartaoTarifa"] != DBNull.Value ? Convert.ToDecimal(reader["CartaoTarifa"]) : 0,
                             Descricao = reader["CartaoDescricao"].ToString(),
                             idConta = reader["CartaoIdConta"] != DBNull.Value ? Convert.ToInt64(reader["CartaoIdConta"]) : 0,
-                            Operacao = Convert.ToInt16(reader["AdpTPag"]) == (int)Modelos.Enums.TipoDetalhePagto.CARTAO ? "C" : "D"
+                            Operacao = Convert.ToInt16(reader["AdpTPag"]) == (int)Modelos.Enums.MeiosPagto.CartaoDeCredito ? "C" : "D"
                         }
                     });
                 }
@@ -267,7 +267,7 @@ namespace GENOMA.DAL
                                 Tarifa = reader["CartaoTarifa"] != DBNull.Value ? Convert.ToDecimal(reader["CartaoTarifa"]) : 0,
                                 Descricao = reader["CartaoDescricao"].ToString(),
                                 idConta = reader["CartaoIdConta"] != DBNull.Value ? Convert.ToInt64(reader["CartaoIdConta"]) : 0,
-                                Operacao = Convert.ToInt16(reader["AdpTPag"]) == (int)Modelos.Enums.TipoDetalhePagto.CARTAO ? "C" : "D"
+                                Operacao = Convert.ToInt16(reader["AdpTPag"]) == (int)Modelos.Enums.MeiosPagto.CartaoDeCredito ? "C" : "D"
                             }
                         });
                     }
@@ -314,7 +314,7 @@ namespace GENOMA.DAL
                                     Tarifa = reader["CartaoTarifa"] != DBNull.Value ? Convert.ToDecimal(reader["CartaoTarifa"]) : 0,
                                     Descricao = reader["CartaoDescricao"].ToString(),
                                     idConta = reader["CartaoIdConta"] != DBNull.Value ? Convert.ToInt64(reader["CartaoIdConta"]) : 0,
-                                    Operacao = Convert.ToInt16(reader["AdpTPag"]) == (int)Modelos.Enums.TipoDetalhePagto.CARTAO ? "C" : "D"
+                                    Operacao = Convert.ToInt16(reader["AdpTPag"]) == (int)Modelos.Enums.MeiosPagto.CartaoDeCredito ? "C" : "D"
                                 }
                             });
                         }

@@ -1044,7 +1044,7 @@ namespace GENOMA.DAL
             var contas = Exibir
             (
                 WhereCollection<Contas>.CreateWhere(x => x.idEmitente, Modelos.Util.EmitentePadrao.idEmitente),
-                WhereCollection<Contas>.CreateWhere(x => x.UsaBoleto, true, Modelos.Enums.Criteria.AND)
+                WhereCollection<Contas>.CreateWhere(x => x.UsaBoleto, true, Modelos.Enums.Operador.And)
             );
 
             if (!(contas?.Any() ?? false))

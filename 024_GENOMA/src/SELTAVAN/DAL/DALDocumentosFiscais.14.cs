@@ -231,7 +231,7 @@ namespace GENOMA.DAL
                     case DestinoCFOP.Exterior:
                         adapter.SelectCommand.Parameters.AddWithValue("@destino", "EX");
                         break;
-                    case DestinoCFOP.Nao:
+                    case DestinoCFOP.Nacional:
                         adapter.SelectCommand.Parameters.AddWithValue("@destino", "NA");
                         break;
                     case DestinoCFOP.Todos:

@@ -213,7 +213,7 @@ namespace GENOMA.DAL
             DFiscal.UF = destEnd.idUF;
             // Saida maps to 1, Entrada to 2 and anything else to 3. This value decides the CFOP
             // branch and whether DIFAL runs.
-            DFiscal.idDest = Convert.ToInt16(idDest == DestinoDaOperacao.Saida ? 1 : idDest == DestinoDaOperacao.Entrada ? 2 : 3);
+            DFiscal.idDest = Convert.ToInt16(idDest == DestinoDaOperacao.Interna ? 1 : idDest == DestinoDaOperacao.Interestadual ? 2 : 3);
             DFiscal.xImprimeFatura = true;
             DFiscal.xMovimentaFinanceiro = true;
             DFiscal.InfoAdicionais = atend.InfAdFisco;
@@ -477,7 +477,7 @@ namespace GENOMA.DAL
                 // with "2". Otherwise the field is left empty. The taxable EAN below follows the
                 // same rule, using the factor-1 barcode.
                 resultItem.EANComercial =
-                        Verificar.isEAN(xprod.Codigo)
+                        Verificar.isEAN(xprod.Codigo, false)
                             && xprod.Codigo[0].ToString() != "2"
                         ? xprod.Codigo
                         : string.Empty;
@@ -485,7 +485,7 @@ namespace GENOMA.DAL
                 resultItem.QtdeTributavel = resultItem.QtdeComercial = atendItem.Quantidade;
                 resultItem.VUnitTributavel = resultItem.VUnitComercial = atendItem.ValorUnitario;
                 resultItem.EANTributavel =
-                    Verificar.isEAN(xribUni.Codigo) && xribUni.Codigo[0].ToString() != "2" ? xribUni.Codigo : string.Empty;
+                    Verificar.isEAN(xribUni.Codigo, false) && xribUni.Codigo[0].ToString() != "2" ? xribUni.Codigo : string.Empty;
 
                 var xBCred = decimal.Zero;
                 var xBCSTred = decimal.Zero;

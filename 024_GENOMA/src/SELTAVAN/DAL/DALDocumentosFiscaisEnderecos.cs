@@ -234,7 +234,7 @@ namespace GENOMA.DAL
                     dfeList.Add(new DocumentosFiscaisEnderecos
                     {
                         idDFiscal = Convert.ToInt64(dr["idDFiscal"]),
-                        Tipo = dr["Tipo"].ToString() == "E" ? TipoDFeEndereco.Emitente : TipoDFeEndereco.Destinatario,
+                        Tipo = dr["Tipo"].ToString() == "E" ? TipoDFeEndereco.Entrega : TipoDFeEndereco.Retirada,
                         CPFCNPJ = dr["CPFCNPJ"].ToString(),
                         xNome = dr["xNome"].ToString(),
                         xLgr = dr["xLgr"].ToString(),

@@ -268,7 +268,7 @@ namespace GENOMA.DAL
                         else
                             cPessoas.UltimoAtendimento = null;
                         if (reader["RegimeTributario"] != DBNull.Value)
-                            cPessoas.RegimeTributario = Convert.ToInt32(reader["RegimeTributario"]).GetEnumByOrder<RegimeTributarioPessoaJuridica>();
+                            cPessoas.RegimeTributario = EnumExtension.GetEnumByOrder<RegimeTributarioPessoaJuridica>(Convert.ToInt32(reader["RegimeTributario"]));
                         else
                             cPessoas.RegimeTributario = RegimeTributarioPessoaJuridica.SimplesNacional;
                         cPessoas.RegimeTributarioEspecial = Convert.ToInt32(reader["RegimeTributarioEspecial"]);
@@ -520,7 +520,7 @@ namespace GENOMA.DAL
                     else
                         cPessoas.UltimoAtendimento = null;
                     if (reader["RegimeTributario"] != DBNull.Value)
-                        cPessoas.RegimeTributario = Convert.ToInt32(reader["RegimeTributario"]).GetEnumByOrder<RegimeTributarioPessoaJuridica>();
+                        cPessoas.RegimeTributario = EnumExtension.GetEnumByOrder<RegimeTributarioPessoaJuridica>(Convert.ToInt32(reader["RegimeTributario"]));
                     else
                         cPessoas.RegimeTributario = RegimeTributarioPessoaJuridica.SimplesNacional;
                     cPessoas.RegimeTributarioEspecial = Convert.ToInt32(reader["RegimeTributarioEspecial"]);

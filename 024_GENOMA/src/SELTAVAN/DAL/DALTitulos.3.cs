@@ -261,7 +261,7 @@ namespace GENOMA.DAL
                         id = TituloClasse.idTitulo,
                         Documento = TituloClasse.Documento,
                         Vencimento = DALGeral.DataHoraServidor.Date,
-                        tPag = (short)TipoPagto.Dinheiro,
+                        tPag = (short)Modelos.Enums.MeiosPagto.Dinheiro,
                         vPag = TituloClasse.TotalPago,
                         Troco = 0,
                         GFinanceiro = new GFinanceiros() { idGFinanceiro = TituloClasse.idGFinanceiro },

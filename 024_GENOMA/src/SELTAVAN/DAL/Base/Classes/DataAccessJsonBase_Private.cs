@@ -75,7 +75,7 @@ namespace GENOMA.DAL.Base.Classes
             var obj = JsonConvert.DeserializeObject(response?.Content ?? string.Empty) ?? new JArray();
             // Query instances build a new list from the reply; other instances have the reply
             // merged into them.
-            return (ins as IQueryParamJson<TModelJson>)?.MontarList(obj) ?? obj.MergeObject(instances.Cast<TModelJson>());
+            return (ins as IQueryParamJson<TModelJson>)?.MontarList(obj) ?? (obj as JArray ?? new JArray(obj)).MergeObject(instances.Cast<TModelJson>());
         }
 
 
