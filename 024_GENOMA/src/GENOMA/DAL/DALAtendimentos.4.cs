@@ -356,10 +356,10 @@ namespace GENOMA.DAL
         }
 
         public IEnumerable<Atendimentos> ExibirAtendimentosFechadosNoDia(DateTime dataAbertura) =>
-            base.Exibir(new WhereCollection<Atendimentos> { WhereCollection<Atendimentos>.CreateWhere($"'{dataAbertura.Date:yyyyMMdd}' IN (CONVERT(Date, {Atendimentos.ColunasVinculo.Fechamento}), CONVERT(Date, {Atendimentos.ColunasVinculo.DataFatura}))") });
+            base.Exibir(WhereCollection<Atendimentos>.CreateWhere($"'{dataAbertura.Date:yyyyMMdd}' IN (CONVERT(Date, {Atendimentos.ColunasVinculo.Fechamento}), CONVERT(Date, {Atendimentos.ColunasVinculo.DataFatura}))"));
 
         public IEnumerable<Atendimentos> Exibir(IEnumerable<long> listaIdAtendimento) =>
-            base.Exibir(new WhereCollection<Atendimentos> { WhereCollection<Atendimentos>.CreateWhere($"{Atendimentos.ColunasVinculo.idAtendimento} IN ({String.Join(",", listaIdAtendimento)})") });
+            base.Exibir(WhereCollection<Atendimentos>.CreateWhere($"{Atendimentos.ColunasVinculo.idAtendimento} IN ({String.Join(",", listaIdAtendimento)})"));
 
         public DataTable RelatTodosAtendimentos(string filtro)
         {
