@@ -5,6 +5,7 @@ using GENOMA.DAL.ReformaTributaria;
 using System;
 using System.Data.SqlClient;
 using System.Text;
+using Sped;
 
 namespace GENOMA.DAL
 {

@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 using System.Collections;
+using Sped;
 using System.Data;
 using Auxiliar;
 using GENOMA.DAL.Base.Interfaces;

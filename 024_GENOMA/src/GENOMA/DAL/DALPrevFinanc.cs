@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using GENOMA.Modelos;
+using Sped;
 
 namespace GENOMA.DAL
 {

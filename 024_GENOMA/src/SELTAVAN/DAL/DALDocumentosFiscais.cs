@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
+using Sped;
 
 namespace GENOMA.DAL
 {
