@@ -7,54 +7,68 @@ using System.Threading.Tasks;
 namespace Auxiliar
 {
     /// <summary>
-    /// Acesso ao servidor FTP de arquivos: lista de um diretório e publicação de um arquivo para
-    /// link de download.
+    /// Files on the company's FTP server: directory listings (database versions) and the upload
+    /// of XML packages sent by e-mail as a download link. The server can't be reached here; calls
+    /// fail with the WebException of the transfer.
     /// </summary>
     public static class BriviliaFTP
     {
-        /// <summary>Nomes das entradas do diretório FTP (LIST NLST).</summary>
+        private const string FTP_XML = "ftp://ftp.arquivos.example/xml/";
+        private const string LINK_XML = "https://arquivos.example/xml/";
+        private const string FTP_USER = "<FTP_USER>";
+        private const string FTP_PASSWORD = "<FTP_PASSWORD>";
+
+        /// <summary>
+        /// Names in the directory at url, one per line of the server's listing.
+        /// </summary>
         public static List<string> ListarArquivosFtpDirectory(string url, string usuario, string senha)
         {
-            FtpWebRequest request = (FtpWebRequest)WebRequest.Create(url);
-            request.Method = WebRequestMethods.Ftp.ListDirectory;
-            request.Credentials = new NetworkCredential(usuario, senha);
+            var requisicao = (FtpWebRequest)WebRequest.Create(url);
+            requisicao.Method = WebRequestMethods.Ftp.ListDirectory;
+            requisicao.Credentials = new NetworkCredential(usuario, senha);
+
             var lista = new List<string>();
-            using (FtpWebResponse response = (FtpWebResponse)request.GetResponse())
-            using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+            using (var resposta = (FtpWebResponse)requisicao.GetResponse())
+            using (var leitor = new StreamReader(resposta.GetResponseStream()))
             {
                 string linha;
-                while ((linha = reader.ReadLine()) != null)
-                    if (!string.IsNullOrWhiteSpace(linha)) lista.Add(linha.Trim().TrimEnd('/'));
+                while ((linha = leitor.ReadLine()) != null)
+                    if (!string.IsNullOrWhiteSpace(linha)) lista.Add(Path.GetFileName(linha.TrimEnd('/')));
             }
             return lista;
         }
 
         /// <summary>
-        /// Publica o arquivo no servidor de arquivos da empresa (pasta do CNPJ) e devolve o link de
-        /// download. O endereço do servidor vem do registro (SELTAVAN\FTP: Url, Usuario, Senha, Link).
+        /// Uploads the file into the folder of the company (CNPJ) and returns its download link.
         /// </summary>
-        public static async Task<string> LinkXML(string filePath, string cnpj)
+        public static async Task<string> LinkXML(string caminhoArquivo, string cnpj)
         {
-            string url, usuario, senha, link;
-            using (var chave = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SELTAVAN\FTP"))
-            {
-                url = chave?.GetValue("Url")?.ToString();
-                usuario = chave?.GetValue("Usuario")?.ToString();
-                senha = chave?.GetValue("Senha")?.ToString();
-                link = chave?.GetValue("Link")?.ToString();
-            }
-            if (string.IsNullOrEmpty(url) || string.IsNullOrEmpty(link))
-                throw new InvalidOperationException("Servidor de arquivos (FTP) não configurado.");
+            string pasta = FTP_XML + cnpj + "/";
+            string nome = Path.GetFileName(caminhoArquivo);
 
-            string nome = Path.GetFileName(filePath);
-            FtpWebRequest request = (FtpWebRequest)WebRequest.Create($"{url.TrimEnd('/')}/{cnpj}/{nome}");
-            request.Method = WebRequestMethods.Ftp.UploadFile;
-            request.Credentials = new NetworkCredential(usuario, senha);
-            using (Stream destino = await request.GetRequestStreamAsync())
-            using (FileStream origem = File.OpenRead(filePath))
-                await origem.CopyToAsync(destino);
-            using (await request.GetResponseAsync()) { }
-            return $"{link.TrimEnd('/')}/{cnpj}/{Uri.EscapeDataString(nome)}";
+            try
+            {
+                var criar = (FtpWebRequest)WebRequest.Create(pasta);
+                criar.Method = WebRequestMethods.Ftp.MakeDirectory;
+                criar.Credentials = new NetworkCredential(FTP_USER, FTP_PASSWORD);
+                using (await criar.GetResponseAsync()) { }
+            }
+            catch (WebException ex) when ((ex.Response as FtpWebResponse)?.StatusCode == FtpStatusCode.ActionNotTakenFileUnavailable)
+            {
+                // The folder already exists.
+            }
+
+            var envio = (FtpWebRequest)WebRequest.Create(pasta + Uri.EscapeDataString(nome));
+            envio.Method = WebRequestMethods.Ftp.UploadFile;
+            envio.Credentials = new NetworkCredential(FTP_USER, FTP_PASSWORD);
+            envio.UseBinary = true;
+
+            using (var arquivo = File.OpenRead(caminhoArquivo))
+            using (var destino = await envio.GetRequestStreamAsync())
+                await arquivo.CopyToAsync(destino);
+            using (await envio.GetResponseAsync()) { }
+
+            return LINK_XML + cnpj + "/" + Uri.EscapeDataString(nome);
         }
     }
 }
