@@ -627,7 +627,7 @@ namespace GENOMA
                 List<Titulos> lista = new List<Titulos>();
 
                 foreach (string strID in idTitulos)
-                    if (strID.isSoNumero())
+                    if (Verificar.isSoNumero(strID))
                         lista.Add(Exibir(Convert.ToInt64(strID), false));
 
                 return lista;

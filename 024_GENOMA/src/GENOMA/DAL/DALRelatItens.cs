@@ -1,10 +1,7 @@
-using GENOMA.DAL.Base.Attributes;
 using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Classes;
 using GENOMA.Modelos.Base.Interfaces;
-using GENOMA.Modelos.Base.Interfaces.Classes;
-using GENOMA.Modelos.Constants;
 using static GENOMA.Modelos.Enums;
 
 namespace GENOMA.DAL
