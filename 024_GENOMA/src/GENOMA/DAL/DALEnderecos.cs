@@ -126,7 +126,7 @@ namespace GENOMA.DAL
             => Executar("DELETE FROM Enderecos WHERE idPessoa = @idPessoa AND idEndereco = @idEndereco", P("@idPessoa", idPessoa), P("@idEndereco", idEndereco));
 
         public void Inativar(long idPessoa, int idEndereco, bool inativo)
-            => Executar("UPDATE Enderecos SET Inativo = @Inativo, DataInativo = CASE WHEN @Inativo = 1 THEN GETDATE() ELSE NULL END WHERE idPessoa = @idPessoa AND idEndereco = @idEndereco",
+            => Executar("UPDATE Enderecos SET Inativo = @Inativo, DataInativo = (CASE WHEN @Inativo = 1 THEN GETDATE() ELSE NULL END) WHERE idPessoa = @idPessoa AND idEndereco = @idEndereco",
                 P("@Inativo", inativo), P("@idPessoa", idPessoa), P("@idEndereco", idEndereco));
 
         public List<Enderecos> ListaEnderecos(long idPessoa)

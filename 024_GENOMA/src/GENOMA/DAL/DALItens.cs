@@ -103,7 +103,7 @@ namespace GENOMA.DAL
                 sql.AppendLine("INSERT INTO Itens (idItem, Foto, Cadastro, Atualizacao, Quantidade, " + string.Join(", ", CamposItens) + ")");
                 sql.AppendLine("VALUES (@idItem, @Foto, GETDATE(), GETDATE(), @Quantidade, " + string.Join(", ", CamposItens.Select(c => "@" + c)) + ")");
                 sql.AppendLine("INSERT INTO ItensEmitente (idItem, idEmitente, Preco, Custo, CustoMedio, Quantidade, EstoqueInicial, Inativo, Comissao_a, Comissao_t, LocalItem, MargemLucro, MargemLucroRef, MargemLucroManter, DescontoMaximo, Atualizacao)");
-                sql.AppendLine("SELECT @idItem, e.idEmitente, @Preco, @Custo, @CustoMedio, CASE WHEN e.idEmitente = @idEmitente THEN @Quantidade ELSE 0 END, CASE WHEN e.idEmitente = @idEmitente THEN @Quantidade ELSE 0 END, @Inativo, @Comissao_a, @Comissao_t, @LocalItem, @MargemLucro, @MargemLucroRef, @MargemLucroManter, @DescontoMaximo, GETDATE() FROM Emitentes e");
+                sql.AppendLine("SELECT @idItem, e.idEmitente, @Preco, @Custo, @CustoMedio, (CASE WHEN e.idEmitente = @idEmitente THEN @Quantidade ELSE 0 END), (CASE WHEN e.idEmitente = @idEmitente THEN @Quantidade ELSE 0 END), @Inativo, @Comissao_a, @Comissao_t, @LocalItem, @MargemLucro, @MargemLucroRef, @MargemLucroManter, @DescontoMaximo, GETDATE() FROM Emitentes e");
                 sql.AppendLine("SELECT @idItem");
 
                 SqlCommand cmd = new SqlCommand(sql.ToString(), cn, t);
@@ -175,27 +175,36 @@ namespace GENOMA.DAL
             foreach (ItensCodBarras cb in item.ListaItensCodBarras)
             {
                 cb.idItem = item.idItem;
-                SqlCommand cmd = new SqlCommand(SqlGravarCodBarras, cn, t);
-                ParametrosCodBarras(cmd, cb);
-                cb.idCodBarras = Convert.ToInt32(cmd.ExecuteScalar());
+                cb.idCodBarras = GravarCodBarras(cb, cn, t);
             }
         }
 
-        private const string SqlGravarCodBarras =
-            "IF @idCodBarras > 0 AND EXISTS (SELECT 1 FROM ItensCodBarras WHERE idItem = @idItem AND idCodBarras = @idCodBarras) " +
-            "BEGIN " +
-            "  UPDATE ItensCodBarras SET Codigo = @Codigo, idMedida = @idMedida, Desconto = @Desconto, Fator = @Fator, Inativo = @Inativo, Fracao = @Fracao, Venda = @Venda, CRI = @CRI, VendaMultipla = @VendaMultipla " +
-            "  WHERE idItem = @idItem AND idCodBarras = @idCodBarras " +
-            "  SELECT @idCodBarras " +
-            "END ELSE BEGIN " +
-            "  DECLARE @novo INT, @aux INT " +
-            "  SELECT @novo = COALESCE(MAX(idCodBarras), 0) + 1 FROM ItensCodBarras WHERE idItem = @idItem " +
-            "  SELECT @aux = COALESCE(MAX(idAuxiliar), 0) + 1 FROM ItensCodBarras " +
-            "  INSERT INTO ItensCodBarras (Codigo, idCodBarras, idItem, idMedida, Desconto, Fator, Inativo, Fracao, Venda, CRI, idAuxiliar, VendaMultipla) " +
-            "  VALUES (@Codigo, @novo, @idItem, @idMedida, @Desconto, @Fator, @Inativo, @Fracao, @Venda, @CRI, @aux, @VendaMultipla) " +
-            "  UPDATE Itens SET DtCodBarras = GETDATE() WHERE idItem = @idItem " +
-            "  SELECT @novo " +
-            "END";
+        /// <summary>
+        /// Grava a unidade de medida: altera a que já existe (idCodBarras do item) ou inclui com o
+        /// próximo idCodBarras do item e o próximo idAuxiliar geral. Devolve o idCodBarras.
+        /// </summary>
+        private static int GravarCodBarras(ItensCodBarras cb, SqlConnection cn, SqlTransaction t)
+        {
+            SqlCommand existe = new SqlCommand("SELECT COUNT(1) FROM ItensCodBarras WHERE idItem = @idItem AND idCodBarras = @idCodBarras", cn, t);
+            existe.Parameters.AddWithValue("@idItem", cb.idItem);
+            existe.Parameters.AddWithValue("@idCodBarras", cb.idCodBarras);
+            if (cb.idCodBarras > 0 && Convert.ToInt32(existe.ExecuteScalar()) > 0)
+            {
+                SqlCommand upd = new SqlCommand("UPDATE ItensCodBarras SET Codigo = @Codigo, idMedida = @idMedida, Desconto = @Desconto, Fator = @Fator, Inativo = @Inativo, Fracao = @Fracao, " +
+                                                "Venda = @Venda, CRI = @CRI, VendaMultipla = @VendaMultipla WHERE idItem = @idItem AND idCodBarras = @idCodBarras", cn, t);
+                ParametrosCodBarras(upd, cb);
+                upd.ExecuteNonQuery();
+                return cb.idCodBarras;
+            }
+            SqlCommand ins = new SqlCommand(
+                "INSERT INTO ItensCodBarras (Codigo, idCodBarras, idItem, idMedida, Desconto, Fator, Inativo, Fracao, Venda, CRI, idAuxiliar, VendaMultipla) " +
+                "SELECT @Codigo, (SELECT COALESCE(MAX(idCodBarras), 0) + 1 FROM ItensCodBarras WHERE idItem = @idItem), @idItem, @idMedida, @Desconto, @Fator, @Inativo, @Fracao, @Venda, @CRI, " +
+                "(SELECT COALESCE(MAX(idAuxiliar), 0) + 1 FROM ItensCodBarras), @VendaMultipla; " +
+                "UPDATE Itens SET DtCodBarras = GETDATE() WHERE idItem = @idItem; " +
+                "SELECT MAX(idCodBarras) FROM ItensCodBarras WHERE idItem = @idItem", cn, t);
+            ParametrosCodBarras(ins, cb);
+            return Convert.ToInt32(ins.ExecuteScalar());
+        }
 
         private static void ParametrosCodBarras(SqlCommand cmd, ItensCodBarras cb)
         {
@@ -464,11 +473,9 @@ namespace GENOMA.DAL
             SqlConnection cn = new SqlConnection(StringDeConexao);
             try
             {
-                SqlCommand cmd = new SqlCommand(SqlGravarCodBarras, cn);
                 itenCodBarra.idCodBarras = 0;
-                ParametrosCodBarras(cmd, itenCodBarra);
                 cn.Open();
-                itenCodBarra.idCodBarras = Convert.ToInt32(cmd.ExecuteScalar());
+                itenCodBarra.idCodBarras = GravarCodBarras(itenCodBarra, cn, null);
             }
             catch (Exception ex) { throw new Exception(ex.Message); }
             finally { cn.Close(); }
@@ -479,10 +486,8 @@ namespace GENOMA.DAL
             SqlConnection cn = new SqlConnection(StringDeConexao);
             try
             {
-                SqlCommand cmd = new SqlCommand(SqlGravarCodBarras, cn);
-                ParametrosCodBarras(cmd, itenCodBarra);
                 cn.Open();
-                cmd.ExecuteScalar();
+                GravarCodBarras(itenCodBarra, cn, null);
             }
             catch (Exception ex) { throw new Exception(ex.Message); }
             finally { cn.Close(); }
@@ -694,7 +699,7 @@ namespace GENOMA.DAL
                 "  gr.Descricao AS Grupo, CAST(i.idItem AS VARCHAR(20)) AS Codigo, i.CFOP_DE, i.CFOP_FE, i.CFOP_EX, i.SITTRIBPIS, i.PAliquotaPIS, i.SITTRIBCOFINS, i.PAliquotaCOFINS, " +
                 "  i.idTabelaA + i.idTabelaB AS csticms, i.ALIQT_ICMS AS aliqt_icms, i.ALIQT_ISS AS aliqt_iss, i.Inativo, i.Cadastro, i.Atualizacao " +
                 "FROM Itens i " +
-                "JOIN ItensCodBarras cb ON cb.idItem = i.idItem AND cb.Fator = @Fator " +
+                "JOIN ItensCodBarras cb ON cb.idItem = i.idItem AND cb.Fator = (CASE WHEN @Fator > 0 THEN @Fator ELSE 1 END) " +
                 "LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente " +
                 "LEFT JOIN Generos g ON g.idGenero = i.idGenero " +
                 "LEFT JOIN Grupos gr ON gr.idGrupo = i.idGrupo " +
@@ -730,9 +735,9 @@ namespace GENOMA.DAL
         public bool EstoqueAdd(long idItem, int idCodBarras, decimal Quantidade, decimal Custo)
         {
             Executar("UPDATE ItensEmitente SET " +
-                     "  CustoMedio = CASE WHEN COALESCE(ItensEmitente.Quantidade, 0) + @Quantidade * COALESCE(cb.Fator, 1) > 0 AND COALESCE(ItensEmitente.Quantidade, 0) > 0 " +
+                     "  CustoMedio = (CASE WHEN COALESCE(ItensEmitente.Quantidade, 0) + @Quantidade * COALESCE(cb.Fator, 1) > 0 AND COALESCE(ItensEmitente.Quantidade, 0) > 0 " +
                      "    THEN (COALESCE(ItensEmitente.Quantidade, 0) * COALESCE(ItensEmitente.CustoMedio, 0) + @Quantidade * @Custo) / (COALESCE(ItensEmitente.Quantidade, 0) + @Quantidade * COALESCE(cb.Fator, 1)) " +
-                     "    ELSE @Custo / COALESCE(NULLIF(cb.Fator, 0), 1) END, " +
+                     "    ELSE @Custo / COALESCE(NULLIF(cb.Fator, 0), 1) END), " +
                      "  Custo = @Custo / COALESCE(NULLIF(cb.Fator, 0), 1), " +
                      "  Quantidade = COALESCE(ItensEmitente.Quantidade, 0) + @Quantidade * COALESCE(cb.Fator, 1), Atualizacao = GETDATE() " +
                      "FROM ItensEmitente LEFT JOIN ItensCodBarras cb ON cb.idItem = ItensEmitente.idItem AND cb.idCodBarras = @idCodBarras " +
@@ -961,7 +966,7 @@ namespace GENOMA.DAL
             DataTable dt = Consultar(
                 "SELECT i.idItem AS IdItem, i.Descricao, i.Descricao + COALESCE(' - ' + i.Referencia, '') AS DescFull, i.LocalItem, m.Descricao AS Marca, ie.Custo, ie.CustoMedio, " +
                 "  COALESCE(v.Vendido, 0) AS Vendido, COALESCE(ie.Quantidade, 0) AS Estoque, " +
-                "  CASE WHEN COALESCE(v.Vendido, 0) / 90.0 * @dias - COALESCE(ie.Quantidade, 0) > 0 THEN CEILING(COALESCE(v.Vendido, 0) / 90.0 * @dias - COALESCE(ie.Quantidade, 0)) ELSE 0 END AS Sugestao " +
+                "  (CASE WHEN COALESCE(v.Vendido, 0) / 90.0 * @dias - COALESCE(ie.Quantidade, 0) > 0 THEN CEILING(COALESCE(v.Vendido, 0) / 90.0 * @dias - COALESCE(ie.Quantidade, 0)) ELSE 0 END) AS Sugestao " +
                 "FROM Itens i " +
                 "LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente " +
                 "LEFT JOIN ItensMarca m ON m.idMarca = i.idMarca " +

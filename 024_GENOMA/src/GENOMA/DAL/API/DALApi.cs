@@ -240,7 +240,7 @@ namespace GENOMA.DAL.API
                             "END ELSE BEGIN " +
                             "  DECLARE @novo INT SELECT @novo = COALESCE(MAX(idEndereco), 0) + 1 FROM Enderecos WHERE idPessoa = @idPessoa " +
                             "  INSERT INTO Enderecos (idEndereco, idPessoa, Tipo, xCobranca, Logradouro, Numero, CEP, Complemento, idCidade, Bairro, idUF, Inativo) " +
-                            "  VALUES (@novo, @idPessoa, 'U', CASE WHEN @novo = 1 THEN 1 ELSE 0 END, @Logradouro, @Numero, @CEP, @Complemento, @idCidade, @Bairro, @Estado, 0) " +
+                            "  VALUES (@novo, @idPessoa, 'U', (CASE WHEN @novo = 1 THEN 1 ELSE 0 END), @Logradouro, @Numero, @CEP, @Complemento, @idCidade, @Bairro, @Estado, 0) " +
                             "  SELECT @novo " +
                             "END",
                             P("@IBGE", e.IBGE), P("@idPessoa", p.IdPessoaGenoma), P("@idEndereco", e.IdEnderecoGenoma), P("@Logradouro", e.Logradouro), P("@Numero", e.Numero),

@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GENOMA.DAL;
+using GENOMA.Modelos;
+using Xunit;
+
+namespace GENOMA.Tests.DAL
+{
+    /// <summary>The DAL's own classes against the SQL Server stand-in, on the program's schema.</summary>
+    [Collection("DAL")]
+    public class DALTests
+    {
+        readonly BaseDAL _base;
+        public DALTests(BaseDAL b) { _base = b; }
+
+        static Itens NovoItem(string descricao) => new Itens
+        {
+            Descricao = descricao,
+            Tipo = 0,
+            idTabelaA = "0",
+            idTabelaB = "00",
+            Preco = 10m,
+            ListaItensCodBarras = new List<ItensCodBarras>
+            {
+                new ItensCodBarras { Codigo = "789" + Math.Abs(descricao.GetHashCode()).ToString().PadLeft(10, '0').Substring(0, 10), idMedida = "UN", Fator = 1, Venda = true },
+                new ItensCodBarras { Codigo = "1789" + Math.Abs(descricao.GetHashCode()).ToString().PadLeft(9, '0').Substring(0, 9), idMedida = "CX", Fator = 12, Venda = true }
+            }
+        };
+
+        /// <summary>Stock moves in the base unit: a box of 12 adds 12 per box, a unit sale takes one per unit.</summary>
+        [Fact]
+        public void EstoquePeloFatorDoCodigoDeBarras()
+        {
+            var dal = new DALItens();
+            Itens item = dal.Incluir(NovoItem("PARAFUSO ESTOQUE"));
+            Assert.True(item.idItem > 0);
+
+            Itens lido = dal.Exibir(item.idItem, 1, 0, 0, true, false, false);
+            Assert.Equal("PARAFUSO ESTOQUE", lido.Descricao);
+            Assert.Equal(2, lido.ListaItensCodBarras.Count);
+            int caixa = lido.ListaItensCodBarras.Single(c => c.Fator == 12).idCodBarras;
+            Assert.Equal(caixa, dal.ExibirItemCodBarra(lido.ListaItensCodBarras.Single(c => c.Fator == 12).Codigo).idCodBarras);
+
+            dal.EstoqueAdd(item.idItem, caixa, 2);
+            dal.EstoqueRemove(new AtendimentosItens { idItem = item.idItem, idCodBarras = dal.ExibirItemCodBarraFator1(item.idItem).idCodBarras, Quantidade = 5 });
+
+            Assert.Equal(19m, dal.Exibir(item.idItem, 1, 0, 0, true, false, false).Quantidade);
+            Assert.Equal(19m / 12m, dal.QtdDisponivel(item.idItem, caixa));
+        }
+
+        /// <summary>An entry with cost reweights the average cost by the units already in stock.</summary>
+        [Fact]
+        public void EntradaComCustoRefazOCustoMedio()
+        {
+            var dal = new DALItens();
+            Itens item = dal.Incluir(NovoItem("ARRUELA CUSTO"));
+            _base.Executar($"UPDATE ItensEmitente SET Quantidade = 10, CustoMedio = 5 WHERE idItem = {item.idItem} AND idEmitente = 1");
+            int caixa = dal.ExibirFator(item.idItem, 12).Single().idCodBarras;
+
+            dal.EstoqueAdd(item.idItem, caixa, 1, 120m);
+
+            Itens lido = dal.Exibir(item.idItem, 1, 0, 0, true, false, false);
+            Assert.Equal(22m, lido.Quantidade);
+            Assert.Equal(10m, lido.Custo);
+            Assert.Equal(Math.Round((10m * 5m + 120m) / 22m, 4), Math.Round(lido.CustoMedio, 4));
+        }
+
+        /// <summary>
+        /// Recurring titles: one per due date in the period, none twice when run again, and the
+        /// contract's current due date moves past the period.
+        /// </summary>
+        [Fact]
+        public void TitulosRecorrentesDoContrato()
+        {
+            _base.Executar("INSERT INTO Pessoas (idEmitente, idPessoa, Pessoa, Nome, CPFCNPJ, Inativo) VALUES (1, 7770001, 'J', 'CLIENTE CONTRATO', '11.444.777/0001-61', 0)");
+            var dal = new DALContratos();
+            var objeto = new ContratosObjetos { Descricao = "MANUTENCAO", Recorrente = true, idItem = 0 };
+            dal.IncluirObjeto(objeto);
+            var contrato = new Contratos
+            {
+                Pessoa = new Pessoas { idPessoa = 7770001 },
+                Numero = "CT-1",
+                DataInicial = new DateTime(2026, 1, 1),
+                Observacoes = string.Empty,
+                Objetos = new List<ContratosValores>
+                {
+                    new ContratosValores { Objeto = objeto, Valor = 300m, QtdParcelas = 1, VenctoInicial = new DateTime(2026, 1, 10), VenctoAtual = new DateTime(2026, 1, 10), Periodicidade = 6 }
+                }
+            };
+            dal.Incluir(contrato);
+
+            dal.RegistrarTitulosRecorrentes(new DateTime(2026, 1, 1), new DateTime(2026, 3, 31));
+            dal.RegistrarTitulosRecorrentes(new DateTime(2026, 1, 1), new DateTime(2026, 3, 31));
+
+            Assert.Equal(3, Convert.ToInt32(_base.Escalar($"SELECT COUNT(1) FROM Titulos WHERE idContrato = {contrato.idContrato}")));
+            Assert.Equal(900m, Convert.ToDecimal(_base.Escalar($"SELECT SUM(Valor) FROM Titulos WHERE idContrato = {contrato.idContrato}")));
+            Assert.Equal(new DateTime(2026, 4, 10), dal.ExibirContratoValor(contrato.idContrato, objeto.idObjeto).VenctoAtual);
+        }
+
+        /// <summary>DALBackup through the SMO stand-in: a backup, a change, a restore brings the row back.</summary>
+        [Fact]
+        public void BackupERestauracao()
+        {
+            _base.Executar("CREATE TABLE BackupTeste (id int)");
+            _base.Executar("INSERT INTO BackupTeste (id) VALUES (1)");
+            var conexao = Util.conexao;
+            var dal = new DALBackup(new ProgressBar(), new Label());
+
+            Assert.True(dal.ExecutarBackup(conexao, "teste_dal", false));
+            string arquivo = Path.Combine(dal.CaminhoPadraoBackupServidor(), "teste_dal.bak");
+            Assert.True(File.Exists(arquivo));
+
+            _base.Executar("DELETE FROM BackupTeste");
+            Assert.True(dal.ExecutarRestore(conexao, arquivo));
+            Assert.Equal(1, Convert.ToInt32(_base.Escalar("SELECT COUNT(1) FROM BackupTeste")));
+        }
+    }
+}
