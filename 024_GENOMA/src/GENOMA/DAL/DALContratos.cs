@@ -291,7 +291,7 @@ namespace GENOMA.DAL
                 P("@idContrato", idContrato), P("@idObjeto", idObjeto));
 
         public DataTable RelacaoContratosValores(long idContrato)
-            => Consultar("SELECT v.idContrato, v.idObjeto, o.Descricao, v.Valor, v.QtdParcelas, CASE WHEN v.QtdParcelas > 1 THEN v.Valor / v.QtdParcelas ELSE v.Valor END AS ValParcela, " +
+            => Consultar("SELECT v.idContrato, v.idObjeto, o.Descricao, v.Valor, v.QtdParcelas, (CASE WHEN v.QtdParcelas > 1 THEN v.Valor / v.QtdParcelas ELSE v.Valor END) AS ValParcela, " +
                          "  v.VenctoInicial, v.VenctoAtual, v.Periodicidade, v.DeducaoISS, v.DestacarISS, v.ProtestoAutomatico, o.Recorrente " +
                          "FROM ContratosValores v JOIN ContratosObjetos o ON o.idObjeto = v.idObjeto WHERE v.idContrato = @idContrato ORDER BY o.Descricao",
                 P("@idContrato", idContrato));
@@ -437,7 +437,7 @@ namespace GENOMA.DAL
                     "INSERT INTO ContratosValoresAjuste (idContrato, idObjeto, idAjuste, DataAjuste, Descricao, ValorInicial, Operacao, Percentual, ValorAtualizado) " +
                     "VALUES (@idContrato, @idObjeto, @idAjuste, @DataAjuste, @Descricao, @ValorInicial, @Operacao, @Percentual, @ValorAtualizado) " +
                     "UPDATE ContratosValores SET Valor = @ValorAtualizado WHERE idContrato = @idContrato AND idObjeto = @idObjeto " +
-                    "UPDATE Titulos SET Valor = @ValorAtualizado / CASE WHEN v.QtdParcelas > 1 THEN v.QtdParcelas ELSE 1 END, Total = @ValorAtualizado / CASE WHEN v.QtdParcelas > 1 THEN v.QtdParcelas ELSE 1 END, Atualizacao = GETDATE() " +
+                    "UPDATE Titulos SET Valor = @ValorAtualizado / (CASE WHEN v.QtdParcelas > 1 THEN v.QtdParcelas ELSE 1 END), Total = @ValorAtualizado / (CASE WHEN v.QtdParcelas > 1 THEN v.QtdParcelas ELSE 1 END), Atualizacao = GETDATE() " +
                     "  FROM Titulos JOIN ContratosValores v ON v.idContrato = Titulos.idContrato AND v.idObjeto = Titulos.idObjeto " +
                     "  WHERE Titulos.idContrato = @idContrato AND Titulos.idObjeto = @idObjeto AND Titulos.DataBaixa IS NULL AND Titulos.Vencimento >= @DataAjuste " +
                     "UPDATE Contratos SET ProxAjustMes = @ProxMes, ProxAjustAno = @ProxAno, Atualizacao = GETDATE() WHERE idContrato = @idContrato " +

@@ -518,7 +518,7 @@ namespace GENOMA.DAL
                 .Rows.Cast<DataRow>().Select(MontarCodBarras).ToList();
 
         public DataTable ItensListarCodBarrasCombo(long idItem)
-            => Consultar("SELECT cb.idCodBarras, cb.idMedida + ' COM ' + CAST(CAST(cb.Fator AS INT) AS VARCHAR(20)) + CASE WHEN COALESCE(cb.Codigo, '') <> '' THEN ' - ' + cb.Codigo ELSE '' END AS Descricao, cb.Fator " +
+            => Consultar("SELECT cb.idCodBarras, cb.idMedida + ' COM ' + CAST(CAST(cb.Fator AS INT) AS VARCHAR(20)) + (CASE WHEN COALESCE(cb.Codigo, '') <> '' THEN ' - ' + cb.Codigo ELSE '' END) AS Descricao, cb.Fator " +
                          "FROM ItensCodBarras cb WHERE cb.idItem = @idItem AND COALESCE(cb.Inativo, 0) = 0 ORDER BY cb.Fator", P("@idItem", idItem));
 
         public ItensCodBarras ExibirItemCodBarra(long idItem, int idCodBarras, SqlTransaction transacao = null)
@@ -805,8 +805,8 @@ namespace GENOMA.DAL
                 P("@ini", dataInicial.Date), P("@fim", dataFinal.Date.AddDays(1).AddSeconds(-1)), P("@idEmitente", idEmitentePadrao));
 
         public DataTable RelatMovimentacao(long idItem, DateTime dataInicial, DateTime dataFinal)
-            => Consultar("SELECT a.DataFatura AS Data, 'S' AS Movimento, a.idAtendimento AS Documento, a.Nome, ai.Quantidade * COALESCE(cb.Fator, 1) AS Quantidade " +
-                         "FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras " +
+            => Consultar("SELECT a.DataFatura AS Data, 'S' AS Movimento, a.idAtendimento AS Documento, p.Nome, ai.Quantidade * COALESCE(cb.Fator, 1) AS Quantidade " +
+                         "FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras " +
                          "WHERE ai.idItem = @idItem AND a.DataFatura BETWEEN @ini AND @fim AND a.DataCancelamento IS NULL " +
                          "UNION ALL " +
                          "SELECT df.Emissao, 'E', df.idDFiscal, df.Nome, dfi.QtdeComercial * COALESCE(cb.Fator, 1) " +

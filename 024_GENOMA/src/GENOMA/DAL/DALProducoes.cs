@@ -182,7 +182,7 @@ namespace GENOMA.DAL
         private const string SqlRelatorio =
             "SELECT p.idProducao, p.Lote, p.idItem, i.Descricao, p.Abertura, p.Fechamento, p.Cancelamento, p.Descarte, p.Fabricacao, p.Validade, p.Quantidade, p.QtdProduzida, p.QtdPerdida, " +
             "  COALESCE(p.QtdProduzida, 0) - COALESCE(p.QtdPerdida, 0) AS QtdFinal, p.CustoTotal, p.CustoMedioTotal, p.MotivoPerda, p.Observacoes, " +
-            "  CASE WHEN p.Cancelamento IS NOT NULL THEN 'Cancelada' WHEN p.Descarte IS NOT NULL THEN 'Descartada' WHEN p.Fechamento IS NOT NULL THEN 'Fechada' ELSE 'Aberta' END AS Situacao " +
+            "  (CASE WHEN p.Cancelamento IS NOT NULL THEN 'Cancelada' WHEN p.Descarte IS NOT NULL THEN 'Descartada' WHEN p.Fechamento IS NOT NULL THEN 'Fechada' ELSE 'Aberta' END) AS Situacao " +
             "FROM Producoes p LEFT JOIN Itens i ON i.idItem = p.idItem ";
 
         public DataTable Relatorio(string filtro) => Consultar(SqlRelatorio + $"WHERE 1 = 1 {filtro} ORDER BY p.Abertura DESC");
@@ -230,7 +230,7 @@ namespace GENOMA.DAL
         }
 
         public DataTable ListaAtendVinculado(long idProducao)
-            => Consultar("SELECT a.idAtendimento, a.Abertura, a.Nome, a.Total FROM ProducoesAtendimentos pa JOIN Atendimentos a ON a.idAtendimento = pa.idAtendimento WHERE pa.idProducao = @idProducao ORDER BY a.idAtendimento",
+            => Consultar("SELECT a.idAtendimento, a.Abertura, p.Nome, a.Total FROM ProducoesAtendimentos pa JOIN Atendimentos a ON a.idAtendimento = pa.idAtendimento LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa WHERE pa.idProducao = @idProducao ORDER BY a.idAtendimento",
                 P("@idProducao", idProducao));
 
         /// <summary>Saldo por lote do item: o produzido nos lotes fechados e não descartados.</summary>
