@@ -12,7 +12,8 @@ namespace GENOMA.Tests.DAL
     /// <summary>
     /// A database on the SQL Server stand-in built from the program's own schema files
     /// (024_GENOMA/sql, split on GO lines as the "create new database" job does), with one issuer,
-    /// and the static connection and issuer the DAL reads (Util.conexao, Util.EmitentePadrao).
+    /// and the static connection and issuer the DAL reads (Util.conexao, Util.EmitentePadrao); the
+    /// collection runs alone because those are static.
     /// </summary>
     public sealed class BaseDAL : IDisposable
     {
@@ -65,6 +66,6 @@ namespace GENOMA.Tests.DAL
         public void Dispose() => Servidor.Dispose();
     }
 
-    [CollectionDefinition("DAL")]
+    [CollectionDefinition("DAL", DisableParallelization = true)]
     public class ColecaoDAL : ICollectionFixture<BaseDAL> { }
 }
