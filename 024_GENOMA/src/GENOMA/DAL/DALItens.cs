@@ -821,25 +821,42 @@ namespace GENOMA.DAL
 
         #region Relatórios e listas
 
+        /// <summary>
+        /// Uma linha por unidade de medida (código de barras) do item, com os valores do emitente e
+        /// da tabela de preço, nas colunas da tela de itens (os filtros da tela usam esses nomes).
+        /// </summary>
         private const string SqlRelatorio =
-            "SELECT i.idItem, i.Descricao, i.Referencia, i.SKU, i.Tipo, i.NCM, i.CEST, i.LocalItem, i.Inativo, i.idGrupo, gr.Descricao AS Grupo, i.idGenero, g.Descricao AS Genero, " +
-            "  m.Descricao AS Marca, cb.Codigo AS CodBarras, cb.idMedida, ie.Quantidade, ie.Custo, ie.CustoMedio, COALESCE(tpi.Preco, ie.Preco) AS Preco, i.MargemLucro, i.Cadastro, i.Atualizacao " +
+            "SELECT * FROM (SELECT i.idItem, i.SKU, cb.Codigo AS CodBarras, cb.idCodBarras, cb.Fator, cb.Venda, cb.idMedida, i.Tipo, i.idGenero, g.Descricao AS DescGenero, " +
+            "  i.Descricao, i.InformacaoAdicional AS infAdic, i.NCM, (CASE WHEN i.Tipo <> 9 AND NOT EXISTS (SELECT 1 FROM TabelaNCM n WHERE n.NCM = i.NCM) THEN 1 ELSE 0 END) AS NCMErro, " +
+            "  i.Observacoes AS obs, i.Perecivel, i.Validade, i.ValidadeDias, i.qtdMaxima, i.qtdMinima, COALESCE(tpi.Preco, ie.Preco) AS PrecoUnitario, COALESCE(tpi.Preco, ie.Preco) * cb.Fator AS Preco, " +
+            "  i.PrecoMinimo, i.ValPauta AS Pauta, ie.Custo AS CustoUnitario, ie.CustoMedio AS CustoMedioUnitario, ie.Custo * cb.Fator AS Custo, ie.CustoMedio * cb.Fator AS CustoMedio, " +
+            "  cb.Desconto AS DescontoAutomatico, i.DescontoMaximo, i.MargemLucro, ie.Quantidade / cb.Fator AS Quantidade, " +
+            "  (SELECT COALESCE(SUM(ai.Quantidade * c2.Fator), 0) FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento " +
+            "     JOIN ItensCodBarras c2 ON c2.idItem = ai.idItem AND c2.idCodBarras = ai.idCodBarras " +
+            "   WHERE ai.idItem = i.idItem AND a.idEmitente = @idEmitente AND a.DataFatura IS NULL AND a.DataCancelamento IS NULL AND a.Tipo NOT IN ('DV', 'VC')) / cb.Fator AS QtdAtend, " +
+            "  0 AS QtdPendente, ie.Quantidade / cb.Fator AS QtdDisponivel, i.LocalItem, i.Referencia, m.Descricao AS Marca, " +
+            "  (SELECT MAX(df.Nome) FROM DocumentosFiscais df WHERE df.idDFiscal = (SELECT MAX(dfi.idDFiscal) FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais d2 ON d2.idDFiscal = dfi.idDFiscal WHERE dfi.idItem = i.idItem AND d2.Tipo = 'E')) AS UltimoFornec, " +
+            "  gr.DescFull AS Grupo, gr.Codigo, ie.Quantidade * ie.Custo AS CustoTotal, ie.Quantidade * ie.CustoMedio AS CustoMedioTotal, i.CFOP_DE, i.CFOP_FE, i.CFOP_EX, " +
+            "  i.SITTRIBPIS, i.PAliquotaPIS, i.SITTRIBCOFINS, i.PAliquotaCOFINS, i.idTabelaA + i.idTabelaB AS csticms, i.ALIQT_ICMS AS aliqt_icms, i.ALIQT_ISS AS aliqt_iss, " +
+            "  i.Inativo, i.usaKit, i.CFOP_DE_Entrada, i.CFOP_FE_Entrada, i.CFOP_EX_Entrada, i.idTabelaACompra + i.idTabelaBCompra AS CSTICMSCompra, i.AliquotaICMSCompra, i.CSTIPICompra, " +
+            "  i.CSTPISCompra, i.AliquotaPISCompra, i.CSTCOFINSCompra, i.AliquotaCOFINSCompra, i.idGrupo, i.Cadastro, i.Atualizacao " +
             "FROM Itens i " +
+            "JOIN ItensCodBarras cb ON cb.idItem = i.idItem " +
             "LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente " +
-            "LEFT JOIN ItensCodBarras cb ON cb.idItem = i.idItem AND cb.Fator = 1 AND cb.idCodBarras = (SELECT MIN(x.idCodBarras) FROM ItensCodBarras x WHERE x.idItem = i.idItem AND x.Fator = 1) " +
             "LEFT JOIN TabelaPrecoItens tpi ON tpi.idItem = i.idItem AND tpi.idTabelaPreco = @idTabelaPreco " +
-            "LEFT JOIN Grupos gr ON gr.idGrupo = i.idGrupo " +
+            "LEFT JOIN GruposH gr ON gr.idGrupo = i.idGrupo " +
             "LEFT JOIN Generos g ON g.idGenero = i.idGenero " +
-            "LEFT JOIN ItensMarca m ON m.idMarca = i.idMarca ";
+            "LEFT JOIN ItensMarca m ON m.idMarca = i.idMarca) r ";
 
+        /// <summary>filtro: cláusula WHERE da tela (sobre as colunas do relatório), ou vazio.</summary>
         public DataTable Relatorio(string filtro, int idTabelaPreco)
-            => Consultar(SqlRelatorio + $"WHERE 1 = 1{Filtro(filtro)} ORDER BY i.Descricao", P("@idEmitente", idEmitentePadrao), P("@idTabelaPreco", idTabelaPreco));
+            => Consultar(SqlRelatorio + (filtro ?? string.Empty) + " ORDER BY r.Descricao, r.Fator", P("@idEmitente", idEmitentePadrao), P("@idTabelaPreco", idTabelaPreco));
 
         /// <summary>tipo: 0 todos, 1 produtos, 2 serviços (Tipo 9), 3 inativos.</summary>
         public DataTable Relatorio(int tipo, int idTabelaPreco)
         {
-            string where = tipo == 1 ? "i.Tipo <> 9" : tipo == 2 ? "i.Tipo = 9" : tipo == 3 ? "COALESCE(i.Inativo, 0) = 1" : "1 = 1";
-            return Consultar(SqlRelatorio + $"WHERE {where} ORDER BY i.Descricao", P("@idEmitente", idEmitentePadrao), P("@idTabelaPreco", idTabelaPreco));
+            string where = tipo == 1 ? "r.Tipo <> 9" : tipo == 2 ? "r.Tipo = 9" : tipo == 3 ? "COALESCE(r.Inativo, 0) = 1" : "1 = 1";
+            return Consultar(SqlRelatorio + $"WHERE {where} ORDER BY r.Descricao, r.Fator", P("@idEmitente", idEmitentePadrao), P("@idTabelaPreco", idTabelaPreco));
         }
 
         public DataTable ListarItens(PreferenciasLocalizarItem preferencias)
@@ -848,23 +865,23 @@ namespace GENOMA.DAL
             var parametros = new List<SqlParameter> { P("@idEmitente", idEmitentePadrao), P("@idTabelaPreco", preferencias?.IdTabelaPreco ?? 0) };
             if (preferencias != null)
             {
-                if (!preferencias.Exibir_Itens_Inativos) where.Add("COALESCE(i.Inativo, 0) = 0");
-                if (!preferencias.Exibir_Produtos) where.Add("i.Tipo = 9");
-                if (!preferencias.Exibir_Servicos) where.Add("i.Tipo <> 9");
-                if (!preferencias.Exibir_Itens_Compostos) where.Add("COALESCE(i.usaKit, 0) = 0");
-                if (preferencias.Somente_Itens_Para_Revenda) where.Add("i.Tipo = 0");
-                if (preferencias.Somente_Venda) where.Add("COALESCE(cb.Venda, 1) = 1");
+                if (!preferencias.Exibir_Itens_Inativos) where.Add("COALESCE(r.Inativo, 0) = 0");
+                if (!preferencias.Exibir_Produtos) where.Add("r.Tipo = 9");
+                if (!preferencias.Exibir_Servicos) where.Add("r.Tipo <> 9");
+                if (!preferencias.Exibir_Itens_Compostos) where.Add("COALESCE(r.usaKit, 0) = 0");
+                if (preferencias.Somente_Itens_Para_Revenda) where.Add("r.Tipo = 0");
+                if (preferencias.Somente_Venda) where.Add("COALESCE(r.Venda, 1) = 1");
                 if (!string.IsNullOrWhiteSpace(preferencias.Campo) && !string.IsNullOrWhiteSpace(preferencias.Valor))
                 {
                     string campo = new[] { "Descricao", "Referencia", "SKU", "LocalItem", "CodBarras", "idItem" }.FirstOrDefault(c => c.Equals(preferencias.Campo, StringComparison.OrdinalIgnoreCase)) ?? "Descricao";
-                    string coluna = campo == "CodBarras" ? "cb.Codigo" : campo == "idItem" ? "CAST(i.idItem AS VARCHAR(20))" : "i." + campo;
+                    string coluna = campo == "idItem" ? "CAST(r.idItem AS VARCHAR(20))" : "r." + campo;
                     where.Add($"{coluna} LIKE @valor");
                     parametros.Add(P("@valor", "%" + preferencias.Valor + "%"));
                 }
             }
             if (preferencias?.Exibir_Linha_Selecione ?? false)
-                return UnirSelecione(Consultar(SqlRelatorio + (where.Any() ? "WHERE " + string.Join(" AND ", where) : string.Empty) + " ORDER BY i.Descricao", parametros.ToArray()));
-            return Consultar(SqlRelatorio + (where.Any() ? "WHERE " + string.Join(" AND ", where) : string.Empty) + " ORDER BY i.Descricao", parametros.ToArray());
+                return UnirSelecione(Consultar(SqlRelatorio + (where.Any() ? "WHERE " + string.Join(" AND ", where) : string.Empty) + " ORDER BY r.Descricao, r.Fator", parametros.ToArray()));
+            return Consultar(SqlRelatorio + (where.Any() ? "WHERE " + string.Join(" AND ", where) : string.Empty) + " ORDER BY r.Descricao, r.Fator", parametros.ToArray());
         }
 
         private static DataTable UnirSelecione(DataTable dt)
