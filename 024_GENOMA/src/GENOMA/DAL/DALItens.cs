@@ -37,7 +37,13 @@ namespace GENOMA.DAL
 
         private static T Preencher<T>(DataRow dr) where T : new() => ComandosSql.Preencher<T>(dr);
 
-        private static string Filtro(string filtro) => string.IsNullOrWhiteSpace(filtro) ? string.Empty : " " + filtro;
+        /// <summary>Filtro da tela como continuação de "WHERE 1 = 1": " and ..." segue como está; "WHERE ..." vira " AND (...)".</summary>
+        private static string Filtro(string filtro)
+        {
+            if (string.IsNullOrWhiteSpace(filtro)) return string.Empty;
+            string f = filtro.Trim();
+            return f.StartsWith("WHERE ", StringComparison.OrdinalIgnoreCase) ? " AND (" + f.Substring(6) + ")" : " " + f;
+        }
 
         /// <summary>Colunas de Itens gravadas por Incluir/Alterar (a chave e as datas ficam de fora).</summary>
         private static readonly string[] CamposItens =
