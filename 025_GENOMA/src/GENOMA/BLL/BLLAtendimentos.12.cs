@@ -8,7 +8,6 @@ using GENOMA.Modelos;
 using GENOMA.Modelos.Dados;
 using static GENOMA.Modelos.Util;
 using Auxiliar;
-using GENOMA.Modelos.Enumeradores;
 
 namespace GENOMA.BLL
 {

@@ -12,7 +12,7 @@ namespace GENOMA.BLL
     /// Business rules for attendances (atendimentos). This part writes a printable HTML copy of one
     /// attendance to impressao.html in the application's startup folder.
     /// </summary>
-    public class BLLAtendimentos : BusinessBase<Atendimentos, DALAtendimentos>
+    public partial class BLLAtendimentos : BusinessBase<Atendimentos, DALAtendimentos>
     {
         public void ImprimeHtml(long idAtendimento, bool imprimirValores_produtos, bool imprimirValores_servicos, bool imprimirValores_total, bool imprimirDocumentos, bool imprimirEndereco, bool imprimirTelefones, bool impDuasVias, bool impIdentificadores, bool impCanhoto, bool impDeclaracao, bool impFormaPagto)
         {

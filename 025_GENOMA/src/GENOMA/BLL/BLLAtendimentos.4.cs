@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Auxiliar;
 using GENOMA.Modelos;
 using static GENOMA.Modelos.Util;
-using GENOMA.Modelos.Relatorio;
 using GENOMA.BLL.Base.Classes;
 using LeitorTintometrico;
 using Vip.Printer;
@@ -203,8 +202,8 @@ namespace GENOMA.BLL
                     foreach (AtendimentosItens Ticket in PrintTickets) {
                         for (Int32 i = 0; i < Ticket.Quantidade; i++) {
                             Impressao.AppendLine(LinhaPontilhada);
-                            Impressao.AppendLine(MargemInicial + _Termica.Negrito(_Termica.Centralizar(Ticket.Descricao, tFonte.tfNormal, Config.ModeloMiniImpressora)));
-                            if (!String.IsNullOrWhiteSpace(Ticket.InfoAdicional)) Impressao.AppendLine(MargemInicial + _Termica.Centralizar(Ticket.InfoAdicional, tFonte.tfCondensado, Config.ModeloMiniImpressora));
+                            Impressao.AppendLine(MargemInicial + _Termica.Negrito(_Termica.Centralizar(Ticket.Descricao, tFonte.Normal, Config.ModeloMiniImpressora)));
+                            if (!String.IsNullOrWhiteSpace(Ticket.InfoAdicional)) Impressao.AppendLine(MargemInicial + _Termica.Centralizar(Ticket.InfoAdicional, tFonte.Condensado, Config.ModeloMiniImpressora));
                             Impressao.AppendLine(LinhaTracejada);
                             String Sean = Ticket.idAtendimento.ToString() + " | " + Ticket.idAtendimentoItem.ToString() + " | " + Ticket.idItem.ToString() + " | " + (i + 1).ToString("D3");
                             String DataHora = DateTime.Now.ToString("g");

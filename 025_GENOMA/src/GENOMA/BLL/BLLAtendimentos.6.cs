@@ -3,29 +3,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using GENOMA.Autorizacao.BLL;
 using GENOMA.DAL;
 using GENOMA.Modelos;
-using Auxiliar.Extensoes;
 using Microsoft.VisualBasic;
-using System.Windows;
 
 
 
 using System.Windows.Forms;
 using MatrixReporter;
-using GENOMA.Modelos.Notas;
-using GENOMA.Modelos.Notas.NFe;
-using Boleto.Net;
-using Boleto.Net.Geral;
-using Boleto.Net.Cnab240;
-using Boleto.Net.Cnab400;
-using GENOMA.Zip;
-using DarumaFramework;
-using GENOMA.Modelos.Guias.SADT;
-using GENOMA.Modelos.Notas.NFCE.Contigencia;
-using GENOMA.Autorizacao.Modelos;
-using GENOMA.BLL.Calculadora;
 using System.Collections.Concurrent;
 
 namespace GENOMA.BLL
@@ -316,7 +301,7 @@ namespace GENOMA.BLL
             #region Condicional
             if (RowA.CondicData != null)
             {
-                mrImp.PrintText(++lnpos, 1, tnfc.Negrito(tnfc.Centralizar("DATA COMBINADA PARA DEVOLUCAO:", tFonte.Grande, Modelos.Util.Config.ModeloMiniImpressora)));
+                mrImp.PrintText(++lnpos, 1, tnfc.Negrito(tnfc.Centralizar("DATA COMBINADA PARA DEVOLUCAO:", tFonte.Expandido, Modelos.Util.Config.ModeloMiniImpressora)));
                 mrImp.PrintText(++lnpos, 1, tnfc.Centralizar(Convert.ToDateTime(RowA.CondicData).ToShortDateString(), tFonte.Normal, Modelos.Util.Config.ModeloMiniImpressora));
 
                 var condicObs = string.Empty;
@@ -340,8 +325,8 @@ namespace GENOMA.BLL
                             mrImp.PrintText(++lnpos, 1, tnfc.Condensado(Converter.toSemAcento((t.Substring((i - 1) * 56, (((t.Length - (56 * (i - 1))) >= 56)) ? 56 : t.Length - (56 * (i - 1))).ToString()))));
                     }
                     mrImp.PrintText(++lnpos, 1, tnfc.SaltarLinha(2));
-                    mrImp.PrintText(++lnpos, 1, tnfc.Centralizar("________________________________________", tFonte.Pequena, Modelos.Util.Config.ModeloMiniImpressora));
-                    mrImp.PrintText(++lnpos, 1, tnfc.Negrito(tnfc.Centralizar(Converter.toSemAcento(RowA.Pessoa.Nome), tFonte.Pequena, Modelos.Util.Config.ModeloMiniImpressora))); ;
+                    mrImp.PrintText(++lnpos, 1, tnfc.Centralizar("________________________________________", tFonte.Normal, Modelos.Util.Config.ModeloMiniImpressora));
+                    mrImp.PrintText(++lnpos, 1, tnfc.Negrito(tnfc.Centralizar(Converter.toSemAcento(RowA.Pessoa.Nome), tFonte.Normal, Modelos.Util.Config.ModeloMiniImpressora))); ;
 
                     mrImp.PrintText(++lnpos, 1, tnfc.Condensado(new string('-', 56)));
                 }
@@ -369,8 +354,8 @@ namespace GENOMA.BLL
             if ((!RowA.CondicData.HasValue) && (Util.Config.EspacoAssinatura))
             {
                 mrImp.PrintText(++lnpos, 1, tnfc.SaltarLinha(2));
-                mrImp.PrintText(++lnpos, 1, tnfc.Centralizar("________________________________________", tFonte.Pequena, Modelos.Util.Config.ModeloMiniImpressora));
-                mrImp.PrintText(++lnpos, 1, tnfc.Negrito(tnfc.Centralizar(Converter.toSemAcento(RowA.Pessoa.Nome), tFonte.Pequena, Modelos.Util.Config.ModeloMiniImpressora)));
+                mrImp.PrintText(++lnpos, 1, tnfc.Centralizar("________________________________________", tFonte.Normal, Modelos.Util.Config.ModeloMiniImpressora));
+                mrImp.PrintText(++lnpos, 1, tnfc.Negrito(tnfc.Centralizar(Converter.toSemAcento(RowA.Pessoa.Nome), tFonte.Normal, Modelos.Util.Config.ModeloMiniImpressora)));
             }
             #endregion
 

@@ -5,13 +5,9 @@ using GENOMA.DAL;
 using GENOMA.Modelos;
 using GENOMA.BLL.Base.Classes;
 using System.Linq;
-using GENOMA.Modelos.Integracao.GP.Genoma.Venda;
 using static GENOMA.Modelos.Util;
 using Vip.Printer;
 using System.Text;
-using GENOMA.Modelos.Integracao;
-using GENOMA.FuncoesBanco;
-using GENOMA.Modelos.Local;
 using System.Data;
 
 namespace GENOMA.BLL
@@ -74,7 +70,7 @@ namespace GENOMA.BLL
                 //Tracado on
                 MsgImpressao.AppendLine(TracadoSiFISCAL);
                 MsgImpressao.AppendLine(Espaco1 +
-                    TermicaCodigos.Negrito(TermicaCodigos.Centralizar(atendimento.TipoExtenso + " NAO FISCAL", Auxiliar.tFonte.Condensada, Config.ModeloMiniImpressora)));
+                    TermicaCodigos.Negrito(TermicaCodigos.Centralizar(atendimento.TipoExtenso + " NAO FISCAL", Auxiliar.tFonte.Condensado, Config.ModeloMiniImpressora)));
 
                 //Tracado on
                 MsgImpressao.AppendLine(TracadoSiFISCAL);
@@ -263,7 +259,7 @@ namespace GENOMA.BLL
                 #region Formas Pagto
                 if ((atendimento.DataFatura != null) && Config.FormaPagamento)
                 {
-                    MsgImpressao.AppendLine(Espaco1 + TermicaCodigos.Negrito(TermicaCodigos.Centralizar("FORMA DE PAGAMENTO", Auxiliar.tFonte.Condensada, Config.ModeloMiniImpressora)));
+                    MsgImpressao.AppendLine(Espaco1 + TermicaCodigos.Negrito(TermicaCodigos.Centralizar("FORMA DE PAGAMENTO", Auxiliar.tFonte.Condensado, Config.ModeloMiniImpressora)));
 
                     //Tracado on
                     MsgImpressao.AppendLine(TracadoSiFISCAL);
@@ -403,8 +399,8 @@ namespace GENOMA.BLL
 
                 if ((atendimento.CondicData != null))
                 {
-                    MsgImpressao.AppendLine(Espaco1 + TermicaCodigos.Negrito(TermicaCodigos.Centralizar("DATA COMBINADA PARA DEVOLUCAO:", Auxiliar.tFonte.Expandida, Config.ModeloMiniImpressora)));
-                    MsgImpressao.AppendLine(Espaco1 + TermicaCodigos.Centralizar(Convert.ToDateTime(atendimento.CondicData).ToShortDateString(), Auxiliar.tFonte.Condensada, Config.ModeloMiniImpressora));
+                    MsgImpressao.AppendLine(Espaco1 + TermicaCodigos.Negrito(TermicaCodigos.Centralizar("DATA COMBINADA PARA DEVOLUCAO:", Auxiliar.tFonte.Expandido, Config.ModeloMiniImpressora)));
+                    MsgImpressao.AppendLine(Espaco1 + TermicaCodigos.Centralizar(Convert.ToDateTime(atendimento.CondicData).ToShortDateString(), Auxiliar.tFonte.Condensado, Config.ModeloMiniImpressora));
                     string msgDIF = string.Empty;
                     if (!string.IsNullOrWhiteSpace(atendimento.CondicObs))
                     {
@@ -439,8 +435,8 @@ namespace GENOMA.BLL
                         }
 
                         MsgImpressao.AppendLine(Espaco1 + TermicaCodigos.SaltarLinha(2));
-                        MsgImpressao.AppendLine(Espaco1 + TermicaCodigos.Centralizar("________________________________________", Auxiliar.tFonte.NORMAL, Config.ModeloMiniImpressora));
-                        MsgImpressao.AppendLine(Espaco1 + TermicaCodigos.Negrito(TermicaCodigos.Centralizar(Auxiliar.Converter.toSemAcento(atendimento.Pessoa.Nome), Auxiliar.tFonte.NORMAL, Config.ModeloMiniImpressora)));
+                        MsgImpressao.AppendLine(Espaco1 + TermicaCodigos.Centralizar("________________________________________", Auxiliar.tFonte.Normal, Config.ModeloMiniImpressora));
+                        MsgImpressao.AppendLine(Espaco1 + TermicaCodigos.Negrito(TermicaCodigos.Centralizar(Auxiliar.Converter.toSemAcento(atendimento.Pessoa.Nome), Auxiliar.tFonte.Normal, Config.ModeloMiniImpressora)));
 
                         //Tracado off
                         MsgImpressao.AppendLine(Tracadorecibo);
@@ -476,8 +472,8 @@ namespace GENOMA.BLL
                 if (atendimento.CondicData == null && Config.EspacoAssinatura)
                 {
                     MsgImpressao.AppendLine(Espaco1 + TermicaCodigos.SaltarLinha(2));
-                    MsgImpressao.AppendLine(Espaco1 + TermicaCodigos.Centralizar("________________________________________", Auxiliar.tFonte.NORMAL, Config.ModeloMiniImpressora));
-                    MsgImpressao.AppendLine(Espaco1 + TermicaCodigos.Negrito(TermicaCodigos.Centralizar(Auxiliar.Converter.toSemAcento(atendimento.Pessoa.Nome), Auxiliar.tFonte.NORMAL, Config.ModeloMiniImpressora)));
+                    MsgImpressao.AppendLine(Espaco1 + TermicaCodigos.Centralizar("________________________________________", Auxiliar.tFonte.Normal, Config.ModeloMiniImpressora));
+                    MsgImpressao.AppendLine(Espaco1 + TermicaCodigos.Negrito(TermicaCodigos.Centralizar(Auxiliar.Converter.toSemAcento(atendimento.Pessoa.Nome), Auxiliar.tFonte.Normal, Config.ModeloMiniImpressora)));
                 }
 
                 //Tracado on

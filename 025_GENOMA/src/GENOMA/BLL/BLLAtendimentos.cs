@@ -8,16 +8,10 @@ using GENOMA.BLL.Base.Classes;
 using GENOMA.DAL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Dados;
-using GENOMA.Modelos.Emails;
-using GENOMA.Modelos.Printing;
-using GENOMA.Modelos.Printing.Producao;
+using static GENOMA.Modelos.Emails;
 using static GENOMA.Modelos.Util;
-using GENOMA.Recursos;
-using NFe.email;
 using Vip.Printer;
-using Vip.Printer.CommandEmitter.EscPosEmitter;
 using Vip.Printer.Enums;
-using Vip.Printer.Utils;
 using Modelos = GENOMA.Modelos;
 
 namespace GENOMA.BLL

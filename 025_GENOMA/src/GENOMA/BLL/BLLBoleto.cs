@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using GENOMA.Modelos;
-using GENOMA.Modelos.BoletosG;
+using static GENOMA.Modelos.BoletosG;
 using GENOMA.DAL;
 
 namespace GENOMA.BLL

@@ -362,7 +362,7 @@ namespace GENOMA.BLL
             else
                 imp.PrintText(++LINHA, 1, printer.Condensado(cidade));
             imp.PrintText(++LINHA, 1, printer.Condensado(new string('=', 56)));
-            imp.PrintText(++LINHA, 1, printer.Negrito(printer.Centralizar("ABERTURA DE CAIXA", Auxiliar.tFonte.tfNormal, Modelos.Util.Config.ModeloMiniImpressora)));
+            imp.PrintText(++LINHA, 1, printer.Negrito(printer.Centralizar("ABERTURA DE CAIXA", Auxiliar.tFonte.Normal, Modelos.Util.Config.ModeloMiniImpressora)));
             imp.PrintText(++LINHA, 1, printer.Condensado(new string('=', 56)));
             // 56-column layout: 10 + 19 + 13 + 14 = 56, so 13 less the id length right-aligns the
             // number.
@@ -445,7 +445,7 @@ namespace GENOMA.BLL
 
                 texto.AppendLine(linhaSeparacao);
 
-                texto.AppendLine(margem + printer.Negrito(printer.Centralizar("ABERTURA DE CAIXA", Auxiliar.tFonte.tfNormal, (lmi == LocalMiniImpressora.VendaRapida ? Util.Config.ModeloMiniImpressora : Util.Config.nfceConfig.ImpressoraBematech))));
+                texto.AppendLine(margem + printer.Negrito(printer.Centralizar("ABERTURA DE CAIXA", Auxiliar.tFonte.Normal, (lmi == LocalMiniImpressora.VendaRapida ? Util.Config.ModeloMiniImpressora : Util.Config.nfceConfig.ImpressoraBematech))));
                 texto.AppendLine(linhaSeparacao);
 
                 string idCaixaString = item.idCaixa.ToString();
@@ -638,7 +638,7 @@ namespace GENOMA.BLL
                     texto.AppendLine(margem + printer.Condensado(fone));
 
                 texto.AppendLine(linhaSeparacao);
-                texto.AppendLine(margem + printer.Negrito(printer.Centralizar("FECHAMENTO DE CAIXA", Auxiliar.tFonte.tfNormal, Util.Config.ModeloMiniImpressora)));
+                texto.AppendLine(margem + printer.Negrito(printer.Centralizar("FECHAMENTO DE CAIXA", Auxiliar.tFonte.Normal, Util.Config.ModeloMiniImpressora)));
                 texto.AppendLine(linhaSeparacao);
 
                 string idCaixaString = item.idCaixa.ToString();
@@ -1426,7 +1426,7 @@ namespace GENOMA.BLL
             else
                 imp.PrintText(++LINHA, 1, printer.Condensado(cidade));
             imp.PrintText(++LINHA, 1, printer.Condensado(new string('=', 56)));
-            imp.PrintText(++LINHA, 1, printer.Negrito(printer.Centralizar("FECHAMENTO DE CAIXA", Auxiliar.tFonte.tfNormal, Modelos.Util.Config.ModeloMiniImpressora)));
+            imp.PrintText(++LINHA, 1, printer.Negrito(printer.Centralizar("FECHAMENTO DE CAIXA", Auxiliar.tFonte.Normal, Modelos.Util.Config.ModeloMiniImpressora)));
             imp.PrintText(++LINHA, 1, printer.Condensado(new string('=', 56)));
             // "  ABERTURA: " 12 + date 19 + 14 = 45, and 56 - 45 = 11.
             espacos = 11 - item.idCaixa.ToString().Length;

@@ -13,7 +13,7 @@ using static GENOMA.Modelos.Util;
 
 namespace GENOMA.BLL
 {
-    public class BLLDocumentosFiscais : BusinessBase<DocumentosFiscais, DALDocumentosFiscais>
+    public partial class BLLDocumentosFiscais : BusinessBase<DocumentosFiscais, DALDocumentosFiscais>
     {
         private String Mensagem { get; set; }
         private DocumentosFiscais DF { get; set; }

@@ -6,8 +6,6 @@ using GENOMA.BLL.Base.Classes;
 using GENOMA.DAL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Classes;
-using GENOMA.Modelos.Base.Enum;
-using GENOMA.Modelos.Base.Exceptions;
 using GENOMA.Modelos.Base.Interfaces;
 using static GENOMA.Modelos.Enums;
 

@@ -153,7 +153,7 @@ namespace GENOMA.BLL {
                 if (Cliente.Length > 47) Cliente = Cliente.Substring(0, 47);
                 // Centralizar uses the configured mini-printer model and font size to work out the
                 // centring.
-                relatorio.PrintText(linha += 1, 1, codigo.Negrito(codigo.Centralizar(Util.EmitentePadrao.NomeFantasia.ToUpper(), tFonte.Media, Util.Config.ModeloMiniImpressora)));
+                relatorio.PrintText(linha += 1, 1, codigo.Negrito(codigo.Centralizar(Util.EmitentePadrao.NomeFantasia.ToUpper(), tFonte.Normal, Util.Config.ModeloMiniImpressora)));
                 relatorio.PrintText(linha += 1, 1, Util.EmitentePadrao.RazaoSocial.ToUpper());
                 relatorio.PrintText(linha += 1, 1, Util.EmitentePadrao.Logradouro + ", " + Util.EmitentePadrao.Numero + ", " + Util.EmitentePadrao.Bairro);
                 relatorio.PrintText(linha += 1, 1, Util.EmitentePadrao.Cidade + "-" + Util.EmitentePadrao.idEstado + " Fone: " + Util.EmitentePadrao.Fone);

@@ -10,7 +10,7 @@ using Auxiliar;
 
 namespace GENOMA.BLL
 {
-    public class BLLTitulos : BLL.Base.Classes.BusinessBase<Titulos, DALTitulos>
+    public partial class BLLTitulos : BLL.Base.Classes.BusinessBase<Titulos, DALTitulos>
     {
         #region Impressão
 

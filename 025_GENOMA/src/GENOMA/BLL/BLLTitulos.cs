@@ -4,12 +4,9 @@ using System.Linq;
 using Auxiliar;
 using GENOMA.DAL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Base.Extensions;
-using GENOMA.Modelos.Base.Infraestructure.enums;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using GENOMA.Modelos.BoletoApi.Base.Interfaces;
 using static GENOMA.Modelos.Enums;
-using GENOMA.Modelos.Filtros;
 using static GENOMA.Modelos.Util;
 
 namespace GENOMA.BLL

@@ -12,8 +12,6 @@ Referencia para utilizar a DataTable
 */
 using System.Data;
 using Auxiliar;
-using MatrixReporter.Common;
-using GENOMA.Modelos.Cia;
 
 namespace GENOMA.BLL
 {

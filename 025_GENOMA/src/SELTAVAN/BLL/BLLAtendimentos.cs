@@ -17,7 +17,7 @@ namespace GENOMA.BLL
     /// Business layer for sales orders: it checks rules and then hands persistence to the DAL
     /// object held in ObjAtend.
     /// </summary>
-    public class BLLAtendimentos : BusinessBase<Atendimentos, DALAtendimentos>
+    public partial class BLLAtendimentos : BusinessBase<Atendimentos, DALAtendimentos>
     {
         #region Propriedades
         //Objeto que declara a instancia da classe de conexao do DAL

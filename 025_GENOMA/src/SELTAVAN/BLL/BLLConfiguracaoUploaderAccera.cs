@@ -1,5 +1,4 @@
 using GENOMA.BLL.Base.Classes;
-using GENOMA.BLL.Exceptions;
 using GENOMA.DAL;
 using GENOMA.Modelos;
 

@@ -4,7 +4,6 @@ using GENOMA.DAL;
 
 using GENOMA.Modelos;
 
-using GENOMA.Modelos.Relatorios;
 
 using Microsoft.VisualBasic.CompilerServices;
 

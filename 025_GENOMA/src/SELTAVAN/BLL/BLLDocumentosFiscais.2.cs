@@ -1,5 +1,4 @@
 using GENOMA.BLL.Base.Classes;
-using GENOMA.Critica;
 using GENOMA.DAL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Dados;

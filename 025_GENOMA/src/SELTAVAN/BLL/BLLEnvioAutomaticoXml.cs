@@ -2,7 +2,6 @@ using static Auxiliar.Infraestructure.ExtensionClass;
 using GENOMA.DAL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
-using GENOMA.Modelos.Base.Infraestructure.Interfaces;
 using static GENOMA.Modelos.Enums;
 using System;
 using System.Collections.Generic;

@@ -7,7 +7,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using GENOMA.Modelos.GenoGlobal;
 using static GENOMA.Modelos.Util;
 
 namespace GENOMA.BLL

@@ -14,7 +14,7 @@ using ContasBancarias = GENOMA.Modelos.Enums.ContasBancarias;
 
 namespace GENOMA.BLL
 {
-    public class BLLTitulos : BusinessBase<Modelos.Titulos, DALTitulos>
+    public partial class BLLTitulos : BusinessBase<Modelos.Titulos, DALTitulos>
     {
         public void AlterarNominal(Titulos titulo)
         {

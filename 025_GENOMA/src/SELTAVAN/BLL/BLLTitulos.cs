@@ -352,7 +352,7 @@ namespace GENOMA.BLL
                 StrB.AppendLine(MargemInicial + _codigos.Condensado(Util.EmitentePadrao.Logradouro + ", " + Util.EmitentePadrao.Numero + ", " + Util.EmitentePadrao.Bairro));
                 StrB.AppendLine(MargemInicial + _codigos.Condensado(Util.EmitentePadrao.Cidade + "-" + Util.EmitentePadrao.idEstado + " Fone: " + Util.EmitentePadrao.Fone));
                 StrB.AppendLine(Traco);
-                StrB.AppendLine(MargemInicial + _codigos.Negrito(_codigos.Centralizar("R E C I B O", tFonte.TIPO1, Util.Config.ModeloMiniImpressora)));
+                StrB.AppendLine(MargemInicial + _codigos.Negrito(_codigos.Centralizar("R E C I B O", tFonte.Normal, Util.Config.ModeloMiniImpressora)));
                 StrB.AppendLine(Traco);
                 // This is the same right alignment, but for the printer's condensed width: 17 is
                 // the label "  RECIBO NUMERO: " and 14 is "CAIXA NUMERO: ". It is computed even
@@ -385,7 +385,7 @@ namespace GENOMA.BLL
                 StrB.AppendLine(MargemInicial + _codigos.Negrito(_codigos.Condensado("     O VALOR DE: " + titulo.TotalPago.ToString("C2"))));
                 StrB.AppendLine(MargemInicial + _codigos.Negrito(_codigos.Condensado("DATA/HORA PAGTO: " + titulo.DataBaixa.Value.ToString("g"))));
                 StrB.AppendLine(Traco);
-                StrB.AppendLine(MargemInicial + _codigos.Negrito(_codigos.Centralizar("FORMA DE PAGAMENTO", tFonte.TIPO1, Util.Config.ModeloMiniImpressora)));
+                StrB.AppendLine(MargemInicial + _codigos.Negrito(_codigos.Centralizar("FORMA DE PAGAMENTO", tFonte.Normal, Util.Config.ModeloMiniImpressora)));
                 StrB.AppendLine(Traco);
                 // The 43 is the fixed header "TIPO … VENCIMENTO" (13 + 20 + 10). The 16 is "VALOR
                 // TROCO". The gap stretches so TROCO ends at the right edge.

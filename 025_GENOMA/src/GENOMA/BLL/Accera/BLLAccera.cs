@@ -6,7 +6,6 @@ using GENOMA.Modelos.Accera.Base.Interfaces;
 using GENOMA.Modelos.Accera.Infraestructure;
 using GENOMA.Modelos.Base.Interfaces;
 using static GENOMA.Modelos.Enums;
-using GENOMA.Modelos.Retornos;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

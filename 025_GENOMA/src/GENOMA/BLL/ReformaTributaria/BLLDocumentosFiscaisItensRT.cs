@@ -2,11 +2,9 @@ using System.Windows.Forms;
 using GENOMA.BLL.ReformaTributaria;
 
 using System.Data.SqlClient;
-using DUtil = GENOMA.Auxiliar.Data;
 using GENOMA.DAL.ReformaTributaria;
 using GENOMA.Modelos.ReformaTributaria;
 using System.IO.Compression;
-using GENOMA.Auxiliar.Validacoes;
 
 namespace GENOMA.BLL.ReformaTributaria
 {

@@ -4,11 +4,9 @@ using System.Windows.Forms;
 using System.ComponentModel.DataAnnotations;
 
 using System.Data.SqlClient;
-using DUtil = GENOMA.Auxiliar.Data;
 using GENOMA.Modelos.ReformaTributaria;
 using GENOMA.DAL.ReformaTributaria;
 using System.IO.Compression;
-using GENOMA.Auxiliar.Validacoes;
 
 namespace GENOMA.BLL.ReformaTributaria
 {    
