@@ -15,7 +15,6 @@ namespace GENOMA.BLL
     public partial class BLLAtendimentos : BusinessBase<Atendimentos, DALAtendimentos>
     {
 
-        private readonly BLLPessoas ObjPessoa;
 
 
 

@@ -4,6 +4,8 @@ using System.Collections.Generic;
 
 namespace GENOMA.BLL
 {
+    using BeldeBex = GENOMA.Modelos.BeldeBex;
+
     public static class BLLBeldeBex
     {
         /// <summary>

@@ -4,6 +4,8 @@ using System.Collections.Generic;
 
 namespace GENOMA.BLL
 {
+    using FendaTro = GENOMA.Modelos.FendaTro;
+
     public static class BLLFendaTro
     {
         /// <summary>

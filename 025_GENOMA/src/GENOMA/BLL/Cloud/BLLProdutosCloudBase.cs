@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using GENOMA.BLL.Base.Interfaces;
+using GENOMA.Modelos.Base.Interfaces;
 using GENOMA.BLL.Cloud.Base.Classes;
 using GENOMA.BLL.Cloud.Base.Interfaces;
 using GENOMA.DAL.Base.Interfaces;

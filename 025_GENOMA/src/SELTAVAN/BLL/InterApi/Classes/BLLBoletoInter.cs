@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GENOMA.BLL.BoletoApi.Base;
-using GENOMA.BLL.BoletoApi.Base.Interfaces;
 using GENOMA.BLL.InterApi.Base;
 using GENOMA.DAL.InterApi.Classes;
 using GENOMA.Modelos;
