@@ -16,7 +16,6 @@ namespace GENOMA.BLL
 {
     public partial class BLLAtendimentos : BusinessBase<Atendimentos, DAL.DALAtendimentos>
     {
-        private readonly BLLPessoas ObjPessoa;
 
         #region IMPRESSÃO TICKET
 

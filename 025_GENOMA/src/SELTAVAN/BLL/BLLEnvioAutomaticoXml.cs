@@ -113,7 +113,7 @@ namespace GENOMA.BLL
                 .Select(xml => new AnexoEmail(xml.Conteudo)
                 {
                     NomeArquivo = xml.NomeArquivo,
-                    TipoDeAnexo = TipoAnexoEmail.Zipado,
+                    TipoDeAnexo = TipoAnexoEmail.AplicacaoZip,
                     NomeArquivoZipParaAgrupar = nomeArquivoZip,
                     NomePastaZip = xml.DataArquivo.ToString("yyyyMM")
                 })
@@ -122,7 +122,7 @@ namespace GENOMA.BLL
                     .Select(xml => new AnexoEmail(xml.NotaCancelada.Conteudo)
                     {
                         NomeArquivo = xml.NotaCancelada.NomeArquivo,
-                        TipoDeAnexo = TipoAnexoEmail.Zipado,
+                        TipoDeAnexo = TipoAnexoEmail.AplicacaoZip,
                         NomeArquivoZipParaAgrupar = nomeArquivoZip,
                         NomePastaZip = xml.DataArquivo.ToString("yyyyMM")
                     })
