@@ -105,26 +105,26 @@ namespace GENOMA.BLL
 
                     foreach (AtendimentosItens Ticket in PrintTickets) {
                         for (Int32 i = 0; i < Ticket.Quantidade; i++) {
-                            ret = FuncoesElgin.ImpressaoTexto(new String('=', 64), tipo: 1, tamanho: 1, alinhamento: 0);
+                            ret = FuncoesElgin.ImpressaoTexto(new String('=', 64), stilo: 1, tamanho: 1, posicao: 0);
                             ret = FuncoesElgin.AvancaPapel(linhas: 1);
                             // Elgin text is sent without accents and in upper case, in a larger
                             // font size than the rest of the ticket.
-                            ret = FuncoesElgin.ImpressaoTexto(Converter.toSemAcento(Ticket.Descricao).ToUpper(), tipo: 0, tamanho: 8, alinhamento: 0);
+                            ret = FuncoesElgin.ImpressaoTexto(Converter.toSemAcento(Ticket.Descricao).ToUpper(), stilo: 0, tamanho: 8, posicao: 0);
                             ret = FuncoesElgin.AvancaPapel(linhas: 1);
                             if (!String.IsNullOrWhiteSpace(Ticket.InfoAdicional)) {
-                                ret = FuncoesElgin.ImpressaoTexto(Converter.toSemAcento(Ticket.InfoAdicional).ToUpper(), tipo: 1, tamanho: 1, alinhamento: 0);
+                                ret = FuncoesElgin.ImpressaoTexto(Converter.toSemAcento(Ticket.InfoAdicional).ToUpper(), stilo: 1, tamanho: 1, posicao: 0);
                                 ret = FuncoesElgin.AvancaPapel(linhas: 1);
                             }
-                            ret = FuncoesElgin.ImpressaoTexto(new String('-', 64), tipo: 1, tamanho: 1, alinhamento: 0);
+                            ret = FuncoesElgin.ImpressaoTexto(new String('-', 64), stilo: 1, tamanho: 1, posicao: 0);
                             ret = FuncoesElgin.AvancaPapel(linhas: 1);
                             String Sean = Ticket.idAtendimento.ToString() + " | " + Ticket.idAtendimentoItem.ToString() + " | " + Ticket.idItem.ToString() + " | " + (i + 1).ToString("D3");
                             String DataHora = DateTime.Now.ToString("g");
                             Int32 Spaces = 64 - Sean.Length - DataHora.Length;
-                            ret = FuncoesElgin.ImpressaoTexto(Sean + new String(' ', Spaces) + DataHora, tipo: 1, tamanho: 1, alinhamento: 0);
+                            ret = FuncoesElgin.ImpressaoTexto(Sean + new String(' ', Spaces) + DataHora, stilo: 1, tamanho: 1, posicao: 0);
                             ret = FuncoesElgin.AvancaPapel(linhas: 1);
-                            ret = FuncoesElgin.ImpressaoTexto(new String('=', 64), tipo: 1, tamanho: 1, alinhamento: 0);
+                            ret = FuncoesElgin.ImpressaoTexto(new String('=', 64), stilo: 1, tamanho: 1, posicao: 0);
                             ret = FuncoesElgin.AvancaPapel(linhas: 3);
-                            ret = FuncoesElgin.Corte(tipo: 1);
+                            ret = FuncoesElgin.Corte(avanco: 1);
                         }
                     }
                 }

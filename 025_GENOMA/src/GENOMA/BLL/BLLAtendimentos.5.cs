@@ -246,7 +246,7 @@ namespace GENOMA.BLL
                     intRetorno = FuncoesElgin.AvancaPapel(1);
                     List<DetalhesPagto> ListaPagto = ListaDetalhesPagto(_idAtendimento);
                     DetalhesPagto dp = null;
-                    bool UnificarMensagens = base.UnificarMensagensJurosMulta(ListaPagto);
+                    bool UnificarMensagens = UnificarMensagensJurosMulta(ListaPagto);
                     if (ListaPagto != null && ListaPagto.Any())
                         foreach (var item in ListaPagto)
                         {
@@ -269,7 +269,7 @@ namespace GENOMA.BLL
                             // the last payment in the list.
                             if (UnificarMensagens) continue;
                             string msgjurosmuta;
-                            if (base.TemMensagemJurosMulta(item, 64, UnificarMensagens, out msgjurosmuta))
+                            if (TemMensagemJurosMulta(item, 64, UnificarMensagens, out msgjurosmuta))
                             {
                                 intRetorno = FuncoesElgin.ImpressaoTexto(msgjurosmuta, 0, 1, 0);
                                 intRetorno = FuncoesElgin.AvancaPapel(1);
@@ -277,7 +277,7 @@ namespace GENOMA.BLL
                         }
                     string msgjurosmultaunico;
                     // dp is null when the payment list is empty or null.
-                    if (UnificarMensagens && base.TemMensagemJurosMulta(dp, 64, UnificarMensagens, out msgjurosmultaunico))
+                    if (UnificarMensagens && TemMensagemJurosMulta(dp, 64, UnificarMensagens, out msgjurosmultaunico))
                     {
                         intRetorno = FuncoesElgin.ImpressaoTexto(msgjurosmultaunico, 0, 1, 0);
                         intRetorno = FuncoesElgin.AvancaPapel(1);

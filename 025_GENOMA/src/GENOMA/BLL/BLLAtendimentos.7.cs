@@ -215,7 +215,7 @@ namespace GENOMA.BLL
                         MsgImpressao.AppendLine(Espaco1 + TermicaCodigos.Condensado("      desconto:" + _CondDesc2 + " ") + TermicaCodigos.Negrito(TermicaCodigos.Condensado(_CondTotal2)));
 
                     //totaliza servicos e produtos apenas para exibir separado no final do atendimento
-                    if (item.Tipo == (int)AtendimentosItens.TipoItem.Servicos)
+                    if (item.Tipo == (int)Modelos.API.TipoItemAPI.Servico)
                     {
                         ServicoBruto += _SubtotalItem;
                         ServicoTotalA += _Total;
@@ -650,7 +650,7 @@ namespace GENOMA.BLL
                     // Despite their names, vlr_prod1/descontos1 hold service subtotal/total,
                     // valor_a_prazo1/valor_a_vista1 hold product subtotal/total, and f_acrescimos
                     // holds discounts. The grand total is products plus services.
-                    if (Convert.ToInt16(item.Cells["colTipo"].Value) == (int)AtendimentosItens.TipoItem.Servicos)
+                    if (Convert.ToInt16(item.Cells["colTipo"].Value) == (int)Modelos.API.TipoItemAPI.Servico)
                     {
                         vlr_prod1 += Convert.ToDecimal(item.Cells["colSubTotal"].Value);
                         descontos1 += Convert.ToDecimal(item.Cells["colTotal"].Value);

@@ -863,7 +863,7 @@ namespace GENOMA.BLL
 
                 // Also the value printed as SALDO FINAL further down. Keep the two formulas in
                 // step.
-                string totalString = (item.SaldoInicial + item.Suprimento + item.Dinheiro + item.Cartao + item.Cheque + item.Carteira + item.PIX + item.ValeCompra + item.baixaCrediario.Total - item.Sangria).ToString("N2");
+                totalString = (item.SaldoInicial + item.Suprimento + item.Dinheiro + item.Cartao + item.Cheque + item.Carteira + item.PIX + item.ValeCompra + item.baixaCrediario.Total - item.Sangria).ToString("N2");
                 qtdeEspacos = TAM_CONDENSADA - 5 - totalString.Length - 13 - 13;
 
                 texto.AppendLine(margem + printer.Negrito(printer.Condensado("TOTAL" + new string(' ', qtdeEspacos) + totalString + new string(' ', qtdeEspacos2) + totalInfo + new string(' ', qtdeEspacos3) + totalCalc)));

@@ -131,7 +131,7 @@ namespace GENOMA.BLL
                 sw.WriteLine("		</table>");
                 sw.WriteLine("		<hr>");
                 sw.WriteLine("          <font face='Calibri' style='font-size:26px; font-weight:bold'>GRUPOS FINANCEIROS</font><br>");
-                sw.WriteLine("          <font face='Calibri' style='font-size:12px'>Relatório gerado dia " + DALGeral.DataHoraServidor.ToString("G") + " por " + UsuarioAtual.Nome.toPrimeiraMaiuscula() + "</font><br><br>");
+                sw.WriteLine("          <font face='Calibri' style='font-size:12px'>Relatório gerado dia " + DALGeral.DataHoraServidor.ToString("G") + " por " + Auxiliar.Converter.toPrimeiraMaiuscula(UsuarioAtual.Nome) + "</font><br><br>");
                 sw.WriteLine("		<div style='position:static'>");
                 sw.WriteLine("			<table style='border:2px solid black; width:850px; border-collapse:collapse'>");
                 sw.WriteLine("				<tr>");

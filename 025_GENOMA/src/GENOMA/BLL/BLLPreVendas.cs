@@ -64,7 +64,7 @@ namespace GENOMA.BLL
         public PreVendas ExibirPorID(long idPreVenda)
         {
             DALPreVendas vendas = new DALPreVendas();
-            return vendas.Exibir(idPreVenda, BuscarPreVendaPor.ID);
+            return vendas.Exibir(idPreVenda, BuscarPreVendaPor.idPreVenda);
         }
 
 

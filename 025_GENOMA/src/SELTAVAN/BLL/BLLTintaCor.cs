@@ -1,6 +1,7 @@
 using GENOMA.BLL.Base.Classes;
 using GENOMA.DAL;
 using GENOMA.Modelos;
+using GENOMA.Modelos.Base.Classes;
 using static GENOMA.Modelos.Enums;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using System;
@@ -140,7 +141,7 @@ namespace GENOMA.BLL
             BLLTintaCorante.ExcluirPorMarcaDeTinta(marcas);
 
             // Builds one equality condition on the brand for each brand given.
-            Excluir(marcas.Select(marca => WhereCollection<TintaCor>.CreateWhere(x => x.MarcaTinta, marca, Operador.Igual)).ToArray());
+            Excluir(marcas.Select(marca => WhereCollection<TintaCor>.CreateWhere(x => x.MarcaTinta, marca, Criteria.Igual)).ToArray());
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq.Expressions;
 
 using GENOMA.Modelos;
 using GENOMA.BLL.Base.Interfaces;
@@ -57,6 +58,21 @@ namespace GENOMA.BLL.Base.Classes
         public virtual void Excluir(params IWhereCollection<TModel>[] where) => DataAccess.Excluir(where);
 
         public virtual void Excluir(IEnumerable<TModel> instances) => DataAccess.Excluir(instances);
+
+        #endregion
+
+        #region Filtros
+
+        protected static WhereCollection<TModel> Where(Expression<Func<TModel, object>> field, object value) => WhereCollection<TModel>.CreateWhere(field, value);
+
+        protected static WhereCollection<TModel> Where(Expression<Func<TModel, object>> field, Enums.Criteria criteria) => new WhereCollection<TModel> { Field = field, Criteria = criteria };
+
+        protected static WhereCollection<TModel> Where(string customWhere) => WhereCollection<TModel>.CreateWhere(customWhere);
+
+        /// <summary>
+        /// Filtro vazio de qualquer modelo, completado com Create e AndAlso.
+        /// </summary>
+        protected static WhereCollection<T> Where<T>() where T : IModel => new WhereCollection<T>();
 
         #endregion
 

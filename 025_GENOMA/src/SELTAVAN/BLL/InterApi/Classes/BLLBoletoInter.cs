@@ -47,7 +47,7 @@ namespace GENOMA.BLL.InterApi.Classes
             string ddd = null, numeroTelefone = null;
             var telefone = titulo.Pessoa.TelefoneCom;
             // Splits the commercial phone into area code and number through ref parameters.
-            Auxiliar.Converter.toTelefone(ref telefone, ref ddd, ref numeroTelefone);
+            Auxiliar.Converter.toTelefone(ref telefone, out ddd, out numeroTelefone);
 
             // Up to five title messages fill lines 1 to 5; missing ones stay null.
             var boletoInter = new BolInter
