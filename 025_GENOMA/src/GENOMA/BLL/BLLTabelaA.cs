@@ -18,8 +18,7 @@ namespace GENOMA.BLL
         bool Validar(TabelaA tabelaA)
         {
             int erro = 0;
-            // Zero counts as blank, so id 0 can never be saved.
-            if (tabelaA.idTabelaA == 0)
+            if (string.IsNullOrWhiteSpace(tabelaA.idTabelaA))
             {
                 Mensagem += "Tabela A é um campo obrigatório, e não deve ficar em branco.\n";
                 erro++;

@@ -338,7 +338,7 @@ namespace GENOMA.BLL
             }
             // Items without a registration (idItem of 0 or less) are tolerated only for the PADRAO
             // order type.
-            if (atend.TipoAtendimento != Modelos.Atendimento.TipoAtendimento.PADRAO && atend.Itens.Any(x => x.idItem <= 0))
+            if (atend.TipoAtendimento != Modelos.Enums.TipoAtendimento.Pedido && atend.Itens.Any(x => x.idItem <= 0))
             {
                 throw new Exception("Há item sem cadastro.");
             }

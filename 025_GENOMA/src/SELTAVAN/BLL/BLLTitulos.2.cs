@@ -92,7 +92,7 @@ namespace GENOMA.BLL
                 email.NomeDestinatario = grupo.Key;
                 retornoEmails = retornoEmails.Concat(emails).ToList();
                 email.Destinatarios = new Destinatario() { Emails = emails };
-                email.Anexos = new [] { new AnexoEmail(System.IO.File.ReadAllBytes(path)) { NomeArquivo = "Carta de Cobrança", TipoDeAnexo = Modelos.Enums.TipoAnexoEmail.CartaCobranca } };
+                email.Anexos = new [] { new AnexoEmail(System.IO.File.ReadAllBytes(path)) { NomeArquivo = "Carta de Cobrança", TipoDeAnexo = Modelos.Enums.TipoAnexoEmail.AplicacaoPdf } };
                 var bllEmails = new BLLEmails();
                 bllEmails.EnviarEmail(email);
             });
@@ -110,7 +110,7 @@ namespace GENOMA.BLL
             "Caso o pagamento já tenha sido efetuado, favor <strong>desconsiderar</strong> este aviso, sendo desta forma, aproveitamos para nos desculpar por qualquer transtorno gerado."
             },
             Emitente = EmitentePadrao,
-            Template = CorpoEmail.TemplateEmail.TemplatePadrao
+            Template = CorpoEmail.TemplateEmail.VerdeCentralizado
         };
         public long UnificarParcelas(DataGridViewSelectedRowCollection rows, Titulos titulo)
         {
@@ -343,7 +343,6 @@ namespace GENOMA.BLL
             { ContasBancarias.CaixaEconomicaFederal, null },
             { ContasBancarias.Santander, null },
             { ContasBancarias.Sicoob, null },
-            { ContasBancarias.Banrisul, null },
             { ContasBancarias.Inter, ObterBLLBoletoInterApi}
         };
 

@@ -15,6 +15,8 @@ namespace GENOMA.Modelos.Dados
         public string AgenciaConta { get; set; }
         public string NossoNumero { get; set; }
         public string SeuNumero { get; set; }
+        public string CPFCNPJ { get; set; }
+        public string Nome { get; set; }
         public decimal Valor { get; set; }
         public decimal Juros { get; set; }
         public decimal Multa { get; set; }

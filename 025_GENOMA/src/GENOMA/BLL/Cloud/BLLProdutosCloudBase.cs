@@ -49,7 +49,7 @@ namespace GENOMA.BLL.Cloud
                 // Keeps any units already on the product and adds the ones loaded from the unit
                 // layer.
                 produto.UnidadeMedidas = (produto.UnidadeMedidas ?? new List<ItensCodBarras>()).Concat(BLLUnidadeMedida
-                    .Exibir(Where(x => x.idItem, produto.IdItem))).ToList();
+                    .Exibir(produto.IdItem)).ToList();
 
                 // Every unit gets the product's IdItem, even units that carried another id.
                 produto.UnidadeMedidas?.ToList().ForEach(medida => { medida.idItem = produto.IdItem; });

@@ -72,7 +72,7 @@ namespace GENOMA.BLL.Base.Classes
         /// <summary>
         /// Filtro vazio de qualquer modelo, completado com Create e AndAlso.
         /// </summary>
-        protected static WhereCollection<T> Where<T>() where T : IModel => new WhereCollection<T>();
+        protected static WhereCollection<T> Where<T>() where T : class, IModel, new() => new WhereCollection<T>();
 
         #endregion
 

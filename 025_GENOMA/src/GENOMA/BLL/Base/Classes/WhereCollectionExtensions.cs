@@ -12,10 +12,10 @@ namespace GENOMA.BLL.Base.Classes
     /// </summary>
     public static class WhereCollectionExtensions
     {
-        public static WhereCollection<T> Create<T>(this WhereCollection<T> where, Expression<Func<T, object>> field, object value) where T : IModel
+        public static WhereCollection<T> Create<T>(this WhereCollection<T> where, Expression<Func<T, object>> field, object value) where T : class, IModel, new()
             => WhereCollection<T>.CreateWhere(field, value);
 
-        public static WhereCollection<T> AndAlso<T>(this WhereCollection<T> where, IWhereCollection<T> outro) where T : IModel
+        public static WhereCollection<T> AndAlso<T>(this WhereCollection<T> where, IWhereCollection<T> outro) where T : class, IModel, new()
         {
             where.Operador = Enums.Operador.And;
             where.Agrupar = new[] { outro };

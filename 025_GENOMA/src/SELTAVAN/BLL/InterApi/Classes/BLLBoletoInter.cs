@@ -84,7 +84,7 @@ namespace GENOMA.BLL.InterApi.Classes
                     ? null 
                     :  new BoletoInterMulta
                         {
-                            CodigoMultaWrapper = Config.TipoMultaBoleto,
+                            CodigoMultaWrapper = (TipoMultaBoletoInter)Config.TipoMultaBoleto,
                             Taxa = Config.Multa,
                             Valor = 0,
                             DataWrapper = titulo.Vencimento.AddDays(Config.Tolerancia+1)
@@ -93,7 +93,7 @@ namespace GENOMA.BLL.InterApi.Classes
                     ? null 
                     : new BoletoInterMora
                         {
-                            CodigoMoraWrapper = Config.TipoMoraBoleto,
+                            CodigoMoraWrapper = (TipoMoraBoletoInter)Config.TipoMoraBoleto,
                             Taxa = Config.Juros,
                             Valor = 0,
                             DataWrapper = titulo.Vencimento.AddDays(Config.Tolerancia+1)
@@ -141,7 +141,7 @@ namespace GENOMA.BLL.InterApi.Classes
         {
             // Saving to the cancel resource sends the cancellation rather than creating a slip.
             DataAccess.ExtraResource = CANCELAR_RESOURCE;
-            motivoCancelamento.MotivoCancelamentoWrapper = motivoCancelamento.MotivoCancelamentoWrapper ?? MotivoCancelamentoBoletoInter.Outros;
+            motivoCancelamento.MotivoCancelamentoWrapper = motivoCancelamento.MotivoCancelamentoWrapper ?? MotivoCancelamentoBoletoInter.Acertos;
             var boleto = Gravar(motivoCancelamento);
             // Situation and time are set locally from the request, not read back from the bank.
             boleto.SituacaoWrapper = SituacaoBoletoInter.Cancelado;
@@ -176,7 +176,7 @@ namespace GENOMA.BLL.InterApi.Classes
         {
             var motivo = new BoletoInterMotivoCancelamento();
             motivo.NossoNumero = nossoNumero;
-            motivo.MotivoCancelamentoWrapper = MotivoCancelamentoBoletoInter.Outros;
+            motivo.MotivoCancelamentoWrapper = MotivoCancelamentoBoletoInter.Acertos;
             return CancelarBoleto(motivo);
         }
 
@@ -187,7 +187,7 @@ namespace GENOMA.BLL.InterApi.Classes
         {            
             var motivo = new BoletoInterMotivoCancelamento();
             motivo.NossoNumero = boleto.NossoNumero;
-            motivo.MotivoCancelamentoWrapper = MotivoCancelamentoBoletoInter.Outros;
+            motivo.MotivoCancelamentoWrapper = MotivoCancelamentoBoletoInter.Acertos;
             var retorno = CancelarBoleto(motivo);
             retorno.ValorNominal = boleto.ValorBoleto;
             retorno.DataVencimentoWrapper = boleto.DataVencimentoBoleto;

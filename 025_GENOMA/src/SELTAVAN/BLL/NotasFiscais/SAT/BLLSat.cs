@@ -37,7 +37,7 @@ namespace GENOMA.BLL.NotasFiscais.SAT
             // instance.
             Dictionary<TiposEquipamentoSat, IBusinessComunicacaoSAT> equipamentos = new Dictionary<TiposEquipamentoSat, IBusinessComunicacaoSAT>
             {
-                { TiposEquipamentoSat.DLL_CPLUGPLUSDLL, new BLLSmartSatElgin() }
+                { TiposEquipamentoSat.SmartSatElgin, new BLLSmartSatElgin() }
             };
 
             // The indexer throws KeyNotFoundException when the configured model has no entry, so
