@@ -454,7 +454,7 @@ namespace GENOMA.BLL
         public List<Enderecos> EnderecosPorPessoa(long idPessoa)
         {
             DALEnderecos dados = new DALEnderecos();
-            return dados.EnderecosPorPessoa(idPessoa);
+            return dados.EnderecosPorPessoa(idPessoa, false);
         }
 
         /// <summary>
