@@ -367,7 +367,7 @@ namespace GENOMA.UserVendaRapida
                     _trataDif = f.TratamentoEscolhido;
 
                     // Verificar se foi opção 'Outras despesas' e zerar o resto dos detalhes do pagto
-                    if (_trataDif == TrataDiferenca.Despesa)
+                    if (_trataDif == TrataDiferenca.OutrasDespesas)
                     {
                         // The excess becomes "other expenses". Change already stored on the
                         // payment details is zeroed and TxOutras takes the absolute difference.
@@ -1063,7 +1063,7 @@ namespace GENOMA.UserVendaRapida
                     {
                         BLLPIX objPIX = new BLLPIX();
                         if (!Config.MiniImpressora)
-                            objPIX.ImpCompPIX_HTML(Titulo.idTitulo, GENOMA.Modelos.Enums.OrigemPIX.Titulo);
+                            objPIX.ImpCompPIX_HTML(Titulo.idTitulo, GENOMA.Modelos.Enums.OrigemPIX.Crediario);
                         else
                             objPIX.ImpCompPIX(Titulo.idTitulo, Config.ModeloMiniImpressora, LocalMiniImpressora.CadastroDeTitulo, Modelos.Enums.OrigemPIX.Crediario);
                     }
