@@ -10,6 +10,7 @@ namespace GENOMA.Tests.BLL
     /// Boleto do Banco do Brasil (convênio de 7 posições) montado por BLLTitulos.ObterObjBoleto, como
     /// ObterBoletoBancario faz antes de gravar: código de barras e linha digitável com seus dígitos.
     /// </summary>
+    [Collection("Util")]
     public class BoletoTests
     {
         static Titulos TituloBancoDoBrasil(DateTime vencimento) => new Titulos
