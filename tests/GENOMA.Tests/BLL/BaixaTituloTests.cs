@@ -10,7 +10,7 @@ namespace GENOMA.Tests.BLL
     /// sem saldo em aberto (valor + juros - desconto) ou com dinheiro sem local de baixa, a baixa é
     /// recusada antes de chegar ao banco.
     /// </summary>
-    [Collection("Util")]
+    [Collection("DAL")]
     public class BaixaTituloTests
     {
         [Theory]

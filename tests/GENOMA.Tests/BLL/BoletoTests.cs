@@ -10,7 +10,7 @@ namespace GENOMA.Tests.BLL
     /// Boleto do Banco do Brasil (convênio de 7 posições) montado por BLLTitulos.ObterObjBoleto, como
     /// ObterBoletoBancario faz antes de gravar: código de barras e linha digitável com seus dígitos.
     /// </summary>
-    [Collection("Util")]
+    [Collection("DAL")]
     public class BoletoTests
     {
         static Titulos TituloBancoDoBrasil(DateTime vencimento) => new Titulos
@@ -35,16 +35,19 @@ namespace GENOMA.Tests.BLL
         [InlineData(2024, 12, 20, "00195993600000150750000001234567000000004217", "00190.00009 01234.567004 00000.042176 5 99360000015075")]
         public void Boleto_BancoDoBrasil_CodigoDeBarrasELinhaDigitavel(int ano, int mes, int dia, string codigoBarras, string linhaDigitavel)
         {
-            Util.EmitentePadrao = new Emitentes { CNPJ = "11.222.333/0001-81", Logradouro = "RUA A", Bairro = "CENTRO", Cidade = "CAMPO GRANDE", CEP = "79000000", idEstado = "MS" };
-            Util.Config = new Configuracoes { Multa = 2m, Juros = 1m };
+            using (new EstadoUtil())
+            {
+                Util.EmitentePadrao = new Emitentes { CNPJ = "11.222.333/0001-81", Logradouro = "RUA A", Bairro = "CENTRO", Cidade = "CAMPO GRANDE", CEP = "79000000", idEstado = "MS" };
+                Util.Config = new Configuracoes { Multa = 2m, Juros = 1m };
 
-            Boleto boleto = new BLLTitulos().ObterObjBoleto(TituloBancoDoBrasil(new DateTime(ano, mes, dia)));
-            var bancario = new BoletoBancario { CodigoBanco = 1, Boleto = boleto };
-            bancario.Boleto.Valida();
+                Boleto boleto = new BLLTitulos().ObterObjBoleto(TituloBancoDoBrasil(new DateTime(ano, mes, dia)));
+                var bancario = new BoletoBancario { CodigoBanco = 1, Boleto = boleto };
+                bancario.Boleto.Valida();
 
-            Assert.Equal(codigoBarras, boleto.CodigoBarra.Codigo);
-            Assert.Equal(linhaDigitavel, boleto.CodigoBarra.LinhaDigitavel);
-            Assert.Equal("12345670000000042", boleto.NossoNumero);
+                Assert.Equal(codigoBarras, boleto.CodigoBarra.Codigo);
+                Assert.Equal(linhaDigitavel, boleto.CodigoBarra.LinhaDigitavel);
+                Assert.Equal("12345670000000042", boleto.NossoNumero);
+            }
         }
     }
 }
