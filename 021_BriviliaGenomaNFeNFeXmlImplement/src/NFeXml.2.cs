@@ -91,7 +91,7 @@ namespace Brivilia.GenomaNFe.NFeXml.Implementacao
                         {
                             // Each reference type maps to a different NFref child. Types not
                             // handled here are skipped silently.
-                            if (nfX.TipoDoc == TipoDFiscalRefNF.NotaFiscal)
+                            if (nfX.TipoDoc == TipoDFiscalRefNF.NF1)
                             {
                                 x.WriteLine("<NFref>");
                                 x.WriteLine("      <refNF>");
@@ -105,7 +105,7 @@ namespace Brivilia.GenomaNFe.NFeXml.Implementacao
                                 x.WriteLine("      </refNF>");
                                 x.WriteLine("</NFref>");
                             }
-                            else if (nfX.TipoDoc == TipoDFiscalRefNF.NotaProdutorRural)
+                            else if (nfX.TipoDoc == TipoDFiscalRefNF.NFP)
                             {
                                 x.WriteLine("<NFref>");
                                 x.WriteLine("      <refNFP>");
@@ -131,7 +131,7 @@ namespace Brivilia.GenomaNFe.NFeXml.Implementacao
                                 x.WriteLine("      </refNFP>");
                                 x.WriteLine("</NFref>");
                             }
-                            else if (nfX.TipoDoc == TipoDFiscalRefNF.NotaFiscalEletronica)
+                            else if (nfX.TipoDoc == TipoDFiscalRefNF.NFE)
                             {
                                 x.WriteLine("<NFref>");
                                 // Electronic invoices are referenced only by their access key.
@@ -333,7 +333,7 @@ namespace Brivilia.GenomaNFe.NFeXml.Implementacao
                         x.WriteLine("\t\t\t\t<xProd>" + zUtil.CortaTexto(zUtil.LimpaTexto(prod.Descricao.Replace("–", "-")), 120).Trim() + "</xProd>");
                         // NCM is left out only for items whose type is the service type.
                         // "00000000" pads it to eight digits, so 1012100 becomes "01012100".
-                        if (prod.Tipo != (int)TipoItemNCM.Serico)
+                        if (prod.Tipo != (int)TipoItem.Servico)
                             x.WriteLine("\t\t\t\t<NCM>" + prod.NCM.ToString("00000000") + "</NCM>");
                         if (prod.CEST > 0)
                             x.WriteLine("\t\t\t\t<CEST>" + prod.CEST.ToString().toCodigo(7) + "</CEST>");

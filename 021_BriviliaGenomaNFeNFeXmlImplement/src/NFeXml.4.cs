@@ -41,8 +41,8 @@ namespace Brivilia.GenomaNFe.NFeXml.Implementacao
         public void GerarDANFE(DocumentosFiscais objNFe, List<DocumentosFiscaisItens> produto, string pathPDF, List<DFeDuplicatas> Duplicatas)
         {
             var DuplicatasMod = objNFe.DFiscaisFaturaAvulsa?.OrderBy(x => x.Vencimento)?.ToList();
-            Font fontNormal = FontFactory.GetFont("Times-Roman", 6, Font.NORMAL, BaseColor.BLACK);
-            Font fontBold = FontFactory.GetFont("Times-Roman", 6, Font.BOLD, BaseColor.BLACK);
+            Font fontNormal = FontFactory.GetFont("Times-Roman", 6, Font.NORMAL, BaseColor.Black);
+            Font fontBold = FontFactory.GetFont("Times-Roman", 6, Font.BOLD, BaseColor.Black);
             BaseColor sombreado = new BaseColor(211, 211, 211);
 
             // With no items passed in, the items held on the document are used instead.
@@ -350,7 +350,7 @@ namespace Brivilia.GenomaNFe.NFeXml.Implementacao
 
             // Only the last row on the final page is stretched to the bottom margin, so the column
             // lines reach the footer there. Rows on earlier pages are not stretched.
-            produtos.SetExtendLastRow(false, true);
+            produtos.ExtendLastRow = true;
 
             // This first pass exists only to count pages. The second pass must use the same page
             // size, margins and table, or the count it prints may not match the real number of

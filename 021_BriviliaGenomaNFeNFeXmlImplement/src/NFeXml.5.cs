@@ -1,6 +1,3 @@
-using Brivilia.GenomaNFe.Auxiliar.Implementacao;
-using Brivilia.GenomaNFe.Auxiliar.Interface;
-using Brivilia.GenomaNFe.BLL;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System.Collections.Generic;

@@ -38,12 +38,12 @@ namespace Brivilia.GenomaNFe.NFeXml.Implementacao
 
                 // Fonts are looked up on each page. All text uses Times-Roman at 6 to 8 points, so
                 // the header fits in the fixed heights below.
-                var _fonte6 = FontFactory.GetFont("Times-Roman", 6, Font.NORMAL, BaseColor.BLACK);
-                var _fonte6N = FontFactory.GetFont("Times-Roman", 6, Font.BOLD, BaseColor.BLACK);
-                var _fonte7 = FontFactory.GetFont("Times-Roman", 7, Font.NORMAL, BaseColor.BLACK);
-                var _fonte7N = FontFactory.GetFont("Times-Roman", 7, Font.BOLD, BaseColor.BLACK);
-                var _fonte8 = FontFactory.GetFont("Times-Roman", 8, Font.NORMAL, BaseColor.BLACK);
-                var _fonte8N = FontFactory.GetFont("Times-Roman", 8, Font.BOLD, BaseColor.BLACK);
+                var _fonte6 = FontFactory.GetFont("Times-Roman", 6, Font.NORMAL, BaseColor.Black);
+                var _fonte6N = FontFactory.GetFont("Times-Roman", 6, Font.BOLD, BaseColor.Black);
+                var _fonte7 = FontFactory.GetFont("Times-Roman", 7, Font.NORMAL, BaseColor.Black);
+                var _fonte7N = FontFactory.GetFont("Times-Roman", 7, Font.BOLD, BaseColor.Black);
+                var _fonte8 = FontFactory.GetFont("Times-Roman", 8, Font.NORMAL, BaseColor.Black);
+                var _fonte8N = FontFactory.GetFont("Times-Roman", 8, Font.BOLD, BaseColor.Black);
 
                 var bc_colunasHeader = new BaseColor(211, 211, 211);
 
@@ -319,17 +319,9 @@ namespace Brivilia.GenomaNFe.NFeXml.Implementacao
                 codigoBarras.Code = objNFe.ChaveNFe;
                 codigoBarras.BarHeight = 55f;
 
-                // The barcode is drawn as a System.Drawing bitmap, saved as PNG into memory, and
-                // loaded into iText from those bytes. A null or empty key fails while the barcode
-                // is being built.
-                var objBitMap = new Bitmap(codigoBarras.CreateDrawingImage(Color.Black, Color.White));
-                var stream = new MemoryStream();
-                objBitMap.Save(stream, ImageFormat.Png);
-
-                var img = Image.GetInstance(stream.ToArray());
-                // ToArray has already copied the bytes, so the stream can be disposed before the
-                // image is used.
-                stream.Dispose();
+                // The barcode is drawn by iText on the page's content. A null or empty key fails
+                // while the barcode is being built.
+                var img = codigoBarras.CreateImageWithBarcode(writer.DirectContent, BaseColor.Black, BaseColor.White);
 
                 var p_6_1 = new Paragraph("CONTROLE DO FISCO", _fonte6);
                 p_6_1.Alignment = Element.ALIGN_CENTER;
@@ -1488,7 +1480,7 @@ namespace Brivilia.GenomaNFe.NFeXml.Implementacao
                     // spans the page.
                     var baseFont = BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, true);
                     cb.BeginText();
-                    cb.SetColorFill(BaseColor.DARK_GRAY);
+                    cb.SetColorFill(BaseColor.DarkGray);
                     cb.SetFontAndSize(baseFont, 90);
                     cb.ShowTextAligned(Element.ALIGN_CENTER, tipoOperacao, X, Y, angle);
                     cb.EndText();

@@ -4,15 +4,11 @@ using System.Security.Cryptography.Xml;
 using System.Security.Cryptography.X509Certificates;
 using System.IO;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
-using GENOMA.Modelos.Helpers;
 using static GENOMA.Modelos.Util;
-using BLL.NFe;
 using System.Collections.Generic;
 using GENOMA.Modelos;
 using System.Xml.XPath;
 using System.Xml.Schema;
-using Brivilia.GenomaNFe.NFeXml.Dominio;
-using NFe;
 
 namespace Brivilia.GenomaNFe.NFeXml.Implementacao
 {

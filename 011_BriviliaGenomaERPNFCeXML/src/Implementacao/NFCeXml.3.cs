@@ -18,9 +18,6 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
 {
     public partial class NFCeXml
     {
-        private readonly X509Certificate2 certificado;
-        private readonly string ufEmitente;
-        private readonly string caminhoXSD;
 
         /// <summary>
         /// Assina a NFC-e gerada, inclui o QR Code e grava o XML assinado.

@@ -4,18 +4,13 @@ using System.IO;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using GENOMA.Modelos;
-using Brivilia.ErpCore.Implementacao;
-using GENOMA.Modelos.Auxiliar;
 using static GENOMA.Modelos.Util;
 using Brivilia.GenomaERP.NFCeXML.Classes;
-using GENOMA.Modelos.Contabilidades;
-using GENOMA.Regras.DadosPadroes.Notificacoes;
 
 namespace Brivilia.GenomaERP.NFCeXML.Implementacao
 {
     public partial class NFCeXml
     {
-        private readonly string caminhoLogo;
 
         /// <summary>
         /// Writes the A4 invoice PDF into a per-month folder and returns its full path.

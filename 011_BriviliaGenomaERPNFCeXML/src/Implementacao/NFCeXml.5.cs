@@ -5,11 +5,10 @@ using System.Text;
 using Brivilia.GenomaERP.NFCeXML.Classes;
 using GENOMA.Modelos;
 using static GENOMA.Modelos.Util;
-using BLL.Util;
 using System.Windows.Forms;
 using System.IO;
 using Auxiliar;
-using InterfaceEpsonNF = Epson.InterfaceEpsonNF;
+using InterfaceEpsonNF = InterfaceEpson;
 
 using Vip.Printer;
 
@@ -17,7 +16,6 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
 {
     public partial class NFCeXml
     {
-        private readonly string caminhoLogo;
 
         public void Epson(GENOMA.Modelos.DocumentosFiscais nfce, bool segundaVia = false)
         {

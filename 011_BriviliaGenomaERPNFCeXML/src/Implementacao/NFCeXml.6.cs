@@ -10,14 +10,12 @@ using System.Windows.Forms;
 using Brivilia.GenomaERP.NFCeXML.Classes;
 using GENOMA.Modelos;
 using static GENOMA.Modelos.Util;
-using GENOMA.BLL.Util;
 
 
 namespace Brivilia.GenomaERP.NFCeXML.Implementacao
 {
-    public class NFCeXml
+    public partial class NFCeXml
     {
-        readonly string caminhoLogo;
 
         public void Daruma(DocumentosFiscais nfce, bool segundaVia = false)
         {
