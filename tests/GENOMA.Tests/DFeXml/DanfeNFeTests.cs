@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using Brivilia.GenomaNFe.NFeXml.Implementacao;
+using GENOMA.Modelos;
+using iTextSharp.text.pdf;
+using Xunit;
+
+namespace GENOMA.Tests.DFeXml
+{
+    // DANFE of an NF-e (021) drawn from a document built here, as the invoice screen prints it.
+    public class DanfeNFeTests
+    {
+        [Fact]
+        public void DanfeTrazCabecalhoEItensDaNota()
+        {
+            var emitente = new Emitentes
+            {
+                RazaoSocial = "OFICINA SAO JORGE LTDA",
+                CNPJ = "11.222.333/0001-81",
+                IE = "28.123.456-7",
+                Logradouro = "RUA DAS PALMEIRAS",
+                Numero = "100",
+                Bairro = "CENTRO",
+                Cidade = "CAMPO GRANDE",
+                idEstado = "MS",
+                CEP = "79002-000",
+                Fone = "(67) 3333-4444",
+                nfeConfig = new NFeConfig { tpImp = 1, tpAmb = 2, DanfeCanhoto = "S" }
+            };
+            Util.EmitentePadrao = emitente;
+            Util.Config = new Configuracoes();
+
+            var nota = new DocumentosFiscais
+            {
+                Tipo = "N",
+                Modelo = "55",
+                Serie = "1",
+                Numero = 4321,
+                cNF = "12345678",
+                TipoEmissao = 1,
+                Emissao = new DateTime(2026, 12, 14, 10, 30, 0),
+                EmitenteUF = "50",
+                EmitenteCNPJ = "11222333000181",
+                Status = "AU",
+                ProtAutorizacao = "150260000012345",
+                Natureza = "VENDA DE MERCADORIA",
+                TipoOperacao = 1,
+                DataSaida = new DateTime(2026, 12, 14),
+                HoraSaida = new TimeSpan(11, 0, 0),
+                Nome = "MARIA DAS DORES",
+                CPFCNPJ = "123.456.789-09",
+                TotalProdutos = 150m,
+                TotalNota = 150m,
+                Itens = new List<DocumentosFiscaisItens>()
+            };
+            var itens = new List<DocumentosFiscaisItens>
+            {
+                new DocumentosFiscaisItens
+                {
+                    cProd = "PNEU175", Descricao = "PNEU ARO 14 175/70", NCM = 40111000, idTabelaA = "0", idTabelaB = "102",
+                    CFOP = 5102, UnidComercial = "UN", QtdeComercial = 2, VUnitComercial = 75m, ValorTotal = 150m
+                }
+            };
+
+            string pdf = Path.Combine(Path.GetTempPath(), "danfe_" + Guid.NewGuid().ToString("N") + ".pdf");
+            new NFeXml(emitente).GerarDANFE(nota, itens, pdf, new List<DFeDuplicatas>());
+
+            var leitor = new PdfReader(pdf);
+            Assert.Equal(1, leitor.NumberOfPages);
+            string pagina = Encoding.GetEncoding(1252).GetString(leitor.GetPageContent(1));
+            Assert.Contains("PNEU ARO 14 175/70", pagina);
+            Assert.Contains("OFICINA SAO JORGE LTDA", pagina);
+            // Homologation (tpAmb 2): the recipient's name gives way to the no-fiscal-value notice.
+            Assert.Contains("NF-e EMITIDA EM AMBIENTE DE HOMOLOGAÇÃO - SEM VALOR FISCAL", pagina);
+            Assert.DoesNotContain("MARIA DAS DORES", pagina);
+        }
+    }
+}
