@@ -6,6 +6,12 @@ namespace Vip.Printer.Enums
         Epson
     }
 
+    // Tamanho do módulo do QR Code, em pontos.
+    public enum QrCodeSize
+    {
+        Big = 8
+    }
+
     public enum PrinterModeState
     {
         On,

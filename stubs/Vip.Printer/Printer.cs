@@ -36,6 +36,8 @@ namespace Vip.Printer
             Comando(LF);
         }
 
+        public void NewLine() => Comando(LF);
+
         public void NewLines(int lines)
         {
             for (int i = 0; i < lines; i++) Comando(LF);
@@ -65,6 +67,19 @@ namespace Vip.Printer
             Comando(GS, (byte)'h', 50, GS, (byte)'w', 2, GS, (byte)'H', 0, GS, (byte)'k', 73, (byte)dados.Length);
             buffer.AddRange(dados);
             Comando(LF);
+        }
+
+        public void QrCode(string code, QrCodeSize size)
+        {
+            // GS ( k: modelo 2, tamanho do módulo, correção L, grava os dados e imprime
+            byte[] dados = texto.GetBytes(code ?? string.Empty);
+            int n = dados.Length + 3;
+            Comando(GS, (byte)'(', (byte)'k', 4, 0, 49, 65, 50, 0);
+            Comando(GS, (byte)'(', (byte)'k', 3, 0, 49, 67, (byte)size);
+            Comando(GS, (byte)'(', (byte)'k', 3, 0, 49, 69, 48);
+            Comando(GS, (byte)'(', (byte)'k', (byte)(n % 256), (byte)(n / 256), 49, 80, 48);
+            buffer.AddRange(dados);
+            Comando(GS, (byte)'(', (byte)'k', 3, 0, 49, 81, 48, LF);
         }
 
         public void PrintDocument(int copies = 1)

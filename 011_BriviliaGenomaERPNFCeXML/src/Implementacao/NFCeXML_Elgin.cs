@@ -1,4 +1,5 @@
 using GENOMA.Modelos;
+using Auxiliar;
 using static GENOMA.Modelos.Util;
 using System;
 using System.Collections.Generic;
@@ -19,7 +20,7 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
         {
             // Maps the configured vQRCode text to the enum. "1" gives ver100, "2" gives ver2, and
             // any other value, including empty or null, falls to ver3.
-            VersaoQrCode versao = (VersaoQrCode)(Config.nfceConfig.vQRCode == "1" ? (int)VersaoQrCode.ver100 : Config.nfceConfig.vQRCode == "2" ? (int)VersaoQrCode.ver2 : (int)VersaoQrCode.ver3);
+            VersaoQrCode versao = (VersaoQrCode)(Config.nfceConfig.vQRCode == "1" ? (int)VersaoQrCode.Versao100 : Config.nfceConfig.vQRCode == "2" ? (int)VersaoQrCode.Versao2 : (int)VersaoQrCode.Versao3);
             string qrCode = nfce.QRCode;
             // Enum.Parse throws ArgumentException if EmitenteUF does not match an Estados member,
             // ignoring case. This happens before the printer is opened, so a bad UF prints
@@ -45,13 +46,13 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
             // Initialization must come before any text so that each receipt starts from the
             // printer's default state.
             FuncoesElgin.InicializaImpressora();
-            FuncoesElgin.ImpressaoTexto(EmitentePadrao.NomeFantasia.ToSemAcento().ToUpper(), Alinhamento.ESQUERDA, Fonte.FONTE_A, 0);
+            FuncoesElgin.ImpressaoTexto(zUtil.ToSemAcento(EmitentePadrao.NomeFantasia).ToUpper(), Alinhamento.ESQUERDA, Fonte.FONTE_A, 0);
             FuncoesElgin.AvancaPapel(1);
-            FuncoesElgin.ImpressaoTexto(EmitentePadrao.RazaoSocial.ToSemAcento().ToUpper(), Alinhamento.ESQUERDA, Fonte.FONTE_MINI, 0);
+            FuncoesElgin.ImpressaoTexto(zUtil.ToSemAcento(EmitentePadrao.RazaoSocial).ToUpper(), Alinhamento.ESQUERDA, Fonte.FONTE_MINI, 0);
             FuncoesElgin.AvancaPapel(1);
-            FuncoesElgin.ImpressaoTexto((EmitentePadrao.Logradouro + ", " + EmitentePadrao.Numero + ", " + EmitentePadrao.Bairro).ToSemAcento(), Alinhamento.ESQUERDA, Fonte.FONTE_MINI, 0);
+            FuncoesElgin.ImpressaoTexto(zUtil.ToSemAcento(EmitentePadrao.Logradouro + ", " + EmitentePadrao.Numero + ", " + EmitentePadrao.Bairro), Alinhamento.ESQUERDA, Fonte.FONTE_MINI, 0);
             FuncoesElgin.AvancaPapel(1);
-            FuncoesElgin.ImpressaoTexto((EmitentePadrao.Cidade + "-" + EmitentePadrao.idEstado + " Fone: " + EmitentePadrao.Fone).ToSemAcento(), Alinhamento.ESQUERDA, Fonte.FONTE_MINI, 0);
+            FuncoesElgin.ImpressaoTexto(zUtil.ToSemAcento(EmitentePadrao.Cidade + "-" + EmitentePadrao.idEstado + " Fone: " + EmitentePadrao.Fone), Alinhamento.ESQUERDA, Fonte.FONTE_MINI, 0);
             FuncoesElgin.AvancaPapel(1);
             FuncoesElgin.ImpressaoTexto("CNPJ: " + EmitentePadrao.CNPJ + " IE: " + EmitentePadrao.IE, Alinhamento.ESQUERDA, Fonte.FONTE_MINI, 0);
             FuncoesElgin.AvancaPapel(1);
@@ -154,7 +155,7 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
                 int cen53 = (53 - strTotDesc.Length);
                 // "Qtde Total Itens" is 16 characters, plus 45 spaces, plus 3 digits from
                 // ToCodigo(3), which makes 64.
-                FuncoesElgin.ImpressaoTexto("Qtde Total Itens" + new string(' ', 45) + nfce.Itens.Count.ToString().ToCodigo(3), Alinhamento.ESQUERDA, Fonte.FONTE_MINI, 0);
+                FuncoesElgin.ImpressaoTexto("Qtde Total Itens" + new string(' ', 45) + nfce.Itens.Count.ToString().toCodigo(3), Alinhamento.ESQUERDA, Fonte.FONTE_MINI, 0);
                 FuncoesElgin.AvancaPapel(1);
                 FuncoesElgin.ImpressaoTexto("Valor Total R$" + new string(' ', cen50) + imprimeVlrTotNfe, Alinhamento.ESQUERDA, Fonte.FONTE_MINI, 0);
                 FuncoesElgin.AvancaPapel(1);
@@ -244,7 +245,7 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
                 {
                     // Exactly 11 digits after stripping non-numeric characters is labeled CPF. Any
                     // other length, including 14, is labeled CNPJ.
-                    string doc = (nfce.CPFCNPJ.ToNumeros().Length == 11) ? "CPF" : "CNPJ";
+                    string doc = (nfce.CPFCNPJ.toNumeros().Length == 11) ? "CPF" : "CNPJ";
 
                     FuncoesElgin.ImpressaoTexto(doc + " " + nfce.CPFCNPJ + " " + nfce.Nome, Alinhamento.CENTRO, Fonte.FONTE_MINI, 0);
                     FuncoesElgin.AvancaPapel(1);
@@ -255,7 +256,7 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
                 }
                 else if (!string.IsNullOrEmpty(nfce.CPFCNPJ))
                 {
-                    string doc = (nfce.CPFCNPJ.ToNumeros().Length == 11) ? "CPF" : "CNPJ";
+                    string doc = (nfce.CPFCNPJ.toNumeros().Length == 11) ? "CPF" : "CNPJ";
                     resultado = FuncoesElgin.ImpressaoTexto(doc + ": " + nfce.CPFCNPJ, Alinhamento.CENTRO, Fonte.FONTE_MINI, 0);
                     resultado = FuncoesElgin.AvancaPapel(1);
                 }
@@ -277,7 +278,7 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
                 }
 
                 // Número — Série — Data de Emissão
-                FuncoesElgin.ImpressaoTexto("NFC-e n. " + nfce.Numero.ToString("000000000") + " Serie " + nfce.Serie.ToCodigo(3) + " " + nfce.Emissao.ToString("dd/MM/yyyy HH:mm:ss"), Alinhamento.CENTRO, Fonte.FONTE_MINI, 0);
+                FuncoesElgin.ImpressaoTexto("NFC-e n. " + nfce.Numero.ToString("000000000") + " Serie " + nfce.Serie.toCodigo(3) + " " + nfce.Emissao.ToString("dd/MM/yyyy HH:mm:ss"), Alinhamento.CENTRO, Fonte.FONTE_MINI, 0);
                 FuncoesElgin.AvancaPapel(1);
 
                 // entrar em contingência 
@@ -304,7 +305,7 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
             else
             {
                 // Número — Série — Data de Emissão
-                FuncoesElgin.ImpressaoTexto("NFC-e n. " + nfce.Numero.ToString("000000000") + " Serie " + nfce.Serie.ToCodigo(3) + " " + nfce.Emissao.ToString("dd/MM/yyyy HH:mm:ss"), Alinhamento.CENTRO, Fonte.FONTE_MINI, 0);
+                FuncoesElgin.ImpressaoTexto("NFC-e n. " + nfce.Numero.ToString("000000000") + " Serie " + nfce.Serie.toCodigo(3) + " " + nfce.Emissao.ToString("dd/MM/yyyy HH:mm:ss"), Alinhamento.CENTRO, Fonte.FONTE_MINI, 0);
                 FuncoesElgin.AvancaPapel(1);
 
                 // Número de Protocolo
@@ -413,11 +414,11 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
                     resultado = FuncoesElgin.AbreConexaoImpressora(1, "i8", "USB", 0);
 
                 FuncoesElgin.InicializaImpressora();
-                resultado = FuncoesElgin.ImpressaoTexto(EmitentePadrao.RazaoSocial.ToSemAcento().ToUpper(), Alinhamento.ESQUERDA, Fonte.FONTE_MINI, 0);
+                resultado = FuncoesElgin.ImpressaoTexto(zUtil.ToSemAcento(EmitentePadrao.RazaoSocial).ToUpper(), Alinhamento.ESQUERDA, Fonte.FONTE_MINI, 0);
                 resultado = FuncoesElgin.AvancaPapel(1);
-                resultado = FuncoesElgin.ImpressaoTexto((EmitentePadrao.Logradouro + ", " + EmitentePadrao.Numero + ", " + EmitentePadrao.Bairro).ToSemAcento(), Alinhamento.ESQUERDA, Fonte.FONTE_MINI, 0);
+                resultado = FuncoesElgin.ImpressaoTexto(zUtil.ToSemAcento(EmitentePadrao.Logradouro + ", " + EmitentePadrao.Numero + ", " + EmitentePadrao.Bairro), Alinhamento.ESQUERDA, Fonte.FONTE_MINI, 0);
                 resultado = FuncoesElgin.AvancaPapel(1);
-                resultado = FuncoesElgin.ImpressaoTexto((EmitentePadrao.Cidade + "-" + EmitentePadrao.idEstado + " Fone: " + EmitentePadrao.Fone).ToSemAcento(), Alinhamento.ESQUERDA, Fonte.FONTE_MINI, 0);
+                resultado = FuncoesElgin.ImpressaoTexto(zUtil.ToSemAcento(EmitentePadrao.Cidade + "-" + EmitentePadrao.idEstado + " Fone: " + EmitentePadrao.Fone), Alinhamento.ESQUERDA, Fonte.FONTE_MINI, 0);
                 resultado = FuncoesElgin.AvancaPapel(1);
                 resultado = FuncoesElgin.ImpressaoTexto("CNPJ: " + EmitentePadrao.CNPJ + " IE: " + EmitentePadrao.IE, Alinhamento.ESQUERDA, Fonte.FONTE_MINI, 0);
                 resultado = FuncoesElgin.AvancaPapel(1);

@@ -253,7 +253,7 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
                         xml.WriteLine(@"				<cProd>" + cProd + @"</cProd>");
                         // An EAN that fails validation is written as "SEM GTIN" instead of being
                         // left empty. The same rule applies to cEANTrib at 218.
-                        xml.WriteLine(@"				<cEAN>" + (!Brivilia.Auxiliar.Verificar.isEAN(itens.EANComercial, false) ? "SEM GTIN" : itens.EANComercial) + @"</cEAN>");
+                        xml.WriteLine(@"				<cEAN>" + (!Auxiliar.Verificar.isEAN(itens.EANComercial, false) ? "SEM GTIN" : itens.EANComercial) + @"</cEAN>");
                         // In homologation only the first item's description becomes the test text.
                         // Later items keep their own descriptions.
                         if (Config.nfceConfig.tpAmb == 2 && item == 1)
@@ -275,7 +275,7 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
                         xml.WriteLine(@"				<qCom>" + zUtil.FormataValor(itens.QtdeComercial.ToString(), 4) + @"</qCom>");
                         xml.WriteLine(@"				<vUnCom>" + zUtil.FormataValor(itens.VUnitComercial.ToString(), 10) + @"</vUnCom>");
                         xml.WriteLine(@"				<vProd>" + zUtil.FormataValor(itens.ValorTotal.ToString(), 2) + @"</vProd>");
-                        xml.WriteLine(@"				<cEANTrib>" + (!Brivilia.Auxiliar.Verificar.isEAN(itens.EANTributavel, false) ? "SEM GTIN" : itens.EANTributavel) + @"</cEANTrib>");
+                        xml.WriteLine(@"				<cEANTrib>" + (!Auxiliar.Verificar.isEAN(itens.EANTributavel, false) ? "SEM GTIN" : itens.EANTributavel) + @"</cEANTrib>");
                         // A blank taxable unit falls back to the commercial unit. Both are trimmed
                         // and upper-cased.
                         if (!string.IsNullOrEmpty(itens.UnidTributavel))

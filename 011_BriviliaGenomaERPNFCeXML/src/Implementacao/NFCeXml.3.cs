@@ -46,7 +46,7 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
                 {
                     // Only the setting "1" selects QR code version 1.00. Any other value selects
                     // 2.00.
-                    VersaoQrCode _vQrCode = ((Config.nfceConfig.vQRCode == "1") ? VersaoQrCode.Versao100 : VersaoQrCode.Versao200);
+                    VersaoQrCode _vQrCode = ((Config.nfceConfig.vQRCode == "1") ? VersaoQrCode.Versao100 : VersaoQrCode.Versao2);
 
                     string caminhonfe = caminhoXML + @"\Arquivos\Assinados\" + nfce.ChaveNFe + ".xml";
                     // A previous signed file for the same key is removed before rewriting.

@@ -21,7 +21,7 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
             VersaoQrCode versaoQr;
             // A vQRCode of "1" or "2" picks that version. Any other value, including null, falls
             // back to version 3.
-            if (Config.nfceConfig.vQRCode == "1") versaoQr = VersaoQrCode.Versao1;
+            if (Config.nfceConfig.vQRCode == "1") versaoQr = VersaoQrCode.Versao100;
             else if (Config.nfceConfig.vQRCode == "2") versaoQr = VersaoQrCode.Versao2;
             else  versaoQr = VersaoQrCode.Versao3;
 
@@ -35,15 +35,15 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
 
             string urlQRCode = ExtinfNFeSupl.ObterUrlConsulta(versaoQr);
 
-            Font fonte = FontFactory.GetFont("Times-Roman", 6, BaseColor.BLACK);
-            Font fonteNegritoPe = FontFactory.GetFont("Times-Roman", 6, Font.BOLD, BaseColor.BLACK);
-            Font fonteRodape = FontFactory.GetFont("Times-Roman", 7, BaseColor.BLACK);
-            Font fonteDados = FontFactory.GetFont("Times-Roman", 8, BaseColor.BLACK);
-            Font fonteDadosN = FontFactory.GetFont("Times-Roman", 8, Font.BOLD, BaseColor.BLACK);
-            Font fonteTitulo = FontFactory.GetFont("Times-Roman", 10, BaseColor.BLACK);
+            Font fonte = FontFactory.GetFont("Times-Roman", 6, BaseColor.Black);
+            Font fonteNegritoPe = FontFactory.GetFont("Times-Roman", 6, Font.BOLD, BaseColor.Black);
+            Font fonteRodape = FontFactory.GetFont("Times-Roman", 7, BaseColor.Black);
+            Font fonteDados = FontFactory.GetFont("Times-Roman", 8, BaseColor.Black);
+            Font fonteDadosN = FontFactory.GetFont("Times-Roman", 8, Font.BOLD, BaseColor.Black);
+            Font fonteTitulo = FontFactory.GetFont("Times-Roman", 10, BaseColor.Black);
             // Style 1 is bold. Cancelled notes use 14pt so the cancellation protocol and date
             // stand out, and other notes use 8pt.
-            Font fonteCanc = FontFactory.GetFont("Times-Roman", nfce.Status == "CA" ? 14 : 8, 1, BaseColor.BLACK);
+            Font fonteCanc = FontFactory.GetFont("Times-Roman", nfce.Status == "CA" ? 14 : 8, 1, BaseColor.Black);
             BaseColor backColor = new BaseColor(211, 211, 211);
 
             // Margens
@@ -369,17 +369,9 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
             code128.GenerateChecksum = true;
             code128.Code = nfce.ChaveNFe;
 
-            // The barcode is rendered as a System.Drawing image and saved as PNG bytes so
-            // iTextSharp can embed it as an image.
-            var bit = new System.Drawing.Bitmap(code128.CreateDrawingImage(System.Drawing.Color.Black, System.Drawing.Color.White));
-
-            using (MemoryStream memoryStream1 = new MemoryStream())
-            {
-                bit.Save(memoryStream1, ImageFormat.Png);
-
-                Image imgBarraC = Image.GetInstance(memoryStream1.ToArray());
-                cellBarras.AddElement(imgBarraC);
-            }
+            // The barcode is drawn by iTextSharp as an image.
+            Image imgBarraC = code128.CreateImageWithBarcode(writer.DirectContent, BaseColor.Black, BaseColor.White);
+            cellBarras.AddElement(imgBarraC);
 
             PdfPCell cellChave = new PdfPCell(new Paragraph($"Chave: {nfce.ChaveNFe}", fonteDados));
             cellChave.Colspan = 2;
@@ -523,8 +515,8 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
 
             // The QR content is taken as-is from nfce.QRCode. The image is scaled to at most
             // 110x110 points and centred by the left padding.
-            var barcodeQRCode = new BarcodeQRCode(nfce.QRCode, 1, 1, null);
-            Image imgQrCode = barcodeQRCode.GetImage();
+            var barcodeQRCode = new QRCoder.PngByteQRCode(new QRCoder.QRCodeGenerator().CreateQrCode(nfce.QRCode, QRCoder.QRCodeGenerator.ECCLevel.L));
+            Image imgQrCode = Image.GetInstance(barcodeQRCode.GetGraphic(1));
             imgQrCode.ScaleToFit(110f, 110f);
             
             cellQrCode.AddElement(imgQrCode);

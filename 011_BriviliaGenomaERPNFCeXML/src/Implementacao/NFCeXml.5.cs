@@ -92,8 +92,8 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
                         string vUnitItem = string.Format("{0:#,0.00}", item.VUnitComercial);
                         int espaco2 = 13 - vUnitItem.Length;
 
-                        txtprint.Append("<c>" + (item.idDFiscalItem.ToString()).ToCodigo(3) + "  </c>"); // ITEM
-                        txtprint.Append("<c>" + (item.idItem.ToString()).ToCodigo(13) + " </c>"); // CÓDIGO
+                        txtprint.Append("<c>" + (item.idDFiscalItem.ToString()).toCodigo(3) + "  </c>"); // ITEM
+                        txtprint.Append("<c>" + (item.idItem.ToString()).toCodigo(13) + " </c>"); // CÓDIGO
                         txtprint.Append("<c>" + descItem + "</c>\n"); // DESCRICAO
                         txtprint.Append("<c>" + new string(' ', espaco) + qtdItem + " X</c>"); // QTDE
                         txtprint.Append("<c>" + new string(' ', espaco2) + vUnitItem + "</c>"); // UNITARIO
@@ -140,7 +140,7 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
                 int espaco2_ = 53 - totalDesconto.Length;
 
                 // 16 + 45 + 3 digits = 64. Counts above 999 overflow the 3-digit field.
-                txtprint.Append("<c>Qtde Total Itens" + new string(' ', 45) + nfce.Itens.Count.ToString().ToCodigo(3) + "</c>\n");
+                txtprint.Append("<c>Qtde Total Itens" + new string(' ', 45) + nfce.Itens.Count.ToString().toCodigo(3) + "</c>\n");
                 txtprint.Append("<c>Valor Total R$" + new string(' ', espaco1) + "<b>" + totalProdutos + "</b></c>\n");
                 txtprint.Append("<c>Desconto R$" + new string(' ', espaco2_) + totalDesconto + "</c>\n");
                 if (nfce.OutrasDespesas > 0)
@@ -207,13 +207,13 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
                 {
                     // Exactly 11 digits after stripping non-digits is labelled CPF. Any other
                     // length is labelled CNPJ.
-                    var cDoc = nfce.CPFCNPJ.ToNumeros().Length == 11 ? "CPF" : "CNPJ";
+                    var cDoc = nfce.CPFCNPJ.toNumeros().Length == 11 ? "CPF" : "CNPJ";
                     txtprint.Append("<ce><c>" + cDoc + " " + nfce.CPFCNPJ + " " + nfce.Nome + "</c></ce>\n");
                     txtprint.Append("<ce><c>" + nfce.Logradouro + ", " + nfce.NumEndereco + ", " + nfce.Bairro + "</c></ce>\n");
                     txtprint.Append("<ce><c>" + nfce.Cidade + "-" + nfce.UF + "</c></ce>\n");
                 }
                 else if (!string.IsNullOrEmpty(nfce.CPFCNPJ))
-                    txtprint.Append("<ce><c>" + (nfce.CPFCNPJ.ToNumeros().Length == 11 ? "CPF" : "CNPJ") + ": " + nfce.CPFCNPJ + "</c></ce>\n");
+                    txtprint.Append("<ce><c>" + (nfce.CPFCNPJ.toNumeros().Length == 11 ? "CPF" : "CNPJ") + ": " + nfce.CPFCNPJ + "</c></ce>\n");
                 else
                     txtprint.Append("<ce><c>CONSUMIDOR NÃO IDENTIFICADO</c></ce>\n");
                 // The homologation banner is framed by 48-dash rules.
@@ -225,7 +225,7 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
                     txtprint.Append(("").PadLeft(48, '-'));
                     txtprint.Append("\n");
                 }
-                txtprint.Append("<ce><c><b>NFC-e nº</b> " + nfce.Numero.ToString().ToCodigo(9) + " <b>Série</b> " + nfce.Serie.ToCodigo(3) + " " + nfce.Emissao.ToString("dd/MM/yyyy HH:mm:ss") + "</c></ce>\n");
+                txtprint.Append("<ce><c><b>NFC-e nº</b> " + nfce.Numero.ToString().toCodigo(9) + " <b>Série</b> " + nfce.Serie.toCodigo(3) + " " + nfce.Emissao.ToString("dd/MM/yyyy HH:mm:ss") + "</c></ce>\n");
                 if (nfce.TipoEmissao == 9 && string.IsNullOrEmpty(nfce.ProtAutorizacao))
                 {
                     txtprint.Append("<ce><n><b>EMITIDA EM CONTINGÊNCIA</b></n></ce>\n");
@@ -250,7 +250,7 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
             }
             else
             {
-                txtprint.Append("<ce><c><b>NFC-e nº</b> " + nfce.Numero.ToString().ToCodigo(9) + " <b>Série</b> " + nfce.Serie.ToCodigo(3) + " " + nfce.Emissao.ToString("dd/MM/yyyy HH:mm:ss") + "</c></ce>\n");
+                txtprint.Append("<ce><c><b>NFC-e nº</b> " + nfce.Numero.ToString().toCodigo(9) + " <b>Série</b> " + nfce.Serie.toCodigo(3) + " " + nfce.Emissao.ToString("dd/MM/yyyy HH:mm:ss") + "</c></ce>\n");
                 txtprint.Append("<ce><c><b>Protocolo de Cancelamento:</b> " + nfce.ProtCancelamento + "</c></ce>\n");
                 // Likewise, a cancelled note needs DataCancelamento set, or .Value throws.
                 txtprint.Append("<ce><c><b>Data de Cancelamento:</b> " + nfce.DataCancelamento.Value.ToString("dd/MM/yyyy HH:mm:ss") + "</c></ce>\n");
@@ -475,10 +475,10 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
 
                         string vTotItem = string.Format("{0:#,0.00}", item.ValorTotal + item.Outros - item.DescontoTotal);
 
-                        string f1 = (item.idDFiscalItem.ToString()).ToCodigo(3);  // ITEM
-                        string f2 = (item.idItem.ToString()).ToCodigo(13);  // CÓDIGO
+                        string f1 = (item.idDFiscalItem.ToString()).toCodigo(3);  // ITEM
+                        string f2 = (item.idItem.ToString()).toCodigo(13);  // CÓDIGO
                         // Accents are removed for this printer.
-                        string f3 = descItem.ToSemAcento(); // DESCRICAO
+                        string f3 = zUtil.ToSemAcento(descItem); // DESCRICAO
                         // Padded widths 15 + 3 (" X ") + 12 + 1 + 11 + 1 + 21 add up to 64
                         // columns.
                         string f4 = Converter.Lpad(qtdItem, ' ', 15); // QTDE
@@ -498,7 +498,7 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
                 int espaco2_ = 53 - totalDesconto.Length;
 
 
-                printer.WriteLine("Qtde Total Itens" + new string(' ', 45) + nfce.Itens.Count.ToString().ToCodigo(3));
+                printer.WriteLine("Qtde Total Itens" + new string(' ', 45) + nfce.Itens.Count.ToString().toCodigo(3));
                 printer.WriteLine("Valor Total R$" + new string(' ', espaco1) + totalProdutos);
                 printer.WriteLine("Desconto R$" + new string(' ', espaco2_) + totalDesconto);
 
@@ -563,13 +563,13 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
                 printer.BoldMode("CONSUMIDOR");
                 if (nfce.idPessoa != Config.Consumidor.idPessoa)
                 {
-                    var cDoc = nfce.CPFCNPJ.ToNumeros().Length == 11 ? "CPF" : "CNPJ";
+                    var cDoc = nfce.CPFCNPJ.toNumeros().Length == 11 ? "CPF" : "CNPJ";
                     printer.WriteLine(cDoc + " " + nfce.CPFCNPJ + " " + nfce.Nome);
                     printer.WriteLine(nfce.Logradouro + ", " + nfce.NumEndereco + ", " + nfce.Bairro);
                     printer.WriteLine(nfce.Cidade + " - " + nfce.UF);
                 }
                 else if (!string.IsNullOrEmpty(nfce.CPFCNPJ))
-                    printer.WriteLine((nfce.CPFCNPJ.ToNumeros().Length == 11 ? "CPF" : "CNPJ") + ": " + nfce.CPFCNPJ);
+                    printer.WriteLine((nfce.CPFCNPJ.toNumeros().Length == 11 ? "CPF" : "CNPJ") + ": " + nfce.CPFCNPJ);
                 else
                     printer.WriteLine(("CONSUMIDOR NAO IDENTIFICADO"));
                 printer.WriteLine("".PadLeft(64, '-'));
@@ -579,7 +579,7 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
                     printer.BoldMode("EMITIDA EM AMBIENTE DE HOMOLOGACAO - SEM VALOR FISCAL");
                     printer.WriteLine(("").PadLeft(64, '-'));
                 }
-                printer.WriteLine("NFC-e " + nfce.Numero.ToString().ToCodigo(9) + " Serie " + nfce.Serie.ToCodigo(3) + " " + nfce.Emissao.ToString("dd/MM/yyyy HH:mm:ss"));
+                printer.WriteLine("NFC-e " + nfce.Numero.ToString().toCodigo(9) + " Serie " + nfce.Serie.toCodigo(3) + " " + nfce.Emissao.ToString("dd/MM/yyyy HH:mm:ss"));
                 if (nfce.TipoEmissao == 9 && string.IsNullOrEmpty(nfce.ProtAutorizacao))
                 {
                     printer.WriteLine("EMITIDA EM CONTINGENCIA");
@@ -597,7 +597,7 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
             }
             else
             {
-                printer.WriteLine("NFC-e " + nfce.Numero.ToString().ToCodigo(9) + " Serie " + nfce.Serie.ToCodigo(3) + " " + nfce.Emissao.ToString("dd/MM/yyyy HH:mm:ss"));
+                printer.WriteLine("NFC-e " + nfce.Numero.ToString().toCodigo(9) + " Serie " + nfce.Serie.toCodigo(3) + " " + nfce.Emissao.ToString("dd/MM/yyyy HH:mm:ss"));
                 printer.WriteLine("Protocolo de Cancelamento: " + nfce.ProtCancelamento);
                 printer.WriteLine("Data de Cancelamento: " + nfce.DataCancelamento.Value.ToString("dd/MM/yyyy HH:mm:ss"));
             }

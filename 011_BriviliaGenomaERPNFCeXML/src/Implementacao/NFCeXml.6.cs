@@ -9,6 +9,7 @@ using System.Windows.Forms;
 
 using Brivilia.GenomaERP.NFCeXML.Classes;
 using GENOMA.Modelos;
+using Auxiliar;
 using static GENOMA.Modelos.Util;
 
 
@@ -179,7 +180,7 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
 
                 // 16 characters for the label, 38 spaces and a 3-character count add up to 57
                 // columns.
-                txt.Append("<c>" + "Qtde Total Itens" + "<sp>" + "38" + "</sp>" + nfce.Itens.Count.ToString().ToCodigo(3) + "</c><l></l>");
+                txt.Append("<c>" + "Qtde Total Itens" + "<sp>" + "38" + "</sp>" + nfce.Itens.Count.ToString().toCodigo(3) + "</c><l></l>");
                 txt.Append("<c>" + "Valor Total R$" + "<sp>" + valorTotalLen.ToString() + "</sp>" + "<b>" + valorTotal + "</b>" + "</c><l></l>");
                 txt.Append("<c>" + "Desconto R$" + "<sp>" + descontoLen.ToString() + "</sp>" + desconto + "</c><l></l>");
 
@@ -253,14 +254,14 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
                 {
                     // A document with 11 digits is labelled CPF, and any other length is labelled
                     // CNPJ.
-                    var cnpjcpf = nfce.CPFCNPJ.ToNumeros().Length == 11 ? "CPF" : "CNPJ";
+                    var cnpjcpf = nfce.CPFCNPJ.toNumeros().Length == 11 ? "CPF" : "CNPJ";
                     txt.Append("<ce><c>" + cnpjcpf + " " + nfce.CPFCNPJ + " " + nfce.Nome + "</c></ce><l></l>");
                     txt.Append("<ce><c>" + nfce.Logradouro + ", " + nfce.NumEndereco + ", " + nfce.Bairro + "</c></ce><l></l>");
                     txt.Append("<ce><c>" + nfce.Cidade + "-" + nfce.UF + "</c></ce><l></l>");
                 }
                 else
                     if (!string.IsNullOrEmpty(nfce.CPFCNPJ))
-                        txt.Append("<ce><c>" + (nfce.CPFCNPJ.ToNumeros().Length == 11 ? "CPF" : "CNPJ") + ": " + nfce.CPFCNPJ + "</c></ce><l></l>");
+                        txt.Append("<ce><c>" + (nfce.CPFCNPJ.toNumeros().Length == 11 ? "CPF" : "CNPJ") + ": " + nfce.CPFCNPJ + "</c></ce><l></l>");
                     else
                         txt.Append("<ce><c>" + "CONSUMIDOR NÃO IDENTIFICADO" + "</c></ce><l></l>");
 
@@ -271,7 +272,7 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
                     txt.Append("<tc>-</tc>");
                 }
 
-                txt.Append("<ce><c>" + "<b>NFC-e nº</b> " + nfce.Numero.ToString("000000000") + " <b>Série</b> " + nfce.Serie.ToCodigo(3) + " " + nfce.Emissao.ToString("dd/MM/yyyy HH:mm:ss") + "</c></ce><l></l>");
+                txt.Append("<ce><c>" + "<b>NFC-e nº</b> " + nfce.Numero.ToString("000000000") + " <b>Série</b> " + nfce.Serie.toCodigo(3) + " " + nfce.Emissao.ToString("dd/MM/yyyy HH:mm:ss") + "</c></ce><l></l>");
 
 
 
@@ -301,7 +302,7 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
             }
             else
             {
-                txt.Append("<ce><c>" + "<b>NFC-e nº</b> " + nfce.Numero.ToString("000000000") + " <b>Série</b> " + nfce.Serie.ToCodigo(3) + " " + nfce.Emissao.ToString("dd/MM/yyyy HH:mm:ss") + "</c></ce><l></l>");
+                txt.Append("<ce><c>" + "<b>NFC-e nº</b> " + nfce.Numero.ToString("000000000") + " <b>Série</b> " + nfce.Serie.toCodigo(3) + " " + nfce.Emissao.ToString("dd/MM/yyyy HH:mm:ss") + "</c></ce><l></l>");
 
                 txt.Append("<ce><c>" + "<b>Protocolo de Cancelamento:</b> " + nfce.ProtCancelamento + "</c></ce><l></l>");
                 // Cancelled receipts read DataCancelamento.Value directly, so the date must be
