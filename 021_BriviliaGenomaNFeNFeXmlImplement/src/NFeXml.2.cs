@@ -1,4 +1,5 @@
 using Auxiliar;
+using Brivilia.GenomaERP.NFCeXML;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using static GENOMA.Modelos.Enums;

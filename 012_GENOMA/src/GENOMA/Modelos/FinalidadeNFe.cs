@@ -1,0 +1,12 @@
+namespace GENOMA.Modelos
+{
+    /// <summary>
+    /// Finalidade de emissão da NF-e (finNFe), gravada em DocumentosFiscais.Finalidade.
+    /// </summary>
+    public enum FinalidadeNFe
+    {
+        Normal = 1,
+        Ajuste = 3,
+        Devolucao = 4
+    }
+}
