@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using Brivilia.GenomaERP.NFCeXML.Implementacao;
 using Brivilia.GenomaNFe.NFeXml.Implementacao;
 using GENOMA.Modelos;
 using iTextSharp.text.pdf;
@@ -9,8 +10,10 @@ using Xunit;
 
 namespace GENOMA.Tests.DFeXml
 {
-    // DANFE of an NF-e (021) drawn from a document built here, as the invoice screen prints it.
-    public class DanfeNFeTests
+    // DANFE of an NF-e (021) and DANFE NFC-e in A4 (011), drawn from documents built here as the
+    // invoice screen and the point of sale print them. One class: both set Util's issuer and
+    // configuration, so they run one after the other.
+    public class DanfeTests
     {
         [Fact]
         public void DanfeTrazCabecalhoEItensDaNota()
@@ -75,6 +78,50 @@ namespace GENOMA.Tests.DFeXml
             // Homologation (tpAmb 2): the recipient's name gives way to the no-fiscal-value notice.
             Assert.Contains("NF-e EMITIDA EM AMBIENTE DE HOMOLOGAÇÃO - SEM VALOR FISCAL", pagina);
             Assert.DoesNotContain("MARIA DAS DORES", pagina);
+        }
+
+        [Fact]
+        public void DanfeA4TrazItemPagamentoETrocoEConsultaDaUF()
+        {
+            string pasta = Path.Combine(Path.GetTempPath(), "nfce_" + Guid.NewGuid().ToString("N"));
+            var emitente = new Emitentes
+            {
+                RazaoSocial = "Mercearia Boa Vista Ltda", CNPJ = "11.222.333/0001-81", IE = "281234567",
+                Logradouro = "Av. Afonso Pena", Numero = "1500", Bairro = "Centro", Cidade = "Campo Grande",
+                idEstado = "MS", codEstado = 50
+            };
+            Util.EmitentePadrao = emitente;
+            Util.Config = new Configuracoes
+            {
+                nfceConfig = new NFCeConfig { tpAmb = 1, vQRCode = "2" },
+                Consumidor = new Pessoas { idPessoa = 1 }
+            };
+            Util.Config.GetDFeFileDirectories.Principal = pasta;
+
+            var nfce = new DocumentosFiscais
+            {
+                Tipo = "N", Modelo = "65", Serie = "1", Numero = 77, cNF = "87654321", TipoEmissao = 1,
+                Emissao = new DateTime(2026, 12, 14, 9, 15, 0), EmitenteUF = "50", EmitenteCNPJ = "11222333000181",
+                Status = "AU", ProtAutorizacao = "150260000067890", DataAutorizacao = new DateTime(2026, 12, 14, 9, 16, 0),
+                idPessoa = 1, TotalProdutos = 24.50m, TotalNota = 24.50m,
+                QRCode = "https://www.dfe.ms.gov.br/nfce/qrcode?p=50261211222333000181650010000000771876543210|2|1|1|ABCDEF",
+                Itens = new List<DocumentosFiscaisItens>
+                {
+                    new DocumentosFiscaisItens { idDFiscalItem = 1, idItem = 10, Descricao = "CAFE TORRADO 500G", QtdeComercial = 1, VUnitComercial = 24.50m, ValorTotal = 24.50m }
+                },
+                DetalhesPagto = new List<DetalhesPagto> { new DetalhesPagto { tPag = 1, vPag = 30m, Troco = 5.50m } }
+            };
+
+            string pdf = new NFCeXml(null, emitente).DANFEA4(nfce);
+
+            Assert.Equal(Path.Combine(pasta, "Arquivos", "PDF", "202612", "000000077-65-001.pdf"), pdf);
+            var leitor = new PdfReader(pdf);
+            string pagina = Encoding.GetEncoding(1252).GetString(leitor.GetPageContent(1));
+            Assert.Contains("CAFE TORRADO 500G", pagina);
+            Assert.Contains("Troco R$", pagina);
+            Assert.Contains("5.50", pagina.Replace(',', '.'));
+            Assert.Contains("www.dfe.ms.gov.br/nfce/consulta", pagina);
+            Assert.Contains("CONSUMIDOR NÃO IDENTIFICADO", pagina);
         }
     }
 }
