@@ -66,12 +66,12 @@ namespace Brivilia.GenomaERP.NFCe.Implementacao
                     {
                         // The port is opened for each response. Printing happens only when
                         // IniciaPorta returns 1, but FechaPorta is called in both cases.
-                        int retorno = Epson.InterfaceEpsonNF.IniciaPorta("USB");
+                        int retorno = InterfaceEpson.IniciaPorta("USB");
                         if (retorno == 1)
                         {
                             nfce.EpsonTef(linha, espacoPartir);
                         }
-                        Epson.InterfaceEpsonNF.FechaPorta();
+                        InterfaceEpson.FechaPorta();
                     }
                     else if (Util.Config.nfceConfig.Impressao == 4) // BEMA
                     {
