@@ -8,6 +8,8 @@ namespace Brivilia.GenomaNFe.NFeXml.Implementacao
     using NFes.Wsdl;
     using Brivilia.GenomaNFe.NFeXml.Classes;
     using Brivilia.GenomaNFe.NFeXml.Classes.DistribuicaoDFe;
+    using Brivilia.GenomaERP.NFCeXML;
+    using Brivilia.GenomaERP.NFCeXML.Classes;
     #endregion
 
     public partial class NFeXml
@@ -60,7 +62,7 @@ namespace Brivilia.GenomaNFe.NFeXml.Implementacao
                         ultNSU = uNSU.ToString().PadLeft(15, '0'),
                     };
 
-                    var xmlParaEnviar = $"{dist.ClasseParaXmlString()}";
+                    var xmlParaEnviar = $"{zUtil.ClasseParaXmlString(dist)}";
                     Validador.Valida(ServicoNFe.NFeDistribuicaoDFe, TipoRecepcaoEvento.Nenhum, versao, GENOMA.Modelos.Util.Config.GetDFeFileDirectories.Principal, xmlParaEnviar, true);
 
                     XmlDocument oDoc = new XmlDocument();
@@ -79,7 +81,7 @@ namespace Brivilia.GenomaNFe.NFeXml.Implementacao
                     // keeping the summaries gathered from earlier pages.
                     if (cStatNode[0].InnerText != "138") return new Tuple<bool, string, List<resNFe>>(false, xMotivoNode[0].InnerText, nfes);
 
-                    var obj = $"{xml}".XmlStringParaClasse<retDistDFeInt>() ;
+                    var obj = zUtil.XmlStringParaClasse<retDistDFeInt>($"{xml}") ;
                     if (obj.loteDistDFeInt != null && obj.loteDistDFeInt.Length > 0)
                     {
                         for (int i = 0; i < obj.loteDistDFeInt.Length; i++)
@@ -94,7 +96,7 @@ namespace Brivilia.GenomaNFe.NFeXml.Implementacao
 
                             if (xml2.StartsWith("<resNFe"))
                             {
-                                var x = xml2.XmlStringParaClasse<resNFe>();
+                                var x = zUtil.XmlStringParaClasse<resNFe>(xml2);
 
                                 // The NSU lives on the envelope, not inside the unpacked summary,
                                 // so it is copied onto the summary here.
@@ -141,7 +143,7 @@ namespace Brivilia.GenomaNFe.NFeXml.Implementacao
                 {
                     chNFe = chave
                 };
-                var xmlParaEnviar = $"{dist.ClasseParaXmlString()}";
+                var xmlParaEnviar = $"{zUtil.ClasseParaXmlString(dist)}";
                 Validador.Valida(ServicoNFe.NFeDistribuicaoDFe, TipoRecepcaoEvento.Nenhum, versao, GENOMA.Modelos.Util.Config.GetDFeFileDirectories.Principal, xmlParaEnviar, true);
 
                 XmlDocument oDoc = new XmlDocument();
@@ -158,7 +160,7 @@ namespace Brivilia.GenomaNFe.NFeXml.Implementacao
 
                 if (cStatNode[0].InnerText != "138") return new Tuple<bool, string, List<resNFe>>(false, xMotivoNode[0].InnerText, nfes);
 
-                var obj = $"{xml}".XmlStringParaClasse<retDistDFeInt>();
+                var obj = zUtil.XmlStringParaClasse<retDistDFeInt>($"{xml}");
                 if (obj.loteDistDFeInt != null && obj.loteDistDFeInt.Length > 0)
                 {
                     for (int i = 0; i < obj.loteDistDFeInt.Length; i++)
@@ -171,7 +173,7 @@ namespace Brivilia.GenomaNFe.NFeXml.Implementacao
 
                         if (xml2.StartsWith("<resNFe"))
                         {
-                            var x = xml2.XmlStringParaClasse<resNFe>();
+                            var x = zUtil.XmlStringParaClasse<resNFe>(xml2);
 
                             x.NSU = uNSU;
 

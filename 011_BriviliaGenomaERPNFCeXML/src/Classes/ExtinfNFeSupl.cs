@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Xml.Serialization;
 using static GENOMA.Modelos.Util;
 
 namespace Brivilia.GenomaERP.NFCeXML.Classes
@@ -15,8 +16,8 @@ namespace Brivilia.GenomaERP.NFCeXML.Classes
 
     public enum TipoAmbiente
     {
-        Producao = 1,
-        Homologacao = 2
+        [XmlEnum("1")] Producao = 1,
+        [XmlEnum("2")] Homologacao = 2
     }
 
     /// <summary>

@@ -1,0 +1,17 @@
+using Brivilia.GenomaNFe.NFeXml.Classes;
+using NFes.Wsdl;
+
+namespace Brivilia.GenomaNFe.NFeXml.Implementacao
+{
+    public partial class NFeXml
+    {
+        /// <summary>
+        /// Cliente do serviço da NF-e no endereço dado, com o certificado do emitente.
+        /// </summary>
+        private NFeServicoSoap CriarServico(ServicoNFe servico, TipoRecepcaoEvento tipoRecepcaoEvento, string url, VersaoServico versao, int timeOut)
+        {
+            // NFeDistribuicaoDFe (Ambiente Nacional): operação nfeDistDFeInteresse
+            return new NFeServicoSoap(url, "http://www.portalfiscal.inf.br/nfe/wsdl/NFeDistribuicaoDFe", "nfeDistDFeInteresse", emitente.Certificado, timeOut);
+        }
+    }
+}
