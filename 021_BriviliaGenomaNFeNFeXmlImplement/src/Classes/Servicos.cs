@@ -9,7 +9,9 @@ namespace Brivilia.GenomaNFe.NFeXml.Classes
 {
     public enum ServicoNFe
     {
-        NFeDistribuicaoDFe
+        NFeDistribuicaoDFe,
+        NfeStatusServico4,
+        NFeRecepcaoEvento4
     }
 
     public enum TipoRecepcaoEvento
@@ -19,7 +21,9 @@ namespace Brivilia.GenomaNFe.NFeXml.Classes
 
     public enum VersaoServico
     {
-        ve101
+        ve100,
+        ve101,
+        ve400
     }
 
     public static class Validador

@@ -17,7 +17,8 @@ namespace NFes.Wsdl
 
     /// <summary>
     /// Cliente SOAP 1.2 de um serviço da NF-e: envia nfeDadosMsg ao endereço do serviço com o
-    /// certificado do emitente e devolve o elemento de retorno de {metodo}Result.
+    /// certificado do emitente e devolve o elemento de retorno ({metodo}Result, ou nfeResultMsg
+    /// dos serviços 4.00, em que nfeDadosMsg vai direto no corpo).
     /// </summary>
     public class NFeServicoSoap
     {
@@ -26,9 +27,11 @@ namespace NFes.Wsdl
         private readonly string metodo;
         private readonly X509Certificate2 certificado;
         private readonly int timeOut;
+        private readonly bool dadosNaOperacao;
 
-        public NFeServicoSoap(string url, string namespaceWsdl, string metodo, X509Certificate2 certificado, int timeOut)
+        public NFeServicoSoap(string url, string namespaceWsdl, string metodo, X509Certificate2 certificado, int timeOut, bool dadosNaOperacao = true)
         {
+            this.dadosNaOperacao = dadosNaOperacao;
             this.url = url;
             this.namespaceWsdl = namespaceWsdl;
             this.metodo = metodo;
@@ -43,9 +46,12 @@ namespace NFes.Wsdl
             XmlNode dados = nfeDadosMsg is XmlDocument documento ? documento.DocumentElement : nfeDadosMsg;
             string cabecalho = nfeCabecMsg == null ? string.Empty :
                 $"<soap12:Header><nfeCabecMsg xmlns=\"{namespaceWsdl}\"><cUF>{SecurityElement.Escape(nfeCabecMsg.cUF)}</cUF><versaoDados>{SecurityElement.Escape(nfeCabecMsg.versaoDados)}</versaoDados></nfeCabecMsg></soap12:Header>";
+            string corpoMensagem = dadosNaOperacao
+                ? $"<{metodo} xmlns=\"{namespaceWsdl}\"><nfeDadosMsg>{dados.OuterXml}</nfeDadosMsg></{metodo}>"
+                : $"<nfeDadosMsg xmlns=\"{namespaceWsdl}\">{dados.OuterXml}</nfeDadosMsg>";
             string envelope = "<?xml version=\"1.0\" encoding=\"utf-8\"?>" +
                 "<soap12:Envelope xmlns:soap12=\"http://www.w3.org/2003/05/soap-envelope\">" + cabecalho +
-                $"<soap12:Body><{metodo} xmlns=\"{namespaceWsdl}\"><nfeDadosMsg>{dados.OuterXml}</nfeDadosMsg></{metodo}></soap12:Body></soap12:Envelope>";
+                "<soap12:Body>" + corpoMensagem + "</soap12:Body></soap12:Envelope>";
 
             var requisicao = (HttpWebRequest)WebRequest.Create(url);
             requisicao.Method = "POST";
@@ -63,7 +69,7 @@ namespace NFes.Wsdl
             using (Stream entrada = retorno.GetResponseStream())
                 resposta.Load(entrada);
 
-            XmlNode resultado = resposta.GetElementsByTagName(metodo + "Result", namespaceWsdl)[0];
+            XmlNode resultado = resposta.GetElementsByTagName(metodo + "Result", namespaceWsdl)[0] ?? resposta.GetElementsByTagName("nfeResultMsg", namespaceWsdl)[0];
             if (resultado == null)
                 throw new WebException("Resposta do serviço " + metodo + " sem o elemento de retorno.");
             foreach (XmlNode filho in resultado.ChildNodes)
