@@ -96,6 +96,8 @@ namespace GENOMA.Tests.DFeXml
                 nfceConfig = new NFCeConfig { tpAmb = 1, vQRCode = "2" },
                 Consumidor = new Pessoas { idPessoa = 1 }
             };
+            // The DFe root lives in the user's registry: set for this test, put back at the end.
+            string principalAnterior = Util.Config.GetDFeFileDirectories.Principal;
             Util.Config.GetDFeFileDirectories.Principal = pasta;
 
             var nfce = new DocumentosFiscais
@@ -112,7 +114,9 @@ namespace GENOMA.Tests.DFeXml
                 DetalhesPagto = new List<DetalhesPagto> { new DetalhesPagto { tPag = 1, vPag = 30m, Troco = 5.50m } }
             };
 
-            string pdf = new NFCeXml(null, emitente).DANFEA4(nfce);
+            string pdf;
+            try { pdf = new NFCeXml(null, emitente).DANFEA4(nfce); }
+            finally { Util.Config.GetDFeFileDirectories.Principal = principalAnterior; }
 
             Assert.Equal(Path.Combine(pasta, "Arquivos", "PDF", "202612", "000000077-65-001.pdf"), pdf);
             var leitor = new PdfReader(pdf);
