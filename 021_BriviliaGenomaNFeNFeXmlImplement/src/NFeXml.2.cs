@@ -29,7 +29,7 @@ namespace Brivilia.GenomaNFe.NFeXml.Implementacao
 
             // The file name is the bare key without the prefix, so writing the same invoice again
             // lands on the same path.
-            var strCaminhoXML = $"{Config.GetDFeFileDirectories.Gerados}{objNFe.ChaveNFe}.xml";
+            var strCaminhoXML = Path.Combine(Config.GetDFeFileDirectories.Gerados, $"{objNFe.ChaveNFe}.xml");
 
 
             try

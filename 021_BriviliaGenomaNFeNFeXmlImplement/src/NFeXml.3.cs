@@ -118,10 +118,7 @@ namespace Brivilia.GenomaNFe.NFeXml.Implementacao
                             // Names holding path separators or invalid characters are skipped so a
                             // write cannot leave the download folder.
                             if (!NomeArquivoValido(nomeArquivo)) continue;
-                            // The path is built by plain concatenation, so the download folder
-                            // value must end with a separator here, unlike the Path.Combine used
-                            // for the single key lookup.
-                            using (var sw = new StreamWriter($"{dirDown}{nomeArquivo}"))
+                            using (var sw = new StreamWriter(Path.Combine(dirDown, nomeArquivo)))
                             {
                                 sw.WriteLine(xml2);
                             }

@@ -69,9 +69,8 @@ namespace Brivilia.GenomaNFe.NFeXml.Implementacao
 
             if (Assinado.Item1)
             {
-                // The signed file is named after the key alone. The directory value must already
-                // end with a path separator.
-                string caminhoNfeAssinada = (Config.GetDFeFileDirectories.Assinados + chaveNFe + ".xml");
+                // The signed file is named after the key alone.
+                string caminhoNfeAssinada = Path.Combine(Config.GetDFeFileDirectories.Assinados, chaveNFe + ".xml");
 
                 // Any earlier signed file for the same key is removed, so the folder keeps only
                 // the latest signature.
