@@ -18,9 +18,6 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
 {
     public partial class NFCeXml
     {
-        private readonly X509Certificate2 certificado;
-        private readonly string ufEmitente;
-        private readonly string caminhoXSD;
 
         /// <summary>
         /// Assina a NFC-e gerada, inclui o QR Code e grava o XML assinado.
@@ -49,7 +46,7 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
                 {
                     // Only the setting "1" selects QR code version 1.00. Any other value selects
                     // 2.00.
-                    VersaoQrCode _vQrCode = ((Config.nfceConfig.vQRCode == "1") ? VersaoQrCode.Versao100 : VersaoQrCode.Versao200);
+                    VersaoQrCode _vQrCode = ((Config.nfceConfig.vQRCode == "1") ? VersaoQrCode.Versao100 : VersaoQrCode.Versao2);
 
                     string caminhonfe = caminhoXML + @"\Arquivos\Assinados\" + nfce.ChaveNFe + ".xml";
                     // A previous signed file for the same key is removed before rewriting.
