@@ -9,15 +9,9 @@ using GENOMA.DAL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Dados;
 using static GENOMA.Modelos.Emails;
-using GENOMA.Modelos.Printing;
-using GENOMA.Modelos.Printing.Producao;
 using static GENOMA.Modelos.Util;
-using GENOMA.Recursos;
-using NFe.email;
 using Vip.Printer;
-using Vip.Printer.CommandEmitter.EscPosEmitter;
 using Vip.Printer.Enums;
-using Vip.Printer.Utils;
 using Modelos = GENOMA.Modelos;
 
 namespace GENOMA.BLL

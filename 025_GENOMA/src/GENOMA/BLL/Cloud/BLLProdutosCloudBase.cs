@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using GENOMA.BLL.Base.Interfaces;
+using GENOMA.Modelos.Base.Interfaces;
 using GENOMA.BLL.Cloud.Base.Classes;
 using GENOMA.BLL.Cloud.Base.Interfaces;
 using GENOMA.DAL.Base.Interfaces;
@@ -48,7 +49,7 @@ namespace GENOMA.BLL.Cloud
                 // Keeps any units already on the product and adds the ones loaded from the unit
                 // layer.
                 produto.UnidadeMedidas = (produto.UnidadeMedidas ?? new List<ItensCodBarras>()).Concat(BLLUnidadeMedida
-                    .Exibir(Where(x => x.idItem, produto.IdItem))).ToList();
+                    .Exibir(produto.IdItem)).ToList();
 
                 // Every unit gets the product's IdItem, even units that carried another id.
                 produto.UnidadeMedidas?.ToList().ForEach(medida => { medida.idItem = produto.IdItem; });
