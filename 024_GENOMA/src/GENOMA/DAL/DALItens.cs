@@ -37,7 +37,13 @@ namespace GENOMA.DAL
 
         private static T Preencher<T>(DataRow dr) where T : new() => ComandosSql.Preencher<T>(dr);
 
-        private static string Filtro(string filtro) => string.IsNullOrWhiteSpace(filtro) ? string.Empty : " " + filtro;
+        /// <summary>Filtro da tela como continuação de "WHERE 1 = 1": " and ..." segue como está; "WHERE ..." vira " AND (...)".</summary>
+        private static string Filtro(string filtro)
+        {
+            if (string.IsNullOrWhiteSpace(filtro)) return string.Empty;
+            string f = filtro.Trim();
+            return f.StartsWith("WHERE ", StringComparison.OrdinalIgnoreCase) ? " AND (" + f.Substring(6) + ")" : " " + f;
+        }
 
         /// <summary>Colunas de Itens gravadas por Incluir/Alterar (a chave e as datas ficam de fora).</summary>
         private static readonly string[] CamposItens =
@@ -103,7 +109,7 @@ namespace GENOMA.DAL
                 sql.AppendLine("INSERT INTO Itens (idItem, Foto, Cadastro, Atualizacao, Quantidade, " + string.Join(", ", CamposItens) + ")");
                 sql.AppendLine("VALUES (@idItem, @Foto, GETDATE(), GETDATE(), @Quantidade, " + string.Join(", ", CamposItens.Select(c => "@" + c)) + ")");
                 sql.AppendLine("INSERT INTO ItensEmitente (idItem, idEmitente, Preco, Custo, CustoMedio, Quantidade, EstoqueInicial, Inativo, Comissao_a, Comissao_t, LocalItem, MargemLucro, MargemLucroRef, MargemLucroManter, DescontoMaximo, Atualizacao)");
-                sql.AppendLine("SELECT @idItem, e.idEmitente, @Preco, @Custo, @CustoMedio, CASE WHEN e.idEmitente = @idEmitente THEN @Quantidade ELSE 0 END, CASE WHEN e.idEmitente = @idEmitente THEN @Quantidade ELSE 0 END, @Inativo, @Comissao_a, @Comissao_t, @LocalItem, @MargemLucro, @MargemLucroRef, @MargemLucroManter, @DescontoMaximo, GETDATE() FROM Emitentes e");
+                sql.AppendLine("SELECT @idItem, e.idEmitente, @Preco, @Custo, @CustoMedio, (CASE WHEN e.idEmitente = @idEmitente THEN @Quantidade ELSE 0 END), (CASE WHEN e.idEmitente = @idEmitente THEN @Quantidade ELSE 0 END), @Inativo, @Comissao_a, @Comissao_t, @LocalItem, @MargemLucro, @MargemLucroRef, @MargemLucroManter, @DescontoMaximo, GETDATE() FROM Emitentes e");
                 sql.AppendLine("SELECT @idItem");
 
                 SqlCommand cmd = new SqlCommand(sql.ToString(), cn, t);
@@ -175,27 +181,36 @@ namespace GENOMA.DAL
             foreach (ItensCodBarras cb in item.ListaItensCodBarras)
             {
                 cb.idItem = item.idItem;
-                SqlCommand cmd = new SqlCommand(SqlGravarCodBarras, cn, t);
-                ParametrosCodBarras(cmd, cb);
-                cb.idCodBarras = Convert.ToInt32(cmd.ExecuteScalar());
+                cb.idCodBarras = GravarCodBarras(cb, cn, t);
             }
         }
 
-        private const string SqlGravarCodBarras =
-            "IF @idCodBarras > 0 AND EXISTS (SELECT 1 FROM ItensCodBarras WHERE idItem = @idItem AND idCodBarras = @idCodBarras) " +
-            "BEGIN " +
-            "  UPDATE ItensCodBarras SET Codigo = @Codigo, idMedida = @idMedida, Desconto = @Desconto, Fator = @Fator, Inativo = @Inativo, Fracao = @Fracao, Venda = @Venda, CRI = @CRI, VendaMultipla = @VendaMultipla " +
-            "  WHERE idItem = @idItem AND idCodBarras = @idCodBarras " +
-            "  SELECT @idCodBarras " +
-            "END ELSE BEGIN " +
-            "  DECLARE @novo INT, @aux INT " +
-            "  SELECT @novo = COALESCE(MAX(idCodBarras), 0) + 1 FROM ItensCodBarras WHERE idItem = @idItem " +
-            "  SELECT @aux = COALESCE(MAX(idAuxiliar), 0) + 1 FROM ItensCodBarras " +
-            "  INSERT INTO ItensCodBarras (Codigo, idCodBarras, idItem, idMedida, Desconto, Fator, Inativo, Fracao, Venda, CRI, idAuxiliar, VendaMultipla) " +
-            "  VALUES (@Codigo, @novo, @idItem, @idMedida, @Desconto, @Fator, @Inativo, @Fracao, @Venda, @CRI, @aux, @VendaMultipla) " +
-            "  UPDATE Itens SET DtCodBarras = GETDATE() WHERE idItem = @idItem " +
-            "  SELECT @novo " +
-            "END";
+        /// <summary>
+        /// Grava a unidade de medida: altera a que já existe (idCodBarras do item) ou inclui com o
+        /// próximo idCodBarras do item e o próximo idAuxiliar geral. Devolve o idCodBarras.
+        /// </summary>
+        private static int GravarCodBarras(ItensCodBarras cb, SqlConnection cn, SqlTransaction t)
+        {
+            SqlCommand existe = new SqlCommand("SELECT COUNT(1) FROM ItensCodBarras WHERE idItem = @idItem AND idCodBarras = @idCodBarras", cn, t);
+            existe.Parameters.AddWithValue("@idItem", cb.idItem);
+            existe.Parameters.AddWithValue("@idCodBarras", cb.idCodBarras);
+            if (cb.idCodBarras > 0 && Convert.ToInt32(existe.ExecuteScalar()) > 0)
+            {
+                SqlCommand upd = new SqlCommand("UPDATE ItensCodBarras SET Codigo = @Codigo, idMedida = @idMedida, Desconto = @Desconto, Fator = @Fator, Inativo = @Inativo, Fracao = @Fracao, " +
+                                                "Venda = @Venda, CRI = @CRI, VendaMultipla = @VendaMultipla WHERE idItem = @idItem AND idCodBarras = @idCodBarras", cn, t);
+                ParametrosCodBarras(upd, cb);
+                upd.ExecuteNonQuery();
+                return cb.idCodBarras;
+            }
+            SqlCommand ins = new SqlCommand(
+                "INSERT INTO ItensCodBarras (Codigo, idCodBarras, idItem, idMedida, Desconto, Fator, Inativo, Fracao, Venda, CRI, idAuxiliar, VendaMultipla) " +
+                "SELECT @Codigo, (SELECT COALESCE(MAX(idCodBarras), 0) + 1 FROM ItensCodBarras WHERE idItem = @idItem), @idItem, @idMedida, @Desconto, @Fator, @Inativo, @Fracao, @Venda, @CRI, " +
+                "(SELECT COALESCE(MAX(idAuxiliar), 0) + 1 FROM ItensCodBarras), @VendaMultipla; " +
+                "UPDATE Itens SET DtCodBarras = GETDATE() WHERE idItem = @idItem; " +
+                "SELECT MAX(idCodBarras) FROM ItensCodBarras WHERE idItem = @idItem", cn, t);
+            ParametrosCodBarras(ins, cb);
+            return Convert.ToInt32(ins.ExecuteScalar());
+        }
 
         private static void ParametrosCodBarras(SqlCommand cmd, ItensCodBarras cb)
         {
@@ -464,11 +479,9 @@ namespace GENOMA.DAL
             SqlConnection cn = new SqlConnection(StringDeConexao);
             try
             {
-                SqlCommand cmd = new SqlCommand(SqlGravarCodBarras, cn);
                 itenCodBarra.idCodBarras = 0;
-                ParametrosCodBarras(cmd, itenCodBarra);
                 cn.Open();
-                itenCodBarra.idCodBarras = Convert.ToInt32(cmd.ExecuteScalar());
+                itenCodBarra.idCodBarras = GravarCodBarras(itenCodBarra, cn, null);
             }
             catch (Exception ex) { throw new Exception(ex.Message); }
             finally { cn.Close(); }
@@ -479,10 +492,8 @@ namespace GENOMA.DAL
             SqlConnection cn = new SqlConnection(StringDeConexao);
             try
             {
-                SqlCommand cmd = new SqlCommand(SqlGravarCodBarras, cn);
-                ParametrosCodBarras(cmd, itenCodBarra);
                 cn.Open();
-                cmd.ExecuteScalar();
+                GravarCodBarras(itenCodBarra, cn, null);
             }
             catch (Exception ex) { throw new Exception(ex.Message); }
             finally { cn.Close(); }
@@ -513,7 +524,7 @@ namespace GENOMA.DAL
                 .Rows.Cast<DataRow>().Select(MontarCodBarras).ToList();
 
         public DataTable ItensListarCodBarrasCombo(long idItem)
-            => Consultar("SELECT cb.idCodBarras, cb.idMedida + ' COM ' + CAST(CAST(cb.Fator AS INT) AS VARCHAR(20)) + CASE WHEN COALESCE(cb.Codigo, '') <> '' THEN ' - ' + cb.Codigo ELSE '' END AS Descricao, cb.Fator " +
+            => Consultar("SELECT cb.idCodBarras, cb.idMedida + ' COM ' + CAST(CAST(cb.Fator AS INT) AS VARCHAR(20)) + (CASE WHEN COALESCE(cb.Codigo, '') <> '' THEN ' - ' + cb.Codigo ELSE '' END) AS Descricao, cb.Fator " +
                          "FROM ItensCodBarras cb WHERE cb.idItem = @idItem AND COALESCE(cb.Inativo, 0) = 0 ORDER BY cb.Fator", P("@idItem", idItem));
 
         public ItensCodBarras ExibirItemCodBarra(long idItem, int idCodBarras, SqlTransaction transacao = null)
@@ -694,7 +705,7 @@ namespace GENOMA.DAL
                 "  gr.Descricao AS Grupo, CAST(i.idItem AS VARCHAR(20)) AS Codigo, i.CFOP_DE, i.CFOP_FE, i.CFOP_EX, i.SITTRIBPIS, i.PAliquotaPIS, i.SITTRIBCOFINS, i.PAliquotaCOFINS, " +
                 "  i.idTabelaA + i.idTabelaB AS csticms, i.ALIQT_ICMS AS aliqt_icms, i.ALIQT_ISS AS aliqt_iss, i.Inativo, i.Cadastro, i.Atualizacao " +
                 "FROM Itens i " +
-                "JOIN ItensCodBarras cb ON cb.idItem = i.idItem AND cb.Fator = @Fator " +
+                "JOIN ItensCodBarras cb ON cb.idItem = i.idItem AND cb.Fator = (CASE WHEN @Fator > 0 THEN @Fator ELSE 1 END) " +
                 "LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente " +
                 "LEFT JOIN Generos g ON g.idGenero = i.idGenero " +
                 "LEFT JOIN Grupos gr ON gr.idGrupo = i.idGrupo " +
@@ -730,9 +741,9 @@ namespace GENOMA.DAL
         public bool EstoqueAdd(long idItem, int idCodBarras, decimal Quantidade, decimal Custo)
         {
             Executar("UPDATE ItensEmitente SET " +
-                     "  CustoMedio = CASE WHEN COALESCE(ItensEmitente.Quantidade, 0) + @Quantidade * COALESCE(cb.Fator, 1) > 0 AND COALESCE(ItensEmitente.Quantidade, 0) > 0 " +
+                     "  CustoMedio = (CASE WHEN COALESCE(ItensEmitente.Quantidade, 0) + @Quantidade * COALESCE(cb.Fator, 1) > 0 AND COALESCE(ItensEmitente.Quantidade, 0) > 0 " +
                      "    THEN (COALESCE(ItensEmitente.Quantidade, 0) * COALESCE(ItensEmitente.CustoMedio, 0) + @Quantidade * @Custo) / (COALESCE(ItensEmitente.Quantidade, 0) + @Quantidade * COALESCE(cb.Fator, 1)) " +
-                     "    ELSE @Custo / COALESCE(NULLIF(cb.Fator, 0), 1) END, " +
+                     "    ELSE @Custo / COALESCE(NULLIF(cb.Fator, 0), 1) END), " +
                      "  Custo = @Custo / COALESCE(NULLIF(cb.Fator, 0), 1), " +
                      "  Quantidade = COALESCE(ItensEmitente.Quantidade, 0) + @Quantidade * COALESCE(cb.Fator, 1), Atualizacao = GETDATE() " +
                      "FROM ItensEmitente LEFT JOIN ItensCodBarras cb ON cb.idItem = ItensEmitente.idItem AND cb.idCodBarras = @idCodBarras " +
@@ -800,8 +811,8 @@ namespace GENOMA.DAL
                 P("@ini", dataInicial.Date), P("@fim", dataFinal.Date.AddDays(1).AddSeconds(-1)), P("@idEmitente", idEmitentePadrao));
 
         public DataTable RelatMovimentacao(long idItem, DateTime dataInicial, DateTime dataFinal)
-            => Consultar("SELECT a.DataFatura AS Data, 'S' AS Movimento, a.idAtendimento AS Documento, a.Nome, ai.Quantidade * COALESCE(cb.Fator, 1) AS Quantidade " +
-                         "FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras " +
+            => Consultar("SELECT a.DataFatura AS Data, 'S' AS Movimento, a.idAtendimento AS Documento, p.Nome, ai.Quantidade * COALESCE(cb.Fator, 1) AS Quantidade " +
+                         "FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras " +
                          "WHERE ai.idItem = @idItem AND a.DataFatura BETWEEN @ini AND @fim AND a.DataCancelamento IS NULL " +
                          "UNION ALL " +
                          "SELECT df.Emissao, 'E', df.idDFiscal, df.Nome, dfi.QtdeComercial * COALESCE(cb.Fator, 1) " +
@@ -816,25 +827,42 @@ namespace GENOMA.DAL
 
         #region Relatórios e listas
 
+        /// <summary>
+        /// Uma linha por unidade de medida (código de barras) do item, com os valores do emitente e
+        /// da tabela de preço, nas colunas da tela de itens (os filtros da tela usam esses nomes).
+        /// </summary>
         private const string SqlRelatorio =
-            "SELECT i.idItem, i.Descricao, i.Referencia, i.SKU, i.Tipo, i.NCM, i.CEST, i.LocalItem, i.Inativo, i.idGrupo, gr.Descricao AS Grupo, i.idGenero, g.Descricao AS Genero, " +
-            "  m.Descricao AS Marca, cb.Codigo AS CodBarras, cb.idMedida, ie.Quantidade, ie.Custo, ie.CustoMedio, COALESCE(tpi.Preco, ie.Preco) AS Preco, i.MargemLucro, i.Cadastro, i.Atualizacao " +
+            "SELECT * FROM (SELECT i.idItem, i.SKU, cb.Codigo AS CodBarras, cb.idCodBarras, cb.Fator, cb.Venda, cb.idMedida, i.Tipo, i.idGenero, g.Descricao AS DescGenero, " +
+            "  i.Descricao, i.InformacaoAdicional AS infAdic, i.NCM, (CASE WHEN i.Tipo <> 9 AND NOT EXISTS (SELECT 1 FROM TabelaNCM n WHERE n.NCM = i.NCM) THEN 1 ELSE 0 END) AS NCMErro, " +
+            "  i.Observacoes AS obs, i.Perecivel, i.Validade, i.ValidadeDias, i.qtdMaxima, i.qtdMinima, COALESCE(tpi.Preco, ie.Preco) AS PrecoUnitario, COALESCE(tpi.Preco, ie.Preco) * cb.Fator AS Preco, " +
+            "  i.PrecoMinimo, i.ValPauta AS Pauta, ie.Custo AS CustoUnitario, ie.CustoMedio AS CustoMedioUnitario, ie.Custo * cb.Fator AS Custo, ie.CustoMedio * cb.Fator AS CustoMedio, " +
+            "  cb.Desconto AS DescontoAutomatico, i.DescontoMaximo, i.MargemLucro, ie.Quantidade / cb.Fator AS Quantidade, " +
+            "  (SELECT COALESCE(SUM(ai.Quantidade * c2.Fator), 0) FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento " +
+            "     JOIN ItensCodBarras c2 ON c2.idItem = ai.idItem AND c2.idCodBarras = ai.idCodBarras " +
+            "   WHERE ai.idItem = i.idItem AND a.idEmitente = @idEmitente AND a.DataFatura IS NULL AND a.DataCancelamento IS NULL AND a.Tipo NOT IN ('DV', 'VC')) / cb.Fator AS QtdAtend, " +
+            "  0 AS QtdPendente, ie.Quantidade / cb.Fator AS QtdDisponivel, i.LocalItem, i.Referencia, m.Descricao AS Marca, " +
+            "  (SELECT MAX(df.Nome) FROM DocumentosFiscais df WHERE df.idDFiscal = (SELECT MAX(dfi.idDFiscal) FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais d2 ON d2.idDFiscal = dfi.idDFiscal WHERE dfi.idItem = i.idItem AND d2.Tipo = 'E')) AS UltimoFornec, " +
+            "  gr.DescFull AS Grupo, gr.Codigo, ie.Quantidade * ie.Custo AS CustoTotal, ie.Quantidade * ie.CustoMedio AS CustoMedioTotal, i.CFOP_DE, i.CFOP_FE, i.CFOP_EX, " +
+            "  i.SITTRIBPIS, i.PAliquotaPIS, i.SITTRIBCOFINS, i.PAliquotaCOFINS, i.idTabelaA + i.idTabelaB AS csticms, i.ALIQT_ICMS AS aliqt_icms, i.ALIQT_ISS AS aliqt_iss, " +
+            "  i.Inativo, i.usaKit, i.CFOP_DE_Entrada, i.CFOP_FE_Entrada, i.CFOP_EX_Entrada, i.idTabelaACompra + i.idTabelaBCompra AS CSTICMSCompra, i.AliquotaICMSCompra, i.CSTIPICompra, " +
+            "  i.CSTPISCompra, i.AliquotaPISCompra, i.CSTCOFINSCompra, i.AliquotaCOFINSCompra, i.idGrupo, i.Cadastro, i.Atualizacao " +
             "FROM Itens i " +
+            "JOIN ItensCodBarras cb ON cb.idItem = i.idItem " +
             "LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente " +
-            "LEFT JOIN ItensCodBarras cb ON cb.idItem = i.idItem AND cb.Fator = 1 AND cb.idCodBarras = (SELECT MIN(x.idCodBarras) FROM ItensCodBarras x WHERE x.idItem = i.idItem AND x.Fator = 1) " +
             "LEFT JOIN TabelaPrecoItens tpi ON tpi.idItem = i.idItem AND tpi.idTabelaPreco = @idTabelaPreco " +
-            "LEFT JOIN Grupos gr ON gr.idGrupo = i.idGrupo " +
+            "LEFT JOIN GruposH gr ON gr.idGrupo = i.idGrupo " +
             "LEFT JOIN Generos g ON g.idGenero = i.idGenero " +
-            "LEFT JOIN ItensMarca m ON m.idMarca = i.idMarca ";
+            "LEFT JOIN ItensMarca m ON m.idMarca = i.idMarca) r ";
 
+        /// <summary>filtro: cláusula WHERE da tela (sobre as colunas do relatório), ou vazio.</summary>
         public DataTable Relatorio(string filtro, int idTabelaPreco)
-            => Consultar(SqlRelatorio + $"WHERE 1 = 1{Filtro(filtro)} ORDER BY i.Descricao", P("@idEmitente", idEmitentePadrao), P("@idTabelaPreco", idTabelaPreco));
+            => Consultar(SqlRelatorio + (filtro ?? string.Empty) + " ORDER BY r.Descricao, r.Fator", P("@idEmitente", idEmitentePadrao), P("@idTabelaPreco", idTabelaPreco));
 
         /// <summary>tipo: 0 todos, 1 produtos, 2 serviços (Tipo 9), 3 inativos.</summary>
         public DataTable Relatorio(int tipo, int idTabelaPreco)
         {
-            string where = tipo == 1 ? "i.Tipo <> 9" : tipo == 2 ? "i.Tipo = 9" : tipo == 3 ? "COALESCE(i.Inativo, 0) = 1" : "1 = 1";
-            return Consultar(SqlRelatorio + $"WHERE {where} ORDER BY i.Descricao", P("@idEmitente", idEmitentePadrao), P("@idTabelaPreco", idTabelaPreco));
+            string where = tipo == 1 ? "r.Tipo <> 9" : tipo == 2 ? "r.Tipo = 9" : tipo == 3 ? "COALESCE(r.Inativo, 0) = 1" : "1 = 1";
+            return Consultar(SqlRelatorio + $"WHERE {where} ORDER BY r.Descricao, r.Fator", P("@idEmitente", idEmitentePadrao), P("@idTabelaPreco", idTabelaPreco));
         }
 
         public DataTable ListarItens(PreferenciasLocalizarItem preferencias)
@@ -843,23 +871,23 @@ namespace GENOMA.DAL
             var parametros = new List<SqlParameter> { P("@idEmitente", idEmitentePadrao), P("@idTabelaPreco", preferencias?.IdTabelaPreco ?? 0) };
             if (preferencias != null)
             {
-                if (!preferencias.Exibir_Itens_Inativos) where.Add("COALESCE(i.Inativo, 0) = 0");
-                if (!preferencias.Exibir_Produtos) where.Add("i.Tipo = 9");
-                if (!preferencias.Exibir_Servicos) where.Add("i.Tipo <> 9");
-                if (!preferencias.Exibir_Itens_Compostos) where.Add("COALESCE(i.usaKit, 0) = 0");
-                if (preferencias.Somente_Itens_Para_Revenda) where.Add("i.Tipo = 0");
-                if (preferencias.Somente_Venda) where.Add("COALESCE(cb.Venda, 1) = 1");
+                if (!preferencias.Exibir_Itens_Inativos) where.Add("COALESCE(r.Inativo, 0) = 0");
+                if (!preferencias.Exibir_Produtos) where.Add("r.Tipo = 9");
+                if (!preferencias.Exibir_Servicos) where.Add("r.Tipo <> 9");
+                if (!preferencias.Exibir_Itens_Compostos) where.Add("COALESCE(r.usaKit, 0) = 0");
+                if (preferencias.Somente_Itens_Para_Revenda) where.Add("r.Tipo = 0");
+                if (preferencias.Somente_Venda) where.Add("COALESCE(r.Venda, 1) = 1");
                 if (!string.IsNullOrWhiteSpace(preferencias.Campo) && !string.IsNullOrWhiteSpace(preferencias.Valor))
                 {
                     string campo = new[] { "Descricao", "Referencia", "SKU", "LocalItem", "CodBarras", "idItem" }.FirstOrDefault(c => c.Equals(preferencias.Campo, StringComparison.OrdinalIgnoreCase)) ?? "Descricao";
-                    string coluna = campo == "CodBarras" ? "cb.Codigo" : campo == "idItem" ? "CAST(i.idItem AS VARCHAR(20))" : "i." + campo;
+                    string coluna = campo == "idItem" ? "CAST(r.idItem AS VARCHAR(20))" : "r." + campo;
                     where.Add($"{coluna} LIKE @valor");
                     parametros.Add(P("@valor", "%" + preferencias.Valor + "%"));
                 }
             }
             if (preferencias?.Exibir_Linha_Selecione ?? false)
-                return UnirSelecione(Consultar(SqlRelatorio + (where.Any() ? "WHERE " + string.Join(" AND ", where) : string.Empty) + " ORDER BY i.Descricao", parametros.ToArray()));
-            return Consultar(SqlRelatorio + (where.Any() ? "WHERE " + string.Join(" AND ", where) : string.Empty) + " ORDER BY i.Descricao", parametros.ToArray());
+                return UnirSelecione(Consultar(SqlRelatorio + (where.Any() ? "WHERE " + string.Join(" AND ", where) : string.Empty) + " ORDER BY r.Descricao, r.Fator", parametros.ToArray()));
+            return Consultar(SqlRelatorio + (where.Any() ? "WHERE " + string.Join(" AND ", where) : string.Empty) + " ORDER BY r.Descricao, r.Fator", parametros.ToArray());
         }
 
         private static DataTable UnirSelecione(DataTable dt)
@@ -961,7 +989,7 @@ namespace GENOMA.DAL
             DataTable dt = Consultar(
                 "SELECT i.idItem AS IdItem, i.Descricao, i.Descricao + COALESCE(' - ' + i.Referencia, '') AS DescFull, i.LocalItem, m.Descricao AS Marca, ie.Custo, ie.CustoMedio, " +
                 "  COALESCE(v.Vendido, 0) AS Vendido, COALESCE(ie.Quantidade, 0) AS Estoque, " +
-                "  CASE WHEN COALESCE(v.Vendido, 0) / 90.0 * @dias - COALESCE(ie.Quantidade, 0) > 0 THEN CEILING(COALESCE(v.Vendido, 0) / 90.0 * @dias - COALESCE(ie.Quantidade, 0)) ELSE 0 END AS Sugestao " +
+                "  (CASE WHEN COALESCE(v.Vendido, 0) / 90.0 * @dias - COALESCE(ie.Quantidade, 0) > 0 THEN CEILING(COALESCE(v.Vendido, 0) / 90.0 * @dias - COALESCE(ie.Quantidade, 0)) ELSE 0 END) AS Sugestao " +
                 "FROM Itens i " +
                 "LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente " +
                 "LEFT JOIN ItensMarca m ON m.idMarca = i.idMarca " +

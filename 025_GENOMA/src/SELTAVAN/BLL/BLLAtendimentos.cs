@@ -17,7 +17,7 @@ namespace GENOMA.BLL
     /// Business layer for sales orders: it checks rules and then hands persistence to the DAL
     /// object held in ObjAtend.
     /// </summary>
-    public class BLLAtendimentos : BusinessBase<Atendimentos, DALAtendimentos>
+    public partial class BLLAtendimentos : BusinessBase<Atendimentos, DALAtendimentos>
     {
         #region Propriedades
         //Objeto que declara a instancia da classe de conexao do DAL
@@ -338,7 +338,7 @@ namespace GENOMA.BLL
             }
             // Items without a registration (idItem of 0 or less) are tolerated only for the PADRAO
             // order type.
-            if (atend.TipoAtendimento != Modelos.Atendimento.TipoAtendimento.PADRAO && atend.Itens.Any(x => x.idItem <= 0))
+            if (atend.TipoAtendimento != Modelos.Enums.TipoAtendimento.Pedido && atend.Itens.Any(x => x.idItem <= 0))
             {
                 throw new Exception("Há item sem cadastro.");
             }
