@@ -247,7 +247,7 @@ public partial class Motor
                 var cols = DividirVirgulas(it.GetRange(a + 1, Fecha(it, a) - a - 1)).Select(x => "\"" + x[0].S + "\"").ToList();
                 bool ehPk = it[k].Is("PRIMARY");
                 if (ehPk && identidade.Count > 0 && cols.Count == 1 && cols[0] == "\"" + identidade[0].col + "\"") continue;
-                restricoes.Add((ehPk && identidade.Count == 0 ? "PRIMARY KEY (" : "UNIQUE (") + string.Join(", ", cols) + ")");
+                restricoes.Add((k == 2 ? $"CONSTRAINT \"{it[1].S}\" " : "") + (ehPk && identidade.Count == 0 ? "PRIMARY KEY (" : "UNIQUE (") + string.Join(", ", cols) + ")");
                 continue;
             }
             if (it[k].IsAny("FOREIGN", "CHECK", "INDEX", "PERIOD")) continue;

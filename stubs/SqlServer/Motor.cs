@@ -172,7 +172,18 @@ public partial class Motor
 
     public static bool ErroDesfazTransacao(SqlErro e) => false;
 
-    public static SqlErro TraduzirErro(SqliteException e)
+    /// <summary>The name a table's CONSTRAINT name UNIQUE (columns) was created with, or null.</summary>
+    static string NomeRestricao(SqliteConnection con, string tabela, string cols)
+    {
+        if (con == null) return null;
+        using var cmd = con.CreateCommand();
+        cmd.CommandText = "SELECT sql FROM sqlite_master WHERE type = 'table' AND name = @t";
+        cmd.Parameters.AddWithValue("@t", tabela);
+        var m = Regex.Match(cmd.ExecuteScalar() as string ?? "", "CONSTRAINT \"([^\"]+)\" UNIQUE \\(" + Regex.Escape(string.Join(", ", cols.Split(", ").Select(x => "\"" + x + "\""))) + "\\)", RegexOptions.IgnoreCase);
+        return m.Success ? m.Groups[1].Value : null;
+    }
+
+    public static SqlErro TraduzirErro(SqliteException e, SqliteConnection con = null)
     {
         string m = e.Message;
         if (SqlErro.Ultimo != null && m.Contains(SqlErro.Ultimo.Message)) return SqlErro.Ultimo;
@@ -184,6 +195,8 @@ public partial class Motor
             string cols = string.Join(", ", um.Groups[1].Value.TrimEnd('\'', '.').Split(", ").Select(x => x.Split('.').Last()));
             if (e.SqliteExtendedErrorCode == 1555)
                 return new SqlErro(2627, $"Violation of PRIMARY KEY constraint 'PK_{tabela}'. Cannot insert duplicate key in object 'dbo.{tabela}'. Key column(s): {cols}.", 14);
+            string nome = NomeRestricao(con, tabela, cols);
+            if (nome != null) return new SqlErro(2627, $"Violation of UNIQUE KEY constraint '{nome}'. Cannot insert duplicate key in object 'dbo.{tabela}'.", 14);
             return new SqlErro(2627, $"Violation of UNIQUE KEY constraint on column(s) {cols}. Cannot insert duplicate key in object 'dbo.{tabela}'.", 14);
         }
         var nn = Regex.Match(m, @"NOT NULL constraint failed: ([^.\s']+)\.([^.\s']+)");
@@ -312,7 +325,7 @@ public partial class Motor
                 while (j < cmds.Count && !cmds[j][0].Is("END")) j = Executar(cmds, j);
             }
             catch (SqlErro e) { erro = e; }
-            catch (SqliteException e) { erro = TraduzirErro(e); }
+            catch (SqliteException e) { erro = TraduzirErro(e, Con); }
             if (fim < cmds.Count && cmds[fim][0].Is("BEGIN") && cmds[fim].Count > 1 && cmds[fim][1].Is("CATCH"))
             {
                 int depois = Pular(cmds, fim);

@@ -196,7 +196,7 @@ public static class Divisor
             if (prim.Is("MERGE")) return false;
         }
         if (prim.Is("MERGE")) return false;
-        if (t.Is("END")) return caso == 0;
+        if (t.IsAny("END", "ELSE")) return caso == 0;
         if (prim.Is("WITH") && ant.T == TT.RPar && t.IsAny("SELECT", "INSERT", "UPDATE", "DELETE", "MERGE"))
         {
             int p = 0; bool principal = false;

@@ -1,0 +1,55 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using GENOMA.DAL;
+using GENOMA.Modelos;
+using Xunit;
+
+namespace GENOMA.Tests.SqlServer
+{
+    /// <summary>
+    /// One company database made by the program's own "create new database" job (DALGeral.CriarNovaBaseDados
+    /// with script.sql and scriptInserts.sql beside the executable) on the SQL Server stand-in, then the
+    /// session state the splash sets: the chosen connection, the default issuer, the configuration and the
+    /// user (none registered yet).
+    /// </summary>
+    public sealed class BaseGenoma : IDisposable
+    {
+        public const string Nome = "GENOMA_TESTES";
+        readonly ServidorSql _srv = new ServidorSql();
+        public string Mensagem { get; }
+        readonly Conexoes _conexao = Util.conexao;
+        readonly Emitentes _emitente = Util.EmitentePadrao;
+        readonly Configuracoes _config = Util.Config;
+        readonly Pessoas _usuario = Util.UsuarioAtual;
+
+        public BaseGenoma()
+        {
+            // the job reads the schema files beside the executable: here the test host, not the test output
+            foreach (var arquivo in new[] { "script.sql", "scriptInserts.sql" })
+                if (!string.Equals(Path.GetFullPath(Application.StartupPath), Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory).TrimEnd('/', '\\')))
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, arquivo), Path.Combine(Application.StartupPath, arquivo), true);
+            var servidor = new Conexoes { Server = "127.0.0.1," + _srv.Porta, DataBase = "master", User = "sa", Password = "x" };
+            var lista = new Label();
+            DALGeral.CriarNovaBaseDados(servidor.StringDeConexao, Nome, lista, new ProgressBar(), new Label(), false);
+            Mensagem = lista.Text;
+
+            Util.conexao = new Conexoes { Nome = "Testes", Server = servidor.Server, DataBase = Nome, User = servidor.User, Password = servidor.Password };
+            Util.EmitentePadrao = new Emitentes { idEmitente = 1 };
+            Util.Config = new Configuracoes();
+            Util.UsuarioAtual = new Pessoas();
+        }
+
+        public void Dispose()
+        {
+            Util.conexao = _conexao;
+            Util.EmitentePadrao = _emitente;
+            Util.Config = _config;
+            Util.UsuarioAtual = _usuario;
+            _srv.Dispose();
+        }
+    }
+
+    [CollectionDefinition(nameof(BaseGenoma), DisableParallelization = true)]
+    public class ColecaoBaseGenoma : ICollectionFixture<BaseGenoma> { }
+}
