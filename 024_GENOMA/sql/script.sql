@@ -2968,7 +2968,7 @@ ExibirData bit DEFAULT 0,
 ExibirLembretes bit DEFAULT 0,
 ExibirPlanoFundo bit DEFAULT 0,
 ImagemFundo varbinary(max),
-Transparencia smallint,
+Transparencia smallint DEFAULT 0,
 Email nvarchar(255),
 SMTPHost nvarchar(255),
 Porta int,
@@ -2976,7 +2976,7 @@ Usuario nvarchar(255),
 Senha nvarchar(255),
 SSL bit DEFAULT 0,
 EmailTemplate bit DEFAULT 0,
-MenuEstilo smallint,
+MenuEstilo smallint DEFAULT 0,
 ExibirDetalhesRelatAtend bit DEFAULT 0)
 GO
 CREATE TABLE PesquisaSatisfacaoChamado(
