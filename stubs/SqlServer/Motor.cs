@@ -686,7 +686,7 @@ public partial class Motor
 
     static Coluna Inferir(string nome, List<object[]> linhas, int i, bool escala0, Coluna dica)
     {
-        if (dica != null && linhas.All(l => l[i] == null || l[i] is long || (dica.Tipo is "decimal" && l[i] is double)
+        if (dica != null && linhas.All(l => l[i] == null || (l[i] is long && dica.Tipo is not ("varchar" or "nvarchar")) || (dica.Tipo is "decimal" && l[i] is double)
             || (dica.Tipo is "datetime" or "date" && l[i] is string s && Datas.TentarLer(s, out _))
             || (dica.Tipo is "varchar" or "nvarchar" && l[i] is string)))
         {

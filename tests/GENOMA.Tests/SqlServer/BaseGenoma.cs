@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 using GENOMA.DAL;
 using GENOMA.Modelos;
@@ -17,13 +18,20 @@ namespace GENOMA.Tests.SqlServer
     {
         public const string Nome = "GENOMA_TESTES";
         readonly ServidorSql _srv = new ServidorSql();
-        public string Mensagem { get; }
+        string _mensagem;
+        public string Mensagem => _mensagem;
         readonly Conexoes _conexao = Util.conexao;
         readonly Emitentes _emitente = Util.EmitentePadrao;
         readonly Configuracoes _config = Util.Config;
         readonly Pessoas _usuario = Util.UsuarioAtual;
 
         public BaseGenoma()
+        {
+            try { Criar(); }
+            catch { Dispose(); throw; }
+        }
+
+        void Criar()
         {
             // the job reads the schema files beside the executable: here the test host, not the test output
             foreach (var arquivo in new[] { "script.sql", "scriptInserts.sql" })
@@ -32,12 +40,22 @@ namespace GENOMA.Tests.SqlServer
             var servidor = new Conexoes { Server = "127.0.0.1," + _srv.Porta, DataBase = "master", User = "sa", Password = "x" };
             var lista = new Label();
             DALGeral.CriarNovaBaseDados(servidor.StringDeConexao, Nome, lista, new ProgressBar(), new Label(), false);
-            Mensagem = lista.Text;
+            _mensagem = lista.Text;
 
             Util.conexao = new Conexoes { Nome = "Testes", Server = servidor.Server, DataBase = Nome, User = servidor.User, Password = servidor.Password };
-            Util.EmitentePadrao = new Emitentes { idEmitente = 1 };
+            // the issuer the issuer screen would register (its own job, left out here), then read as the splash reads it
+            using (var cn = new SqlConnection(Dados.StringDeConexao))
+            {
+                cn.Open();
+                new SqlCommand("INSERT INTO Emitentes (idEmitente, RazaoSocial, NomeFantasia, CNPJ, idCidade, RegimeTributario, RegimeTributarioEspecial, RegimeTributarioApuracao) " +
+                               "VALUES (1, 'EMPRESA TESTE LTDA', 'EMPRESA TESTE', '11.222.333/0001-81', 1, '1', 0, 0); " +
+                               "DELETE FROM EmitentePadrao; INSERT INTO EmitentePadrao (idEmitente, Versao) VALUES (1, 600)", cn).ExecuteNonQuery();
+            }
+            Util.EmitentePadrao = new DALEmitentes().EmitentePadrao();
             Util.Config = new Configuracoes();
-            Util.UsuarioAtual = new Pessoas();
+            // with no user registered the main window works as Util.UsuarioSuporte (id -100); built here as
+            // Modelos does not embed its photo resource yet
+            Util.UsuarioAtual = new Pessoas { idPessoa = -100, Nome = "SUPORTE GENOMA", Pessoa = "F" };
         }
 
         public void Dispose()
