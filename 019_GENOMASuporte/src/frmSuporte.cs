@@ -172,7 +172,7 @@ namespace GENOMA.Suporte
         private void btSQL_Click(object sender, EventArgs e)
         {
             // The connection comes from the command line. Without it, no login is asked.
-            if (Util.Conexao == null)
+            if (Util.conexao == null)
             {
                 MessageBox.Show("Como vou conectar ao Banco de Dados se não selecionou um banco de dados?\nMe ajuda a te ajudar. 😕", "Sem Conexão Ativa", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;

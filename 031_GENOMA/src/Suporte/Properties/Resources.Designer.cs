@@ -108,6 +108,16 @@ namespace Suporte.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized resource of type byte[].
+        /// </summary>
+        internal static byte[] BriviliaSuporte1 {
+            get {
+                object obj = ResourceManager.GetObject("BriviliaSuporte1", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap Cadeado {
@@ -293,6 +303,16 @@ namespace Suporte.Properties {
         internal static System.Drawing.Bitmap zAmarelo {
             get {
                 object obj = ResourceManager.GetObject("zAmarelo", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap zizosuporte {
+            get {
+                object obj = ResourceManager.GetObject("zizosuporte", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
