@@ -57,7 +57,7 @@ namespace DevExpress.XtraTab
 
         public XtraTabPageAppearance Appearance { get; } = new XtraTabPageAppearance();
 
-        public XtraTabControl TabControl { get; internal set; }
+        internal XtraTabControl TabControl { get; set; }
 
         public DefaultBoolean ShowCloseButton { get; set; }
 
@@ -84,7 +84,6 @@ namespace DevExpress.XtraTab
             set { pageEnabled = value; Enabled = value; TabControl?.AtualizarCabecalho(); }
         }
 
-        [Browsable(true)]
         public override string Text
         {
             get => base.Text;
@@ -108,11 +107,11 @@ namespace DevExpress.XtraTab
 
         public int Count => paginas.Count;
 
-        public XtraTabPage this[int index] => paginas[index];
+        internal XtraTabPage this[int index] => paginas[index];
 
-        public int IndexOf(XtraTabPage page) => paginas.IndexOf(page);
+        internal int IndexOf(XtraTabPage page) => paginas.IndexOf(page);
 
-        public bool Contains(XtraTabPage page) => paginas.Contains(page);
+        internal bool Contains(XtraTabPage page) => paginas.Contains(page);
 
         public XtraTabPage Add(XtraTabPage page)
         {
@@ -120,8 +119,6 @@ namespace DevExpress.XtraTab
             dono.PaginaIncluida(page);
             return page;
         }
-
-        public XtraTabPage Add(string text) => Add(new XtraTabPage { Text = text });
 
         public void AddRange(XtraTabPage[] pages)
         {
@@ -190,7 +187,11 @@ namespace DevExpress.XtraTab
         public int SelectedTabPageIndex
         {
             get => selecionada == null ? -1 : TabPages.IndexOf(selecionada);
-            set => Selecionar(value >= 0 && value < TabPages.Count ? TabPages[value] : null);
+            set
+            {
+                if (value >= 0 && value < TabPages.Count)
+                    Selecionar(TabPages[value]);
+            }
         }
 
         private int AlturaCabecalho => showTabHeader == DefaultBoolean.False ? 0 : Font.Height + 10;
