@@ -10,7 +10,7 @@ using GENOMA.BLL;
 using GENOMA.Modelos;
 using Auxiliar;
 using DevExpress.XtraEditors.Controls;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using DevExpress.XtraTab;
 using DevExpress.XtraTab.ViewInfo;
 using System.Drawing.Drawing2D;
@@ -246,7 +246,7 @@ namespace GENOMA.UserInterface
         {
             // The toolbar buttons made in ctrRelatRequisicoes_Load carry the menu item name as
             // Tag. A Tag with no case here, such as mnuFiltrar, does nothing.
-            string aux = ((GENOMA.zFerramentas.zBotao)sender).Tag.ToString();
+            string aux = ((zFerramentas.zBotao)sender).Tag.ToString();
             switch (aux)
             {
                 case "mnuNovo":

@@ -2,10 +2,10 @@ using Auxiliar;
 using DevExpress.XtraEditors;
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Enums;
 using GENOMA.Modelos.IntegraFoco;
 using GENOMA.Modelos.IntegraFoco.Wrappers;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using GENOMA.UserInterface.Formularios;
 using GENOMA.UserInterface.Formularios.Filiais;
@@ -331,7 +331,7 @@ namespace GENOMA.UserInterface
 
                     // The status is saved before the financial and stock reversal, so a failure
                     // below leaves a cancelled invoice with its titles or stock not reversed.
-                    DF.StatusWrapper = StatusNotasFiscais.nfe_CANCELADA;
+                    DF.StatusWrapper = StatusNotasFiscais.Cancelada;
 
                     objDF.AtualizarStatus(DF);
 

@@ -4,10 +4,10 @@ using GENOMA.UserInterface.Formularios;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
-using GENOMA.Modelos.Enums;
-using GENOMA.Modelos.Util;
+using static GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
-using GENOMA.zFerramentas;
+using zFerramentas;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,7 +23,7 @@ namespace GENOMA.UserInterface
         {
             // The status and cancel date are saved before the financial reversal, and only after
             // the remote service has accepted the cancellation.
-            DF.StatusWrapper = StatusNotasFiscais.StatusNotasFiscaisCancelada;
+            DF.StatusWrapper = StatusNotasFiscais.Cancelada;
             DF.DataCancelamento = dataCancelamento;
             ObjDF.AtualizarStatus(DF);
             GerenciarFinanceiro(true);
