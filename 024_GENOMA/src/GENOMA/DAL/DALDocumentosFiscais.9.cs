@@ -10,11 +10,8 @@ using Sped;
 using System.Data;
 using Auxiliar;
 using GENOMA.DAL.Base.Interfaces;
-using GENOMA.Modelos.LinqModelos;
 
-using GENOMA.Modelos.BO;
 using System.ComponentModel.DataAnnotations;
-using ExcelDataReader;
 
 namespace GENOMA.DAL
 {

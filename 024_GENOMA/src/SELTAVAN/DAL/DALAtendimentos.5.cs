@@ -7,25 +7,15 @@ using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
-using Encriptacao;
 using static GENOMA.Modelos.Util;
-using GENOMA.DAL.Excessoes;
-using GENOMA.Modelos.CamadaTransporte;
 using static GENOMA.Modelos.Enums;
 using System.Linq;
 using System.Runtime.Remoting.Contexts;
 using Auxiliar;
 using GENOMA.DAL.ReformaTributaria;
 using System.Data.Common;
-using GENOMA.Modelos.CamadaTransporte.ModalAereo;
-using GENOMA.Modelos.CamadaTransporte.ModalAquaviario;
-using GENOMA.Modelos.CamadaTransporte.ModalDutoviario;
-using GENOMA.Modelos.CamadaTransporte.ModalFerroviario;
 using System.Drawing.Imaging;
-using GENOMA.Modelos.Esocial;
-using Microsoft.SqlServer.Management.Smo;
 using static System.Net.Mime.MediaTypeNames;
-using GENOMA.Sped.Fiscal.Enums;
 using System.Linq.Expressions;
 
 namespace GENOMA.DAL

@@ -6,17 +6,15 @@ using System.Text;
 using GENOMA.Modelos;
 using Auxiliar;
 using GENOMA.DAL.Base.Classes;
-using GENOMA.Modelos.Mensagens;
 using GENOMA.Modelos.ReformaTributaria;
-using EmitentePadrao = GENOMA.Modelos.Util.EmitentePadrao;
+using static GENOMA.Modelos.Util;
 
 namespace GENOMA.DAL
 {
-    public class DALDocumentosFiscais : DataAccessBaseDB<GENOMA.Modelos.DocumentosFiscais>
+    public partial class DALDocumentosFiscais : DataAccessBaseDB<GENOMA.Modelos.DocumentosFiscais>
     {
         #region Variaveis
 
-        GENOMA.Modelos.DocumentosFiscais DFiscal;
 
         #endregion;
 

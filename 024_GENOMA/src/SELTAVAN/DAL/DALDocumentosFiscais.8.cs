@@ -6,11 +6,7 @@ using System.Text;
 using GENOMA.Modelos;
 using static GENOMA.Modelos.Util;
 using GENOMA.DAL.Base.Classes;
-using GENOMA.DAL.Base.Enuns;
-using GENOMA.DAL.Base.Models;
-using GENOMA.Sped;
 
-using static Auxiliar.WMessageBox;
 
 namespace GENOMA.DAL
 {
