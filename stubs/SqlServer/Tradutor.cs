@@ -233,7 +233,8 @@ public static class Divisor
                 "FUNCTION", "DATABASE", "TRIGGER", "TYPE", "SCHEMA", "STATISTICS", "FULLTEXT", "USER", "LOGIN", "SYNONYM", "AUTHORIZATION"));
         if (t.Is("CLOSE") || t.Is("OPEN")) return !(prim.Is("ALTER"));
         if (t.IsAny("GRANT", "DENY", "REVOKE")) return !(ant.Is("WITH"));
-        if (t.IsAny("BEGIN", "IF", "WHILE", "ELSE")) return true;
+        if (t.Is("ELSE")) return caso == 0;
+        if (t.IsAny("BEGIN", "IF", "WHILE")) return true;
         if (t.Is("RETURN") || t.Is("PRINT")) return true;
         return !ant.IsAny("NOT", "WITH");
     }
