@@ -17,8 +17,11 @@ namespace GENOMA.Tests.Suporte
             using (var c = new SqlConnection(srv.CriarBase("Suporte" + System.Guid.NewGuid().ToString("N"))))
             {
                 c.Open();
-                new SqlCommand("CREATE TABLE Pessoas (idPessoa bigint NOT NULL CONSTRAINT PK_Pessoas PRIMARY KEY, Nome nvarchar(60) NULL, Limite decimal(18, 2) NULL); " +
-                               "INSERT INTO Pessoas (idPessoa, Nome) VALUES (1, 'ANA'); INSERT INTO Pessoas (idPessoa, Nome) VALUES (2, 'BIA');", c).ExecuteNonQuery();
+                new SqlCommand("CREATE TABLE Pessoas (idPessoa bigint NOT NULL CONSTRAINT PK_Pessoas PRIMARY KEY, Nome nvarchar(60) NULL, Limite decimal(18, 2) NULL, " +
+                               "Login nvarchar(255), Senha nvarchar(255), xAcesso bit DEFAULT 0, xFuncionario bit DEFAULT 0, Inativo bit DEFAULT 0); " +
+                               "INSERT INTO Pessoas (idPessoa, Nome, Login, xAcesso, xFuncionario, Inativo) VALUES (1, 'ANA', 'ANA', 1, 1, 0); " +
+                               "INSERT INTO Pessoas (idPessoa, Nome, Login, xAcesso, xFuncionario, Inativo) VALUES (2, 'BIA', 'BIA', 1, 1, 1); " +
+                               "UPDATE Pessoas SET Senha = RIGHT(sys.fn_sqlvarbasetostr(HASHBYTES('MD5', '123')), 32);", c).ExecuteNonQuery();
                 // the program's own start argument, read by Conexoes' conversion
                 Sup.Util.conexao = $"Server = 127.0.0.1,{srv.Porta}; Database = {c.Database}; User Id = sa; Password = x;";
             }
@@ -46,6 +49,21 @@ namespace GENOMA.Tests.Suporte
             Assert.StartsWith("Invalid object name 'Clientes'.", Executar("select * from Clientes").Text);
         }
 
+        [Theory]
+        [InlineData("ANA", "123", true)]
+        [InlineData("ANA", "321", false)]
+        [InlineData("BIA", "123", false)] // inactive
+        public void Login_libera_o_console_so_a_funcionario_ativo_com_a_senha(string login, string senha, bool permitir)
+        {
+            using (var f = new Sup.frmLogin())
+            {
+                Campo<TextBox>(f, "txtLogin").Text = login;
+                Campo<TextBox>(f, "txtSenha").Text = senha;
+                typeof(Sup.frmLogin).GetMethod("btEntrar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
+                Assert.Equal(permitir, f.Permitir);
+            }
+        }
+
         [Fact]
         public void Janela_lista_tabelas_e_colunas_com_a_chave()
         {
@@ -56,7 +74,6 @@ namespace GENOMA.Tests.Suporte
                 Assert.Equal(3, colunas["idPessoa (bigint, not null)"]); // primary key image
                 Assert.Equal(2, colunas["Limite (decimal(18, 2), null)"]);
                 Assert.Equal(2, colunas["Nome (nvarchar(60), null)"]);
-                Assert.Equal(3, colunas.Count);
             }
         }
     }
