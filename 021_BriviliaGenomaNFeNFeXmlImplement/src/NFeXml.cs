@@ -4,15 +4,11 @@ using System.Security.Cryptography.Xml;
 using System.Security.Cryptography.X509Certificates;
 using System.IO;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
-using GENOMA.Modelos.Helpers;
 using static GENOMA.Modelos.Util;
-using BLL.NFe;
 using System.Collections.Generic;
 using GENOMA.Modelos;
 using System.Xml.XPath;
 using System.Xml.Schema;
-using Brivilia.GenomaNFe.NFeXml.Dominio;
-using NFe;
 
 namespace Brivilia.GenomaNFe.NFeXml.Implementacao
 {
@@ -73,9 +69,8 @@ namespace Brivilia.GenomaNFe.NFeXml.Implementacao
 
             if (Assinado.Item1)
             {
-                // The signed file is named after the key alone. The directory value must already
-                // end with a path separator.
-                string caminhoNfeAssinada = (Config.GetDFeFileDirectories.Assinados + chaveNFe + ".xml");
+                // The signed file is named after the key alone.
+                string caminhoNfeAssinada = Path.Combine(Config.GetDFeFileDirectories.Assinados, chaveNFe + ".xml");
 
                 // Any earlier signed file for the same key is removed, so the folder keeps only
                 // the latest signature.
