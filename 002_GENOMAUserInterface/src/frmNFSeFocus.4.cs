@@ -7,7 +7,7 @@ using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using static GENOMA.Modelos.Enums;
 using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
-using GENOMA.zFerramentas;
+using zFerramentas;
 using System;
 using System.Collections.Generic;
 using System.Linq;
