@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using SolsaLor.Classes.InterAPI;
 using SolsaLor.PDF;
-using Auxiliar.Impressao;
 
 
 namespace GENOMA.Licenca
