@@ -263,7 +263,7 @@ namespace GENOMA.UserGeral
                     Pais = em.Pais,
                     Porta = em.Porta,
                     RazaoSocial = em.RazaoSocial,
-                    RegimeTributario = em.RegimeTributario.GetDisplayOrder(),
+                    RegimeTributario = Modelos.Base.Infraestructure.Extensions.EnumExtension.GetDisplayOrder(em.RegimeTributario),
                     Senha = em.Senha,
                     Simples = em.Simples,
                     SMTPHost = em.SMTPHost,

@@ -64,8 +64,8 @@ namespace GENOMA.UserGeral
         /// Only Total adds the freight. TotalProdutos and TotalServicos cover the items alone.
         /// </summary>
         public decimal Total => (Itens?.Sum(x => x.Total) ?? 0) + Frete;
-        public decimal TotalProdutos => Itens?.Where(x => x.Tipo != (short)TiposItens.Servicos).Sum(x => x.Total) ?? 0;
-        public decimal TotalServicos => Itens?.Where(x => x.Tipo == (short)TiposItens.Servicos).Sum(x => x.Total) ?? 0;
+        public decimal TotalProdutos => Itens?.Where(x => x.Tipo != (short)Enums.TipoItem.Servico).Sum(x => x.Total) ?? 0;
+        public decimal TotalServicos => Itens?.Where(x => x.Tipo == (short)Enums.TipoItem.Servico).Sum(x => x.Total) ?? 0;
 
         /// <summary>
         /// The freight is set only through AnotarFrete, which only the constructor calls, so it
@@ -135,7 +135,7 @@ namespace GENOMA.UserGeral
             dgvItensAtend.CurrentRow.Cells[xcolIdItem.Name].Value = item.idItem;
             dgvItensAtend.CurrentRow.Cells[xcolidCodBarras.Name].Value = item.idCodBarras;
             // Stored as a flag that CellFormatting reads to paint service descriptions blue.
-            dgvItensAtend.CurrentRow.Cells[xcolTipo.Name].Value = item.Tipo == (short)TiposItens.Servicos;
+            dgvItensAtend.CurrentRow.Cells[xcolTipo.Name].Value = item.Tipo == (short)Enums.TipoItem.Servico;
         }
 
         private void CarregarGrid()
@@ -239,7 +239,7 @@ namespace GENOMA.UserGeral
                 decimal acrescimo = Convert.ToDecimal(dgvItensAtend.Rows[e.RowIndex].Cells[colAcrescimo.Name].Value);
 
                 // Se não pode ter desconto
-                if (item.Tipo == (short)TiposItens.Servicos && desconto != 0 && !Config.AtendDescServ)
+                if (item.Tipo == (short)Enums.TipoItem.Servico && desconto != 0 && !Config.AtendDescServ)
                 {
                     
                     MessageBox.Show("O sistema está configurado para não permitir\ndesconto em serviços.", "Desconto não permitido...",
