@@ -5,8 +5,6 @@ using GENOMA.Modelos;
 using System.Data.SqlClient;
 using Auxiliar;
 using DAL = GENOMA.DAL;
-using Sped.Fiscal;
-using Sped.Fiscal.Enums;
 using System.Security.Cryptography.X509Certificates;
 
 namespace GENOMA.DAL 
@@ -29,7 +27,7 @@ namespace GENOMA.DAL
 
                 // Takes the first person whose CPF/CNPJ matches the default issuer; the invoice
                 // recipient is the issuer itself. It throws if there is no match.
-                Pessoas __Responsavel = dalPessoas.ExibirPorCPFCNPJ(Modelos.Util.EmitentePadrao.CNPJ)[0];
+                Pessoas __Responsavel = dalPessoas.ExibirPorCPFCNPJ(Modelos.Util.EmitentePadrao.CNPJ, false)[0];
                 Enderecos __Endereco = dalEnderecos.Exibir(__Responsavel.idPessoa);
 
                 DFiscal = new DocumentosFiscais();

@@ -1,13 +1,10 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using GENOMA.DAL.Base.Attributes;
 using GENOMA.DAL.Base.Classes;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Classes;
 using GENOMA.Modelos.Base.Interfaces;
-using GENOMA.Modelos.Base.Interfaces.Classes;
-using GENOMA.Modelos.Constants;
 using static GENOMA.Modelos.Enums;
 
 namespace GENOMA.DAL
