@@ -4,8 +4,6 @@ using System.Collections.Generic;
 
 namespace GENOMA.BLL
 {
-    using BeldeBex = GENOMA.Modelos.BeldeBex;
-
     public static class BLLBeldeBex
     {
         /// <summary>

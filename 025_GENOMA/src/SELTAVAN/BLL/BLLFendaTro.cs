@@ -4,8 +4,6 @@ using System.Collections.Generic;
 
 namespace GENOMA.BLL
 {
-    using FendaTro = GENOMA.Modelos.FendaTro;
-
     public static class BLLFendaTro
     {
         /// <summary>
