@@ -2176,6 +2176,32 @@ ProtLote nvarchar(255),
 Cadastro datetime,
 Atualizacao datetime)
 GO
+CREATE TABLE Filtros(
+idFiltro bigint NOT NULL PRIMARY KEY,
+Descricao nvarchar(255),
+NomeGrid nvarchar(255),
+Cadastro datetime DEFAULT GETDATE(),
+idPessoa bigint,
+Publico bit DEFAULT 0,
+Script nvarchar(max))
+GO
+CREATE TABLE FiltrosDetalhes(
+idFiltro bigint NOT NULL,
+idFiltroItem int NOT NULL,
+IndiceColuna int,
+IndiceCombo int,
+ValorString nvarchar(255),
+ValorDateIni datetime,
+ValorDateFim datetime,
+ValorDecimalIni decimal(18,4),
+ValorDecimalFim decimal(18,4),
+ValorIntegerIni bigint,
+ValorIntegerFim bigint,
+ValorBoolean bit,
+E bit,
+OU bit,
+CONSTRAINT PK_FiltrosDetalhes PRIMARY KEY (idFiltro, idFiltroItem))
+GO
 CREATE TABLE Funcoes(
 idEmitente int,
 idFuncao bigint NOT NULL PRIMARY KEY,
