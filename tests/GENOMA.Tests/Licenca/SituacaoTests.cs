@@ -11,10 +11,10 @@ namespace GENOMA.Tests.Licenca
     /// The licence state read at start (Situacao): no stored licence, or one read "in the future",
     /// is an inactive licence.
     /// </summary>
-    [Collection("BaseGenoma")]
-    public class SituacaoTests
+    [Collection("DAL")]
+    public class SituacaoTests : IClassFixture<BaseGenoma>
     {
-        public SituacaoTests(BaseGenoma b) { }
+        public SituacaoTests(BaseGenoma b) { Util.conexao = b.Conexao; }
 
         [Fact]
         public void SemLicencaGravaLicencaInativa()

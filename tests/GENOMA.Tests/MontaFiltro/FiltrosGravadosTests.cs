@@ -10,8 +10,8 @@ namespace GENOMA.Tests.MontaFiltro
     /// A filter saved from frmMontaFiltro (Filtros + FiltrosDetalhes) comes back as saved, and the
     /// list of saved filters holds a person's own and the public ones of a grid.
     /// </summary>
-    [Collection("BaseGenoma")]
-    public class FiltrosGravadosTests
+    [Collection("DAL")]
+    public class FiltrosGravadosTests : IClassFixture<BaseGenoma>
     {
         private readonly BaseGenoma _base;
 

@@ -12,12 +12,19 @@ namespace GENOMA.Tests.UserGeral
     /// <summary>
     /// A company database made by the program's own "new database" job (DALGeral.CriarNovaBaseDados,
     /// script.sql and scriptInserts.sql beside the executable) on the SQL Server stand-in, and
-    /// Util.conexao pointed at it as the connection list does.
+    /// Util.conexao pointed at it as the connection list does. Used as a class fixture inside the
+    /// "DAL" collection (tests that set Util run one after another); the Util state found is put
+    /// back on dispose.
     /// </summary>
     public sealed class BaseGenoma : IDisposable
     {
         public ServidorSql Servidor { get; } = new ServidorSql();
         public Conexoes Conexao { get; }
+
+        private readonly Conexoes conexaoAnterior = Util.conexao;
+        private readonly Emitentes emitenteAnterior = Util.EmitentePadrao;
+        private readonly Configuracoes configAnterior = Util.Config;
+        private readonly Pessoas usuarioAnterior = Util.UsuarioAtual;
 
         public BaseGenoma()
         {
@@ -43,11 +50,11 @@ namespace GENOMA.Tests.UserGeral
 
         public void Dispose()
         {
-            Util.conexao = null;
+            Util.conexao = conexaoAnterior;
+            Util.EmitentePadrao = emitenteAnterior;
+            Util.Config = configAnterior;
+            Util.UsuarioAtual = usuarioAnterior;
             Servidor.Dispose();
         }
     }
-
-    [CollectionDefinition("BaseGenoma")]
-    public class BaseGenomaColecao : ICollectionFixture<BaseGenoma> { }
 }

@@ -9,12 +9,12 @@ namespace GENOMA.Tests.UserGeral
     /// <summary>
     /// Permissao.Permitir: who may use a key, and that a granted use is audited.
     /// </summary>
-    [Collection("BaseGenoma")]
-    public class PermissaoTests
+    [Collection("DAL")]
+    public class PermissaoTests : IClassFixture<BaseGenoma>
     {
         private readonly BaseGenoma _base;
 
-        public PermissaoTests(BaseGenoma b) { _base = b; }
+        public PermissaoTests(BaseGenoma b) { _base = b; Util.conexao = b.Conexao; }
 
         [Fact]
         public void SemUsuarioLogadoTudoEhPermitido()
