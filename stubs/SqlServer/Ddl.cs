@@ -225,6 +225,7 @@ public partial class Motor
         var restricoes = new List<string>();
         var identidade = new List<(string col, string tipo)>();
         var pk = new List<string>();
+        string nomePk = null;
         // identity column and the primary key of the table
         foreach (var it in itens)
         {
@@ -234,8 +235,11 @@ public partial class Motor
             {
                 int a = it.FindIndex(t => t.T == TT.LPar);
                 pk = DividirVirgulas(it.GetRange(a + 1, Fecha(it, a) - a - 1)).Select(x => x[0].S).ToList();
+                if (k == 2) nomePk = it[1].S;
             }
         }
+        // constraint names are kept in the SQLite definition: errors name the constraint as SQL Server does
+        string Nomeada(string n) => n == null ? "" : $"CONSTRAINT \"{n}\" ";
         foreach (var it in itens)
         {
             int k = 0;
@@ -247,7 +251,7 @@ public partial class Motor
                 var cols = DividirVirgulas(it.GetRange(a + 1, Fecha(it, a) - a - 1)).Select(x => "\"" + x[0].S + "\"").ToList();
                 bool ehPk = it[k].Is("PRIMARY");
                 if (ehPk && identidade.Count > 0 && cols.Count == 1 && cols[0] == "\"" + identidade[0].col + "\"") continue;
-                restricoes.Add((ehPk && identidade.Count == 0 ? "PRIMARY KEY (" : "UNIQUE (") + string.Join(", ", cols) + ")");
+                restricoes.Add(Nomeada(k == 2 ? it[1].S : null) + (ehPk && identidade.Count == 0 ? "PRIMARY KEY (" : "UNIQUE (") + string.Join(", ", cols) + ")");
                 continue;
             }
             if (it[k].IsAny("FOREIGN", "CHECK", "INDEX", "PERIOD")) continue;
@@ -265,7 +269,7 @@ public partial class Motor
             if (p < it.Count && it[p].Nome) { tipoToks.Add(it[p]); p++; if (p < it.Count && it[p].T == TT.LPar) { int fp = Fecha(it, p); tipoToks.AddRange(it.GetRange(p, fp - p + 1)); p = fp + 1; } }
             string tipo = string.Concat(tipoToks.Select(t => t.T == TT.Quoted ? t.S : Tok.Render(t)));
             if (tipo.Contains('.')) tipo = tipo.Split('.').Last();
-            bool notNull = false, ident = false, unique = false, colPk = false; string padrao = null;
+            bool notNull = false, ident = false, unique = false, colPk = false; string padrao = null, nomeRestricao = null;
             for (; p < it.Count; p++)
             {
                 var t = it[p];
@@ -279,8 +283,8 @@ public partial class Motor
                     padrao = Traduzir(it.GetRange(ini, fim - ini));
                     p = fim - 1;
                 }
-                else if (t.Is("PRIMARY")) { colPk = true; p++; }
-                else if (t.Is("UNIQUE")) unique = true;
+                else if (t.Is("PRIMARY")) { colPk = true; if (p >= 2 && it[p - 2].Is("CONSTRAINT")) nomeRestricao = it[p - 1].S; p++; }
+                else if (t.Is("UNIQUE")) { unique = true; if (p >= 2 && it[p - 2].Is("CONSTRAINT")) nomeRestricao = it[p - 1].S; }
                 else if (t.Is("REFERENCES") || t.Is("CHECK")) { while (p + 1 < it.Count && !it[p + 1].IsAny("NOT", "NULL", "DEFAULT", "CONSTRAINT", "IDENTITY")) { p++; if (it[p].T == TT.LPar) p = Fecha(it, p); } }
                 else if (t.Is("COLLATE")) p++;
             }
@@ -289,21 +293,22 @@ public partial class Motor
             if (ident)
             {
                 identidade.Add((col, tb.StartsWith("bigint") ? "bigint" : "int"));
-                defs.Add($"\"{col}\" INTEGER PRIMARY KEY AUTOINCREMENT");
-                if (pk.Count > 0 && !(pk.Count == 1 && pk[0].Equals(col, StringComparison.OrdinalIgnoreCase)))
-                    restricoes.Add("UNIQUE (" + string.Join(", ", pk.Select(x => "\"" + x + "\"")) + ")");
+                bool ehPk = pk.Count == 1 && pk[0].Equals(col, StringComparison.OrdinalIgnoreCase);
+                defs.Add($"\"{col}\" INTEGER {Nomeada(colPk ? nomeRestricao : ehPk ? nomePk : null)}PRIMARY KEY AUTOINCREMENT");
+                if (pk.Count > 0 && !ehPk)
+                    restricoes.Add(Nomeada(nomePk) + "UNIQUE (" + string.Join(", ", pk.Select(x => "\"" + x + "\"")) + ")");
                 continue;
             }
             var sb = new System.Text.StringBuilder($"\"{col}\" {TipoSqlite(tipo)}");
-            if (colPk) sb.Append(" PRIMARY KEY");
+            if (colPk) sb.Append(" " + Nomeada(nomeRestricao) + "PRIMARY KEY");
             if (notNull) sb.Append(" NOT NULL");
             if (padrao != null) sb.Append(" DEFAULT (" + padrao + ")");
             if (texto) sb.Append(" COLLATE NOCASE");
-            if (unique) sb.Append(" UNIQUE");
+            if (unique) sb.Append(" " + Nomeada(nomeRestricao) + "UNIQUE");
             defs.Add(sb.ToString());
         }
         // an identity column that is not the first primary key: drop the duplicate PRIMARY KEY clause
-        if (identidade.Count > 0) restricoes.RemoveAll(r => r.StartsWith("PRIMARY KEY"));
+        if (identidade.Count > 0) restricoes.RemoveAll(r => r.Contains("PRIMARY KEY ("));
         string sql = $"CREATE {(temporaria ? "TEMP " : "")}TABLE \"{nome}\" ({string.Join(", ", defs.Concat(restricoes))})";
         Exec2(sql);
         GatilhosDeData(nome, temporaria);

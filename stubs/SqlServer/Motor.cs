@@ -172,7 +172,7 @@ public partial class Motor
 
     public static bool ErroDesfazTransacao(SqlErro e) => false;
 
-    public static SqlErro TraduzirErro(SqliteException e)
+    public static SqlErro TraduzirErro(SqliteException e, SqliteConnection con = null)
     {
         string m = e.Message;
         if (SqlErro.Ultimo != null && m.Contains(SqlErro.Ultimo.Message)) return SqlErro.Ultimo;
@@ -181,10 +181,13 @@ public partial class Motor
         {
             var partes = um.Groups[1].Value.Split('.');
             string tabela = partes[0].Trim('\'');
-            string cols = string.Join(", ", um.Groups[1].Value.TrimEnd('\'', '.').Split(", ").Select(x => x.Split('.').Last()));
+            var cols = um.Groups[1].Value.TrimEnd('\'', '.').Split(", ").Select(x => x.Split('.').Last()).ToList();
+            var (nome, indice) = con == null ? (null, false) : NomeRestricao(con, tabela, cols);
+            if (indice)
+                return new SqlErro(2601, $"Cannot insert duplicate key row in object 'dbo.{tabela}' with unique index '{nome}'.", 14);
             if (e.SqliteExtendedErrorCode == 1555)
-                return new SqlErro(2627, $"Violation of PRIMARY KEY constraint 'PK_{tabela}'. Cannot insert duplicate key in object 'dbo.{tabela}'. Key column(s): {cols}.", 14);
-            return new SqlErro(2627, $"Violation of UNIQUE KEY constraint on column(s) {cols}. Cannot insert duplicate key in object 'dbo.{tabela}'.", 14);
+                return new SqlErro(2627, $"Violation of PRIMARY KEY constraint '{nome ?? "PK_" + tabela}'. Cannot insert duplicate key in object 'dbo.{tabela}'.", 14);
+            return new SqlErro(2627, $"Violation of UNIQUE KEY constraint '{nome ?? "UQ_" + tabela + "_" + string.Join("_", cols)}'. Cannot insert duplicate key in object 'dbo.{tabela}'.", 14);
         }
         var nn = Regex.Match(m, @"NOT NULL constraint failed: ([^.\s']+)\.([^.\s']+)");
         if (nn.Success)
@@ -197,6 +200,41 @@ public partial class Motor
         if (m.Contains("FOREIGN KEY")) return new SqlErro(547, "The statement conflicted with a FOREIGN KEY constraint. " + m);
         if (m.Contains("syntax error")) return new SqlErro(102, "Incorrect syntax. " + m, 15);
         return new SqlErro(50000, m);
+    }
+
+    /// <summary>The name of the PRIMARY KEY/UNIQUE constraint (kept in the table's definition) or unique index
+    /// ("table_name") on exactly these columns.</summary>
+    static (string nome, bool indice) NomeRestricao(SqliteConnection con, string tabela, List<string> cols)
+    {
+        bool Iguais(IEnumerable<string> outras) => outras.Select(x => x.Trim().Trim('"')).OrderBy(x => x, StringComparer.OrdinalIgnoreCase)
+            .SequenceEqual(cols.OrderBy(x => x, StringComparer.OrdinalIgnoreCase), StringComparer.OrdinalIgnoreCase);
+        using var cmd = con.CreateCommand();
+        cmd.CommandText = "SELECT type, name, sql FROM sqlite_master WHERE tbl_name = @t COLLATE NOCASE AND sql IS NOT NULL UNION ALL "
+            + "SELECT type, name, sql FROM sqlite_temp_master WHERE tbl_name = @t COLLATE NOCASE AND sql IS NOT NULL";
+        cmd.Parameters.AddWithValue("@t", tabela);
+        var objetos = new List<(string tipo, string nome, string sql)>();
+        using (var r = cmd.ExecuteReader()) while (r.Read()) objetos.Add((r.GetString(0), r.GetString(1), r.GetString(2)));
+        foreach (var (tipo, nome, sql) in objetos)
+        {
+            if (tipo == "table")
+            {
+                foreach (Match x in Regex.Matches(sql, @"CONSTRAINT ""([^""]+)"" (?:PRIMARY KEY|UNIQUE) \(([^)]*)\)"))
+                    if (Iguais(x.Groups[2].Value.Split(','))) return (x.Groups[1].Value, false);
+                foreach (Match x in Regex.Matches(sql, @"""([^""]+)"" [^""]*?CONSTRAINT ""([^""]+)"" (?:PRIMARY KEY|UNIQUE)(?! \()"))
+                    if (Iguais(new[] { x.Groups[1].Value })) return (x.Groups[2].Value, false);
+            }
+            else if (tipo == "index" && sql.StartsWith("CREATE UNIQUE", StringComparison.OrdinalIgnoreCase))
+            {
+                using var ic = con.CreateCommand();
+                ic.CommandText = "SELECT name FROM pragma_index_info(@i)";
+                ic.Parameters.AddWithValue("@i", nome);
+                var colsIndice = new List<string>();
+                using (var r = ic.ExecuteReader()) while (r.Read()) colsIndice.Add(r.IsDBNull(0) ? "" : r.GetString(0));
+                if (Iguais(colsIndice))
+                    return (nome.StartsWith(tabela + "_", StringComparison.OrdinalIgnoreCase) ? nome.Substring(tabela.Length + 1) : nome, true);
+            }
+        }
+        return (null, false);
     }
 
     // ---------------- batches ----------------
@@ -312,7 +350,7 @@ public partial class Motor
                 while (j < cmds.Count && !cmds[j][0].Is("END")) j = Executar(cmds, j);
             }
             catch (SqlErro e) { erro = e; }
-            catch (SqliteException e) { erro = TraduzirErro(e); }
+            catch (SqliteException e) { erro = TraduzirErro(e, Con); }
             if (fim < cmds.Count && cmds[fim][0].Is("BEGIN") && cmds[fim].Count > 1 && cmds[fim][1].Is("CATCH"))
             {
                 int depois = Pular(cmds, fim);

@@ -222,7 +222,7 @@ public class Sessao
         _motor.Mensagens.Clear();
         try { executar(); }
         catch (SqlErro e) { erro = e; }
-        catch (Microsoft.Data.Sqlite.SqliteException e) { erro = Motor.TraduzirErro(e); }
+        catch (Microsoft.Data.Sqlite.SqliteException e) { erro = Motor.TraduzirErro(e, _motor.Con); }
         catch (Exception e) { erro = new SqlErro(50000, e.Message); Console.Error.WriteLine(e); }
         if (erro != null && _motor.Transacao && Motor.ErroDesfazTransacao(erro))
         {
