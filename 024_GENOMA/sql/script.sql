@@ -220,6 +220,10 @@ NomeArquivo nvarchar(255),
 ExtensaoArquivo nvarchar(255),
 FileContent nvarchar(255))
 GO
+CREATE TABLE APIControle(
+Tabela nvarchar(255) NOT NULL PRIMARY KEY,
+RowVer bigint)
+GO
 CREATE TABLE ArquivoRemessa(
 idConta bigint,
 idArquivo int,
@@ -328,19 +332,19 @@ InfAdFisco nvarchar(255),
 CondicData datetime,
 CondicObs nvarchar(max),
 idAtendimentoOrigem bigint,
-NC int,
+NC int DEFAULT 0,
 Finalizado bit DEFAULT 0,
 Parcial_P bit DEFAULT 0,
 Parcial_S bit DEFAULT 0,
 Parcial bit DEFAULT 0,
-ValeCompra decimal(18,4),
-PIX decimal(18,4),
-Dinheiro decimal(18,4),
-Cheque decimal(18,4),
-Cartao decimal(18,4),
-Carteira decimal(18,4),
+ValeCompra decimal(18,4) DEFAULT 0,
+PIX decimal(18,4) DEFAULT 0,
+Dinheiro decimal(18,4) DEFAULT 0,
+Cheque decimal(18,4) DEFAULT 0,
+Cartao decimal(18,4) DEFAULT 0,
+Carteira decimal(18,4) DEFAULT 0,
 Anotacoes nvarchar(max),
-idClasse int,
+idClasse int DEFAULT 1,
 idContrato bigint,
 idObjeto int,
 idCotacao bigint,
@@ -349,6 +353,12 @@ idContaCaixa bigint,
 idCaixa bigint,
 Integrar bit DEFAULT 0,
 idMesclado int)
+GO
+CREATE TABLE AtendimentosAPI(
+Id nvarchar(255) NOT NULL PRIMARY KEY,
+idAtendimento bigint,
+Status int,
+Atualizacao datetime)
 GO
 CREATE TABLE AtendimentosClasse(
 idClasse int,
@@ -1171,6 +1181,20 @@ Cancela bit DEFAULT 0)
 GO
 CREATE TABLE CPFCNPJAutorizado(
 CPFCNPJ nvarchar(14) CONSTRAINT PK_CPFCNPJAutorizado PRIMARY KEY)
+GO
+CREATE TABLE CustoMedioUpdate(
+Id int IDENTITY(1,1) PRIMARY KEY,
+DataHora datetime,
+IdPessoa bigint,
+ComputerName nvarchar(255),
+UserName nvarchar(255))
+GO
+CREATE TABLE CustoMedioUpdateItens(
+IdCustoMedioUpdate int,
+IdItem bigint,
+Quantidade decimal(18,4),
+CustoMedioInicial decimal(18,4),
+CustoMedioFinal decimal(18,4))
 GO
 CREATE TABLE DataGridColumns(
 Grid nvarchar(255),
@@ -2520,6 +2544,22 @@ pRedAliqIBS decimal(18,4),
 pAliqEfetIBS decimal(18,4),
 cClassTrib int)
 GO
+CREATE TABLE ItensGrade(
+idItem bigint NOT NULL,
+idCor int NOT NULL,
+idTamanho int NOT NULL,
+Quantidade decimal(18,4),
+CodBarras nvarchar(255),
+PRIMARY KEY (idItem, idCor, idTamanho))
+GO
+CREATE TABLE ItensGradeCor(
+idCor int NOT NULL PRIMARY KEY,
+Descricao nvarchar(255))
+GO
+CREATE TABLE ItensGradeTamanho(
+idTamanho int NOT NULL PRIMARY KEY,
+Descricao nvarchar(255))
+GO
 CREATE TABLE ItensInventario(
 Data datetime,
 idItem bigint,
@@ -2550,6 +2590,11 @@ CREATE TABLE ItensSerie(
 idItem bigint,
 Serie nvarchar(255),
 Retirado bit DEFAULT 0)
+GO
+CREATE TABLE ItensSimilares(
+idItem1 bigint NOT NULL,
+idItem2 bigint NOT NULL,
+PRIMARY KEY (idItem1, idItem2))
 GO
 CREATE TABLE Lancamentos(
 idConta bigint,
@@ -3245,6 +3290,9 @@ Atualizacao datetime)
 GO
 CREATE TABLE Producoes(
 idProducao bigint NOT NULL PRIMARY KEY,
+idEmitente int,
+idItem bigint,
+idCodBarras int,
 Lote nvarchar(255),
 Abertura datetime,
 Cancelamento datetime,
@@ -3264,6 +3312,17 @@ idRespCancelamento bigint,
 idRespDescarte bigint,
 Observacoes nvarchar(max),
 Atualizacao datetime)
+GO
+CREATE TABLE ProducoesAtendimentos(
+idProducao bigint,
+idAtendimento bigint)
+GO
+CREATE TABLE ProducoesItens(
+idProducao bigint,
+idItem bigint,
+Quantidade decimal(18,4),
+Custo decimal(18,4),
+CustoMedio decimal(18,4))
 GO
 CREATE TABLE Produtos(
 Acao nvarchar(255),

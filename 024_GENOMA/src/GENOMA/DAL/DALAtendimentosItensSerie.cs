@@ -28,9 +28,7 @@ namespace GENOMA.DAL
                 SqlCommand comando = new SqlCommand();
                 comando.Connection = conexao;
 
-                // The insert names table AtendimentoItensSerie, while Excluir and Relatorio use
-                // AtendimentosItensSerie.
-                comando.CommandText = "insert into AtendimentoItensSerie(idAtendimento, idAtendimentoItem, Serie) values " +
+                comando.CommandText = "insert into AtendimentosItensSerie(idAtendimento, idAtendimentoItem, Serie) values " +
                     "(@idAtendimento, @idAtendimentoItem, @Serie); ";
 
                 comando.Parameters.AddWithValue("@idAtendimento", atendimentoItensSerie.idAtendimento);
