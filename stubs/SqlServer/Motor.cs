@@ -374,11 +374,11 @@ public partial class Motor
             bool v = Condicao(c.Skip(1).ToList());
             if (i + 1 >= cmds.Count) return i + 1;
             int depois = Pular(cmds, i + 1);
-            if (v) Executar(cmds, i + 1);
+            if (v) Executar(cmds, i + 1); else DeclararPulados(cmds, i + 1, depois);
             if (depois < cmds.Count && cmds[depois][0].Is("ELSE"))
             {
                 int fimElse = Pular(cmds, depois + 1);
-                if (!v) Executar(cmds, depois + 1);
+                if (!v) Executar(cmds, depois + 1); else DeclararPulados(cmds, depois + 1, fimElse);
                 return fimElse;
             }
             return depois;
@@ -475,6 +475,16 @@ public partial class Motor
         if (c.Count > 2 && c[1].Is("NOCOUNT")) { NoCount = c[2].Is("ON"); return; }
         if (c.Count > 2 && c[1].Is("FMTONLY")) { _fmtOnly = c[2].Is("ON"); return; }
         // SET TRANSACTION ISOLATION LEVEL, SET ANSI_*, SET DATEFORMAT, SET IDENTITY_INSERT, SET XACT_ABORT ...: accepted
+    }
+
+    /// <summary>As in SQL Server, a DECLARE in a branch not taken still declares its variables (without a value).</summary>
+    void DeclararPulados(List<List<Tok>> cmds, int de, int ate)
+    {
+        for (int k = de; k < ate && k < cmds.Count; k++)
+            if (cmds[k][0].Is("DECLARE"))
+                foreach (var item in DividirVirgulas(cmds[k].Skip(1).ToList()))
+                    if (item.Count > 1 && item[0].T == TT.Var && !_vars.ContainsKey(item[0].S) && !item.Any(t => t.Is("TABLE")))
+                        _vars[item[0].S] = new Variavel { Tipo = Lexer.Texto(item.Skip(item[1].Is("AS") ? 2 : 1).TakeWhile(t => !(t.T == TT.Op && t.S == "="))) };
     }
 
     void Declarar(List<Tok> c)
