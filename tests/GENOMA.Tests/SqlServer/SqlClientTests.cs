@@ -98,6 +98,19 @@ namespace GENOMA.Tests.SqlServer
             }
         }
 
+        /// <summary>CASE in a select list and inside IF ... ELSE; a DECLARE in the IF branch not taken still declares.</summary>
+        [Theory]
+        [InlineData("SELECT CASE WHEN 1 = 1 THEN 1 ELSE 0 END", "1")]
+        [InlineData("DECLARE @v int = 2 IF @v = 2 SELECT CASE @v WHEN 2 THEN 'dois' ELSE 'outro' END ELSE SELECT 'nao'", "dois")]
+        [InlineData("IF 1 = 0 BEGIN DECLARE @novo int = 5 SELECT @novo END ELSE BEGIN SET @novo = 7 SELECT @novo END", "7")]
+        public void LotesComCaseEDeclareEmBloco(string sql, string esperado)
+        {
+            using (var c = Abrir("Lotes" + Math.Abs(sql.GetHashCode())))
+            {
+                Assert.Equal(esperado, Convert.ToString(new SqlCommand(sql, c).ExecuteScalar()));
+            }
+        }
+
         [Fact]
         public void ChaveDuplicadaChegaComoSqlException()
         {
@@ -106,6 +119,7 @@ namespace GENOMA.Tests.SqlServer
                 Inserir(c, "NF-3").ExecuteNonQuery();
                 var e = Assert.Throws<SqlException>(() => Inserir(c, "NF-3").ExecuteNonQuery());
                 Assert.Equal(2627, e.Number);
+                Assert.StartsWith("Violation of UNIQUE KEY constraint 'UQ_Titulos_Documento'. Cannot insert duplicate key in object 'dbo.Titulos'.", e.Message);
                 Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Titulos", c).ExecuteScalar()));
             }
         }
