@@ -1,6 +1,6 @@
 using GENOMA.Modelos;
 using System.Windows.Forms;
-using UserGeral;
+using GENOMA.UserGeral;
 
 namespace GENOMA.UserInterface
 {

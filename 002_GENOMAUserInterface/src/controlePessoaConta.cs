@@ -4,7 +4,7 @@ namespace GENOMA.UserInterface
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using BLL;
+    using GENOMA.BLL;
     using DevExpress.Utils;
     using DevExpress.XtraEditors;
     using zFerramentas;

@@ -1,5 +1,4 @@
 using GENOMA.BLL;
-using GENOMA.BLL.BLL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base;
 using System;
@@ -10,11 +9,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using zFerramentas;
 using Auxiliar;
-using zFerramentas.Log;
-using SolsaLor.Modelo;
-using GENOMA.Modelos.Resultados;
 using GENOMA.UserGeral;
-using FendaTro.Html;
 using SolsaLor;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using GENOMA.Modelos.Base.Infraestructure.Types;

@@ -11,10 +11,7 @@ using DevExpress.XtraTab;
 using Auxiliar;
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.UserControle;
-using GENOMA.UserControle.ControlesEspeciais.Consultas;
 using GENOMA.UserGeral;
-using Brivilia.GenomaERP.Geradores;
 
 namespace GENOMA.UserInterface
 {

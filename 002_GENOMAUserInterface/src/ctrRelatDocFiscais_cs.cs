@@ -1,7 +1,6 @@
 using Auxiliar;
 using GENOMA.BLL;
 using GENOMA.DAL;
-using GENOMA.Modelos.MontaFiltro;
 using System.Data;
 using System.Windows.Forms;
 using MontaFiltro = GENOMA.Modelos.MontaFiltro.MontaFiltro;

@@ -3,10 +3,8 @@ using System.Data;
 using System.Windows.Forms;
 using GENOMA.BLL;
 using GENOMA.Modelos.Dados;
-using GENOMA.Modelos.Terminais;
-using GENOMA.UserGeral.Modelos;
-using GENOMA.ZFerramentas;
-using GENOMA.ZFerramentas.Utilidades;
+using GENOMA.UserGeral;
+using zFerramentas;
 
 namespace GENOMA.UserInterface
 {

@@ -12,7 +12,7 @@ using GENOMA.BLL;
 using GENOMA.Modelos;
 using static GENOMA.Modelos.Util;
 using static GENOMA.Modelos.Enums;
-using GENOMAAUX;
+using Auxiliar;
 using GENOMA.MontaFiltro;
 using System.Data.SqlClient;
 using GENOMA.UserInterface;

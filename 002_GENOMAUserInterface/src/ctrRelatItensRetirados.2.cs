@@ -6,11 +6,9 @@ using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.UserGeral;
 using static GENOMA.Modelos.Util;
-using GENOMA.BLL.Util;
 using GENOMA.Modelos.Dados;
 using System.Drawing;
 using zFerramentas;
-using GENOMA.UserInterface.Cadastros.Documentos;
 
 namespace GENOMA.UserInterface
 {

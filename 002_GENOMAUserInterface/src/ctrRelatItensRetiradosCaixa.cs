@@ -10,7 +10,6 @@ using Auxiliar;
 using GENOMA.UserGeral;
 using GENOMA.Modelos.Dados;
 using zFerramentas;
-using GENOMA.Modelos.Util.Impressoes;
 using GENOMA.MontaFiltro;
 using System.Data;
 

@@ -1,7 +1,7 @@
 namespace GENOMA.UserInterface
 {
     using Auxiliar;
-    using BLL;
+    using GENOMA.BLL;
     using System;
     using System.ComponentModel;
     using System.Data;
@@ -10,7 +10,7 @@ namespace GENOMA.UserInterface
     using System.IO;
     using System.Threading;
     using System.Windows.Forms;
-    using UserGeral;
+    using GENOMA.UserGeral;
 
     public class ctrRelatMetas : UserControl
     {

@@ -1,18 +1,15 @@
 using DevExpress.XtraEditors;
-using Entidades;
-using ZFerramentas;
+using zFerramentas;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using UserInterface;
 using System.Data.SqlClient;
 using System.Windows.Forms.DataVisualization.Charting;
-using UserInterface.Impressoes;
 using MontaFiltro;
 using System.Data.OleDb;
 using Auxiliar;
 using static Entidades.Entidade;
-using BLL;
+using GENOMA.BLL;
 
 namespace GENOMA.UserInterface
 {

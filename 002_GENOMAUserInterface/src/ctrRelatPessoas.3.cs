@@ -8,14 +8,12 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using GENOMA.BLL;
-using GENOMA.BLL.Interface;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using GENOMA.UserInterface.Properties;
 using RelatorioFastReport;
-using SolsaLor.Enum;
 using DataGridViewButtonCell = System.Windows.Forms.DataGridViewButtonCell;
 
 namespace GENOMA.UserInterface

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using zFerramentas;
-using zFerramentas.Modelos;
 using GENOMA.MontaFiltro;
 using static GENOMA.Modelos.Util;
 

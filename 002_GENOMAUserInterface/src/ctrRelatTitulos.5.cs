@@ -13,9 +13,7 @@ using System.Collections;
 using GENOMA.UserInterface.Formularios;
 using FendaTro;
 using ImpressorasEtiqueta;
-using FendaTro.Utils;
 using System.Data;
-using FendaTro.Utils.Contracts;
 using System.ComponentModel.DataAnnotations;
 
 namespace GENOMA.UserInterface

@@ -9,8 +9,8 @@ using System.Drawing.Printing;
 using System.Drawing.Imaging;
 using System.Security.Cryptography;
 
-using Modelos;
-using BLL;
+using GENOMA.Modelos;
+using GENOMA.BLL;
 using DAL;
 using Auxiliar;
 using SolsaLor;

@@ -5,13 +5,10 @@ using System.IO.Compression;
 using System.Windows.Forms;
 using GENOMA.BLL;
 using GENOMA.MontaFiltro;
-using GENOMA.UserInterface.CtrImpr;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using Microsoft.VisualBasic;
 using GENOMA.Modelos;
-using Modelos.Classes.DFe;
-using Modelos.Interfaces;
 using zFerramentas;
 using Brivilia.GenomaERP.NFCe;
 

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using BLL;
+using GENOMA.BLL;
 
 namespace GENOMA.UserInterface
 {

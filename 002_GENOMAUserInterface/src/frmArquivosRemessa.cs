@@ -13,7 +13,6 @@ using static GENOMA.Modelos.Util;
 using GENOMA.Modelos;
 using System.Diagnostics;
 using GENOMA.BLL;
-using GENOMA.Modelos.BoletoNetClasses;
 
 namespace GENOMA.UserInterface
 {

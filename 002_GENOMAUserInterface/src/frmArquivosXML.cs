@@ -5,7 +5,6 @@ using DevExpress.XtraTab;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
-using GENOMA.Modelos.Base.Infraestructure.Interfaces;
 using static GENOMA.Modelos.Enums;
 using GENOMA.UserGeral;
 using Newtonsoft.Json;

@@ -1,20 +1,15 @@
 #region UsingDirectives
 
 using Auxiliar;
-using BLL;
+using GENOMA.BLL;
 using DevExpress.XtraEditors;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base;
 using GENOMA.Modelos.Base.Infraestructure.Events.Handler;
 using GENOMA.Modelos.Dados;
 using static GENOMA.Modelos.Enums;
-using GENOMA.Modelos.Extensoes;
-using GENOMA.Modelos.Servicos.EntregaService.Strategies;
 using static GENOMA.Modelos.Util;
-using GENOMA.Modelos.Util.Converters;
 using GENOMA.UserGeral;
-using GENOMA.UserGeral.Relatorios;
-using Modelos;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -17,8 +17,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
 using Brivilia;
 using GENOMA.DAL;
-using GeradorGNRE503;
-using GENOMA.UserInterface.Atendimento.Etapa2;
 using DevExpress.Data.Filtering;
 
 namespace GENOMA.UserInterface

@@ -1,8 +1,7 @@
-using BLL;
-using Bv.BoletoNet2;
+using GENOMA.BLL;
 using DevExpress.XtraEditors;
 using GENOMA.DAL;
-using Modelos;
+using GENOMA.Modelos;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -11,11 +10,8 @@ using System.Net.Http;
 using System.Timers;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using ZFramework1;
 using zFerramentas;
-using zVariaveis;
 using Brivilia.GenomaERP.NFCe;
-using Brivilia.GenomaERP.NFCe.NFe.pcnNFe;
 
 namespace GENOMA.UserInterface
 {

@@ -1,39 +1,22 @@
-using BLL;
-using BLL.NfceBLL;
+using GENOMA.BLL;
 using Auxiliar;
-using Modelos;
-using Modelos.Too;
-using Boleto2Net;
-using Banco.GenomaBank;
+using GENOMA.Modelos;
 using QRCoder;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using UserInterface;
 using zFerramentas;
-using SolsaLor.GenomaBank.Models;
-using Brivilia.GenomaNFe.NFeXml.NFModelo.DistribuicaoDFe;
-using Brivilia.GenomaERP.NFCe.Brivilia.GenomaERP.NFCe.Utils;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Newtonsoft.Json;
 using DevExpress.XtraReports.UI;
-using PreencheComprovanteRetiradaComponente;
 using ConsultaPlaca;
 using Newtonsoft.Json.Linq;
 using System.Windows.Media;
-using UserInterface.Utils;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TaskbarClock;
-using UserInterface.Recargas;
-using UserInterface.Entrega;
-using UserInterface.Negociacao;
-using UIInventario.Classes;
 using QRCoder.Utils;
 using static GENOMA.UserInterface.frmAtendimento2;
-using BLL.RelatorioBLL;
-using BLL.LayoutBLL;
-using Models;
 
 namespace GENOMA.UserInterface
 {

@@ -9,17 +9,9 @@ using GENOMA.DAL;
 using static GENOMA.Modelos.Util;
 using zFerramentas;
 using System.Windows.Forms;
-using GENOMA.Modelos.Modelo;
 using System.Net.Http;
 using System.Drawing.Printing;
-using GENOMA.Modelos.ModeloXML.NFe.Distribuicao;
-using GENOMA.UserInterface.Sincronizadores;
-using GENOMA.Modelos.Modelo.Interfaces;
 using ConsultaPlaca;
-using GENOMA.Modelos.Util.PlugNotas;
-using GENOMA.Modelos.Modelo.ZZ;
-using GENOMA.Modelos.Modelo.InterfacePlugNotas;
-using zpBoletoNet;
 
 namespace GENOMA.UserInterface
 {

@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
 using MontaFiltro;
 using System.Collections.Generic;
-using zPix;
 using GENOMA.UserGeral;
 
 namespace GENOMA.UserInterface

@@ -1,12 +1,11 @@
 namespace GENOMA.UserInterface
 {
     #region Outras janelas, bibliotecas e variáveis
-    using Modelos;
+    using GENOMA.Modelos;
     using System;
     using System.Windows.Forms;
-    using UserGeral;
-    using Modelos.Util;
-    using BLL;
+    using GENOMA.UserGeral;
+    using GENOMA.BLL;
     #endregion
 
     public partial class frmAtendimentoAutoCentro : Form

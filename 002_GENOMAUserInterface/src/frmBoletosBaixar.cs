@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Classes;
 using GENOMA.Modelos.Dados;
 using GENOMA.UserGeral;
 using SolsaLor.Classes.BancoBrasilAPI;

@@ -14,7 +14,6 @@ using DevExpress.XtraEditors;
 using GENOMA.Modelos.Base.Infraestructure.Events.Handler;
 using GENOMA.Modelos.Base.Infraestructure.Events.Args;
 using DevExpress.Utils;
-using GENOMA.Modelos.XClone;
 using GENOMA.UserInterface.Properties;
 
 namespace GENOMA.UserInterface

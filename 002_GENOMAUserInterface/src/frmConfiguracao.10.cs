@@ -5,21 +5,10 @@ using GENOMA.BLL;
 using SolsaLor;
 using GENOMA.UserGeral;
 using System.Data.OleDb;
-using BrilemexOO.BD;
-using GENOMA.Modelos.NF;
 using System.Net.NetworkInformation;
-using Brivilia.CorrespondenteBancario;
-using cBrilemex;
 using FendaTro;
-using GENOMA.Brivilia.GenomaFuture;
-using GENOMA.Brivilia.GenomaFuture.Modelos;
-using TelriNiaNFe;
-using GENOMA.DAL.Servicos.Usuario;
-using Brivilia.ImpressoraEtiqueta;
+using GENOMA.DAL;
 using DevExpress.XtraGrid;
-using FendaTro.NFE.Modelos;
-using BeldeBex.PlugNotas.Modelos;
-using BeldeBex.PlugNotas.Enums;
 
 namespace GENOMA.UserInterface
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using BLL;
+using GENOMA.BLL;
 using zFerramentas;
 
 namespace GENOMA.UserInterface

@@ -4,9 +4,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using zAuxiliar;
+using Auxiliar;
 using zFerramentas;
-using zModelos;
 
 namespace GENOMA.UserInterface
 {

@@ -4,10 +4,8 @@ namespace GENOMA.UserInterface
     using System.Windows.Forms;
     using System.Net.Http;
     using DevExpress.XtraEditors;
-    using AForge.Video.DirectShow;
-    using AForge.Video;
-    using BLL;
-    using Modelos;
+    using GENOMA.BLL;
+    using GENOMA.Modelos;
     using zFerramentas;
     using MontaFiltro;
     using System.Collections.Generic;
@@ -18,15 +16,10 @@ namespace GENOMA.UserInterface
     using System.Windows.Forms.DataVisualization.Charting;
     using RelatorioFastReport;
     using BoletoNet.Arquivo;
-    using zEnum.TipoTributacoes;
     using System.Xml.Schema;
-    using Modelos.TO;
-    using BLL.Enum;
-    using IMG;
     using SolsaLor;
     using FendaTro;
     using System.Data.OleDb;
-    using Formulario.Cidades;
 
     partial class frmConfiguracao
     {

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using BLL;
 using DevExpress.XtraEditors;
 using GENOMA.BLL;
 using GENOMA.Modelos;

@@ -1,4 +1,4 @@
-using BLL;
+using GENOMA.BLL;
 using Newtonsoft.Json;
 using System.ComponentModel;
 using System.Drawing;

@@ -1,8 +1,6 @@
-using FileLockInfo;
 using GENOMA.BLL;
 using GENOMA.BLL.Base.Classes;
 using GENOMA.BLL.Infraestructure;
-using GENOMA.BLL.Validacao;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Classes;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;

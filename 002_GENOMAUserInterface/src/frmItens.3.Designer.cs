@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.ComponentModel;
 using zFerramentas;
-using Modelos;
+using GENOMA.Modelos;
 using System.Data.SqlClient;
 using DAL;
 using DevExpress.XtraEditors.Filtering;

@@ -10,7 +10,6 @@ using System.Text;
 using System.Linq;
 using Auxiliar;
 using WelvaRa;
-using WelvaRa.Model;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using System.Xml;
 using System.Diagnostics;

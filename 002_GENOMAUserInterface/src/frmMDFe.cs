@@ -1,12 +1,7 @@
 using DevExpress.XtraEditors;
 using GENOMA.BLL;
-using GENOMA.Modelos.Adicional;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
-using GENOMA.Modelos.NotaServicoElet;
-using GENOMA.Modelos.ViewModel.MDFe;
 using GENOMA.UserGeral;
-using GENOMA.UserInterface.Buscas;
-using GENOMA.UserInterface.Dialogos;
 using Microsoft.VisualBasic.FileIO;
 using System;
 using System.Collections.Generic;

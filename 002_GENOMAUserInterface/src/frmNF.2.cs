@@ -2,19 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using GENOMA.ACBrAPI;
 using GENOMA.BLL;
-using GENOMA.Boleto.Exportar;
-using GENOMA.Interfaces;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Auxiliar;
+using Auxiliar;
 using static GENOMA.Modelos.Enums;
 using static GENOMA.Modelos.Util;
-using GENOMA.Relatorios.NFes;
 using GENOMA.UserGeral;
-using GENOMA.TelriNiaNFe;
-using GENOMA.BeldeBex;
-using GENOMA.BeldeBex.Enuns;
 using zFerramentas;
 
 namespace GENOMA.UserInterface

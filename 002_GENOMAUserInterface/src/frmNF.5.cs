@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Extensions;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using GENOMA.UserGeral;

@@ -1,7 +1,6 @@
 using Auxiliar;
-using BLL;
+using GENOMA.BLL;
 using DAL;
-using GENOMA.ClassesGobal;
 using GENOMA.Modelos;
 using System;
 using System.Windows.Forms;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using GENOMA.Modelos;
 using GENOMA.BLL;
 using GENOMA.Modelos.Dados;
-using GENOMA.Modelos.SPEDFiscal;
 using GENOMA.UserGeral;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

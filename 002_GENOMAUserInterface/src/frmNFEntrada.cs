@@ -1,5 +1,4 @@
 using Auxiliar;
-using BLL;
 using Boleto.Net;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
@@ -10,36 +9,18 @@ using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using GENOMA.Modelos.Dados;
 using GENOMA.Modelos.ReformaTributaria;
 using static GENOMA.Modelos.Util;
-using GENOMA.UI;
 using GENOMA.UserGeral;
-using GENOMA.UserInterface.FinancaPJ;
-using GENOMA.UserInterface.Logistica;
-using Modelos;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Net.Http;
 using System.Windows.Forms;
-using Xml.Classes.CTe;
-using Xml.Classes.NFe;
-using Xml.Classes.NFe.TNFeInfNFeDetProdDI;
-using Xml.Classes.NFe.TNFeInfNFeDetProdDIAdi;
-using Brivilia.GenomaNFe.NFeXml.CTe;
-using Brivilia.GenomaNFe.NFeXml.NFe;
-using Brivilia.GenomaNFe.NFeXml.NFe.Event;
-using Brivilia.GenomaNFe.NFeXml.NFe.Receipt.Retorno;
-using Brivilia.GenomaNFe.NFeXml.NFe.SiglaServico;
 using zFerramentas;
-using UserInterface.Utils;
 using System.IO;
 using Newtonsoft.Json;
-using ConsultaCNPJ.SERPRO;
-using GENOMA.Modelos.Base.Infraestructure.Validator;
 using XmlSources.Classes.NFe.procNFe_v4_00;
-using GENOMA.UserInterface.Fiscal;
 using XmlSources.Classes.NFe.Interface;
-using GENOMA.UserInterface.FormSecondary.Fiscal.NFe.TabsComplementar;
 
 namespace GENOMA.UserInterface
 {

@@ -9,7 +9,6 @@ using GENOMA.Modelos.ReformaTributaria;
 using GENOMA.UserGeral;
 using GENOMA.UserInterface.Properties;
 using MontaFiltro;
-using MontaFiltro.Modelos;
 using zFerramentas;
 
 namespace GENOMA.UserInterface

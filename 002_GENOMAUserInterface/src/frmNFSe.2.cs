@@ -3,8 +3,6 @@
     using GENOMA.Modelos;
     using GENOMA.Modelos.Base.Infraestructure;
     using GENOMA.Modelos.Base.Infraestructure.Events.Args;
-    using GENOMA.Modelos.Extensions.Common;
-    using GENOMA.Modelos.Helpers;
     using GENOMA.UserGeral;
     using GENOMA.UserInterface.Formularios;
     using System;

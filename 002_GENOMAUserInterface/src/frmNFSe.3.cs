@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Modelos = GENOMA.Modelos;
 using DAL = GENOMA.DAL;
 using static GENOMA.Modelos.Util;
-using GENOMA.Modelos.Auxiliar;
+using Auxiliar;
 using static GENOMA.Modelos.Enums;
 using GENOMA.BLL;
 using GENOMA.UserGeral;

@@ -1,4 +1,3 @@
-using ConsultaCNPJ;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,7 +9,6 @@ using static GENOMA.Modelos.Enums;
 using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using zFerramentas;
-using TelriNiaNFe;
 
 namespace GENOMA.UserInterface
 {

@@ -3,7 +3,6 @@ using GENOMA.DAL;
 using GENOMA.Modelos;
 using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
-using GENOMA.UserInterface.Faturamento;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -15,9 +14,7 @@ using System.Threading;
 using System.Windows.Forms;
 using BeldeBex.Geral.Classes;
 using BeldeBex.NFSe.Classes;
-using BeldeBex.NFSe.Classes.Enumeradores;
 using zFerramentas;
-using Brivilia.Servico.Financeiro.Classes.Cobrancas;
 using BeldeBex.Geral.Enumeradores;
 using System.Runtime.CompilerServices;
 

@@ -1,6 +1,6 @@
 using DAL;
 using Microsoft.VisualBasic;
-using Modelos;
+using GENOMA.Modelos;
 using System;
 using System.Collections.Generic;
 using System.Security.Cryptography.X509Certificates;

@@ -7,7 +7,7 @@ using DevExpress.XtraEditors.Repository;
 using Auxiliar;
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.ZFerramentas;
+using zFerramentas;
 using BeldeBex.Geral.Classes;
 using BeldeBex.Geral.Enumeradores;
 using BeldeBex.NFSe.Classes;

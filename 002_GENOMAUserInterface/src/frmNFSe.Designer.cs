@@ -4,11 +4,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using Modelos;
+using GENOMA.Modelos;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Data;
 using zFerramentas;
-using BLL;
+using GENOMA.BLL;
 using MontaFiltro;
 using System.Drawing.Imaging;
 

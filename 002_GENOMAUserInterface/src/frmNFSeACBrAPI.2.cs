@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Boleto;
 using static GENOMA.Modelos.Enums;
 using GENOMA.UserGeral;
 using GENOMA.UserInterface.Formularios;

@@ -3,17 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Auxiliar;
-using BLL.Fiscal.NFe;
 using DevExpress.XtraEditors;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using static GENOMA.Modelos.Enums;
-using GENOMA.Modelos.TOReceitaNet;
 using static GENOMA.Modelos.Util;
-using GENOMA.UserControl;
 using GENOMA.UserGeral;
 using zFerramentas;
-using Brivilia.ACBr.DFe.Reader.DFe.NFSe;
 using Permissao = GENOMA.UserGeral.Permissao;
 
 namespace GENOMA.UserInterface

@@ -2,12 +2,10 @@ using System;
 using System.Windows.Forms;
 
 
-using Brivilia.GenomaERP.DFe;
 using RelatorioFastReport;
 
 using GENOMA.Modelos;
 
-using CartaoCredito;
 using GENOMA.BLL;
 using System.Linq;
 using static GENOMA.Modelos.Util;

@@ -7,17 +7,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using FendaTro.Geral.Extensions;
 using System.Xml;
 using System.Media;
 using DevExpress.Utils;
 using FendaTro.Geral.Enumeradores;
-using Auxiliar.Extensions;
-using Auxiliar.Funcoes;
-using TelriNiaNFe.FocusNFeMesclado;
 using FendaTro.Geral;
 using System.Threading.Tasks;
-using UserGeralControl;
+using GENOMA.UserGeral;
 
 namespace GENOMA.UserInterface
 {

@@ -18,7 +18,6 @@ using System.Security.Authentication;
 using zFerramentas;
 using DevExpress.XtraEditors;
 using Auxiliar;
-using ACBr;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using Newtonsoft.Json.Linq;
@@ -29,8 +28,6 @@ using static GENOMA.Modelos.Enums;
 using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using GENOMA.UserInterface.Formularios;
-using GENOMA.Util.ZFocus;
-using GENOMA.Util;
 
 namespace GENOMA.UserInterface
 {

@@ -3,11 +3,9 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using zFerramentas;
-using BLL;
-using Modelos;
+using GENOMA.BLL;
+using GENOMA.Modelos;
 using Auxiliar;
-using TelriNiaNFe;
-using UserGeral.StringTools;
 
 using static Auxiliar.Global;
 

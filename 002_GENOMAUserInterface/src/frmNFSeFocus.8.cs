@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using zFerramentas;
-using TelriNiaNFe;
 
 
 namespace GENOMA.UserInterface

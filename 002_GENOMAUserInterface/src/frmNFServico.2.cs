@@ -10,7 +10,6 @@ using Auxiliar;
 using static GENOMA.Modelos.Util;
 using System.Linq;
 using DevExpress.XtraEditors;
-using BLL.BLL;
 using System.Data.SqlClient;
 using static GENOMA.Modelos.Enums;
 

@@ -2,19 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Modelos;
-using BLL;
+using GENOMA.Modelos;
+using GENOMA.BLL;
 using MontaFiltro;
 using System.Data.SqlClient;
-using GENOMA.Relatorios;
 using zFerramentas;
-using IxratecHTTPClient;
 using System.Drawing;
 using Newtonsoft.Json;
 using System.Net.Http;
-using Genoma.PlugBoleto;
 using Boleto.Net;
-using PluginBoleto;
 using Microsoft.VisualBasic;
 
 namespace GENOMA.UserInterface

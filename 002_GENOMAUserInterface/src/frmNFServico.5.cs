@@ -1,24 +1,15 @@
 using DevExpress.XtraEditors.ViewInfo;
-using GENOMA.AcbrAPI;
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Auxiliar;
+using Auxiliar;
 using static GENOMA.Modelos.Enums;
-using GENOMA.Modelos.NOTASERVICO;
-using GENOMA.Modelos.TabelaDParam;
 using GENOMA.UserGeral;
-using GENOMA.UserInterface.TabelaDPV2;
-using GENOMA.ZfsNFSe.E_NotaFiscal_v203;
-using GENOMA.ZfsNFSe.ServicosNFSeSincrono;
-using GENOMA.SolsaLor;
-using GENOMA.BeldeBex;
 using ImpressorasEtiqueta;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using ZfsNFSeProvedores.Esnfs.Gif;
 
 namespace GENOMA.UserInterface
 {

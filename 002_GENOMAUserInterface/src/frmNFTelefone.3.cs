@@ -1,5 +1,5 @@
 using Auxiliar;
-using BLL;
+using GENOMA.BLL;
 using GENOMA.Modelos;
 using System;
 using System.Windows.Forms;

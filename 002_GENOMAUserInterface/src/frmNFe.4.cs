@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Bases;
 using static GENOMA.Modelos.Enums;
 using GENOMA.UserGeral;
 using System;

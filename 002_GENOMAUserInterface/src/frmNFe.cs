@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.Data;
 using GENOMA.Modelos;
-using GENOMA.Uteis;
 using zFerramentas;
 using GENOMA.UserGeral;
 using GENOMA.BLL.NotasFiscais;
@@ -11,7 +10,6 @@ using GENOMA.BLL;
 using static GENOMA.BLL.Enumeradores;
 using System.Xml.Schema;
 using GENOMA.DAL;
-using zFerramentas.Visao;
 
 namespace GENOMA.UserInterface
 {

@@ -5,8 +5,6 @@ using GENOMA.Modelos;
 using System.Linq;
 using DevExpress.XtraEditors;
 using GENOMA.UserGeral;
-using Genoma.ColetorAPI;
-using GENOMA.BLL.Util;
 using zFerramentas;
 using Auxiliar;
 

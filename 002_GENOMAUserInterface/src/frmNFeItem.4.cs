@@ -3,13 +3,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using BLL;
+using GENOMA.BLL;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using Modelos;
+using GENOMA.Modelos;
 using zFerramentas;
 using static zFerramentas.zCaixaCombo;
-using TelriNiaNFe;
 
 
 namespace GENOMA.UserInterface

@@ -11,14 +11,12 @@ using DevExpress.XtraEditors.Repository;
 using zFerramentas;
 
 
-using BLL;
+using GENOMA.BLL;
 
-using Modelos;
+using GENOMA.Modelos;
 
 using Newtonsoft.Json;
 
-using TelriNiaNFe.SpuNfce;
-using TelriNiaNFe.SpunNfe;
 
 
 using Auxiliar;
@@ -32,7 +30,6 @@ using static BLL.clsGnreXmlGnreV200;
 
 using BeldeBex;
 
-using AForge.Video.DirectShow;
 
 using GENOMA;
 

@@ -3,10 +3,7 @@ using System.Windows.Forms;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.ReformaTributaria;
-using Permissoes;
-using Impressao;
 using Auxiliar;
-using Boleto2Net;
 
 namespace GENOMA.UserInterface
 {

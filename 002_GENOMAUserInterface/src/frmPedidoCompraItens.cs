@@ -14,7 +14,6 @@ using GENOMA.Modelos;
 using GENOMA.BLL;
 using System.Threading;
 using Auxiliar;
-using GENOMA.UserInterface.Auxiliar;
 using zFerramentas;
 
 namespace GENOMA.UserInterface

@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using AForge.Video;
 using System.Collections.Generic;
-using ConsultaCNPJ;
 
 using Modelos = GENOMA.Modelos;
 using GENOMA.BLL;

@@ -7,7 +7,6 @@ using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Events.Args;
 using GENOMA.Modelos.Base.Infraestructure.Events.Handler;
 using static GENOMA.Modelos.Enums;
-using GENOMA.UserInterface.Classes.Estruturas;
 using GENOMA.UserInterface.Formularios;
 using zFerramentas;
 

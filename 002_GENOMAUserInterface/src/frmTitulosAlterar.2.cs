@@ -1,11 +1,9 @@
-using Adm;
 using Auxiliar;
 using DevExpress.Utils;
 using DevExpress.XtraPrinting;
 using GENOMA.BLL;
 using GENOMA.DAL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.DTO;
 using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using Microsoft.Win32;

@@ -5,11 +5,10 @@ using System.Globalization;
 
 using GENOMA.Modelos;
 
-using GENOMA.Uteis;
 using GENOMA.BLL;
 
 using zFerramentas;
-using UserInterface.Properties;
+using GENOMA.UserInterface.Properties;
 
 // CODIGOPAGAMENTOTITULOS !!! caso haja mudanças
 // CODIGOPAGAMENTOTITULOS !!! caso haja mudanças

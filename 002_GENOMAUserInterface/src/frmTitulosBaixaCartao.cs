@@ -1,13 +1,13 @@
 namespace GENOMA.UserInterface
 {
-    using BLL;
-    using Modelos;
+    using GENOMA.BLL;
+    using GENOMA.Modelos;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using UserGeral;
+    using GENOMA.UserGeral;
     using zFerramentas;
 
     public class frmTitulosBaixaCartao : Form

@@ -1,7 +1,6 @@
 using GENOMA.BLL;
 using GENOMA.BLL.Base.Classes;
 using GENOMA.Modelos;
-using GENOMA.UserInterface.Events.Request;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

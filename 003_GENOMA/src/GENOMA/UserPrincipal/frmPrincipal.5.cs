@@ -12,8 +12,6 @@ using System.Linq;
 using System.Threading;
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Auxiliar;
-using GENOMA.Modelos.BD;
 using GENOMA.UserGeral;
 using GENOMA.UserInterface;
 using GENOMA.UserPreVenda;
