@@ -78,7 +78,6 @@ namespace GENOMA.UserInterface
         private long id_exec = 0;
         private bool visualizar = false;
 
-        private System.ComponentModel.IContainer components = null;
 
         private GroupControl gpPeriodo;
         private Panel panel3;

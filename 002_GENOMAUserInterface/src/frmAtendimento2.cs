@@ -11,18 +11,7 @@ namespace GENOMA.UserInterface
 {
     public partial class frmAtendimento2 : Form
     {
-        /// <summary>
-        /// The customer record is held privately here, while the address below is public. Other
-        /// classes can therefore replace the address without going through this form's own
-        /// selection.
-        /// </summary>
-        private Pessoas pessoa;
 
-        /// <summary>
-        /// This is a public field, not a property, so outside code can assign it, including to
-        /// null, and no notification reaches the form.
-        /// </summary>
-        public Enderecos endereco;
 
         /// <summary>
         /// The barcode entry and the item record are held as separate fields. Code that changes one
@@ -40,7 +29,6 @@ namespace GENOMA.UserInterface
 
         private Itens itemConsumoSelecionado;
 
-        private Atendimentos OutroDoc;
 
         /// <summary>
         /// This is null until something assigns it. Code reading it must check for null before
@@ -48,15 +36,8 @@ namespace GENOMA.UserInterface
         /// </summary>
         private long[] idTecnicos;
 
-        /// <summary>
-        /// These three are strings, not chars, so a separator or sign longer than one character
-        /// still fits. Each stays null until assigned.
-        /// </summary>
-        private string separadorDecimal;
 
-        private string separadorGrupo;
 
-        private string sinalNegativo;
 
         private PanelControl pnPrincipal;
 

@@ -9,13 +9,7 @@ namespace GENOMA.UserInterface
 {
     public partial class frmAtendimentoAutoCentro : Form
     {
-        private Pessoas pessoa;
 
-        /// <summary>
-        /// Public, unlike the other model fields, so code outside this form can read or replace the
-        /// address directly.
-        /// </summary>
-        public Enderecos endereco;
 
         private ItensCodBarras itemCodBarraSelecionado;
 
@@ -25,26 +19,14 @@ namespace GENOMA.UserInterface
 
         private Itens itemConsumoSelecionado;
 
-        /// <summary>
-        /// Holds another Atendimentos record, separate from the one being edited. It is null until
-        /// assigned.
-        /// </summary>
-        private Atendimentos OutroDoc;
 
         /// <summary>
         /// Array of ids; null until assigned, so check it before reading Length.
         /// </summary>
         private long[] idTecnicos;
 
-        /// <summary>
-        /// These three hold text for the decimal separator, the group separator and the negative
-        /// sign. They are plain strings, so nothing here ties them to the current culture.
-        /// </summary>
-        private string separadorDecimal;
 
-        private string separadorGrupo;
 
-        private string sinalNegativo;
 
         private PanelControl pnPrincipal;
 

@@ -575,5 +575,6 @@ namespace GENOMA.UserInterface
         private System.Windows.Forms.ToolStripButton btRTAnotar;
         private System.Windows.Forms.ToolStripButton btRTAlterar;
         private System.Windows.Forms.ToolStripButton btRTExcluir;
+        private System.ComponentModel.IContainer components = null;
     }
 }

@@ -16,8 +16,6 @@ namespace GENOMA.UserInterface
 {
     public partial class frmNFSeACBrAPI : Form
     {
-        public Pessoas pessoa;
-        public Enderecos endereco;
         private int contProcessos;
         private PanelControl pcNota;
         private ImageList imageList1;

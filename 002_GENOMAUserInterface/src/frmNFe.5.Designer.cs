@@ -4,11 +4,6 @@ namespace GENOMA.UserInterface {
 
         #region Fields
 
-        private Jalnotix.zEditNumeroTextBox txtTotServNaoTributICMS;
-        private Jalnotix.zEditNumeroTextBox txtCOFINSServ;
-        private Jalnotix.zEditNumeroTextBox txtPISServ;
-        private Jalnotix.zEditNumeroTextBox txtTotISS;
-        private Jalnotix.zEditNumeroTextBox txtBaseCalcISS;
         private System.Windows.Forms.Label label53;
         private System.Windows.Forms.Label label54;
         private System.Windows.Forms.Label label55;
@@ -21,19 +16,8 @@ namespace GENOMA.UserInterface {
         private System.Windows.Forms.Label label60;
         private System.Windows.Forms.Label label61;
         private System.Windows.Forms.Label label62;
-        private Jalnotix.zEditNumeroTextBox txtRetPrevSocial;
         private System.Windows.Forms.Panel pagina5;
-        private Jalnotix.zEditNumeroTextBox txtValRetCOFINS;
-        private Jalnotix.zEditNumeroTextBox txtBaseRetPrevSocial;
-        private Jalnotix.zEditNumeroTextBox txtValRetIRRF;
-        private Jalnotix.zEditNumeroTextBox txtBaseCalcIRRF;
-        private Jalnotix.zEditNumeroTextBox txtValRetCSLL;
-        private Jalnotix.zEditNumeroTextBox txtValRetPIS;
         private System.Windows.Forms.Panel pagina6;
-        private Jalnotix.zEditNumeroTextBox txtTranspAliquota;
-        private Jalnotix.zEditNumeroTextBox txtTranspICMSRetido;
-        private Jalnotix.zEditNumeroTextBox txtTranspValServico;
-        private Jalnotix.zEditNumeroTextBox txtTranspBaseCalculo;
         private System.Windows.Forms.Label label63;
         private System.Windows.Forms.Label label66;
         private System.Windows.Forms.Label label67;
@@ -46,14 +30,10 @@ namespace GENOMA.UserInterface {
         private zFerramentas.zCaixaCombo cboTranspCFOP;
         private System.Windows.Forms.Label label71;
         private System.Windows.Forms.Panel pagina7;
-        private System.Windows.Forms.DataGridView dgvVeiculos;
-        private zFerramentas.zEditTextBox txtPlacaVeiculo;
         private System.Windows.Forms.Label label75;
         private System.Windows.Forms.Label label76;
         private System.Windows.Forms.Label label77;
         private zFerramentas.zCaixaCombo cboUFVeiculo;
-        private zFerramentas.zEditTextBox txtRNTCVeiculo;
-        private System.Windows.Forms.GroupBox gpVeiculos;
         private System.Windows.Forms.Label label73;
         private System.Windows.Forms.Label label78;
         
@@ -66,7 +46,6 @@ namespace GENOMA.UserInterface {
         private System.Windows.Forms.DataGridViewTextBoxColumn colTara;
         private System.Windows.Forms.DataGridViewTextBoxColumn colCapacidadeKG;
         private System.Windows.Forms.DataGridViewTextBoxColumn colCapacidadeM3;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colReboque;
         private System.Windows.Forms.DataGridViewTextBoxColumn colCadastro;
         private System.Windows.Forms.DataGridViewTextBoxColumn colAtualizacao;
         #region Methods (1) 

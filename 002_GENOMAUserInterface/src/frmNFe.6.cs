@@ -266,7 +266,6 @@ namespace GENOMA.UserInterface
             return DF;
         }
 
-        private bool enviandoNota = false;
         private void EnviarNota()
         {
             // Guards against re-entry. Application.DoEvents lets a second click run while a send
