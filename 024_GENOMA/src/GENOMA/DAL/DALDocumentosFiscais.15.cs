@@ -11,13 +11,8 @@ using System.Text;
 using Auxiliar;
 using GENOMA.Modelos;
 using static GENOMA.Modelos.Util;
-using GENOMA.Sped;
-using GENOMA.Sped.Fiscal;
-using GENOMA.Sped.Fiscal.Registros;
-using ExcelDataReader;
 using System.Windows.Forms;
 using System.Linq;
-using DAL;
 using GENOMA.DAL.Base.Classes;
 using GENOMA.DAL.Base;
 
