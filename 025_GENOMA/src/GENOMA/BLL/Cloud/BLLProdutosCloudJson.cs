@@ -4,6 +4,7 @@ using GENOMA.BLL.Base.Interfaces;
 using GENOMA.BLL.Cloud.Base.Classes;
 using GENOMA.BLL.Cloud.Base.Interfaces;
 using GENOMA.DAL.Cloud;
+using GENOMA.Modelos;
 using GENOMA.Modelos.Cloud.Classes;
 using static GENOMA.Modelos.Enums;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GENOMA.BLL.BoletoApi.Base;
-using GENOMA.BLL.BoletoApi.Base.Interfaces;
 using GENOMA.BLL.InterApi.Base;
 using GENOMA.DAL.InterApi.Classes;
 using GENOMA.Modelos;
@@ -48,7 +47,7 @@ namespace GENOMA.BLL.InterApi.Classes
             string ddd = null, numeroTelefone = null;
             var telefone = titulo.Pessoa.TelefoneCom;
             // Splits the commercial phone into area code and number through ref parameters.
-            Auxiliar.Converter.toTelefone(ref telefone, ref ddd, ref numeroTelefone);
+            Auxiliar.Converter.toTelefone(ref telefone, out ddd, out numeroTelefone);
 
             // Up to five title messages fill lines 1 to 5; missing ones stay null.
             var boletoInter = new BolInter
@@ -85,7 +84,7 @@ namespace GENOMA.BLL.InterApi.Classes
                     ? null 
                     :  new BoletoInterMulta
                         {
-                            CodigoMultaWrapper = Config.TipoMultaBoleto,
+                            CodigoMultaWrapper = (TipoMultaBoletoInter)Config.TipoMultaBoleto,
                             Taxa = Config.Multa,
                             Valor = 0,
                             DataWrapper = titulo.Vencimento.AddDays(Config.Tolerancia+1)
@@ -94,7 +93,7 @@ namespace GENOMA.BLL.InterApi.Classes
                     ? null 
                     : new BoletoInterMora
                         {
-                            CodigoMoraWrapper = Config.TipoMoraBoleto,
+                            CodigoMoraWrapper = (TipoMoraBoletoInter)Config.TipoMoraBoleto,
                             Taxa = Config.Juros,
                             Valor = 0,
                             DataWrapper = titulo.Vencimento.AddDays(Config.Tolerancia+1)
@@ -142,7 +141,7 @@ namespace GENOMA.BLL.InterApi.Classes
         {
             // Saving to the cancel resource sends the cancellation rather than creating a slip.
             DataAccess.ExtraResource = CANCELAR_RESOURCE;
-            motivoCancelamento.MotivoCancelamentoWrapper = motivoCancelamento.MotivoCancelamentoWrapper ?? MotivoCancelamentoBoletoInter.Outros;
+            motivoCancelamento.MotivoCancelamentoWrapper = motivoCancelamento.MotivoCancelamentoWrapper ?? MotivoCancelamentoBoletoInter.Acertos;
             var boleto = Gravar(motivoCancelamento);
             // Situation and time are set locally from the request, not read back from the bank.
             boleto.SituacaoWrapper = SituacaoBoletoInter.Cancelado;
@@ -177,7 +176,7 @@ namespace GENOMA.BLL.InterApi.Classes
         {
             var motivo = new BoletoInterMotivoCancelamento();
             motivo.NossoNumero = nossoNumero;
-            motivo.MotivoCancelamentoWrapper = MotivoCancelamentoBoletoInter.Outros;
+            motivo.MotivoCancelamentoWrapper = MotivoCancelamentoBoletoInter.Acertos;
             return CancelarBoleto(motivo);
         }
 
@@ -188,7 +187,7 @@ namespace GENOMA.BLL.InterApi.Classes
         {            
             var motivo = new BoletoInterMotivoCancelamento();
             motivo.NossoNumero = boleto.NossoNumero;
-            motivo.MotivoCancelamentoWrapper = MotivoCancelamentoBoletoInter.Outros;
+            motivo.MotivoCancelamentoWrapper = MotivoCancelamentoBoletoInter.Acertos;
             var retorno = CancelarBoleto(motivo);
             retorno.ValorNominal = boleto.ValorBoleto;
             retorno.DataVencimentoWrapper = boleto.DataVencimentoBoleto;
