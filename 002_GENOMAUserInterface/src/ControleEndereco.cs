@@ -1,5 +1,5 @@
 using Auxiliar;
-using DAL;
+using GENOMA.DAL;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using static GENOMA.Modelos.Util;

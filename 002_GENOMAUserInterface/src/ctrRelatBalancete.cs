@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraEditors.Controls;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.MontaFiltro;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
-using DevExpress.XtraSplashScreen;
 using GENOMA.BLL;
 using System.Drawing;
 using zFerramentas;

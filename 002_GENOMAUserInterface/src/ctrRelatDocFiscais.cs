@@ -6,7 +6,6 @@ using System.Threading;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTab;
 using Auxiliar;
 using GENOMA.BLL;

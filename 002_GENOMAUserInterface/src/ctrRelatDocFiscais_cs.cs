@@ -3,7 +3,6 @@ using GENOMA.BLL;
 using GENOMA.DAL;
 using System.Data;
 using System.Windows.Forms;
-using MontaFiltro = GENOMA.Modelos.MontaFiltro.MontaFiltro;
 
 namespace GENOMA.UserInterface
 {

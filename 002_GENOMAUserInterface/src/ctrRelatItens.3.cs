@@ -9,7 +9,6 @@ using GENOMA.UserGeral;
 using zFerramentas;
 using System.Linq;
 using static GENOMA.Modelos.Enums;
-using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTab;
 using System.Data;
 

@@ -445,7 +445,6 @@ namespace GENOMA.UserInterface
             dgvRelatItensRetirados.Cursor = Cursors.Default;
             txtLocalizar.Focus();
         }
-        delegate void PreencheDataGrid(DataTable dt);
         private void ThreadSecundaria()
         {
             try

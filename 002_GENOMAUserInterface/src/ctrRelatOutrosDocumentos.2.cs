@@ -17,7 +17,6 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using DevExpress.XtraEditors;
 using System.Net.NetworkInformation;
-using DevExpress.XtraCharts;
 using Newtonsoft.Json;
 using System.Linq.Expressions;
 #endregion

@@ -10,7 +10,6 @@ using GENOMA.Modelos.Dados;
 using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using zFerramentas;
-using Config = GENOMA.Modelos.Util.Config;
 
 namespace GENOMA.UserInterface
 {

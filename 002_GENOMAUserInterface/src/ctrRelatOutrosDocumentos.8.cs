@@ -8,7 +8,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 using MontaFiltro;
 using System.Data.OleDb;
 using Auxiliar;
-using static Entidades.Entidade;
 using GENOMA.BLL;
 
 namespace GENOMA.UserInterface

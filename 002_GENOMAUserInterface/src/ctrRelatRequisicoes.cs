@@ -9,10 +9,8 @@ using DevExpress.XtraEditors;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using Auxiliar;
-using DevExpress.XtraEditors.Controls;
 using static GENOMA.Modelos.Util;
 using DevExpress.XtraTab;
-using DevExpress.XtraTab.ViewInfo;
 using System.Drawing.Drawing2D;
 using GENOMA.UserGeral;
 

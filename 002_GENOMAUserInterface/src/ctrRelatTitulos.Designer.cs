@@ -11,7 +11,7 @@ using System.Security.Cryptography;
 
 using GENOMA.Modelos;
 using GENOMA.BLL;
-using DAL;
+using GENOMA.DAL;
 using Auxiliar;
 using SolsaLor;
 

@@ -5,8 +5,6 @@ using System.IO.Compression;
 using System.Windows.Forms;
 using GENOMA.BLL;
 using GENOMA.MontaFiltro;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraReports.UI;
 using Microsoft.VisualBasic;
 using GENOMA.Modelos;
 using zFerramentas;

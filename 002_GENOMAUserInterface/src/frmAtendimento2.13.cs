@@ -8,16 +8,10 @@ using System.Windows.Forms;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using System.Data.SqlClient;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraEditors;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Control;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
 using Brivilia;
 using GENOMA.DAL;
-using DevExpress.Data.Filtering;
 
 namespace GENOMA.UserInterface
 {

@@ -10,12 +10,10 @@ using zFerramentas;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Newtonsoft.Json;
-using DevExpress.XtraReports.UI;
 using ConsultaPlaca;
 using Newtonsoft.Json.Linq;
 using System.Windows.Media;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TaskbarClock;
-using QRCoder.Utils;
 using static GENOMA.UserInterface.frmAtendimento2;
 
 namespace GENOMA.UserInterface

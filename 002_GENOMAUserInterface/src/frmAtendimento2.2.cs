@@ -15,8 +15,6 @@ using zFerramentas;
 using System.Threading;
 using static QRCoder.PayloadGenerator;
 using static GENOMA.Modelos.Util;
-using DevExpress.XtraWaitForm;
-using DevExpress.XtraSplashScreen;
 using XmlSources;
 using WelvaRa;
 using BeldeBex;

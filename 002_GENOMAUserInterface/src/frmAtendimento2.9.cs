@@ -16,7 +16,6 @@ using GENOMA.UserGeral;
 using System.Windows.Media.TextFormatting;
 using DevExpress.XtraEditors;
 using System.Diagnostics.Eventing.Reader;
-using DevExpress.XtraGrid.Blending;
 
 namespace GENOMA.UserInterface
 {

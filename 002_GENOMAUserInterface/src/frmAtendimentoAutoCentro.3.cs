@@ -1,5 +1,4 @@
 using Auxiliar;
-using DevExpress.Utils.Win;
 using DevExpress.XtraEditors;
 using GENOMA.BLL;
 using GENOMA.Modelos;

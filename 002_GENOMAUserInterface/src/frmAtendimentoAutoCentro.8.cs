@@ -8,7 +8,6 @@ using GENOMA.BLL;
 using GENOMA.Modelos;
 using static GENOMA.Modelos.Util;
 using System.Drawing.Imaging;
-using DevExpress.XtraCharts;
 using Auxiliar;
 
 namespace GENOMA.UserInterface

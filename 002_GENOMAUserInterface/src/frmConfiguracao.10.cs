@@ -8,7 +8,6 @@ using System.Data.OleDb;
 using System.Net.NetworkInformation;
 using FendaTro;
 using GENOMA.DAL;
-using DevExpress.XtraGrid;
 
 namespace GENOMA.UserInterface
 {

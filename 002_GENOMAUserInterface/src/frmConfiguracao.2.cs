@@ -1,6 +1,5 @@
 using GENOMA.BLL;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using System.Windows.Forms;
 using System;
 using GENOMA.Modelos;

@@ -13,7 +13,6 @@ using GENOMA.DAL;
 using System.Net.Http;
 using DFe.Utils;
 using System.Net.NetworkInformation;
-using ESCPOS = ESC.ESCPOS;
 using zFerramentas;
 
 namespace GENOMA.UserInterface

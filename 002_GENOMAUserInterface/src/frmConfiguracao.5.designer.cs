@@ -10,9 +10,7 @@ namespace GENOMA.UserInterface
     using MontaFiltro;
     using System.Collections.Generic;
     using BoletoNet;
-    using DevExpress.XtraCharts;
     using static GENOMA.UserInterface.frmConfiguracao;
-    using DevExpress.Data.Filtering;
     using System.Windows.Forms.DataVisualization.Charting;
     using RelatorioFastReport;
     using BoletoNet.Arquivo;

@@ -12,7 +12,6 @@ using zFerramentas;
 using GENOMA.Modelos;
 using GENOMA.BLL;
 using GENOMA.UserInterface.Properties;
-using static GENOMA.Modelos.Caixas.RegiaoEspeciais;
 using Newtonsoft.Json;
 
 namespace GENOMA.UserInterface {

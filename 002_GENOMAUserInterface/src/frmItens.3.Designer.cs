@@ -1,8 +1,6 @@
 using System;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 using GENOMA.UserInterface;
-using DevExpress.XtraEditors.Repository;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Drawing;
@@ -10,8 +8,7 @@ using System.ComponentModel;
 using zFerramentas;
 using GENOMA.Modelos;
 using System.Data.SqlClient;
-using DAL;
-using DevExpress.XtraEditors.Filtering;
+using GENOMA.DAL;
 
 
 //FRENTE CAIXA GENOMA

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using GENOMA.BLL;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Repository;
 using zFerramentas;
 using WelvaRa;
 

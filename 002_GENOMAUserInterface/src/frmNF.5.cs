@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using GENOMA.Modelos;
 using DevExpress.XtraEditors;
-using DevExpress.XtraPrinting;
 using GENOMA.UserGeral;
 using GENOMA.BLL;
 

@@ -13,7 +13,6 @@ using DevExpress.XtraEditors;
 using Brivilia.GenomaERP.NFCe;
 using RelatorioFastReport;
 using Brivilia.GenomaNFe.NFeXml;
-using DevExpress.XtraEditors.Repository;
 #endregion
 
 namespace GENOMA.UserInterface

@@ -1,6 +1,6 @@
 using Auxiliar;
 using GENOMA.BLL;
-using DAL;
+using GENOMA.DAL;
 using GENOMA.Modelos;
 using System;
 using System.Windows.Forms;

@@ -9,10 +9,8 @@ using GENOMA.BLL;
 using GENOMA.Modelos.Dados;
 using GENOMA.UserGeral;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 using static GENOMA.Modelos.Util;
 using Auxiliar;
-using DevExpress.XtraEditors.Repository;
 
 namespace GENOMA.UserInterface
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 using System.Drawing.Printing;
 using GENOMA.Modelos;
 using System.Collections.Generic;

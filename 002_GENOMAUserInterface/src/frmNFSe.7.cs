@@ -1,4 +1,4 @@
-using DAL;
+using GENOMA.DAL;
 using Microsoft.VisualBasic;
 using GENOMA.Modelos;
 using System;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Repository;
 using Auxiliar;
 using GENOMA.BLL;
 using GENOMA.Modelos;

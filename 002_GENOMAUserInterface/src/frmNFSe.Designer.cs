@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using GENOMA.Modelos;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.Data;
 using zFerramentas;
 using GENOMA.BLL;
 using MontaFiltro;

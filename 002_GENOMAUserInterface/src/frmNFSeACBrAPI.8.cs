@@ -1,4 +1,3 @@
-using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
 using Auxiliar;
 using GENOMA.BLL;

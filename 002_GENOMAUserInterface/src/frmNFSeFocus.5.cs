@@ -9,7 +9,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using static ConsultaCNPJ.Functions;
 
 namespace GENOMA.UserInterface
 {

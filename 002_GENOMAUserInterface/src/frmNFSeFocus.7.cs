@@ -7,7 +7,6 @@ using GENOMA.BLL;
 using GENOMA.Modelos;
 using Auxiliar;
 
-using static Auxiliar.Global;
 
 namespace GENOMA.UserInterface
 {

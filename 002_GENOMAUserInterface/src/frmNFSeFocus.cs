@@ -47,7 +47,6 @@ namespace GENOMA.UserInterface
         /// invoice started out.
         /// </summary>
         private string StatusAtual = string.Empty; //guarda o status da nota no momento da abertura do form
-        private int _consultaEmAndamento = 0;
         private bool excluido = false;
         private string previa_numNFS = string.Empty;
         /// <summary>

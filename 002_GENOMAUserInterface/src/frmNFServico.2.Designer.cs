@@ -1,4 +1,3 @@
-using DevExpress.XtraEditors.Controls;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,4 +1,3 @@
-using DevExpress.XtraEditors.ViewInfo;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using Auxiliar;

@@ -18,7 +18,6 @@ using SaveFileDialog = System.Windows.Forms.SaveFileDialog;
 using TextBox = System.Windows.Forms.TextBox;
 using OpenFileDialog = System.Windows.Forms.OpenFileDialog;
 using ButtonEdit = DevExpress.XtraEditors.ButtonEdit;
-using Metodos = GENOMA.Modelos.Util.Metodos;
 
 namespace GENOMA.UserInterface
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Auxiliar;
-using DevExpress.XtraEditors.Controls;
 using GENOMA.Modelos;
 using static GENOMA.Modelos.Util;
 using System.Net.Mail;

@@ -1,4 +1,3 @@
-using DevExpress.Skins;
 using DevExpress.XtraEditors;
 using System;
 using System.ComponentModel;

@@ -7,16 +7,7 @@ using DevExpress.XtraEditors;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using static GENOMA.Modelos.Enums;
-using static GENOMA.Auxiliar.Conversor.Validacoes;
-using static GENOMA.Modelos.CodigoGenerico;
-using static GENOMA.Modelos.CommonGenericMethods;
-using static GENOMA.Modelos.NFe.CommonGenericMethods;
-using static GENOMA.Modelos.Util.Config;
-using static Modelos.CommonGenericMethods;
-using static Modelos.DFe.CommonGenericMethods;
 using static zFerramentas.Funcoes;
-using static zFerramentas.Validacoes;
-using CST = GENOMA.Modelos.NFe.Tabelas.CST;
 
 namespace GENOMA.UserInterface
 {

@@ -18,7 +18,6 @@ using Brivilia.GenomaNFe.NFeXml.Classes;
 using Brivilia.GenomaNFe.NFeXml.Implementacao;
 using WelvaRa;
 using Timer = System.Windows.Forms.Timer;
-using BriviliaFast = TelriNiaNFe.Programa.API;
 
 namespace GENOMA.UserInterface
 {

@@ -1,13 +1,11 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.Data;
 using GENOMA.Modelos;
 using zFerramentas;
 using GENOMA.UserGeral;
 using GENOMA.BLL.NotasFiscais;
 using GENOMA.BLL;
-using static GENOMA.BLL.Enumeradores;
 using System.Xml.Schema;
 using GENOMA.DAL;
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using GENOMA.BLL;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 using GENOMA.Modelos;
 using zFerramentas;
 using static zFerramentas.zCaixaCombo;

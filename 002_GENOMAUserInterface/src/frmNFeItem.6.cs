@@ -4,8 +4,6 @@ using System.Timers;
 using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Repository;
 
 
 using zFerramentas;
@@ -26,7 +24,6 @@ using Auxiliar;
 
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Http.Headers;
-using static BLL.clsGnreXmlGnreV200;
 
 using BeldeBex;
 

@@ -1,6 +1,5 @@
 using Auxiliar;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using static GENOMA.Modelos.Util;

@@ -1,4 +1,3 @@
-using DevExpress.Data;
 using DevExpress.XtraEditors;
 using GENOMA.BLL;
 using GENOMA.Modelos;

@@ -1,6 +1,5 @@
 using Auxiliar;
 using DevExpress.Utils;
-using DevExpress.XtraPrinting;
 using GENOMA.BLL;
 using GENOMA.DAL;
 using GENOMA.Modelos;

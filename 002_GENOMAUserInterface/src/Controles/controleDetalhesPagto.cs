@@ -2,7 +2,6 @@ using GENOMA.BLL;
 using GENOMA.Modelos;
 using System.Drawing;
 using System.Windows.Forms;
-using static GENOMA.Auxiliar.UtilComboBox;
 
 namespace GENOMA.UserInterface.Controles
 {

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 namespace GENOMA.UserInterface.Controles.ConfiguracaoEnvioAutomaticoXml
 {
+    using ConfiguracaoEnvioAutomaticoXml = GENOMA.Modelos.ConfiguracaoEnvioAutomaticoXml;
     public partial class ControleRecorrenciaComponentes : UserControl
     {
         public Recorrencia Recorrencia => cboRecorrencia.RecorrenciaSelecionada.ConfiguracaoEnvioAutomaticoXml.RecorrenciaWrapper;

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 namespace GENOMA.UserInterface.Controles.ConfiguracaoEnvioAutomaticoXml
 {
+    using ConfiguracaoEnvioAutomaticoXml = GENOMA.Modelos.ConfiguracaoEnvioAutomaticoXml;
     public partial class ControleRecorrenciaMensal : UserControl, IControleRecorrencia
     {
         /// <summary>

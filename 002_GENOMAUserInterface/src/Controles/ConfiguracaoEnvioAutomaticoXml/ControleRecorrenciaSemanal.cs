@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 namespace GENOMA.UserInterface.Controles.ConfiguracaoEnvioAutomaticoXml
 {
+    using ConfiguracaoEnvioAutomaticoXml = GENOMA.Modelos.ConfiguracaoEnvioAutomaticoXml;
     public partial class ControleRecorrenciaSemanal : UserControl, IControleRecorrencia
     {
         public ConfiguracaoEnvioAutomaticoXml ConfiguracaoEnvioAutomaticoXml { get; set; } = new ConfiguracaoEnvioAutomaticoXml { RecorrenciaWrapper = Enums.Recorrencia.Semanal };

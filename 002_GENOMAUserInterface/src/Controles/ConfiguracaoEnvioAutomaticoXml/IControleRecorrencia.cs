@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 namespace GENOMA.UserInterface.Controles.ConfiguracaoEnvioAutomaticoXml
 {
+    using ConfiguracaoEnvioAutomaticoXml = GENOMA.Modelos.ConfiguracaoEnvioAutomaticoXml;
     /// <summary>
     /// Common contract of the monthly, fortnightly and weekly day pickers.
     /// </summary>
