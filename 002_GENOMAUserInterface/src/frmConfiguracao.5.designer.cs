@@ -13,7 +13,6 @@ namespace GENOMA.UserInterface
     using static GENOMA.UserInterface.frmConfiguracao;
     using System.Windows.Forms.DataVisualization.Charting;
     using RelatorioFastReport;
-    using BoletoNet.Arquivo;
     using System.Xml.Schema;
     using SolsaLor;
     using FendaTro;

@@ -1,5 +1,5 @@
 using Auxiliar;
-using Boleto.Net;
+using BoletoNet;
 using DevExpress.XtraEditors;
 using GENOMA.BLL;
 using GENOMA.Modelos;

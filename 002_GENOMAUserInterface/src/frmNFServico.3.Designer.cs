@@ -10,7 +10,7 @@ using zFerramentas;
 using System.Drawing;
 using Newtonsoft.Json;
 using System.Net.Http;
-using Boleto.Net;
+using BoletoNet;
 using Microsoft.VisualBasic;
 
 namespace GENOMA.UserInterface

@@ -17,7 +17,6 @@ using BeldeBex;
 using SaveFileDialog = System.Windows.Forms.SaveFileDialog;
 using TextBox = System.Windows.Forms.TextBox;
 using OpenFileDialog = System.Windows.Forms.OpenFileDialog;
-using ButtonEdit = DevExpress.XtraEditors.ButtonEdit;
 
 namespace GENOMA.UserInterface
 {

@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using static GENOMA.Modelos.Enums;
-using static zFerramentas.Funcoes;
 
 namespace GENOMA.UserInterface
 {

@@ -10,7 +10,7 @@ using GENOMA.Modelos;
 using GENOMA.BLL;
 using GENOMA.UserGeral;
 using zFerramentas;
-using EmitentePadrao = GENOMA.Modelos.EmitentePadrao;
+using static GENOMA.Modelos.Util;
 
 namespace GENOMA.UserInterface
 {

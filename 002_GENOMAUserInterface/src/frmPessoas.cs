@@ -11,7 +11,6 @@ using Auxiliar;
 using ImpressorasEtiqueta;
 using BoletoNet;
 using Newtonsoft.Json;
-using NFe.UI.Forms;
 using System.Security.Cryptography;
 using Newtonsoft.Json.Linq;
 
