@@ -123,7 +123,7 @@ namespace GENOMA.UserInterface
                         treNodPai.SelectedImageIndex = treNodPai.ImageIndex = 3;
 
                     treNodPai.NodeFont = this.f1;
-                    treNodPai.Tag = tipoCodigo == TagGFinanceiro.codigo_gfinanceiro ? F.idGFinanceiro.ToString() : F.Codigo;
+                    treNodPai.Tag = tipoCodigo == TagGFinanceiro.idGFinanceiro ? F.idGFinanceiro.ToString() : F.Codigo;
                     treNodPai.ForeColor = F.Movimentacao == "R" ? System.Drawing.Color.Blue :
                         F.Movimentacao == "D" ? System.Drawing.Color.Red :
                         System.Drawing.Color.Green;
@@ -147,7 +147,7 @@ namespace GENOMA.UserInterface
                         F.Movimentacao == "D" ? System.Drawing.Color.Red :
                         System.Drawing.Color.Green;
 
-                    treNodFilho.Tag = tipoCodigo == TagGFinanceiro.codigo_gfinanceiro ? F.idGFinanceiro.ToString() : F.Codigo;
+                    treNodFilho.Tag = tipoCodigo == TagGFinanceiro.idGFinanceiro ? F.idGFinanceiro.ToString() : F.Codigo;
 
                     MontaArvore(F.idGFinanceiro, treNodFilho, lista, RD, tipoCodigo);
                 }

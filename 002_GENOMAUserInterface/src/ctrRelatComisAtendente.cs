@@ -208,9 +208,9 @@ namespace GENOMA.UserInterface
                     ToolStripMenuItem i = new ToolStripMenuItem();
                     i.Text = a.Nome;
                     // ClickAtendente_Click reads the person id back from Tag.
-                    i.Tag = a.IdPessoa;
+                    i.Tag = a.Id;
                     i.Click += ClickAtendente_Click;
-                    if (idAtendSelecionado == a.IdPessoa)
+                    if (idAtendSelecionado == a.Id)
                     {
                         splAtendente = true;
                         i.Checked = true;

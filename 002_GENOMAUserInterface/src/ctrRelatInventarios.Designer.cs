@@ -287,7 +287,7 @@ namespace GENOMA.UserInterface
 
             if (!confGrid)
             {
-                GENOMA.UserGeral.GerenciarColunas.ConfigurarDataGrid(dgvRelatInventarios);
+                GENOMA.UserGeral.GerenciarColunas.ConfigurarDataGrid(dgvRelatInventarios, string.Empty);
                 confGrid = true;
             }
 

@@ -187,7 +187,7 @@ namespace GENOMA.UserInterface
             // in ColumnWidthChanged, so widths set during that configuration are not stored.
             if (!confGrid)
             {
-                GerenciarColunas.ConfigurarDataGrid(dgvRelatItensAlteracoes);
+                GerenciarColunas.ConfigurarDataGrid(dgvRelatItensAlteracoes, string.Empty);
                 confGrid = true;
             }
 

@@ -215,7 +215,7 @@ namespace GENOMA.UserInterface
             ///Configura o datagrid caso seja a primeira vez que ele é carregado
             if (!confGrid)
             {
-                GerenciarColunas.ConfigurarDataGrid(dgvRelatItensInseridos);
+                GerenciarColunas.ConfigurarDataGrid(dgvRelatItensInseridos, string.Empty);
                 confGrid = true;
             }
 

@@ -65,7 +65,7 @@ namespace GENOMA.UserInterface
 
             if (!confGrid)
             {
-                GerenciarColunas.ConfigurarDataGrid(dgvRelatLancExcluidos);
+                GerenciarColunas.ConfigurarDataGrid(dgvRelatLancExcluidos, string.Empty);
 
                 confGrid = true;
             }

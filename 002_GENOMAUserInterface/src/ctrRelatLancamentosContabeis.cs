@@ -62,7 +62,7 @@ namespace GENOMA.UserInterface
             // configuring are not saved as the user's widths.
             if (!confGrid)
             {
-                GerenciarColunas.ConfigurarDataGrid(dgvRelatLancamentosContabeis);
+                GerenciarColunas.ConfigurarDataGrid(dgvRelatLancamentosContabeis, string.Empty);
                 confGrid = true;
             }
 

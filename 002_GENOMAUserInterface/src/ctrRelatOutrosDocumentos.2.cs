@@ -331,7 +331,7 @@ namespace GENOMA.UserInterface
             // configurar a grid
             if (!confGrid)
             {
-                GerenciarColunas.ConfigurarDataGrid(dgvRelatOutrosDocumentos);
+                GerenciarColunas.ConfigurarDataGrid(dgvRelatOutrosDocumentos, string.Empty);
                 confGrid = true;
             }
 

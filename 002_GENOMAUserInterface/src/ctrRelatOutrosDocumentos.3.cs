@@ -265,7 +265,7 @@ namespace GENOMA.UserInterface
 
         private void btOkPeriodo_Click(object sender, EventArgs e)
         {
-            if (txtDataIni.Text.isDate() && txtDataFim.Text.isDate())
+            if (Auxiliar.Verificar.isDate(txtDataIni.Text) && Auxiliar.Verificar.isDate(txtDataFim.Text))
             {
                 // Dates entered in reverse are swapped, so the start is never after the end.
                 if (txtDataIni.Valor > txtDataFim.Valor)

@@ -429,8 +429,8 @@ namespace GENOMA.UserInterface
         }
 
         private void btOkPeriodo_Click(object sender, EventArgs e) {
-            var isDataIni = txtDataIni.Text.isDate();
-            var isDataFim = txtDataFim.Text.isDate();
+            var isDataIni = Auxiliar.Verificar.isDate(txtDataIni.Text);
+            var isDataFim = Auxiliar.Verificar.isDate(txtDataFim.Text);
             if (isDataIni && isDataFim) {
                 if (txtDataIni.Valor > txtDataFim.Valor) {
                     MessageBox.Show("A data inicial deve ser menor que a data final.", "Dados Incorretos...", MessageBoxButtons.OK, MessageBoxIcon.Error);

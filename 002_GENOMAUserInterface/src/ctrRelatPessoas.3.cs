@@ -103,7 +103,7 @@ namespace GENOMA.UserInterface
             // layout.
             if (!confGridABC)
             {
-                UserGeral.GerenciarColunas.ConfigurarDataGrid(dgvRelatPessoasCurvaABC);
+                UserGeral.GerenciarColunas.ConfigurarDataGrid(dgvRelatPessoasCurvaABC, string.Empty);
                 confGridABC = true;
             }
 

@@ -317,7 +317,7 @@ namespace GENOMA.UserInterface
             //gerenci.colunas
             if (!confGrid)
             {
-                GerenciarColunas.ConfigurarDataGrid(dgvRelatPessoas);
+                GerenciarColunas.ConfigurarDataGrid(dgvRelatPessoas, string.Empty);
                 confGrid = true;
             }
 

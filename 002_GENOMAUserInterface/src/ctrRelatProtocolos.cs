@@ -69,7 +69,7 @@ namespace GENOMA.UserInterface
             // layout the user has set since.
             if (!confGrid)
             {
-                GerenciarColunas.ConfigurarDataGrid(dgvRelatProtocolos);
+                GerenciarColunas.ConfigurarDataGrid(dgvRelatProtocolos, string.Empty);
                 confGrid = true;
             }
 

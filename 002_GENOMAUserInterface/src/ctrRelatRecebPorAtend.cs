@@ -193,9 +193,9 @@ namespace GENOMA.UserInterface
                 {
                     ToolStripMenuItem atend = new ToolStripMenuItem();
                     atend.Text = p.Nome;
-                    atend.Tag = p.IdPessoa;
+                    atend.Tag = p.Id;
                     atend.Click += new EventHandler(ClickAtendente_Click);
-                    if (idAtendSelecionado == p.IdPessoa)
+                    if (idAtendSelecionado == p.Id)
                     {
                         atendSelecionado = true;
                         atend.Checked = true;

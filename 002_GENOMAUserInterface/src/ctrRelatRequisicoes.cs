@@ -97,7 +97,7 @@ namespace GENOMA.UserInterface
             //Configurar colunas do GRID
             if (!confGrid)
             {
-                GerenciarColunas.ConfigurarDataGrid(dgvRelatRequisicao);
+                GerenciarColunas.ConfigurarDataGrid(dgvRelatRequisicao, string.Empty);
                 confGrid = true;
             }
 

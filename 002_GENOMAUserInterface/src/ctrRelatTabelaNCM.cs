@@ -57,7 +57,7 @@ namespace GENOMA.UserInterface
             // Reloads keep the user's layout.
             if (!confGrid)
             {
-                UserGeral.GerenciarColunas.ConfigurarDataGrid(dgvRelatTabelaNCM);
+                UserGeral.GerenciarColunas.ConfigurarDataGrid(dgvRelatTabelaNCM, string.Empty);
                 confGrid = true;
             }
 

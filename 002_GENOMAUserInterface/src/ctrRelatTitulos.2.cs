@@ -150,7 +150,7 @@ namespace GENOMA.UserInterface
 
         private void btOkPeriodo_Click(object sender, EventArgs e)
         {
-            if (txtDataIni.Text.isDate() && txtDataFim.Text.isDate())
+            if (Auxiliar.Verificar.isDate(txtDataIni.Text) && Auxiliar.Verificar.isDate(txtDataFim.Text))
             {
                 if (txtDataIni.Valor > txtDataFim.Valor)
                 {

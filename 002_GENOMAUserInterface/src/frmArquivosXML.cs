@@ -36,7 +36,7 @@ namespace GENOMA.UserInterface
             // The manual send defaults to the previous month. In January this is December of the
             // previous year.
             var meAnterior = DateTime.Now.AddMonths(-1);
-            cboMesEnvioManual.SetEnum(EnumExtension.GetEnumByShortName<MesesDoAno>(meAnterior.Month));
+            cboMesEnvioManual.SetEnum(zFerramentas.EnumExtension.GetEnumByShortName<MesesDoAno>(meAnterior.Month));
             // The year is padded to four digits to match the field's MaxLength of 4.
             txtAnoEnvioManual.Text = meAnterior.Year.ToString("D4");
         }

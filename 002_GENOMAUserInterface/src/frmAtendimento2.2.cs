@@ -171,7 +171,7 @@ namespace GENOMA.UserInterface
 
         private void ConfGridAtendItens()
         {
-            GerenciarColunas.ConfigurarDataGrid(dgvItens);
+            GerenciarColunas.ConfigurarDataGrid(dgvItens, string.Empty);
         }
 
         private void CarregarTranspEnd(long idPessoa)
@@ -267,7 +267,7 @@ namespace GENOMA.UserInterface
 
             if (!confGridPessoas)
             {
-                GerenciarColunas.ConfigurarDataGrid(dgvListarPessoas);
+                GerenciarColunas.ConfigurarDataGrid(dgvListarPessoas, string.Empty);
 
                 confGridPessoas = true;
             }
@@ -411,7 +411,7 @@ namespace GENOMA.UserInterface
 
             if (!confGridItens)
             {
-                GerenciarColunas.ConfigurarDataGrid(dgvRelatSelItensConsumo);
+                GerenciarColunas.ConfigurarDataGrid(dgvRelatSelItensConsumo, string.Empty);
 
                 confGridItens = true;
             }

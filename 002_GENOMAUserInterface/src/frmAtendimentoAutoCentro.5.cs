@@ -285,11 +285,11 @@ namespace GENOMA.UserInterface
             OutroDoc.ProblemaReclamado = txtProblema.Text;
             if (cboClasse.SelectedIndex > 0) OutroDoc.idClasse = Convert.ToInt32(cboClasse.SelectedValue);
             else OutroDoc.idClasse = 1;
-            if (txtEntregaPrev.Text.isDate()) OutroDoc.DataEntregaPrev = txtEntregaPrev.Valor;
+            if (Auxiliar.Verificar.isDate(txtEntregaPrev.Text)) OutroDoc.DataEntregaPrev = txtEntregaPrev.Valor;
             else OutroDoc.DataEntregaPrev = null;
             if (!string.IsNullOrEmpty(txtHoraEntregaPrev.Text)) OutroDoc.HoraEntregaPrev = System.Convert.ToDateTime(txtHoraEntregaPrev.Text).TimeOfDay;
             else OutroDoc.HoraEntregaPrev = null;
-            if (txtEntrega.Text.isDate()) OutroDoc.DataEntrega = txtEntrega.Valor;
+            if (Auxiliar.Verificar.isDate(txtEntrega.Text)) OutroDoc.DataEntrega = txtEntrega.Valor;
             else OutroDoc.DataEntrega = null;
             if (!string.IsNullOrEmpty(txtHoraEntrega.Text)) OutroDoc.HoraEntrega = System.Convert.ToDateTime(txtHoraEntrega.Text).TimeOfDay;
             else OutroDoc.HoraEntrega = null;
@@ -409,11 +409,11 @@ namespace GENOMA.UserInterface
             OutroDoc.ProblemaReclamado = txtProblema.Text;
             if (cboClasse.SelectedIndex > 0) OutroDoc.idClasse = Convert.ToInt32(cboClasse.SelectedValue);
             else OutroDoc.idClasse = 1;
-            if (txtEntregaPrev.Text.isDate()) OutroDoc.DataEntregaPrev = txtEntregaPrev.Valor;
+            if (Auxiliar.Verificar.isDate(txtEntregaPrev.Text)) OutroDoc.DataEntregaPrev = txtEntregaPrev.Valor;
             else OutroDoc.DataEntregaPrev = null;
             if (!string.IsNullOrEmpty(txtHoraEntregaPrev.Text)) OutroDoc.HoraEntregaPrev = System.Convert.ToDateTime(txtHoraEntregaPrev.Text).TimeOfDay;
             else OutroDoc.HoraEntregaPrev = null;
-            if (txtEntrega.Text.isDate()) OutroDoc.DataEntrega = txtEntrega.Valor;
+            if (Auxiliar.Verificar.isDate(txtEntrega.Text)) OutroDoc.DataEntrega = txtEntrega.Valor;
             else OutroDoc.DataEntrega = null;
             if (!string.IsNullOrEmpty(txtHoraEntrega.Text)) OutroDoc.HoraEntrega = System.Convert.ToDateTime(txtHoraEntrega.Text).TimeOfDay;
             else OutroDoc.HoraEntrega = null;

@@ -43,7 +43,7 @@ namespace GENOMA.UserInterface
                     itemInserido = new Auxiliar.InsereItens();
                     itemInserido.Texto = Auxiliar.Converter.toPrimeiraMaiuscula(item.Nome);
                     // Cod is what btImprimir_Click reads back to build the attendant id array.
-                    itemInserido.Cod = (Int64)item.IdPessoa;
+                    itemInserido.Cod = (Int64)item.Id;
                     listaAtendentes.Items.Add(itemInserido);
                     itemInserido = null;
                 }

@@ -36,7 +36,7 @@ namespace GENOMA.UserInterface
             // The column layout is applied only on the first load; later reloads keep it.
             if (!confGrid)
             {
-                GerenciarColunas.ConfigurarDataGrid(dgvSelItensNFEntrada);
+                GerenciarColunas.ConfigurarDataGrid(dgvSelItensNFEntrada, string.Empty);
                 confGrid = true;
             }
 

@@ -391,7 +391,7 @@ namespace GENOMA.UserInterface
             // the user's layout.
             if (!confGridPessoas)
             {
-                GerenciarColunas.ConfigurarDataGrid(dgvListarPessoas);
+                GerenciarColunas.ConfigurarDataGrid(dgvListarPessoas, string.Empty);
                 confGridPessoas = true;
             }
 

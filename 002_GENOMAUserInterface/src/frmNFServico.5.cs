@@ -426,7 +426,7 @@ namespace GENOMA.UserInterface
             // Columns are configured only once per form, no matter how often the grid is reloaded.
             if (!confGridPessoas)
             {
-                GerenciarColunas.ConfigurarDataGrid(dgvListarPessoas);
+                GerenciarColunas.ConfigurarDataGrid(dgvListarPessoas, string.Empty);
                 confGridPessoas = true;
             }
 

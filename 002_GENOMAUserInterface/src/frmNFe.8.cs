@@ -76,7 +76,7 @@ namespace GENOMA.UserInterface
             // Column layout is applied once per form so reloads keep the user's column settings.
             if (!confGridPessoas)
             {
-                GerenciarColunas.ConfigurarDataGrid(dgvListarPessoas);
+                GerenciarColunas.ConfigurarDataGrid(dgvListarPessoas, string.Empty);
                 confGridPessoas = true;
             }
 

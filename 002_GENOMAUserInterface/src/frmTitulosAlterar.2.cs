@@ -280,12 +280,12 @@ namespace GENOMA.UserInterface
                     this.btGravar.Focus(); Application.DoEvents();
                 }
 
-                if (txtEmissao.Text.isDate() == false)
+                if (Auxiliar.Verificar.isDate(txtEmissao.Text) == false)
                 {
                     MessageBox.Show("Data de Emissão.\nÉ um campo obrigatório e não deve ficar em branco.\n\nVerifique e tente novamente.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     this.txtEmissao.Focus();
                 }
-                else if (txtVencimento.Text.isDate() == false)
+                else if (Auxiliar.Verificar.isDate(txtVencimento.Text) == false)
                 {
                     MessageBox.Show("Data de Vencimento.\nÉ um campo obrigatório e não deve ficar em branco.\n\nVerifique e tente novamente.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     this.txtVencimento.Focus();
