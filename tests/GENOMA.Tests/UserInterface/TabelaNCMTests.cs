@@ -1,0 +1,48 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using GENOMA.Tests.DAL;
+using GENOMA.UserInterface;
+using Xunit;
+
+namespace GENOMA.Tests.UserInterface
+{
+    /// <summary>
+    /// J15: the IBPT table (NCM/NBS) is read by frmNCM from its CSV and stored by its Processar,
+    /// replacing the table in the database.
+    /// </summary>
+    [Collection("DAL")]
+    public class TabelaNCMTests
+    {
+        readonly BaseDAL b;
+        public TabelaNCMTests(BaseDAL b) => this.b = b;
+
+        [Fact]
+        public void ImportarEProcessar_GravaNCMEServicosDaTabelaIBPT()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+            b.Executar("DELETE FROM TabelaNCM; INSERT INTO TabelaNCM (NCM, Descricao, Capitulo, AliqNac, AliqImp, NBS) VALUES (99999999, 'ANTIGO', 99, 1, 1, 0)");
+            string csv = Path.Combine(Path.GetTempPath(), "TabelaIBPTaxTeste.csv");
+            File.WriteAllLines(csv, new[]
+            {
+                "codigo;ex;tipo;descricao;nacionalfederal;importadosfederal;estadual;municipal;vigenciainicio;vigenciafim;chave;versao;fonte",
+                "22030000;;0;Cervejas de malte;13.45;15.45;20.00;0.00;01/01/2024;31/12/2030;A1B2C3;24.1.A;IBPT",
+                "22030000;01;0;Ex-tarifario ignorado;1.00;1.00;1.00;0.00;01/01/2024;31/12/2030;A1B2C3;24.1.A;IBPT",
+                "115010;;1;Servicos de construcao;13.45;13.45;0.00;2.00;01/01/2024;31/12/2030;A1B2C3;24.1.A;IBPT",
+            });
+
+            using (var frm = new frmNCM())
+            {
+                typeof(frmNCM).GetMethod("Importar", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { csv });
+                typeof(frmNCM).GetMethod("Processar", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { false });
+            }
+
+            Assert.Equal(2, Convert.ToInt32(b.Escalar("SELECT COUNT(*) FROM TabelaNCM")));
+            Assert.Equal(22, Convert.ToInt32(b.Escalar("SELECT Capitulo FROM TabelaNCM WHERE NCM = 22030000")));
+            Assert.Equal(33.45m, Convert.ToDecimal(b.Escalar("SELECT AliqNac FROM TabelaNCM WHERE NCM = 22030000")));
+            Assert.True(Convert.ToBoolean(b.Escalar("SELECT NBS FROM TabelaNCM WHERE NCM = 115010")));
+        }
+    }
+}
