@@ -477,7 +477,7 @@ namespace GENOMA.UserInterface
 
         private void GerenColunas()
         {
-            GerenciarColunas.ConfigurarColunas(dgvRelatDocFiscal);
+            GerenciarColunas.ConfigurarColunas(dgvRelatDocFiscal, string.Empty);
         }
 
         private void Fechar()

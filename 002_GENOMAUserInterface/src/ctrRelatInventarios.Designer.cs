@@ -393,7 +393,7 @@ namespace GENOMA.UserInterface
         /// </summary>
         private void GerenColunas()
         {
-            GENOMA.UserGeral.GerenciarColunas.ConfigurarColunas(dgvRelatInventarios);
+            GENOMA.UserGeral.GerenciarColunas.ConfigurarColunas(dgvRelatInventarios, string.Empty);
         }
 
         /// <summary>

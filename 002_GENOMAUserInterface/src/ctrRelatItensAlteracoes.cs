@@ -289,7 +289,7 @@ namespace GENOMA.UserInterface
 
         private void GerenColunas()
         {
-            GerenciarColunas.ConfigurarColunas(dgvRelatItensAlteracoes);
+            GerenciarColunas.ConfigurarColunas(dgvRelatItensAlteracoes, string.Empty);
         }
 
         private void ExibirGGS()

@@ -419,7 +419,7 @@ namespace GENOMA.UserInterface
 
         void GerenColunas()
         {
-            GerenciarColunas.ConfigurarColunas(dgvRelatItensInseridos);
+            GerenciarColunas.ConfigurarColunas(dgvRelatItensInseridos, string.Empty);
         }
 
         void ExibirGGS()

@@ -139,7 +139,7 @@ namespace GENOMA.UserInterface
 
         private void GerenColunas()
         {
-            GerenciarColunas.ConfigurarColunas(dgvRelatLancExcluidos);
+            GerenciarColunas.ConfigurarColunas(dgvRelatLancExcluidos, string.Empty);
         }
 
         private void ExportarExcel()

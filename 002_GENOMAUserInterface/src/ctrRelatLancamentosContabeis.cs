@@ -168,7 +168,7 @@ namespace GENOMA.UserInterface
 
         private void GerenColunas()
         {
-            GerenciarColunas.ConfigurarColunas(dgvRelatLancamentosContabeis);
+            GerenciarColunas.ConfigurarColunas(dgvRelatLancamentosContabeis, string.Empty);
         }
 
         private void ExportarExcel()

@@ -160,7 +160,7 @@ namespace GENOMA.UserInterface
 
         private void GerenColunas()
         {
-            GerenciarColunas.ConfigurarColunas(this.dgvRelatMetas);
+            GerenciarColunas.ConfigurarColunas(this.dgvRelatMetas, string.Empty);
         }
 
         private void ExportarExcel()

@@ -630,7 +630,7 @@ namespace GENOMA.UserInterface
 
         protected void GerenColunas()
         {
-            GerenciarColunas.ConfigurarColunas(dgvRelatOutrosDocumentos);
+            GerenciarColunas.ConfigurarColunas(dgvRelatOutrosDocumentos, string.Empty);
         }
 
         protected void ExportarExcel()

@@ -135,7 +135,7 @@ namespace GENOMA.UserInterface
 
         private void GerenColunas()
         {
-            GerenciarColunas.ConfigurarColunas(dgvRelatProtocolos);
+            GerenciarColunas.ConfigurarColunas(dgvRelatProtocolos, string.Empty);
         }
         #endregion
 

@@ -216,7 +216,7 @@ namespace GENOMA.UserInterface
 
         private void GerenColunas()
         {
-            GerenciarColunas.ConfigurarColunas(dgvRelatRequisicao);
+            GerenciarColunas.ConfigurarColunas(dgvRelatRequisicao, string.Empty);
         }
 
         private void ExportarExcel()

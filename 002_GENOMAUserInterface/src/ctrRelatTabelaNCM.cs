@@ -109,7 +109,7 @@ namespace GENOMA.UserInterface
         }
         void GerenColunas()
         {
-            UserGeral.GerenciarColunas.ConfigurarColunas(dgvRelatTabelaNCM);
+            UserGeral.GerenciarColunas.ConfigurarColunas(dgvRelatTabelaNCM, string.Empty);
         }
         void ExportarExcel()
         {

@@ -258,7 +258,7 @@ namespace GENOMA.UserInterface
 
         private void GerenColunasItens()
         {
-            GerenciarColunas.ConfigurarColunas(dgvRelatSelItensOutroDocumento);
+            GerenciarColunas.ConfigurarColunas(dgvRelatSelItensOutroDocumento, string.Empty);
         }
 
         private void mnuAjustarColunasItens_Click(object sender, EventArgs e)

@@ -668,7 +668,7 @@ namespace GENOMA.UserInterface
         }
         private void GerenColunas()
         {
-            GerenciarColunas.ConfigurarColunas(dgvSelItensNFEntrada);
+            GerenciarColunas.ConfigurarColunas(dgvSelItensNFEntrada, string.Empty);
         }
         private void mnuAjustarColunas_Click(object sender, EventArgs e)
         {

@@ -672,7 +672,7 @@ namespace GENOMA.UserInterface
         }
         private void mnuGerenciarColunas_Click(object sender, EventArgs e)
         {
-            GerenciarColunas.ConfigurarColunas(dgvListarPessoas);
+            GerenciarColunas.ConfigurarColunas(dgvListarPessoas, string.Empty);
         }
 
         private void mnuAlterarPessoa_Click(object sender, EventArgs e)

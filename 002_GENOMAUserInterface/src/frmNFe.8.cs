@@ -325,7 +325,7 @@ namespace GENOMA.UserInterface
         }
         private void mnuGerenciarColunas_Click(object sender, EventArgs e)
         {
-            GerenciarColunas.ConfigurarColunas(dgvListarPessoas);
+            GerenciarColunas.ConfigurarColunas(dgvListarPessoas, string.Empty);
         }
         private void mnuNova_Click(object sender, EventArgs e)
         {

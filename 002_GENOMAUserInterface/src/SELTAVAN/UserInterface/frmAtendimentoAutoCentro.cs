@@ -495,7 +495,7 @@ namespace GENOMA.UserInterface
 
         private void tsbClienteGerenciarColunas_Click(object sender, EventArgs e)
         {
-            GerenciarColunas.ConfigurarColunas(this.dgvListarPessoas);
+            GerenciarColunas.ConfigurarColunas(this.dgvListarPessoas, string.Empty);
         }
 
         private void tsbClienteAtualizar_Click(object sender, EventArgs e)
