@@ -199,7 +199,7 @@ namespace GENOMA.UserInterface
 
         private void NovoChamado()
         {
-            Utilidades.LimparTelas(tabCotacao);
+            Utilidades.LimparTelas(tabCotacao, false);
             tipo = "I";
             pessoa = null;
             chamado = new Chamados();

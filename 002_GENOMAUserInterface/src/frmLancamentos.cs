@@ -584,7 +584,7 @@ namespace GENOMA.UserInterface
                 idConta = Convert.ToInt64(cboTransferecia.SelectedValue);
             }
             var indiceConta = cboContaBancaria.SelectedIndex;
-            Utilidades.LimparTelas(tabDadosLancamentos);
+            Utilidades.LimparTelas(tabDadosLancamentos, false);
             cboContaBancaria.SelectedIndex = indiceConta;
             btRecibo.Enabled = false;
             lblInfoTransf.Visible = false;

@@ -134,7 +134,7 @@ namespace GENOMA.UserInterface
         /// </summary>
         private void botoesNavegacao()
         {
-            Utilidades.LimparTelas(tabTitulos);
+            Utilidades.LimparTelas(tabTitulos, false);
             ExibirDados(Convert.ToInt64(dgv.Rows[nRow].Cells["colIDTitulo"].Value));
             if (dgv.Rows.Count <= 1)
             {//Tem apenas um registro
