@@ -1,0 +1,41 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GENOMA.BLL;
+using GENOMA.Modelos;
+using GENOMA.Tests.DAL;
+using GENOMA.UserInterface;
+using Xunit;
+
+namespace GENOMA.Tests.UserInterface
+{
+    /// <summary>
+    /// J12: item groups are kept as a tree; frmGrupos shows each subgroup under its parent.
+    /// </summary>
+    [Collection("DAL")]
+    public class GruposTests
+    {
+        readonly BaseDAL b;
+        public GruposTests(BaseDAL b) => this.b = b;
+
+        [Fact]
+        public void Arvore_ExibeSubgrupoSobOGrupoSuperior()
+        {
+            b.Executar("DELETE FROM Grupos");
+            var bll = new BLLGrupos();
+            bll.Incluir(new Grupos { Descricao = "TINTAS" });
+            long idTintas = bll.Listar().Single(x => x.Descricao == "TINTAS").idGrupo;
+            bll.Incluir(new Grupos { Descricao = "ESMALTES", idSuperior = idTintas });
+
+            using (var frm = new frmGrupos())
+            {
+                var arvore = (TreeView)typeof(frmGrupos).GetField("tvGrupos", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+
+                TreeNode tintas = arvore.Nodes.Cast<TreeNode>().Single(n => n.Text == "TINTAS");
+                Assert.Equal(idTintas, (long)tintas.Tag);
+                Assert.Equal(new[] { "ESMALTES" }, tintas.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.DoesNotContain(arvore.Nodes.Cast<TreeNode>(), n => n.Text == "ESMALTES");
+            }
+        }
+    }
+}
