@@ -418,9 +418,9 @@ namespace GENOMA.UserInterface
                 {
                     ToolStripMenuItem tsm = new ToolStripMenuItem();
                     tsm.Text = item.Nome;
-                    tsm.Tag = item.IdPessoa;
+                    tsm.Tag = item.Id;
                     tsm.Click += ClickAtendentes_Click;
-                    if (item.IdPessoa == Util.UsuarioAtual.idPessoa)
+                    if (item.Id == Util.UsuarioAtual.idPessoa)
                     {
                         tsm.Checked = true;
                         mnuAtendentesTodos.Checked = false;

@@ -175,7 +175,7 @@ namespace GENOMA.UserInterface
                 {
                     ToolStripMenuItem mnu = new ToolStripMenuItem();
                     mnu.Text = a.Nome;
-                    mnu.Tag = a.IdPessoa;
+                    mnu.Tag = a.Id;
                     mnu.Click += new EventHandler(ClickAtendentes_Click);
 
                     this.mnuAtendentes.DropDownItems.Add(mnu);

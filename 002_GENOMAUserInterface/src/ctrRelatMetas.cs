@@ -97,7 +97,7 @@ namespace GENOMA.UserInterface
             // reloads keep the user's column layout.
             if (!confGrid)
             {
-                GerenciarColunas.ConfigurarDataGrid(this.dgvRelatMetas);
+                GerenciarColunas.ConfigurarDataGrid(this.dgvRelatMetas, string.Empty);
                 confGrid = true;
             }
 
