@@ -1,10 +1,8 @@
 using Auxiliar;
 using GENOMA.BLL;
 using GENOMA.DAL;
-using GENOMA.Modelos.MontaFiltro;
 using System.Data;
 using System.Windows.Forms;
-using MontaFiltro = GENOMA.Modelos.MontaFiltro.MontaFiltro;
 
 namespace GENOMA.UserInterface
 {

@@ -287,7 +287,7 @@ namespace GENOMA.UserInterface
 
             if (!confGrid)
             {
-                GENOMA.UserGeral.GerenciarColunas.ConfigurarDataGrid(dgvRelatInventarios);
+                GENOMA.UserGeral.GerenciarColunas.ConfigurarDataGrid(dgvRelatInventarios, string.Empty);
                 confGrid = true;
             }
 
@@ -393,7 +393,7 @@ namespace GENOMA.UserInterface
         /// </summary>
         private void GerenColunas()
         {
-            GENOMA.UserGeral.GerenciarColunas.ConfigurarColunas(dgvRelatInventarios);
+            GENOMA.UserGeral.GerenciarColunas.ConfigurarColunas(dgvRelatInventarios, string.Empty);
         }
 
         /// <summary>

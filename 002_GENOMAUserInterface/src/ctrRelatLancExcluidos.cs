@@ -65,7 +65,7 @@ namespace GENOMA.UserInterface
 
             if (!confGrid)
             {
-                GerenciarColunas.ConfigurarDataGrid(dgvRelatLancExcluidos);
+                GerenciarColunas.ConfigurarDataGrid(dgvRelatLancExcluidos, string.Empty);
 
                 confGrid = true;
             }
@@ -139,7 +139,7 @@ namespace GENOMA.UserInterface
 
         private void GerenColunas()
         {
-            GerenciarColunas.ConfigurarColunas(dgvRelatLancExcluidos);
+            GerenciarColunas.ConfigurarColunas(dgvRelatLancExcluidos, string.Empty);
         }
 
         private void ExportarExcel()

@@ -1,7 +1,7 @@
 namespace GENOMA.UserInterface
 {
     using Auxiliar;
-    using BLL;
+    using GENOMA.BLL;
     using System;
     using System.ComponentModel;
     using System.Data;
@@ -10,7 +10,7 @@ namespace GENOMA.UserInterface
     using System.IO;
     using System.Threading;
     using System.Windows.Forms;
-    using UserGeral;
+    using GENOMA.UserGeral;
 
     public class ctrRelatMetas : UserControl
     {
@@ -97,7 +97,7 @@ namespace GENOMA.UserInterface
             // reloads keep the user's column layout.
             if (!confGrid)
             {
-                GerenciarColunas.ConfigurarDataGrid(this.dgvRelatMetas);
+                GerenciarColunas.ConfigurarDataGrid(this.dgvRelatMetas, string.Empty);
                 confGrid = true;
             }
 
@@ -160,7 +160,7 @@ namespace GENOMA.UserInterface
 
         private void GerenColunas()
         {
-            GerenciarColunas.ConfigurarColunas(this.dgvRelatMetas);
+            GerenciarColunas.ConfigurarColunas(this.dgvRelatMetas, string.Empty);
         }
 
         private void ExportarExcel()

@@ -4,18 +4,15 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using GENOMA.BLL;
-using GENOMA.BLL.Interface;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using GENOMA.UserInterface.Properties;
 using RelatorioFastReport;
-using SolsaLor.Enum;
 using DataGridViewButtonCell = System.Windows.Forms.DataGridViewButtonCell;
 
 namespace GENOMA.UserInterface
@@ -106,7 +103,7 @@ namespace GENOMA.UserInterface
             // layout.
             if (!confGridABC)
             {
-                UserGeral.GerenciarColunas.ConfigurarDataGrid(dgvRelatPessoasCurvaABC);
+                UserGeral.GerenciarColunas.ConfigurarDataGrid(dgvRelatPessoasCurvaABC, string.Empty);
                 confGridABC = true;
             }
 

@@ -9,10 +9,8 @@ using DevExpress.XtraEditors;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using Auxiliar;
-using DevExpress.XtraEditors.Controls;
 using static GENOMA.Modelos.Util;
 using DevExpress.XtraTab;
-using DevExpress.XtraTab.ViewInfo;
 using System.Drawing.Drawing2D;
 using GENOMA.UserGeral;
 
@@ -99,7 +97,7 @@ namespace GENOMA.UserInterface
             //Configurar colunas do GRID
             if (!confGrid)
             {
-                GerenciarColunas.ConfigurarDataGrid(dgvRelatRequisicao);
+                GerenciarColunas.ConfigurarDataGrid(dgvRelatRequisicao, string.Empty);
                 confGrid = true;
             }
 
@@ -218,7 +216,7 @@ namespace GENOMA.UserInterface
 
         private void GerenColunas()
         {
-            GerenciarColunas.ConfigurarColunas(dgvRelatRequisicao);
+            GerenciarColunas.ConfigurarColunas(dgvRelatRequisicao, string.Empty);
         }
 
         private void ExportarExcel()

@@ -5,7 +5,6 @@ using DevExpress.XtraTab;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
-using GENOMA.Modelos.Base.Infraestructure.Interfaces;
 using static GENOMA.Modelos.Enums;
 using GENOMA.UserGeral;
 using Newtonsoft.Json;
@@ -37,7 +36,7 @@ namespace GENOMA.UserInterface
             // The manual send defaults to the previous month. In January this is December of the
             // previous year.
             var meAnterior = DateTime.Now.AddMonths(-1);
-            cboMesEnvioManual.SetEnum(EnumExtension.GetEnumByShortName<MesesDoAno>(meAnterior.Month));
+            cboMesEnvioManual.SetEnum(zFerramentas.EnumExtension.GetEnumByShortName<MesesDoAno>(meAnterior.Month));
             // The year is padded to four digits to match the field's MaxLength of 4.
             txtAnoEnvioManual.Text = meAnterior.Year.ToString("D4");
         }

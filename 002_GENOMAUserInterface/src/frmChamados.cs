@@ -14,7 +14,6 @@ using DevExpress.XtraEditors;
 using GENOMA.Modelos.Base.Infraestructure.Events.Handler;
 using GENOMA.Modelos.Base.Infraestructure.Events.Args;
 using DevExpress.Utils;
-using GENOMA.Modelos.XClone;
 using GENOMA.UserInterface.Properties;
 
 namespace GENOMA.UserInterface
@@ -200,7 +199,7 @@ namespace GENOMA.UserInterface
 
         private void NovoChamado()
         {
-            Utilidades.LimparTelas(tabCotacao);
+            Utilidades.LimparTelas(tabCotacao, false);
             tipo = "I";
             pessoa = null;
             chamado = new Chamados();

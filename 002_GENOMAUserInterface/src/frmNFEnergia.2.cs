@@ -1,7 +1,6 @@
 using Auxiliar;
-using BLL;
-using DAL;
-using GENOMA.ClassesGobal;
+using GENOMA.BLL;
+using GENOMA.DAL;
 using GENOMA.Modelos;
 using System;
 using System.Windows.Forms;

@@ -7,13 +7,10 @@ using System.Windows.Forms;
 using GENOMA.Modelos;
 using GENOMA.BLL;
 using GENOMA.Modelos.Dados;
-using GENOMA.Modelos.SPEDFiscal;
 using GENOMA.UserGeral;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 using static GENOMA.Modelos.Util;
 using Auxiliar;
-using DevExpress.XtraEditors.Repository;
 
 namespace GENOMA.UserInterface
 {

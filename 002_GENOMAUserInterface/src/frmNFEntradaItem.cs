@@ -36,7 +36,7 @@ namespace GENOMA.UserInterface
             // The column layout is applied only on the first load; later reloads keep it.
             if (!confGrid)
             {
-                GerenciarColunas.ConfigurarDataGrid(dgvSelItensNFEntrada);
+                GerenciarColunas.ConfigurarDataGrid(dgvSelItensNFEntrada, string.Empty);
                 confGrid = true;
             }
 
@@ -668,7 +668,7 @@ namespace GENOMA.UserInterface
         }
         private void GerenColunas()
         {
-            GerenciarColunas.ConfigurarColunas(dgvSelItensNFEntrada);
+            GerenciarColunas.ConfigurarColunas(dgvSelItensNFEntrada, string.Empty);
         }
         private void mnuAjustarColunas_Click(object sender, EventArgs e)
         {

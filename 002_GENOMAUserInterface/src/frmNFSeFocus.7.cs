@@ -3,13 +3,10 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using zFerramentas;
-using BLL;
-using Modelos;
+using GENOMA.BLL;
+using GENOMA.Modelos;
 using Auxiliar;
-using TelriNiaNFe;
-using UserGeral.StringTools;
 
-using static Auxiliar.Global;
 
 namespace GENOMA.UserInterface
 {

@@ -7,11 +7,8 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.ClassesSpecific;
-using GENOMA.Modelos.Serializacao.JSON;
 using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
-using Brivilia.FocusNFe.Converter;
 using TelriNia.NFSe;
 using zFerramentas;
 using System.Net.Http.Headers;
@@ -50,7 +47,6 @@ namespace GENOMA.UserInterface
         /// invoice started out.
         /// </summary>
         private string StatusAtual = string.Empty; //guarda o status da nota no momento da abertura do form
-        private int _consultaEmAndamento = 0;
         private bool excluido = false;
         private string previa_numNFS = string.Empty;
         /// <summary>

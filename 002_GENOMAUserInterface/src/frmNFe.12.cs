@@ -1,4 +1,3 @@
-using DevExpress.Skins;
 using DevExpress.XtraEditors;
 using System;
 using System.ComponentModel;
@@ -10,11 +9,7 @@ using zFerramentas;
 using GENOMA.BLL;
 using DevExpress.Utils;
 using System.Media;
-using SolsaLor.EBoleto;
-using GENOMA.Formularios.XtraForm;
 using Brivilia.GenomaERP.NFCe;
-using Brivilia.Genoma.NFeXml;
-using Boleto2Net;
 using MontaFiltro;
 using ConsultaPlaca;
 using Brivilia.GenomaNFe;

@@ -9,23 +9,15 @@ using Auxiliar;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Events.Args;
-using GENOMA.Modelos.Entidades;
 using static GENOMA.Modelos.Enums;
-using GENOMA.Modelos.TEF;
-using GENOMA.Modelos.TEF.Enums;
-using GENOMA.Modelos.TEF.Interfaces;
-using GENOMA.Modelos.TEF.V2;
 using static GENOMA.Modelos.Util;
-using GENOMA.Symbol.Core;
 using GENOMA.UserGeral;
 using GENOMA.UserInterface.Formularios;
 using MontaFiltro;
 using Brivilia.GenomaNFe.NFeXml.Classes;
 using Brivilia.GenomaNFe.NFeXml.Implementacao;
-using Brivilia.GenomaNFe.NFeXml.Interface;
 using WelvaRa;
 using Timer = System.Windows.Forms.Timer;
-using BriviliaFast = TelriNiaNFe.Programa.API;
 
 namespace GENOMA.UserInterface
 {
@@ -84,7 +76,7 @@ namespace GENOMA.UserInterface
             // Column layout is applied once per form so reloads keep the user's column settings.
             if (!confGridPessoas)
             {
-                GerenciarColunas.ConfigurarDataGrid(dgvListarPessoas);
+                GerenciarColunas.ConfigurarDataGrid(dgvListarPessoas, string.Empty);
                 confGridPessoas = true;
             }
 
@@ -333,7 +325,7 @@ namespace GENOMA.UserInterface
         }
         private void mnuGerenciarColunas_Click(object sender, EventArgs e)
         {
-            GerenciarColunas.ConfigurarColunas(dgvListarPessoas);
+            GerenciarColunas.ConfigurarColunas(dgvListarPessoas, string.Empty);
         }
         private void mnuNova_Click(object sender, EventArgs e)
         {
