@@ -187,7 +187,7 @@ namespace GENOMA.UserInterface
             // in ColumnWidthChanged, so widths set during that configuration are not stored.
             if (!confGrid)
             {
-                GerenciarColunas.ConfigurarDataGrid(dgvRelatItensAlteracoes);
+                GerenciarColunas.ConfigurarDataGrid(dgvRelatItensAlteracoes, string.Empty);
                 confGrid = true;
             }
 
@@ -289,7 +289,7 @@ namespace GENOMA.UserInterface
 
         private void GerenColunas()
         {
-            GerenciarColunas.ConfigurarColunas(dgvRelatItensAlteracoes);
+            GerenciarColunas.ConfigurarColunas(dgvRelatItensAlteracoes, string.Empty);
         }
 
         private void ExibirGGS()

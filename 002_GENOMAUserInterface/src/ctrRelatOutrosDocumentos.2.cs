@@ -17,7 +17,6 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using DevExpress.XtraEditors;
 using System.Net.NetworkInformation;
-using DevExpress.XtraCharts;
 using Newtonsoft.Json;
 using System.Linq.Expressions;
 #endregion
@@ -332,7 +331,7 @@ namespace GENOMA.UserInterface
             // configurar a grid
             if (!confGrid)
             {
-                GerenciarColunas.ConfigurarDataGrid(dgvRelatOutrosDocumentos);
+                GerenciarColunas.ConfigurarDataGrid(dgvRelatOutrosDocumentos, string.Empty);
                 confGrid = true;
             }
 
@@ -631,7 +630,7 @@ namespace GENOMA.UserInterface
 
         protected void GerenColunas()
         {
-            GerenciarColunas.ConfigurarColunas(dgvRelatOutrosDocumentos);
+            GerenciarColunas.ConfigurarColunas(dgvRelatOutrosDocumentos, string.Empty);
         }
 
         protected void ExportarExcel()

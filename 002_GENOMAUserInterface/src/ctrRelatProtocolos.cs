@@ -69,7 +69,7 @@ namespace GENOMA.UserInterface
             // layout the user has set since.
             if (!confGrid)
             {
-                GerenciarColunas.ConfigurarDataGrid(dgvRelatProtocolos);
+                GerenciarColunas.ConfigurarDataGrid(dgvRelatProtocolos, string.Empty);
                 confGrid = true;
             }
 
@@ -135,7 +135,7 @@ namespace GENOMA.UserInterface
 
         private void GerenColunas()
         {
-            GerenciarColunas.ConfigurarColunas(dgvRelatProtocolos);
+            GerenciarColunas.ConfigurarColunas(dgvRelatProtocolos, string.Empty);
         }
         #endregion
 

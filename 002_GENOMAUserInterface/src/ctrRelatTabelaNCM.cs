@@ -8,7 +8,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using zFerramentas;
-using zFerramentas.Modelos;
 using GENOMA.MontaFiltro;
 using static GENOMA.Modelos.Util;
 
@@ -58,7 +57,7 @@ namespace GENOMA.UserInterface
             // Reloads keep the user's layout.
             if (!confGrid)
             {
-                UserGeral.GerenciarColunas.ConfigurarDataGrid(dgvRelatTabelaNCM);
+                UserGeral.GerenciarColunas.ConfigurarDataGrid(dgvRelatTabelaNCM, string.Empty);
                 confGrid = true;
             }
 
@@ -110,7 +109,7 @@ namespace GENOMA.UserInterface
         }
         void GerenColunas()
         {
-            UserGeral.GerenciarColunas.ConfigurarColunas(dgvRelatTabelaNCM);
+            UserGeral.GerenciarColunas.ConfigurarColunas(dgvRelatTabelaNCM, string.Empty);
         }
         void ExportarExcel()
         {

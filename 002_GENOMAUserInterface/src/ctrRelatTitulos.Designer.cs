@@ -9,9 +9,9 @@ using System.Drawing.Printing;
 using System.Drawing.Imaging;
 using System.Security.Cryptography;
 
-using Modelos;
-using BLL;
-using DAL;
+using GENOMA.Modelos;
+using GENOMA.BLL;
+using GENOMA.DAL;
 using Auxiliar;
 using SolsaLor;
 

@@ -11,21 +11,14 @@ using GENOMA.Modelos;
 using Auxiliar;
 using static GENOMA.Modelos.Enums;
 using GENOMA.BLL;
-using GENOMA.UserInterface.CRM;
 using zFerramentas;
 using System.Threading;
-using Modelos;
 using static QRCoder.PayloadGenerator;
 using static GENOMA.Modelos.Util;
-using DevExpress.XtraWaitForm;
-using DevExpress.XtraSplashScreen;
-using GENOMA.UserInterface.Pessoas;
-using GENOMA.UserInterface.Atendimentos;
 using XmlSources;
 using WelvaRa;
 using BeldeBex;
 using sync = GENOMA.Modelos.Enums;
-using ConsultaCNPJ;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
@@ -178,7 +171,7 @@ namespace GENOMA.UserInterface
 
         private void ConfGridAtendItens()
         {
-            GerenciarColunas.ConfigurarDataGrid(dgvItens);
+            GerenciarColunas.ConfigurarDataGrid(dgvItens, string.Empty);
         }
 
         private void CarregarTranspEnd(long idPessoa)
@@ -274,7 +267,7 @@ namespace GENOMA.UserInterface
 
             if (!confGridPessoas)
             {
-                GerenciarColunas.ConfigurarDataGrid(dgvListarPessoas);
+                GerenciarColunas.ConfigurarDataGrid(dgvListarPessoas, string.Empty);
 
                 confGridPessoas = true;
             }
@@ -418,7 +411,7 @@ namespace GENOMA.UserInterface
 
             if (!confGridItens)
             {
-                GerenciarColunas.ConfigurarDataGrid(dgvRelatSelItensConsumo);
+                GerenciarColunas.ConfigurarDataGrid(dgvRelatSelItensConsumo, string.Empty);
 
                 confGridItens = true;
             }

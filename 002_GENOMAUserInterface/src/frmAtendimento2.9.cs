@@ -8,35 +8,14 @@ using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using Auxiliar;
 using GENOMA.BLL;
-using GENOMA.BLL.NFCe;
-using GENOMA.BLL.cdConfigQuadro;
-using GENOMA.BLL.Relatorio;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base;
 using static GENOMA.Modelos.Enums;
-using GENOMA.Modelos.NFCe;
-using GENOMA.Modelos.Relatorios;
 using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
-using GENOMA.UserInterface.Gerenciador;
-using GENOMA.UserInterface.ImpressoraEtiqueta;
-using GENOMA.UserInterface.Recebimento;
-using GENOMA.Brivilia.GenomaERP.NFCe;
-using GENOMA.Brivilia.GenomaNFe.NFeXml;
 using System.Windows.Media.TextFormatting;
-using GENOMA.UserInterface.Definitions;
-using GENOMA.Modelos.NFe;
-using GENOMA.UserInterface.Produto;
 using DevExpress.XtraEditors;
-using GENOMA.UserInterface.Pessoa;
 using System.Diagnostics.Eventing.Reader;
-using GENOMA.Brivilia.Meltevex.MDFe.Help.Enum;
-using GENOMA.Brivilia.Meltevex.MDFe.Help;
-using GENOMA.UserInterface.Transporte;
-using GENOMA.UserInterface.Gerenciador.ConfiguracaoQuadro;
-using GENOMA.Brivilia.DFeGestao;
-using GENOMA.Modelos.Pagamentos.Itau;
-using DevExpress.XtraGrid.Blending;
 
 namespace GENOMA.UserInterface
 {

@@ -7,13 +7,9 @@ using GENOMA.Modelos;
 using static GENOMA.Modelos.Enums;
 using zFerramentas;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
 using MontaFiltro;
 using System.Collections.Generic;
-using zPix;
 using GENOMA.UserGeral;
 
 namespace GENOMA.UserInterface

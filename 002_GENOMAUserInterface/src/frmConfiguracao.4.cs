@@ -7,19 +7,12 @@ using System.Security.Cryptography;
 using Auxiliar;
 using GENOMA.Modelos;
 using GENOMA.BLL;
-using GENOMA.Modelos.Negocio;
-using ESC;
-using GENOMA.OBJ;
 using static GENOMA.Modelos.Util;
-using GENOMA.UserInterface.Editores;
-using GENOMA.BLL.FOCUSNFe;
-using GENOMA.OBJ.Focus;
 using DFe.Classes.Flags;
 using GENOMA.DAL;
 using System.Net.Http;
 using DFe.Utils;
 using System.Net.NetworkInformation;
-using ESCPOS = ESC.ESCPOS;
 using zFerramentas;
 
 namespace GENOMA.UserInterface

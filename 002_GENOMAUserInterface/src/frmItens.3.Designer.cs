@@ -1,17 +1,14 @@
 using System;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 using GENOMA.UserInterface;
-using DevExpress.XtraEditors.Repository;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Drawing;
 using System.ComponentModel;
 using zFerramentas;
-using Modelos;
+using GENOMA.Modelos;
 using System.Data.SqlClient;
-using DAL;
-using DevExpress.XtraEditors.Filtering;
+using GENOMA.DAL;
 
 
 //FRENTE CAIXA GENOMA

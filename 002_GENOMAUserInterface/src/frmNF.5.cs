@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Extensions;
 using DevExpress.XtraEditors;
-using DevExpress.XtraPrinting;
 using GENOMA.UserGeral;
 using GENOMA.BLL;
 

@@ -3,7 +3,6 @@ using GENOMA.DAL;
 using GENOMA.Modelos;
 using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
-using GENOMA.UserInterface.Faturamento;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -15,9 +14,7 @@ using System.Threading;
 using System.Windows.Forms;
 using BeldeBex.Geral.Classes;
 using BeldeBex.NFSe.Classes;
-using BeldeBex.NFSe.Classes.Enumeradores;
 using zFerramentas;
-using Brivilia.Servico.Financeiro.Classes.Cobrancas;
 using BeldeBex.Geral.Enumeradores;
 using System.Runtime.CompilerServices;
 
@@ -190,6 +187,7 @@ namespace GENOMA.UserInterface
         /// returned XML; Rejected keeps the error text as status. Any other status not listed below
         /// changes nothing and leaves the progress bar and wait cursor on.
         /// </summary>
+#if false // On_Retorno stands twice in frmNFSe: the copy in frmNFSe.8.cs is built
         private async void On_Retorno(object sender, Retorno e)
         {
             ExibirLinhaLog("Retorno PlugNotas");
@@ -274,6 +272,7 @@ namespace GENOMA.UserInterface
                 return;
             }
         }
+#endif
 
         private void On_Log_PlugNotas(object sender, string e) => ExibirLinhaLog(e);
 

@@ -4,11 +4,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using Modelos;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.Data;
+using GENOMA.Modelos;
 using zFerramentas;
-using BLL;
+using GENOMA.BLL;
 using MontaFiltro;
 using System.Drawing.Imaging;
 

@@ -12,21 +12,11 @@ using GENOMA.Modelos;
 using static GENOMA.Modelos.Enums;
 using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
-using GENOMA.UserInterface.Relatorios.CrystalReports;
 using zFerramentas;
-using SolsaLor.Banco;
-using SolsaLor.Modelos;
-using TelriNiaNFe.Focus;
-using TelriNiaNFe.Modelos;
 using BeldeBex;
-using BeldeBex.PlugNotasAPI;
-using BeldeBex.PlugNotasAPI.Modelos;
 using SaveFileDialog = System.Windows.Forms.SaveFileDialog;
 using TextBox = System.Windows.Forms.TextBox;
 using OpenFileDialog = System.Windows.Forms.OpenFileDialog;
-using GENOMA.UserInterface.Relatorios.FastReports;
-using ButtonEdit = DevExpress.XtraEditors.ButtonEdit;
-using Metodos = GENOMA.Modelos.Util.Metodos;
 
 namespace GENOMA.UserInterface
 {

@@ -4,21 +4,17 @@ using System.Timers;
 using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Repository;
 
 
 using zFerramentas;
 
 
-using BLL;
+using GENOMA.BLL;
 
-using Modelos;
+using GENOMA.Modelos;
 
 using Newtonsoft.Json;
 
-using TelriNiaNFe.SpuNfce;
-using TelriNiaNFe.SpunNfe;
 
 
 using Auxiliar;
@@ -28,11 +24,9 @@ using Auxiliar;
 
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Http.Headers;
-using static BLL.clsGnreXmlGnreV200;
 
 using BeldeBex;
 
-using AForge.Video.DirectShow;
 
 using GENOMA;
 

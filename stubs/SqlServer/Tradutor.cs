@@ -196,7 +196,7 @@ public static class Divisor
             if (prim.Is("MERGE")) return false;
         }
         if (prim.Is("MERGE")) return false;
-        if (t.IsAny("END", "ELSE")) return caso == 0;
+        if (t.Is("END")) return caso == 0;
         if (prim.Is("WITH") && ant.T == TT.RPar && t.IsAny("SELECT", "INSERT", "UPDATE", "DELETE", "MERGE"))
         {
             int p = 0; bool principal = false;
@@ -233,7 +233,8 @@ public static class Divisor
                 "FUNCTION", "DATABASE", "TRIGGER", "TYPE", "SCHEMA", "STATISTICS", "FULLTEXT", "USER", "LOGIN", "SYNONYM", "AUTHORIZATION"));
         if (t.Is("CLOSE") || t.Is("OPEN")) return !(prim.Is("ALTER"));
         if (t.IsAny("GRANT", "DENY", "REVOKE")) return !(ant.Is("WITH"));
-        if (t.IsAny("BEGIN", "IF", "WHILE", "ELSE")) return true;
+        if (t.Is("ELSE")) return caso == 0;
+        if (t.IsAny("BEGIN", "IF", "WHILE")) return true;
         if (t.Is("RETURN") || t.Is("PRINT")) return true;
         return !ant.IsAny("NOT", "WITH");
     }
