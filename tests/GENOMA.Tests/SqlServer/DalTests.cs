@@ -119,19 +119,19 @@ namespace GENOMA.Tests.SqlServer
             Assert.Equal(0, Convert.ToInt32(analise["QtdAtendimentos"]));
         }
 
+        /// <summary>A change onto a description already taken reaches DALRegioes as the server's UK_Regiao error (the insert is in EsquemaDALTests).</summary>
         [Fact]
-        public void RegiaoRepetidaChegaComoErroDeChaveUnica()
+        public void RegiaoAlteradaParaDescricaoExistenteEhRecusada()
         {
             var dal = new DALRegioes();
             dal.Incluir(new Regioes { Descricao = "NORTE" });
             var sul = new Regioes { Descricao = "SUL" };
             dal.Incluir(sul);
 
-            var e = Assert.ThrowsAny<Exception>(() => dal.Incluir(new Regioes { Descricao = "NORTE" }));
-            Assert.Equal("Já existe uma região com a descrição:\n\"NORTE\"", e.Message);
-            sul.Descricao = "NORTE";
-            e = Assert.ThrowsAny<Exception>(() => dal.Alterar(sul));
-            Assert.Equal("Já existe uma região com a descrição:\n\"NORTE\"", e.Message);
+            sul.Descricao = "Norte";
+            var e = Assert.Throws<Exception>(() => dal.Alterar(sul));
+            Assert.Equal("Já existe uma região com a descrição:\n\"Norte\"", e.Message);
+            Assert.Equal("SUL", dal.Exibir(sul.idRegiao).Descricao);
         }
     }
 }
