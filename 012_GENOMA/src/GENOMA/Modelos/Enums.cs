@@ -95,7 +95,11 @@ namespace GENOMA.Modelos
             [Display(Description = "Plug Notas", Order = 2)]
             PlugNotas = 2,
             [Display(Description = "Focus NFe", Order = 3)]
-            Focus = 3
+            Focus = 3,
+            [Display(Description = "PRODATA")]
+            PRODATA = 4,
+            [Display(Description = "SPARTA")]
+            SPARTA = 5
         }
 
         public enum AtendimentoPrimeiraColunaItens
@@ -227,6 +231,10 @@ namespace GENOMA.Modelos
             XmlGerado = 128,
             [Display(ShortName = "EV")]
             Enviado = 256,
+            [Display(ShortName = "RJ")]
+            Rejeitado = 512,
+            [Display(ShortName = "AD")]
+            AutorizadoDownloadXML = 1024,
             /// <summary>
             /// The composite statuses are built with + rather than |. That gives the same result
             /// only because every operand is a distinct single bit. An operand that shares a bit

@@ -162,8 +162,8 @@ namespace GENOMA.DAL
                     DFiscal.Status = "NF";
                     DFiscal.Telefone = pes.TelefoneRes;
                     DFiscal.Tipo = "N";
-                    DFiscal.TipoEmissao = (short)EmissaoNFe.Normal;
-                    DFiscal.TipoOperacao = (short)OperacaoNFe.Saida;
+                    DFiscal.TipoEmissao = (short)TipoEmissaoNFe.Normal;
+                    DFiscal.TipoOperacao = (short)OperacaoNota.Saida;
                     DFiscal.UF = end.idUF;
                     // idDest is 1 for internal, 2 for interstate and 3 for abroad. Tax lookup and
                     // CFOP selection below depend on it.
@@ -185,12 +185,12 @@ namespace GENOMA.DAL
                     {
                         // Only these combinations are kept. Material keeps non-service items,
                         // Servico keeps service items, and Ambos keeps both.
-                        if (Convert.ToInt16(atdItem.Tipo) != (int)CategoriaItem.Servico && tipoItens == TipoFechamentoItens.Todos ||
-                        Convert.ToInt16(atdItem.Tipo) != (int)CategoriaItem.Servico && tipoItens == TipoFechamentoItens.Produtos ||
-                        Convert.ToInt16(atdItem.Tipo) == (int)CategoriaItem.Servico && tipoItens == TipoFechamentoItens.Servicos ||
-                        Convert.ToInt16(atdItem.Tipo) == (int)CategoriaItem.Servico && tipoItens == TipoFechamentoItens.Todos)
+                        if (Convert.ToInt16(atdItem.Tipo) != (int)Modelos.API.TipoItemAPI.Servico && tipoItens == TipoFechamentoItens.Todos ||
+                        Convert.ToInt16(atdItem.Tipo) != (int)Modelos.API.TipoItemAPI.Servico && tipoItens == TipoFechamentoItens.Produtos ||
+                        Convert.ToInt16(atdItem.Tipo) == (int)Modelos.API.TipoItemAPI.Servico && tipoItens == TipoFechamentoItens.Servicos ||
+                        Convert.ToInt16(atdItem.Tipo) == (int)Modelos.API.TipoItemAPI.Servico && tipoItens == TipoFechamentoItens.Todos)
                         {
-                            if (Convert.ToInt16(atdItem.Tipo) == (short)CategoriaItem.Servico)
+                            if (Convert.ToInt16(atdItem.Tipo) == (short)Modelos.API.TipoItemAPI.Servico)
                             {
                                 //Serviço, tira a parcela do desconto e adiciona no VUnit
                                 atdItem.ValorUnitario = ((atdItem.ValorUnitario * atdItem.Quantidade) - atdItem.DescontoTotal + atdItem.AcrescimoTotal) / atdItem.Quantidade;
@@ -204,7 +204,7 @@ namespace GENOMA.DAL
                             ItensCodBarras codBarras = dali.ExibirItemCodBarra(itm.idItem, atdItem.idCodBarras); //EAN seleciondado para cobrança
                             ItensCodBarras cbFator1 = dali.ExibirItemCodBarraFator1(itm.idItem); //EAN do Fator 1 que está cadastrado
                                                                                                  //Obtém os impostos para o item atual de acordo com o destino da operação.
-                            if (itm.Tipo != (short)CategoriaItem.Servico && DFiscal.idDest != 1)
+                            if (itm.Tipo != (short)Modelos.API.TipoItemAPI.Servico && DFiscal.idDest != 1)
                             {
                                 if (!DFiscal.IsentoIE)
                                 {

@@ -680,7 +680,7 @@ namespace GENOMA.DAL
 
                 // Technicians are recorded only for service items, and only when a list is
                 // supplied. A null list leaves the item with no technicians.
-                if (DFItem.Tipo == DocumentoFiscalItemTipo.Servico && DFItem.Tecnicos != null)
+                if (DFItem.Tipo == (int)Modelos.API.TipoItemAPI.Servico && DFItem.Tecnicos != null)
                 {
                     foreach (long idTecnico in DFItem.Tecnicos)
                     {

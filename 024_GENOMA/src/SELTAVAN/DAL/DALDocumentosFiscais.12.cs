@@ -77,7 +77,7 @@ namespace GENOMA.DAL
             {
                 DFiscal.IE = dEnd.IE;
                 DFiscal.IsentoIE = false;
-                DFiscal.IndIEDest = (short)ContribuinteICMS.Contribuinte_Icms;
+                DFiscal.IndIEDest = (short)IndicadorIEDestinatario.Contribuinte;
             }
             else if (dpessoa.Pessoa == "J")
             {
@@ -91,13 +91,13 @@ namespace GENOMA.DAL
                 {
                     DFiscal.IE = string.Empty;
                     DFiscal.IsentoIE = true;
-                    DFiscal.IndIEDest = (short)ContribuinteICMS.Nao_Contribuinte;
+                    DFiscal.IndIEDest = (short)IndicadorIEDestinatario.NaoContribuinte;
                 }
                 else
                 {
                     DFiscal.IE = dEnd.IE;
                     DFiscal.IsentoIE = false;
-                    DFiscal.IndIEDest = (short)ContribuinteICMS.Contribuinte_Icms;
+                    DFiscal.IndIEDest = (short)IndicadorIEDestinatario.Contribuinte;
                 }
             }
             // Only an electronic source (type N, model 55) is cited by its access key. Other
@@ -109,7 +109,7 @@ namespace GENOMA.DAL
             DFiscal.Logradouro = dEnd.Logradouro;
             DFiscal.Marca = docAux.Marca;
             DFiscal.Modelo = "55";
-            DFiscal.ModFrete = (short)ModalidadeFrete.Sem_Frete;
+            DFiscal.ModFrete = (short)ModalidadeFrete.SemFrete;
             DFiscal.Natureza = "DEVOLUCAO DE VENDA";
             if (dEnd != null)
                 DFiscal.Nome = dEnd.NomeCF;
@@ -130,7 +130,7 @@ namespace GENOMA.DAL
             DFiscal.Status = "NF";
             DFiscal.Telefone = dpessoa.TelefoneRes;
             DFiscal.Tipo = "N";
-            DFiscal.TipoEmissao = (short)TipoEmissaoNota.Propria;
+            DFiscal.TipoEmissao = (short)TipoEmissaoNFe.Normal;
             // Flips the direction of the source note. Any source value other than Entrada,
             // including one that is neither direction, produces an Entrada return.
             DFiscal.TipoOperacao = (docAux.TipoOperacao == (short)OperacaoNota.Entrada ?
