@@ -47,6 +47,14 @@ namespace GENOMA.Tests.DAL
             }
         }
 
+        public System.Data.DataTable Consultar(string sql)
+        {
+            var dt = new System.Data.DataTable();
+            using (var cn = new SqlConnection(StringDeConexao))
+                new SqlDataAdapter(sql, cn).Fill(dt);
+            return dt;
+        }
+
         public void Executar(string sql)
         {
             using (var cn = new SqlConnection(StringDeConexao))

@@ -625,6 +625,9 @@ namespace GENOMA.DAL
 
             Itens item = MontarItem(dt.Rows[0]);
             item.idCodBarras = idCodBarras;
+            // Alíquotas do IBPT do NCM (vTotTrib das notas); vazias quando o NCM não está na tabela.
+            item.NCMCodigo = Consultar("SELECT * FROM TabelaNCM WHERE NCM = @NCM", P("@NCM", item.NCM)).Rows.Cast<DataRow>()
+                .Select(Preencher<NCMCodigo>).FirstOrDefault() ?? new NCMCodigo();
 
             if (idAtendimento > 0)
             {

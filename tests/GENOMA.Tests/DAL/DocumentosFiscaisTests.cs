@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using GENOMA.DAL;
+using GENOMA.Modelos;
+using GENOMA.Tests.BLL;
+using Xunit;
+
+namespace GENOMA.Tests.DAL
+{
+    /// <summary>Documentos fiscais gerados pelo DALDocumentosFiscais como as telas de fechamento fazem.</summary>
+    [Collection("DAL")]
+    public class DocumentosFiscaisTests
+    {
+        readonly BaseDAL _base;
+        public DocumentosFiscaisTests(BaseDAL b) { _base = b; }
+
+        /// <summary>Cliente pessoa física de São Paulo, sem IE, com um endereço.</summary>
+        long NovoCliente()
+        {
+            long id = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "CLIENTE NOTA", CPFCNPJ = "529.982.247-25", Email = "cliente@teste.com", xCliente = true }).idPessoa;
+            _base.Executar($"INSERT INTO Enderecos (idPessoa, idEndereco, Tipo, xCobranca, Logradouro, Numero, CEP, idCidade, Bairro, idUF, idPais, NomeCF) VALUES ({id}, 1, 'C', 1, 'RUA A', '10', '01001000', 20, 'CENTRO', 'SP', 3001, 'CLIENTE NOTA')");
+            return id;
+        }
+
+        Atendimentos NovaVenda(long idCliente, long idItem, int idCodBarras, decimal quantidade, decimal valor)
+        {
+            Atendimentos a = new GENOMA.BLL.BLLAtendimentos().Incluir(0, 0, "VD", false, null);
+            _base.Executar($"UPDATE Atendimentos SET idPessoa = {idCliente}, idEndereco = 1, Total = {quantidade * valor} WHERE idAtendimento = {a.idAtendimento}");
+            _base.Executar($"INSERT INTO AtendimentosItens (idAtendimento, idAtendimentoItem, idItem, idCodBarras, Descricao, Quantidade, QtdAnterior, ValorUnitario, Tipo, Cancelado, DescontoTotal, AcrescimoTotal) " +
+                           $"VALUES ({a.idAtendimento}, 1, {idItem}, {idCodBarras}, 'CANETA', {quantidade}, 0, {valor}, 0, 0, 0, 0)");
+            a.idPessoa = idCliente;
+            a.idEndereco = 1;
+            a.Total = quantidade * valor;
+            return a;
+        }
+
+        /// <summary>
+        /// Duas vendas do mesmo cliente numa NF-e: cabeçalho com os códigos do layout (indIEDest 9 do
+        /// não contribuinte, tpNF saída, tpEmis normal, indPag à vista, idDest interna), o mesmo
+        /// produto das duas vendas somado num item e as duas vendas ligadas à nota.
+        /// </summary>
+        [Fact]
+        public void VendasAgrupadasViramUmaNFe()
+        {
+            using (new EstadoUtil())
+            {
+                Util.Config = new Configuracoes();
+                Util.UsuarioAtual = new Pessoas { idPessoa = 1, Nome = "OPERADOR" };
+                Util.EmitentePadrao = new Emitentes { idEmitente = 1, CNPJ = "11.222.333/0001-81", RazaoSocial = "EMPRESA TESTE", idEstado = "SP", idCidade = 20, CodCidade = 3550308, nfeConfig = new NFeConfig { tpAmb = 2 } };
+                var dali = new DALItens();
+                Itens item = dali.Incluir(new Itens
+                {
+                    Descricao = "CANETA", Tipo = 0, idTabelaA = "0", idTabelaB = "00", Preco = 2m, NCM = 96081000, CFOP_DE = 5102,
+                    ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "7891234567895", idMedida = "UN", Fator = 1, Venda = true } }
+                });
+                int idCodBarras = dali.ExibirItemCodBarraFator1(item.idItem).idCodBarras;
+                long cliente = NovoCliente();
+                var vendas = new List<Atendimentos> { NovaVenda(cliente, item.idItem, idCodBarras, 3, 2m), NovaVenda(cliente, item.idItem, idCodBarras, 1, 2m) };
+
+                DocumentosFiscais df = new DALDocumentosFiscais().AtendimentoToDFiscal(vendas, true, "55", TipoFechamentoItens.Todos, null);
+
+                Assert.True(df.idDFiscal > 0);
+                var linha = _base.Consultar($"SELECT IndIEDest, TipoOperacao, TipoEmissao, FormaPagamento, idDest, Modelo, Status FROM DocumentosFiscais WHERE idDFiscal = {df.idDFiscal}").Rows[0];
+                Assert.Equal(new object[] { 9, 1, 1, 0, 1, "55", "NF" }, linha.ItemArray.Select(v => v is string ? v : (object)Convert.ToInt32(v)).ToArray());
+                var itens = _base.Consultar($"SELECT idDFiscalItem, CFOP, QtdeComercial FROM DocumentosFiscaisItens WHERE idDFiscal = {df.idDFiscal} ORDER BY idDFiscalItem").Rows;
+                Assert.Equal(1, itens.Count);
+                Assert.Equal(new object[] { 1, 5102, 4m }, new object[] { Convert.ToInt32(itens[0]["idDFiscalItem"]), Convert.ToInt32(itens[0]["CFOP"]), Convert.ToDecimal(itens[0]["QtdeComercial"]) });
+                Assert.Equal(2, Convert.ToInt32(_base.Escalar($"SELECT COUNT(1) FROM AtendDocFiscal WHERE idDFiscal = {df.idDFiscal}")));
+            }
+        }
+    }
+}
