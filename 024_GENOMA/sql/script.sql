@@ -2702,7 +2702,7 @@ idMDFe bigint,
 xInicial bit DEFAULT 0,
 CPF nvarchar(255),
 Nome nvarchar(255),
-Cadastro datetime,
+Cadastro datetime DEFAULT GETDATE(),
 Protocolo nvarchar(255),
 ProtData datetime)
 GO
@@ -2722,8 +2722,8 @@ ChaveNFe nvarchar(100),
 Destinatario nvarchar(255),
 ValorCarga decimal(18,4),
 PesoBruto decimal(18,4),
-Cadastro datetime,
-Atualizacao datetime,
+Cadastro datetime DEFAULT GETDATE(),
+Atualizacao datetime DEFAULT GETDATE(),
 idCidade int,
 PRIMARY KEY (idMDFe, idMDFeItem))
 GO

@@ -35,6 +35,36 @@ namespace GENOMA.Tests.DAL
             return a;
         }
 
+        /// <summary>Estado que o splash deixa: configuração, operador e o emitente de São Paulo com NF-e e MDF-e em homologação.</summary>
+        static void EstadoDoSplash()
+        {
+            Util.Config = new Configuracoes();
+            Util.UsuarioAtual = new Pessoas { idPessoa = 1, Nome = "OPERADOR" };
+            Util.EmitentePadrao = new Emitentes
+            {
+                idEmitente = 1, CNPJ = "11.222.333/0001-81", RazaoSocial = "EMPRESA TESTE", idEstado = "SP", idCidade = 20, CodCidade = 3550308,
+                nfeConfig = new NFeConfig { tpAmb = 2 }, mdfeConfig = new MDFeConfig { tpAmb = 2 }
+            };
+        }
+
+        /// <summary>Duas vendas de 3 e 1 canetas a 2,00 para um cliente novo, faturadas juntas numa NF-e.</summary>
+        static int notas;
+
+        DocumentosFiscais NFeDeDuasVendas()
+        {
+            var dali = new DALItens();
+            string codigo = "78912345670" + (++notas).ToString("00");
+            Itens item = dali.Incluir(new Itens
+            {
+                Descricao = "CANETA", Tipo = 0, idTabelaA = "0", idTabelaB = "00", Preco = 2m, NCM = 96081000, CFOP_DE = 5102,
+                ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = codigo, idMedida = "UN", Fator = 1, Venda = true } }
+            });
+            int idCodBarras = dali.ExibirItemCodBarraFator1(item.idItem).idCodBarras;
+            long cliente = NovoCliente();
+            var vendas = new List<Atendimentos> { NovaVenda(cliente, item.idItem, idCodBarras, 3, 2m), NovaVenda(cliente, item.idItem, idCodBarras, 1, 2m) };
+            return new DALDocumentosFiscais().AtendimentoToDFiscal(vendas, true, "55", TipoFechamentoItens.Todos, null);
+        }
+
         /// <summary>
         /// Duas vendas do mesmo cliente numa NF-e: cabeçalho com os códigos do layout (indIEDest 9 do
         /// não contribuinte, tpNF saída, tpEmis normal, indPag à vista, idDest interna), o mesmo
@@ -45,20 +75,8 @@ namespace GENOMA.Tests.DAL
         {
             using (new EstadoUtil())
             {
-                Util.Config = new Configuracoes();
-                Util.UsuarioAtual = new Pessoas { idPessoa = 1, Nome = "OPERADOR" };
-                Util.EmitentePadrao = new Emitentes { idEmitente = 1, CNPJ = "11.222.333/0001-81", RazaoSocial = "EMPRESA TESTE", idEstado = "SP", idCidade = 20, CodCidade = 3550308, nfeConfig = new NFeConfig { tpAmb = 2 } };
-                var dali = new DALItens();
-                Itens item = dali.Incluir(new Itens
-                {
-                    Descricao = "CANETA", Tipo = 0, idTabelaA = "0", idTabelaB = "00", Preco = 2m, NCM = 96081000, CFOP_DE = 5102,
-                    ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "7891234567895", idMedida = "UN", Fator = 1, Venda = true } }
-                });
-                int idCodBarras = dali.ExibirItemCodBarraFator1(item.idItem).idCodBarras;
-                long cliente = NovoCliente();
-                var vendas = new List<Atendimentos> { NovaVenda(cliente, item.idItem, idCodBarras, 3, 2m), NovaVenda(cliente, item.idItem, idCodBarras, 1, 2m) };
-
-                DocumentosFiscais df = new DALDocumentosFiscais().AtendimentoToDFiscal(vendas, true, "55", TipoFechamentoItens.Todos, null);
+                EstadoDoSplash();
+                DocumentosFiscais df = NFeDeDuasVendas();
 
                 Assert.True(df.idDFiscal > 0);
                 var linha = _base.Consultar($"SELECT IndIEDest, TipoOperacao, TipoEmissao, FormaPagamento, idDest, Modelo, Status FROM DocumentosFiscais WHERE idDFiscal = {df.idDFiscal}").Rows[0];
@@ -67,6 +85,41 @@ namespace GENOMA.Tests.DAL
                 Assert.Equal(1, itens.Count);
                 Assert.Equal(new object[] { 1, 5102, 4m }, new object[] { Convert.ToInt32(itens[0]["idDFiscalItem"]), Convert.ToInt32(itens[0]["CFOP"]), Convert.ToDecimal(itens[0]["QtdeComercial"]) });
                 Assert.Equal(2, Convert.ToInt32(_base.Escalar($"SELECT COUNT(1) FROM AtendDocFiscal WHERE idDFiscal = {df.idDFiscal}")));
+            }
+        }
+
+        /// <summary>
+        /// MDF-e gerado da NF-e pelo menu da tela da nota (BLLMDFe.GerarMDFeIdDFiscal): numerado, com o
+        /// condutor escolhido e a nota como documento do manifesto, descarregada na cidade do cliente.
+        /// </summary>
+        [Fact]
+        public void MDFeGeradoDaNFe()
+        {
+            using (new EstadoUtil())
+            {
+                EstadoDoSplash();
+                DocumentosFiscais df = NFeDeDuasVendas();
+                string chave = "35261211222333000181550010000000011000000010";
+                _base.Executar($"UPDATE DocumentosFiscais SET ChaveNFe = '{chave}', TotalNota = 8, PesoBruto = 1.5 WHERE idDFiscal = {df.idDFiscal}");
+                _base.Executar("INSERT INTO Veiculos (idVeiculo, Placa) VALUES (7001, 'ABC1D23')");
+                var dados = new GenomaMDFe(Util.EmitentePadrao)
+                {
+                    TpAmb = AmbienteMDFe.Homologacao,
+                    CidadeCarreg = new Cidades { idCidade = 20 },
+                    EstadoCarreg = new Estados { idEstado = "SP" },
+                    Veiculo = new VeiculosMDFe { idVeiculo = 7001 },
+                    Condutores = new List<MDFeCondutores> { new MDFeCondutores { xInicial = true, CPF = "529.982.247-25", Nome = "MOTORISTA" } }
+                };
+
+                var bll = new GENOMA.BLL.BLLMDFe();
+                long idMDFe = bll.GerarMDFeIdDFiscal(new List<long> { df.idDFiscal }, dados);
+
+                Assert.True(idMDFe > 0);
+                var relatorio = bll.Relatorio($"WHERE m.idMDFe = {idMDFe}").Rows[0];
+                Assert.Equal(new object[] { 1, "ABC1D23", "SP" }, new object[] { Convert.ToInt32(relatorio["Numero"]), relatorio["Veiculo"], relatorio["UFCarreg"] });
+                Assert.Equal("MOTORISTA", bll.ExibirCondutores(idMDFe).Single().Nome);
+                MDFeItens nota = bll.ExibirItens(idMDFe).Single();
+                Assert.Equal(new object[] { chave, 20, 8m, 1.5m }, new object[] { nota.ChaveNFe, nota.Cidade.idCidade, nota.ValorCarga, nota.PesoBruto });
             }
         }
     }
