@@ -246,7 +246,7 @@ namespace GENOMA.UserInterface
                 {
                     ToolStripMenuItem mnu = new ToolStripMenuItem();
                     mnu.Text = item.Nome;
-                    mnu.Tag = item.IdPessoa;
+                    mnu.Tag = item.Id;
                     mnu.Click += ClickAtendentes_Click;
 
                     mnuAtendentes.DropDownItems.Add(mnu);
@@ -476,7 +476,7 @@ namespace GENOMA.UserInterface
                 BLLPessoas objP = new BLLPessoas();
                 Pessoas atendente = objP.Exibir(idAtendenteSelecionado);
 
-                titulo2 = "Atendente: " + atendente.Nome.toPrimeiraMaiuscula();
+                titulo2 = "Atendente: " + Auxiliar.Converter.toPrimeiraMaiuscula(atendente.Nome);
             }
 
             Converter.GerarHTML(new DadosGridToHTML

@@ -297,7 +297,7 @@ namespace GENOMA.UserInterface
             {
                 BLLPessoas objBLLPessoas = new BLLPessoas();
                 Pessoas pessoa = objBLLPessoas.Exibir(idTecnicoSelecionado);
-                subtitulo1 = $"Técnico: {pessoa.Nome.toPrimeiraMaiuscula()}";
+                subtitulo1 = $"Técnico: {Auxiliar.Converter.toPrimeiraMaiuscula(pessoa.Nome)}";
             }
 
             Converter.GerarHTML(new DadosGridToHTML()

@@ -172,7 +172,7 @@ namespace GENOMA.UserInterface
                 ListaDataSharing DadosOutrasLojas = listaDataSharing;
                 // Same pattern as ThreadSecundaria: fetch on the worker, then hand the result to
                 // listaDataSharing on the UI thread.
-                this.BeginInvoke(DadosOutrasLojas, Obj.ItensDataSharing(CampoBuscaDataSharing.Item, sku_selecionado));
+                this.BeginInvoke(DadosOutrasLojas, Obj.ItensDataSharing(CampoBuscaDataSharing.SKU, sku_selecionado));
             }
             catch (Exception e)
             {

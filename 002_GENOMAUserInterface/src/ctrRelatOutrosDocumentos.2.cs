@@ -601,7 +601,7 @@ namespace GENOMA.UserInterface
             if (idAtendenteSelecionado > 0)
             {
                 var atend = ObjP.Exibir(idAtendenteSelecionado);
-                titulo2 = "Atendente: " + atend.Nome.toPrimeiraMaiuscula();
+                titulo2 = "Atendente: " + Auxiliar.Converter.toPrimeiraMaiuscula(atend.Nome);
             }
             else
                 titulo2 = lblTipos.Visible ? "Tipo: " + lblTipos.Text : string.Empty;

@@ -546,12 +546,12 @@ namespace GENOMA.UserInterface
             {
                 if (g.Id != null)
                 {
-                    ToolStripMenuItem m = new ToolStripMenuItem() { Text = g.Nome, Tag = g.IdPessoa };
+                    ToolStripMenuItem m = new ToolStripMenuItem() { Text = g.Nome, Tag = g.Id };
                     m.Click += new EventHandler(ClickAtendentes_Click);
 
                     if (Config.VisAtendUser)
                     {
-                        if (g.IdPessoa == UsuarioAtual.idPessoa)
+                        if (g.Id == UsuarioAtual.idPessoa)
                         {
                             m.Checked = true;
                             mnuAtendentesTodos.Checked = false;
@@ -578,7 +578,7 @@ namespace GENOMA.UserInterface
             {
                 if (g.Id != null)
                 {
-                    ToolStripMenuItem m = new ToolStripMenuItem() { Text = g.Nome, Tag = g.IdPessoa };
+                    ToolStripMenuItem m = new ToolStripMenuItem() { Text = g.Nome, Tag = g.Id };
                     m.Click += new EventHandler(ClickTecnicos_Click);
 
                     mnuTecnicos.DropDownItems.Add(m);

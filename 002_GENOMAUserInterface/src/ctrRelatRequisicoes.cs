@@ -731,7 +731,7 @@ namespace GENOMA.UserInterface
                 if (MessageBox.Show($"Confirma a reabertura da Requisição de Compra: {objReq.idRequisicao.ToString()}?", "GENOMA Empresarial...",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
 
-                ObjReq.FecharReabrir(objReq.idRequisicao, TipoOperacaoRequisicao.ReabrirFechar);
+                ObjReq.FecharReabrir(objReq.idRequisicao, TipoOperacaoRequisicao.Reabrir);
 
                 MessageBox.Show("Requisição reaberta com sucesso.", "GENOMA Empresarial...",
                     MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -41,7 +41,7 @@ namespace GENOMA.UserInterface
 
         private Boolean busca = false;
 
-        private Modelos.Enums.TipoItem TpItemAlteracao = Modelos.Enums.TipoItem.ServProdu;
+        private Modelos.Enums.TipoItem TpItemAlteracao = Modelos.Enums.TipoItem.Todos;
         decimal QtdAlteracao = 0;
         string InfAdicAlteracao = string.Empty;
 

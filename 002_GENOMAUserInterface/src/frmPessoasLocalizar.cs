@@ -36,7 +36,7 @@ namespace GENOMA.UserInterface
         public Boolean SelecionouPessoa { get => PessoaSelected; }
 
         /// <summary>
-        /// transp set to true widens the list to TipoPessoa.Ambos.
+        /// transp set to true widens the list to TipoPessoa.Todos.
         /// </summary>
         public frmPessoasLocalizar(Boolean transp = false)
         {
@@ -82,9 +82,9 @@ namespace GENOMA.UserInterface
             {
                 PreencheDataGrid preencheDG = new PreencheDataGrid(preencheDataGrid);
                 // Runs on a worker thread, so the grid is filled through BeginInvoke on the UI
-                // thread. With soTransp the query asks for TipoPessoa.Ambos, otherwise only
+                // thread. With soTransp the query asks for TipoPessoa.Todos, otherwise only
                 // Cliente.
-                this.BeginInvoke(preencheDG, new object[] { obj.LocalizarPessoa(String.Empty, soTransp ? TipoPessoa.Ambos : TipoPessoa.Cliente, true) });
+                this.BeginInvoke(preencheDG, new object[] { obj.LocalizarPessoa(String.Empty, soTransp ? TipoPessoa.Todos : TipoPessoa.Cliente, true) });
             }
             catch (Exception ex)
             {
