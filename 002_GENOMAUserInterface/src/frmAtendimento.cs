@@ -115,7 +115,7 @@ namespace GENOMA.UserInterface
         private void IncluirAtendimento(string tipo)
         {
             //----------------------------------------------------------
-            atend = objAtend.Incluir(0, 0, tipo);
+            atend = objAtend.Incluir(0, 0, tipo, false, string.Empty);
 
             dgvItens.DataSource =
                 objAtend.ListaAtendItens(atend.idAtendimento)

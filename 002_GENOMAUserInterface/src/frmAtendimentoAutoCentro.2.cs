@@ -41,6 +41,9 @@ namespace GENOMA.UserInterface
 
         private Boolean busca = false;
 
+        /// <summary>Shown in place of the customer's debit and credit while they are hidden.</summary>
+        private static string VALOR_OCULTO = "----";
+
         private Modelos.Enums.TipoItem TpItemAlteracao = Modelos.Enums.TipoItem.Todos;
         decimal QtdAlteracao = 0;
         string InfAdicAlteracao = string.Empty;
