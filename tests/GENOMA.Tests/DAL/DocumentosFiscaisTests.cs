@@ -122,5 +122,27 @@ namespace GENOMA.Tests.DAL
                 Assert.Equal(new object[] { chave, 20, 8m, 1.5m }, new object[] { nota.ChaveNFe, nota.Cidade.idCidade, nota.ValorCarga, nota.PesoBruto });
             }
         }
+
+        /// <summary>
+        /// Devolução da NF-e de venda: nova NF-e de entrada (tpNF invertido), finalidade devolução,
+        /// sem frete, para o não contribuinte, com o item da nota de origem.
+        /// </summary>
+        [Fact]
+        public void DevolucaoDaNFeDeVenda()
+        {
+            using (new EstadoUtil())
+            {
+                EstadoDoSplash();
+                DocumentosFiscais venda = NFeDeDuasVendas();
+                _base.Executar("UPDATE Emitentes SET idCidade = 20 WHERE idEmitente = 1; UPDATE Cidades SET SIAFI = 7107 WHERE idCidade = 20");
+
+                long idDevolucao = new DALDocumentosFiscais().DFiscalToDevolucao(venda.idDFiscal, venda.idPessoa, 1);
+
+                Assert.NotEqual(venda.idDFiscal, idDevolucao);
+                var linha = _base.Consultar($"SELECT TipoOperacao, Finalidade, ModFrete, IndIEDest, TipoEmissao, idDest FROM DocumentosFiscais WHERE idDFiscal = {idDevolucao}").Rows[0];
+                Assert.Equal(new[] { 0, 4, 9, 9, 1, 1 }, linha.ItemArray.Select(Convert.ToInt32).ToArray());
+                Assert.Equal(4m, Convert.ToDecimal(_base.Escalar($"SELECT SUM(QtdeComercial) FROM DocumentosFiscaisItens WHERE idDFiscal = {idDevolucao}")));
+            }
+        }
     }
 }
