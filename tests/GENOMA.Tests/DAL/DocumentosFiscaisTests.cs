@@ -35,9 +35,10 @@ namespace GENOMA.Tests.DAL
             return a;
         }
 
-        /// <summary>Estado que o splash deixa: configuração, operador e o emitente de São Paulo com NF-e e MDF-e em homologação.</summary>
-        static void EstadoDoSplash()
+        /// <summary>Estado que o splash deixa: configuração, operador e o emitente de São Paulo (com o código SIAFI da cidade) com NF-e e MDF-e em homologação.</summary>
+        void EstadoDoSplash()
         {
+            _base.Executar("UPDATE Emitentes SET idCidade = 20 WHERE idEmitente = 1; UPDATE Cidades SET SIAFI = 7107 WHERE idCidade = 20");
             Util.Config = new Configuracoes();
             Util.UsuarioAtual = new Pessoas { idPessoa = 1, Nome = "OPERADOR" };
             Util.EmitentePadrao = new Emitentes
@@ -134,7 +135,6 @@ namespace GENOMA.Tests.DAL
             {
                 EstadoDoSplash();
                 DocumentosFiscais venda = NFeDeDuasVendas();
-                _base.Executar("UPDATE Emitentes SET idCidade = 20 WHERE idEmitente = 1; UPDATE Cidades SET SIAFI = 7107 WHERE idCidade = 20");
 
                 long idDevolucao = new DALDocumentosFiscais().DFiscalToDevolucao(venda.idDFiscal, venda.idPessoa, 1);
 
