@@ -35,9 +35,10 @@ namespace GENOMA.Tests.DAL
             return a;
         }
 
-        /// <summary>Estado que o splash deixa: configuração, operador e o emitente de São Paulo com NF-e e MDF-e em homologação.</summary>
-        static void EstadoDoSplash()
+        /// <summary>Estado que o splash deixa: configuração, operador e o emitente de São Paulo (com o código SIAFI da cidade) com NF-e e MDF-e em homologação.</summary>
+        void EstadoDoSplash()
         {
+            _base.Executar("UPDATE Emitentes SET idCidade = 20 WHERE idEmitente = 1; UPDATE Cidades SET SIAFI = 7107 WHERE idCidade = 20");
             Util.Config = new Configuracoes();
             Util.UsuarioAtual = new Pessoas { idPessoa = 1, Nome = "OPERADOR" };
             Util.EmitentePadrao = new Emitentes
@@ -120,6 +121,27 @@ namespace GENOMA.Tests.DAL
                 Assert.Equal("MOTORISTA", bll.ExibirCondutores(idMDFe).Single().Nome);
                 MDFeItens nota = bll.ExibirItens(idMDFe).Single();
                 Assert.Equal(new object[] { chave, 20, 8m, 1.5m }, new object[] { nota.ChaveNFe, nota.Cidade.idCidade, nota.ValorCarga, nota.PesoBruto });
+            }
+        }
+
+        /// <summary>
+        /// Devolução da NF-e de venda: nova NF-e de entrada (tpNF invertido), finalidade devolução,
+        /// sem frete, para o não contribuinte, com o item da nota de origem.
+        /// </summary>
+        [Fact]
+        public void DevolucaoDaNFeDeVenda()
+        {
+            using (new EstadoUtil())
+            {
+                EstadoDoSplash();
+                DocumentosFiscais venda = NFeDeDuasVendas();
+
+                long idDevolucao = new DALDocumentosFiscais().DFiscalToDevolucao(venda.idDFiscal, venda.idPessoa, 1);
+
+                Assert.NotEqual(venda.idDFiscal, idDevolucao);
+                var linha = _base.Consultar($"SELECT TipoOperacao, Finalidade, ModFrete, IndIEDest, TipoEmissao, idDest FROM DocumentosFiscais WHERE idDFiscal = {idDevolucao}").Rows[0];
+                Assert.Equal(new[] { 0, 4, 9, 9, 1, 1 }, linha.ItemArray.Select(Convert.ToInt32).ToArray());
+                Assert.Equal(4m, Convert.ToDecimal(_base.Escalar($"SELECT SUM(QtdeComercial) FROM DocumentosFiscaisItens WHERE idDFiscal = {idDevolucao}")));
             }
         }
     }
