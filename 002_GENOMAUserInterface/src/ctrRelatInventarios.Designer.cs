@@ -316,7 +316,7 @@ namespace GENOMA.UserInterface
             {
                 ctrRelatInventarios.PreencheDataGrid TarefaPrincipal = new ctrRelatInventarios.PreencheDataGrid(preencheDataGrid);
                 string[] s = sqlFiltroPeriodo.Split('.');
-                this.BeginInvoke(TarefaPrincipal, objI.RelatInventario(injectionSql: sqlFiltro, mesReferencia: System.Convert.ToInt16(s[1]), anoReferencia: System.Convert.ToInt16(s[0])));
+                this.BeginInvoke(TarefaPrincipal, objI.RelatInventario(filtro: sqlFiltro, RefMes: System.Convert.ToInt16(s[1]), RefAno: System.Convert.ToInt16(s[0])));
             }
             catch (System.Exception erro)
             {
@@ -543,7 +543,7 @@ namespace GENOMA.UserInterface
             if (dgvRelatInventarios.SelectedRows.Count != 1)
                 return;
 
-            System.Data.DataTable dtInvExistentes = objI.RelatInventario(iditem: System.Convert.ToInt64(dgvRelatInventarios.SelectedRows[0].Cells["colIDItem"].Value));
+            System.Data.DataTable dtInvExistentes = objI.RelatInventario(idItem: System.Convert.ToInt64(dgvRelatInventarios.SelectedRows[0].Cells["colIDItem"].Value));
 
             foreach (System.Data.DataRow dr in dtInvExistentes.Rows)
             {

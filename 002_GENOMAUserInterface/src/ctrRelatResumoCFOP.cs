@@ -29,7 +29,7 @@ namespace GENOMA.UserInterface
         /// mnuTipoDEFEEX. Otherwise the menu shows one choice while the first query uses another.
         /// </summary>
         private Modelos.TipoCFOP tipoCFOP = Modelos.TipoCFOP.Todos;
-        private Modelos.DestinoCFOP destinoCFOP = Modelos.DestinoCFOP.DentroForaExterior;
+        private Modelos.DestinoCFOP destinoCFOP = Modelos.DestinoCFOP.Todos;
 
         /// <summary>
         /// Set after the first successful fill so grid configuration is not repeated on reloads.
@@ -330,7 +330,7 @@ namespace GENOMA.UserInterface
             var mnu = (ToolStripMenuItem)sender;
 
             // Any sender not matched below, including mnuTipoDEFEEX, selects DentroForaExterior.
-            destinoCFOP = Modelos.DestinoCFOP.DentroForaExterior;
+            destinoCFOP = Modelos.DestinoCFOP.Todos;
             if (mnu.Name == "mnuTipoDE")
                 destinoCFOP = Modelos.DestinoCFOP.Estadual;
             else if (mnu.Name == "mnuTipoFE")
@@ -338,7 +338,7 @@ namespace GENOMA.UserInterface
             else if (mnu.Name == "mnuTipoEX")
                 destinoCFOP = Modelos.DestinoCFOP.Exterior;
             else if (mnu.Name == "mnuTipoDEFE")
-                destinoCFOP = Modelos.DestinoCFOP.DentroForaEstado;
+                destinoCFOP = Modelos.DestinoCFOP.Nacional;
 
             mnu.Checked = true;
 

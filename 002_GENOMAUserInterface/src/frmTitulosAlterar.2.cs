@@ -385,7 +385,7 @@ namespace GENOMA.UserInterface
                         // Cheques ("C") use the receivable permission, since only "P" selects the
                         // payable one.
                         if (!Permissao.Permitir((Titulo.RP != "P") ? "EXC_CON_REC" : "EXC_CON_PAG")) return;
-                        objT.Excluir(Titulo.idTitulo);
+                        objT.Excluir(Titulo.idTitulo, false);
                     }
                     MessageBox.Show("Título excluído com sucesso.", "Excluindo título...", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     TituloAlterado = true;
