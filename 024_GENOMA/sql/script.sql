@@ -3343,7 +3343,7 @@ idProtocolo bigint NOT NULL PRIMARY KEY,
 idEmitente int,
 idPessoa bigint,
 idEndereco int,
-Emissao datetime,
+Emissao datetime DEFAULT GETDATE(),
 Assunto nvarchar(max),
 DataRecebimento datetime,
 ArquivoNome nvarchar(255))
