@@ -4186,8 +4186,16 @@ SELECT t.idEmitente, t.idTitulo, h.idHistorico, h.Tipo, h.DataHora, t.idPessoa, 
 t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Desconto, t.Deducao, t.Total, t.TotalPago, t.NumControle, t.Portador, t.idGFinanceiro, t.idDFiscal, t.xDespAcess, t.idAtendimento,
 t.idTituloUniao, t.idTituloRepar, t.Cheque, t.Cartao, t.ckNumero, t.CkTroco ckTroco, t.ckCPFCNPJ, t.ckTitular, t.ckAgencia, t.ckNumConta, t.ckidBanco, t.idVinculado, t.Emissao, t.Nominal,
 p.Nome, t.idCentro, c.CodCentro, c.Descricao Centro, g.DescFull, t.TarifaCartao, t.Inativo, t.RP, t.Obs, t.BoletoNossoNumero, t.BoletoNumeroDocumento, t.BoletoIdConta BoletoidConta, t.idArquivo, t.idContaPrevista,
-p.idAuxiliar, p.CPFCNPJ, p.IE, ISNULL(p.TelefoneCom, ISNULL(p.TelefoneRes, p.Celular)) Telefone, p.Email, ISNULL(p.Nome, '') + ' ' + CAST(t.idPessoa AS varchar(20)) OrdemCobranca
+p.idAuxiliar, p.CPFCNPJ, p.IE, ISNULL(p.TelefoneCom, ISNULL(p.TelefoneRes, p.Celular)) Telefone, p.Email, ISNULL(p.Nome, '') + ' ' + CAST(t.idPessoa AS varchar(20)) OrdemCobranca,
+g.Codigo, g.Descricao, g.DescFull ContaFinanceira, t.idPessoaAut, t.DataProtesto, t.NumRec, t.U, t.R, t.idDFiscalTransp, t.idDFiscalEnergia, t.idDFiscalTele, t.BoletoProtestar,
+t.Cadastro, t.Atualizacao, t.idContrato, t.idObjeto, cp.Descricao ContaPrevista, ISNULL(t.Api, 0) PossuiBoletoApi,
+(SELECT SUM(b.Dinheiro) FROM TitulosBaixa b WHERE b.idTitulo = t.idTitulo) PagDinheiro, (SELECT SUM(b.PIX) FROM TitulosBaixa b WHERE b.idTitulo = t.idTitulo) PagPIX,
+(SELECT SUM(b.Cheque) FROM TitulosBaixa b WHERE b.idTitulo = t.idTitulo) PagCheque, (SELECT SUM(b.CartaoCredito) FROM TitulosBaixa b WHERE b.idTitulo = t.idTitulo) PagCCredito,
+(SELECT SUM(b.CartaoDebito) FROM TitulosBaixa b WHERE b.idTitulo = t.idTitulo) PagCDebito,
+(SELECT MIN(pa.Nome) FROM AtendimentosItens ai JOIN Pessoas pa ON pa.idPessoa = ai.idAtendente WHERE ai.idAtendimento = t.idAtendimento) Atendente,
+CASE WHEN t.idAtendimento IS NOT NULL THEN 'ATENDIMENTO' WHEN t.idDFiscal IS NOT NULL THEN 'DOCUMENTO FISCAL' WHEN t.idContrato IS NOT NULL THEN 'CONTRATO' ELSE 'TÍTULO' END Origem
 FROM Titulos t LEFT JOIN Pessoas p ON p.idPessoa = t.idPessoa LEFT JOIN Centros c ON c.idCentro = t.idCentro LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro
+LEFT JOIN Contas cp ON cp.idConta = t.idContaPrevista
 LEFT JOIN TitulosHistorico h ON h.idTitulo = t.idTitulo AND h.idHistorico = (SELECT MAX(x.idHistorico) FROM TitulosHistorico x WHERE x.idTitulo = t.idTitulo)
 GO
 CREATE VIEW RelatCartoes AS

@@ -100,6 +100,28 @@ namespace GENOMA.Tests.DAL
             Assert.Equal(new DateTime(2026, 4, 10), dal.ExibirContratoValor(contrato.idContrato, objeto.idObjeto).VenctoAtual);
         }
 
+        /// <summary>
+        /// The open receivables as the title search (frmTitulosLocalizar) loads them through BLLTitulos.Relatorio:
+        /// every column the report selects comes from RelatTitulos, the payment split from the title's settlement.
+        /// </summary>
+        [Fact]
+        public void RelatorioDeTitulosAReceber()
+        {
+            _base.Executar("INSERT INTO Pessoas (idEmitente, idPessoa, Pessoa, Nome, CPFCNPJ, Inativo) VALUES (1, 7770002, 'F', 'CLIENTE TITULO', '529.982.247-25', 0); " +
+                           "INSERT INTO Titulos (idEmitente, idTitulo, idPessoa, RP, Emissao, Documento, Vencimento, Valor, Total, Inativo, Api) VALUES (1, 8880001, 7770002, 'R', '2026-05-02', 'DOC-1', '2026-06-02', 150, 150, 0, 1); " +
+                           "INSERT INTO TitulosBaixa (idTitulo, Valor, Dinheiro, PIX) VALUES (8880001, 0, 40, 60)");
+
+            System.Data.DataRow linha = new GENOMA.BLL.BLLTitulos().Relatorio(" and DataBaixa is null", "R", null, null)
+                .Rows.Cast<System.Data.DataRow>().Single(r => Convert.ToInt64(r["idTitulo"]) == 8880001);
+
+            Assert.Equal("CLIENTE TITULO", linha["Nome"]);
+            Assert.Equal(150m, Convert.ToDecimal(linha["Total"]));
+            Assert.Equal(40m, Convert.ToDecimal(linha["PagDinheiro"]));
+            Assert.Equal(60m, Convert.ToDecimal(linha["PagPIX"]));
+            Assert.True(Convert.ToBoolean(linha["PossuiBoletoApi"]));
+            Assert.Equal("TÍTULO", linha["Origem"]);
+        }
+
         /// <summary>DALBackup through the SMO stand-in: a backup, a change, a restore brings the row back.</summary>
         [Fact]
         public void BackupERestauracao()
