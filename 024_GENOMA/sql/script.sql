@@ -4471,9 +4471,17 @@ AND ((@semContaPrevista = 1 AND t.idContaPrevista IS NULL) OR ISNULL(@idContas, 
 GROUP BY g.idGFinanceiro, g.Codigo, g.Descricao, g.DescFull, g.Nivel, g.Movimentacao, t.idCentro)
 GO
 CREATE FUNCTION RelatTitulosRecorrentes(@dataIni datetime, @dataFim datetime, @RP varchar(1)) RETURNS TABLE AS RETURN (
-SELECT t.idTitulo, t.RP, t.idPessoa, p.Nome, t.idContrato, t.idObjeto, t.Documento, t.Emissao, t.Vencimento, t.Valor, t.Total, t.DataBaixa, g.DescFull
-FROM Titulos t LEFT JOIN Pessoas p ON p.idPessoa = t.idPessoa LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro
-WHERE t.idContrato IS NOT NULL AND (ISNULL(@RP, '') = '' OR t.RP = @RP) AND CAST(t.Vencimento AS date) BETWEEN @dataIni AND @dataFim)
+SELECT -(c.idContrato * 1000 + v.idObjeto) idTitulo, c.idEmitente, 'R' RP, c.idContrato, v.idObjeto, c.Numero Documento, CAST(GETDATE() AS date) Emissao, v.VenctoAtual Vencimento, v.VenctoAtual VencimentoOriginal,
+g.idGFinanceiro, g.Codigo, g.Descricao, g.DescFull, g.DescFull ContaFinanceira, NULL NumControle, NULL Portador, 'Contrato ' + c.Numero + ' - ' + o.Descricao Historico,
+c.idPessoa, p.Nome, p.idAuxiliar, p.CPFCNPJ, p.IE, p.Email, NULL Nominal, ISNULL(p.TelefoneCom, ISNULL(p.TelefoneRes, p.Celular)) Telefone, ISNULL(p.Nome, '') + ' ' + CAST(c.idPessoa AS varchar(20)) OrdemCobranca,
+ROUND(v.Valor / CASE WHEN ISNULL(v.QtdParcelas, 0) < 1 THEN 1 ELSE v.QtdParcelas END, 2) Valor, ROUND(v.Valor / CASE WHEN ISNULL(v.QtdParcelas, 0) < 1 THEN 1 ELSE v.QtdParcelas END, 2) Total,
+0 Juros, 0 Multa, 0 TxCartorio, 0 TxOutras, NULL DataProtesto, 0 Desconto, 0 Deducao, 0 TotalPago, NULL PagDinheiro, NULL PagPIX, NULL PagCheque, NULL PagCCredito, NULL PagCDebito,
+NULL DataBaixa, NULL Atendente, NULL Obs, NULL idVinculado, NULL NumRec, 0 Inativo, 0 U, 0 R, NULL idTituloUniao, NULL idTituloRepar, NULL idDFiscal, NULL idDFiscalTransp, NULL idDFiscalEnergia, NULL idDFiscalTele,
+'CONTRATO' Origem, NULL idArquivo, NULL BoletoIdConta, NULL BoletoNossoNumero, NULL BoletoNumeroDocumento, v.ProtestoAutomatico BoletoProtestar, c.Cadastro, c.Atualizacao, NULL idCentro, NULL CodCentro, NULL Centro
+FROM Contratos c JOIN ContratosValores v ON v.idContrato = c.idContrato JOIN ContratosObjetos o ON o.idObjeto = v.idObjeto LEFT JOIN Pessoas p ON p.idPessoa = c.idPessoa
+LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = COALESCE(o.idGFinanceiro, c.idGFinanceiro)
+WHERE o.Recorrente = 1 AND (ISNULL(@RP, '') = '' OR @RP = 'R') AND CAST(v.VenctoAtual AS date) BETWEEN @dataIni AND @dataFim AND (c.DataFinal IS NULL OR c.DataFinal >= v.VenctoAtual)
+AND NOT EXISTS (SELECT 1 FROM Titulos t WHERE t.idContrato = c.idContrato AND t.idObjeto = v.idObjeto AND t.Vencimento = v.VenctoAtual))
 GO
 CREATE FUNCTION FluxoCaixa(@dataInicial datetime, @dataFinal datetime, @contas varchar(max)) RETURNS TABLE AS RETURN (
 SELECT d.Vencimento, d.Valor,
