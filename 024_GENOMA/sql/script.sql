@@ -4390,26 +4390,26 @@ CREATE FUNCTION RelatItensAtendCancelados(@dataIni datetime, @dataFim datetime) 
 SELECT idItem, Descricao, SUM(Quantidade) Quantidade, SUM(Total) Total, COUNT(DISTINCT idAtendimento) Atendimentos FROM RelatItensAtendCanceladosAnalitico(@dataIni, @dataFim) GROUP BY idItem, Descricao)
 GO
 CREATE FUNCTION RelatFinanceiroPorAtendimento(@id bigint) RETURNS TABLE AS RETURN (
-SELECT t.RP Tipo, g.DescFull DescConta, t.idTitulo id, t.Emissao, t.Documento, t.Historico, t.Vencimento, t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Deducao, t.Desconto, t.Total, t.TotalPago, t.DataBaixa, t.Inativo, t.Atualizacao
+SELECT t.RP Tipo, g.DescFull DescConta, t.idTitulo id, t.Emissao, t.Documento, t.NumControle, t.Portador, t.Historico, t.Vencimento, t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Deducao, t.Desconto, t.Total, t.TotalPago, t.DataBaixa, t.Inativo, t.Atualizacao
 FROM Titulos t LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro WHERE t.idAtendimento = @id OR t.idDFiscal = @id
 UNION ALL
-SELECT 'L', g.DescFull, l.idLancamento, l.DataEmissao, l.Documento, l.Historico, l.DataVencimento, l.Valor, 0, 0, 0, 0, 0, 0, l.Valor, l.Valor, l.DataCompensado, CAST(0 AS bit), l.Atualizacao
+SELECT 'L', g.DescFull, l.idLancamento, l.DataEmissao, l.Documento, l.NumControle, NULL, l.Historico, l.DataVencimento, l.Valor, 0, 0, 0, 0, 0, 0, l.Valor, l.Valor, l.DataCompensado, CAST(0 AS bit), l.Atualizacao
 FROM Lancamentos l LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = l.idGFinanceiro WHERE (l.idAtendimento = @id OR l.idDFiscal = @id) AND l.idTitulo IS NULL AND ISNULL(l.xDel, 0) = 0)
 GO
 CREATE FUNCTION RelatFinanceiroPorDocFiscal(@idDFiscal bigint) RETURNS TABLE AS RETURN (
-SELECT t.RP Tipo, g.DescFull DescConta, t.idTitulo id, t.Emissao, t.Documento, t.Historico, t.Vencimento, t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Deducao, t.Desconto, t.Total, t.TotalPago, t.DataBaixa, t.Inativo, t.Atualizacao
+SELECT t.RP Tipo, g.DescFull DescConta, t.idTitulo id, t.Emissao, t.Documento, t.NumControle, t.Portador, t.Historico, t.Vencimento, t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Deducao, t.Desconto, t.Total, t.TotalPago, t.DataBaixa, t.Inativo, t.Atualizacao
 FROM Titulos t LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro WHERE t.idDFiscal = @idDFiscal)
 GO
 CREATE FUNCTION RelatFinanceiroPorDocFiscalTransp(@idDFiscal bigint) RETURNS TABLE AS RETURN (
-SELECT t.RP Tipo, g.DescFull DescConta, t.idTitulo id, t.Emissao, t.Documento, t.Historico, t.Vencimento, t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Deducao, t.Desconto, t.Total, t.TotalPago, t.DataBaixa, t.Inativo, t.Atualizacao
+SELECT t.RP Tipo, g.DescFull DescConta, t.idTitulo id, t.Emissao, t.Documento, t.NumControle, t.Portador, t.Historico, t.Vencimento, t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Deducao, t.Desconto, t.Total, t.TotalPago, t.DataBaixa, t.Inativo, t.Atualizacao
 FROM Titulos t LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro WHERE t.idDFiscalTransp = @idDFiscal)
 GO
 CREATE FUNCTION RelatFinanceiroPorDocFiscalEnergia(@idDFiscal bigint) RETURNS TABLE AS RETURN (
-SELECT t.RP Tipo, g.DescFull DescConta, t.idTitulo id, t.Emissao, t.Documento, t.Historico, t.Vencimento, t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Deducao, t.Desconto, t.Total, t.TotalPago, t.DataBaixa, t.Inativo, t.Atualizacao
+SELECT t.RP Tipo, g.DescFull DescConta, t.idTitulo id, t.Emissao, t.Documento, t.NumControle, t.Portador, t.Historico, t.Vencimento, t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Deducao, t.Desconto, t.Total, t.TotalPago, t.DataBaixa, t.Inativo, t.Atualizacao
 FROM Titulos t LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro WHERE t.idDFiscalEnergia = @idDFiscal)
 GO
 CREATE FUNCTION RelatFinanceiroPorDocFiscalTele(@idDFiscal bigint) RETURNS TABLE AS RETURN (
-SELECT t.RP Tipo, g.DescFull DescConta, t.idTitulo id, t.Emissao, t.Documento, t.Historico, t.Vencimento, t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Deducao, t.Desconto, t.Total, t.TotalPago, t.DataBaixa, t.Inativo, t.Atualizacao
+SELECT t.RP Tipo, g.DescFull DescConta, t.idTitulo id, t.Emissao, t.Documento, t.NumControle, t.Portador, t.Historico, t.Vencimento, t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Deducao, t.Desconto, t.Total, t.TotalPago, t.DataBaixa, t.Inativo, t.Atualizacao
 FROM Titulos t LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro WHERE t.idDFiscalTele = @idDFiscal)
 GO
 CREATE FUNCTION RelatLancamentos(@idConta bigint, @DataInicial datetime, @DataFinal datetime, @campoFiltroData varchar(50)) RETURNS TABLE AS RETURN (
@@ -4431,7 +4431,7 @@ AND (ISNULL(@idCentros, '') = '' OR ',' + @idCentros + ',' LIKE '%,' + CAST(l.id
 AND CAST(CASE @campoFiltroData WHEN 'DataCompensado' THEN l.DataCompensado WHEN 'DataEmissao' THEN l.DataEmissao WHEN 'DataOcorrencia' THEN l.DataOcorrencia WHEN 'DataVencimento' THEN l.DataVencimento ELSE l.DataLancamento END AS date) BETWEEN @dataInicial AND @dataFinal)
 GO
 CREATE FUNCTION RelatBalanceteAnual(@ano int, @mesIni int, @mesFim int, @CodigoGF varchar(100), @TipoGF varchar(10), @idContas varchar(max), @idCentros varchar(max), @CampoFiltro varchar(50)) RETURNS TABLE AS RETURN (
-SELECT g.Codigo, g.DescFull, g.Movimentacao, g.Nivel,
+SELECT g.Codigo, g.Descricao, g.DescFull, g.Movimentacao, g.Nivel,
 SUM(CASE WHEN MONTH(l.DataLancamento) = 1 THEN l.Valor ELSE 0 END) Janeiro, SUM(CASE WHEN MONTH(l.DataLancamento) = 2 THEN l.Valor ELSE 0 END) Fevereiro, SUM(CASE WHEN MONTH(l.DataLancamento) = 3 THEN l.Valor ELSE 0 END) Marco,
 SUM(CASE WHEN MONTH(l.DataLancamento) = 4 THEN l.Valor ELSE 0 END) Abril, SUM(CASE WHEN MONTH(l.DataLancamento) = 5 THEN l.Valor ELSE 0 END) Maio, SUM(CASE WHEN MONTH(l.DataLancamento) = 6 THEN l.Valor ELSE 0 END) Junho,
 SUM(CASE WHEN MONTH(l.DataLancamento) = 7 THEN l.Valor ELSE 0 END) Julho, SUM(CASE WHEN MONTH(l.DataLancamento) = 8 THEN l.Valor ELSE 0 END) Agosto, SUM(CASE WHEN MONTH(l.DataLancamento) = 9 THEN l.Valor ELSE 0 END) Setembro,
@@ -4439,7 +4439,7 @@ SUM(CASE WHEN MONTH(l.DataLancamento) = 10 THEN l.Valor ELSE 0 END) Outubro, SUM
 FROM GFinanceiroH g LEFT JOIN Lancamentos l ON l.idGFinanceiro = g.idGFinanceiro AND ISNULL(l.xDel, 0) = 0 AND YEAR(l.DataLancamento) = @ano AND MONTH(l.DataLancamento) BETWEEN @mesIni AND @mesFim
 AND (ISNULL(@idContas, '') = '' OR ',' + @idContas + ',' LIKE '%,' + CAST(l.idConta AS varchar(20)) + ',%') AND (ISNULL(@idCentros, '') = '' OR ',' + @idCentros + ',' LIKE '%,' + CAST(l.idCentro AS varchar(20)) + ',%')
 WHERE (ISNULL(@CodigoGF, '') = '' OR g.Codigo LIKE @CodigoGF + '%') AND (ISNULL(@TipoGF, '') = '' OR g.Movimentacao = @TipoGF)
-GROUP BY g.Codigo, g.DescFull, g.Movimentacao, g.Nivel)
+GROUP BY g.Codigo, g.Descricao, g.DescFull, g.Movimentacao, g.Nivel)
 GO
 CREATE FUNCTION RelatPrevFinanceira(@ano int, @mesIni int, @mesFim int) RETURNS TABLE AS RETURN (
 SELECT g.Codigo, g.idGFinanceiro,
