@@ -4186,8 +4186,16 @@ SELECT t.idEmitente, t.idTitulo, h.idHistorico, h.Tipo, h.DataHora, t.idPessoa, 
 t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Desconto, t.Deducao, t.Total, t.TotalPago, t.NumControle, t.Portador, t.idGFinanceiro, t.idDFiscal, t.xDespAcess, t.idAtendimento,
 t.idTituloUniao, t.idTituloRepar, t.Cheque, t.Cartao, t.ckNumero, t.CkTroco ckTroco, t.ckCPFCNPJ, t.ckTitular, t.ckAgencia, t.ckNumConta, t.ckidBanco, t.idVinculado, t.Emissao, t.Nominal,
 p.Nome, t.idCentro, c.CodCentro, c.Descricao Centro, g.DescFull, t.TarifaCartao, t.Inativo, t.RP, t.Obs, t.BoletoNossoNumero, t.BoletoNumeroDocumento, t.BoletoIdConta BoletoidConta, t.idArquivo, t.idContaPrevista,
-p.idAuxiliar, p.CPFCNPJ, p.IE, ISNULL(p.TelefoneCom, ISNULL(p.TelefoneRes, p.Celular)) Telefone, p.Email, ISNULL(p.Nome, '') + ' ' + CAST(t.idPessoa AS varchar(20)) OrdemCobranca
+p.idAuxiliar, p.CPFCNPJ, p.IE, ISNULL(p.TelefoneCom, ISNULL(p.TelefoneRes, p.Celular)) Telefone, p.Email, ISNULL(p.Nome, '') + ' ' + CAST(t.idPessoa AS varchar(20)) OrdemCobranca,
+g.Codigo, g.Descricao, g.DescFull ContaFinanceira, t.idPessoaAut, t.DataProtesto, t.NumRec, t.U, t.R, t.idDFiscalTransp, t.idDFiscalEnergia, t.idDFiscalTele, t.BoletoProtestar,
+t.Cadastro, t.Atualizacao, t.idContrato, t.idObjeto, cp.Descricao ContaPrevista, ISNULL(t.Api, 0) PossuiBoletoApi,
+(SELECT SUM(b.Dinheiro) FROM TitulosBaixa b WHERE b.idTitulo = t.idTitulo) PagDinheiro, (SELECT SUM(b.PIX) FROM TitulosBaixa b WHERE b.idTitulo = t.idTitulo) PagPIX,
+(SELECT SUM(b.Cheque) FROM TitulosBaixa b WHERE b.idTitulo = t.idTitulo) PagCheque, (SELECT SUM(b.CartaoCredito) FROM TitulosBaixa b WHERE b.idTitulo = t.idTitulo) PagCCredito,
+(SELECT SUM(b.CartaoDebito) FROM TitulosBaixa b WHERE b.idTitulo = t.idTitulo) PagCDebito,
+(SELECT MIN(pa.Nome) FROM AtendimentosItens ai JOIN Pessoas pa ON pa.idPessoa = ai.idAtendente WHERE ai.idAtendimento = t.idAtendimento) Atendente,
+CASE WHEN t.idAtendimento IS NOT NULL THEN 'ATENDIMENTO' WHEN t.idDFiscal IS NOT NULL THEN 'DOCUMENTO FISCAL' WHEN t.idContrato IS NOT NULL THEN 'CONTRATO' ELSE 'TÍTULO' END Origem
 FROM Titulos t LEFT JOIN Pessoas p ON p.idPessoa = t.idPessoa LEFT JOIN Centros c ON c.idCentro = t.idCentro LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro
+LEFT JOIN Contas cp ON cp.idConta = t.idContaPrevista
 LEFT JOIN TitulosHistorico h ON h.idTitulo = t.idTitulo AND h.idHistorico = (SELECT MAX(x.idHistorico) FROM TitulosHistorico x WHERE x.idTitulo = t.idTitulo)
 GO
 CREATE VIEW RelatCartoes AS
@@ -4382,26 +4390,26 @@ CREATE FUNCTION RelatItensAtendCancelados(@dataIni datetime, @dataFim datetime) 
 SELECT idItem, Descricao, SUM(Quantidade) Quantidade, SUM(Total) Total, COUNT(DISTINCT idAtendimento) Atendimentos FROM RelatItensAtendCanceladosAnalitico(@dataIni, @dataFim) GROUP BY idItem, Descricao)
 GO
 CREATE FUNCTION RelatFinanceiroPorAtendimento(@id bigint) RETURNS TABLE AS RETURN (
-SELECT t.RP Tipo, g.DescFull DescConta, t.idTitulo id, t.Emissao, t.Documento, t.Historico, t.Vencimento, t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Deducao, t.Desconto, t.Total, t.TotalPago, t.DataBaixa, t.Inativo, t.Atualizacao
+SELECT t.RP Tipo, g.DescFull DescConta, t.idTitulo id, t.Emissao, t.Documento, t.NumControle, t.Portador, t.Historico, t.Vencimento, t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Deducao, t.Desconto, t.Total, t.TotalPago, t.DataBaixa, t.Inativo, t.Atualizacao
 FROM Titulos t LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro WHERE t.idAtendimento = @id OR t.idDFiscal = @id
 UNION ALL
-SELECT 'L', g.DescFull, l.idLancamento, l.DataEmissao, l.Documento, l.Historico, l.DataVencimento, l.Valor, 0, 0, 0, 0, 0, 0, l.Valor, l.Valor, l.DataCompensado, CAST(0 AS bit), l.Atualizacao
+SELECT 'L', g.DescFull, l.idLancamento, l.DataEmissao, l.Documento, l.NumControle, NULL, l.Historico, l.DataVencimento, l.Valor, 0, 0, 0, 0, 0, 0, l.Valor, l.Valor, l.DataCompensado, CAST(0 AS bit), l.Atualizacao
 FROM Lancamentos l LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = l.idGFinanceiro WHERE (l.idAtendimento = @id OR l.idDFiscal = @id) AND l.idTitulo IS NULL AND ISNULL(l.xDel, 0) = 0)
 GO
 CREATE FUNCTION RelatFinanceiroPorDocFiscal(@idDFiscal bigint) RETURNS TABLE AS RETURN (
-SELECT t.RP Tipo, g.DescFull DescConta, t.idTitulo id, t.Emissao, t.Documento, t.Historico, t.Vencimento, t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Deducao, t.Desconto, t.Total, t.TotalPago, t.DataBaixa, t.Inativo, t.Atualizacao
+SELECT t.RP Tipo, g.DescFull DescConta, t.idTitulo id, t.Emissao, t.Documento, t.NumControle, t.Portador, t.Historico, t.Vencimento, t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Deducao, t.Desconto, t.Total, t.TotalPago, t.DataBaixa, t.Inativo, t.Atualizacao
 FROM Titulos t LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro WHERE t.idDFiscal = @idDFiscal)
 GO
 CREATE FUNCTION RelatFinanceiroPorDocFiscalTransp(@idDFiscal bigint) RETURNS TABLE AS RETURN (
-SELECT t.RP Tipo, g.DescFull DescConta, t.idTitulo id, t.Emissao, t.Documento, t.Historico, t.Vencimento, t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Deducao, t.Desconto, t.Total, t.TotalPago, t.DataBaixa, t.Inativo, t.Atualizacao
+SELECT t.RP Tipo, g.DescFull DescConta, t.idTitulo id, t.Emissao, t.Documento, t.NumControle, t.Portador, t.Historico, t.Vencimento, t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Deducao, t.Desconto, t.Total, t.TotalPago, t.DataBaixa, t.Inativo, t.Atualizacao
 FROM Titulos t LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro WHERE t.idDFiscalTransp = @idDFiscal)
 GO
 CREATE FUNCTION RelatFinanceiroPorDocFiscalEnergia(@idDFiscal bigint) RETURNS TABLE AS RETURN (
-SELECT t.RP Tipo, g.DescFull DescConta, t.idTitulo id, t.Emissao, t.Documento, t.Historico, t.Vencimento, t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Deducao, t.Desconto, t.Total, t.TotalPago, t.DataBaixa, t.Inativo, t.Atualizacao
+SELECT t.RP Tipo, g.DescFull DescConta, t.idTitulo id, t.Emissao, t.Documento, t.NumControle, t.Portador, t.Historico, t.Vencimento, t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Deducao, t.Desconto, t.Total, t.TotalPago, t.DataBaixa, t.Inativo, t.Atualizacao
 FROM Titulos t LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro WHERE t.idDFiscalEnergia = @idDFiscal)
 GO
 CREATE FUNCTION RelatFinanceiroPorDocFiscalTele(@idDFiscal bigint) RETURNS TABLE AS RETURN (
-SELECT t.RP Tipo, g.DescFull DescConta, t.idTitulo id, t.Emissao, t.Documento, t.Historico, t.Vencimento, t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Deducao, t.Desconto, t.Total, t.TotalPago, t.DataBaixa, t.Inativo, t.Atualizacao
+SELECT t.RP Tipo, g.DescFull DescConta, t.idTitulo id, t.Emissao, t.Documento, t.NumControle, t.Portador, t.Historico, t.Vencimento, t.Valor, t.Juros, t.Multa, t.TxCartorio, t.TxOutras, t.Deducao, t.Desconto, t.Total, t.TotalPago, t.DataBaixa, t.Inativo, t.Atualizacao
 FROM Titulos t LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro WHERE t.idDFiscalTele = @idDFiscal)
 GO
 CREATE FUNCTION RelatLancamentos(@idConta bigint, @DataInicial datetime, @DataFinal datetime, @campoFiltroData varchar(50)) RETURNS TABLE AS RETURN (
@@ -4423,7 +4431,7 @@ AND (ISNULL(@idCentros, '') = '' OR ',' + @idCentros + ',' LIKE '%,' + CAST(l.id
 AND CAST(CASE @campoFiltroData WHEN 'DataCompensado' THEN l.DataCompensado WHEN 'DataEmissao' THEN l.DataEmissao WHEN 'DataOcorrencia' THEN l.DataOcorrencia WHEN 'DataVencimento' THEN l.DataVencimento ELSE l.DataLancamento END AS date) BETWEEN @dataInicial AND @dataFinal)
 GO
 CREATE FUNCTION RelatBalanceteAnual(@ano int, @mesIni int, @mesFim int, @CodigoGF varchar(100), @TipoGF varchar(10), @idContas varchar(max), @idCentros varchar(max), @CampoFiltro varchar(50)) RETURNS TABLE AS RETURN (
-SELECT g.Codigo, g.DescFull, g.Movimentacao, g.Nivel,
+SELECT g.Codigo, g.Descricao, g.DescFull, g.Movimentacao, g.Nivel,
 SUM(CASE WHEN MONTH(l.DataLancamento) = 1 THEN l.Valor ELSE 0 END) Janeiro, SUM(CASE WHEN MONTH(l.DataLancamento) = 2 THEN l.Valor ELSE 0 END) Fevereiro, SUM(CASE WHEN MONTH(l.DataLancamento) = 3 THEN l.Valor ELSE 0 END) Marco,
 SUM(CASE WHEN MONTH(l.DataLancamento) = 4 THEN l.Valor ELSE 0 END) Abril, SUM(CASE WHEN MONTH(l.DataLancamento) = 5 THEN l.Valor ELSE 0 END) Maio, SUM(CASE WHEN MONTH(l.DataLancamento) = 6 THEN l.Valor ELSE 0 END) Junho,
 SUM(CASE WHEN MONTH(l.DataLancamento) = 7 THEN l.Valor ELSE 0 END) Julho, SUM(CASE WHEN MONTH(l.DataLancamento) = 8 THEN l.Valor ELSE 0 END) Agosto, SUM(CASE WHEN MONTH(l.DataLancamento) = 9 THEN l.Valor ELSE 0 END) Setembro,
@@ -4431,7 +4439,7 @@ SUM(CASE WHEN MONTH(l.DataLancamento) = 10 THEN l.Valor ELSE 0 END) Outubro, SUM
 FROM GFinanceiroH g LEFT JOIN Lancamentos l ON l.idGFinanceiro = g.idGFinanceiro AND ISNULL(l.xDel, 0) = 0 AND YEAR(l.DataLancamento) = @ano AND MONTH(l.DataLancamento) BETWEEN @mesIni AND @mesFim
 AND (ISNULL(@idContas, '') = '' OR ',' + @idContas + ',' LIKE '%,' + CAST(l.idConta AS varchar(20)) + ',%') AND (ISNULL(@idCentros, '') = '' OR ',' + @idCentros + ',' LIKE '%,' + CAST(l.idCentro AS varchar(20)) + ',%')
 WHERE (ISNULL(@CodigoGF, '') = '' OR g.Codigo LIKE @CodigoGF + '%') AND (ISNULL(@TipoGF, '') = '' OR g.Movimentacao = @TipoGF)
-GROUP BY g.Codigo, g.DescFull, g.Movimentacao, g.Nivel)
+GROUP BY g.Codigo, g.Descricao, g.DescFull, g.Movimentacao, g.Nivel)
 GO
 CREATE FUNCTION RelatPrevFinanceira(@ano int, @mesIni int, @mesFim int) RETURNS TABLE AS RETURN (
 SELECT g.Codigo, g.idGFinanceiro,
@@ -4463,9 +4471,17 @@ AND ((@semContaPrevista = 1 AND t.idContaPrevista IS NULL) OR ISNULL(@idContas, 
 GROUP BY g.idGFinanceiro, g.Codigo, g.Descricao, g.DescFull, g.Nivel, g.Movimentacao, t.idCentro)
 GO
 CREATE FUNCTION RelatTitulosRecorrentes(@dataIni datetime, @dataFim datetime, @RP varchar(1)) RETURNS TABLE AS RETURN (
-SELECT t.idTitulo, t.RP, t.idPessoa, p.Nome, t.idContrato, t.idObjeto, t.Documento, t.Emissao, t.Vencimento, t.Valor, t.Total, t.DataBaixa, g.DescFull
-FROM Titulos t LEFT JOIN Pessoas p ON p.idPessoa = t.idPessoa LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro
-WHERE t.idContrato IS NOT NULL AND (ISNULL(@RP, '') = '' OR t.RP = @RP) AND CAST(t.Vencimento AS date) BETWEEN @dataIni AND @dataFim)
+SELECT -(c.idContrato * 1000 + v.idObjeto) idTitulo, c.idEmitente, 'R' RP, c.idContrato, v.idObjeto, c.Numero Documento, CAST(GETDATE() AS date) Emissao, v.VenctoAtual Vencimento, v.VenctoAtual VencimentoOriginal,
+g.idGFinanceiro, g.Codigo, g.Descricao, g.DescFull, g.DescFull ContaFinanceira, NULL NumControle, NULL Portador, 'Contrato ' + c.Numero + ' - ' + o.Descricao Historico,
+c.idPessoa, p.Nome, p.idAuxiliar, p.CPFCNPJ, p.IE, p.Email, NULL Nominal, ISNULL(p.TelefoneCom, ISNULL(p.TelefoneRes, p.Celular)) Telefone, ISNULL(p.Nome, '') + ' ' + CAST(c.idPessoa AS varchar(20)) OrdemCobranca,
+ROUND(v.Valor / CASE WHEN ISNULL(v.QtdParcelas, 0) < 1 THEN 1 ELSE v.QtdParcelas END, 2) Valor, ROUND(v.Valor / CASE WHEN ISNULL(v.QtdParcelas, 0) < 1 THEN 1 ELSE v.QtdParcelas END, 2) Total,
+0 Juros, 0 Multa, 0 TxCartorio, 0 TxOutras, NULL DataProtesto, 0 Desconto, 0 Deducao, 0 TotalPago, NULL PagDinheiro, NULL PagPIX, NULL PagCheque, NULL PagCCredito, NULL PagCDebito,
+NULL DataBaixa, NULL Atendente, NULL Obs, NULL idVinculado, NULL NumRec, 0 Inativo, 0 U, 0 R, NULL idTituloUniao, NULL idTituloRepar, NULL idDFiscal, NULL idDFiscalTransp, NULL idDFiscalEnergia, NULL idDFiscalTele,
+'CONTRATO' Origem, NULL idArquivo, NULL BoletoIdConta, NULL BoletoNossoNumero, NULL BoletoNumeroDocumento, v.ProtestoAutomatico BoletoProtestar, c.Cadastro, c.Atualizacao, NULL idCentro, NULL CodCentro, NULL Centro
+FROM Contratos c JOIN ContratosValores v ON v.idContrato = c.idContrato JOIN ContratosObjetos o ON o.idObjeto = v.idObjeto LEFT JOIN Pessoas p ON p.idPessoa = c.idPessoa
+LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = COALESCE(o.idGFinanceiro, c.idGFinanceiro)
+WHERE o.Recorrente = 1 AND (ISNULL(@RP, '') = '' OR @RP = 'R') AND CAST(v.VenctoAtual AS date) BETWEEN @dataIni AND @dataFim AND (c.DataFinal IS NULL OR c.DataFinal >= v.VenctoAtual)
+AND NOT EXISTS (SELECT 1 FROM Titulos t WHERE t.idContrato = c.idContrato AND t.idObjeto = v.idObjeto AND t.Vencimento = v.VenctoAtual))
 GO
 CREATE FUNCTION FluxoCaixa(@dataInicial datetime, @dataFinal datetime, @contas varchar(max)) RETURNS TABLE AS RETURN (
 SELECT d.Vencimento, d.Valor,
