@@ -1,0 +1,41 @@
+using System.Linq;
+using System.Windows.Forms;
+using GENOMA.BLL;
+using GENOMA.Modelos;
+using GENOMA.Tests.DAL;
+using GENOMA.UserInterface;
+using Xunit;
+
+namespace GENOMA.Tests.UserInterface
+{
+    /// <summary>
+    /// J22/J51: financial groups saved through BLLGFinanceiros are offered by ControleGFinanceiro
+    /// (the group picker of the title, cheque and bank-entry screens): subgroups under their
+    /// group, and with RD "D" only the expense groups as roots.
+    /// </summary>
+    [Collection("DAL")]
+    public class GFinanceiroTests
+    {
+        readonly BaseDAL b;
+        public GFinanceiroTests(BaseDAL b) => this.b = b;
+
+        [Fact]
+        public void Arvore_DeSaidas_ExibeSubgrupoSobOGrupo()
+        {
+            var bll = new BLLGFinanceiros();
+            bll.Incluir(new GFinanceiros { Descricao = "DESPESAS TESTE", Movimentacao = "D", Tipo = "F", idVersao = 1 });
+            bll.Incluir(new GFinanceiros { Descricao = "RECEITAS TESTE", Movimentacao = "R", Tipo = "F", idVersao = 1 });
+            long idDespesas = bll.ListarGFinanceiro(true).Single(x => x.Descricao == "DESPESAS TESTE").idGFinanceiro;
+            bll.Incluir(new GFinanceiros { Descricao = "ALUGUEL TESTE", Movimentacao = "D", Tipo = "F", idVersao = 1, idSuperior = idDespesas, Analitico = true });
+
+            using (var ctr = new ControleGFinanceiro(TagGFinanceiro.idGFinanceiro, false, "D", false, true))
+            {
+                var raizes = ctr.tvGFinanceiro.Nodes.Cast<TreeNode>().ToList();
+                TreeNode despesas = raizes.Single(n => n.Text == "DESPESAS TESTE");
+                Assert.Equal(idDespesas.ToString(), despesas.Tag);
+                Assert.Contains(despesas.Nodes.Cast<TreeNode>(), n => n.Text == "ALUGUEL TESTE");
+                Assert.DoesNotContain(raizes, n => n.Text == "RECEITAS TESTE" || n.Text == "ALUGUEL TESTE");
+            }
+        }
+    }
+}
