@@ -83,7 +83,8 @@ namespace GENOMA.DAL
         /// dela, débitos com sinal negativo para as contas de natureza credora e vice-versa.
         /// </summary>
         public DataTable ListarParaFiltro(int idVersao, int RefMes, int RefAno)
-            => Consultar("SELECT p.Codigo, p.Descricao, p.Natureza, p.Reduzido, " +
+            => Consultar("SELECT p.Codigo, p.Codigo AS Caminho, p.CodigoSuperior, p.Descricao, p.Natureza, p.Reduzido, " +
+                         "  (SELECT COUNT(*) FROM PlanoContas s WHERE s.idVersao = p.idVersao AND s.CodigoSuperior = p.Codigo) AS Subordinados, " +
                          "  COALESCE((SELECT SUM(CASE WHEN li.Tipo = p.Natureza THEN li.Valor ELSE -li.Valor END) " +
                          "    FROM PCLancamentosItens li JOIN PCLancamentos l ON l.idPCLancamento = li.idPCLancamento " +
                          "    WHERE li.idVersao = p.idVersao AND (li.Codigo = p.Codigo OR li.Codigo LIKE p.Codigo + '.%') AND l.RefMes = @RefMes AND l.RefAno = @RefAno), 0) AS Valor " +
