@@ -1,7 +1,7 @@
 using System;
 using GENOMA.Licenca;
 using GENOMA.Modelos;
-using GENOMA.Tests.UserGeral;
+using GENOMA.Tests.SqlServer;
 using Xunit;
 using Licencas = GENOMA.Modelos.Licenca;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using GENOMA.MontaFiltro;
-using GENOMA.Tests.UserGeral;
+using GENOMA.Tests.SqlServer;
 using Xunit;
 
 namespace GENOMA.Tests.MontaFiltro

@@ -20,6 +20,7 @@ namespace GENOMA.Tests.SqlServer
         readonly ServidorSql _srv = new ServidorSql();
         string _mensagem;
         public string Mensagem => _mensagem;
+        public Conexoes Conexao { get; private set; }
         readonly Conexoes _conexao = Util.conexao;
         readonly Emitentes _emitente = Util.EmitentePadrao;
         readonly Configuracoes _config = Util.Config;
@@ -42,7 +43,7 @@ namespace GENOMA.Tests.SqlServer
             DALGeral.CriarNovaBaseDados(servidor.StringDeConexao, Nome, lista, new ProgressBar(), new Label(), false);
             _mensagem = lista.Text;
 
-            Util.conexao = new Conexoes { Nome = "Testes", Server = servidor.Server, DataBase = Nome, User = servidor.User, Password = servidor.Password };
+            Util.conexao = Conexao = new Conexoes { Nome = "Testes", Server = servidor.Server, DataBase = Nome, User = servidor.User, Password = servidor.Password };
             // the issuer the issuer screen would register (its own job, left out here), then read as the splash reads it
             using (var cn = new SqlConnection(Dados.StringDeConexao))
             {
@@ -56,6 +57,15 @@ namespace GENOMA.Tests.SqlServer
             // with no user registered the main window works as Util.UsuarioSuporte (id -100); built here as
             // Modelos does not embed its photo resource yet
             Util.UsuarioAtual = new Pessoas { idPessoa = -100, Nome = "SUPORTE GENOMA", Pessoa = "F" };
+        }
+
+        public object Valor(string sql)
+        {
+            using (var cn = new SqlConnection(Conexao.StringDeConexao))
+            {
+                cn.Open();
+                return new SqlCommand(sql, cn).ExecuteScalar();
+            }
         }
 
         public void Dispose()

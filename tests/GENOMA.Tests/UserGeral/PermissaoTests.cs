@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using GENOMA.Tests.SqlServer;
 using GENOMA.Modelos;
 using GENOMA.UserGeral;
 using Xunit;
