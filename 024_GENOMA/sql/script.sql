@@ -3937,7 +3937,7 @@ UF nvarchar(10),
 GravadoBD bit DEFAULT 0,
 Cadastro datetime DEFAULT GETDATE(),
 Atualizacao datetime DEFAULT GETDATE(),
-IdModelo nvarchar(255))
+IdModelo int)
 GO
 CREATE TABLE VeiculoMarcas(
 Id int IDENTITY(1,1) PRIMARY KEY,
