@@ -142,13 +142,6 @@ namespace GENOMA.UserInterface
                 txtPlaca.Focus();
                 return;
             }
-            // The list and the service screen read the vehicle through its model and brand.
-            if (string.IsNullOrWhiteSpace(cboMarca.Text) || string.IsNullOrWhiteSpace(cboModelo.Text))
-            {
-                MessageBox.Show("É necessário informar a marca e o modelo do veículo.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                cboMarca.Focus();
-                return;
-            }
             try
             {
                 VeiculoInformacoes v = veiculo ?? new VeiculoInformacoes { Placa = txtPlaca.Text.Trim() };
