@@ -1,38 +1,136 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using System.Security.Cryptography.Xml;
+using System.Text;
+using System.Xml;
+using System.Xml.Serialization;
+using XmlSources.Classes.Bases.Interfaces;
+using XmlSources.Classes.Signature;
+
 namespace XmlSources.Classes.Bases
 {
     /// <summary>
     /// Base of every class generated from a fiscal XML schema (NF-e, NFS-e layouts).
+    /// The XML is written by XmlSerializer in the namespace of the root class, without the xsi/xsd
+    /// declarations, so a signed part keeps its digest wherever the element is placed.
     /// </summary>
-    public abstract class GenericXmlClass
+    public abstract class GenericXmlClass : IXmlClass
     {
-    }
+        /// <summary>XML from which the object was built (BuildThroughXml/BuildThroughFile).</summary>
+        [XmlIgnore]
+        public string XmlOriginal { get; private set; }
 
-    /// <summary>
-    /// An XML sent to a fiscal web service.
-    /// </summary>
-    public abstract class EnvioXmlClassBase : GenericXmlClass
-    {
-    }
+        [XmlIgnore]
+        public X509Certificate2 Certificado { get; private set; }
 
-    /// <summary>
-    /// An XML sent to a municipal NFS-e web service.
-    /// </summary>
-    public abstract class EnvioXmlClassNfse : EnvioXmlClassBase
-    {
-    }
+        [XmlIgnore]
+        public string Xml => Serializar(false);
 
-    /// <summary>
-    /// A web service answer; MensagemRetorno is its message to the user.
-    /// </summary>
-    public abstract class RetornoXmlClass : GenericXmlClass
-    {
-        public virtual string MensagemRetorno { get; set; }
-    }
+        [XmlIgnore]
+        public string XmlIdentado => Serializar(true);
 
-    /// <summary>
-    /// An answer that carries the issued note.
-    /// </summary>
-    public abstract class RetornoComNotaXmlClass : RetornoXmlClass
-    {
+        /// <summary>The XML after SetCertificado signed its parts.</summary>
+        [XmlIgnore]
+        public string XmlAssinado => Xml;
+
+        [XmlIgnore]
+        public byte[] ByteXML => Encoding.UTF8.GetBytes(Xml);
+
+        public static T BuildThroughXml<T>(string xml) where T : GenericXmlClass
+            => (T)BuildThroughXml(typeof(T), xml);
+
+        public static T BuildThroughFile<T>(string arquivo) where T : GenericXmlClass
+            => BuildThroughXml<T>(File.ReadAllText(arquivo));
+
+        private static GenericXmlClass BuildThroughXml(Type tipo, string xml)
+        {
+            using (var leitor = new StringReader(xml))
+            {
+                var objeto = (GenericXmlClass)new XmlSerializer(tipo).Deserialize(leitor);
+                objeto.XmlOriginal = xml;
+                return objeto;
+            }
+        }
+
+        /// <summary>
+        /// Keeps the certificate and signs, with it, every part of the XML that carries a
+        /// Signature (the element with the Id attribute beside it); envelopes sign their documents.
+        /// </summary>
+        public IXmlClass SetCertificado(X509Certificate2 certificado)
+        {
+            Certificado = certificado;
+            if (certificado == null)
+                return this;
+
+            var assinatura = GetType().GetProperty("Signature", typeof(SignatureType));
+            if (assinatura != null)
+            {
+                assinatura.SetValue(this, null);
+                assinatura.SetValue(this, Assinar(certificado));
+            }
+
+            foreach (var propriedade in GetType().GetProperties().Where(p => p.GetCustomAttribute<XmlIgnoreAttribute>() == null))
+            {
+                var valor = propriedade.GetValue(this);
+                var partes = valor is Array lista ? lista.OfType<GenericXmlClass>() : new[] { valor as GenericXmlClass };
+                foreach (var parte in partes.Where(p => p?.GetType().GetProperty("Signature", typeof(SignatureType)) != null))
+                    parte.SetCertificado(certificado);
+            }
+            return this;
+        }
+
+        /// <summary>A copy of the object without the signatures.</summary>
+        public IXmlClass RemoverAssinatura()
+        {
+            var documento = new XmlDocument { PreserveWhitespace = true };
+            documento.LoadXml(Xml);
+            foreach (var assinatura in documento.GetElementsByTagName("Signature", SignedXml.XmlDsigNamespaceUrl).OfType<XmlNode>().ToList())
+                assinatura.ParentNode.RemoveChild(assinatura);
+            return BuildThroughXml(GetType(), documento.OuterXml);
+        }
+
+        /// <summary>The digest (base64) of a signature, or null while unsigned.</summary>
+        protected static string ObterDigestValue(SignatureType assinatura)
+            => assinatura?.SignedInfo?.Reference?.DigestValue is byte[] digest ? Convert.ToBase64String(digest) : null;
+
+        private SignatureType Assinar(X509Certificate2 certificado)
+        {
+            var documento = new XmlDocument { PreserveWhitespace = true };
+            documento.LoadXml(Xml);
+            var id = documento.DocumentElement.ChildNodes.OfType<XmlElement>().First(e => e.HasAttribute("Id")).GetAttribute("Id");
+
+            var assinador = new SignedXml(documento) { SigningKey = certificado.GetRSAPrivateKey() };
+            assinador.SignedInfo.CanonicalizationMethod = SignedXml.XmlDsigC14NTransformUrl;
+            assinador.SignedInfo.SignatureMethod = SignedXml.XmlDsigRSASHA1Url;
+            var referencia = new Reference("#" + id) { DigestMethod = SignedXml.XmlDsigSHA1Url };
+            referencia.AddTransform(new XmlDsigEnvelopedSignatureTransform());
+            referencia.AddTransform(new XmlDsigC14NTransform());
+            assinador.AddReference(referencia);
+            assinador.KeyInfo = new KeyInfo();
+            assinador.KeyInfo.AddClause(new KeyInfoX509Data(certificado));
+            assinador.ComputeSignature();
+
+            using (var leitor = new XmlNodeReader(assinador.GetXml()))
+                return (SignatureType)new XmlSerializer(typeof(SignatureType)).Deserialize(leitor);
+        }
+
+        private string Serializar(bool identado)
+        {
+            var tipo = GetType();
+            var raiz = tipo.GetCustomAttribute<XmlRootAttribute>();
+            var namespaces = new XmlSerializerNamespaces();
+            namespaces.Add(string.Empty, raiz?.Namespace ?? string.Empty);
+
+            var texto = new StringBuilder();
+            using (var escritor = XmlWriter.Create(texto, new XmlWriterSettings { OmitXmlDeclaration = true, Indent = identado, Encoding = Encoding.UTF8 }))
+                new XmlSerializer(tipo).Serialize(escritor, this, namespaces);
+
+            // A value given as CDATA (the NFC-e QR code) is written as CDATA, not escaped.
+            return texto.ToString().Replace("&lt;![CDATA[", "<![CDATA[").Replace("]]&gt;", "]]>");
+        }
     }
 }

@@ -64,7 +64,7 @@ namespace GENOMA.Tests.DAL
             }
         }
 
-        static string RaizRepositorio()
+        internal static string RaizRepositorio()
         {
             var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (dir != null && !File.Exists(Path.Combine(dir.FullName, "GENOMA.sln"))) dir = dir.Parent;

@@ -36,7 +36,7 @@ namespace GENOMA.Tests.DAL
         }
 
         /// <summary>Estado que o splash deixa: configuração, operador e o emitente de São Paulo (com o código SIAFI da cidade) com NF-e e MDF-e em homologação.</summary>
-        void EstadoDoSplash()
+        internal void EstadoDoSplash()
         {
             _base.Executar("UPDATE Emitentes SET idCidade = 20 WHERE idEmitente = 1; UPDATE Cidades SET SIAFI = 7107 WHERE idCidade = 20");
             Util.Config = new Configuracoes();
@@ -51,7 +51,7 @@ namespace GENOMA.Tests.DAL
         /// <summary>Duas vendas de 3 e 1 canetas a 2,00 para um cliente novo, faturadas juntas numa NF-e.</summary>
         static int notas;
 
-        DocumentosFiscais NFeDeDuasVendas()
+        internal DocumentosFiscais NFeDeDuasVendas()
         {
             var dali = new DALItens();
             string codigo = "78912345670" + (++notas).ToString("00");

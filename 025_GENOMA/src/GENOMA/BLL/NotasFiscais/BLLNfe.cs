@@ -347,7 +347,7 @@ namespace GENOMA.BLL.NotasFiscais
                 }
                 else
                 {
-                    documentosFiscais.StatusWrapper = StatusNotasFiscais.EMITIR;
+                    documentosFiscais.StatusWrapper = StatusNotasFiscais.NF;
                     bllDocumentosFiscais.RemoverDigestValue(documentosFiscais.idDFiscal);
 
                     OnRefresh(this, new Modelos.Base.Infraestructure.Events.Args.NotaEletronicaDetalhadaEventArgs(resposta.EnvioXmlClass, resposta, documentosFiscais));
@@ -366,7 +366,7 @@ namespace GENOMA.BLL.NotasFiscais
                 }
                 else
                 {
-                    documentosFiscais.StatusWrapper = StatusNotasFiscais.EMITIR;
+                    documentosFiscais.StatusWrapper = StatusNotasFiscais.NF;
                     bllDocumentosFiscais.RemoverDigestValue(documentosFiscais.idDFiscal);
 
                     OnRefresh(this, new Modelos.Base.Infraestructure.Events.Args.NotaEletronicaDetalhadaEventArgs(resposta.EnvioXmlClass, resposta, documentosFiscais));
@@ -419,7 +419,7 @@ namespace GENOMA.BLL.NotasFiscais
 
             if (resposta.NotaEmProcessamento)
             {
-                documentosFiscais.StatusWrapper = StatusNotasFiscais.SEFAZ_OFFLINE;
+                documentosFiscais.StatusWrapper = StatusNotasFiscais.EmProcessamento;
                 bllDocumentosFiscais.AtualizarStatus(documentosFiscais);
                 Log(this, new LogEventArgs("Nota em processamento"));
                 OnRefresh(this, new Modelos.Base.Infraestructure.Events.Args.NotaEletronicaDetalhadaEventArgs(resposta.EnvioXmlClass, resposta, documentosFiscais));
@@ -447,7 +447,7 @@ namespace GENOMA.BLL.NotasFiscais
                 }
                 else
                 {
-                    documentosFiscais.StatusWrapper = StatusNotasFiscais.EMITIR;
+                    documentosFiscais.StatusWrapper = StatusNotasFiscais.NF;
                     bllDocumentosFiscais.RemoverDigestValue(documentosFiscais.idDFiscal);
 
                     OnRefresh(this, new Modelos.Base.Infraestructure.Events.Args.NotaEletronicaDetalhadaEventArgs((envio ?? resposta.EnvioXmlClass), resposta, documentosFiscais));
@@ -500,8 +500,8 @@ namespace GENOMA.BLL.NotasFiscais
             {
                 var isInternet = Auxiliar.Verificar.IsInternet(true);
 
-                if (documentosFiscais.StatusWrapper != StatusNotasFiscais.EMITIR)
-                    documentosFiscais.StatusWrapper = isInternet ? StatusNotasFiscais.Enviado : StatusNotasFiscais.EMITIR;
+                if (documentosFiscais.StatusWrapper != StatusNotasFiscais.NF)
+                    documentosFiscais.StatusWrapper = isInternet ? StatusNotasFiscais.Enviado : StatusNotasFiscais.NF;
 
                 new BLLDocumentosFiscais().AtualizarStatus(documentosFiscais);
 
@@ -514,7 +514,7 @@ namespace GENOMA.BLL.NotasFiscais
                     OnNotify(this, new FalhaComunicacaoWebServiceEventArgs(envioXmlClass, documentosFiscais, msg));
                 }
 
-                if (documentosFiscais.StatusWrapper == StatusNotasFiscais.EMITIR)
+                if (documentosFiscais.StatusWrapper == StatusNotasFiscais.NF)
                     return;
 
                 resposta = await Task.Factory.StartNew(() =>
@@ -572,7 +572,7 @@ namespace GENOMA.BLL.NotasFiscais
                 else
                 {
                     Log(this, new LogEventArgs(resposta.MensagemRetorno));
-                    documentosFiscais.StatusWrapper = StatusNotasFiscais.EMITIR;
+                    documentosFiscais.StatusWrapper = StatusNotasFiscais.NF;
                     new BLLDocumentosFiscais().RemoverDigestValue(documentosFiscais.idDFiscal);
                     OnRefresh(this, new Modelos.Base.Infraestructure.Events.Args.NotaEletronicaDetalhadaEventArgs(resposta.EnvioXmlClass, resposta, documentosFiscais));
                     if (!token.IsCancellationRequested)

@@ -114,7 +114,7 @@ namespace GENOMA.BLL.NotasFiscais.Converters.Classes
                                 nSeqEvento = numeroSequencialEvento.ToString(),
                                 chNFe = documentosFiscais.ChaveNFe,
                                 cOrgao = ((int)EmitentePadrao.codEstado).GetEnumByDescription<envCCe_v1_00.TCOrgaoIBGE>(),
-                                dhEvento = DateTime.Now.ToString(DateTimeExtensions.DateStringType.Utc),
+                                dhEvento = DateTime.Now.ToString(DateTimeExtensions.DateStringType.XmlLongFormat),
                                 ItemElementName = envCCe_v1_00.ItemChoiceType.CNPJ,
                                 Item = LimpaTexto(EmitentePadrao.CNPJ),
                                 verEvento = envCCe_v1_00.TEventoInfEventoVerEvento._100,
@@ -158,7 +158,7 @@ namespace GENOMA.BLL.NotasFiscais.Converters.Classes
                                 nSeqEvento = "1",
                                 chNFe = documentosFiscais.ChaveNFe,
                                 cOrgao = ((int)EmitentePadrao.codEstado).GetEnumByDescription<XmlSources.Classes.NFe.envEventoCancNFe_v1_00.TCOrgaoIBGE>(),
-                                dhEvento = DateTime.Now.ToString(DateTimeExtensions.DateStringType.Utc),
+                                dhEvento = DateTime.Now.ToString(DateTimeExtensions.DateStringType.XmlLongFormat),
                                 ItemElementName = XmlSources.Classes.NFe.envEventoCancNFe_v1_00.ItemChoiceType.CNPJ,
                                 Item = LimpaTexto(EmitentePadrao.CNPJ),
                                 verEvento = XmlSources.Classes.NFe.envEventoCancNFe_v1_00.TEventoInfEventoVerEvento._100,
@@ -250,7 +250,7 @@ namespace GENOMA.BLL.NotasFiscais.Converters.Classes
                         Item = LimpaTexto(EmitentePadrao.CNPJ),
                         ItemElementName = retConsSitNFe_v4_00.ItemChoiceType.CNPJ,
                         chNFe = documentosFiscais.ChaveNFe,
-                        dhEvento = documentosFiscais.DataCancelamento?.ToString(DateTimeExtensions.DateStringType.Utc),
+                        dhEvento = documentosFiscais.DataCancelamento?.ToString(DateTimeExtensions.DateStringType.XmlLongFormat),
                         tpEvento = "110111",
                         nSeqEvento = "1",
                         verEvento = "1.00",
@@ -276,7 +276,7 @@ namespace GENOMA.BLL.NotasFiscais.Converters.Classes
                         tpEvento = "110111",
                         xEvento = "Cancelamento",
                         nSeqEvento = "1",
-                        dhRegEvento = documentosFiscais.DataCancelamento?.ToString(DateTimeExtensions.DateStringType.Utc),
+                        dhRegEvento = documentosFiscais.DataCancelamento?.ToString(DateTimeExtensions.DateStringType.XmlLongFormat),
                         nProt = documentosFiscais.ProtCancelamento
                     }
                 }
@@ -306,7 +306,7 @@ namespace GENOMA.BLL.NotasFiscais.Converters.Classes
             // Homolog selects environment 2; otherwise environment 1 is used.
             procNFe.protNFe.infProt.tpAmb = documentosFiscais.Homolog ? TAmb._2 : TAmb._1;
             procNFe.protNFe.infProt.chNFe = documentosFiscais.ChaveNFe;
-            procNFe.protNFe.infProt.dhRecbto = documentosFiscais.DataAutorizacao.ToString(DateTimeExtensions.DateStringType.Utc);
+            procNFe.protNFe.infProt.dhRecbto = documentosFiscais.DataAutorizacao.ToString(DateTimeExtensions.DateStringType.XmlLongFormat);
             procNFe.protNFe.infProt.nProt = documentosFiscais.ProtAutorizacao;
             // The digest can be read here only because ObterTNFe has already signed the NFe.
             // Decoding fails if DigestValue is not valid Base64.
@@ -384,7 +384,7 @@ namespace GENOMA.BLL.NotasFiscais.Converters.Classes
             // Model "65" uses the NFC-e configuration; every other model uses the emitter's NF-e
             // configuration. This choice drives vProc, tpImp, tpAmb and the recipient name used in
             // homologation.
-            var conf = documentosFiscais.Modelo == "65" ? new[] { Config.nfceConfig }.First() : new[] { empPadrao.nfeConfig }.First();
+            var conf = documentosFiscais.Modelo == "65" ? new INFConfig[] { Config.nfceConfig }.First() : new[] { empPadrao.nfeConfig }.First();
 
             var resolver = new NFeResolver<TipoXml>();
             var nfe = resolver.Resolve<ITNFe>();
@@ -400,10 +400,10 @@ namespace GENOMA.BLL.NotasFiscais.Converters.Classes
             // non-numeric series throws here.
             nfe.infNFe.ide.serie = int.Parse(documentosFiscais.Serie).ToString();
             nfe.infNFe.ide.nNF = documentosFiscais.Numero.ToString();
-            nfe.infNFe.ide.dhEmi = documentosFiscais.Emissao.ToString(DateTimeExtensions.DateStringType.Utc);
+            nfe.infNFe.ide.dhEmi = documentosFiscais.Emissao.ToString(DateTimeExtensions.DateStringType.XmlLongFormat);
             // Model 65 leaves out the exit date and time.
             if (nfe.infNFe.ide.mod != TMod._65)
-                nfe.infNFe.ide.dhSaiEnt = documentosFiscais.DHSaida.ToString(DateTimeExtensions.DateStringType.Utc);
+                nfe.infNFe.ide.dhSaiEnt = documentosFiscais.DHSaida.ToString(DateTimeExtensions.DateStringType.XmlLongFormat);
             nfe.infNFe.ide.tpNF = documentosFiscais.TipoOperacao.ToString().GetEnumByDescription<TNFeInfNFeIdeTpNF>();
             nfe.infNFe.ide.idDest = documentosFiscais.idDest.ToString().GetEnumByDescription<TNFeInfNFeIdeIdDest>();
             nfe.infNFe.ide.cMunFG = empPadrao.CodCidade.ToString();
@@ -425,13 +425,13 @@ namespace GENOMA.BLL.NotasFiscais.Converters.Classes
                                       ? documentosFiscais.DFiscalRefNF.Select(itemRef =>
                                                                               {
                                                                                   var nfeRef = resolver.Resolve<ITNFeInfNFeIdeNFref>();
-                                                                                  nfeRef.ItemElementName = itemRef.TipoDoc == TipoDFiscalRefNF.NF ? ItemChoiceType1.RefNF
+                                                                                  nfeRef.ItemElementName = itemRef.TipoDoc == TipoDFiscalRefNF.NF1 ? ItemChoiceType1.RefNF
                                                                                                                : (itemRef.TipoDoc == TipoDFiscalRefNF.NFP) ? ItemChoiceType1.NFP
                                                                                                                : ItemChoiceType1.RefNFe;
                                                                                   // An NFe reference carries only the key string. NF
                                                                                   // and NFP references get objects filled in below.
                                                                                   // Any other type leaves Item null.
-                                                                                  object item = itemRef.TipoDoc == TipoDFiscalRefNF.NF ? (object)resolver.Resolve<ITNFeInfNFeIdeNFrefRefNF>() :
+                                                                                  object item = itemRef.TipoDoc == TipoDFiscalRefNF.NF1 ? (object)resolver.Resolve<ITNFeInfNFeIdeNFrefRefNF>() :
                                                                                                 (itemRef.TipoDoc == TipoDFiscalRefNF.NFP) ? (object)resolver.Resolve<ITNFeInfNFeIdeNFrefRefNFP>() :
                                                                                                 (itemRef.TipoDoc == TipoDFiscalRefNF.NFE) ? itemRef.ChaveNFe : null;
                                                                                   nfeRef.Item = item;
@@ -855,7 +855,7 @@ namespace GENOMA.BLL.NotasFiscais.Converters.Classes
                 else
                 {
                     ((IXmlClass)nfe).SetCertificado(certificado);
-                    var qrCode = ExtinfNFeSupl.ObterUrlQrCode(documentosFiscais, versaoQrCode, ((IEnvioXmlClass)nfe).DigestValue, documentosFiscais.Emissao.ToString(DateTimeExtensions.DateStringType.Utc));
+                    var qrCode = ExtinfNFeSupl.ObterUrlQrCode(documentosFiscais, versaoQrCode, ((IEnvioXmlClass)nfe).DigestValue, documentosFiscais.Emissao.ToString(DateTimeExtensions.DateStringType.XmlLongFormat));
                     nfe.infNFeSupl.qrCode = $"<![CDATA[{qrCode}]]>";
                     // The new QR code is written back to the document, so later calls reuse it.
                     documentosFiscais.QRCode = qrCode;

@@ -2,7 +2,6 @@ using GENOMA.BLL.NotasFiscais.Converters.Interfaces;
 using System;
 using System.ComponentModel.DataAnnotations;
 using GENOMA.Modelos;
-using XmlSources.Classes.NFSe.FakeXml;
 using XmlSources.Classes.Bases;
 using XmlSources.Classes.Bases.Interfaces;
 
