@@ -1,4 +1,3 @@
-using GENOMA.BLL.NotasFiscais.BLLDocsFis;
 using GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Dsf;
 using GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.AguaClara;
 using GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.Chapadao;
@@ -14,7 +13,6 @@ using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Events.Args;
 using GENOMA.Modelos.Base.Infraestructure.Events.Handler;
 using GENOMA.Modelos.Base.Infraestructure.Exception;
-using GENOMA.Modelos.Config;
 using static GENOMA.Modelos.Enums;
 using static GENOMA.Modelos.Util;
 using System;
@@ -25,8 +23,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using XmlSources.Classes.Bases;
 using XmlSources.Classes.Bases.Interfaces;
-using XmlSources.Classes.Bases.NFSe.Cancelamento;
-using XmlSources.Classes.Bases.NFSe.Emissao;
 
 namespace GENOMA.BLL.NotasFiscais
 {
@@ -98,6 +94,8 @@ namespace GENOMA.BLL.NotasFiscais
             BLLNfse.certificado = certificado;
             if (!ExisteImplementacaoParaMunicipio(codigoCidade))
                 throw new ApplicationException(MENSAGEM_CIDADE_NAO_CONFIGURADA_PARA_NFSE);
+            if (dicWebService.TryGetValue(codigoCidade, out var criarWebService))
+                webService = criarWebService(Config.nfseConfig.Homologacao);
         }
         private static IBLLWebService Ws_CampoGrandeDSF(bool homologacao)
         {
@@ -422,7 +420,7 @@ namespace GENOMA.BLL.NotasFiscais
                 {
                     try
                     {
-                        documentosFiscais.StatusWrapper = StatusNotasFiscais.ENVIADA_COM_ERRO;
+                        documentosFiscais.StatusWrapper = StatusNotasFiscais.Rejeitado;
 
                         // When the service returned no invoice the number falls back to 0 and the
                         // key fields to null.
@@ -488,7 +486,7 @@ namespace GENOMA.BLL.NotasFiscais
             SerieDoRPS = webService.SerieDoRPS(documentosFiscais),
             TipoDoRPS = webService.TipoDoRPS(documentosFiscais),
             TipoISS = EmitentePadrao.Simples ? "Sobre Faturamento" : 
-                (Config.nfseConfig.RegimeTributarioEspecialWrapper == RegimeEspecialTributacao.MICROEMPREENDEDOR_INDIVIDUAL ? "DAS-MEI" : "Sobre Valor da NFSe")
+                (Config.nfseConfig.RegimeTributarioEspecialWrapper == RegimeEspecialTributacao.Mei ? "DAS-MEI" : "Sobre Valor da NFSe")
         };
 
         /// <summary>

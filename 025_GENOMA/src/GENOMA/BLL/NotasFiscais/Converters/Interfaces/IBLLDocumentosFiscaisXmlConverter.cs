@@ -38,5 +38,10 @@ namespace GENOMA.BLL.NotasFiscais.Converters.Interfaces
         /// </summary>
         RetornoComNotaXmlClass MontarRespostaConsultarNota(object classRetornoXml);
         #endregion
+
+        #region Xml do documento
+        IXmlClass ObterXmlDoDocumentoFiscal(DocumentosFiscais documentosFiscais);
+        IXmlClass ObterXmlCancelamentoDoDocumentoFiscal(DocumentosFiscais documentosFiscais);
+        #endregion
     }
 }

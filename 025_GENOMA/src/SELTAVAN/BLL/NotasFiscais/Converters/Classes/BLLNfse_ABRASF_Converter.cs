@@ -10,7 +10,6 @@ namespace GENOMA.BLL.NotasFiscais.Converters.Classes
     using Converter = global::Auxiliar.Converter;
     using XmlSources.Classes.Bases.Interfaces;
     using XmlSources.Classes.Bases;
-    using Bases;
     using Interfaces;
 
     public class BLLNfse_ABRASF_Converter : IBLLDocumentosFiscaisXmlConverter

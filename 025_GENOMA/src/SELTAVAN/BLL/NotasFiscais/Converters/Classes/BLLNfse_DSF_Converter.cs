@@ -2,7 +2,6 @@ using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using GENOMA.Modelos.Nfse;
 using static GENOMA.Modelos.Util;
-using LeitorTintometrico.BLL;
 using System;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
@@ -113,7 +112,7 @@ namespace GENOMA.BLL.NotasFiscais.Converters.Classes
 			documentosFiscais.idNFSe = (new BLLNFSeConfig().Exibir(EmitentePadrao.idEmitente).RPS_Lote + 1).ToString();
 			// The service values are rounded before they are copied, so the withholding values and
 			// rates below use the rounded figures.
-			Servico servico = (Servico)BLLDocumentosFiscais.Servico(documentosFiscais).Round();
+			Servico servico = (Servico)BLLDocumentosFiscais.Servico(documentosFiscais).Round(2);
 			XmlSources.Classes.NFSe.DSF.V1_00.EnvioLoteRPS.ReqEnvioLoteRPS reqEnvioLoteRPS;
 			string DDDTomador;
 			string telefoneTomador;

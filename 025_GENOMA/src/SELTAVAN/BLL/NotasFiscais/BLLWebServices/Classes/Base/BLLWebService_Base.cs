@@ -122,6 +122,10 @@ namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Base
             return retorno;
         }
 
+        public IXmlClass ObterXmlDoDocumentoFiscal(DocumentosFiscais documentosFiscais) => Converter.ObterXmlDoDocumentoFiscal(documentosFiscais);
+
+        public IXmlClass ObterXmlCancelamentoDoDocumentoFiscal(DocumentosFiscais documentosFiscais) => Converter.ObterXmlCancelamentoDoDocumentoFiscal(documentosFiscais);
+
         protected void AoEntrarEmProcessamentoInvoke(NotaEletronicaDetalhadaEventArgs e)
         {
             AoEntrarEmProcessamento(this,e);

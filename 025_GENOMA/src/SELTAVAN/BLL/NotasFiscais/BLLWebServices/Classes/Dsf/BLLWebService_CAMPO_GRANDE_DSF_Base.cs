@@ -1,5 +1,4 @@
 using GENOMA.BLL.NotasFiscais.Converters.Interfaces;
-using GENOMA.BLL.NotasFiscais.Converters.Classes.Dsf.Layouts;
 using System.Security.Cryptography.X509Certificates;
 using System.Drawing;
 using GENOMA.BLL.NotasFiscais.BLLWebServices.Interfaces;

@@ -3,8 +3,6 @@ using WebServices;
 using System.Security.Cryptography.X509Certificates;
 using GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Dsf;
 using GENOMA.BLL.NotasFiscais.Converters.Interfaces;
-using GENOMA.BLL.NotasFiscais.Converters.Classes.Dsf.Layouts;
-using GENOMA.BLL.NotasFiscais.Converters.Classes.Enums;
 using GENOMA.BLL.NotasFiscais.BLLWebServices.Interfaces;
 using GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Base;
 

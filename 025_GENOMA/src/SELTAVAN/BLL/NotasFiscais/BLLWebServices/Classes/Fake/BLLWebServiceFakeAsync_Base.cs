@@ -1,4 +1,3 @@
-using GENOMA.BLL.NotasFiscais.Interfaces;
 using GENOMA.Modelos;
 using static GENOMA.Modelos.Enums;
 using System.Net;
@@ -6,9 +5,7 @@ using System.Security.Cryptography.X509Certificates;
 using WebServices.Interfaces;
 using System.Threading;
 using GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Base;
-using XmlSources.Classes.NFSe.Municipio;
 using XmlSources.Classes.Bases;
-using XmlSources.Classes.Interfaces;
 using System;
 using GENOMA.Modelos.Base.Infraestructure.Exception;
 using GENOMA.Modelos.Base.Infraestructure.Events.Args;
@@ -79,7 +76,7 @@ namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fake
             }
             // The status and codes are set before the event and the save, so both see the
             // processing state.
-            documentosFiscais.StatusWrapper = StatusNotasFiscais.Processamento;
+            documentosFiscais.StatusWrapper = StatusNotasFiscais.EmProcessamento;
             documentosFiscais.CodVerificacao = retorno.NotaUnica?.CodigoVerificacao;
             documentosFiscais.ChaveNFe = retorno.NotaUnica?.ChaveNFSe;
 

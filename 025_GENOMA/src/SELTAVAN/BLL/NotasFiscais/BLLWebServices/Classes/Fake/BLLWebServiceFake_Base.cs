@@ -1,18 +1,13 @@
 using GENOMA.BLL.NotasFiscais.Converters.Interfaces;
 using GENOMA.BLL.NotasFiscais.Converters.Classes;
-using GENOMA.BLL.NotasFiscais.Interfaces;
 using GENOMA.Modelos;
 using static GENOMA.Modelos.Enums;
-using GENOMA.Modelos.Models.Email.Enums;
 using MatrixReporter;
 using System;
 using System.Drawing;
 using System.Security.Cryptography.X509Certificates;
 using WebServices.Interfaces;
-using XmlSources.Classes.NFSe.Defaults;
 using XmlSources.Classes.Bases;
-using XmlSources.Classes.Interfaces;
-using XmlSources.Classes.NFSe.Municipio;
 using GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Base;
 
 namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fake

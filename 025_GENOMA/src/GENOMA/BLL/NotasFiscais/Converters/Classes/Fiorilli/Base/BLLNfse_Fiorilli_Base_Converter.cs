@@ -77,10 +77,11 @@ namespace GENOMA.BLL.NotasFiscais.Converters.Classes.Fiorilli.Base
 
         protected virtual TResolve Resolve<TResolve>()
         {
-            // Every subclass shares one static dictionary, and the same stored object comes back
-            // on each call for a type; nothing is created here. A type that was never registered
-            // throws KeyNotFoundException.
-            return (TResolve)dicDependencyTypes[typeof(TResolve)];
+            // Every subclass shares one static dictionary; each call builds a new object of the
+            // type registered for TResolve, so two parts of a message (the provider's and the
+            // taker's CpfCnpj) never share one. A type that was never registered throws
+            // KeyNotFoundException.
+            return (TResolve)Activator.CreateInstance(dicDependencyTypes[typeof(TResolve)].GetType());
         }
 
         public virtual EnvioXmlClassNfse MontarEmissao(DocumentosFiscais documentosFiscais)
@@ -220,7 +221,7 @@ namespace GENOMA.BLL.NotasFiscais.Converters.Classes.Fiorilli.Base
 
             gerarNfseEnvio.Rps.InfDeclaracaoPrestacaoServico.Tomador.IdentificacaoTomador.InscricaoMunicipal = insc;
 
-            gerarNfseEnvio.Rps.InfDeclaracaoPrestacaoServico.OptanteSimplesNacional = EmitentePadrao.RegimeTributario != RegimeTributarioPessoaJuridica.MeEpp ? TRUE : FALSE;
+            gerarNfseEnvio.Rps.InfDeclaracaoPrestacaoServico.OptanteSimplesNacional = EmitentePadrao.RegimeTributario != RegimeTributarioPessoaJuridica.SimplesNacional ? TRUE : FALSE;
             gerarNfseEnvio.Rps.InfDeclaracaoPrestacaoServico.RegimeEspecialTributacao = (sbyte)Config.nfseConfig.RegimeTributarioEspecial;
             // The regime element is sent only when the configured value is above zero, so a zero
             // setting omits it entirely.

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using WebServices;
-using WebServices.WS_Fiorilli_Ribas_Homologacao;
 using WebServices.Xml_Sources;
 using XmlSources.Classes.Bases;
-using XmlSources.Classes.Fiorilli.Base;
 using GENOMA.BLL.NotasFiscais.Converters.Classes.Fiorilli.Layouts;
 using System.Security.Cryptography.X509Certificates;
 

@@ -81,7 +81,7 @@ namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Dsf.Base
 
             // Status is saved as awaiting approval before polling, so an interrupted process still
             // leaves the invoice marked as sent.
-            documentosFiscais.StatusWrapper = StatusNotasFiscais.AguardandoAprovacao;
+            documentosFiscais.StatusWrapper = StatusNotasFiscais.EmProcessamento;
             documentosFiscais.CodVerificacao = retornoEnvioRPSClasss.NotaUnica?.CodigoVerificacao;
             documentosFiscais.ChaveNFe = retornoEnvioRPSClasss.NotaUnica?.ChaveNFSe;
             AoEntrarEmProcessamentoInvoke(new NotaEletronicaDetalhadaEventArgs(envio, retornoEnvioRPSClasss, documentosFiscais));

@@ -1,8 +1,6 @@
 using GENOMA.Modelos;
-using GENOMA.BLL.NotasFiscais.BLLWebServices.Async;
 using GENOMA.BLL.NotasFiscais.Converters.Interfaces;
 using GENOMA.BLL.NotasFiscais.Converters.Classes.Fiorilli.Layouts;
-using GENOMA.BLL.NotasFiscais.Converters.Classes.Enums;
 using System.Security.Cryptography.X509Certificates;
 using WebServices.Interfaces;
 using WebServices;

@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Security.Cryptography.X509Certificates;
+using GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.Base;
 
 namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.Ribas
 {

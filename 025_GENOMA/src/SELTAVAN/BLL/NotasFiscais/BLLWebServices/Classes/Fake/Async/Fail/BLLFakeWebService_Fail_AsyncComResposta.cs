@@ -5,10 +5,7 @@ using WebServices.Interfaces;
 using GENOMA.Modelos;
 using XmlSources.Classes.Bases;
 using GENOMA.BLL.NotasFiscais.Converters.Interfaces;
-using GENOMA.BLL.NotasFiscais.BLLWebServices.Async;
 using GENOMA.BLL.NotasFiscais.Converters.Classes.Fiorilli.Layouts;
-using GENOMA.BLL.NotasFiscais.Converters.Classes.Enums;
-using XmlSources.Classes.NFSe.Municipio;
 
 namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fake.Async.Fail
 {

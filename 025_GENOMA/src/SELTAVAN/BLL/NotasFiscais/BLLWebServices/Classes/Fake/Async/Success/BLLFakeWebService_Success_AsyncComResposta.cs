@@ -1,7 +1,4 @@
-using GENOMA.BLL.NotasFiscais.Interfaces;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Database;
-using GENOMA.Modelos.Models.Email.Results;
 using System.Security.Cryptography.X509Certificates;
 using GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Base;
 using WebServices.Interfaces;

@@ -1,0 +1,204 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Security.Cryptography.X509Certificates;
+using System.Security.Cryptography.Xml;
+using System.Text;
+using System.Threading;
+using System.Xml;
+using GENOMA.BLL;
+using GENOMA.BLL.NotasFiscais;
+using GENOMA.BLL.NotasFiscais.Converters.Classes.Fiorilli.Layouts;
+using GENOMA.DAL;
+using GENOMA.Modelos;
+using GENOMA.Modelos.Base.Infraestructure.Events.Args;
+using GENOMA.Tests.DAL;
+using Xunit;
+
+namespace GENOMA.Tests.BLL
+{
+    /// <summary>
+    /// NFS-e de uma ordem de serviço emitida por BLLNfse como a tela de NFS-e faz (nota lida do banco
+    /// com seus itens, EmitirNF, resultado pelos eventos), pelas prefeituras de teste do próprio
+    /// programa (BLLNfse.CODIGO_CIDADE_EX + n).
+    /// </summary>
+    [Collection("DAL")]
+    public class NFSeTests
+    {
+        readonly BaseDAL _base;
+        public NFSeTests(BaseDAL b) { _base = b; }
+
+        /// <summary>Estado do splash com NFS-e ligada, login da prefeitura e o emitente na cidade dada.</summary>
+        void EstadoDoSplash(int codigoCidade)
+        {
+            _base.Executar("UPDATE Emitentes SET idCidade = 20 WHERE idEmitente = 1; UPDATE Cidades SET SIAFI = 7107 WHERE idCidade = 20");
+            Util.Config = new Configuracoes { UsaNFSe = true, nfseConfig = new NFSeConfig { idEmitente = 1, Prefeitura_Login = "PRESTADOR", Prefeitura_Senha = "SENHA" } };
+            Util.UsuarioAtual = new Pessoas { idPessoa = 1, Nome = "OPERADOR" };
+            Util.EmitentePadrao = new Emitentes
+            {
+                idEmitente = 1, CNPJ = "11.222.333/0001-81", RazaoSocial = "EMPRESA TESTE", idEstado = "SP", idCidade = 20, CodCidade = codigoCidade,
+                nfeConfig = new NFeConfig { tpAmb = 2 }
+            };
+        }
+
+        static int servicos;
+
+        /// <summary>Duas ordens de serviço (instalação, 150,00 e 50,00) de um cliente novo, faturadas numa NFS-e.</summary>
+        long NFSeDeDuasOrdens()
+        {
+            var dali = new DALItens();
+            string codigo = "SERV" + (++servicos).ToString("000");
+            Itens item = dali.Incluir(new Itens
+            {
+                Descricao = "INSTALACAO", Tipo = 9, idTabelaA = "0", idTabelaB = "00", Preco = 50m, CFOP_DE = 5933,
+                listaServico = 701, cnaeServico = "4321500", ALIQT_ISS = 2m,
+                ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = codigo, idMedida = "UN", Fator = 1, Venda = true } }
+            });
+            int idCodBarras = dali.ExibirItemCodBarraFator1(item.idItem).idCodBarras;
+            long cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "JOSÉ TOMADOR", CPFCNPJ = "529.982.247-25", Email = "jose@teste.com", xCliente = true }).idPessoa;
+            _base.Executar($"INSERT INTO Enderecos (idPessoa, idEndereco, Tipo, xCobranca, Logradouro, Numero, CEP, idCidade, Bairro, idUF, idPais, NomeCF) VALUES ({cliente}, 1, 'C', 1, 'RUA A', '10', '01001000', 20, 'CENTRO', 'SP', 3001, 'JOSE TOMADOR')");
+            var ordens = new List<Atendimentos>();
+            foreach (decimal valor in new[] { 150m, 50m })
+            {
+                Atendimentos a = new BLLAtendimentos().Incluir(0, 0, "OS", false, null);
+                _base.Executar($"UPDATE Atendimentos SET idPessoa = {cliente}, idEndereco = 1, Total = {valor} WHERE idAtendimento = {a.idAtendimento}");
+                _base.Executar($"INSERT INTO AtendimentosItens (idAtendimento, idAtendimentoItem, idItem, idCodBarras, Descricao, Quantidade, QtdAnterior, ValorUnitario, Tipo, Cancelado, DescontoTotal, AcrescimoTotal) " +
+                               $"VALUES ({a.idAtendimento}, 1, {item.idItem}, {idCodBarras}, 'INSTALACAO', 1, 0, {valor}, 9, 0, 0, 0)");
+                a.idPessoa = cliente;
+                a.idEndereco = 1;
+                a.Total = valor;
+                ordens.Add(a);
+            }
+            return new DALDocumentosFiscais().AtendimentoToDFiscal(ordens, false, "SE", TipoFechamentoItens.Servicos, null).idDFiscal;
+        }
+
+        /// <summary>A nota lida do banco com seus itens, como a tela de NFS-e a envia.</summary>
+        static DocumentosFiscais NotaDaTela(long idDFiscal)
+        {
+            var objDF = new BLLDocumentosFiscais();
+            DocumentosFiscais DF = objDF.Exibir(idDFiscal);
+            DF.Itens = objDF.ExibirItens(DF.idDFiscal);
+            DF.DiscriminacaoServico = "INSTALACAO DE EQUIPAMENTO";
+            return DF;
+        }
+
+        /// <summary>Envia por BLLNfse como a tela e espera o OnRefresh; devolve o OnNotify.</summary>
+        NotaEletronicaDetalhadaEventArgs Emitir(long idDFiscal)
+        {
+            DocumentosFiscais DF = NotaDaTela(idDFiscal);
+            var objNFSe = new BLLNfse(Util.EmitentePadrao.Certificado, (int)Util.EmitentePadrao.CodCidade);
+            Assert.False(objNFSe.TemConfiguracaoPendente());
+            NotaEletronicaDetalhadaEventArgs notificacao = null;
+            var atualizada = new ManualResetEventSlim();
+            objNFSe.OnNotify += (s, e) => notificacao = e;
+            objNFSe.OnRefresh += (s, e) => atualizada.Set();
+            objNFSe.EmitirNF(DF);
+            Assert.True(atualizada.Wait(TimeSpan.FromSeconds(20)), "a tela não recebeu o OnRefresh");
+            return notificacao;
+        }
+
+        /// <summary>
+        /// Prefeitura de teste que autoriza na hora (5) ou recebe o lote e autoriza depois de
+        /// processá-lo (25): a nota volta autorizada com o número e os códigos da prefeitura, e o XML
+        /// da nota fica guardado.
+        /// </summary>
+        [Theory]
+        [InlineData(5)]
+        [InlineData(25)]
+        public void NFSeAutorizadaPelaPrefeituraDeTeste(int prefeituraDeTeste)
+        {
+            using (new EstadoUtil())
+            {
+                EstadoDoSplash(BLLNfse.CODIGO_CIDADE_EX + prefeituraDeTeste);
+                long id = NFSeDeDuasOrdens();
+
+                NotaEletronicaDetalhadaEventArgs e = Emitir(id);
+
+                Assert.True(e.Resposta.Sucesso);
+                var nota = _base.Consultar($"SELECT Status, Numero, CodVerificacao, ChaveNFe FROM DocumentosFiscais WHERE idDFiscal = {id}").Rows[0];
+                Assert.Equal("AU", nota["Status"]);
+                Assert.Equal(e.Resposta.NotaUnica.NumeroNota, Convert.ToInt32(nota["Numero"]));
+                Assert.Equal(e.Resposta.NotaUnica.CodigoVerificacao, nota["CodVerificacao"]);
+                Assert.Equal("FAKE" + nota["CodVerificacao"], nota["ChaveNFe"]);
+                string xml = Encoding.UTF8.GetString((byte[])_base.Escalar($"SELECT ArquivoNFe FROM DocumentosFiscaisArquivos WHERE idDFiscal = {id}"));
+                Assert.Contains("<CpfCnpj>529.982.247-25</CpfCnpj><NomeTomador>JOSE TOMADOR</NomeTomador>", xml);
+                Assert.Contains("<Valor>200.", xml);
+            }
+        }
+
+        /// <summary>
+        /// Prefeitura de teste que recusa: a tela recebe a mensagem da prefeitura e a nota continua
+        /// por enviar, sem número da prefeitura.
+        /// </summary>
+        [Fact]
+        public void NFSeRecusadaPelaPrefeituraDeTeste()
+        {
+            using (new EstadoUtil())
+            {
+                EstadoDoSplash(BLLNfse.CODIGO_CIDADE_EX + 6);
+                long id = NFSeDeDuasOrdens();
+                string antes = (string)_base.Escalar($"SELECT Status FROM DocumentosFiscais WHERE idDFiscal = {id}");
+
+                NotaEletronicaDetalhadaEventArgs e = Emitir(id);
+
+                Assert.False(e.Resposta.Sucesso);
+                Assert.Matches(@"^RPS \d+ recusado pelo web service de teste", e.Mensagem);
+                var nota = _base.Consultar($"SELECT Status, CodVerificacao FROM DocumentosFiscais WHERE idDFiscal = {id}").Rows[0];
+                Assert.Equal(antes, nota["Status"]);
+                Assert.Equal(DBNull.Value, nota["CodVerificacao"]);
+            }
+        }
+
+        /// <summary>
+        /// RPS de uma prefeitura Fiorilli (Ribas do Rio Pardo) feito da nota do banco: o prestador
+        /// com o CNPJ do emitente e o tomador com o CPF do cliente, cada um no seu CpfCnpj, e a
+        /// declaração assinada com o certificado do emitente.
+        /// </summary>
+        [Fact]
+        public void RpsFiorilliComPrestadorETomadorAssinado()
+        {
+            using (new EstadoUtil())
+            {
+                EstadoDoSplash(5007109);
+                Util.EmitentePadrao.InscMunicipal = "12345";
+                long id = NFSeDeDuasOrdens();
+                X509Certificate2 certificado = CertificadoDeTeste();
+
+                var envio = new BLLNfse_Fiorilli_Ribas_Converter(certificado).MontarEmissao(NotaDaTela(id));
+
+                var doc = new XmlDocument { PreserveWhitespace = true };
+                doc.LoadXml(envio.XmlAssinado);
+                var ns = new XmlNamespaceManager(doc.NameTable);
+                ns.AddNamespace("n", "http://www.abrasf.org.br/nfse.xsd");
+                Assert.Equal("11222333000181", doc.SelectSingleNode("//n:Prestador/n:CpfCnpj/n:Cnpj", ns)?.InnerText);
+                Assert.Null(doc.SelectSingleNode("//n:Prestador/n:CpfCnpj/n:Cpf", ns));
+                Assert.Equal("52998224725", doc.SelectSingleNode("//n:Tomador/n:IdentificacaoTomador/n:CpfCnpj/n:Cpf", ns)?.InnerText);
+                Assert.Equal("200.00", doc.SelectSingleNode("//n:Servico/n:Valores/n:ValorServicos", ns)?.InnerText);
+                var assinatura = (XmlElement)doc.GetElementsByTagName("Signature", SignedXml.XmlDsigNamespaceUrl)[0];
+                Assert.Equal("InfDeclaracaoPrestacaoServico", assinatura.PreviousSibling.LocalName);
+                var verificacao = new SignedXml(doc);
+                verificacao.LoadXml(assinatura);
+                Assert.True(verificacao.CheckSignature(certificado, true));
+            }
+        }
+
+        /// <summary>Certificado A1 de teste (autoassinado, feito pelo openssl na pasta temporária).</summary>
+        static X509Certificate2 CertificadoDeTeste()
+        {
+            string pasta = Path.Combine(Path.GetTempPath(), "genoma-nfse-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(pasta);
+            foreach (string argumentos in new[]
+            {
+                "req -x509 -newkey rsa:2048 -nodes -keyout chave.pem -out cert.pem -days 2 -subj /CN=EMPRESA_TESTE:11222333000181",
+                "pkcs12 -export -inkey chave.pem -in cert.pem -out cert.pfx -passout pass:teste -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1"
+            })
+                using (var openssl = Process.Start(new ProcessStartInfo("openssl", argumentos) { WorkingDirectory = pasta, UseShellExecute = false, RedirectStandardError = true }))
+                {
+                    openssl.StandardError.ReadToEnd();
+                    openssl.WaitForExit();
+                }
+            return new X509Certificate2(Path.Combine(pasta, "cert.pfx"), "teste", X509KeyStorageFlags.Exportable);
+        }
+    }
+}
