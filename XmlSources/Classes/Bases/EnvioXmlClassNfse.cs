@@ -1,3 +1,5 @@
+using System.Security.Cryptography.X509Certificates;
+
 namespace XmlSources.Classes.Bases
 {
     /// <summary>
@@ -5,5 +7,11 @@ namespace XmlSources.Classes.Bases
     /// </summary>
     public abstract class EnvioXmlClassNfse : EnvioXmlClassBase
     {
+        /// <summary>
+        /// The RPS number the request carries, where its layout has one.
+        /// </summary>
+        public virtual long NumeroRPS => 0;
+
+        public new EnvioXmlClassNfse SetCertificado(X509Certificate2 certificado) => (EnvioXmlClassNfse)base.SetCertificado(certificado);
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -17,9 +18,15 @@ namespace XmlSources.Classes.Bases
     /// Base of every class generated from a fiscal XML schema (NF-e, NFS-e layouts).
     /// The XML is written by XmlSerializer in the namespace of the root class, without the xsi/xsd
     /// declarations, so a signed part keeps its digest wherever the element is placed.
+    /// NF-e classes carry their signature as a Signature property (filled by SetCertificado);
+    /// NFS-e layouts name in ElementosAssinados the elements XmlAssinado signs.
     /// </summary>
     public abstract class GenericXmlClass : IXmlClass
     {
+        private static readonly ConcurrentDictionary<Type, XmlSerializer> serializadores = new ConcurrentDictionary<Type, XmlSerializer>();
+
+        private static XmlSerializer Serializador(Type tipo) => serializadores.GetOrAdd(tipo, t => new XmlSerializer(t));
+
         /// <summary>XML from which the object was built (BuildThroughXml/BuildThroughFile).</summary>
         [XmlIgnore]
         public string XmlOriginal { get; private set; }
@@ -27,31 +34,55 @@ namespace XmlSources.Classes.Bases
         [XmlIgnore]
         public X509Certificate2 Certificado { get; private set; }
 
+        /// <summary>
+        /// Local names of the elements XmlAssinado signs (by their Id attribute; without one, the
+        /// whole document); each one gets an enveloped XML-DSig signature (RSA-SHA1) as its next
+        /// sibling. None by default.
+        /// </summary>
+        protected virtual string[] ElementosAssinados => new string[0];
+
         [XmlIgnore]
         public string Xml => Serializar(false);
 
         [XmlIgnore]
         public string XmlIdentado => Serializar(true);
 
-        /// <summary>The XML after SetCertificado signed its parts.</summary>
+        /// <summary>The XML with its signatures: the Signature parts SetCertificado filled, and those of ElementosAssinados.</summary>
         [XmlIgnore]
-        public string XmlAssinado => Xml;
+        public string XmlAssinado
+        {
+            get
+            {
+                if (Certificado == null || ElementosAssinados.Length == 0)
+                    return Xml;
+                var doc = new XmlDocument { PreserveWhitespace = true };
+                doc.LoadXml(Xml);
+                foreach (string nome in ElementosAssinados)
+                    foreach (XmlElement elemento in doc.GetElementsByTagName(nome, "*").Cast<XmlElement>().ToList())
+                        elemento.ParentNode.InsertAfter(Assinatura(doc, elemento), elemento);
+                return doc.OuterXml;
+            }
+        }
 
         [XmlIgnore]
         public byte[] ByteXML => Encoding.UTF8.GetBytes(Xml);
 
-        public static T BuildThroughXml<T>(string xml) where T : GenericXmlClass
-            => (T)BuildThroughXml(typeof(T), xml);
+        [XmlIgnore]
+        public byte[] ByteXml => ByteXML;
+
+        public static T BuildThroughXml<T>(string xml)
+            => (T)(object)BuildThroughXml(typeof(T), xml);
 
         public static T BuildThroughFile<T>(string arquivo) where T : GenericXmlClass
             => BuildThroughXml<T>(File.ReadAllText(arquivo));
 
-        private static GenericXmlClass BuildThroughXml(Type tipo, string xml)
+        private static object BuildThroughXml(Type tipo, string xml)
         {
             using (var leitor = new StringReader(xml))
             {
-                var objeto = (GenericXmlClass)new XmlSerializer(tipo).Deserialize(leitor);
-                objeto.XmlOriginal = xml;
+                var objeto = Serializador(tipo).Deserialize(leitor);
+                if (objeto is GenericXmlClass generico)
+                    generico.XmlOriginal = xml;
                 return objeto;
             }
         }
@@ -90,7 +121,7 @@ namespace XmlSources.Classes.Bases
             documento.LoadXml(Xml);
             foreach (var assinatura in documento.GetElementsByTagName("Signature", SignedXml.XmlDsigNamespaceUrl).OfType<XmlNode>().ToList())
                 assinatura.ParentNode.RemoveChild(assinatura);
-            return BuildThroughXml(GetType(), documento.OuterXml);
+            return (IXmlClass)BuildThroughXml(GetType(), documento.OuterXml);
         }
 
         /// <summary>The digest (base64) of a signature, or null while unsigned.</summary>
@@ -101,21 +132,27 @@ namespace XmlSources.Classes.Bases
         {
             var documento = new XmlDocument { PreserveWhitespace = true };
             documento.LoadXml(Xml);
-            var id = documento.DocumentElement.ChildNodes.OfType<XmlElement>().First(e => e.HasAttribute("Id")).GetAttribute("Id");
+            var elemento = documento.DocumentElement.ChildNodes.OfType<XmlElement>().First(e => e.HasAttribute("Id"));
+            using (var leitor = new XmlNodeReader(Assinatura(documento, elemento, SignedXml.XmlDsigC14NTransformUrl)))
+                return (SignatureType)Serializador(typeof(SignatureType)).Deserialize(leitor);
+        }
 
-            var assinador = new SignedXml(documento) { SigningKey = certificado.GetRSAPrivateKey() };
-            assinador.SignedInfo.CanonicalizationMethod = SignedXml.XmlDsigC14NTransformUrl;
+        /// <summary>An enveloped XML-DSig signature (RSA-SHA1) of the element, by its Id (without one, of the whole document).</summary>
+        private XmlNode Assinatura(XmlDocument doc, XmlElement elemento, string canonicalizacao = null)
+        {
+            var assinador = new SignedXml(doc) { SigningKey = Certificado.GetRSAPrivateKey() };
+            if (canonicalizacao != null)
+                assinador.SignedInfo.CanonicalizationMethod = canonicalizacao;
             assinador.SignedInfo.SignatureMethod = SignedXml.XmlDsigRSASHA1Url;
-            var referencia = new Reference("#" + id) { DigestMethod = SignedXml.XmlDsigSHA1Url };
+            string id = elemento.GetAttribute("Id");
+            var referencia = new Reference(id == string.Empty ? string.Empty : "#" + id) { DigestMethod = SignedXml.XmlDsigSHA1Url };
             referencia.AddTransform(new XmlDsigEnvelopedSignatureTransform());
             referencia.AddTransform(new XmlDsigC14NTransform());
             assinador.AddReference(referencia);
             assinador.KeyInfo = new KeyInfo();
-            assinador.KeyInfo.AddClause(new KeyInfoX509Data(certificado));
+            assinador.KeyInfo.AddClause(new KeyInfoX509Data(Certificado));
             assinador.ComputeSignature();
-
-            using (var leitor = new XmlNodeReader(assinador.GetXml()))
-                return (SignatureType)new XmlSerializer(typeof(SignatureType)).Deserialize(leitor);
+            return doc.ImportNode(assinador.GetXml(), true);
         }
 
         private string Serializar(bool identado)
@@ -127,7 +164,7 @@ namespace XmlSources.Classes.Bases
 
             var texto = new StringBuilder();
             using (var escritor = XmlWriter.Create(texto, new XmlWriterSettings { OmitXmlDeclaration = true, Indent = identado, Encoding = Encoding.UTF8 }))
-                new XmlSerializer(tipo).Serialize(escritor, this, namespaces);
+                Serializador(tipo).Serialize(escritor, this, namespaces);
 
             // A value given as CDATA (the NFC-e QR code) is written as CDATA, not escaped.
             return texto.ToString().Replace("&lt;![CDATA[", "<![CDATA[").Replace("]]&gt;", "]]>");

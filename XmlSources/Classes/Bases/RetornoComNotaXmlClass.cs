@@ -1,22 +1,27 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Xml.Serialization;
+using XmlSources.Classes.Bases.Interfaces;
 
 namespace XmlSources.Classes.Bases
 {
     /// <summary>
-    /// An answer that carries the issued note: whether it succeeded, the error code when it did
-    /// not, and whether the note is still being processed or was already cancelled.
+    /// An answer that carries the issued notes (none when the service refused the request; the
+    /// NF-e answers carry the note's protocol instead).
     /// </summary>
     public abstract class RetornoComNotaXmlClass : RetornoXmlClass
     {
         [XmlIgnore]
-        public abstract bool Sucesso { get; }
+        public virtual IEnumerable<INotaXmlClass> NotasFiscais => Enumerable.Empty<INotaXmlClass>();
 
         [XmlIgnore]
-        public abstract string CodigoErro { get; }
+        public INotaXmlClass NotaUnica => NotasFiscais?.FirstOrDefault();
 
+        /// <summary>The service received the request and has not finished it yet.</summary>
         [XmlIgnore]
         public virtual bool NotaEmProcessamento => false;
 
+        /// <summary>The service refused a cancellation because the note is already cancelled.</summary>
         [XmlIgnore]
         public virtual bool NotaJaCancelada => false;
     }

@@ -18,6 +18,6 @@ namespace XmlSources.Classes.NFe
         public override bool Sucesso => StatusSucesso.Contains(Status);
         public override string CodigoErro => Status ?? string.Empty;
         [XmlIgnore]
-        public override string MensagemRetorno { get => base.MensagemRetorno ?? $"{Status} - {Motivo}"; set => base.MensagemRetorno = value; }
+        public override string MensagemRetorno => $"{Status} - {Motivo}";
     }
 }

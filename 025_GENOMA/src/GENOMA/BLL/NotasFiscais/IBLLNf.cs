@@ -5,8 +5,8 @@ using XmlSources.Classes.Bases.Interfaces;
 namespace GENOMA.BLL.NotasFiscais
 {
     /// <summary>
-    /// An electronic invoice issuer (BLLNfe for NF-e/NFC-e, BLLNfse for NFS-e) as the fiscal
-    /// documents and the closing screens call it, chosen by the document's model.
+    /// Issuing of an electronic fiscal document (NF-e/NFC-e by BLLNfe, NFS-e by BLLNfse), as the
+    /// closing and fiscal screens drive it: the result comes through the events.
     /// </summary>
     public interface IBLLNf
     {
@@ -15,6 +15,7 @@ namespace GENOMA.BLL.NotasFiscais
         event NotaEletronicaEventHandler OnRefresh;
 
         void EmitirNF(DocumentosFiscais documentosFiscais);
+        void CancelarProcessamento();
         IXmlClass ObterXmlDoDocumentoFiscal(DocumentosFiscais documentosFiscais);
         IXmlClass ObterXmlCancelamentoDoDocumentoFiscal(DocumentosFiscais documentosFiscais);
     }
