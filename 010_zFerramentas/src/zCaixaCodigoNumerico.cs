@@ -271,7 +271,7 @@ namespace zFerramentas
         protected override void OnGotFocus(EventArgs e)
         {
             base.OnGotFocus(e);
-            if (DisableCaret) { HideCaret(Handle); }
+            if (DisableCaret && Environment.OSVersion.Platform == PlatformID.Win32NT) { HideCaret(Handle); }
         }
         #endregion
     }

@@ -1806,7 +1806,7 @@ tpRest smallint)
 GO
 CREATE TABLE DocumentosFiscaisNatOpe(
 Descricao nvarchar(255),
-Tipo int)
+Tipo char(1))
 GO
 CREATE TABLE DocumentosFiscaisObs(
 idDFiscal bigint,
@@ -2251,7 +2251,7 @@ Tipo nvarchar(10),
 DescFull nvarchar(255),
 Nivel int,
 Codigo nvarchar(255),
-PrevValor decimal(18,4))
+PrevValor decimal(18,4) DEFAULT 0)
 GO
 CREATE TABLE Grupos(
 idEmitente int,
@@ -4273,6 +4273,28 @@ CREATE FUNCTION ItensCloud() RETURNS TABLE AS RETURN (
 SELECT i.idItem, i.SKU, ie.Quantidade - ISNULL(i.QtdAtendimento, 0) QtdDisponivel, i.Descricao, ie.infAdic, ie.Preco, ie.CustoMedio, REPLACE(REPLACE(REPLACE(e.CNPJ, '.', ''), '/', ''), '-', '') EmpresaCnpj
 FROM Itens i JOIN ItensEmitente ie ON ie.idItem = i.idItem JOIN Emitentes e ON e.idEmitente = ie.idEmitente
 WHERE ISNULL(i.Inativo, 0) = 0 AND ISNULL(ie.Inativo, 0) = 0)
+GO
+CREATE TRIGGER TGR_Itens_Cloud ON Itens AFTER INSERT, UPDATE, DELETE AS
+INSERT INTO Produtos (Acao, Sku, Descricao, Quantidade, Preco, Custo, InformacaoAdicional, idItem, EstadoAcompanhamento, DataHoraAlteracao)
+SELECT 'Admin', COALESCE(c.SKU, d.SKU), COALESCE(c.Descricao, d.Descricao), c.QtdDisponivel, c.Preco, c.CustoMedio, c.infAdic, COALESCE(i.idItem, d.idItem),
+CASE WHEN d.idItem IS NULL THEN 2 WHEN i.idItem IS NULL THEN 8 ELSE 4 END, GETDATE()
+FROM inserted i FULL JOIN deleted d ON d.idItem = i.idItem LEFT JOIN ItensCloud() c ON c.idItem = COALESCE(i.idItem, d.idItem)
+GO
+CREATE TRIGGER TGR_ItensEmitente_Cloud ON ItensEmitente AFTER INSERT, UPDATE, DELETE AS
+INSERT INTO Produtos (Acao, Sku, Descricao, Quantidade, Preco, Custo, InformacaoAdicional, idItem, EstadoAcompanhamento, DataHoraAlteracao)
+SELECT 'Admin', c.SKU, c.Descricao, c.QtdDisponivel, c.Preco, c.CustoMedio, c.infAdic, c.idItem, 4, GETDATE() FROM ItensCloud() c WHERE c.idItem IN (SELECT idItem FROM inserted UNION SELECT idItem FROM deleted)
+GO
+CREATE TRIGGER TGR_AtendimentosItens_IU_Cloud ON AtendimentosItens AFTER INSERT, UPDATE AS
+INSERT INTO Produtos (Acao, Sku, Descricao, Quantidade, Preco, Custo, InformacaoAdicional, idItem, EstadoAcompanhamento, DataHoraAlteracao)
+SELECT 'Admin', c.SKU, c.Descricao, c.QtdDisponivel, c.Preco, c.CustoMedio, c.infAdic, c.idItem, 4, GETDATE() FROM ItensCloud() c WHERE c.idItem IN (SELECT idItem FROM inserted)
+GO
+CREATE TRIGGER TGR_AtendimentosItens_D_Cloud ON AtendimentosItens AFTER DELETE AS
+INSERT INTO Produtos (Acao, Sku, Descricao, Quantidade, Preco, Custo, InformacaoAdicional, idItem, EstadoAcompanhamento, DataHoraAlteracao)
+SELECT 'Admin', c.SKU, c.Descricao, c.QtdDisponivel, c.Preco, c.CustoMedio, c.infAdic, c.idItem, 4, GETDATE() FROM ItensCloud() c WHERE c.idItem IN (SELECT idItem FROM deleted)
+GO
+CREATE TRIGGER TGR_Atendimentos_Cloud ON Atendimentos AFTER UPDATE AS
+INSERT INTO Produtos (Acao, Sku, Descricao, Quantidade, Preco, Custo, InformacaoAdicional, idItem, EstadoAcompanhamento, DataHoraAlteracao)
+SELECT 'Admin', c.SKU, c.Descricao, c.QtdDisponivel, c.Preco, c.CustoMedio, c.infAdic, c.idItem, 4, GETDATE() FROM ItensCloud() c WHERE c.idItem IN (SELECT idItem FROM AtendimentosItens WHERE idAtendimento IN (SELECT idAtendimento FROM inserted))
 GO
 CREATE FUNCTION RelatItensTP(@idTabelaPreco int) RETURNS TABLE AS RETURN (
 SELECT i.idItem, cb.idCodBarras, cb.Codigo, i.Descricao, i.Referencia, i.LocalItem, ISNULL(cb.Fator, 1) Fator, ie.Quantidade, ISNULL(i.QtdAtendimento, 0) QtdAtend, ISNULL(i.QtdPendente, 0) QtdPendente,

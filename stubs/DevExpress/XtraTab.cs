@@ -155,7 +155,7 @@ namespace DevExpress.XtraTab
 
         public XtraTabControl()
         {
-            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint, true);
+            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.SupportsTransparentBackColor, true);
             TabPages = new XtraTabPageCollection(this);
             Appearance.Changed += (s, e) => Appearance.AplicarEm(this);
         }

@@ -1,5 +1,5 @@
 // Stand-in for Microsoft SQL Server: CREATE/ALTER/DROP of databases, tables, indexes, views,
-// functions and procedures; EXEC; BACKUP/RESTORE DATABASE as copies of the database file.
+// functions, procedures and triggers (kept, bodies not run; ENABLE/DISABLE TRIGGER); EXEC; BACKUP/RESTORE DATABASE as copies of the database file.
 using Microsoft.Data.Sqlite;
 
 namespace SqlServerStandIn;
@@ -20,6 +20,16 @@ public partial class Motor
         ? Escalar("SELECT nome FROM __tds_objetos WHERE rowid = @i", ("@i", id - 100000))
         : Escalar("SELECT name FROM sqlite_master WHERE rowid = @i", ("@i", id)));
     public long? NumeroErro => _erroCatch?.Numero;
+
+    public bool GatilhoDesativado(long id) => Escalar("SELECT 1 FROM __tds_objetos WHERE rowid = @i AND tipo = 'TRD'", ("@i", id - 100000)) != null;
+
+    /// <summary>ENABLE|DISABLE TRIGGER name ON table: a trigger disabled is kept as type 'TRD' (its body is not run either way).</summary>
+    void AtivarGatilho(List<Tok> c)
+    {
+        int k = 2; string nome = NomeObjeto(c, ref k);
+        if (Escalar("UPDATE __tds_objetos SET tipo = @t WHERE nome = @n AND tipo IN ('TR', 'TRD') RETURNING nome", ("@n", nome), ("@t", c[0].Is("DISABLE") ? "TRD" : "TR")) == null)
+            throw new SqlErro(1088, $"Cannot find the object \"{nome}\" because it does not exist or you do not have permissions.");
+    }
 
     static string NomeObjeto(List<Tok> c, ref int i)
     {

@@ -640,7 +640,7 @@ CREATE TEMP TABLE IF NOT EXISTS sys_indexes (name TEXT COLLATE NOCASE, object_id
 CREATE TEMP TABLE IF NOT EXISTS sys_dm_db_index_physical_stats (object_id int, index_id int, avg_fragmentation_in_percent REAL, page_count bigint, index_type_desc TEXT);
 CREATE TEMP TABLE IF NOT EXISTS sys_triggers (name TEXT COLLATE NOCASE, object_id int, parent_id int, is_disabled bit);
 DELETE FROM temp.sys_triggers;
-INSERT INTO temp.sys_triggers SELECT nome, 100000 + rowid, NULL, 0 FROM __tds_objetos WHERE tipo = 'TR';
+INSERT INTO temp.sys_triggers SELECT nome, 100000 + rowid, NULL, tipo = 'TRD' FROM __tds_objetos WHERE tipo IN ('TR', 'TRD');
 DELETE FROM temp.sys_objects; DELETE FROM temp.sys_tables; DELETE FROM temp.sys_views; DELETE FROM temp.sys_procedures; DELETE FROM temp.sys_sysobjects;
 DELETE FROM temp.sys_columns; DELETE FROM temp.sys_indexes;
 INSERT INTO temp.sys_objects SELECT name, rowid, CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' ELSE 'X' END, CASE type WHEN 'table' THEN 'USER_TABLE' ELSE 'VIEW' END, 1

@@ -132,7 +132,7 @@ public static class Divisor
     static readonly HashSet<string> Inicio = new(StringComparer.OrdinalIgnoreCase) {
         "SELECT", "INSERT", "UPDATE", "DELETE", "CREATE", "ALTER", "DROP", "DECLARE", "SET", "IF", "ELSE", "WHILE",
         "BEGIN", "END", "EXEC", "EXECUTE", "USE", "PRINT", "RETURN", "TRUNCATE", "GRANT", "DENY", "REVOKE", "BACKUP", "RESTORE",
-        "COMMIT", "ROLLBACK", "SAVE", "RAISERROR", "THROW", "WITH", "MERGE", "OPEN", "CLOSE", "FETCH", "DEALLOCATE", "BREAK", "CONTINUE", "GOTO", "DBCC", "CHECKPOINT" };
+        "COMMIT", "ROLLBACK", "SAVE", "RAISERROR", "THROW", "WITH", "MERGE", "OPEN", "CLOSE", "FETCH", "DEALLOCATE", "BREAK", "CONTINUE", "GOTO", "DBCC", "CHECKPOINT", "ENABLE", "DISABLE" };
 
     public static List<List<Tok>> Dividir(List<Tok> toks)
     {

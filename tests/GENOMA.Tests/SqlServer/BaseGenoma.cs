@@ -44,16 +44,17 @@ namespace GENOMA.Tests.SqlServer
             _mensagem = lista.Text;
 
             Util.conexao = Conexao = new Conexoes { Nome = "Testes", Server = servidor.Server, DataBase = Nome, User = servidor.User, Password = servidor.Password };
-            // the issuer the issuer screen would register (its own job, left out here), then read as the splash reads it
-            using (var cn = new SqlConnection(Dados.StringDeConexao))
+            // the issuer as the issuer screen registers it (BLLEmitentes.Incluir seeds its accounts, cost centre,
+            // financial groups and configuration), then read as the splash reads it
+            new GENOMA.BLL.BLLEmitentes().Incluir(new Emitentes
             {
-                cn.Open();
-                new SqlCommand("INSERT INTO Emitentes (idEmitente, RazaoSocial, NomeFantasia, CNPJ, idCidade, RegimeTributario, RegimeTributarioEspecial, RegimeTributarioApuracao) " +
-                               "VALUES (1, 'EMPRESA TESTE LTDA', 'EMPRESA TESTE', '11.222.333/0001-81', 1, '1', 0, 0); " +
-                               "DELETE FROM EmitentePadrao; INSERT INTO EmitentePadrao (idEmitente, Versao) VALUES (1, 600)", cn).ExecuteNonQuery();
-            }
+                RazaoSocial = "EMPRESA TESTE LTDA", NomeFantasia = "EMPRESA TESTE", Apelido = "", Logradouro = "RUA UM", Numero = "1",
+                Complemento = "", Bairro = "CENTRO", idCidade = 1, CEP = "76800000", IE = "", IEIsento = true, InscMunicipal = "",
+                CNPJ = "11.222.333/0001-81", Fone = "6933330000", Fax = "", Celular = "", Email = "", SMTPHost = "", Usuario = "",
+                Senha = "", URL = "", Contato = "", CNAE = "", NomeCertificado = "", RegimeTributario = Enums.RegimeTributarioPessoaJuridica.SimplesNacional
+            });
             Util.EmitentePadrao = new DALEmitentes().EmitentePadrao();
-            Util.Config = new Configuracoes();
+            Util.Config = new DALConfiguracoes().Exibir();
             // with no user registered the main window works as Util.UsuarioSuporte (id -100); built here as
             // Modelos does not embed its photo resource yet
             Util.UsuarioAtual = new Pessoas { idPessoa = -100, Nome = "SUPORTE GENOMA", Pessoa = "F" };

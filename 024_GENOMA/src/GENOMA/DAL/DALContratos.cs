@@ -265,7 +265,7 @@ namespace GENOMA.DAL
             string sql = "";
             if (linhaSelecione) sql += "SELECT NULL AS idObjeto, '(Selecione)' AS Descricao, NULL AS idItem, NULL AS Recorrente, NULL AS idGFinanceiro, NULL AS GFinanceiro, 0 AS Ordem UNION ALL ";
             if (linhaTodos) sql += "SELECT 0, '(Todos)', NULL, NULL, NULL, NULL, 1 UNION ALL ";
-            sql += "SELECT o.idObjeto, o.Descricao, o.idItem, o.Recorrente, o.idGFinanceiro, g.DescFull, 2 FROM ContratosObjetos o LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = o.idGFinanceiro " +
+            sql += "SELECT o.idObjeto, o.Descricao AS Descricao, o.idItem, o.Recorrente, o.idGFinanceiro, g.DescFull, 2 AS Ordem FROM ContratosObjetos o LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = o.idGFinanceiro " +
                    (soRecorrentes ? "WHERE o.Recorrente = 1 " : string.Empty) + "ORDER BY Ordem, Descricao";
             return Consultar(sql);
         }

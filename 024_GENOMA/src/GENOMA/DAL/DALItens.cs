@@ -977,9 +977,9 @@ namespace GENOMA.DAL
                 P("@idEmitente", idEmitentePadrao));
 
         public DataTable ListaAlteracoes(DateTime dataini, DateTime datafim, string filtro)
-            => Consultar("SELECT i.idItem, i.Descricao, i.Referencia, i.Cadastro, i.Atualizacao, ie.Preco, ie.Custo, ie.CustoMedio, ie.Quantidade FROM Itens i " +
-                         "LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente " +
-                         $"WHERE i.Atualizacao BETWEEN @ini AND @fim{Filtro(filtro)} ORDER BY i.Atualizacao DESC",
+            => Consultar("SELECT * FROM (SELECT i.idItem, i.Descricao, i.Referencia, i.Cadastro, i.Atualizacao, i.Tipo, i.idGenero, i.Inativo, g.Codigo, ie.Preco, ie.Custo, ie.CustoMedio, ie.Quantidade FROM Itens i " +
+                         "LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente LEFT JOIN GruposH g ON g.idGrupo = i.idGrupo) x " +
+                         $"WHERE Atualizacao BETWEEN @ini AND @fim{Filtro(filtro)} ORDER BY Atualizacao DESC",
                 P("@idEmitente", idEmitentePadrao), P("@ini", dataini.Date), P("@fim", datafim.Date.AddDays(1).AddSeconds(-1)));
 
         /// <summary>
