@@ -5,6 +5,7 @@ using GENOMA.Modelos;
 using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using System;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using zFerramentas;
@@ -195,20 +196,18 @@ namespace GENOMA.UserInterface
             }
         }
         /// <summary>
-        /// Both combos are bound to the same list, so the dotted member paths make cboUF and
-        /// cboCidade master and detail: the city list follows the state selected in cboUF. When
-        /// exterior is true nothing is preselected here, and the caller picks state and city.
+        /// cboUF and cboCidade are master and detail: cboUF lists the states and the city list
+        /// follows the state selected in cboUF (the "ExC" relation, in cboUF_SelectedValueChanged).
+        /// When exterior is true nothing is preselected here, and the caller picks state and city.
         /// </summary>
         void carregarUFeCidade(bool exterior)
         {
             var paises = new BLL.BLLPaises().Enderecamento(exterior);
-            cboUF.DataSource = paises;
-            cboCidade.DataSource = paises;
-
-            cboUF.DisplayMember = "Estados.idEstado";
-            cboUF.ValueMember = "Estados.idEstado";
-            cboCidade.DisplayMember = "Estados.ExC.Descricao";
-            cboCidade.ValueMember = "Estados.ExC.idCidade";
+            cboUF.DisplayMember = "idEstado";
+            cboUF.ValueMember = "idEstado";
+            cboCidade.DisplayMember = "Descricao";
+            cboCidade.ValueMember = "idCidade";
+            cboUF.DataSource = paises.Tables["Estados"];
 
             if (!exterior)
             {
@@ -359,7 +358,7 @@ namespace GENOMA.UserInterface
 
                     if (CEP.Count > 0)
                     {
-                        frmListaCEP frm = new frmListaCEP(CEP);
+                        frmListaCEP frm = new frmListaCEP(CEP.Select(c => new dCEP { CEP = c.cep, Logradouro = c.logradouro, Bairro = c.bairro, Cidade = c.Cidade, UF = c.uf }).ToArray());
                         frm.ShowInTaskbar = false;
                         frm.ShowDialog();
 
@@ -590,10 +589,12 @@ namespace GENOMA.UserInterface
 
         /// <summary>
         /// The display and value members of cboUF are both idEstado, so Text and SelectedValue hold
-        /// the same code.
+        /// the same code. The city list is the selected state's cities.
         /// </summary>
         private void cboUF_SelectedValueChanged(object sender, EventArgs e)
         {
+            if (cboUF.SelectedItem is System.Data.DataRowView uf)
+                cboCidade.DataSource = uf.CreateChildView("ExC");
             txtIERural.UF = cboUF.Text;
         }
 

@@ -340,7 +340,7 @@ namespace GENOMA.UserInterface
             gpImagem.BeginInit();
             gpImagem.SuspendLayout();
             panel4.SuspendLayout();
-            pcImagem.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)pcImagem).BeginInit();
             tpComplementos.SuspendLayout();
             tabComplementares.BeginInit();
             tabComplementares.SuspendLayout();
@@ -384,7 +384,7 @@ namespace GENOMA.UserInterface
             pnCabecalho.SuspendLayout();
             pnCadastro.SuspendLayout();
             pnAtualizacao.SuspendLayout();
-            eProvider.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)eProvider).BeginInit();
             SuspendLayout();
             // 
             // panelControl1

@@ -3163,8 +3163,8 @@ LocalTrabalho nvarchar(255),
 Endereco nvarchar(255),
 Telefones nvarchar(255),
 Profissao nvarchar(255),
-RendaMensal nvarchar(255),
-Admissao nvarchar(255))
+RendaMensal decimal(18,4) DEFAULT 0,
+Admissao datetime)
 GO
 CREATE TABLE PessoasContas(
 idPessoa bigint,
@@ -3186,7 +3186,7 @@ GO
 CREATE TABLE PessoasReferencias(
 idPessoa bigint,
 idReferencia int,
-Tipo int,
+Tipo nvarchar(10),
 Nome nvarchar(255),
 Endereco nvarchar(255),
 Telefones nvarchar(255),
@@ -3223,7 +3223,7 @@ CPF nvarchar(255),
 Nascimento datetime,
 Telefones nvarchar(255),
 Percentual decimal(18,4),
-Adm nvarchar(255))
+Adm bit DEFAULT 0)
 GO
 CREATE TABLE PIX(
 idPIX int IDENTITY(1,1) PRIMARY KEY,
@@ -4621,10 +4621,18 @@ SELECT ir.ChaveNFe Chave, ir.Cadastro, ir.Tipo, ir.QtdeComercial Quantidade, ir.
 FROM ItensRetirados ir WHERE ir.idPessoa = @idPessoa AND ir.idItem = @idItem AND ISNULL(ir.Cancelado, 0) = 0 AND CAST(ir.Cadastro AS date) BETWEEN @dataIni AND @dataFim)
 GO
 CREATE FUNCTION RelatPessoasCurvaABC(@dataIni datetime, @dataFim datetime, @tipo varchar(10), @pessoa varchar(10)) RETURNS TABLE AS RETURN (
-SELECT ir.idPessoa, ir.nomeDestinatario Nome, ir.CPFCNPJ, SUM(ir.TotalFinal) Total, SUM(ir.QtdeComercial) Quantidade,
-CAST(SUM(ir.TotalFinal) * 100 / NULLIF((SELECT SUM(x.TotalFinal) FROM ItensRetirados x WHERE ISNULL(x.Cancelado, 0) = 0 AND CAST(x.Cadastro AS date) BETWEEN @dataIni AND @dataFim), 0) AS decimal(18,4)) Percentual
-FROM ItensRetirados ir WHERE ISNULL(ir.Cancelado, 0) = 0 AND CAST(ir.Cadastro AS date) BETWEEN @dataIni AND @dataFim AND (ISNULL(@tipo, '') = '' OR ir.tipoItem = @tipo)
-GROUP BY ir.idPessoa, ir.nomeDestinatario, ir.CPFCNPJ)
+SELECT x.Numero, x.idPessoa, CASE WHEN x.PA - x.P < 0.8 THEN 'A' WHEN x.PA - x.P < 0.95 THEN 'B' ELSE 'C' END Curva, x.Nome, x.CPFCNPJ, x.Quantidade, x.Valor, x.ValorMedio,
+x.Custo, x.CustoMedio, x.MC, x.MCA, x.P, x.PA FROM (
+SELECT ROW_NUMBER() OVER(ORDER BY v.Valor DESC, v.idPessoa) Numero, v.idPessoa, v.Nome, v.CPFCNPJ, v.Quantidade, v.Valor, v.ValorMedio, v.Custo, v.CustoMedio, v.MC,
+SUM(v.MC) OVER(ORDER BY v.Valor DESC, v.idPessoa ROWS UNBOUNDED PRECEDING) MCA, v.Valor / NULLIF(SUM(v.Valor) OVER(), 0) P,
+SUM(v.Valor) OVER(ORDER BY v.Valor DESC, v.idPessoa ROWS UNBOUNDED PRECEDING) / NULLIF(SUM(v.Valor) OVER(), 0) PA FROM (
+SELECT ir.idPessoa, MAX(ir.nomeDestinatario) Nome, MAX(ir.CPFCNPJ) CPFCNPJ, SUM(ir.QtdeComercial) Quantidade, SUM(ir.TotalFinal) Valor,
+SUM(ir.TotalFinal) / NULLIF(COUNT(DISTINCT ir.idDFiscal), 0) ValorMedio, SUM(ir.custoTotal) Custo, SUM(ir.custoMedioTotal) CustoMedio, SUM(ir.TotalFinal) - SUM(ir.custoMedioTotal) MC
+FROM ItensRetirados ir JOIN Pessoas p ON p.idPessoa = ir.idPessoa
+WHERE ISNULL(ir.Cancelado, 0) = 0 AND CAST(ir.Cadastro AS date) BETWEEN @dataIni AND @dataFim AND (ISNULL(@pessoa, '') = '' OR p.Pessoa = @pessoa)
+AND (ISNULL(@tipo, '') = '' OR (@tipo = 'CLIE' AND p.xCliente = 1) OR (@tipo = 'FORN' AND p.xFornecedor = 1) OR (@tipo = 'FUNC' AND p.xFuncionario = 1)
+OR (@tipo = 'COLA' AND p.xColaborador = 1) OR (@tipo = 'TRAN' AND p.xTransportador = 1) OR (@tipo = 'CONT' AND p.xContador = 1) OR (@tipo = 'COND' AND p.xCondutor = 1))
+GROUP BY ir.idPessoa) v) x)
 GO
 CREATE FUNCTION RelatRecebPorAtend(@idAtendente bigint, @dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
 SELECT pa.Nome Vendedor, t.idTitulo, t.idPessoa, p.Nome, t.Documento, t.Vencimento, t.DataBaixa, t.TotalPago Valor

@@ -24,8 +24,9 @@ namespace GENOMA.DAL
         private static SqlParameter P(string nome, object valor) => ComandosSql.P(nome, valor);
 
         private const string SqlEndereco =
-            "SELECT e.*, c.Descricao AS NomeCidade, c.idEstado AS UFCidade, c.codCidade AS codCidadeIBGE, c.SIAFI, uf.codEstado, pa.Descricao AS NomePais, pa.codPais AS codPaisBacen " +
+            "SELECT e.*, c.Descricao AS NomeCidade, c.idEstado AS UFCidade, c.codCidade AS codCidadeIBGE, c.SIAFI, uf.codEstado, pa.Descricao AS NomePais, pa.codPais AS codPaisBacen, r.Descricao AS DescricaoRegiao " +
             "FROM Enderecos e " +
+            "LEFT JOIN Regioes r ON r.idRegiao = e.idRegiao " +
             "LEFT JOIN Cidades c ON c.idCidade = e.idCidade " +
             "LEFT JOIN Estados uf ON uf.idEstado = COALESCE(c.idEstado, e.idUF) " +
             "LEFT JOIN Paises pa ON pa.idPais = e.idPais ";
@@ -34,6 +35,7 @@ namespace GENOMA.DAL
         {
             Enderecos e = ComandosSql.Preencher<Enderecos>(dr);
             e.Cobranca = dr["xCobranca"] != DBNull.Value && Convert.ToBoolean(dr["xCobranca"]);
+            e.Regiao = new Regioes { idRegiao = e.idRegiao, Descricao = dr["DescricaoRegiao"].ToString() };
             if (dr["NomeCidade"] != DBNull.Value) e.Cidade = dr["NomeCidade"].ToString();
             if (dr["UFCidade"] != DBNull.Value) e.idUF = e.Estado = dr["UFCidade"].ToString();
             if (dr["codEstado"] != DBNull.Value) e.CodUF = Convert.ToInt32(dr["codEstado"]);
@@ -99,7 +101,8 @@ namespace GENOMA.DAL
             cmd.Parameters.AddWithValue("@TipoRural", (object)e.TipoRural ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@NomeRural", (object)e.NomeRural ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@IE", (object)e.IE ?? DBNull.Value);
-            cmd.Parameters.AddWithValue("@NomeCF", (object)e.NomeCF ?? DBNull.Value);
+            // A blank name means the person's own name (the lists read COALESCE(NomeCF, Nome)).
+            cmd.Parameters.AddWithValue("@NomeCF", string.IsNullOrWhiteSpace(e.NomeCF) ? DBNull.Value : (object)e.NomeCF);
             cmd.Parameters.AddWithValue("@Inativo", e.Inativo);
         }
 

@@ -1,0 +1,129 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GENOMA.BLL;
+using GENOMA.Modelos;
+using GENOMA.Tests.SqlServer;
+using GENOMA.UserInterface;
+using Xunit;
+using static GENOMA.Modelos.Enums;
+
+namespace GENOMA.Tests.UserInterface
+{
+    /// <summary>
+    /// J9/J78, J10, J3 through the calls frmPessoas and its siblings make, on a database made by the
+    /// program's create job with the splash state (configuration that requires complete data).
+    /// </summary>
+    [Collection(nameof(BaseGenoma))]
+    public class PessoasTests
+    {
+        readonly BaseGenoma b;
+        public PessoasTests(BaseGenoma b) => this.b = b;
+
+        static T Campo<T>(object o, string nome) =>
+            (T)o.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
+
+        /// <summary>The first address of a new person as typed in the ControleEndereco frmPessoas shows.</summary>
+        static Enderecos Endereco(string logradouro)
+        {
+            using (var controle = new ControleEndereco())
+            {
+                Campo<TextBox>(controle, "txtCEP").Text = "01310100";
+                Campo<TextBox>(controle, "txtLogradouro").Text = logradouro;
+                Campo<TextBox>(controle, "txtNumero").Text = "1000";
+                Campo<TextBox>(controle, "txtBairro").Text = "BELA VISTA";
+                return controle.Endereco;
+            }
+        }
+
+        static Pessoas NovaPessoa(string nome, string cpf) => new BLLPessoas().Incluir(new Pessoas
+        {
+            idEmitente = 1, idAuxiliar = -1, Pessoa = "F", Nome = nome, CPFCNPJ = cpf, xCliente = true, EnderecoCobranca = Endereco("AVENIDA PAULISTA")
+        });
+
+        [Fact]
+        public void PessoaComEnderecoEReferencia_EncontradaNaLocalizacaoENoRelatorio()
+        {
+            var bll = new BLLPessoas();
+            var maria = NovaPessoa("MARIA DA SILVA TESTE", "529.982.247-25");
+            Assert.True(maria.idPessoa > 0);
+
+            var referencia = new controleRefPessoal();
+            Campo<TextBox>(referencia, "txtNome").Text = "JOAO REFERENCIA";
+            Campo<TextBox>(referencia, "txtNomeEmpresa").Text = "PADARIA CENTRAL";
+            Assert.True(referencia.Gravar(maria.idPessoa));
+
+            // frmPessoasLocalizar's list (the name comes from the address unless one was typed there)
+            var achada = bll.LocalizarPessoa(string.Empty, TipoPessoa.Todos, true).Single(x => x.idPessoa == maria.idPessoa);
+            Assert.Equal("MARIA DA SILVA TESTE", achada.Nome);
+            // ctrRelatPessoas: the list of clients and the selected person's addresses, with their region
+            Assert.Contains(bll.Relatorio("WHERE xCliente = 1").Rows.Cast<System.Data.DataRow>(), r => Convert.ToInt64(r["idPessoa"]) == maria.idPessoa);
+            var endereco = new BLLEnderecos().ListaEnderecos(maria.idPessoa).Single();
+            Assert.Equal("AVENIDA PAULISTA", endereco.Logradouro);
+            Assert.Equal(Util.EmitentePadrao.idCidade, endereco.idCidade);
+            Assert.NotNull(endereco.Regiao);
+            // frmPessoas shows the references again by type
+            var lida = bll.ExibirPessoasReferencias(maria.idPessoa).Single();
+            Assert.Equal(PessoaTipoRefencia.Pessoal, lida.Tipo);
+            Assert.Equal("PADARIA CENTRAL", lida.NomeEmpresa);
+        }
+
+        [Fact]
+        public void CPFOuCNPJInvalido_Recusado()
+        {
+            var bll = new BLLPessoas();
+            var cpf = Assert.Throws<Exception>(() => NovaPessoa("CPF ERRADO", "123.456.789-00"));
+            Assert.Contains("CPF inválido.", cpf.Message);
+            var cnpj = Assert.Throws<Exception>(() => bll.Incluir(new Pessoas
+            {
+                idEmitente = 1, Pessoa = "J", Nome = "CNPJ ERRADO", CPFCNPJ = "11.222.333/0001-00", IEIsento = true, IndIEDest = 9, xCliente = true, EnderecoCobranca = Endereco("RUA B")
+            }));
+            Assert.Contains("CNPJ inválido", cnpj.Message);
+            Assert.Equal(0, Convert.ToInt32(b.Valor("SELECT COUNT(*) FROM Pessoas WHERE Nome IN ('CPF ERRADO', 'CNPJ ERRADO')")));
+        }
+
+        [Fact]
+        public void PessoaNovaSemEndereco_Recusada()
+        {
+            var erro = Assert.Throws<Exception>(() => new BLLPessoas().Incluir(new Pessoas { idEmitente = 1, Pessoa = "F", Nome = "SEM ENDERECO", CPFCNPJ = "111.444.777-35", xCliente = true }));
+            Assert.Contains("Endereço", erro.Message);
+        }
+
+        [Fact]
+        public void DeParaDePessoas_MoveTitulosParaOutraPessoa()
+        {
+            var antiga = NovaPessoa("CLIENTE DUPLICADO", "390.533.447-05");
+            var nova = NovaPessoa("CLIENTE CORRETO", "111.444.777-35");
+            b.Valor($"INSERT INTO Titulos (idEmitente, idTitulo, idPessoa, RP, Emissao, Documento, Vencimento, Valor, Total, Inativo) VALUES (1, 7770001, {antiga.idPessoa}, 'R', '2030-01-01', 'DUP-1', '2030-02-01', 50, 50, 0)");
+
+            Assert.True(new BLLPessoas().PessoasDePara(antiga.idPessoa, antiga.EnderecoCobranca.idEndereco, nova.idPessoa, nova.EnderecoCobranca.idEndereco));
+
+            Assert.Equal(nova.idPessoa, Convert.ToInt64(b.Valor("SELECT idPessoa FROM Titulos WHERE idTitulo = 7770001")));
+        }
+
+        [Fact]
+        public void PerfilDoUsuario_GravadoELidoComOUsuario()
+        {
+            var bll = new BLLPessoas();
+            b.Valor("INSERT INTO Departamentos (idEmitente, idDepartamento, Descricao) VALUES (1, 10001, 'VENDAS'); INSERT INTO Funcoes (idEmitente, idFuncao, Descricao) VALUES (1, 10001, 'VENDEDOR')");
+            var usuario = bll.Incluir(new Pessoas
+            {
+                idEmitente = 1, idAuxiliar = -1, Pessoa = "F", Nome = "USUARIO PERFIL", CPFCNPJ = "714.602.380-01", EnderecoCobranca = Endereco("RUA C"),
+                xFuncionario = true, idDepartamento = 10001, idFuncao = 10001, xAcesso = true, Login = "USUARIO", idAcessoGrupo = 1
+            });
+            var perfil = bll.Exibir(usuario.idPessoa).Perfil;
+            perfil.MenuEstilo = 1;
+            perfil.ExibirDadosTopo = true;
+            perfil.Email = "usuario@exemplo.com.br";
+            perfil.Senha = "segredo";
+            bll.AlterarPerfil(perfil);
+
+            var lido = bll.Exibir(usuario.idPessoa).Perfil;
+            Assert.Equal(1, lido.MenuEstilo);
+            Assert.True(lido.ExibirDadosTopo);
+            Assert.Equal("usuario@exemplo.com.br", lido.MeuEmail.Remetente);
+            Assert.Equal("segredo", lido.Senha);
+        }
+    }
+}
