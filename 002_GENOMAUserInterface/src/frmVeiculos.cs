@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -140,13 +140,6 @@ namespace GENOMA.UserInterface
             {
                 MessageBox.Show("A placa informada não está no padrão nacional!" + "\nVerifique e tente novamente.", "Placa inválida...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtPlaca.Focus();
-                return;
-            }
-            // The list and the service screen read the vehicle through its model and brand.
-            if (string.IsNullOrWhiteSpace(cboMarca.Text) || string.IsNullOrWhiteSpace(cboModelo.Text))
-            {
-                MessageBox.Show("É necessário informar a marca e o modelo do veículo.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                cboMarca.Focus();
                 return;
             }
             try
