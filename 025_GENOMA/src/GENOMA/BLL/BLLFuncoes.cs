@@ -21,5 +21,10 @@ namespace GENOMA.BLL
         public DataTable Relatorio() => new DALFuncoes().Relatorio();
 
         public Funcoes Exibir(long idFuncao) => new DALFuncoes().Exibir(idFuncao);
+
+        /// <summary>
+        /// The list for a pick box (frmPessoas' employee tab): "(SELECIONE)" with a null id, then the functions.
+        /// </summary>
+        public DataTable ListarFuncoes() => new DALFuncoes().ListarFuncoes();
     }
 }
