@@ -848,13 +848,13 @@ namespace GENOMA.UserInterface
                 switch (cboOrigemValor.SelectedIndex)
                 {
                     case 0:
-                        o = GENOMA.Modelos.OrigemValorInventarioExportacao.PrecoVenda;
-                        break;
-                    case 1:
                         o = GENOMA.Modelos.OrigemValorInventarioExportacao.Custo;
                         break;
+                    case 1:
+                        o = GENOMA.Modelos.OrigemValorInventarioExportacao.CustoMedio;
+                        break;
                     case 2:
-                        o = GENOMA.Modelos.OrigemValorInventarioExportacao.Ultimo;
+                        o = GENOMA.Modelos.OrigemValorInventarioExportacao.PrecoVenda;
                         break;
                 }
 

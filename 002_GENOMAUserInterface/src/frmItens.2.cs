@@ -25,7 +25,7 @@ namespace GENOMA.UserInterface
             List<ItensCodBarras> ItensCodBarras;
 
             // Se for preenchido o NCM, verifica se está de acordo com a tabela NCM
-            if (cboTipo.SelectedIndex != (int)TipoItem.Servico)
+            if (cboTipo.SelectedIndex != TipoServico)
             {
                 // The NCM is checked only for non-service items that have one filled in. When NF-e
                 // is not in use, an unknown NCM is replaced by the generic value instead of
@@ -34,7 +34,7 @@ namespace GENOMA.UserInterface
                 {
                     if (Config.UsaNFe)
                     {
-                        MessageBox.Show($"O {(cboTipo.SelectedIndex != (int)TipoItem.Servico ? "NCM" : "NBS")} informado não foi encontrado na Tabela NCM/NBS.", "Dados inválidos...",
+                        MessageBox.Show($"O {(cboTipo.SelectedIndex != TipoServico ? "NCM" : "NBS")} informado não foi encontrado na Tabela NCM/NBS.", "Dados inválidos...",
                             MessageBoxButtons.OK, MessageBoxIcon.Error);
                         tabItem.SelectedTabPage = tpPrincipal;
                         txtNCM.Focus();
@@ -69,7 +69,7 @@ namespace GENOMA.UserInterface
             short tipoitem = Convert.ToInt16(cboTipo.Text.Substring(0, 2));
             // The permission checked depends on both the item type (service or product) and the
             // mode: "A" means edit, anything else means insert.
-            string permissao = (tipoitem == (int)TipoItem.Servico) ? (tipo == "A") ? "ALT_CAD_SER" : "INC_SER" : (tipo == "A") ? "ALT_CAD_PRO" : "INC_PRO_EST";
+            string permissao = (tipoitem == TipoServico) ? (tipo == "A") ? "ALT_CAD_SER" : "INC_SER" : (tipo == "A") ? "ALT_CAD_PRO" : "INC_PRO_EST";
 
             if (!Permissao.Permitir(permissao))
                 return;
@@ -122,7 +122,7 @@ namespace GENOMA.UserInterface
             // below.
             Item.idMarca = cboMarca.SelectedValue != DBNull.Value ? Convert.ToInt32(cboMarca.SelectedValue) : -1;
             if (cboTabelaA.SelectedIndex >= 0) Item.idTabelaA = cboTabelaA.SelectedValue.ToString(); else Item.idTabelaA = string.Empty;
-            if (cboTipo.SelectedIndex != (int)TipoItem.Servico && cboTabelaB.SelectedIndex >= 0) Item.idTabelaB = cboTabelaB.SelectedValue.ToString(); else Item.idTabelaB = string.Empty;
+            if (cboTipo.SelectedIndex != TipoServico && cboTabelaB.SelectedIndex >= 0) Item.idTabelaB = cboTabelaB.SelectedValue.ToString(); else Item.idTabelaB = string.Empty;
             Item.Inativo = chkInativo.Checked;
             Item.InformacaoAdicional = txtInfoAdicionais.Text;
             Item.IPPT = (chkProducaoPropria.Checked) ? "P" : "T";
@@ -187,7 +187,7 @@ namespace GENOMA.UserInterface
             Item.ValidadeDias = txtValidadeDias.Valor32;
 
             // Dados do Produto/Serviço do Emitente
-            if (Item.Tipo == (int)TipoItem.Servico)
+            if (Item.Tipo == TipoServico)
             {
                 if (tvListaServico.SelectedNode != null)
                     Item.listaServico = ((TabelaListaServico)tvListaServico.SelectedNode.Tag).Codigo;
@@ -570,7 +570,7 @@ namespace GENOMA.UserInterface
                 {
                     // After deletion the tree is rebuilt from scratch. Any error is shown together
                     // with the message that came with it.
-                    objGrupo.Excluir(Convert.ToInt64(tvGrupos.SelectedNode.Tag));
+                    objGrupo.Excluir(((Grupos)tvGrupos.SelectedNode.Tag).idGrupo);
                     tvGrupos.Nodes.Clear();
                     ListaGrupos = null;
                     MontaArvore(-1, null);

@@ -58,13 +58,13 @@ namespace GENOMA.UserInterface
         /// <summary>
         /// Because of the expression body, a new dictionary is built on every read, and it takes
         /// the tab fields as they stand at that moment. Read before the designer has created the
-        /// pages, its values are null. Only Principal and Indioma have an entry. Indexing with any
+        /// pages, its values are null. Only Principal and Valores have an entry. Indexing with any
         /// other AbaFormItens value throws KeyNotFoundException, so add the pair here first or look
         /// it up with TryGetValue.
         /// </summary>
         private Dictionary<Modelos.Enums.AbaFormItens, DevExpress.XtraTab.XtraTabPage> dicAbaSelecionada => new Dictionary<Modelos.Enums.AbaFormItens, DevExpress.XtraTab.XtraTabPage>() {
             { Modelos.Enums.AbaFormItens.Principal, tpPrincipal },
-            { Modelos.Enums.AbaFormItens.Indioma, tpValores }
+            { Modelos.Enums.AbaFormItens.Valores, tpValores }
         };
 
         private System.Windows.Forms.DataGridView dgv;

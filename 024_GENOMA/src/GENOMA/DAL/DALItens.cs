@@ -129,6 +129,7 @@ namespace GENOMA.DAL
             finally { cn.Close(); }
 
             GravarComposicao(item);
+            GravarReformaTributaria(item);
             APIEstoque_AtualizaProduto(item.idItem);
             return item;
         }
@@ -165,6 +166,7 @@ namespace GENOMA.DAL
             finally { cn.Close(); }
 
             GravarComposicao(item);
+            GravarReformaTributaria(item);
             APIEstoque_AtualizaProduto(item.idItem);
         }
 
@@ -232,6 +234,14 @@ namespace GENOMA.DAL
             if (item.DtComposicao == null) return;
             DALItensComposicao dalComposicao = new DALItensComposicao();
             dalComposicao.GravarComposicao(item.DtComposicao, item.idItem, item.xIndustrializado);
+        }
+
+        /// <summary>As configurações de IBS/CBS por modelo de DF-e que a tela anotou para o item.</summary>
+        private static void GravarReformaTributaria(Itens item)
+        {
+            if (item.ReformaTributaria == null) return;
+            item.ReformaTributaria.ForEach(rt => { rt.idItem = item.idItem; rt.idEmitente = item.idEmitente; });
+            ReformaTributaria.DALItensEmitenteRT.Gravar(item.ReformaTributaria);
         }
 
         public void Excluir(long idItem)
@@ -352,7 +362,7 @@ namespace GENOMA.DAL
         /// </summary>
         public bool AlterarMargem(bool manter, decimal margem, string referencia, string filtro, bool aplicarTodos, bool aplicarSeMaior)
         {
-            string refCol = string.Equals(referencia, "CustoMedio", StringComparison.OrdinalIgnoreCase) || string.Equals(referencia, "CM", StringComparison.OrdinalIgnoreCase) ? "CustoMedio" : "Custo";
+            string refCol = string.Equals(referencia, "M", StringComparison.OrdinalIgnoreCase) || string.Equals(referencia, "CustoMedio", StringComparison.OrdinalIgnoreCase) || string.Equals(referencia, "CM", StringComparison.OrdinalIgnoreCase) ? "CustoMedio" : "Custo";
             AlterarLote("MargemLucro = @m, MargemLucroRef = @r, MargemLucroManter = @k", filtro, P("@m", margem), P("@r", referencia), P("@k", manter));
             AlterarLoteEmitente("MargemLucro = @m, MargemLucroRef = @r, MargemLucroManter = @k", filtro, P("@m", margem), P("@r", referencia), P("@k", manter));
             if (!aplicarTodos) return true;
@@ -400,7 +410,7 @@ namespace GENOMA.DAL
         public bool AlterarFCP(decimal pFCP, string filtro) => AlterarLote("pFCP = @v", filtro, P("@v", pFCP));
 
         /// <summary>
-        /// alterar: 0 custo, 1 custo médio, 2 ambos; tipo: 0 percentual, 1 valor; acao: "+", "-" ou "=".
+        /// alterar (na ordem da tela de alteração em lote): 0 custo médio, 1 custo, 2 ambos; tipo: 0 percentual, 1 valor; acao: "+", "-" ou "=".
         /// Com alteraPreco, o preço é refeito pela margem de lucro de cada item sobre o custo novo.
         /// </summary>
         public bool AlterarCustos(int alterar, int tipo, decimal valor, string acao, bool alteraPreco, string filtro)
@@ -416,8 +426,8 @@ namespace GENOMA.DAL
                 }
             };
             var cols = new List<string>();
-            if (alterar == 0 || alterar == 2) cols.Add("Custo");
-            if (alterar == 1 || alterar == 2) cols.Add("CustoMedio");
+            if (alterar == 1 || alterar == 2) cols.Add("Custo");
+            if (alterar == 0 || alterar == 2) cols.Add("CustoMedio");
             string atrib = string.Join(", ", cols.Select(c => $"{c} = ROUND({expr(c)}, 4)"));
 
             AlterarLote(atrib, filtro, P("@valor", valor));
@@ -425,7 +435,7 @@ namespace GENOMA.DAL
 
             if (alteraPreco)
             {
-                string baseCol = alterar == 1 ? "CustoMedio" : "Custo";
+                string baseCol = alterar == 0 ? "CustoMedio" : "Custo";
                 Executar($"UPDATE Itens SET Preco = ROUND({baseCol} * (1 + COALESCE(MargemLucro, 0) / 100), 2) WHERE COALESCE(MargemLucro, 0) > 0{Filtro(filtro)}");
                 Executar($"UPDATE ItensEmitente SET Preco = ROUND({baseCol} * (1 + COALESCE(MargemLucro, 0) / 100), 2) WHERE idEmitente = @e AND COALESCE(MargemLucro, 0) > 0 AND idItem IN (SELECT idItem FROM Itens WHERE 1 = 1{Filtro(filtro)})",
                     P("@e", idEmitentePadrao));
@@ -888,9 +898,11 @@ namespace GENOMA.DAL
                     parametros.Add(P("@valor", "%" + preferencias.Valor + "%"));
                 }
             }
-            if (preferencias?.Exibir_Linha_Selecione ?? false)
-                return UnirSelecione(Consultar(SqlRelatorio + (where.Any() ? "WHERE " + string.Join(" AND ", where) : string.Empty) + " ORDER BY r.Descricao, r.Fator", parametros.ToArray()));
-            return Consultar(SqlRelatorio + (where.Any() ? "WHERE " + string.Join(" AND ", where) : string.Empty) + " ORDER BY r.Descricao, r.Fator", parametros.ToArray());
+            DataTable dt = Consultar(SqlRelatorio + (where.Any() ? "WHERE " + string.Join(" AND ", where) : string.Empty) + " ORDER BY r.Descricao, r.Fator", parametros.ToArray());
+            // As telas de busca de itens leem o código de barras na coluna "codigo" (no relatório de itens ela é o código do grupo).
+            dt.Columns["Codigo"].ColumnName = "CodigoGrupo";
+            dt.Columns["CodBarras"].ColumnName = "codigo";
+            return (preferencias?.Exibir_Linha_Selecione ?? false) ? UnirSelecione(dt) : dt;
         }
 
         private static DataTable UnirSelecione(DataTable dt)
@@ -1070,12 +1082,15 @@ namespace GENOMA.DAL
             => Consultar("SELECT inv.RefMes, inv.RefAno, inv.Data, inv.Quantidade, inv.Custo, inv.CustoMedio, inv.Quantidade * inv.CustoMedio AS Total FROM ItensInventario inv WHERE inv.idItem = @idItem ORDER BY inv.RefAno DESC, inv.RefMes DESC",
                 P("@idItem", idItem));
 
+        /// <summary>Inventário do mês com as colunas da tela de inventário; o filtro da tela (tipo, grupo pelo código, gênero, ativos) vale sobre elas.</summary>
         public DataTable RelatInventario(short RefMes, short RefAno, string filtro)
-            => Consultar("SELECT i.idItem, i.Descricao, i.Referencia, i.NCM, cb.idMedida, inv.Quantidade, inv.Custo, inv.CustoMedio, i.Preco, " +
-                         "  inv.Quantidade * inv.Custo AS TotalCusto, inv.Quantidade * inv.CustoMedio AS TotalCustoMedio, inv.Quantidade * i.Preco AS TotalPreco " +
+            => Consultar("SELECT * FROM (SELECT i.idItem, cb.Codigo AS CodBarras, i.Descricao, i.Referencia, i.NCM, cb.idMedida, inv.Data, inv.Quantidade, inv.Custo, inv.CustoMedio, i.Preco, " +
+                         "  inv.Quantidade * inv.Custo AS CustoTotal, inv.Quantidade * inv.CustoMedio AS CustoMedioTotal, inv.Quantidade * i.Preco AS PrecoTotal, " +
+                         "  i.Tipo, i.idGenero, gr.Codigo, gr.DescFull, gr.Descricao AS DescGrupo, COALESCE(i.Inativo, 0) AS Inativo, inv.RefMes, inv.RefAno " +
                          "FROM ItensInventario inv JOIN Itens i ON i.idItem = inv.idItem " +
                          "LEFT JOIN ItensCodBarras cb ON cb.idItem = i.idItem AND cb.Fator = 1 AND cb.idCodBarras = (SELECT MIN(x.idCodBarras) FROM ItensCodBarras x WHERE x.idItem = i.idItem AND x.Fator = 1) " +
-                         $"WHERE inv.RefMes = @RefMes AND inv.RefAno = @RefAno AND COALESCE(inv.Quantidade, 0) > 0{Filtro(filtro)} ORDER BY i.Descricao",
+                         "LEFT JOIN GruposH gr ON gr.idGrupo = i.idGrupo) r " +
+                         $"WHERE r.RefMes = @RefMes AND r.RefAno = @RefAno AND COALESCE(r.Quantidade, 0) > 0{Filtro(filtro)} ORDER BY r.Descricao",
                 P("@RefMes", RefMes), P("@RefAno", RefAno));
 
         private static string ColunaValor(OrigemValorInventarioExportacao origem)
