@@ -92,14 +92,13 @@ namespace GENOMA.UserInterface
         {
             BLLPaises objP = new BLLPaises();
             DataSet ds = objP.Enderecamento(false);
-            cboUFIni.DataSource = ds;
-            // Both combos share one DataSet, so they share one binding position. The city list
-            // follows the selected state through the ExC relation.
-            cboCidadeIni.DataSource = ds;
-            cboUFIni.DisplayMember = "Estados.idEstado";
-            cboUFIni.ValueMember = "Estados.idEstado";
-            cboCidadeIni.DisplayMember = "Estados.ExC.Descricao";
-            cboCidadeIni.ValueMember = "Estados.ExC.idCidade";
+            // The city list is the selected state's cities (the ExC relation), bound anew at each
+            // state, as Mono's list controls take no DataSet relation paths.
+            cboUFIni.DisplayMember = cboUFIni.ValueMember = "idEstado";
+            cboCidadeIni.DisplayMember = "Descricao";
+            cboCidadeIni.ValueMember = "idCidade";
+            cboUFIni.SelectedValueChanged += (s, e) => cboCidadeIni.DataSource = (cboUFIni.SelectedItem as DataRowView)?.CreateChildView("ExC");
+            cboUFIni.DataSource = ds.Tables["Estados"];
 
             // The state must be set before the city, so that the city list is already filtered to
             // that state when the issuer's city is looked for.

@@ -53,6 +53,10 @@ namespace GENOMA.Tests.SqlServer
                 CNPJ = "11.222.333/0001-81", Fone = "6933330000", Fax = "", Celular = "", Email = "", SMTPHost = "", Usuario = "",
                 Senha = "", URL = "", Contato = "", CNAE = "", NomeCertificado = "", RegimeTributario = Enums.RegimeTributarioPessoaJuridica.SimplesNacional
             });
+            // the splash's database steps: the month's stock inventory, financial forecast and targets
+            GENOMA.BLL.BLLGeral.Gravar_inventario();
+            GENOMA.BLL.BLLGeral.Gravar_prevfinanc();
+            GENOMA.BLL.BLLGeral.Gravar_metas();
             Util.EmitentePadrao = new DALEmitentes().EmitentePadrao();
             Util.Config = new DALConfiguracoes().Exibir();
             // with no user registered the main window works as Util.UsuarioSuporte (id -100); built here as
