@@ -1100,7 +1100,7 @@ namespace GENOMA.UserInterface
             {
                 if (Permissao.Permitir("ALT_LAN_FIN") == false) return;
 
-                frmLancamentos frm = new frmLancamentos(new List<long>{ (long)dados.Tag }, 0, false);
+                frmLancamentos frm = new frmLancamentos(new List<long>{ (long)dados.Tag }, 0, false, false);
                 frm.ShowInTaskbar = false;
                 frm.ShowDialog();
             }

@@ -348,7 +348,7 @@ namespace GENOMA.UserInterface
         {
             BLLContas obj = new BLLContas();
 
-            List<Modelos.Contas> lst = obj.ListarContas(mostrarEncerradas: false);
+            List<Modelos.Contas> lst = obj.ListarContas();
             this.listaContas.Items.Clear();
             // Only accounts with a positive id are listed. Each one starts checked unless it is
             // closed.
@@ -408,7 +408,7 @@ namespace GENOMA.UserInterface
                 string txt = lblQtdRegistros.Text;
                 lblQtdRegistros.Text = "Carregando Grupos Financeiros. Aguarde...";
                 Application.DoEvents();
-                ControleGFinanceiro c = new ControleGFinanceiro(TagGFinanceiro.Codigo,  mostrarEncerradas: false, tipoMovimento: string.Empty, mostrarContaCaixa: true, integridade: true);
+                ControleGFinanceiro c = new ControleGFinanceiro(TagGFinanceiro.Codigo, false, string.Empty, true, true);
                 c.tvGFinanceiro.AfterSelect += new TreeViewEventHandler(tvGFinanceiro_AfterSelect);
                 c.Dock = DockStyle.Fill;
                 gcGrupos.Controls.Add(c);
@@ -729,7 +729,7 @@ namespace GENOMA.UserInterface
             List<long> Codigos = new List<long>();
             foreach (DataGridViewRow item in dgvRelatBalancete.Rows) Codigos.Add(Convert.ToInt64(item.Cells[colidLancamento.Name].Value));
 
-            frmLancamentos f = new frmLancamentos(Codigos, indice);
+            frmLancamentos f = new frmLancamentos(Codigos, indice, false, true);
             f.ShowInTaskbar = false;
             f.ShowDialog();
             if (f.Alterado) this.Carregar();
@@ -922,7 +922,7 @@ namespace GENOMA.UserInterface
                 }
                 // The period layout sends the full sqlFiltro. The annual layout sends only the
                 // group prefix and the D/R letter.
-                obj.BalancetePorGrupoFinanceiro(CentrosSelecionados, txtDataIni.Valor, txtDataFim.Valor, idContas, idCentros, sqlFiltro, campoFiltro: filtro);
+                obj.BalancetePorGrupoFinanceiro(CentrosSelecionados, txtDataIni.Valor, txtDataFim.Valor, idContas, idCentros, sqlFiltro, campoFiltroData: filtro);
             }
             gpRelatGFinanceiro.Visible = false;
         }

@@ -171,7 +171,7 @@ namespace GENOMA.UserInterface
                         else if (cboFiltrarPor.SelectedIndex == 3) filtro = string.Format("where cast(Atualizacao as date) between '{0}' and '{1}' and DataBaixa is null and BoletoProtestar = {2}", txtDataIni.Valor.ToString("yyyyMMdd"), txtDataFim.Valor.ToString("yyyyMMdd"), chkProtesto.Checked ? "1" : "0");
                         // The result is kept in the field so Gerar can read the ids when the
                         // interval option is on.
-                        dt = objT.Relatorio(filtro, "R");
+                        dt = objT.Relatorio(filtro, "R", null, null);
 
                         if (!(dt.Rows.Count > 0))
                         {
@@ -233,7 +233,7 @@ namespace GENOMA.UserInterface
             lblProgresso.Text = "Gerando arquivo. Aguarde...";
             Application.DoEvents();
 
-            Boletos bol = new Boletos();
+            BoletoNet.Boletos bol = new BoletoNet.Boletos();
             Boleto boleto = new Boleto();
             FileStream objFileStreamRemessa = null;
 

@@ -85,7 +85,7 @@ namespace GENOMA.UserInterface
         BLLContas objConta = new BLLContas();
         BLLContasBoletoApi objContaApi = new BLLContasBoletoApi();
 
-        Enums.ValorConsiderarBoletos valConsid = Enums.ValorConsiderarBoletos.TitulosConsiderados;
+        Enums.ValorConsiderarBoletos valConsid = Enums.ValorConsiderarBoletos.Sistema;
         Enums.TipoDataBaixaBoletos tipoBaixa = Enums.TipoDataBaixaBoletos.Outra;
 
         private DateTime DataBaixa { get; set; }

@@ -49,7 +49,7 @@ namespace GENOMA.UserInterface
         private void CarregarDestEnd(long idPessoa)
         {
             BLLPessoas gerenPessoas = new BLLPessoas();
-            DataSet ds = gerenPessoas.ListarClienteEnderecos(idPessoa);
+            DataSet ds = gerenPessoas.ListarClienteEnderecos(idPessoa, false, false, PessoaTipo.Cliente);
 
             cboDestinatario.DataSource = ds;
             cboEndereco.DataSource = ds;

@@ -73,7 +73,7 @@ namespace GENOMA.UserInterface
 
         private void CarregarContas(int idVersao)
         {
-            cPC = new ControlePlanoContas(idVersao, Auxiliar.typeValue.Codigo, false, true, false, false, 0, 0);
+            cPC = new ControlePlanoContas(idVersao, typeValue.Codigo, false, true, false, false, 0, 0);
             cPC.Dock = DockStyle.Fill;
             gpContas.Controls.Add(cPC);
             cPC.BringToFront();

@@ -130,7 +130,7 @@ namespace GENOMA.UserInterface
             var objP = new BLLPessoas();
             cboPessoa.DataSource = objP.ListarPessoas(idPessoa);
             cboPessoa.DisplayMember = "Nome";
-            cboPessoa.ValueMember = "idPessoa";
+            cboPessoa.ValueMember = "Id";
             // Index 0 is selected after binding; the rest of the form treats index 0 as no person.
             cboPessoa.SelectedIndex = 0;
         }
@@ -490,7 +490,7 @@ namespace GENOMA.UserInterface
                 // Tipo is forced to Transferencia only when the posting is not already one, so an
                 // existing transfer keeps its type.
                 if(Lancamento.NaoTransf)
-                    Lancamento.Tipo = TipoTransacao.Transferencia; //transferencia
+                    Lancamento.Tipo = TipoTransacao.Despesa; //transferencia
                 // A transfer always stores group 0, overriding any group read from the tree above.
                 Lancamento.idGFinanceiro = 0;
             }
@@ -526,7 +526,7 @@ namespace GENOMA.UserInterface
                         // transfer and the box was then unchecked.
                         if (transferencia && !chkTransferencia.Checked) //transformar o tipo para lancamento normal. Excluir o lancamento de transferência
                         {
-                            Lancamento.Tipo = TipoTransacao.Normal;
+                            Lancamento.Tipo = TipoTransacao.Nenhum;
                             objL.Alterar(Lancamento);
                             objL.Excluir(LancamentoTransferencia.idLancamento);
                             transferencia = false;

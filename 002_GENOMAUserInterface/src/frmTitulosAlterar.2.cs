@@ -403,7 +403,7 @@ namespace GENOMA.UserInterface
             var clientes = new BLLPessoas();
             cboCliente.DataSource = clientes.ListarPessoas(idPessoa);
             cboCliente.DisplayMember = "Nome";
-            cboCliente.ValueMember = "idPessoa";
+            cboCliente.ValueMember = "Id";
             cboCliente.SelectedValue = idPessoa;
             // When the person is not in the list, the first entry is selected so the combo is
             // never left blank.

@@ -558,7 +558,7 @@ namespace GENOMA.UserInterface
             e.Handled = true;
             BLLPessoas objBllPessoas = new BLLPessoas();
             // Digits that are not a valid CPF/CNPJ are taken as the person's auxiliary ID.
-            if (!Verificar.isCPFCNPJ(cboCliente.Text))
+            if (!Verificar.isCPFCNPJ(cboCliente.Text, false))
             {
                 Pessoas objPessoa = objBllPessoas.ExibirPorIDAuxiliar(Convert.ToInt32(cboCliente.Text));
                 if (objPessoa != null)

@@ -420,7 +420,7 @@ namespace GENOMA.UserInterface
                 t.DataBaixa = null;
                 t.TotalPago = t.idTituloUniao = t.idTituloRepar = t.idTitulo = t.idAtendimento = t.idDFiscal = t.idLancamento = t.idContrato = t.idDFiscalEnergia = t.idDFiscalTele = t.idDFiscalTransp = t.idObjeto = t.idArquivo = 0;
 
-                objT.Incluir(t, t.Valor);
+                objT.Incluir(t, t.Valor, 1, 0);
                 // The screen switches to the record whose id t holds after Incluir.
                 ExibirDados(t.idTitulo);
 

@@ -342,7 +342,7 @@ namespace GENOMA.UserInterface
 
             //Início da baixa
 
-            TrataDiferenca trataDif = TrataDiferenca.Reaberto;
+            TrataDiferenca trataDif = TrataDiferenca.OutrasDespesas;
 
             // A positive difference means a remaining balance, which becomes a new title. Its due
             // date is today, or the original due date when ManterVenctoOriginal is set. This also
@@ -395,7 +395,7 @@ namespace GENOMA.UserInterface
                     // fires ValorFinal_Changed, which raises the total so the difference closes.
                     // For example, a total of 98 with 100 informed gives -2, other expenses become
                     // 2, the total becomes 100 and the difference becomes 0.
-                    if (trataDif == TrataDiferenca.Reaberto)
+                    if (trataDif == TrataDiferenca.OutrasDespesas)
                     {
                         ObjTitulo.ZerarTroco(Titulo.idTitulo);
                         Titulo.TxOutras = txtDiferenca.ValorABS;

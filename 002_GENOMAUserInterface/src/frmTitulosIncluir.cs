@@ -491,7 +491,7 @@ namespace GENOMA.UserInterface
             BLLPessoas blGenoma = new BLLPessoas();
             cboCliente.DataSource = blGenoma.ListarPessoas(idPessoa);
             cboCliente.DisplayMember = "Nome";
-            cboCliente.ValueMember = "idPessoa";
+            cboCliente.ValueMember = "Id";
             cboCliente.SelectedIndex = 0;
         }
 

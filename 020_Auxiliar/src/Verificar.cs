@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 
 namespace Auxiliar
 {
-    public class Verificar
+    public static class Verificar
     {
         [DllImport("wininet.dll", EntryPoint = "InternetGetConnectedState")]
         private extern static bool CheckLocalNetwork(out int Description, int ReservedValue = 0);
@@ -67,7 +67,7 @@ namespace Auxiliar
         /// Strips accents and punctuation, then chooses by length: 11 characters go to isCPF, 14 to
         /// isCNPJ, empty returns vazio, anything else is false.
         /// </summary>
-        public static bool isCPFCNPJ(string CPFCNPJ, bool vazio)
+        public static bool isCPFCNPJ(this string CPFCNPJ, bool vazio)
         {
             string ncpfcnpj = Converter.toSemAcento(CPFCNPJ);
             ncpfcnpj = Regex.Replace(ncpfcnpj, "[^a-zA-Z0-9]", "").ToUpper();

@@ -23,11 +23,11 @@ namespace GENOMA.UserInterface.Controles
 
                 // Reversed HasFlag: passes when the slip's status bits all lie inside the mask, so
                 // a zero status always passes.
-                chkAtivo.Enabled = SituacaoBoletoApi.Ignorado.HasFlag(value.SituacaoBoleto);
+                chkAtivo.Enabled = SituacaoBoletoApi.BoletoAptoParaSerPrincipal.HasFlag(value.SituacaoBoleto);
                 chkAtivo.Checked = value.Ativo;
 
-                btCancelarBoleto.Enabled = SituacaoBoletoApi.Cancelado_Ignorado.HasFlag(value.SituacaoBoleto) && !value.Ativo;
-                btImprimirEmTela.Enabled = SituacaoBoletoApi.Aguardando_Pagamento_Vencido_Ignorado.HasFlag(value.SituacaoBoleto);
+                btCancelarBoleto.Enabled = SituacaoBoletoApi.BoletoAptoParaSerCancelado.HasFlag(value.SituacaoBoleto) && !value.Ativo;
+                btImprimirEmTela.Enabled = SituacaoBoletoApi.BoletoAptoParaSerImpresso.HasFlag(value.SituacaoBoleto);
 
                 lblStatusBoleto.BackColor = value.CorSituacao;
                 lblNossoNumero.Text = value.NossoNumero;
@@ -63,7 +63,7 @@ namespace GENOMA.UserInterface.Controles
 
         private void chkAtivo_CheckedChanged(object sender, EventArgs e)
         {
-            btCancelarBoleto.Enabled = !Boleto.Ativo && SituacaoBoletoApi.Cancelado_Ignorado.HasFlag(Boleto.SituacaoBoleto);
+            btCancelarBoleto.Enabled = !Boleto.Ativo && SituacaoBoletoApi.BoletoAptoParaSerCancelado.HasFlag(Boleto.SituacaoBoleto);
 
             // Only an inactive slip being checked can activate; unchecking an active slip puts the
             // tick back.
@@ -94,7 +94,7 @@ namespace GENOMA.UserInterface.Controles
 
                 Boleto.Ativo = true;
 
-                btCancelarBoleto.Enabled = SituacaoBoletoApi.Cancelado_Ignorado.HasFlag(Boleto.SituacaoBoleto);
+                btCancelarBoleto.Enabled = SituacaoBoletoApi.BoletoAptoParaSerCancelado.HasFlag(Boleto.SituacaoBoleto);
 
                 OnChange(this, new DataItemEventArgs<IBoletoApi>(Boleto));
             }
