@@ -18,13 +18,6 @@ namespace GENOMA.UserInterface
     /// </summary>
     public partial class ctrRelatLancamentos : UserControl
     {
-        private static readonly object[] CamposData =
-        {
-            new { Id = "DataLancamento", Texto = "Lançamento" }, new { Id = "DataEmissao", Texto = "Emissão" },
-            new { Id = "DataVencimento", Texto = "Vencimento" }, new { Id = "DataCompensado", Texto = "Compensação" },
-            new { Id = "DataOcorrencia", Texto = "Ocorrência" }
-        };
-
         private int indice = -1;
 
         public ctrRelatLancamentos()
@@ -32,7 +25,12 @@ namespace GENOMA.UserInterface
             InitializeComponent();
             cboCampoData.DisplayMember = "Texto";
             cboCampoData.ValueMember = "Id";
-            cboCampoData.DataSource = CamposData;
+            cboCampoData.DataSource = new[]
+            {
+                new { Id = "DataLancamento", Texto = "Lançamento" }, new { Id = "DataEmissao", Texto = "Emissão" },
+                new { Id = "DataVencimento", Texto = "Vencimento" }, new { Id = "DataCompensado", Texto = "Compensação" },
+                new { Id = "DataOcorrencia", Texto = "Ocorrência" }
+            };
             cboConta.DisplayMember = "Descricao";
             cboConta.ValueMember = "idConta";
             cboConta.DataSource = new BLLContas().ListarContas();

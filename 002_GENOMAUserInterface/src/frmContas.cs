@@ -16,12 +16,6 @@ namespace GENOMA.UserInterface
     /// </summary>
     public partial class frmContas : Form
     {
-        private static readonly object[] Tipos =
-        {
-            new { Id = "X", Texto = "CAIXA" }, new { Id = "C", Texto = "CONTA CORRENTE" },
-            new { Id = "P", Texto = "POUPANÇA" }, new { Id = "O", Texto = "OUTRO" }
-        };
-
         public bool Gravou { get; private set; }
 
         public Contas Conta { get; private set; }
@@ -31,7 +25,11 @@ namespace GENOMA.UserInterface
             InitializeComponent();
             cboTipo.DisplayMember = "Texto";
             cboTipo.ValueMember = "Id";
-            cboTipo.DataSource = Tipos;
+            cboTipo.DataSource = new[]
+            {
+                new { Id = "X", Texto = "CAIXA" }, new { Id = "C", Texto = "CONTA CORRENTE" },
+                new { Id = "P", Texto = "POUPANÇA" }, new { Id = "O", Texto = "OUTRO" }
+            };
             cboBanco.DisplayMember = "Descricao";
             cboBanco.ValueMember = "idBanco";
             cboBanco.DataSource = new BLLBancos().ListarBancos();

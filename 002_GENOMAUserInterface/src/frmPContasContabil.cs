@@ -12,13 +12,6 @@ namespace GENOMA.UserInterface
     /// </summary>
     public partial class frmPContasContabil : Form
     {
-        private static readonly object[] Naturezas =
-        {
-            new { Id = (short)1, Texto = "01 - CONTAS DE ATIVO" }, new { Id = (short)2, Texto = "02 - CONTAS DE PASSIVO" },
-            new { Id = (short)3, Texto = "03 - PATRIMÔNIO LÍQUIDO" }, new { Id = (short)4, Texto = "04 - CONTAS DE RESULTADO" },
-            new { Id = (short)5, Texto = "05 - CONTAS DE COMPENSAÇÃO" }, new { Id = (short)9, Texto = "09 - OUTRAS" }
-        };
-
         private readonly BLLPContasContabil bll = new BLLPContasContabil();
         private PContasContabil atual;
 
@@ -27,7 +20,12 @@ namespace GENOMA.UserInterface
             InitializeComponent();
             cboNatureza.DisplayMember = "Texto";
             cboNatureza.ValueMember = "Id";
-            cboNatureza.DataSource = Naturezas;
+            cboNatureza.DataSource = new[]
+            {
+                new { Id = (short)1, Texto = "01 - CONTAS DE ATIVO" }, new { Id = (short)2, Texto = "02 - CONTAS DE PASSIVO" },
+                new { Id = (short)3, Texto = "03 - PATRIMÔNIO LÍQUIDO" }, new { Id = (short)4, Texto = "04 - CONTAS DE RESULTADO" },
+                new { Id = (short)5, Texto = "05 - CONTAS DE COMPENSAÇÃO" }, new { Id = (short)9, Texto = "09 - OUTRAS" }
+            };
             cboTipo.Items.AddRange(new object[] { "S - SINTÉTICA", "A - ANALÍTICA" });
             Carregar();
         }

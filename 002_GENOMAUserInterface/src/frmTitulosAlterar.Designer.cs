@@ -557,6 +557,7 @@ namespace GENOMA.UserInterface
             this.txtDataProtesto.TabIndex = 2;
             this.txtDataProtesto.TextAlign = HorizontalAlignment.Center;
             this.toolStrip1.Dock = DockStyle.Bottom;
+            this.toolStrip1.Font = new Font("Tahoma", 8.25F);
             this.toolStrip1.GripStyle = ToolStripGripStyle.Hidden;
             this.toolStrip1.Items.AddRange(new ToolStripItem[] { this.btProximoNumero, this.btImpBoleto, this.btDesfazBoleto, this.toolStripSeparator1, this.btEmailBoleto, this.btWhatsBoleto, this.chkProtestoAutomatico });
             this.toolStrip1.Name = "toolStrip1";

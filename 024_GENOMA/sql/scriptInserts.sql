@@ -102,6 +102,8 @@ INSERT INTO Cidades(idCidade, codCidade, Descricao, idEstado, SIAFI) VALUES
 (52, 5201108, N'ANÁPOLIS', 'GO', NULL),
 (53, 3205200, N'VILA VELHA', 'ES', NULL)
 GO
+INSERT INTO Centros (idCentro, CodCentro, Descricao, Inativo) VALUES (1, '0', '(NENHUM)', 0)
+GO
 INSERT INTO Medidas(idMedida, Descricao, Fracao) VALUES
 ('UN', N'UNIDADE', 0),
 ('PC', N'PEÇA', 0),
