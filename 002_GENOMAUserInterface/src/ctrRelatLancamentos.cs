@@ -27,7 +27,7 @@ namespace GENOMA.UserInterface
             cboCampoData.ValueMember = "Id";
             cboCampoData.DataSource = new[]
             {
-                new { Id = "DataLancamento", Texto = "Lançamento" }, new { Id = "DataEmissao", Texto = "Emissão" },
+                new { Id = "DataLancamento", Texto = "Lançamento" },
                 new { Id = "DataVencimento", Texto = "Vencimento" }, new { Id = "DataCompensado", Texto = "Compensação" },
                 new { Id = "DataOcorrencia", Texto = "Ocorrência" }
             };
@@ -50,7 +50,7 @@ namespace GENOMA.UserInterface
                 Cursor = Cursors.WaitCursor;
                 DataTable dt = new BLLLancamentos().Relatorio(IdConta, txtDataIni.Valor.Date, txtDataFim.Valor.Date, string.Empty, cboCampoData.SelectedValue as string);
                 dgvLancamentos.DataSource = dt;
-                foreach (string coluna in new[] { "idEmitente", "idLancamento", "idConta", "idGFinanceiro", "idPessoa", "idCentro", "idTitulo", "Valor" })
+                foreach (string coluna in new[] { "idEmitente", "idLancamento", "idConta", "idGFinanceiro", "idPessoa", "idCentro", "idTitulo", "Valor", "DataEmissao" })
                     if (dgvLancamentos.Columns.Contains(coluna)) dgvLancamentos.Columns[coluna].Visible = false;
                 foreach (string coluna in new[] { "Debito", "Credito" })
                     if (dgvLancamentos.Columns.Contains(coluna)) dgvLancamentos.Columns[coluna].DefaultCellStyle.Format = "N2";

@@ -4217,7 +4217,7 @@ SELECT ti.idAntecipacao, ti.idTitulo, t.idPessoa, p.Nome, t.Documento, t.Emissao
 FROM TitulosAntecipacaoItens ti JOIN Titulos t ON t.idTitulo = ti.idTitulo LEFT JOIN Pessoas p ON p.idPessoa = t.idPessoa
 GO
 CREATE VIEW RelatLancExcluidos AS
-SELECT l.idEmitente, l.idLancamento, l.idConta, c.Descricao Conta, l.DataLancamento, l.Documento, l.Historico, l.Valor, l.Tipo, l.idPessoa, l.Atualizacao, l.xidPessoaDel, p.Nome UsuarioDel
+SELECT l.idEmitente, l.idLancamento, l.idConta, c.Descricao Conta, l.DataEmissao DataLancamento, l.Documento, l.Historico, l.Valor, l.Tipo, l.idPessoa, l.Atualizacao, l.xidPessoaDel, p.Nome UsuarioDel
 FROM Lancamentos l LEFT JOIN Contas c ON c.idConta = l.idConta LEFT JOIN Pessoas p ON p.idPessoa = l.xidPessoaDel
 WHERE l.xDel = 1
 GO
@@ -4413,14 +4413,14 @@ SELECT t.RP Tipo, g.DescFull DescConta, t.idTitulo id, t.Emissao, t.Documento, t
 FROM Titulos t LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro WHERE t.idDFiscalTele = @idDFiscal)
 GO
 CREATE FUNCTION RelatLancamentos(@idConta bigint, @DataInicial datetime, @DataFinal datetime, @campoFiltroData varchar(50)) RETURNS TABLE AS RETURN (
-SELECT l.idEmitente, l.idLancamento, l.idConta, c.Descricao Conta, l.DataLancamento, l.DataEmissao, l.DataOcorrencia, l.DataVencimento, l.DataCompensado, l.Documento, l.Historico, l.Nominal, l.NumControle,
+SELECT l.idEmitente, l.idLancamento, l.idConta, c.Descricao Conta, l.DataEmissao DataLancamento, l.DataEmissao, l.DataOcorrencia, l.DataVencimento, l.DataCompensado, l.Documento, l.Historico, l.Nominal, l.NumControle,
 CASE WHEN l.Valor < 0 THEN -l.Valor ELSE 0 END Debito, CASE WHEN l.Valor >= 0 THEN l.Valor ELSE 0 END Credito, l.Valor, l.idGFinanceiro, g.DescFull, l.idPessoa, p.Nome, l.idCentro, ce.CodCentro, ce.Descricao Centro, l.Obs, l.idTitulo, l.Cadastro, l.Atualizacao
 FROM Lancamentos l LEFT JOIN Contas c ON c.idConta = l.idConta LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = l.idGFinanceiro LEFT JOIN Pessoas p ON p.idPessoa = l.idPessoa LEFT JOIN Centros ce ON ce.idCentro = l.idCentro
 WHERE (@idConta IS NULL OR @idConta = 0 OR l.idConta = @idConta) AND ISNULL(l.xDel, 0) = 0
-AND CAST(CASE @campoFiltroData WHEN 'DataCompensado' THEN l.DataCompensado WHEN 'DataEmissao' THEN l.DataEmissao WHEN 'DataOcorrencia' THEN l.DataOcorrencia WHEN 'DataVencimento' THEN l.DataVencimento ELSE l.DataLancamento END AS date) BETWEEN @DataInicial AND @DataFinal)
+AND CAST(CASE @campoFiltroData WHEN 'DataCompensado' THEN l.DataCompensado WHEN 'DataEmissao' THEN l.DataEmissao WHEN 'DataOcorrencia' THEN l.DataOcorrencia WHEN 'DataVencimento' THEN l.DataVencimento ELSE l.DataEmissao END AS date) BETWEEN @DataInicial AND @DataFinal)
 GO
 CREATE FUNCTION RelatBalancete(@dataInicial datetime, @dataFinal datetime, @idContas varchar(max), @idCentros varchar(max), @campoFiltroData varchar(50)) RETURNS TABLE AS RETURN (
-SELECT 'L' Titulo, 'C' C, l.idLancamento, l.DataLancamento, l.DataEmissao Emissao, l.DataOcorrencia Ocorrencia, l.Documento, l.DataVencimento Vencimento, l.idGFinanceiro, g.Codigo Codigo_Grupo, g.DescFull Descricao_Grupo,
+SELECT 'L' Titulo, 'C' C, l.idLancamento, l.DataEmissao DataLancamento, l.DataEmissao Emissao, l.DataOcorrencia Ocorrencia, l.Documento, l.DataVencimento Vencimento, l.idGFinanceiro, g.Codigo Codigo_Grupo, g.DescFull Descricao_Grupo,
 l.idPessoa, p.Nome, l.Historico, l.Nominal, CASE WHEN l.Valor < 0 THEN -l.Valor ELSE 0 END Debito, CASE WHEN l.Valor >= 0 THEN l.Valor ELSE 0 END Credito, l.Valor, CASE WHEN l.Valor < 0 THEN 'D' ELSE 'C' END DC,
 CAST(0 AS decimal(18,4)) Saldo, l.DataCompensado Compensado, CAST(l.DataCompensado AS date) CompensadoDia, l.U, l.NumControle, c.Descricao ContaBancaria, l.Obs Observacao, l.Tipo, l.Cadastro, pi.Nome UsuarioIns, l.Atualizacao, pu.Nome UsuarioUpd,
 g.Nivel, l.idTitulo, l.idCentro, ce.CodCentro, ce.Descricao Centro, l.idConta
@@ -4428,15 +4428,15 @@ FROM Lancamentos l LEFT JOIN Contas c ON c.idConta = l.idConta LEFT JOIN GFinanc
 LEFT JOIN Pessoas pi ON pi.idPessoa = l.xidPessoaIns LEFT JOIN Pessoas pu ON pu.idPessoa = l.xidPessoaUpd
 WHERE ISNULL(l.xDel, 0) = 0 AND (ISNULL(@idContas, '') = '' OR ',' + @idContas + ',' LIKE '%,' + CAST(l.idConta AS varchar(20)) + ',%')
 AND (ISNULL(@idCentros, '') = '' OR ',' + @idCentros + ',' LIKE '%,' + CAST(l.idCentro AS varchar(20)) + ',%')
-AND CAST(CASE @campoFiltroData WHEN 'DataCompensado' THEN l.DataCompensado WHEN 'DataEmissao' THEN l.DataEmissao WHEN 'DataOcorrencia' THEN l.DataOcorrencia WHEN 'DataVencimento' THEN l.DataVencimento ELSE l.DataLancamento END AS date) BETWEEN @dataInicial AND @dataFinal)
+AND CAST(CASE @campoFiltroData WHEN 'DataCompensado' THEN l.DataCompensado WHEN 'DataEmissao' THEN l.DataEmissao WHEN 'DataOcorrencia' THEN l.DataOcorrencia WHEN 'DataVencimento' THEN l.DataVencimento ELSE l.DataEmissao END AS date) BETWEEN @dataInicial AND @dataFinal)
 GO
 CREATE FUNCTION RelatBalanceteAnual(@ano int, @mesIni int, @mesFim int, @CodigoGF varchar(100), @TipoGF varchar(10), @idContas varchar(max), @idCentros varchar(max), @CampoFiltro varchar(50)) RETURNS TABLE AS RETURN (
 SELECT g.Codigo, g.Descricao, g.DescFull, g.Movimentacao, g.Nivel,
-SUM(CASE WHEN MONTH(l.DataLancamento) = 1 THEN l.Valor ELSE 0 END) Janeiro, SUM(CASE WHEN MONTH(l.DataLancamento) = 2 THEN l.Valor ELSE 0 END) Fevereiro, SUM(CASE WHEN MONTH(l.DataLancamento) = 3 THEN l.Valor ELSE 0 END) Marco,
-SUM(CASE WHEN MONTH(l.DataLancamento) = 4 THEN l.Valor ELSE 0 END) Abril, SUM(CASE WHEN MONTH(l.DataLancamento) = 5 THEN l.Valor ELSE 0 END) Maio, SUM(CASE WHEN MONTH(l.DataLancamento) = 6 THEN l.Valor ELSE 0 END) Junho,
-SUM(CASE WHEN MONTH(l.DataLancamento) = 7 THEN l.Valor ELSE 0 END) Julho, SUM(CASE WHEN MONTH(l.DataLancamento) = 8 THEN l.Valor ELSE 0 END) Agosto, SUM(CASE WHEN MONTH(l.DataLancamento) = 9 THEN l.Valor ELSE 0 END) Setembro,
-SUM(CASE WHEN MONTH(l.DataLancamento) = 10 THEN l.Valor ELSE 0 END) Outubro, SUM(CASE WHEN MONTH(l.DataLancamento) = 11 THEN l.Valor ELSE 0 END) Novembro, SUM(CASE WHEN MONTH(l.DataLancamento) = 12 THEN l.Valor ELSE 0 END) Dezembro
-FROM GFinanceiroH g LEFT JOIN Lancamentos l ON l.idGFinanceiro = g.idGFinanceiro AND ISNULL(l.xDel, 0) = 0 AND YEAR(l.DataLancamento) = @ano AND MONTH(l.DataLancamento) BETWEEN @mesIni AND @mesFim
+SUM(CASE WHEN MONTH(l.DataEmissao) = 1 THEN l.Valor ELSE 0 END) Janeiro, SUM(CASE WHEN MONTH(l.DataEmissao) = 2 THEN l.Valor ELSE 0 END) Fevereiro, SUM(CASE WHEN MONTH(l.DataEmissao) = 3 THEN l.Valor ELSE 0 END) Marco,
+SUM(CASE WHEN MONTH(l.DataEmissao) = 4 THEN l.Valor ELSE 0 END) Abril, SUM(CASE WHEN MONTH(l.DataEmissao) = 5 THEN l.Valor ELSE 0 END) Maio, SUM(CASE WHEN MONTH(l.DataEmissao) = 6 THEN l.Valor ELSE 0 END) Junho,
+SUM(CASE WHEN MONTH(l.DataEmissao) = 7 THEN l.Valor ELSE 0 END) Julho, SUM(CASE WHEN MONTH(l.DataEmissao) = 8 THEN l.Valor ELSE 0 END) Agosto, SUM(CASE WHEN MONTH(l.DataEmissao) = 9 THEN l.Valor ELSE 0 END) Setembro,
+SUM(CASE WHEN MONTH(l.DataEmissao) = 10 THEN l.Valor ELSE 0 END) Outubro, SUM(CASE WHEN MONTH(l.DataEmissao) = 11 THEN l.Valor ELSE 0 END) Novembro, SUM(CASE WHEN MONTH(l.DataEmissao) = 12 THEN l.Valor ELSE 0 END) Dezembro
+FROM GFinanceiroH g LEFT JOIN Lancamentos l ON l.idGFinanceiro = g.idGFinanceiro AND ISNULL(l.xDel, 0) = 0 AND YEAR(l.DataEmissao) = @ano AND MONTH(l.DataEmissao) BETWEEN @mesIni AND @mesFim
 AND (ISNULL(@idContas, '') = '' OR ',' + @idContas + ',' LIKE '%,' + CAST(l.idConta AS varchar(20)) + ',%') AND (ISNULL(@idCentros, '') = '' OR ',' + @idCentros + ',' LIKE '%,' + CAST(l.idCentro AS varchar(20)) + ',%')
 WHERE (ISNULL(@CodigoGF, '') = '' OR g.Codigo LIKE @CodigoGF + '%') AND (ISNULL(@TipoGF, '') = '' OR g.Movimentacao = @TipoGF)
 GROUP BY g.Codigo, g.Descricao, g.DescFull, g.Movimentacao, g.Nivel)
@@ -4808,7 +4808,7 @@ DECLARE @novo bigint, @idEmitente int
 SELECT @idEmitente = idEmitente FROM Lancamentos WHERE idLancamento = @idLancamento
 SELECT @novo = (COALESCE(MAX(idTitulo / 10000), 0) + 1) * 10000 + @idEmitente FROM Titulos
 INSERT INTO Titulos(idTitulo, idEmitente, RP, idPessoa, idCentro, idGFinanceiro, Emissao, Documento, Vencimento, VencimentoOriginal, DataBaixa, Historico, Nominal, NumControle, Valor, Total, TotalPago, idLancamento, idAtendimento, idDFiscal, Inativo, Cadastro, Atualizacao)
-SELECT @novo, idEmitente, 'R', idPessoa, idCentro, idGFinanceiro, COALESCE(DataEmissao, DataLancamento), Documento, COALESCE(DataVencimento, DataLancamento), COALESCE(DataVencimento, DataLancamento), DataLancamento,
+SELECT @novo, idEmitente, 'R', idPessoa, idCentro, idGFinanceiro, COALESCE(DataEmissao, DataLancamento), Documento, COALESCE(DataVencimento, DataLancamento), COALESCE(DataVencimento, DataLancamento), COALESCE(DataEmissao, DataLancamento),
 Historico, Nominal, NumControle, ABS(Valor), ABS(Valor), ABS(Valor), idLancamento, idAtendimento, idDFiscal, 0, GETDATE(), GETDATE() FROM Lancamentos WHERE idLancamento = @idLancamento
 UPDATE Titulos SET RP = 'P' WHERE idTitulo = @novo AND EXISTS(SELECT 1 FROM Lancamentos WHERE idLancamento = @idLancamento AND Valor < 0)
 UPDATE Lancamentos SET idTitulo = @novo WHERE idLancamento = @idLancamento

@@ -19,7 +19,7 @@ namespace BoletoNet
 
         public TipoArquivo TipoArquivo { get; }
 
-        /// <summary>Grava o arquivo no stream dado, que fica aberto para quem o passou.</summary>
+        /// <summary>Grava o arquivo no stream dado e o fecha, para quem o passou poder ler o arquivo em seguida.</summary>
         public void GerarArquivoRemessa(string numeroConvenio, Banco banco, Cedente cedente, Boletos boletos, Stream arquivo, int numeroArquivoRemessa)
         {
             if (banco == null) throw new ArgumentNullException(nameof(banco));
@@ -34,7 +34,7 @@ namespace BoletoNet
                 if (linha.Length != tamanho) throw new Exception($"Registro com {linha.Length} posições no layout de {tamanho}.");
                 writer.Write(linha + "\r\n");
             }
-            writer.Flush();
+            writer.Dispose();
         }
 
         static string N(object valor, int tamanho)

@@ -151,7 +151,7 @@ public partial class Motor
     // ---------------- transactions ----------------
     public void Iniciar()
     {
-        if (TranCount == 0) { Exec("BEGIN IMMEDIATE"); MudancasTransacao.Add(8); }
+        if (TranCount == 0) { Exec("BEGIN"); MudancasTransacao.Add(8); }
         TranCount++;
     }
 
