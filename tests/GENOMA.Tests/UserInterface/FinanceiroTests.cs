@@ -1,0 +1,169 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using BoletoNet;
+using GENOMA.BLL;
+using GENOMA.DAL;
+using GENOMA.Modelos;
+using GENOMA.Tests.SqlServer;
+using Xunit;
+
+namespace GENOMA.Tests.UserInterface
+{
+    /// <summary>
+    /// The finance jobs through the calls their screens make (frmContas, frmTitulosIncluir/Alterar/Baixa,
+    /// ctrRelatContas, ctrRelatFluxoCaixa, frmArquivosRemessa, frmLancamentos/ctrRelatLancamentos,
+    /// frmPCLancamentos/ctrRelatLancamentosContabeis), on a database made by the program's create job.
+    /// The issuer's default configuration row is saved as the issuer job saves it, with cheques not managed.
+    /// </summary>
+    [Collection(nameof(BaseGenoma))]
+    public class FinanceiroTests
+    {
+        readonly BaseGenoma _base;
+
+        public FinanceiroTests(BaseGenoma b)
+        {
+            _base = b;
+            if (Convert.ToInt32(b.Valor("SELECT COUNT(*) FROM Configuracoes")) == 0)
+                new DALConfiguracoes().Incluir(new Configuracoes { idEmitente = 1 });
+            Util.Config.Cheque = 1;
+        }
+
+        static long Conta(string descricao, string tipo)
+        {
+            var conta = new Contas { idEmitente = 1, Descricao = descricao, Tipo = tipo, idBanco = -1, ProximoIdBoleto = 1 };
+            new BLLContas().Incluir(conta);
+            return conta.idConta;
+        }
+
+        static long Grupo(string descricao, string rd)
+        {
+            var g = new BLLGFinanceiros();
+            g.Incluir(new GFinanceiros { Descricao = descricao + " RAIZ", Movimentacao = rd, Tipo = "F", idVersao = 1 });
+            long raiz = g.ListarGFinanceiro(true).Single(x => x.Descricao == descricao + " RAIZ").idGFinanceiro;
+            g.Incluir(new GFinanceiros { Descricao = descricao, Movimentacao = rd, Tipo = "F", idVersao = 1, idSuperior = raiz, Analitico = true });
+            return g.ListarGFinanceiro(true).Single(x => x.Descricao == descricao).idGFinanceiro;
+        }
+
+        static decimal Saldo(long idConta) =>
+            Convert.ToDecimal(new BLLContas().RelatContas(string.Empty).Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["idConta"]) == idConta)["Saldo"]);
+
+        [Fact]
+        public void Receber_BaixaParcial_LancaOPagoNaContaEDeixaORestanteEmAberto()
+        {
+            long idConta = Conta("BANCO RECEBIMENTOS", "C");
+            var cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "J", Nome = "CLIENTE PARCIAL", CPFCNPJ = "11.444.777/0001-61", xCliente = true });
+            var bll = new BLLTitulos();
+            var titulo = new Titulos
+            {
+                RP = "R", idPessoa = cliente.idPessoa, idEmitente = 1, idGFinanceiro = Grupo("VENDAS PARCIAIS", "R"), idContaPrevista = idConta,
+                Documento = "NF-77", Historico = "NF-77 CLIENTE PARCIAL", Emissao = DateTime.Today, Vencimento = DateTime.Today.AddDays(30), Valor = 300m
+            };
+            long id = Convert.ToInt64(bll.Incluir(titulo, 300m, 1, 6).Rows[0]["idTitulo"]);
+
+            var alterado = bll.Exibir(id, false);
+            alterado.Desconto = 2m;
+            alterado.Total = 298m;
+            bll.Alterar(alterado);
+
+            bll.BaixarTitulo(new BaixaTitulo { idTitulo = id, DataBaixa = DateTime.Today, Valor = 300m, Desconto = 2m, Dinheiro = 100m, idConta = idConta }, string.Empty, null, false);
+
+            var aberto = bll.Exibir(id, false);
+            Assert.Null(aberto.DataBaixa);
+            Assert.Equal(198m, aberto.Valor);
+            var pago = bll.Exibir(Convert.ToInt64(_base.Valor($"SELECT idTitulo FROM Titulos WHERE idTituloRepar = {id}")), false);
+            Assert.NotNull(pago.DataBaixa);
+            Assert.Equal(100m, pago.TotalPago);
+            Assert.Equal(100m, Saldo(idConta));
+            DataTable fluxo = new BLLContas().FluxoCaixa(DateTime.Today, DateTime.Today.AddMonths(3), new[] { idConta }, TipoSaldo.Geral);
+            Assert.Contains(fluxo.Rows.Cast<DataRow>(), r => Convert.ToDateTime(r[0]).Date == DateTime.Today.AddDays(30) && Convert.ToDecimal(r[1]) == 198m);
+        }
+
+        [Fact]
+        public void Remessa_GravaOArquivoCnabEVinculaOTitulo()
+        {
+            new BLLBancos().Incluir(new Bancos { idBanco = 237, Descricao = "BANCO BRADESCO", URL = string.Empty });
+            var conta = new Contas
+            {
+                idEmitente = 1, Descricao = "BRADESCO BOLETOS", Tipo = "C", idBanco = 237, Agencia = "1234", Agencia_dv = "5", Conta = "0067890", Conta_dv = "1",
+                UsaBoleto = true, CodBoletoCedente = "0067890", BoletoCedenteNome = "EMPRESA TESTE LTDA", BoletoCedenteConvenio = "1234567", BoletoCedenteCarteira = "09",
+                ProximoIdBoleto = 1, pathBoleto = Path.GetTempPath()
+            };
+            new BLLContas().Incluir(conta);
+            var cliente = new DALPessoas().Incluir(new Pessoas
+            {
+                Pessoa = "J", Nome = "CLIENTE BOLETO", CPFCNPJ = "11.444.777/0001-61", xCliente = true,
+                Enderecos = new System.Collections.Generic.List<Enderecos> { new Enderecos { idEndereco = 1, Tipo = "U", Cobranca = true, Logradouro = "RUA DAS FLORES", Numero = "10", Bairro = "CENTRO", CEP = "79002000", idCidade = 1 } }
+            });
+            var bll = new BLLTitulos();
+            long id = Convert.ToInt64(bll.Incluir(new Titulos
+            {
+                RP = "R", idPessoa = cliente.idPessoa, idEmitente = 1, idGFinanceiro = Grupo("VENDAS BOLETO", "R"), Documento = "NF-88", Historico = "NF-88 CLIENTE BOLETO",
+                Emissao = DateTime.Today, Vencimento = DateTime.Today.AddDays(20), Valor = 150m
+            }, 150m, 1, 6).Rows[0]["idTitulo"]);
+            bll.AlterarNossoNumeroSeuNumero(id, "2043514891", "1", conta.idConta);
+
+            // as frmArquivosRemessa builds and records the file
+            var titulo = bll.Exibir(id, false);
+            Boleto boleto = bll.ObterObjBoleto(titulo, false);
+            var boletos = new BoletoNet.Boletos { boleto };
+            var ar = new BLLArquivoRemessa();
+            int numero = ar.ProximoNumeroRemessa(conta.idConta);
+            string pasta = Path.Combine(Path.GetTempPath(), "genoma-remessa-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(pasta);
+            var arquivo = File.Create(Path.Combine(pasta, "CB0101" + numero.ToString("00") + ".REM"));
+            new ArquivoRemessa(TipoArquivo.CNAB400).GerarArquivoRemessa(conta.BoletoCedenteConvenio, new Banco(237), boleto.Cedente, boletos, arquivo, numero);
+            var registro = new ArquivoRemessaRetorno { idArquivo = numero, ArquivoCaminho = pasta, ArquivoNome = Path.GetFileName(arquivo.Name), Conta = conta, Indice = 1 };
+            ar.Incluir(registro);
+            ar.GravarArquivo(conta.idConta, registro.idArquivo, arquivo.Name);
+            ar.VincularArqRemessa(id, registro);
+            arquivo.Close();
+
+            string[] linhas = File.ReadAllLines(arquivo.Name);
+            Assert.Equal(3, linhas.Length);
+            Assert.StartsWith("01REMESSA", linhas[0]);
+            Assert.Contains("2043514891", linhas[1]);
+            Assert.Equal(numero, new BLLTitulos().Exibir(id, false).idArquivo);
+            Directory.Delete(pasta, true);
+        }
+
+        [Fact]
+        public void LancamentoBancario_MudaOSaldoEApareceNoPeriodo()
+        {
+            long idConta = Conta("CAIXA LANCAMENTOS", "X");
+            new BLLLancamentos().Incluir(new Lancamentos
+            {
+                idEmitente = 1, idConta = idConta, idCentro = 1, idGFinanceiro = Grupo("TARIFAS", "D"), Documento = "TAR-12", Historico = "TARIFA DA CONTA",
+                Valor = -15.5m, DataLancamento = DateTime.Today, DataVencimento = DateTime.Today, DataOcorrencia = DateTime.Today, DataCompensado = DateTime.Today
+            });
+
+            Assert.Equal(-15.5m, Saldo(idConta));
+            DataTable periodo = new BLLLancamentos().Relatorio(idConta, DateTime.Today.AddDays(-1), DateTime.Today, string.Empty, "DataLancamento");
+            DataRow linha = Assert.Single(periodo.Rows.Cast<DataRow>());
+            Assert.Equal(15.5m, Convert.ToDecimal(linha["Debito"]));
+            Assert.Equal(DateTime.Today, Convert.ToDateTime(linha["DataLancamento"]).Date);
+        }
+
+        [Fact]
+        public void LancamentoContabil_ApareceNaRelacaoENoSaldoDasContas()
+        {
+            new BLLPlanoContasVersoes().Incluir(new PlanoContasVersoes { Descricao = "PLANO TESTE", Mascara = "9.9.99" });
+            int versao = Convert.ToInt32(_base.Valor("SELECT MAX(idVersao) FROM PlanoContasVersao"));
+            var pc = new BLLPlanoContas();
+            foreach (var c in new[] { ("1", null, "ATIVO", "D"), ("1.1", "1", "CIRCULANTE", "D"), ("1.1.01", "1.1", "CAIXA", "D"),
+                                      ("3", null, "RECEITAS", "C"), ("3.1", "3", "OPERACIONAIS", "C"), ("3.1.01", "3.1", "VENDAS", "C") })
+                pc.Incluir(new PlanoContas { Codigo = c.Item1, CodigoSuperior = c.Item2, Descricao = c.Item3, Natureza = c.Item4, idVersao = versao });
+            var bll = new BLLPCLancamentos();
+            var lancamento = new PCLancamentos { idEmitente = 1, DataLancamento = new DateTime(2031, 3, 10), RefMes = 3, RefAno = 2031, Historico = "VENDA A VISTA", idVersao = versao };
+            bll.Incluir(lancamento);
+            bll.IncluirAlterarItem(new PCLancamentosItens { idPCLancamento = lancamento.idPCLancamento, Codigo = "1.1.01", idVersao = versao, Tipo = "D", Valor = 250m });
+            bll.IncluirAlterarItem(new PCLancamentosItens { idPCLancamento = lancamento.idPCLancamento, Codigo = "3.1.01", idVersao = versao, Tipo = "C", Valor = 250m });
+
+            DataTable relacao = bll.Relatorio(string.Empty, 3, 2031);
+            Assert.Equal(new[] { -250m, 250m }, relacao.Rows.Cast<DataRow>().OrderBy(r => r["Codigo"]).Select(r => Convert.ToDecimal(r["Valor"])));
+            DataTable arvore = new BLLPlanoContas().ListarParaFiltro(versao, 3, 2031);
+            Assert.Equal(250m, Math.Abs(Convert.ToDecimal(arvore.Rows.Cast<DataRow>().Single(r => r["Codigo"].ToString() == "3")["Valor"])));
+        }
+    }
+}
