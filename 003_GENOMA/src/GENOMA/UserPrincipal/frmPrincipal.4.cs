@@ -59,7 +59,7 @@ namespace GENOMA.UserPrincipal
 
             //Chama tela de informação dos dados de acesso.
             if (Util.ExisteUsuarios == false) { return; }
-            this.AbrirFormulario(new UserGeral.frmNewLogin(fReferencia: new UserInterface.frmRestore()));
+            this.AbrirFormulario(new UserGeral.frmNewLogin(_formRestore: new UserInterface.frmRestore()));
             // The menus, permissions and timer are rebuilt only when the name shown differs from
             // the logged-in user's name. The comparison trims and ignores case, so logging in
             // again as the same user keeps everything as it is.
@@ -69,8 +69,8 @@ namespace GENOMA.UserPrincipal
                 // both side menus are loaded again. Loading without clearing would stack duplicate
                 // entries.
                 while (tvMenu.Nodes.Count > 0) { tvMenu.Nodes.Remove(tvMenu.Nodes[0]); }
-                this.CarregarMenuLateral(xEsquerda: true);
-                this.CarregarMenuLateral(xEsquerda: false);
+                this.CarregarMenuLateral(favoritos: true);
+                this.CarregarMenuLateral(favoritos: false);
                 this.CarregarInfoToolTipUsuario();
 
                 //Setar permissões do novo usuário.
@@ -149,7 +149,7 @@ namespace GENOMA.UserPrincipal
                     // The login follows only if the registration screen actually produced a user.
                     if (Util.ExisteUsuarios)
                     {
-                        this.AbrirFormulario(new UserGeral.frmNewLogin(fReferencia: new UserInterface.frmRestore()));
+                        this.AbrirFormulario(new UserGeral.frmNewLogin(_formRestore: new UserInterface.frmRestore()));
                         // This branch reloads the tooltip and timer but not the side menus or
                         // permissions.
                         if (this.lblUsuario.Text.Trim().ToLower() != Util.UsuarioAtual.Nome.Trim().ToLower())

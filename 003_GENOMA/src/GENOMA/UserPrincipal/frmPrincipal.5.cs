@@ -16,6 +16,7 @@ using GENOMA.UserGeral;
 using GENOMA.UserInterface;
 using GENOMA.UserPreVenda;
 using zFerramentas;
+using frmExecutarSQL = GENOMA.Suporte.frmExecutarSQL;
 
 namespace GENOMA.UserPrincipal
 {
@@ -158,7 +159,7 @@ namespace GENOMA.UserPrincipal
         }
         private void btRegRetirada_LinkClicked(object sender, EventArgs e)
         {
-            AbrirFormulario(new frmAtendimentosRetirada(Modelos.Enums.EntregaTipo.RETIRADA));
+            AbrirFormulario(new frmAtendimentosRetirada(Modelos.Enums.EntregaTipo.RetiradaFutura));
         }
         private void btJaltevia_LinkClicked(object sender, EventArgs e)
         {
@@ -467,6 +468,8 @@ Deseja cadastrar um usuário agora?", "Nenhum usuário cadastrado...", MessageBo
             newLogin.ShowDialog();
             if (newLogin.Permitir)
             {
+                // The console is Suporte.exe's, which reads its own Util.conexao.
+                GENOMA.Suporte.Util.conexao = Util.conexao.StringDeConexao;
                 frmExecutarSQL frmSQL = new frmExecutarSQL();
                 frmSQL.Show();
             }

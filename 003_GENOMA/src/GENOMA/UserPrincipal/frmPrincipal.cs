@@ -565,7 +565,7 @@ namespace GENOMA.UserPrincipal
         /// The node text, in upper case and without accents, is passed to the people form.
         /// </summary>
         private void btPessoa_LinkClicked(object sender, EventArgs e) =>
-           AbrirFormulario( new frmPessoas( (((TreeNode) sender).Text.ToUpper()).toSemAcento() ) );
+           AbrirFormulario( new frmPessoas( Converter.toSemAcento(((TreeNode) sender).Text.ToUpper()) ) );
         private void btGrupos_LinkClicked(object sender, EventArgs e) => AbrirFormulario( new frmGrupos() );
         private void btItem_LinkClicked(object sender, EventArgs e) => AbrirFormulario( new frmItens() );
         private void btGenero_LinkClicked(object sender, EventArgs e) => AbrirFormulario( new frmGeneros() );
