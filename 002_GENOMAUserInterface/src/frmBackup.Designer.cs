@@ -27,7 +27,7 @@ namespace GENOMA.UserInterface
             this.pbProgresso = new ProgressBar { Location = new Point(12, 146), Size = new Size(548, 18) };
             this.lblProgresso = new Label { AutoSize = true, Location = new Point(12, 168) };
             this.lblUltimo = new Label { AutoSize = true, Location = new Point(12, 194), Font = new Font("Tahoma", 8.25F, FontStyle.Bold) };
-            this.dgvBackups = new DataGridView { Location = new Point(12, 214), Size = new Size(548, 170), ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells, SelectionMode = DataGridViewSelectionMode.FullRowSelect };
+            this.dgvBackups = new DataGridView { Location = new Point(12, 214), Size = new Size(548, 170), ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, SelectionMode = DataGridViewSelectionMode.FullRowSelect };
             this.btExecutar = new DevExpress.XtraEditors.SimpleButton { Location = new Point(354, 392), Size = new Size(115, 26), Text = "Executar Backup" };
             this.btFechar = new DevExpress.XtraEditors.SimpleButton { Location = new Point(475, 392), Size = new Size(85, 26), Text = "Fechar" };
             this.btDestino.Click += new System.EventHandler(this.btDestino_Click);

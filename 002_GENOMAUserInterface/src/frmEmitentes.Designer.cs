@@ -48,8 +48,8 @@ namespace GENOMA.UserInterface
                 Rotulo("Razão Social:", 12, 12), txtRazaoSocial, Rotulo("Nome Fantasia:", 12, 39), txtNomeFantasia,
                 Rotulo("Apelido:", 12, 66), txtApelido, Rotulo("CNPJ:", 12, 93), txtCNPJ, Rotulo("Insc. Municipal:", 340, 93), txtInscMunicipal,
                 Rotulo("CNAE:", 12, 120), txtCNAE, Rotulo("Regime Tributário:", 12, 147), cboRegimeTributario,
-                Rotulo("Regime Especial:", 12, 174), cboRegimeEspecial, Rotulo("Regime de Apuração:", 12, 201), nudRegimeApuracao,
-                Rotulo("(Simples Nacional; 0 = não informado)", 186, 201), chkSimples,
+                Rotulo("Regime Especial:", 12, 174), cboRegimeEspecial, Rotulo("Apuração (SN):", 12, 201), nudRegimeApuracao,
+                Rotulo("(regime de apuração do Simples Nacional; 0 = não informado)", 186, 201), chkSimples,
                 Rotulo("Alíquotas: Simples", 12, 256), txtAliqSimples, Rotulo("Serviços:", 230, 256), txtAliqSimplesServico,
                 Rotulo("IRPJ:", 365, 256), txtAliqIRPJ, Rotulo("CSLL:", 490, 256), txtAliqCSLL });
 

@@ -15,7 +15,7 @@ namespace GENOMA.UserInterface
     /// Cadastro do Emitente (a empresa que usa o sistema). O splash o abre com false na primeira
     /// execução, quando ainda não há emitente: a gravação passa pelo Incluir, que prepara contas,
     /// configuração e consumidor. O menu e a verificação da licença o abrem com true: o emitente
-    /// padrão é exibido e gravado pelo Alterar. Depois de gravar, Util.EmitentePadrao é lido de novo.
+    /// padrão é exibido e gravado pelo Alterar. Gravado, Util.EmitentePadrao é lido de novo e a tela fecha.
     /// O certificado digital fica com a sua própria tela; aqui ele é mantido como estava.
     /// </summary>
     public partial class frmEmitentes : Form
@@ -177,9 +177,9 @@ namespace GENOMA.UserInterface
                     objEmitente.Incluir(emitente);
                 else
                     objEmitente.Alterar(emitente);
-                Util.EmitentePadrao = Emitente = objEmitente.EmitentePadrao();
-                Exibir();
-                MessageBox.Show("Dados do Emitente gravados com sucesso!", "Emitente...", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                Util.EmitentePadrao = objEmitente.EmitentePadrao();
+                DialogResult = DialogResult.OK;
+                Close();
             }
             catch (Exception ex)
             {

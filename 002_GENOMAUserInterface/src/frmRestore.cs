@@ -10,7 +10,7 @@ namespace GENOMA.UserInterface
     /// <summary>
     /// Restauração de um backup sobre uma base de dados (nova ou existente) do servidor. A lista
     /// de conexões, o login e os splashes a recebem para abrir antes de haver conexão; por isso o
-    /// servidor, o usuário e a senha são informados aqui (vêm preenchidos com a conexão em uso).
+    /// servidor, o usuário, a senha e a base são informados aqui (uma conexão registrada os preenche).
     /// Restaurada, a base entra na lista de conexões se ainda não estiver nela, e a lista que abriu
     /// esta tela a mostra ao recarregar.
     /// </summary>
@@ -19,13 +19,28 @@ namespace GENOMA.UserInterface
         public frmRestore()
         {
             InitializeComponent();
-            if (Util.conexao != null)
-            {
-                txtServidor.Text = Util.conexao.Server;
-                txtUsuario.Text = Util.conexao.User;
-                txtSenha.Text = Util.conexao.Password;
-                txtBase.Text = Util.conexao.DataBase;
-            }
+        }
+
+        /// <summary>
+        /// A mesma instância abre mais de uma vez (a lista de conexões e o login a guardam): a
+        /// cada abertura as conexões registradas são lidas de novo e a em uso (ou a primeira) vem escolhida.
+        /// </summary>
+        private void frmRestore_VisibleChanged(object sender, EventArgs e)
+        {
+            if (!Visible) return;
+            List<Conexoes> conexoes = BLLGeral.DadosConexoesERP() ?? new List<Conexoes>();
+            cboConexoes.DataSource = conexoes;
+            int emUso = Util.conexao == null ? -1 : conexoes.FindIndex(c => c.Server == Util.conexao.Server && c.DataBase == Util.conexao.DataBase);
+            if (emUso >= 0) cboConexoes.SelectedIndex = emUso;
+        }
+
+        private void cboConexoes_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (!(cboConexoes.SelectedItem is Conexoes conexao)) return;
+            txtServidor.Text = conexao.Server;
+            txtUsuario.Text = conexao.User;
+            txtSenha.Text = conexao.Password;
+            txtBase.Text = conexao.DataBase;
         }
 
         private void btArquivo_Click(object sender, EventArgs e)

@@ -549,7 +549,7 @@ NomeBackup nvarchar(255),
 Caminho nvarchar(255),
 Usuario nvarchar(255),
 Computador nvarchar(255),
-Data datetime)
+Data datetime DEFAULT GETDATE())
 GO
 CREATE TABLE Bancos(
 idBanco int NOT NULL PRIMARY KEY,
@@ -4273,6 +4273,29 @@ CREATE FUNCTION ItensCloud() RETURNS TABLE AS RETURN (
 SELECT i.idItem, i.SKU, ie.Quantidade - ISNULL(i.QtdAtendimento, 0) QtdDisponivel, i.Descricao, ie.infAdic, ie.Preco, ie.CustoMedio, REPLACE(REPLACE(REPLACE(e.CNPJ, '.', ''), '/', ''), '-', '') EmpresaCnpj
 FROM Itens i JOIN ItensEmitente ie ON ie.idItem = i.idItem JOIN Emitentes e ON e.idEmitente = ie.idEmitente
 WHERE ISNULL(i.Inativo, 0) = 0 AND ISNULL(ie.Inativo, 0) = 0)
+GO
+-- GENOMA Cloud: a change of an item, its stock or a sale's items queues the item's cloud row (ItensCloud) in Produtos,
+-- which DALProdutosCloud sends and marks as sent (EstadoAcompanhamento 2 inserted, 4 changed). DALEmitentes.Incluir
+-- disables them; the configuration screen switches them on.
+CREATE TRIGGER TGR_Itens_Cloud ON Itens AFTER INSERT, UPDATE AS
+INSERT INTO Produtos (Sku, Descricao, Quantidade, Preco, Custo, InformacaoAdicional, idItem, EstadoAcompanhamento, DataHoraAlteracao)
+SELECT c.SKU, c.Descricao, c.QtdDisponivel, c.Preco, c.CustoMedio, c.infAdic, c.idItem, CASE WHEN EXISTS (SELECT 1 FROM deleted) THEN 4 ELSE 2 END, GETDATE() FROM ItensCloud() c WHERE c.idItem IN (SELECT idItem FROM inserted)
+GO
+CREATE TRIGGER TGR_ItensEmitente_Cloud ON ItensEmitente AFTER INSERT, UPDATE AS
+INSERT INTO Produtos (Sku, Descricao, Quantidade, Preco, Custo, InformacaoAdicional, idItem, EstadoAcompanhamento, DataHoraAlteracao)
+SELECT c.SKU, c.Descricao, c.QtdDisponivel, c.Preco, c.CustoMedio, c.infAdic, c.idItem, 4, GETDATE() FROM ItensCloud() c WHERE c.idItem IN (SELECT idItem FROM inserted)
+GO
+CREATE TRIGGER TGR_AtendimentosItens_IU_Cloud ON AtendimentosItens AFTER INSERT, UPDATE AS
+INSERT INTO Produtos (Sku, Descricao, Quantidade, Preco, Custo, InformacaoAdicional, idItem, EstadoAcompanhamento, DataHoraAlteracao)
+SELECT c.SKU, c.Descricao, c.QtdDisponivel, c.Preco, c.CustoMedio, c.infAdic, c.idItem, 4, GETDATE() FROM ItensCloud() c WHERE c.idItem IN (SELECT idItem FROM inserted)
+GO
+CREATE TRIGGER TGR_AtendimentosItens_D_Cloud ON AtendimentosItens AFTER DELETE AS
+INSERT INTO Produtos (Sku, Descricao, Quantidade, Preco, Custo, InformacaoAdicional, idItem, EstadoAcompanhamento, DataHoraAlteracao)
+SELECT c.SKU, c.Descricao, c.QtdDisponivel, c.Preco, c.CustoMedio, c.infAdic, c.idItem, 4, GETDATE() FROM ItensCloud() c WHERE c.idItem IN (SELECT idItem FROM deleted)
+GO
+CREATE TRIGGER TGR_Atendimentos_Cloud ON Atendimentos AFTER UPDATE AS
+INSERT INTO Produtos (Sku, Descricao, Quantidade, Preco, Custo, InformacaoAdicional, idItem, EstadoAcompanhamento, DataHoraAlteracao)
+SELECT c.SKU, c.Descricao, c.QtdDisponivel, c.Preco, c.CustoMedio, c.infAdic, c.idItem, 4, GETDATE() FROM ItensCloud() c WHERE c.idItem IN (SELECT ai.idItem FROM AtendimentosItens ai JOIN inserted a ON a.idAtendimento = ai.idAtendimento)
 GO
 CREATE FUNCTION RelatItensTP(@idTabelaPreco int) RETURNS TABLE AS RETURN (
 SELECT i.idItem, cb.idCodBarras, cb.Codigo, i.Descricao, i.Referencia, i.LocalItem, ISNULL(cb.Fator, 1) Fator, ie.Quantidade, ISNULL(i.QtdAtendimento, 0) QtdAtend, ISNULL(i.QtdPendente, 0) QtdPendente,

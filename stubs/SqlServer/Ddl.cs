@@ -1,5 +1,5 @@
 // Stand-in for Microsoft SQL Server: CREATE/ALTER/DROP of databases, tables, indexes, views,
-// functions and procedures; EXEC; BACKUP/RESTORE DATABASE as copies of the database file.
+// functions, procedures and triggers (kept, not run; ENABLE/DISABLE TRIGGER); EXEC; BACKUP/RESTORE DATABASE as copies of the database file.
 using Microsoft.Data.Sqlite;
 
 namespace SqlServerStandIn;
@@ -20,6 +20,24 @@ public partial class Motor
         ? Escalar("SELECT nome FROM __tds_objetos WHERE rowid = @i", ("@i", id - 100000))
         : Escalar("SELECT name FROM sqlite_master WHERE rowid = @i", ("@i", id)));
     public long? NumeroErro => _erroCatch?.Numero;
+
+    /// <summary>ENABLE/DISABLE TRIGGER name[, name] ON table: the state OBJECTPROPERTY(id, 'ExecIsTriggerDisabled') reads (trigger bodies are not run either way).</summary>
+    void EstadoGatilho(List<Tok> c)
+    {
+        Exec("CREATE TABLE IF NOT EXISTS __tds_gatilhos_desativados (nome TEXT COLLATE NOCASE PRIMARY KEY)");
+        int on = c.FindIndex(t => t.Is("ON"));
+        foreach (var item in DividirVirgulas(c.GetRange(2, (on < 0 ? c.Count : on) - 2)))
+        {
+            int k = 0; string nome = NomeObjeto(item, ref k);
+            if (Escalar("SELECT 1 FROM __tds_objetos WHERE nome = @n AND tipo = 'TR'", ("@n", nome)) == null)
+                throw new SqlErro(1088, $"Cannot find the object \"{nome}\" because it does not exist or you do not have permissions.");
+            Escalar(c[0].Is("DISABLE") ? "INSERT OR IGNORE INTO __tds_gatilhos_desativados (nome) VALUES (@n)" : "DELETE FROM __tds_gatilhos_desativados WHERE nome = @n", ("@n", nome));
+        }
+        Resultados.Add(new Resultado());
+    }
+
+    public bool GatilhoDesativado(string nome) =>
+        Escalar("SELECT 1 FROM sqlite_master WHERE name = '__tds_gatilhos_desativados'") != null && Escalar("SELECT 1 FROM __tds_gatilhos_desativados WHERE nome = @n", ("@n", nome)) != null;
 
     static string NomeObjeto(List<Tok> c, ref int i)
     {

@@ -141,7 +141,8 @@ public static class Funcoes
         c.CreateFunction("tsql_object_id", (object n, object t) => n == null ? null : m.IdObjeto(Str(n)), false);
         c.CreateFunction("tsql_object_name", (object id) => id == null ? null : m.NomeObjetoId(Convert.ToInt64(id)), false);
         c.CreateFunction("tsql_objectproperty", (object id, object prop) => id == null || m.NomeObjetoId(Convert.ToInt64(id)) == null ? (long?)null
-            : Str(prop).Equals("IsUserTable", StringComparison.OrdinalIgnoreCase) || Str(prop).Equals("IsTable", StringComparison.OrdinalIgnoreCase) ? (Convert.ToInt64(id) < 100000 ? 1L : 0L) : 0L, false);
+            : Str(prop).Equals("IsUserTable", StringComparison.OrdinalIgnoreCase) || Str(prop).Equals("IsTable", StringComparison.OrdinalIgnoreCase) ? (Convert.ToInt64(id) < 100000 ? 1L : 0L)
+            : Str(prop).Equals("ExecIsTriggerDisabled", StringComparison.OrdinalIgnoreCase) ? (m.GatilhoDesativado(m.NomeObjetoId(Convert.ToInt64(id))) ? 1L : 0L) : 0L, false);
         c.CreateFunction("tsql_error_number", () => m.NumeroErro, false);
     }
 

@@ -454,6 +454,7 @@ public partial class Motor
                 if (Ddl(c)) return;
                 break;
             case "BACKUP": case "RESTORE": CopiaSeguranca(c); return;
+            case "ENABLE": case "DISABLE": if (c.Count > 1 && c[1].Is("TRIGGER")) { EstadoGatilho(c); return; } break;
             case "MERGE": Merge(c); return;
             case "INSERT": if (c.Count > 1 && c[1].Is("BULK")) { InserirBulk(c); return; } break;
         }

@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GENOMA.BLL;
+using GENOMA.Modelos;
+using GENOMA.Tests.SqlServer;
+using GENOMA.UserInterface;
+using GENOMA.UserPrincipal;
+using Microsoft.Win32;
+using Xunit;
+
+namespace GENOMA.Tests.UserPrincipal
+{
+    /// <summary>
+    /// S1, ERP.exe's start: on the first run the splash connects through the connection list,
+    /// opens the issuer screen, loads the configuration the issuer job made, queries the licence
+    /// and, with no user registered, hands on an open system with that state.
+    /// </summary>
+    [Collection("DAL")]
+    public class InicioTests : IClassFixture<BaseGenoma>
+    {
+        readonly BaseGenoma _base;
+        public InicioTests(BaseGenoma b) { _base = b; }
+
+        static T Campo<T>(object frm, string nome) => (T)frm.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+
+        /// <summary>What a user does in the issuer screen the splash opens: fills it and saves.</summary>
+        static void CadastrarEmitente(frmEmitentes frm)
+        {
+            Campo<TextBox>(frm, "txtRazaoSocial").Text = "COMERCIAL EXEMPLO LTDA";
+            Campo<TextBox>(frm, "txtNomeFantasia").Text = "EXEMPLO";
+            Campo<TextBox>(frm, "txtApelido").Text = "MATRIZ";
+            Campo<TextBox>(frm, "txtCNPJ").Text = "11.444.777/0001-61";
+            Campo<CheckBox>(frm, "chkIEIsento").Checked = true;
+            Campo<TextBox>(frm, "txtLogradouro").Text = "RUA DAS FLORES";
+            Campo<TextBox>(frm, "txtNumero").Text = "100";
+            Campo<TextBox>(frm, "txtBairro").Text = "CENTRO";
+            Campo<TextBox>(frm, "txtCEP").Text = "13015100";
+            Campo<ComboBox>(frm, "cboUF").SelectedValue = "SP";
+            Campo<ComboBox>(frm, "cboCidade").SelectedValue = 28;
+            Campo<TextBox>(frm, "txtFone").Text = "(19) 3333-4444";
+            typeof(frmEmitentes).GetMethod("btGravar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void PrimeiraExecucao_SplashCadastraOEmitenteEAbreOSistemaComALicencaNaoConfirmada()
+        {
+            _base.Valor("DELETE FROM EmitentePadrao; DELETE FROM Emitentes");
+            var conexoes = BLLGeral.DadosConexoesERP();
+            // one base in the connection list: the splash uses it without asking
+            BLLGeral.GravarDadosConexoesERP(new List<Conexoes> { _base.Conexao });
+            Util.conexao = null; Util.EmitentePadrao = null; Util.Config = null; Util.UsuarioAtual = null;
+            var legendas = new List<string>();
+            try
+            {
+                var splash = new frmSplash("1.0.0.0");
+                using (var t = new Timer { Interval = 200 })
+                {
+                    t.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                            if (f.GetType().Name == "MessageBoxForm") { legendas.Add(f.Text); f.Close(); }
+                            else if (f is frmEmitentes emitentes && emitentes.Visible) CadastrarEmitente(emitentes);
+                    };
+                    t.Start();
+                    splash.Show();
+                    var relogio = Stopwatch.StartNew();
+                    while (!splash.IsDisposed && relogio.Elapsed < TimeSpan.FromMinutes(3))
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(20);
+                    }
+                }
+
+                Assert.True(splash.IsDisposed, "the splash did not finish: " + string.Join(" | ", legendas));
+                Assert.True(splash.AbrirSistema);
+                Assert.Equal(_base.Conexao.DataBase, Util.conexao.DataBase);
+                Assert.Equal("MATRIZ", Util.EmitentePadrao.Apelido);
+                Assert.Equal(Util.EmitentePadrao.idEmitente, Util.Config.idEmitente);
+                Assert.False(Util.ExisteUsuarios);
+                // the licence server can't be reached: the query reports the failure and no licence is active
+                Assert.True(splash.Retorno_Novo_Controle.Ocorreu_Erro);
+                Assert.False(splash.Retorno_Novo_Controle.Ativo);
+                Assert.False(Util.EmitentePadrao.LicencaOk);
+            }
+            finally
+            {
+                if (conexoes != null) BLLGeral.GravarDadosConexoesERP(conexoes);
+                else Registry.CurrentUser.DeleteSubKeyTree(@"SELTAVAN\ConexoesERP", false);
+            }
+        }
+    }
+}
