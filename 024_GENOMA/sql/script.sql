@@ -549,7 +549,7 @@ NomeBackup nvarchar(255),
 Caminho nvarchar(255),
 Usuario nvarchar(255),
 Computador nvarchar(255),
-Data datetime)
+Data datetime DEFAULT GETDATE())
 GO
 CREATE TABLE Bancos(
 idBanco int NOT NULL PRIMARY KEY,
