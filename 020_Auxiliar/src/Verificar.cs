@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 
 namespace Auxiliar
 {
-    public class Verificar
+    public static class Verificar
     {
         [DllImport("wininet.dll", EntryPoint = "InternetGetConnectedState")]
         private extern static bool CheckLocalNetwork(out int Description, int ReservedValue = 0);
@@ -67,7 +67,7 @@ namespace Auxiliar
         /// Strips accents and punctuation, then chooses by length: 11 characters go to isCPF, 14 to
         /// isCNPJ, empty returns vazio, anything else is false.
         /// </summary>
-        public static bool isCPFCNPJ(string CPFCNPJ, bool vazio)
+        public static bool isCPFCNPJ(this string CPFCNPJ, bool vazio)
         {
             string ncpfcnpj = Converter.toSemAcento(CPFCNPJ);
             ncpfcnpj = Regex.Replace(ncpfcnpj, "[^a-zA-Z0-9]", "").ToUpper();
@@ -784,7 +784,14 @@ namespace Auxiliar
 
         private static bool isInternet = false;
 
-        private static bool CheckInternet() => CheckLocalNetwork(out int outDesc);
+        /// <summary>
+        /// Without wininet.dll (Mono) the local network state can't be read: counted as no connection.
+        /// </summary>
+        private static bool CheckInternet()
+        {
+            try { return CheckLocalNetwork(out int outDesc); }
+            catch (DllNotFoundException) { return false; }
+        }
 
         private static bool CheckTcpClient(string uri)
         {
@@ -992,7 +999,7 @@ namespace Auxiliar
         /// code, compared case-sensitively after trimming, picks the state rule; an unknown UF
         /// returns false.
         /// </summary>
-        public static bool isIE(string IE, string UF)
+        public static bool isIE(this string IE, string UF)
         {
             IE = IE?.Trim() ?? string.Empty;
             UF = UF?.Trim() ?? string.Empty;
@@ -1229,7 +1236,7 @@ namespace Auxiliar
             return Converter.toNumeros(numero) == numero;
         }
 
-        public static bool isSUFRANA(string SUFRAMA, bool vazio)
+        public static bool isSUFRANA(this string SUFRAMA, bool vazio)
         {
             // A null value throws here rather than returning vazio.
             if (SUFRAMA.Trim() == string.Empty) return vazio;

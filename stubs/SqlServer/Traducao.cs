@@ -7,6 +7,10 @@ public partial class Motor
 {
     // column name -> is text, for the string '+' of T-SQL
     Dictionary<string, bool> _esquema;
+    // table.column -> is text, and the tables the statement's aliases name: a qualified column
+    // takes the type it has in its own table (Numero is int in one table, nvarchar in another)
+    readonly Dictionary<string, bool> _esquemaTabela = new(StringComparer.OrdinalIgnoreCase);
+    readonly Dictionary<string, string> _aliases = new(StringComparer.OrdinalIgnoreCase);
     HashSet<string> _funcoesTabela;
 
     readonly Dictionary<string, string> _tiposColunas = new(StringComparer.OrdinalIgnoreCase);
@@ -17,13 +21,15 @@ public partial class Motor
         _tiposColunas.Clear();
         var r = new Dictionary<string, bool>(StringComparer.OrdinalIgnoreCase);
         using var cmd = Con.CreateCommand();
-        cmd.CommandText = "SELECT p.name, p.type FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type IN ('table','view')";
+        _esquemaTabela.Clear();
+        cmd.CommandText = "SELECT p.name, p.type, m.name FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type IN ('table','view')";
         using (var rd = cmd.ExecuteReader())
             while (rd.Read())
             {
                 string n = rd.GetString(0); string t = rd.IsDBNull(1) ? "" : rd.GetString(1).ToLowerInvariant();
                 bool texto = t.Contains("char") || t.Contains("text") || t.Contains("uniqueidentifier") || t.Contains("xml") || t.Contains("sysname");
                 if (!r.ContainsKey(n)) r[n] = texto;
+                _esquemaTabela[rd.GetString(2) + "." + n] = texto;
                 if (!_tiposColunas.ContainsKey(n) && t.Length > 0 && t != "integer") _tiposColunas[n] = t;
             }
         _funcoesTabela = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
@@ -813,6 +819,15 @@ INSERT INTO temp.sys_indexes SELECT i.name, m.rowid, i.rowid, 'NONCLUSTERED', CA
     /// <summary>'a' + b -> 'a' || b where an operand is text</summary>
     void Concatenacao(List<Tok> ts, Dictionary<string, bool> esq)
     {
+        _aliases.Clear();
+        for (int i = 0; i + 1 < ts.Count; i++)
+            if (ts[i].IsAny("FROM", "JOIN", "UPDATE", "INTO") && ts[i + 1].Nome)
+            {
+                int a = i + 2 < ts.Count && ts[i + 2].Is("AS") ? i + 3 : i + 2;
+                _aliases[ts[i + 1].S] = ts[i + 1].S;
+                if (a < ts.Count && ts[a].Nome && !ts[a].IsAny("WHERE", "JOIN", "INNER", "LEFT", "RIGHT", "FULL", "CROSS", "ON", "SET", "GROUP", "ORDER", "UNION", "VALUES", "OUTER", "SELECT", "HAVING", "LIMIT"))
+                    _aliases[ts[a].S] = ts[i + 1].S;
+            }
         for (int i = 1; i + 1 < ts.Count; i++)
         {
             if (ts[i].T != TT.Op || (ts[i].S != "+" && ts[i].S != "+=")) continue;
@@ -851,6 +866,8 @@ INSERT INTO temp.sys_indexes SELECT i.name, m.rowid, i.rowid, 'NONCLUSTERED', CA
         {
             int c = k;
             if (!esquerda) while (c + 2 < ts.Count && ts[c + 1].T == TT.Dot && ts[c + 2].Nome) c += 2;
+            if (c >= 2 && ts[c - 1].T == TT.Dot && _aliases.TryGetValue(ts[c - 2].S, out var tabela) && _esquemaTabela.TryGetValue(tabela + "." + ts[c].S, out var tt))
+                return tt;
             return esq.TryGetValue(ts[c].S, out var tx) && tx;
         }
         return false;

@@ -184,7 +184,7 @@ namespace GENOMA.Tests.BLL
         }
 
         /// <summary>Certificado A1 de teste (autoassinado, feito pelo openssl na pasta temporária).</summary>
-        static X509Certificate2 CertificadoDeTeste()
+        internal static X509Certificate2 CertificadoDeTeste()
         {
             string pasta = Path.Combine(Path.GetTempPath(), "genoma-nfse-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(pasta);

@@ -27,8 +27,7 @@ namespace GENOMA.Tests.NFe
         readonly BaseDAL _base;
         public NFeXmlTests(BaseDAL b) { _base = b; }
 
-        static X509Certificate2 Certificado()
-            => new X509Certificate2(Path.Combine(BaseDAL.RaizRepositorio(), "tests", "GENOMA.Tests", "NFe", "certificado-teste.pfx"), "1234", X509KeyStorageFlags.Exportable);
+        static X509Certificate2 Certificado() => NFSeTests.CertificadoDeTeste();
 
         /// <summary>
         /// The two sales of 3 and 1 pens at 2,00 as one NF-e of 15/01/2026 (cNF 12345678), with the

@@ -5,7 +5,8 @@ namespace GENOMA.Modelos
     /// </summary>
     public enum FormasPagamentoNFe
     {
-        a_vista = 0
+        a_vista = 0,
+        a_prazo = 1
     }
 
     /// <summary>

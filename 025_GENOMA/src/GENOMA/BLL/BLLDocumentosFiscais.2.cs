@@ -148,7 +148,7 @@ namespace GENOMA.BLL
             // status shows a warning box and returns false without touching the items.
             var status = BuscarStatusNFe(idDFiscal);
 
-            if (status != StatusNotasFiscais.Entrada)
+            if (status != StatusNotasFiscais.NF)
             {
                 MessageBox.Show(@"O status atual do documento, não permite alteração.", @"Alteração não permitida...",
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -503,7 +503,7 @@ namespace GENOMA.BLL
             // CPF/CNPJ always comes from the sale itself, and the access key is passed as null.
             // The payment details are copied onto the result, because the conversion does not fill
             // them in.
-            var retorno = AtendimentoToNFCe(atend, TipoFechamentoItens.Todos, DestinoDaOperacao.ConsumidorFinal, atend.CPFCNPJ, null);
+            var retorno = AtendimentoToNFCe(atend, TipoFechamentoItens.Todos, DestinoDaOperacao.Interna, atend.CPFCNPJ, null);
             retorno.DetalhesPagto = atend.DetalhesPagtos;
             return retorno;
         }

@@ -26,7 +26,7 @@ namespace GENOMA.BLL
                 // The QR image is created before the page is written. The page refers to
                 // qrcodeNFSe.png by a relative name, which the browser or converter resolves
                 // against the folder holding NFSe.html, the startup folder.
-                CriarQRCode(150, link);
+                Auxiliar.Converter.toQRCode(150, link);
                 System.Text.StringBuilder HTML = new System.Text.StringBuilder();
                 HTML.AppendLine("<html><head><meta http-equiv='Content-Type' content='text/html; charset=utf-8' />");
                 HTML.AppendLine("<title>.::NFS-e " + DF.Numero.ToString() + "::.</title></head><body><center>");

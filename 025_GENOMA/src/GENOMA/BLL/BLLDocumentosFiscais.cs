@@ -31,7 +31,7 @@ namespace GENOMA.BLL
             { "55", ModeloNotaFiscal.Nfe },
             { "65", ModeloNotaFiscal.Nfce },
             { "SE", ModeloNotaFiscal.Nfse },
-            { "F", ModeloNotaFiscal.NFF },
+            { "F", ModeloNotaFiscal.Fornecedor },
             { "N", null }
         };
 
@@ -335,25 +335,25 @@ namespace GENOMA.BLL
                 return lista.Where(x => x.Tipo == "E").ToList();
             else if (tipo == TipoCFOP.Saida && destino == DestinoCFOP.Todos)
                 return lista.Where(x => x.Tipo == "S").ToList();
-            else if (tipo == TipoCFOP.Devolucao && destino == DestinoCFOP.Estadual)
+            else if (tipo == TipoCFOP.Todos && destino == DestinoCFOP.Estadual)
                 return lista.Where(x => x.Destino == "DE").ToList();
             else if (tipo == TipoCFOP.Entrada && destino == DestinoCFOP.Estadual)
                 return lista.Where(x => x.Tipo == "E" && x.Destino == "DE").ToList();
             else if (tipo == TipoCFOP.Saida && destino == DestinoCFOP.Estadual)
                 return lista.Where(x => x.Tipo == "S" && x.Destino == "DE").ToList();
-            else if (tipo == TipoCFOP.Devolucao && destino == DestinoCFOP.Interestadual)
+            else if (tipo == TipoCFOP.Todos && destino == DestinoCFOP.Interestadual)
                 return lista.Where(x => x.Destino == "FE").ToList();
             else if (tipo == TipoCFOP.Entrada && destino == DestinoCFOP.Interestadual)
                 return lista.Where(x => x.Tipo == "E" && x.Destino == "FE").ToList();
             else if (tipo == TipoCFOP.Saida && destino == DestinoCFOP.Interestadual)
                 return lista.Where(x => x.Tipo == "S" && x.Destino == "FE").ToList();
-            else if (tipo == TipoCFOP.Devolucao && destino == DestinoCFOP.Exterior)
+            else if (tipo == TipoCFOP.Todos && destino == DestinoCFOP.Exterior)
                 return lista.Where(x => x.Destino != "EX").ToList();
             else if (tipo == TipoCFOP.Entrada && destino == DestinoCFOP.Exterior)
                 return lista.Where(x => x.Tipo == "E" && x.Destino != "EX").ToList();
             else if (tipo == TipoCFOP.Saida && destino == DestinoCFOP.Exterior)
                 return lista.Where(x => x.Tipo == "S" && x.Destino != "EX").ToList();
-            else if (tipo == TipoCFOP.Devolucao && destino == DestinoCFOP.Exterior)
+            else if (tipo == TipoCFOP.Todos && destino == DestinoCFOP.Exterior)
                 return lista.Where(x => x.Destino == "EX").ToList();
             else if (tipo == TipoCFOP.Entrada && destino == DestinoCFOP.Exterior)
                 return lista.Where(x => x.Tipo == "E" && x.Destino == "EX").ToList();

@@ -453,7 +453,7 @@ namespace GENOMA.BLL
 				rep.PrintText(19, 71, (string.IsNullOrEmpty(Endereco.IE)) ? "ISENTO" : Endereco.IE);
             //Reporter Ok
             //Venda à Vista?
-            rep.PrintText(21, 18, DFiscal.FormaPagamento == (int)FormaPagamento.AVista ? "A VISTA" : DFiscal.FormaPagamento == (int)FormaPagamento.APrazo ? "A PRAZO" : "OUTROS");
+            rep.PrintText(21, 18, DFiscal.FormaPagamento == (int)FormasPagamentoNFe.a_vista ? "A VISTA" : DFiscal.FormaPagamento == (int)FormasPagamentoNFe.a_prazo ? "A PRAZO" : "OUTROS");
 
 
             // Pegando os Itens do DFiscal

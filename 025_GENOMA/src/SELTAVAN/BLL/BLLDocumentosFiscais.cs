@@ -238,7 +238,7 @@ namespace GENOMA.BLL
         public void RemoverDigestValue(long idDFiscal)
         {
             // Removing the digest stores null and also sets the status back to Aprovado.
-            this.ObjDFiscal.AtualizarDigestValue(idDFiscal, (String)null, StatusNotasFiscais.Aprovado);
+            this.ObjDFiscal.AtualizarDigestValue(idDFiscal, (String)null, StatusNotasFiscais.NF);
         }
 
         public void AtualizarJustCancelamento(long idDFiscal, String justificativa)
@@ -383,7 +383,7 @@ namespace GENOMA.BLL
                     dataFinal,
                     (modelo).HasFlag(ModeloNotaFiscal.Nfe),
                     (modelo).HasFlag(ModeloNotaFiscal.Nfce),
-                    (modelo).HasFlag(ModeloNotaFiscal.FiscalOperacoes),
+                    (modelo).HasFlag(ModeloNotaFiscal.Fornecedor),
                     (status).HasFlag(SituacaoDaNotaFiscal.Autorizada),
                     (status).HasFlag(SituacaoDaNotaFiscal.Cancelada));
 
@@ -401,7 +401,7 @@ namespace GENOMA.BLL
                        String modeloNotaFiscalDescription = modeloDaNotaFiscal.GetDisplayDescription();
                        // Documents of the FiscalOperacoes model are placed under a "Fornecedor\"
                        // subfolder in the file name.
-                       String modeloDaNotaFiscalPath = (modeloDaNotaFiscal).HasFlag(ModeloNotaFiscal.FiscalOperacoes) ? @"Fornecedor\" : String.Empty;
+                       String modeloDaNotaFiscalPath = (modeloDaNotaFiscal).HasFlag(ModeloNotaFiscal.Fornecedor) ? @"Fornecedor\" : String.Empty;
                        IBLLNf bllNotaFiscal = this.dicBLLNf[documentoFiscal.Modelo];
 
                        return new DocumentosFiscaisArquivosXml()

@@ -96,7 +96,7 @@ namespace GENOMA.BLL
             {
                 // With no active accountant, FirstOrDefault yields Pessoas.Empty, and the null
                 // check below turns a missing e-mail into the exception.
-                var contabilista = new BLLPessoas().ListarContabilistasAtivos()?.FirstOrDefault(Pessoas.Empty);
+                var contabilista = new BLLPessoas().ListarContabilistasAtivos()?.DefaultIfEmpty(Pessoas.Empty).First();
 
                 envioAutomaticoXml.EmailParaEnvio.Destinatarios = (Destinatario)contabilista?.Email
                     ?? throw new ApplicationException("Contabilista não cadastrado.");

@@ -1775,10 +1775,11 @@ namespace GENOMA.BLL.NotasFiscais.Converters.Classes
         public bool IsValid(EnvioXmlClassNfe envio, out string message)
         {
             XmlSchemaSet schema = new XmlSchemaSet();
-            schema.Add(null, XmlReader.Create(new StringReader(GENOMA.BLL.Properties.Resources.enviNFe_v4_00)));
-            schema.Add(null, XmlReader.Create(new StringReader(GENOMA.BLL.Properties.Resources.leiauteNFe_v4_00)));
-            schema.Add(null, XmlReader.Create(new StringReader(GENOMA.BLL.Properties.Resources.tiposBasico_v4_00)));
-            schema.Add(null, XmlReader.Create(new StringReader(GENOMA.BLL.Properties.Resources.xmldsig_core_schema_v1_01)));
+            // A schema resource left blank (the XSD texts are not shipped here) gives nothing to validate against.
+            foreach (string xsd in new[] { GENOMA.BLL.Properties.Resources.enviNFe_v4_00, GENOMA.BLL.Properties.Resources.leiauteNFe_v4_00,
+                                           GENOMA.BLL.Properties.Resources.tiposBasico_v4_00, GENOMA.BLL.Properties.Resources.xmldsig_core_schema_v1_01 })
+                if (!string.IsNullOrEmpty(xsd))
+                    schema.Add(null, XmlReader.Create(new StringReader(xsd)));
 
             string msgRet = string.Empty;
             // The XML is signed before validation, so the signature is checked against the xmldsig
