@@ -63,5 +63,10 @@ namespace Brivilia.GenomaERP.NFCeXML.Classes
                 return urlHomologacao;
             return urlConsulta.TryGetValue(uf, out string url) ? url : string.Empty;
         }
+
+        /// <summary>Texto do QR Code da NFC-e (o do BLL, na versão correspondente).</summary>
+        public static string ObterUrlQrCode(GENOMA.Modelos.DocumentosFiscais nfce, VersaoQrCode versao, string digestValue, string dataHoraEmissao)
+            => GENOMA.BLL.NotasFiscais.Classes.ExtinfNFeSupl.ObterUrlQrCode(nfce, versao == VersaoQrCode.Versao100
+                ? GENOMA.BLL.NotasFiscais.Converters.Classes.VersaoQrCode.VersaoQrCode100 : GENOMA.BLL.NotasFiscais.Converters.Classes.VersaoQrCode.VersaoQrCode2, digestValue, dataHoraEmissao);
     }
 }

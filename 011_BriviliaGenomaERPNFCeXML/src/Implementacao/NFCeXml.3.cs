@@ -8,6 +8,7 @@ using System.Text;
 using System.Security.Cryptography.Xml;
 using static GENOMA.Modelos.Util;
 using NFe4.Wsdl;
+using WebServices.Classes.NFe;
 using System.Web;
 using Brivilia.GenomaERP.NFCeXML.Classes;
 using System.Text.RegularExpressions;

@@ -13,7 +13,7 @@ namespace GENOMA.BLL.NotasFiscais.Classes
     /// The supplementary group of the NFC-e (infNFeSupl): the public address printed for the key
     /// query and the QR code, by the issuer's state and the NFC-e environment of the configuration.
     /// </summary>
-    internal static class ExtinfNFeSupl
+    public static class ExtinfNFeSupl
     {
         /// <summary>State, QR code address, key query address (production).</summary>
         private static readonly TupleList<Estados, string, string> producao = new TupleList<Estados, string, string>
