@@ -234,6 +234,7 @@ namespace GENOMA.BLL
         }
         #endregion
 
-
+        /// <summary>Numerações inutilizadas que atendem ao filtro.</summary>
+        public DataTable RelatInutilizadas(string filtro) => ObjDFiscal.RelatInutilizadas(filtro);
     }
 }
