@@ -784,7 +784,14 @@ namespace Auxiliar
 
         private static bool isInternet = false;
 
-        private static bool CheckInternet() => CheckLocalNetwork(out int outDesc);
+        /// <summary>
+        /// Without wininet.dll (Mono) the local network state can't be read: counted as no connection.
+        /// </summary>
+        private static bool CheckInternet()
+        {
+            try { return CheckLocalNetwork(out int outDesc); }
+            catch (DllNotFoundException) { return false; }
+        }
 
         private static bool CheckTcpClient(string uri)
         {
@@ -992,7 +999,7 @@ namespace Auxiliar
         /// code, compared case-sensitively after trimming, picks the state rule; an unknown UF
         /// returns false.
         /// </summary>
-        public static bool isIE(string IE, string UF)
+        public static bool isIE(this string IE, string UF)
         {
             IE = IE?.Trim() ?? string.Empty;
             UF = UF?.Trim() ?? string.Empty;
@@ -1229,7 +1236,7 @@ namespace Auxiliar
             return Converter.toNumeros(numero) == numero;
         }
 
-        public static bool isSUFRANA(string SUFRAMA, bool vazio)
+        public static bool isSUFRANA(this string SUFRAMA, bool vazio)
         {
             // A null value throws here rather than returning vazio.
             if (SUFRAMA.Trim() == string.Empty) return vazio;
