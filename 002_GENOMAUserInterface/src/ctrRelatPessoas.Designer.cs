@@ -207,8 +207,14 @@ namespace GENOMA.UserInterface
             this.dgvRelatPessoasCurvaABC.ColumnWidthChanged += new DataGridViewColumnEventHandler(this.dgvRelatPessoasCurvaABC_ColumnWidthChanged);
             this.dgvRelatPessoasCurvaABC.DoubleClick += new EventHandler(this.dgvRelatPessoasCurvaABC_DoubleClick);
             this.dgvRelatPessoasCurvaABC.SelectionChanged += new EventHandler(this.dgvRelatPessoasCurvaABC_SelectionChanged);
-            // its chart area and series are left out: Mono's charting library does not implement them
+            // the ABC curve as the print copy draws it: rank against accumulated percentage
             this.GraficoCurvaABC = new Chart { Dock = DockStyle.Right, Name = "GraficoCurvaABC", Size = new Size(400, 300), Visible = false };
+            this.GraficoCurvaABC.ChartAreas.Add(new ChartArea { Name = "ChartArea1" });
+            this.GraficoCurvaABC.Series.Add(new Series { Name = "Series1", ChartArea = "ChartArea1", ChartType = SeriesChartType.Spline, BorderWidth = 2, Color = Color.Navy,
+                IsVisibleInLegend = false, XValueMember = "Numero", XValueType = ChartValueType.Int32, YValueMembers = "PA", YValueType = ChartValueType.Double });
+            this.GraficoCurvaABC.Titles.Add(new Title("Curva ABC") { Font = new Font("Tahoma", 9.75F, FontStyle.Bold) });
+            this.GraficoCurvaABC.Titles.Add(new Title("Percentual acumulado") { Docking = Docking.Left });
+            this.GraficoCurvaABC.Titles.Add(new Title("Nº do item") { Docking = Docking.Bottom });
             this.divisorCurvaABC = new SplitterControl { Dock = DockStyle.Right, Name = "divisorCurvaABC", Visible = false };
             this.panelControl3 = new PanelControl { Dock = DockStyle.Fill, Name = "panelControl3" };
             this.panelControl3.Controls.AddRange(new Control[] { dgvRelatPessoasCurvaABC, divisorCurvaABC, GraficoCurvaABC });

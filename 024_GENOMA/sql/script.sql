@@ -4315,7 +4315,8 @@ WHERE i.Tipo <> 'S' AND ISNULL(m.Qtd, 0) <> ISNULL(ie.Quantidade, 0))
 GO
 CREATE FUNCTION RelatContas() RETURNS TABLE AS RETURN (
 SELECT c.idEmitente, c.idConta, c.Descricao descricao, CASE c.Tipo WHEN 'X' THEN 'CAIXA' WHEN 'C' THEN 'CONTA CORRENTE' WHEN 'P' THEN N'POUPANÇA' ELSE 'OUTRO' END Tipo, b.Descricao Banco, c.Agencia, c.Conta, c.DataEncerramento,
-(SELECT COALESCE(SUM(l.Valor), 0) FROM Lancamentos l WHERE l.idConta = c.idConta AND ISNULL(l.xDel, 0) = 0) Saldo
+(SELECT COALESCE(SUM(l.Valor), 0) FROM Lancamentos l WHERE l.idConta = c.idConta AND ISNULL(l.xDel, 0) = 0) Saldo,
+(SELECT COALESCE(SUM(l.Valor), 0) FROM Lancamentos l WHERE l.idConta = c.idConta AND ISNULL(l.xDel, 0) = 0 AND l.DataCompensado IS NOT NULL) Compensado
 FROM Contas c LEFT JOIN Bancos b ON b.idBanco = c.idBanco)
 GO
 CREATE FUNCTION RelatAtendTecnicos() RETURNS TABLE AS RETURN (

@@ -289,9 +289,9 @@ namespace DevExpress.XtraTab
             if (h == 0) return;
             var visiveis = TabPages.Where(p => p.PageVisible).ToList();
             if (visiveis.Count == 0) return;
-            using (var g = CreateGraphics())
             {
-                var larguras = visiveis.Select(p => TextRenderer.MeasureText(g, p.Text, FonteAba(p)).Width + 16 + (p.Image != null ? p.Image.Width + 4 : 0)).ToList();
+                // measured without CreateGraphics: under Mono that, while a hidden tab control is being shown, leaves it unpainted
+                var larguras = visiveis.Select(p => TextRenderer.MeasureText(p.Text, FonteAba(p)).Width + 16 + (p.Image != null ? p.Image.Width + 4 : 0)).ToList();
                 if (headerAutoFill == DefaultBoolean.True)
                     larguras = larguras.Select(_ => Width / visiveis.Count).ToList();
                 int x = 0;
