@@ -26,6 +26,14 @@ namespace GENOMA.UserGeral
         public frmEnviarWhats(Titulos titulo, string arquivoPDF)
             : this(titulo?.idPessoa ?? 0, "Segue o boleto do documento " + titulo?.Documento + ", vencimento " + titulo?.Vencimento.ToShortDateString() + ".", arquivoPDF) { }
 
+        /// <summary>A cotação pode não ter cliente cadastrado: o nome e o celular vêm dela.</summary>
+        public frmEnviarWhats(Cotacoes cotacao, string arquivoPDF)
+            : this(cotacao?.idPessoa ?? 0, "Segue a cotação nº " + cotacao?.idCotacao + ".", arquivoPDF)
+        {
+            lblPessoa.Text = cotacao?.Nome;
+            if (!string.IsNullOrWhiteSpace(cotacao?.Celular)) txtCelular.Text = cotacao.Celular;
+        }
+
         private frmEnviarWhats(long idPessoa, string mensagem, string arquivoPDF)
         {
             InitializeComponent();

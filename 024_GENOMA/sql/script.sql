@@ -993,6 +993,7 @@ GO
 CREATE TABLE ConsultaOpniao(
 idConsulta bigint,
 idEmitente int,
+DataHora datetime DEFAULT GETDATE(),
 Nota smallint)
 GO
 CREATE TABLE Contas(
@@ -4561,8 +4562,9 @@ WHERE ai.idAtendimento = @idAtendimento AND ISNULL(ai.Cancelado, 0) = 0 AND (ISN
 GROUP BY ai.idAtendimento, ai.idItem, ai.idCodBarras, cb.Codigo, ai.Descricao, i.LocalItem, i.Referencia)
 GO
 CREATE FUNCTION RelatConsOpniaoResultado(@idEmitente int, @dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
-SELECT c.Nota, COUNT(*) qtdVotos, CAST(COUNT(*) * 100.0 / (SELECT COUNT(*) FROM ConsultaOpniao x WHERE x.idEmitente = @idEmitente) AS decimal(18,4)) Percentual
-FROM ConsultaOpniao c WHERE c.idEmitente = @idEmitente GROUP BY c.Nota)
+SELECT c.Nota, COUNT(*) qtdVotos, CAST(COUNT(*) * 100.0 / (SELECT COUNT(*) FROM ConsultaOpniao x WHERE x.idEmitente = @idEmitente
+AND (@dataIni IS NULL OR CAST(x.DataHora AS date) BETWEEN @dataIni AND @dataFim)) AS decimal(18,4)) Percentual
+FROM ConsultaOpniao c WHERE c.idEmitente = @idEmitente AND (@dataIni IS NULL OR CAST(c.DataHora AS date) BETWEEN @dataIni AND @dataFim) GROUP BY c.Nota)
 GO
 CREATE FUNCTION RelatDFiscalVendAtend(@idItem bigint, @idAtendente bigint, @dataInicial datetime, @dataFinal datetime) RETURNS TABLE AS RETURN (
 SELECT p.Nome, a.idAtendimento, a.Abertura, a.Fechamento, df.Tipo, df.Numero, df.Cadastro, dfi.QtdeComercial Quantidade
@@ -4707,8 +4709,8 @@ BancosFinal = (SELECT COALESCE(SUM(Valor), 0) FROM Lancamentos WHERE ISNULL(xDel
 JurosMulta = (SELECT COALESCE(SUM(ISNULL(Juros, 0) + ISNULL(Multa, 0)), 0) FROM Titulos WHERE RP = 'R' AND CAST(DataBaixa AS date) = @hoje),
 DescontosR = (SELECT COALESCE(SUM(Desconto), 0) FROM Titulos WHERE RP = 'R' AND CAST(DataBaixa AS date) = @hoje),
 Despesas = (SELECT COALESCE(SUM(TotalPago), 0) FROM Titulos WHERE RP = 'P' AND CAST(DataBaixa AS date) = @hoje),
-LucroProdutos = (SELECT COALESCE(SUM(ai.Quantidade * (ai.ValorUnitario - ISNULL(ai.CustoMedio, 0)) - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)), 0) FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento WHERE ai.Tipo <> 'S' AND ISNULL(ai.Cancelado, 0) = 0 AND a.DataCancelamento IS NULL AND CAST(a.Fechamento AS date) = @hoje),
-LucroServicos = (SELECT COALESCE(SUM(ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)), 0) FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento WHERE ai.Tipo = 'S' AND ISNULL(ai.Cancelado, 0) = 0 AND a.DataCancelamento IS NULL AND CAST(a.Fechamento AS date) = @hoje)
+LucroProdutos = (SELECT COALESCE(SUM(ai.Quantidade * (ai.ValorUnitario - ISNULL(ai.CustoMedio, 0)) - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)), 0) FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento WHERE ai.Tipo <> 9 AND ISNULL(ai.Cancelado, 0) = 0 AND a.DataCancelamento IS NULL AND CAST(a.Fechamento AS date) = @hoje),
+LucroServicos = (SELECT COALESCE(SUM(ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)), 0) FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento WHERE ai.Tipo = 9 AND ISNULL(ai.Cancelado, 0) = 0 AND a.DataCancelamento IS NULL AND CAST(a.Fechamento AS date) = @hoje)
 WHERE DataMovimento = @hoje
 UPDATE ResumoDiario SET LucroLiquido = ISNULL(LucroProdutos, 0) + ISNULL(LucroServicos, 0) + ISNULL(JurosMulta, 0) - ISNULL(DescontosR, 0) - ISNULL(Despesas, 0),
 CapitalAtual = ISNULL(EstoqueFinal, 0) + ISNULL(ReceberFinal, 0) + ISNULL(BancosFinal, 0) - ISNULL(PagarFinal, 0) WHERE DataMovimento = @hoje
@@ -4749,6 +4751,9 @@ SELECT @id + ROW_NUMBER() OVER(ORDER BY x.idIndicador, x.idClasse), x.idIndicado
 (SELECT mi.idIndicador, NULL idClasse, mi.ValorMeta FROM MetasIndicadores mi WHERE ISNULL(mi.xUsaClasse, 0) = 0
 UNION ALL SELECT mc.idIndicador, mc.idClasse, mc.ValorMeta FROM MetasIndicadoresClasse mc JOIN MetasIndicadores mi ON mi.idIndicador = mc.idIndicador WHERE mi.xUsaClasse = 1) x
 END
+UPDATE Metas SET ValorFinal = (SELECT COALESCE(SUM(a.Total), 0) FROM Atendimentos a WHERE a.Fechamento IS NOT NULL AND a.DataCancelamento IS NULL AND a.Tipo <> 'DV'
+AND MONTH(a.Fechamento) = @mes AND YEAR(a.Fechamento) = @ano AND (Metas.idClasse IS NULL OR a.idClasse = Metas.idClasse))
+WHERE RefMes = @mes AND RefAno = @ano
 END
 GO
 CREATE PROCEDURE ObterProximoValor AS
