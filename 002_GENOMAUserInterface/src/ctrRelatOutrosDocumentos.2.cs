@@ -110,7 +110,7 @@ namespace GENOMA.UserInterface
                         lvi.BackColor = Color.LavenderBlush;
 
                     // Se for um serviço
-                    if (obj.Tipo == AtendimentosItens.Tipos.Servico)
+                    if (obj.EhTipoServico)
                         lvi.ForeColor = Color.Blue;
 
                     // Se estiver cancelado, mudar a cor da fonte
@@ -190,7 +190,7 @@ namespace GENOMA.UserInterface
                     lvi.SubItems.Add((obj.Atendente?.Nome) ?? string.Empty);
 
                     // Se for um serviço
-                    if (obj.Tipo == AtendimentosItens.Tipos.Servico)
+                    if (obj.EhTipoServico)
                         lvi.ForeColor = Color.Blue;
 
                     // Se estiver cancelado, mudar a cor da fonte

@@ -26,7 +26,7 @@ namespace GENOMA.UserInterface
 
             // The vehicle lookup runs first; the fields stored on the order are used only when no
             // vehicle record is found.
-            BuscaPlaca(OutroDoc.Identificador1, inicial: false);
+            BuscaPlaca(OutroDoc.Identificador1, buscarCliente: false);
 
             if (DadosVeiculo == null)
             {
@@ -425,7 +425,7 @@ namespace GENOMA.UserInterface
                         {
                             return false;
                         }
-                        Gravar(false, inicial: true);
+                        Gravar(false);
                     }
 
                     if (itemSelecionado.EhProdutoFabricadoPelaEmpresa == true)

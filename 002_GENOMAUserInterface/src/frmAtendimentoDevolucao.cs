@@ -87,7 +87,7 @@ namespace GENOMA.UserInterface
             foreach (var item in tip.Itens)
             {
                 // Cancellation lines of the sale are not offered for return.
-                if (item.Tipo == TipoItemAtendimento.Cancelamento) continue;
+                if (item.Cancelado) continue;
                 atendItem = new ctrAtendimentoDevolucaoItem(item);
                 atendItem.Dock = DockStyle.Top;
                 tpItens.Controls.Add(atendItem);

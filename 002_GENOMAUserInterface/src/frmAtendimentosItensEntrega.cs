@@ -57,7 +57,7 @@ namespace GENOMA.UserInterface
             // If ListaAtendItens returns null, Itens is null, the check below treats it as empty,
             // and the grid stays blank.
             List<AtendimentosItens> Itens = xItens?
-                 .Where(x => x.Tipo != enumTipoAtendimento.ServicoPrestado)
+                 .Where(x => !x.EhTipoServico)
                  .ToList();
 
             if (Itens?.Any() ?? false)

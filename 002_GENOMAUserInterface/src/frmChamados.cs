@@ -449,7 +449,7 @@ namespace GENOMA.UserInterface
                         NomeProduto = cboProduto.Text,
                         DadosDoEmail = emailParaEnvioPesquisaSatisfacao
                     };
-                    pesquisaSatisfacaoChamado.DadosDoEmail.Destinatarios = txtEmail.Text;
+                    pesquisaSatisfacaoChamado.DadosDoEmail.Destinatarios = (Destinatario)txtEmail.Text;
                     pesquisaSatisfacaoChamado.IdChamado = chamado.idChamado;
 
                     #region Chamada assíncrona para envio de Email
@@ -459,7 +459,7 @@ namespace GENOMA.UserInterface
                     BllPesquisaSatisfacaoChamado_AoOcorrerErroDeEnvioDePesquisaSatisfacao;
 
                     //Lista nao pode ser null, caso seja envia exceção desconhecida
-                    if (!string.IsNullOrWhiteSpace(pesquisaSatisfacaoChamado.DadosDoEmail.Destinatarios))
+                    if (!string.IsNullOrWhiteSpace((string)pesquisaSatisfacaoChamado.DadosDoEmail.Destinatarios))
                         await bllPesquisaSatisfacaoChamado.EnviarEmailComPesquisaDeSatisfacao(pesquisaSatisfacaoChamado);
                     #endregion
                 }
