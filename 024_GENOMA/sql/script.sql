@@ -325,7 +325,7 @@ TotalS decimal(18,4),
 Subtotal decimal(18,4),
 Descontos decimal(18,4),
 Acrescimos decimal(18,4),
-Total decimal(18,4),
+Total AS (ISNULL(TotalP, 0) + ISNULL(TotalS, 0)),
 FormaPagtoDetalhes nvarchar(max),
 InfCpl nvarchar(255),
 InfAdFisco nvarchar(255),
@@ -416,7 +416,7 @@ idDFiscal bigint,
 Descricao nvarchar(255),
 InfoAdicional nvarchar(max),
 Quantidade decimal(18,4),
-QtdAnterior decimal(18,4),
+QtdAnterior decimal(18,4) DEFAULT 0,
 Estoque decimal(18,4),
 ValorUnitario decimal(18,4),
 idAtendente bigint,
@@ -2437,16 +2437,16 @@ xImpTicket bit DEFAULT 0,
 xVeiculo bit DEFAULT 0,
 pot nvarchar(255),
 cilin nvarchar(255),
-tpComb smallint,
-CMT decimal(18,4),
+tpComb smallint DEFAULT 0,
+CMT decimal(18,4) DEFAULT 0,
 dist nvarchar(255),
-anoMod smallint,
-anoFab smallint,
-tpVeic smallint,
-espVeic smallint,
-condVeic smallint,
-cMod int,
-lota smallint,
+anoMod smallint DEFAULT 0,
+anoFab smallint DEFAULT 0,
+tpVeic smallint DEFAULT 0,
+espVeic smallint DEFAULT 0,
+condVeic smallint DEFAULT 0,
+cMod int DEFAULT 0,
+lota smallint DEFAULT 0,
 Obs nvarchar(max))
 GO
 CREATE TABLE ItensCodBarras(
@@ -4328,7 +4328,19 @@ a.Finalizado, a.PIX, a.ValeCompra, a.Dinheiro, a.Cheque, a.Cartao, a.Carteira, a
 FROM Atendimentos a WHERE a.idAtendimento = @idAtendimento)
 GO
 CREATE FUNCTION ExibirItensPorAtendimento2(@idAtendimento bigint, @idAtendimentoItem int) RETURNS TABLE AS RETURN (
-SELECT i.*, n.Descricao NCM_Descricao, n.Capitulo NCM_Capitulo, n.AliqNac NCM_AliqNac, n.AliqImp NCM_AliqImp, n.Atualizacao NCM_Atualizacao, n.NBS NCM_NBS, n.Vencimento NCM_Vencimento, n.Chave NCM_Chave,
+SELECT i.idEmitente, i.idItem, i.idGrupo, i.idGenero, i.idCarcaca, i.Descricao, i.InformacaoAdicional, i.Observacoes, i.Sugerir, i.Foto, i.LocalItem, i.ControlaQtdMinima,
+i.qtdMinima, i.qtdMaxima, i.InformacoesTinta, i.Quantidade, i.QtdAtendimento, i.QtdPendente, i.Custo, i.CustoMedio, i.PrecoMinimo, i.Preco, i.Inativo, i.IAT, i.IPPT,
+i.Tipo, i.NCM, i.CEST, i.Referencia, i.SKU, i.pesoLiquido, i.pesoBruto, ai.idCodBarras, i.ItemCodBarra, i.usaSerie, i.usaKit, i.xIndustrializado, i.ProdutoManipulado,
+i.QtdProduzir, i.usaGrade, i.aliquotaInterna, i.ALIQT_ISS, i.SITTRIBISS, i.listaServico, i.cnaeServico, i.DescontoMaximo, i.Perecivel, i.Validade, i.ValidadeDias,
+i.idMarca, i.Cadastro, i.Atualizacao, i.DtCodBarras, i.DtComposicao, i.MargemLucro, i.MargemLucroRef, i.MargemLucroManter, i.idTabelaA, i.idTabelaB, i.MOD_BC_ICMS,
+i.ALIQT_ICMS, i.P_RED_BC_ICMS, i.P_BC_OPE_PRO, i.MOD_BC_ICMS_ST, i.P_RED_BC_ICMS_ST, i.P_MARG_VAL_ADIC_ICMS_ST, i.ALIQT_ICMS_ST, i.MOTIVO_DESON_ICMS,
+i.UF_ICMS_ST_DEVID_OPER, i.COM_PART_ICMS_INTER_UF, i.ICMSST_DEVID_UF, i.ALIQT_APLIC_CALC_CREDITO, i.SITTRIBPIS, i.TipoCalculoPIS, i.PAliquotaPIS, i.VAliquotaPIS,
+i.TipoCalculoPISST, i.PAliquotaPISST, i.VAliquotaPISST, i.SITTRIBCOFINS, i.TipoCalculoCOFINS, i.PAliquotaCOFINS, i.VAliquotaCOFINS, i.TipoCalculoCOFINSST,
+i.PAliquotaCOFINSST, i.VAliquotaCOFINSST, i.Comissao_a, i.Comissao_t, i.CFOP_DE, i.CFOP_FE, i.CFOP_EX, i.CFOP_DE_Entrada, i.CFOP_FE_Entrada, i.CFOP_EX_Entrada,
+i.idTabelaACompra, i.idTabelaBCompra, i.AliquotaICMSCompra, i.CSTIPICompra, i.CSTPISCompra, i.AliquotaPISCompra, i.CSTCOFINSCompra, i.AliquotaCOFINSCompra, i.NCMCodigo,
+i.UsaPauta, i.ValPauta, i.codServico, i.pFCP, i.xCombustivel, i.cProdANP, i.DescANP, i.pGLP, i.pGNn, i.pGNi, i.vPart, i.unidTrib, i.qtdTrib, i.CODIF, i.indImport,
+i.cUFOrig, i.xSolInfAdic, i.ItensSimilares, i.xCodNFe, i.cProd, i.xRetorno, i.xDestacar, i.SITTRIBIPI, i.ClasseEnquadIPI, i.CodEnquadIPI, i.AliquotaIPI, i.xImpTicket,
+i.xVeiculo, i.pot, i.cilin, i.tpComb, i.CMT, i.dist, i.anoMod, i.anoFab, i.tpVeic, i.espVeic, i.condVeic, i.cMod, i.lota, i.Obs, ai.InfoAdicional InfAdic, n.Descricao NCM_Descricao, n.Capitulo NCM_Capitulo, n.AliqNac NCM_AliqNac, n.AliqImp NCM_AliqImp, n.Atualizacao NCM_Atualizacao, n.NBS NCM_NBS, n.Vencimento NCM_Vencimento, n.Chave NCM_Chave,
 n.Versao NCM_Versao, n.Fonte NCM_Fonte, cb.idCodBarras CodBarra_idCodBarras, cb.idItem CodBarra_idItem, cb.idMedida CodBarra_idMedida, cb.Codigo CodBarra_Codigo, cb.Fator CodBarra_Fator, cb.Desconto CodBarra_Desconto,
 cb.idAuxiliar CodBarra_idAuxiliar, cb.Venda CodBarra_Venda, cb.CRI CodBarra_CRI, cb.Inativo CodBarra_Inativo, cb.Fracao CodBarra_Fracao
 FROM AtendimentosItens ai JOIN Itens i ON i.idItem = ai.idItem LEFT JOIN TabelaNCM n ON n.NCM = i.NCM LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras
@@ -4825,8 +4837,8 @@ BEGIN
 DECLARE @novo bigint, @idEmitente int
 SELECT @idEmitente = idEmitente FROM Atendimentos WHERE idAtendimento = @idAtendimento
 SELECT @novo = (COALESCE(MAX(idAtendimento / 10000), 0) + 1) * 10000 + @idEmitente FROM Atendimentos
-INSERT INTO Atendimentos(idAtendimento, idEmitente, Tipo, Abertura, Atualizacao, idPessoa, CPFCNPJ, idEndereco, Observacoes, InfoInterna, Identificador1, Identificador2, Identificador3, Identificador4, Identificador5, Frota, Cor, Renavam, Chassi, Prisma, idClasse, TotalP, TotalS, Subtotal, Descontos, Acrescimos, Total)
-SELECT @novo, idEmitente, Tipo, GETDATE(), GETDATE(), idPessoa, CPFCNPJ, idEndereco, Observacoes, InfoInterna, Identificador1, Identificador2, Identificador3, Identificador4, Identificador5, Frota, Cor, Renavam, Chassi, Prisma, idClasse, TotalP, TotalS, Subtotal, Descontos, Acrescimos, Total
+INSERT INTO Atendimentos(idAtendimento, idEmitente, Tipo, Abertura, Atualizacao, idPessoa, CPFCNPJ, idEndereco, Observacoes, InfoInterna, Identificador1, Identificador2, Identificador3, Identificador4, Identificador5, Frota, Cor, Renavam, Chassi, Prisma, idClasse, TotalP, TotalS, Subtotal, Descontos, Acrescimos)
+SELECT @novo, idEmitente, Tipo, GETDATE(), GETDATE(), idPessoa, CPFCNPJ, idEndereco, Observacoes, InfoInterna, Identificador1, Identificador2, Identificador3, Identificador4, Identificador5, Frota, Cor, Renavam, Chassi, Prisma, idClasse, TotalP, TotalS, Subtotal, Descontos, Acrescimos
 FROM Atendimentos WHERE idAtendimento = @idAtendimento
 INSERT INTO AtendimentosItens(idAtendimento, idAtendimentoItem, idItem, idCodBarras, Descricao, InfoAdicional, Quantidade, ValorUnitario, idAtendente, idTecnico, PrecoMinimo, Tipo, Cancelado, Custo, CustoMedio, Observacoes, Referencia, DescontoTotal, AcrescimoTotal, percDesconto, percAcrescimo, Atualizacao)
 SELECT @novo, idAtendimentoItem, idItem, idCodBarras, Descricao, InfoAdicional, Quantidade, ValorUnitario, idAtendente, idTecnico, PrecoMinimo, Tipo, Cancelado, Custo, CustoMedio, Observacoes, Referencia, DescontoTotal, AcrescimoTotal, percDesconto, percAcrescimo, GETDATE()
@@ -4839,8 +4851,8 @@ BEGIN
 DECLARE @novo bigint, @idEmitente int
 SELECT @idEmitente = idEmitente FROM Atendimentos WHERE idAtendimento = @idAtendimento
 SELECT @novo = (COALESCE(MAX(idAtendimento / 10000), 0) + 1) * 10000 + @idEmitente FROM Atendimentos
-INSERT INTO Atendimentos(idAtendimento, idEmitente, Tipo, Abertura, Atualizacao, idPessoa, CPFCNPJ, idEndereco, Observacoes, DAVVinculado, idClasse, TotalP, TotalS, Subtotal, Descontos, Acrescimos, Total)
-SELECT @novo, idEmitente, 'VD', GETDATE(), GETDATE(), idPessoa, CPFCNPJ, idEndereco, Observacoes, DAV, idClasse, TotalP, TotalS, Subtotal, Descontos, Acrescimos, Total FROM Atendimentos WHERE idAtendimento = @idAtendimento
+INSERT INTO Atendimentos(idAtendimento, idEmitente, Tipo, Abertura, Atualizacao, idPessoa, CPFCNPJ, idEndereco, Observacoes, DAVVinculado, idClasse, TotalP, TotalS, Subtotal, Descontos, Acrescimos)
+SELECT @novo, idEmitente, 'VD', GETDATE(), GETDATE(), idPessoa, CPFCNPJ, idEndereco, Observacoes, DAV, idClasse, TotalP, TotalS, Subtotal, Descontos, Acrescimos FROM Atendimentos WHERE idAtendimento = @idAtendimento
 INSERT INTO AtendimentosItens(idAtendimento, idAtendimentoItem, idItem, idCodBarras, Descricao, InfoAdicional, Quantidade, ValorUnitario, idAtendente, idTecnico, PrecoMinimo, Tipo, Cancelado, Custo, CustoMedio, Observacoes, Referencia, DescontoTotal, AcrescimoTotal, percDesconto, percAcrescimo, Atualizacao)
 SELECT @novo, idAtendimentoItem, idItem, idCodBarras, Descricao, InfoAdicional, Quantidade, ValorUnitario, idAtendente, idTecnico, PrecoMinimo, Tipo, Cancelado, Custo, CustoMedio, Observacoes, Referencia, DescontoTotal, AcrescimoTotal, percDesconto, percAcrescimo, GETDATE()
 FROM AtendimentosItens WHERE idAtendimento = @idAtendimento AND ISNULL(Cancelado, 0) = 0
@@ -4857,9 +4869,8 @@ SELECT @novo = (COALESCE(MAX(idAtendimento / 10000), 0) + 1) * 10000 + @idEmiten
 INSERT INTO Atendimentos(idAtendimento, idEmitente, Tipo, Abertura, Fechamento, Atualizacao, idPessoa, CPFCNPJ, idEndereco, Observacoes, idAtendimentoOrigem, idClasse, idCaixa, idContaCaixa)
 SELECT @novo, idEmitente, Tipo, Abertura, Fechamento, GETDATE(), idPessoa, CPFCNPJ, idEndereco, Observacoes, @idAtendimento, idClasse, idCaixa, idContaCaixa FROM Atendimentos WHERE idAtendimento = @idAtendimento
 UPDATE AtendimentosItens SET idAtendimento = @novo WHERE idAtendimento = @idAtendimento AND Tipo = 'S'
-UPDATE Atendimentos SET TotalS = 0, Total = ISNULL(TotalP, 0) - ISNULL(Descontos, 0) + ISNULL(Acrescimos, 0) WHERE idAtendimento = @idAtendimento
+UPDATE Atendimentos SET TotalS = 0 WHERE idAtendimento = @idAtendimento
 UPDATE Atendimentos SET TotalP = 0, TotalS = (SELECT COALESCE(SUM(Quantidade * ValorUnitario - ISNULL(DescontoTotal, 0) + ISNULL(AcrescimoTotal, 0)), 0) FROM AtendimentosItens WHERE idAtendimento = @novo) WHERE idAtendimento = @novo
-UPDATE Atendimentos SET Total = TotalS WHERE idAtendimento = @novo
 END
 END
 GO
@@ -4883,7 +4894,6 @@ FROM PreVendasItens pi JOIN PreVendas p ON p.idPreVenda = pi.idPreVenda LEFT JOI
 WHERE pi.idPreVenda = @idPreVenda AND ISNULL(pi.Cancelado, 0) = 0
 UPDATE Atendimentos SET TotalP = (SELECT COALESCE(SUM(Quantidade * ValorUnitario - ISNULL(DescontoTotal, 0) + ISNULL(AcrescimoTotal, 0)), 0) FROM AtendimentosItens WHERE idAtendimento = @novo AND Tipo <> 'S' AND ISNULL(Cancelado, 0) = 0),
 TotalS = (SELECT COALESCE(SUM(Quantidade * ValorUnitario - ISNULL(DescontoTotal, 0) + ISNULL(AcrescimoTotal, 0)), 0) FROM AtendimentosItens WHERE idAtendimento = @novo AND Tipo = 'S' AND ISNULL(Cancelado, 0) = 0) WHERE idAtendimento = @novo
-UPDATE Atendimentos SET Total = ISNULL(TotalP, 0) + ISNULL(TotalS, 0) WHERE idAtendimento = @novo
 UPDATE PreVendas SET idAtendimento = @novo, Fechamento = GETDATE(), Atualizacao = GETDATE() WHERE idPreVenda = @idPreVenda
 SELECT @novo
 END

@@ -321,8 +321,8 @@ namespace GENOMA.DAL.API
                     SqlCommand cab = new SqlCommand(
                         "DECLARE @novo BIGINT " +
                         "SELECT @novo = (COALESCE(MAX(idAtendimento / 10000), 0) + 1) * 10000 + @idEmitente FROM Atendimentos " +
-                        "INSERT INTO Atendimentos (idEmitente, idAtendimento, Tipo, Abertura, idPessoa, CPFCNPJ, idEndereco, Observacoes, InfoInterna, idResponsavel, TotalP, TotalS, Subtotal, Descontos, Acrescimos, Total, Atualizacao) " +
-                        "SELECT @idEmitente, @novo, 'VD', @Abertura, @idPessoa, p.CPFCNPJ, @idEndereco, @Observacao, @InfoInterna, @idResponsavel, @TotalP, @TotalS, @TotalP + @TotalS, @Descontos, @Acrescimos, @Total, GETDATE() " +
+                        "INSERT INTO Atendimentos (idEmitente, idAtendimento, Tipo, Abertura, idPessoa, CPFCNPJ, idEndereco, Observacoes, InfoInterna, idResponsavel, TotalP, TotalS, Subtotal, Descontos, Acrescimos, Atualizacao) " +
+                        "SELECT @idEmitente, @novo, 'VD', @Abertura, @idPessoa, p.CPFCNPJ, @idEndereco, @Observacao, @InfoInterna, @idResponsavel, @TotalP, @TotalS, @TotalP + @TotalS, @Descontos, @Acrescimos, GETDATE() " +
                         "FROM (SELECT 1 x) u LEFT JOIN Pessoas p ON p.idPessoa = @idPessoa " +
                         "INSERT INTO AtendimentosAPI (Id, idAtendimento, Status, Atualizacao) VALUES (@Id, @novo, @Status, GETDATE()) " +
                         "SELECT @novo", cn, t);
@@ -337,7 +337,6 @@ namespace GENOMA.DAL.API
                     cab.Parameters.AddWithValue("@TotalS", a.TotalServicos);
                     cab.Parameters.AddWithValue("@Descontos", a.Itens?.Sum(i => i.Desconto) ?? 0m);
                     cab.Parameters.AddWithValue("@Acrescimos", a.Itens?.Sum(i => i.Acrescimo) ?? 0m);
-                    cab.Parameters.AddWithValue("@Total", a.Total);
                     cab.Parameters.AddWithValue("@Id", a.Id ?? Guid.NewGuid().ToString());
                     cab.Parameters.AddWithValue("@Status", (int)AtendimentoStatus.Sincronizado);
                     a.IdGenoma = Convert.ToInt64(cab.ExecuteScalar());
