@@ -280,7 +280,7 @@ namespace GENOMA.UserInterface
                 config.xOperacaoInterna = chkOperacaoInterna.Checked;
                 config.UsaNFSe = chkEmiteNFSe.Checked;
                 // Indexes 1 to 3 select an API. Index 0, or anything else, stores Nenhuma.
-                config.ApiNFSe = cboApiNFSe.SelectedIndex == 1 ? ApiNFSe.WS : cboApiNFSe.SelectedIndex == 2 ? ApiNFSe.MunISSOnline : cboApiNFSe.SelectedIndex == 3 ? ApiNFSe.Correios : ApiNFSe.Nenhuma;
+                config.ApiNFSe = cboApiNFSe.SelectedIndex == 1 ? ApiNFSe.ACBr : cboApiNFSe.SelectedIndex == 2 ? ApiNFSe.PlugNotas : cboApiNFSe.SelectedIndex == 3 ? ApiNFSe.Focus : ApiNFSe.Nenhuma;
                 config.NFSeNacional = chkNFSeNacional.Checked;
                 config.AliqISS_Mun_Incid = chkAliqISS_Mun_Incid.Checked;
                 config.AliqISS_Mun_Incid_Ret = chkAliqISS_Mun_Incid_Ret.Checked;

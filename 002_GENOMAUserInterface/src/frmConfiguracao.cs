@@ -486,7 +486,7 @@ namespace GENOMA.UserInterface {
 
       // Remover os Testes Fiscais:
       if (Modelos.Util.Config?.nfseConfig != null)
-        Modelos.Util.Config.nfseConfig.TiposWebServiceFake= Modelos.Enums.TiposWebServiceFake.Nenhum;
+        Modelos.Util.Config.nfseConfig.TiposWebServiceFake= Modelos.Enums.TiposWebServiceFake.FakeDesativado;
 
       // Ocultar a barra de 'cabeçalhos' das abas
       tabConfiguracao.ShowTabHeader = DevExpress.Utils.DefaultBoolean.False;
