@@ -363,7 +363,7 @@ namespace GENOMA.UserInterface
         {
             // Looked up once and then cached. Pessoas.Empty stands in when there is no active
             // accountant, and IsNullOrEmpty below tests for that.
-            Contabilista = Contabilista ?? new BLLPessoas().ListarContabilistasAtivos()?.FirstOrDefault(Pessoas.Empty);
+            Contabilista = Contabilista ?? new BLLPessoas().ListarContabilistasAtivos()?.FirstOrDefault() ?? Pessoas.Empty;
             txtDestinatarioXmlAutomatico.Text = Contabilista?.Email;
             nomeContabilista = Contabilista?.Nome;
             // Unchecking re-enters this handler with Checked false, and that pass sets the layout
@@ -725,7 +725,7 @@ namespace GENOMA.UserInterface
         /// </summary>
         private void btEnviarEmailManual_Click(object sender, EventArgs e)
         {
-            var mes = cboMesEnvioManual.GetSelectedItemEnum<MesesDoAno>().GetDisplayShortName();
+            var mes = zFerramentas.EnumExtension.GetDisplayShortName(cboMesEnvioManual.GetSelectedItemEnum<MesesDoAno>());
             if (!int.TryParse(mes, out int intMes))
             {
                 MessageBox.Show("O Mês está no formato incorreto", "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Warning);

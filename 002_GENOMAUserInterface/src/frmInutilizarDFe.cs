@@ -27,7 +27,7 @@ namespace GENOMA.UserInterface
         /// Read-only for callers. It is true once at least one range succeeds.
         /// </summary>
         public bool InutilizouAlgum { get { return InutiAlgum; } }
-        public System.Collections.Generic.List<DFeInutilizacao> DFes { get; set; }
+        public System.Collections.Generic.List<DFeInutilizacao> DFes { get; set; } = new System.Collections.Generic.List<DFeInutilizacao>();
 
         #endregion "Propriedades"
 
@@ -125,7 +125,7 @@ namespace GENOMA.UserInterface
                 item.SubItems.Add(itemDFe.AnoString);
                 item.SubItems.Add(itemDFe.NumeroInicialFormatado);
                 item.SubItems.Add(itemDFe.NumeroFinalFormatado);
-                item.SubItems.Add(itemDFe.Ambiente.GetDisplayDescription());
+                item.SubItems.Add(zFerramentas.EnumExtension.GetDisplayDescription(itemDFe.Ambiente));
                 listaDFe.Items.Add(item);
             }
         }

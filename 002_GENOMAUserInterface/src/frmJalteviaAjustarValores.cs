@@ -84,7 +84,7 @@ namespace GENOMA.UserInterface
                 // If one row's Gravar throws, rows before it stay saved and the form stays open.
                 foreach (controleJalteviaAjustaValor o in pnControles.Controls)
                     o.Gravar(
-                        rbPreco.Checked ? TipoGravarJaltevia.MudarPreco : TipoGravarJaltevia.MudarPrecoCustos,
+                        rbPreco.Checked ? TipoGravarJaltevia.Preco : TipoGravarJaltevia.CustoPreco,
                         rbCustoBC.Checked ? TipoCustoJaltevia.CustoBC : TipoCustoJaltevia.CustoNF
                         );
                 MessageBox.Show("Alterações aplicadas com sucesso!", "Alteração...", MessageBoxButtons.OK, MessageBoxIcon.Information);

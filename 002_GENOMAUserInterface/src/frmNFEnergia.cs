@@ -208,7 +208,7 @@ namespace GENOMA.UserInterface
             foreach (Control c in gpGFinanceiro.Controls)
                 gpGFinanceiro.Controls.Remove(c);
 
-            objCGF = new ControleGFinanceiro(TagGFinanceiro.idGFinanceiro, false, "D", false, false, TipoOperacaoFinanceiro.ClassificacaoDFE);
+            objCGF = new ControleGFinanceiro(TagGFinanceiro.idGFinanceiro, false, "D", false, false, 8);
             objCGF.Dock = DockStyle.Fill;
             gpGFinanceiro.Controls.Add(objCGF);
             objCGF.Show();

@@ -11,6 +11,9 @@ namespace GENOMA.UserInterface
 {
     public partial class frmNFTelefone : Form
     {
+        /// <summary>The columns of dgvDuplicatas, in the order its Designer adds them.</summary>
+        private enum eDGVDuplicatas { colIDTitulo, colVencimento, colDocumento, colValor, colPortador, xcolNumControle, xcolIDGFinanceiro }
+
         private bool gravarNF(bool ExibirMensagem)
         {
             // Index 0 of the supplier and responsible lists is a placeholder entry, so a real

@@ -340,7 +340,7 @@ namespace GENOMA.UserInterface
             // A fresh financial-group control is created on each call and docked to fill the group
             // box. Later calls in this form (SelecionarGrupo) go through objCGF, so it must be
             // assigned before ExibirDados runs.
-            this.objCGF = new ControleGFinanceiro(TagGFinanceiro.idGFinanceiro, false, "D", false, false, CtrlGFinanceiroBuscar.TipoLancamento);
+            this.objCGF = new ControleGFinanceiro(TagGFinanceiro.idGFinanceiro, false, "D", false, false, 8);
             this.objCGF.Dock = DockStyle.Fill;
             this.gpGFinanceiro.Controls.Add(this.objCGF);
             this.objCGF.Show();

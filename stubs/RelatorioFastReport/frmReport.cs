@@ -48,6 +48,15 @@ namespace RelatorioFastReport
             return this;
         }
 
+        private float tamanhoFonte = 7;
+
+        /// <summary>The report's font size: small, medium (the default) or large.</summary>
+        public frmReport EstiloFonte(TamanhoFonte tamanho)
+        {
+            tamanhoFonte = tamanho == TamanhoFonte.Pequena ? 6 : tamanho == TamanhoFonte.Grande ? 9 : 7;
+            return this;
+        }
+
         public frmReport AddRelations(string tabelaPai, string tabelaFilha, string coluna) => AddRelations(tabelaPai, tabelaFilha, coluna, coluna);
 
         public frmReport AddRelations(string tabelaPai, string tabelaFilha, string colunaPai, string colunaFilha)
@@ -82,7 +91,7 @@ namespace RelatorioFastReport
             string[] linhas = ObterTexto().Split('\n');
             int proxima = 0;
             using (var doc = new PrintDocument())
-            using (var fonte = new System.Drawing.Font("Courier New", 8))
+            using (var fonte = new System.Drawing.Font("Courier New", tamanhoFonte + 1))
             {
                 doc.PrintPage += (s, e) =>
                 {
@@ -106,8 +115,8 @@ namespace RelatorioFastReport
                 var doc = new Document(PageSize.A4.Rotate(), 20, 20, 20, 20);
                 PdfWriter.GetInstance(doc, ms);
                 doc.Open();
-                var fonte = FontFactory.GetFont(FontFactory.HELVETICA, 7);
-                var titulo = FontFactory.GetFont(FontFactory.HELVETICA_BOLD, 9);
+                var fonte = FontFactory.GetFont(FontFactory.HELVETICA, tamanhoFonte);
+                var titulo = FontFactory.GetFont(FontFactory.HELVETICA_BOLD, tamanhoFonte + 2);
                 foreach (var v in variaveis)
                     doc.Add(new Paragraph($"{v.Key}: {v.Value}", fonte));
                 foreach (DataTable dt in dados.Tables)

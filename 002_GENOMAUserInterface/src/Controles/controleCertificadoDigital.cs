@@ -62,7 +62,7 @@ namespace GENOMA.UserInterface.Controles
                 if (status.HasFlag(StatusVencimentoCertificadoDigital.CertificadoProximoDoVencimento)) return Color.DarkGoldenrod;
                 if (status.HasFlag(StatusVencimentoCertificadoDigital.CertificadoVenceHoje)) return Color.OrangeRed;
                 if (status.HasFlag(StatusVencimentoCertificadoDigital.CertificadoVencido)) return Color.Crimson;
-                if (status.HasFlag(StatusVencimentoCertificadoDigital.INVALIDO)) return Color.Black;
+                if (status.HasFlag(StatusVencimentoCertificadoDigital.CertificadoNaoInformado)) return Color.Black;
 
                 return default;
             }
@@ -72,7 +72,7 @@ namespace GENOMA.UserInterface.Controles
         {
             get
             {
-                if (certificado == null) return StatusVencimentoCertificadoDigital.INVALIDO;
+                if (certificado == null) return StatusVencimentoCertificadoDigital.CertificadoNaoInformado;
 
 
                 // TimeSpan.Days truncates toward zero, so anything from one day before NotAfter to

@@ -59,6 +59,7 @@ namespace GENOMA.Tests.SqlServer
             GENOMA.BLL.BLLGeral.Gravar_metas();
             Util.EmitentePadrao = new DALEmitentes().EmitentePadrao();
             Util.Config = new DALConfiguracoes().Exibir();
+            Util.TabelaCFOP = GENOMA.BLL.BLLGeral.ListaCFOP();
             // with no user registered the main window works as Util.UsuarioSuporte (id -100); built here as
             // Modelos does not embed its photo resource yet
             Util.UsuarioAtual = new Pessoas { idPessoa = -100, Nome = "SUPORTE GENOMA", Pessoa = "F" };
