@@ -30,7 +30,14 @@ namespace GENOMA.UserInterface
                 var bll = new BLLConsultaOpiniao();
                 Preencher(dgvPeriodo, graficoPeriodo, bll.RelatConsOpniaoResultado(txtDataIni.Valor, txtDataFim.Valor));
                 Preencher(dgvGeral, graficoGeral, bll.RelatConsOpniaoResultado(null, null));
-                DataTable dias = bll.RelatConsOpniaoGrafico(txtDataIni.Valor, txtDataFim.Valor);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            try
+            {
+                DataTable dias = new BLLConsultaOpiniao().RelatConsOpniaoGrafico(txtDataIni.Valor, txtDataFim.Valor);
                 graficoDias.Series.Clear();
                 foreach (string nota in notas)
                 {

@@ -424,8 +424,8 @@ idTecnico bigint,
 PrecoMinimo decimal(18,4),
 Tipo smallint,
 Cancelado bit DEFAULT 0,
-Custo decimal(18,4),
-CustoMedio decimal(18,4),
+Custo decimal(18,4) DEFAULT 0,
+CustoMedio decimal(18,4) DEFAULT 0,
 Observacoes nvarchar(max),
 QtdDevolvida decimal(18,4),
 Referencia nvarchar(255),
@@ -444,8 +444,8 @@ idPessoa bigint,
 idEndereco bigint,
 Marca nvarchar(255),
 NCM int,
-DescontoTotal decimal(18,4),
-AcrescimoTotal decimal(18,4),
+DescontoTotal decimal(18,4) DEFAULT 0,
+AcrescimoTotal decimal(18,4) DEFAULT 0,
 IdStatusServico int,
 idAtendimentoItemDevol int,
 percDesconto decimal(18,4),
@@ -720,7 +720,7 @@ NCMfinal nvarchar(10))
 GO
 CREATE TABLE Chamados(
 idChamado int IDENTITY(1,1) PRIMARY KEY,
-Abertura datetime,
+Abertura datetime DEFAULT GETDATE(),
 Contato nvarchar(255),
 Atualizacao datetime DEFAULT GETDATE(),
 Problema nvarchar(max),
@@ -4721,8 +4721,8 @@ BancosFinal = (SELECT COALESCE(SUM(Valor), 0) FROM Lancamentos WHERE ISNULL(xDel
 JurosMulta = (SELECT COALESCE(SUM(ISNULL(Juros, 0) + ISNULL(Multa, 0)), 0) FROM Titulos WHERE RP = 'R' AND CAST(DataBaixa AS date) = @hoje),
 DescontosR = (SELECT COALESCE(SUM(Desconto), 0) FROM Titulos WHERE RP = 'R' AND CAST(DataBaixa AS date) = @hoje),
 Despesas = (SELECT COALESCE(SUM(TotalPago), 0) FROM Titulos WHERE RP = 'P' AND CAST(DataBaixa AS date) = @hoje),
-LucroProdutos = (SELECT COALESCE(SUM(ai.Quantidade * (ai.ValorUnitario - ISNULL(ai.CustoMedio, 0)) - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)), 0) FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento WHERE ai.Tipo <> 9 AND ISNULL(ai.Cancelado, 0) = 0 AND a.DataCancelamento IS NULL AND CAST(a.Fechamento AS date) = @hoje),
-LucroServicos = (SELECT COALESCE(SUM(ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)), 0) FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento WHERE ai.Tipo = 9 AND ISNULL(ai.Cancelado, 0) = 0 AND a.DataCancelamento IS NULL AND CAST(a.Fechamento AS date) = @hoje)
+LucroProdutos = (SELECT COALESCE(SUM(ai.Quantidade * (ai.ValorUnitario - ISNULL(ai.CustoMedio, 0)) - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)), 0) FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento WHERE ai.Tipo <> 9 AND ISNULL(ai.Cancelado, 0) = 0 AND a.DataCancelamento IS NULL AND CAST(COALESCE(a.DataFatura, a.Fechamento) AS date) = @hoje),
+LucroServicos = (SELECT COALESCE(SUM(ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)), 0) FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento WHERE ai.Tipo = 9 AND ISNULL(ai.Cancelado, 0) = 0 AND a.DataCancelamento IS NULL AND CAST(COALESCE(a.DataFatura, a.Fechamento) AS date) = @hoje)
 WHERE DataMovimento = @hoje
 UPDATE ResumoDiario SET LucroLiquido = ISNULL(LucroProdutos, 0) + ISNULL(LucroServicos, 0) + ISNULL(JurosMulta, 0) - ISNULL(DescontosR, 0) - ISNULL(Despesas, 0),
 CapitalAtual = ISNULL(EstoqueFinal, 0) + ISNULL(ReceberFinal, 0) + ISNULL(BancosFinal, 0) - ISNULL(PagarFinal, 0) WHERE DataMovimento = @hoje
@@ -4763,8 +4763,8 @@ SELECT @id + ROW_NUMBER() OVER(ORDER BY x.idIndicador, x.idClasse), x.idIndicado
 (SELECT mi.idIndicador, NULL idClasse, mi.ValorMeta FROM MetasIndicadores mi WHERE ISNULL(mi.xUsaClasse, 0) = 0
 UNION ALL SELECT mc.idIndicador, mc.idClasse, mc.ValorMeta FROM MetasIndicadoresClasse mc JOIN MetasIndicadores mi ON mi.idIndicador = mc.idIndicador WHERE mi.xUsaClasse = 1) x
 END
-UPDATE Metas SET ValorFinal = (SELECT COALESCE(SUM(a.Total), 0) FROM Atendimentos a WHERE a.Fechamento IS NOT NULL AND a.DataCancelamento IS NULL AND a.Tipo <> 'DV'
-AND MONTH(a.Fechamento) = @mes AND YEAR(a.Fechamento) = @ano AND (Metas.idClasse IS NULL OR a.idClasse = Metas.idClasse))
+UPDATE Metas SET ValorFinal = (SELECT COALESCE(SUM(a.Total), 0) FROM Atendimentos a WHERE COALESCE(a.DataFatura, a.Fechamento) IS NOT NULL AND a.DataCancelamento IS NULL AND a.Tipo <> 'DV'
+AND MONTH(COALESCE(a.DataFatura, a.Fechamento)) = @mes AND YEAR(COALESCE(a.DataFatura, a.Fechamento)) = @ano AND (Metas.idClasse IS NULL OR a.idClasse = Metas.idClasse))
 WHERE RefMes = @mes AND RefAno = @ano
 END
 GO

@@ -151,7 +151,9 @@ public partial class Motor
     // ---------------- transactions ----------------
     public void Iniciar()
     {
-        if (TranCount == 0) { Exec("BEGIN IMMEDIATE"); MudancasTransacao.Add(8); }
+        // Deferred, as SQL Server's read committed: a transaction that only reads (the DAL opens one
+        // around many SELECTs, and may read on a second connection meanwhile) takes no write lock.
+        if (TranCount == 0) { Exec("BEGIN"); MudancasTransacao.Add(8); }
         TranCount++;
     }
 

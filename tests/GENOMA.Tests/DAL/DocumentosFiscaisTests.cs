@@ -26,7 +26,7 @@ namespace GENOMA.Tests.DAL
         Atendimentos NovaVenda(long idCliente, long idItem, int idCodBarras, decimal quantidade, decimal valor)
         {
             Atendimentos a = new GENOMA.BLL.BLLAtendimentos().Incluir(0, 0, "VD", false, null);
-            _base.Executar($"UPDATE Atendimentos SET idPessoa = {idCliente}, idEndereco = 1, Total = {quantidade * valor} WHERE idAtendimento = {a.idAtendimento}");
+            _base.Executar($"UPDATE Atendimentos SET idPessoa = {idCliente}, idEndereco = 1, TotalP = {quantidade * valor} WHERE idAtendimento = {a.idAtendimento}");
             _base.Executar($"INSERT INTO AtendimentosItens (idAtendimento, idAtendimentoItem, idItem, idCodBarras, Descricao, Quantidade, QtdAnterior, ValorUnitario, Tipo, Cancelado, DescontoTotal, AcrescimoTotal) " +
                            $"VALUES ({a.idAtendimento}, 1, {idItem}, {idCodBarras}, 'CANETA', {quantidade}, 0, {valor}, 0, 0, 0, 0)");
             a.idPessoa = idCliente;

@@ -28,8 +28,9 @@ namespace GENOMA.Tests.UserInterface
             Util.Config = new Configuracoes();
             Util.UsuarioAtual = new Pessoas { idPessoa = -100, Nome = "SUPORTE GENOMA", Pessoa = "F" };
             b.Executar("DELETE FROM AtendimentosItens; DELETE FROM AtendimentosDetalhesPagto; DELETE FROM Atendimentos; DELETE FROM ResumoDiario; DELETE FROM Metas; DELETE FROM Funcoes WHERE idFuncao = 889");
-            // people as the people screen registers them
-            Cliente = new GENOMA.DAL.DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "CLIENTE VENDA", CPFCNPJ = "529.982.247-25", xCliente = true }).idPessoa;
+            // people as the people screen registers them; the client's CPF is its own, as the open titles
+            // of every person with the same CPF/CNPJ root are read with it when the settings do not say otherwise
+            Cliente = new GENOMA.DAL.DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "CLIENTE VENDA", CPFCNPJ = "111.444.777-35", xCliente = true }).idPessoa;
             Tecnico = new GENOMA.DAL.DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "TECNICO", xFuncionario = true }).idPessoa;
             b.Executar($"INSERT INTO Funcoes (idEmitente, idFuncao, Descricao, xTecnico) VALUES (1, 889, 'TECNICO', 1); UPDATE Pessoas SET idFuncao = 889 WHERE idPessoa = {Tecnico}; " +
                        $"INSERT INTO Enderecos (idPessoa, idEndereco, Tipo, xCobranca, Logradouro, Numero, CEP, idCidade, Bairro, idUF, idPais, NomeCF) VALUES ({Cliente}, 1, 'C', 1, 'RUA A', '10', '01001000', 20, 'CENTRO', 'SP', 3001, 'CLIENTE VENDA')");
@@ -46,7 +47,7 @@ namespace GENOMA.Tests.UserInterface
         /// <summary>A service order with a product and a service done by a technician, as frmAtendimento2 builds it.</summary>
         Atendimentos OrdemDeServico(BLLAtendimentos bll)
         {
-            Atendimentos atend = bll.Incluir(Cliente, 1, "OS", false, "529.982.247-25");
+            Atendimentos atend = bll.Incluir(Cliente, 1, "OS", false, "111.444.777-35");
             bll.IncluirItem(new AtendimentosItens { idAtendimento = atend.idAtendimento, idItem = Produto, idCodBarras = 1, Descricao = "OLEO 5W30", Quantidade = 2, ValorUnitario = 40m, Tipo = 0, idAtendente = Tecnico }, false, false);
             bll.IncluirItem(new AtendimentosItens { idAtendimento = atend.idAtendimento, idItem = Servico, idCodBarras = 1, Descricao = "TROCA DE OLEO", Quantidade = 1, ValorUnitario = 20m, Tipo = 9, idAtendente = Tecnico, idsTecnicos = new[] { Tecnico } }, false, false);
             return bll.Exibir(atend.idAtendimento, true, true);
@@ -81,6 +82,153 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(1, lista.Rows.Count);
             Assert.Equal(100m, Convert.ToDecimal(lista.Rows[0]["Total"]));
             Assert.Equal(100m, Convert.ToDecimal(lista.Rows[0]["Dinheiro"]));
+        }
+        /// <summary>
+        /// J27: a quotation for a registered customer with a product and a service becomes an order
+        /// with both lines and the service's technician (ctrRelatCotacoes' Gerar atendimento), and the
+        /// quotation is tied to the customer.
+        /// </summary>
+        [Fact]
+        public void Cotacao_ViraAtendimentoComOsItens()
+        {
+            b.Executar("DELETE FROM CotacoesItens; DELETE FROM Cotacoes; DELETE FROM AtendimentosItensAtend");
+            Util.StatusCotacoes = BLLCotacoes.ListaStatus();
+            var cotacao = new Cotacoes { idEmitente = 1, Nome = "CLIENTE VENDA", Celular = "67999990000", idAtendente = Tecnico, Status = Util.StatusCotacoes.First(x => x.Altera && !x.Finaliza && !x.Cancela) };
+            BLLCotacoes.Incluir(cotacao);
+            BLLCotacoes.IncluirItem(new CotacoesItens { idCotacao = cotacao.idCotacao, idItem = Produto, idCodBarras = 1, Descricao = "OLEO 5W30", Quantidade = 3, ValUnitario = 45m });
+            BLLCotacoes.IncluirItem(new CotacoesItens { idCotacao = cotacao.idCotacao, idItem = Servico, idCodBarras = 1, Descricao = "TROCA DE OLEO", Quantidade = 1, ValUnitario = 25m });
+            Assert.Equal(160m, Convert.ToDecimal(BLLCotacoes.RelatCotacoes($"WHERE idCotacao = {cotacao.idCotacao}").Rows[0]["Total"]));
+
+            Cotacoes lida = BLLCotacoes.Exibir(cotacao.idCotacao);
+            List<Atendimentos> pedidos = BLLCotacoes.ConvertAtendimento(lida, Cliente, 1, false, new[] { Tecnico }, 0);
+
+            Atendimentos pedido = Assert.Single(pedidos);
+            var itens = new BLLAtendimentos().ExibirItens(pedido.idAtendimento);
+            Assert.Equal(new[] { "OLEO 5W30", "TROCA DE OLEO" }, itens.Select(i => i.Descricao).OrderBy(d => d));
+            Assert.Equal(160m, new BLLAtendimentos().Exibir(pedido.idAtendimento).Total);
+            Assert.Equal(new long[] { Tecnico }, itens.Single(i => i.Tipo == 9).idsTecnicos);
+            Assert.Equal(Cliente, BLLCotacoes.Exibir(cotacao.idCotacao).idPessoa);
+        }
+
+        /// <summary>
+        /// J85 and J33: after the day's sale is billed, the daily summary registered again shows its
+        /// product and service profit, and the month's target reads the sale as achieved.
+        /// </summary>
+        [Fact]
+        public void VendaDoDia_NoResumoDiarioENasMetas()
+        {
+            b.Executar("DELETE FROM MetasIndicadores; INSERT INTO MetasIndicadores (idIndicador, Descricao, ValorMeta, xUsaClasse, xExibir) VALUES (1, 'VENDAS DO MES', 1000, 0, 1)");
+            var bll = new BLLAtendimentos();
+            Atendimentos atend = OrdemDeServico(bll);
+            bll.IncluirDetalhePagto(new DetalhesPagto { id = atend.idAtendimento, Documento = $"FT{atend.idAtendimento}", Vencimento = DateTime.Today, tPag = 1, vPag = 100m, GFinanceiro = new GFinanceiros() });
+            Assert.True(bll.Faturar(bll.Exibir(atend.idAtendimento, true, true)));
+
+            Assert.True(BLLResumoDiario.ExecutarRegistro());
+            ResumoDiario resumo = BLLResumoDiario.ResumoDoDia();
+            Assert.Equal(DateTime.Today, resumo.Data.Date);
+            Assert.Equal(2 * (40m - 30m), resumo.Produtos);   // the sold price less the average cost
+            Assert.Equal(20m, resumo.Servicos);
+
+            Assert.True(BLLGeral.Gravar_metas());
+            DataRow meta = new BLLMetas().Painel(new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), DateTime.Today).Rows.Cast<DataRow>().Single();
+            Assert.Equal(100m, Convert.ToDecimal(meta["ValorFinal"]));
+            Assert.Equal(10m, Convert.ToDecimal(meta["Percentual"]));
+        }
+
+        /// <summary>J87: a ticket opened as ABERTO is changed to a status registered in frmChamadosStatus and lists with it.</summary>
+        [Fact]
+        public void Chamado_MudaDeStatus()
+        {
+            b.Executar("DELETE FROM Chamados; DELETE FROM ChamadosCategorias; DELETE FROM ChamadosProcessos; DELETE FROM ChamadosOrigens");
+            var chamados = new BLLChamados();
+            var categoria = new ChamadosCategorias { Descricao = "SUPORTE" };
+            var processo = new ChamadosProcessos { Descricao = "ATENDIMENTO" };
+            var origem = new ChamadosOrigens { Descricao = "TELEFONE" };
+            chamados.Incluir(categoria); chamados.Incluir(processo); chamados.Incluir(origem);
+            var aguardando = new ChamadosStatus { Descricao = "AGUARDANDO PECA", Cor = System.Drawing.Color.Khaki };
+            chamados.Incluir(aguardando);
+            int idAguardando = Convert.ToInt32(b.Escalar("SELECT idStatus FROM ChamadosStatus WHERE Descricao = 'AGUARDANDO PECA'"));
+
+            var chamado = new Chamados
+            {
+                Pessoa = new Pessoas { idPessoa = Cliente }, Contato = "CLIENTE", Problema = "CARRO FAZENDO BARULHO", Solucao = "VERIFICAR",
+                Status = chamados.ExibirStatus(), Categoria = new ChamadosCategorias { idCategoria = categoria.idCategoria },
+                Processo = new ChamadosProcessos { idProcesso = processo.idProcesso }, Origem = new ChamadosOrigens { idOrigem = origem.idOrigem },
+                Atendente = new Pessoas { idPessoa = Tecnico }, Item = new Itens { idItem = Servico }
+            };
+            chamados.Incluir(chamado);
+            Assert.Equal("ABERTO", chamados.ExibirChamado(chamado.idChamado).Status.Descricao);
+
+            chamado = chamados.ExibirChamado(chamado.idChamado);
+            chamado.Status = chamados.ExibirStatus(idAguardando);
+            chamados.Alterar(chamado);
+
+            Assert.Equal("AGUARDANDO PECA", chamados.ExibirChamado(chamado.idChamado).Status.Descricao);
+            Assert.Equal(idAguardando, Convert.ToInt32(chamados.RelatChamados($"WHERE idChamado = {chamado.idChamado}").Rows[0]["idStatus"]));
+        }
+
+        /// <summary>J34: the satisfaction results of a period count only that period's votes; the whole history counts them all.</summary>
+        [Fact]
+        public void ConsultaOpiniao_ResultadoDoPeriodo()
+        {
+            b.Executar("DELETE FROM ConsultaOpniao");
+            var consulta = new BLLConsultaOpiniao();
+            foreach (short nota in new short[] { 5, 5, 4 }) consulta.Incluir(new Opiniao { Nota = nota });
+            b.Executar("INSERT INTO ConsultaOpniao (idConsulta, idEmitente, DataHora, Nota) VALUES (99, 1, '2020-01-10', 1)");
+
+            DataTable hoje = consulta.RelatConsOpniaoResultado(DateTime.Today, DateTime.Today);
+            Assert.Equal(new[] { "4:1", "5:2" }, hoje.Rows.Cast<DataRow>().Select(r => $"{r["Nota"]}:{r["qtdVotos"]}").OrderBy(x => x));
+            Assert.Equal(new[] { 33.3333m, 66.6667m }, hoje.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["Percentual"])).OrderBy(x => x));
+            Assert.Equal(4, consulta.RelatConsOpniaoResultado(null, null).Rows.Cast<DataRow>().Sum(r => Convert.ToInt32(r["qtdVotos"])));
+        }
+        static T Campo<T>(object frm, string nome) => (T)frm.GetType().GetField(nome, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(frm);
+        static void Clicar(object frm, string metodo) => frm.GetType().GetMethod(metodo, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+
+        /// <summary>
+        /// The payment rules the closing screens rest on: cheques that go past what is due leave the
+        /// excess as change on the last cheque (frmPagtoCheque); a card payment is split in monthly
+        /// instalments from the card's first due date (frmPagtoCartao).
+        /// </summary>
+        [Fact]
+        public void Pagamentos_TrocoNoUltimoChequeEParcelasDoCartao()
+        {
+            b.Executar("DELETE FROM Cartoes; DELETE FROM Bancos; INSERT INTO Bancos (idBanco, Descricao) VALUES (1, 'BANCO DO BRASIL'); " +
+                       "DELETE FROM GFinanceiros WHERE idGFinanceiro = 8801; INSERT INTO GFinanceiros (idGFinanceiro, idSuperior, Descricao, Movimentacao, Analitico, idVersao, PrevValor) VALUES (8801, 8801, 'CARTOES', 'R', 1, 1, 0); " +
+                       "DELETE FROM CartoesBandeiras WHERE idBandeira = 1; INSERT INTO CartoesBandeiras (idBandeira, Descricao, Opc) VALUES (1, 'VISA', 1); " +
+                       "INSERT INTO Cartoes (idCartao, idBandeira, idRede, idGFinanceiro, idConta, Descricao, Operacao, Tarifa, Dias1Vencto, Inativo) VALUES (1, 1, NULL, 8801, 0, 'VISA CREDITO', 'C', 0, 30, 0)");
+
+            using (var cheque = new GENOMA.UserInterface.frmPagtoCheque(100m))
+            {
+                IntPtr janela = cheque.Handle;   // the bank list binds once the window exists
+                Campo<System.Windows.Forms.ComboBox>(cheque, "cboBanco").SelectedIndex = 0;
+                foreach (var (numero, valor) in new[] { ("000101", 60m), ("000102", 50m) })
+                {
+                    Campo<System.Windows.Forms.TextBox>(cheque, "txtNumCheque").Text = numero;
+                    Campo<System.Windows.Forms.TextBox>(cheque, "txtValor").Text = valor.ToString("N2");
+                    Clicar(cheque, "btAdicionar_Click");
+                }
+                // the rows as the closing screen reads them when the dialog closes
+                decimal[] trocos = null;
+                cheque.FormClosing += (s, e) => trocos = cheque.dgvParc.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => Convert.ToDecimal(r.Cells["colTroco"].Value)).ToArray();
+                Clicar(cheque, "btOk_Click");
+                Assert.Equal(110m, cheque.totalInformado);
+                Assert.Equal(new[] { 0m, 10m }, trocos);
+            }
+
+            using (var cartao = new GENOMA.UserInterface.frmPagtoCartao(100m))
+            {
+                IntPtr janela = cartao.Handle;
+                Campo<System.Windows.Forms.ComboBox>(cartao, "cboCartao").SelectedIndex = 0;
+                Campo<System.Windows.Forms.TextBox>(cartao, "txtValor").Text = 90m.ToString("N2");
+                Campo<System.Windows.Forms.TextBox>(cartao, "txtParcelas").Text = "3";
+                Campo<System.Windows.Forms.TextBox>(cartao, "txtAutorizacao").Text = "123456";
+                Clicar(cartao, "btAdicionar_Click");
+                Assert.Equal(90m, cartao.TotalInformado);
+                Assert.Equal(new[] { 30m, 30m, 30m }, cartao.DetPagtos.Select(d => d.vPag));
+                DateTime primeiro = DateTime.Today.AddDays(30);
+                Assert.Equal(new[] { primeiro, primeiro.AddMonths(1), primeiro.AddMonths(2) }, cartao.DetPagtos.Select(d => d.Vencimento.Date));
+                Assert.All(cartao.DetPagtos, d => Assert.Equal(3, d.tPag));
+            }
         }
     }
 }
