@@ -230,5 +230,36 @@ namespace GENOMA.Tests.UserInterface
                 Assert.All(cartao.DetPagtos, d => Assert.Equal(3, d.tPag));
             }
         }
+
+        /// <summary>
+        /// A contract with a recurring monthly object of 300.00, billed for three months through
+        /// frmContratosRegistrarRecorrencia: one receivable title a month, the object's next due date
+        /// moves past the period, and billing the period again makes no second title.
+        /// </summary>
+        [Fact]
+        public void Contrato_FaturamentoRecorrente_GeraOsTitulos()
+        {
+            b.Executar("DELETE FROM Titulos WHERE idContrato IS NOT NULL; DELETE FROM ContratosValores; DELETE FROM Contratos; DELETE FROM ContratosObjetos; " +
+                       "DELETE FROM GFinanceiros WHERE idGFinanceiro = 8802; INSERT INTO GFinanceiros (idGFinanceiro, idSuperior, Descricao, Movimentacao, Analitico, idVersao, PrevValor) VALUES (8802, 8802, 'CONTRATOS', 'R', 1, 1, 0)");
+            var bll = new BLLContratos();
+            var objeto = new ContratosObjetos { Descricao = "MANUTENCAO MENSAL", idItem = Servico, Recorrente = true, GFinanceiro = new GFinanceirosH { idGFinanceiro = 8802 } };
+            bll.IncluirObjeto(objeto);
+            DateTime inicio = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 10);
+            var contrato = new Contratos
+            {
+                Pessoa = new Pessoas { idPessoa = Cliente }, Numero = "CT-001", DataInicial = inicio, Observacoes = "",
+                Objetos = new List<ContratosValores> { new ContratosValores { Objeto = objeto, Valor = 300m, QtdParcelas = 1, VenctoInicial = inicio, VenctoAtual = inicio, Periodicidade = 6 } }
+            };
+            bll.Incluir(contrato);
+
+            DateTime fim = inicio.AddMonths(3).AddDays(-1);
+            bll.RegistrarTitulosRecorrentes(inicio, fim);
+            bll.RegistrarTitulosRecorrentes(inicio, fim);
+
+            DataTable titulos = b.Consultar($"SELECT Vencimento, Valor, RP, idPessoa FROM Titulos WHERE idContrato = {contrato.idContrato} ORDER BY Vencimento");
+            Assert.Equal(new[] { inicio, inicio.AddMonths(1), inicio.AddMonths(2) }, titulos.Rows.Cast<DataRow>().Select(r => Convert.ToDateTime(r["Vencimento"]).Date));
+            Assert.All(titulos.Rows.Cast<DataRow>(), r => { Assert.Equal(300m, Convert.ToDecimal(r["Valor"])); Assert.Equal("R", r["RP"]); Assert.Equal(Cliente, Convert.ToInt64(r["idPessoa"])); });
+            Assert.Equal(inicio.AddMonths(3), bll.ExibirContratoValor(contrato.idContrato, objeto.idObjeto).VenctoAtual.Date);
+        }
     }
 }
