@@ -2252,7 +2252,7 @@ Tipo nvarchar(10),
 DescFull nvarchar(255),
 Nivel int,
 Codigo nvarchar(255),
-PrevValor decimal(18,4))
+PrevValor decimal(18,4) DEFAULT 0)
 GO
 CREATE TABLE Grupos(
 idEmitente int,
