@@ -889,12 +889,12 @@ namespace GENOMA.UserInterface
 			try
 			{
 				lvMesclados.Items.Clear();
-				List<Dados.DadosAtendMesclados> lstAt = objA.RelatMesclados(id);
+				List<Modelos.Dados.DadosAtendMesclados> lstAt = objA.RelatMesclados(id);
 
 				if (!(lstAt?.Any() ?? false))
 					return;
 
-				foreach (Dados.DadosAtendMesclados At in lstAt)
+				foreach (Modelos.Dados.DadosAtendMesclados At in lstAt)
 				{
 					ListViewItem lvI = new ListViewItem
 					{
@@ -1026,7 +1026,7 @@ namespace GENOMA.UserInterface
             // The stock check runs only when all of these hold: the user did not cancel the close,
             // the document is neither invoiced nor partially invoiced, and its product total is
             // above zero.
-            if (fechamento.Fechamento != TipoFechamento.aCancelar &&
+            if (fechamento.Fechamento != TipoFechamento.Nenhum &&
                 (!atend.Faturado && !atend.Parcial_P) && atend.TotalP > 0m)
             {
                 //verifica se todos as baixas de estoque puderem ser feitas
@@ -1062,11 +1062,11 @@ namespace GENOMA.UserInterface
                     Carregar();
 
             }
-            else if (fechamento.Fechamento == TipoFechamento.NFC_e)
+            else if (fechamento.Fechamento == TipoFechamento.CF)
             {
                 // Documents other than consumo interno go through frmConcluir first and stop if it
                 // is not concluded. Consumo interno documents are invoiced directly.
-                if (atend.TipoAtendimento != Atendimentos.Tipo.CONSUMO_INTERNO)//Faturar documento e movimentar estoque do documento como NFC-e
+                if (atend.TipoAtendimento != TipoAtendimento.ConsumoInterno)//Faturar documento e movimentar estoque do documento como NFC-e
                 {
                     frmConcluir frmCon = new frmConcluir(atend.idAtendimento);
                     frmCon.ShowDialog();
@@ -1084,7 +1084,7 @@ namespace GENOMA.UserInterface
                         Carregar();
                 }
             }
-            else if (fechamento.Fechamento == TipoFechamento.aFaturar)//Faturar documento e movimentar estoque
+            else if (fechamento.Fechamento == TipoFechamento.Faturamento)//Faturar documento e movimentar estoque
             {
                 if (objA.Faturar(atend))
                     Carregar();
@@ -1122,7 +1122,7 @@ namespace GENOMA.UserInterface
 					if (lvi != null)
 						dgvItens.Rows[lvi.Index].Cells["colIDItem"].Value = Convert.ToInt64(lvi.Text);
 
-				frmItens frmI = new frmItens(Convert.ToInt64(lvItens.SelectedItems[0].Text), dgvItens, lvItens.SelectedItems[0].Index, AbaFormItens.Itens);
+				frmItens frmI = new frmItens(Convert.ToInt64(lvItens.SelectedItems[0].Text), dgvItens, lvItens.SelectedItems[0].Index, AbaFormItens.Principal);
 				frmI.ShowInTaskbar = false;
 				frmI.ShowDialog();
 			}

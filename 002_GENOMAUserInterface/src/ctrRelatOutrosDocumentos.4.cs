@@ -159,7 +159,7 @@ namespace GENOMA.UserInterface
 				if ( !o.Faturado && !o.Parcial_P && TpItens != TipoFechamentoItens.Servicos &&
 					o.TotalP > 0 )
 				{
-					if ( TpFechamento != TipoFechamento.Servico )
+					if ( TpFechamento != TipoFechamento.NFServico )
 					{
 						frmEstoqueIndisponivel f = new frmEstoqueIndisponivel ( );
 						f.Ids = new List<long> { o.idAtendimento };
@@ -174,7 +174,7 @@ namespace GENOMA.UserInterface
 					}
 				}
 
-				if ( TpFechamento == TipoFechamento.CupomFiscal )
+				if ( TpFechamento == TipoFechamento.CF )
 				{
 					try
 					{
@@ -200,10 +200,9 @@ namespace GENOMA.UserInterface
 					Carregar();
 
 				}
-				else if ( TpFechamento == TipoFechamento.NotaFiscalModelo65 )
+				else if ( TpFechamento == TipoFechamento.NFe )
 				{
-					// This branch passes model "55" to AtendimentoToDFiscal even though the enum
-					// value is named Modelo65.
+					// The NF-e closing: model "55".
 					frmNFe f = new frmNFe(objDF.AtendimentoToDFiscal(o, true, "55", TpItens, TpDestOperacao), false);
 					f.ShowDialog ( );
 
@@ -236,7 +235,7 @@ namespace GENOMA.UserInterface
 
 							if (f.IdDFiscal > 0) Carregar();
                         }
-                        else if (Config.ApiNFSe == ApiNFSe.xmlsource)
+                        else if (Config.ApiNFSe == ApiNFSe.PlugNotas)
                         {
 							frmNFSe f = new frmNFSe(objDF.AtendimentoToDFiscal(o, false, "SE",
 								TipoFechamentoItens.Servicos, TpDestOperacao).idDFiscal, "");
@@ -257,7 +256,7 @@ namespace GENOMA.UserInterface
 
 					#endregion
 				}
-				else if ( TpFechamento == TipoFechamento.NotaFiscalModelo01 )
+				else if ( TpFechamento == TipoFechamento.NF )
 				{
 					// This closing takes the model picked in the closing dialog, sModelo, together
 					// with its item type.
@@ -266,7 +265,7 @@ namespace GENOMA.UserInterface
                     if (f4.idDFiscal > 0)
                         Carregar();
                 }
-                else if (TpFechamento == TipoFechamento.SemFinanceiro)
+                else if (TpFechamento == TipoFechamento.Faturamento)
                 {
                     // Records that generate financial data must be completed in frmConcluir first,
                     // and closing the form without completing aborts the billing.

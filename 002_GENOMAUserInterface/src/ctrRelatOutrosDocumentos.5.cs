@@ -381,10 +381,10 @@ namespace GENOMA.UserInterface
 
         private void listFinanceiro_DoubleClick(object sender, EventArgs e)
         {
-            // Each item's Tag holds a DadosDetalhesFinanceiros. The type stored in it decides
-            // which editor opens.
+            // Each item's Tag holds a DadosDetalhesFinanceiros. Its Tipo decides which editor
+            // opens: a title (R or P) or a ledger entry (L, RelatFinanceiroPorAtendimento).
             DadosDetalhesFinanceiros dados = (DadosDetalhesFinanceiros) listFinanceiro.SelectedItems[0].Tag;
-            if (dados.TipoDados == TipoDadosDetalhesFinanceiros.Financeiro)
+            if (dados.Tipo != "L")
             {
                 BLLTitulos bllTitulos = new BLLTitulos();
                 Titulos t = bllTitulos.Exibir(dados.id);

@@ -549,7 +549,7 @@ namespace GENOMA.UserInterface
                         itemInserir, false, atend.DAVImpresso);
                 else
                     atend.Atualizacao = objAtend.AlterarItem(
-                        itemInserir, false, atend.DAVImpresso);
+                        itemInserir, false, atend.DAVImpresso, true);
 
                 //CASO MULTIPLOS ATENDENTES = FALSO, OS ATENDENTES SÃO ALTERADOS
                 if (!Config.MultiplosAtendentes)
@@ -705,7 +705,7 @@ namespace GENOMA.UserInterface
                             itemInserir, false, atend.DAVImpresso);
                     else
                         atend.Atualizacao = objAtend.AlterarItem(
-                            itemInserir, false, atend.DAVImpresso);
+                            itemInserir, false, atend.DAVImpresso, true);
                 }
                 catch (Exception erro)
                 {

@@ -238,9 +238,9 @@ namespace GENOMA.UserInterface
 
                     // The stock availability check only runs when all of these hold: the order is
                     // not invoiced, it is not partial on products, the chosen items are not the
-                    // unidentified set, and the product total is above zero.
+                    // services only, and the product total is above zero.
                     if (!atend.Faturado && !atend.Parcial_P
-                        && frm.TipoItens != TipoFechamentoItens.NaoIdentificados
+                        && frm.TipoItens != TipoFechamentoItens.Servicos
                         && atend.TotalP > 0)
                     {
                         // Cancelling the type dialog leaves Fechamento at Nenhum. In that case no
@@ -261,7 +261,7 @@ namespace GENOMA.UserInterface
 
                     #region Cupom
 
-                    if (frm.Fechamento == TipoFechamento.Cupom)
+                    if (frm.Fechamento == TipoFechamento.CF)
                     {
                         try
                         {
@@ -309,14 +309,14 @@ namespace GENOMA.UserInterface
 
                     else if (frm.Fechamento == TipoFechamento.NFServico)
                     {
-                        // The service document is always built from the unidentified item set. Its
+                        // The service document is always built from the service items. Its
                         // model is "SE" when electronic NFS-e is enabled and "SV" otherwise. The
                         // configured API then picks which form issues it.
-                        long idDFiscal = bDFiscal.AtendimentoToDFiscal(atend, false, Config.UsaNFSe ? "SE" : "SV", TipoFechamentoItens.NaoIdentificados, frm.DestOperacao).idDFiscal;
+                        long idDFiscal = bDFiscal.AtendimentoToDFiscal(atend, false, Config.UsaNFSe ? "SE" : "SV", TipoFechamentoItens.Servicos, frm.DestOperacao).idDFiscal;
 
                         if (!Config.UsaNFSe) new frmNFServico(idDFiscal, "PRESTAÇÃO DE SERVIÇOS").ShowDialog();
-                        else if (Config.ApiNFSe == ApiNFSe.NotasTecnologia) new frmNFSe(idDFiscal, "").ShowDialog();
-                        else if (Config.ApiNFSe == ApiNFSe.FendaTro) new frmNFSeACBrAPI(idDFiscal, "").ShowDialog();
+                        else if (Config.ApiNFSe == ApiNFSe.PlugNotas) new frmNFSe(idDFiscal, "").ShowDialog();
+                        else if (Config.ApiNFSe == ApiNFSe.ACBr) new frmNFSeACBrAPI(idDFiscal, "").ShowDialog();
                         else new frmNFSeFocus(idDFiscal, "").ShowDialog();
 
                         return true;
@@ -326,7 +326,7 @@ namespace GENOMA.UserInterface
 
                     #region Documento Fiscal (outro)
 
-                    else if (frm.Fechamento == TipoFechamento.DocFiscal)
+                    else if (frm.Fechamento == TipoFechamento.NF)
                     {
                         // Any other fiscal document uses the model chosen in the dialog, and its
                         // form is opened under the "VENDA" label.
@@ -341,7 +341,7 @@ namespace GENOMA.UserInterface
 
                     #region Recibo
 
-                    else if (frm.Fechamento == TipoFechamento.Recibo)
+                    else if (frm.Fechamento == TipoFechamento.Faturamento)
                     {
                         #region Gerar Financeiro
 

@@ -336,8 +336,8 @@ namespace GENOMA.UserInterface
             threadPessoas.Start();
         }
         /// <summary>
-        /// Name and trade name match by word prefixes without accents; document number, code and
-        /// identification match by plain substring against the lowercased term.
+        /// Name and trade name match by word prefixes without accents; CPF/CNPJ, code (idAuxiliar)
+        /// and RG/IE match by plain substring against the lowercased term.
         /// </summary>
         private void FiltrarLocalizar()
         {
@@ -351,11 +351,11 @@ namespace GENOMA.UserInterface
 
             dgvListarPessoas.DataSource = ListaDePessoas
                 .Where(p =>
-                    ContemTodosNumeros(p.Pessoa.Nome, termo) ||
-                    ContemTodosNumeros(p.Pessoa.Fantasia, termo) ||
-                    (!string.IsNullOrEmpty(p.Pessoa.CPFCNPJ) && p.Pessoa.CPFCNPJ.Contains(termo))||
-                    (!string.IsNullOrEmpty(p.Pessoa.Codigo) && p.Pessoa.Codigo.Contains(termo)) ||
-                    (!string.IsNullOrEmpty(p.Pessoa.NumIdentificacao) && p.Pessoa.NumIdentificacao.Contains(termo)))
+                    ContemTodosNumeros(p.Nome, termo) ||
+                    ContemTodosNumeros(p.Fantasia, termo) ||
+                    (!string.IsNullOrEmpty(p.CPFCNPJ) && p.CPFCNPJ.Contains(termo))||
+                    p.idAuxiliar.ToString().Contains(termo) ||
+                    (!string.IsNullOrEmpty(p.RGIE) && p.RGIE.Contains(termo)))
                 .ToList();
         }
 
@@ -397,7 +397,7 @@ namespace GENOMA.UserInterface
             // gets configured and the other is skipped.
             if (!confGridItens)
             {
-                GerenciarColunas.ConfigurarDataGrid(dgvRelatSelItensOutroDocumento	);
+                GerenciarColunas.ConfigurarDataGrid(dgvRelatSelItensOutroDocumento, string.Empty);
                 confGridItens = true;
             }
             pnPrincipal.Enabled = true;

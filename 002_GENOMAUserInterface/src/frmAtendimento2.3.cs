@@ -125,10 +125,9 @@ namespace GENOMA.UserInterface
             txtInfCpl.Text = OutroDoc.InfCpl;
             txtInfAdFisco.Text = OutroDoc.InfAdFisco;
             btImprimir.Enabled = true;
-            // Each payment form goes to a fixed row. Cash and cheque use rows 0 and 1 of the cash
-            // grid. Credit card, debit card, no fiscal value, duplicate and financing use rows 0
-            // to 4 of the term grid. Both grids must already hold those rows, or the indexer
-            // throws.
+            // Each payment form goes to its row, as CarregarFormaPagto lays the grids out: cash and
+            // cheque in cash are rows 0 and 1 of the cash grid; cheque on term, receivable, credit
+            // card, debit card and financing are rows 0 to 4 of the term grid.
             foreach (AtendimentosFormaPagto f in OutroDoc.FormaPagto)
             {
                 // A payment form with no case keeps row 0, so it overwrites the first row of the
@@ -139,26 +138,26 @@ namespace GENOMA.UserInterface
                     case TipoFormaPagto.Dinheiro:
                         Linha = 0;
                         break;
-                    case TipoFormaPagto.Cheque:
+                    case TipoFormaPagto.ChequeVista:
+                        Linha = 1;
+                        break;
+                    case TipoFormaPagto.ChequePrazo:
+                        Linha = 0;
+                        break;
+                    case TipoFormaPagto.ContaReceber:
                         Linha = 1;
                         break;
                     case TipoFormaPagto.CartaoCredito:
-                        Linha = 0;
-                        break;
-                    case TipoFormaPagto.CartaoDebito:
-                        Linha = 1;
-                        break;
-                    case TipoFormaPagto.SemValorFiscal:
                         Linha = 2;
                         break;
-                    case TipoFormaPagto.Duplicata:
+                    case TipoFormaPagto.CartaoDebito:
                         Linha = 3;
                         break;
                     case TipoFormaPagto.Financiamento:
                         Linha = 4;
                         break;
                 }
-                if (f.FormaPagto == TipoFormaPagto.Dinheiro || f.FormaPagto == TipoFormaPagto.Cheque)
+                if (f.FormaPagto == TipoFormaPagto.Dinheiro || f.FormaPagto == TipoFormaPagto.ChequeVista)
                 {
                     dgvFormaPagtoVista.Rows[Linha].Cells["colFormaPagtoVistaValor"].Value = f.Valor.ToString("N2");
                     dgvFormaPagtoVista.Rows[Linha].Cells["colFormaPagtoVistaObs"].Value = f.Observacoes;

@@ -344,7 +344,7 @@ namespace GENOMA.UserInterface
             // INSERIR ORÇAMENTO ITENS
             foreach (DataRow dr in ItemAdicionar.DtComposicao.Rows)
             {
-                Itens item = objItem.Exibir(Convert.ToInt64(dr["idItem"]), (int)Enums.TipoConsulta.ItemID);
+                Itens item = objItem.Exibir(Convert.ToInt64(dr["idItem"]), 1);
                 // The component quantity is its quantity per kit multiplied by the number of kits.
                 // Example: 2 per kit times 3 kits gives 6.
                 decimal Quantidade = Convert.ToDecimal(dr["Quantidade"]) * txtQuantidade.Valor;

@@ -415,7 +415,7 @@ namespace GENOMA.UserInterface
                         if (row.Cells["colFormaPagtoVistaDescricao"].Value.ToString() == "DINHEIRO")
                             fp.FormaPagto = TipoFormaPagto.Dinheiro;
                         else if (row.Cells["colFormaPagtoVistaDescricao"].Value.ToString() == "CHEQUE À VISTA")
-                            fp.FormaPagto = TipoFormaPagto.Cheque;
+                            fp.FormaPagto = TipoFormaPagto.ChequeVista;
 
                         fp.idAtendimento = OutroDoc.idAtendimento;
                         fp.Valor = Convert.ToDecimal(row.Cells["colFormaPagtoVistaValor"].Value);
@@ -438,7 +438,7 @@ namespace GENOMA.UserInterface
                         if (row.Cells["colFormaPagtoPrazoDescricao"].Value.ToString() == "CHEQUE A PRAZO")
                             fp.FormaPagto = TipoFormaPagto.ChequePrazo;
                         else if (row.Cells["colFormaPagtoPrazoDescricao"].Value.ToString() == "CONTAS A RECEBER")
-                            fp.FormaPagto = TipoFormaPagto.DuplicataMercantil;
+                            fp.FormaPagto = TipoFormaPagto.ContaReceber;
                         else if (row.Cells["colFormaPagtoPrazoDescricao"].Value.ToString() == "CARTÃO DE CRÉDITO")
                             fp.FormaPagto = TipoFormaPagto.CartaoCredito;
                         else if (row.Cells["colFormaPagtoPrazoDescricao"].Value.ToString() == "CARTÃO DE DÉBITO")

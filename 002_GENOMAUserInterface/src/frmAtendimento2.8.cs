@@ -321,7 +321,7 @@ namespace GENOMA.UserInterface {
 
                 itemProcurado.DtComposicao = dtCompos.Copy();
 
-                itemProcurado.TipoProduto = Modelos.Enums.TipoProduto.PINTURA;
+                itemProcurado.TipoProduto = Modelos.Enums.TipoProduto.Manipulado;
                 itemProcurado.QtdProduzir = decimal.One;
                 // New paint items get a fixed maximum discount of 20 and one unit to produce.
                 itemProcurado.DescontoMaximo = 20;
@@ -329,7 +329,7 @@ namespace GENOMA.UserInterface {
                 // Barcode id 0 goes to the insert, and id 1 is set on the returned item
                 // afterwards. This assumes ListaItensCodBarras already holds at least one entry.
                 itemProcurado.ListaItensCodBarras[0].idCodBarras = 0;
-                itemProcurado.Tipo = (short)Modelos.Enums.TipoItemEstoque.PRODUTO_ACABADO;
+                itemProcurado.Tipo = 4; // produto acabado
 
                 itemProcurado = bllItem.Incluir(itemProcurado);
                 itemProcurado.ListaItensCodBarras[0].idCodBarras = 1;

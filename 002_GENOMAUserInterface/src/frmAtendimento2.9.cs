@@ -155,7 +155,7 @@ namespace GENOMA.UserInterface
                 return;
             //Se está em edição de atendimento parcial, então é para deixar continuar habilitado mesmo que tenha DAV lançado nele
             if (!Config.AtendParcial || !OutroDoc.Finalizado)
-            if (lblStatus2.Text == AtendimentoStatus.Aberto.ToString() && dgvItens.CurrentRow != null)
+            if (lblStatus2.Text == Modelos.API.AtendimentoStatus.Aberto.ToString() && dgvItens.CurrentRow != null)
             {
                 var cancelado = Convert.ToBoolean(dgvItens.CurrentRow.Cells["xcolAtendCancelado"].Value); 
                 // Removing or changing a cancelled item is blocked, and so is any change once the
@@ -203,13 +203,13 @@ namespace GENOMA.UserInterface
                 txtAcrescimo.Text = objRow.Cells["colAtendAcrescimo"].Value.ToString();
                 InfAdicAlteracao = objRow.Cells["colAtendInfoAdicional"].Value.ToString();
 
-                // Any type other than a call line is handled as a plain item.
-                TpItemAlteracao = Convert.ToInt16(objRow.Cells["xcolAtendTipo"].Value) == (int)ItemTipo.Ligacao ? TipoItem.Ligacao : TipoItem.Item;
+                // Item type 9 is a service; any other type is handled as a product.
+                TpItemAlteracao = Convert.ToInt16(objRow.Cells["xcolAtendTipo"].Value) == 9 ? TipoItem.Servico : TipoItem.Produto;
 
                 cboAtendente.SelectedValue = Convert.ToInt64(objRow.Cells["xcolAtendIdAtendente"].Value);
-                // A technician is set only for non-call lines that have one stored; otherwise the
+                // A technician is set only for non-service lines that have one stored; otherwise the
                 // combo keeps its previous value.
-                if (objRow.Cells["xcolAtendIdTecnico"].Value != DBNull.Value && !(Convert.ToInt16(objRow.Cells["xcolAtendTipo"].Value) == (int)ItemTipo.Ligacao)) cboTecnico.SelectedValue = Convert.ToInt64(objRow.Cells["xcolAtendIdTecnico"].Value);
+                if (objRow.Cells["xcolAtendIdTecnico"].Value != DBNull.Value && !(Convert.ToInt16(objRow.Cells["xcolAtendTipo"].Value) == 9)) cboTecnico.SelectedValue = Convert.ToInt64(objRow.Cells["xcolAtendIdTecnico"].Value);
 
                 if (objRow.Cells["colAtendIDItem"].Value != DBNull.Value)
                 {

@@ -395,9 +395,9 @@ namespace GENOMA.UserInterface
             }
 
             if (FormAT2.AcaoItem != "A")
-                objAtend.IncluirItem(item);
+                objAtend.IncluirItem(item, false, false);
             else
-                objAtend.AlterarItem(item);
+                objAtend.AlterarItem(item, false, false, true);
 
             // In single-attendant mode, each added item rewrites the document's attendant.
             if (!Config.MultiplosAtendentes)
@@ -557,9 +557,9 @@ namespace GENOMA.UserInterface
                 try
                 {
                     if (FormAT2.AcaoItem != "A")
-                        objAtend.IncluirItem(itmAtend);
+                        objAtend.IncluirItem(itmAtend, false, false);
                     else
-                        objAtend.AlterarItem(itmAtend);
+                        objAtend.AlterarItem(itmAtend, false, false, true);
                 }
                 catch(Exception e)
                 {

@@ -127,9 +127,9 @@ namespace GENOMA.UserInterface
             txtInfAdFisco.Text = OutroDoc.InfAdFisco;
             btImprimir.Enabled = true;
 
-            // Cash and debit fill the cash grid, the rest the installment grid, so the index is
-            // the row within the grid of its own kind; cash and credit card both use row 0, debit
-            // and cheque both row 1. The grids must already have enough rows.
+            // Each payment form goes to its row, as CarregarFormaPagto lays the grids out: cash and
+            // cheque in cash fill the cash grid, the rest the installment grid (cheque on term,
+            // receivable, credit card, debit card, financing). The grids must already have the rows.
             foreach (var forma in OutroDoc.FormaPagto)
             {
                 int index = 0;
@@ -138,27 +138,27 @@ namespace GENOMA.UserInterface
                     case TipoFormaPagto.Dinheiro:
                         index = 0;
                         break;
-                    case TipoFormaPagto.CartaoDebito:
+                    case TipoFormaPagto.ChequeVista:
+                        index = 1;
+                        break;
+                    case TipoFormaPagto.ChequePrazo:
+                        index = 0;
+                        break;
+                    case TipoFormaPagto.ContaReceber:
                         index = 1;
                         break;
                     case TipoFormaPagto.CartaoCredito:
-                        index = 0;
-                        break;
-                    case TipoFormaPagto.Cheque:
-                        index = 1;
-                        break;
-                    case TipoFormaPagto.Boleto:
                         index = 2;
                         break;
-                    case TipoFormaPagto.ContaReceber:
+                    case TipoFormaPagto.CartaoDebito:
                         index = 3;
                         break;
-                    case TipoFormaPagto.Promissória:
+                    case TipoFormaPagto.Financiamento:
                         index = 4;
                         break;
                 }
 
-                if (forma.FormaPagto == TipoFormaPagto.Dinheiro || forma.FormaPagto == TipoFormaPagto.CartaoDebito)
+                if (forma.FormaPagto == TipoFormaPagto.Dinheiro || forma.FormaPagto == TipoFormaPagto.ChequeVista)
                 {
                     dgvFormaPagtoVista.Rows[index].Cells[colFormaPagtoVistaValor.Name].Value = forma.Valor.ToString("N2");
                     dgvFormaPagtoVista.Rows[index].Cells[colFormaPagtoVistaObs.Name].Value = forma.Observacoes;

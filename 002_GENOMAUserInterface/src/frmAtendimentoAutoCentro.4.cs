@@ -387,10 +387,10 @@ namespace GENOMA.UserInterface
                 ItemAtend.Quantidade = txtQuantidade.Valor;
                 ItemAtend.ValorUnitario = txtValorUnitario.Valor;
                 ItemAtend.idAtendente = Convert.ToInt64(cboAtendente.SelectedValue);
-                // With no catalogue item, a line being changed from a Despesa is typed as a
-                // service, and anything else as Nenhum. The info dialog below may still change the
+                // With no catalogue item, a line being changed from a service is typed as a
+                // service (9), and anything else as a product (0). The info dialog below may still change the
                 // type.
-                ItemAtend.Tipo = itemSelecionado?.Tipo ?? (TpItemAlteracao == TipoItem.Despesa ? (short)TipoItem.Servico : (short)TipoItem.Nenhum);
+                ItemAtend.Tipo = itemSelecionado?.Tipo ?? (TpItemAlteracao == TipoItem.Servico ? (short)9 : (short)0);
 
                 frmAtendimentoItensInfoAdic itemInf = new frmAtendimentoItensInfoAdic(ItemAtend);
                 itemInf.ShowDialog();

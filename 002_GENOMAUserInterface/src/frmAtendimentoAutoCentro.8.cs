@@ -348,11 +348,11 @@ namespace GENOMA.UserInterface
                             // The stock check runs only when the closing uses the parts and the
                             // parts total is above zero. An order with only services, where TotalP
                             // is 0, never opens the unavailable-stock dialog.
-                            if (frmFecha.TipoItens != TipoFechamentoItens.ItensNaoUsados && modeloAtend.TotalP > 0)
+                            if (frmFecha.TipoItens != TipoFechamentoItens.Servicos && modeloAtend.TotalP > 0)
                             {
                                 // When the user chose no closing type there is nothing to write
                                 // off, so the stock check is skipped.
-                                if (frmFecha.Fechamento != TipoFechamento.SemFechamento)
+                                if (frmFecha.Fechamento != TipoFechamento.Nenhum)
                                 {
                                     UserGeral.frmEstoqueIndisponivel frmEstq = new UserGeral.frmEstoqueIndisponivel();
                                     frmEstq.Ids = new List<long>() { modeloAtend.idAtendimento };
@@ -369,7 +369,7 @@ namespace GENOMA.UserInterface
                             }
                         }
 
-                        if (frmFecha.Fechamento == TipoFechamento.DAV)
+                        if (frmFecha.Fechamento == TipoFechamento.CF)
                         {
                             try
                             {
@@ -396,7 +396,7 @@ namespace GENOMA.UserInterface
                                 return false;
                             }
                         }
-                        else if (frmFecha.Fechamento == TipoFechamento.NFCe)
+                        else if (frmFecha.Fechamento == TipoFechamento.NFe)
                         {
                             // This builds the document with model "55" and the second argument
                             // true. The form shown afterwards is the general frmNFe form.
@@ -406,17 +406,17 @@ namespace GENOMA.UserInterface
                         }
                         else if (frmFecha.Fechamento == TipoFechamento.NFServico)
                         {
-                            // The service document is built with ItensNaoUsados, so it takes no
+                            // The service document is built with the service items only, so it takes no
                             // parts. Its model is "SE" when NFS-e is enabled and "SV" otherwise.
                             long idDFiscal = bllDFiscal.AtendimentoToDFiscal(modeloAtend, false,
-                                Config.UsaNFSe ? "SE" : "SV", TipoFechamentoItens.ItensNaoUsados,
+                                Config.UsaNFSe ? "SE" : "SV", TipoFechamentoItens.Servicos,
                                 frmFecha.DestOperacao).idDFiscal;
                             // The service form is chosen from the config: frmNFServico without
-                            // NFS-e, frmNFSe for the Franca API, frmNFSeACBrAPI for ACBrAPI, and
+                            // NFS-e, frmNFSe for Plug Notas, frmNFSeACBrAPI for ACBrAPI, and
                             // frmNFSeFocus for any other API.
                             if (!Config.UsaNFSe)
                                 new frmNFServico(idDFiscal, "PRESTAÇÃO DE SERVIÇOS").ShowDialog();
-                            else if (Config.ApiNFSe != Modelos.Enums.ApiNFSe.Franca)
+                            else if (Config.ApiNFSe != Modelos.Enums.ApiNFSe.PlugNotas)
                                 if(Config.ApiNFSe != Modelos.Enums.ApiNFSe.ACBr)
                                     new frmNFSeFocus(idDFiscal, "").ShowDialog();
                                 else
@@ -425,7 +425,7 @@ namespace GENOMA.UserInterface
                                 new frmNFSe(idDFiscal, "").ShowDialog();
                             return true;
                         }
-                        else if (frmFecha.Fechamento == TipoFechamento.NFe)
+                        else if (frmFecha.Fechamento == TipoFechamento.NF)
                         {
                             frmNF frmDoc = new frmNF(
                                 bllDFiscal.AtendimentoToDFiscal(modeloAtend, false, frmFecha.Modelo,
@@ -434,7 +434,7 @@ namespace GENOMA.UserInterface
                             frmDoc.ShowDialog();
                             return true;
                         }
-                        else if (frmFecha.Fechamento == TipoFechamento.Finalizar)
+                        else if (frmFecha.Fechamento == TipoFechamento.Faturamento)
                         {
                             // Only orders that generate financial data open frmConcluir. If it is
                             // closed without concluding, nothing is invoiced.

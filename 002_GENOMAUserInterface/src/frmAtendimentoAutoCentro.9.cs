@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
+using GENOMA.BLL;
 using GENOMA.Modelos;
 using Auxiliar;
 

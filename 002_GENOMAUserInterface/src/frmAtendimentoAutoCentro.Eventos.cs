@@ -6,6 +6,7 @@ namespace GENOMA.UserInterface
     using System.Windows.Forms;
     using GENOMA.UserGeral;
     using GENOMA.BLL;
+    using static GENOMA.Modelos.Util;
     #endregion
 
     public partial class frmAtendimentoAutoCentro : Form

@@ -577,7 +577,7 @@ namespace GENOMA.UserInterface
                 frmItens frm = new frmItens(Convert.ToInt64
                     (dgvRelatSelItensAtend.SelectedRows[0].Cells["colIdItem"].Value),
                     dgvRelatSelItensAtend, dgvRelatSelItensAtend.SelectedRows[0].Index,
-                    AbaFormItens.Nenhum);
+                    AbaFormItens.Principal);
                 frm.ShowInTaskbar = false;
                 frm.ShowDialog();
                 // The catalogue is reloaded so changes made in the item form show in the grid.

@@ -14,6 +14,8 @@ namespace GENOMA.Modelos.Dados
         public string Nome { get; set; }
         public decimal TotalProdutos { get; set; }
         public decimal TotalServicos { get; set; }
+        /// <summary>Products plus services.</summary>
+        public decimal Total => TotalProdutos + TotalServicos;
         public long IdMesclado { get; set; }
     }
 }
