@@ -5,14 +5,15 @@ using GENOMA.Modelos;
 namespace GENOMA.UserInterface
 {
     /// <summary>
-    /// Na baixa de um título a receber pago a mais: o que fazer com o excesso (devolver como troco,
-    /// deixar como crédito do cliente ou lançar como outras despesas do título). Cancelar fica true
-    /// quando a tela fecha sem escolha.
+    /// Quando o valor informado na baixa de um título a receber passa do total, pergunta o que fazer com
+    /// a diferença: devolver como troco, deixar como crédito para a pessoa ou lançar como outras
+    /// despesas do título. <see cref="Cancelar"/> é verdadeiro quando a baixa não deve seguir.
     /// </summary>
     public partial class frmTitulosBaixaDiferenca : Form
     {
         public bool Cancelar { get; private set; } = true;
-        public TrataDiferenca TratamentoEscolhido { get; private set; }
+
+        public TrataDiferenca TratamentoEscolhido { get; private set; } = TrataDiferenca.Troco;
 
         public frmTitulosBaixaDiferenca()
         {
@@ -21,13 +22,15 @@ namespace GENOMA.UserInterface
 
         private void btOk_Click(object sender, EventArgs e)
         {
-            TratamentoEscolhido = rbCredito.Checked ? TrataDiferenca.Credito
-                : rbOutrasDespesas.Checked ? TrataDiferenca.OutrasDespesas : TrataDiferenca.Troco;
+            TratamentoEscolhido = optCredito.Checked ? TrataDiferenca.Credito
+                : optOutrasDespesas.Checked ? TrataDiferenca.OutrasDespesas : TrataDiferenca.Troco;
             Cancelar = false;
-            DialogResult = DialogResult.OK;
             Close();
         }
 
-        private void btCancelar_Click(object sender, EventArgs e) => Close();
+        private void btCancelar_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
     }
 }

@@ -151,8 +151,6 @@ public partial class Motor
     // ---------------- transactions ----------------
     public void Iniciar()
     {
-        // Deferred, as SQL Server's read committed: a transaction that only reads (the DAL opens one
-        // around many SELECTs, and may read on a second connection meanwhile) takes no write lock.
         if (TranCount == 0) { Exec("BEGIN"); MudancasTransacao.Add(8); }
         TranCount++;
     }
