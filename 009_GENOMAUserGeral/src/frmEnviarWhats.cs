@@ -17,6 +17,9 @@ namespace GENOMA.UserGeral
     {
         private readonly string ArquivoPDF;
 
+        /// <summary>Fecha a janela depois de abrir a conversa (como faz por padrão).</summary>
+        public bool SairAoEnviar { get; set; } = true;
+
         public frmEnviarWhats(DocumentosFiscais df, string arquivoPDF)
             : this(df?.idPessoa ?? 0, (df?.EhNFSe == true ? "Segue a NFS-e nº " : df?.EhNFCe == true ? "Segue a NFC-e nº " : "Segue a NF-e nº ") + df?.Numero + ".", arquivoPDF) { }
 
@@ -64,7 +67,7 @@ namespace GENOMA.UserGeral
                 Process.Start(new ProcessStartInfo("https://wa.me/" + celular + "?text=" + Uri.EscapeDataString(txtMensagem.Text)) { UseShellExecute = true });
                 if (File.Exists(ArquivoPDF))
                     Process.Start(new ProcessStartInfo(Path.GetDirectoryName(ArquivoPDF)) { UseShellExecute = true });
-                Close();
+                if (SairAoEnviar) Close();
             }
             catch (Exception ex)
             {

@@ -47,7 +47,7 @@ namespace Auxiliar
             return isOk;
         }
 
-        public static bool isDate(string data)
+        public static bool isDate(this string data)
         {
             try
             {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Brivilia.GenomaERP.NFCe.Implementacao;
+using GENOMA.UserInterface;
 
 namespace GENOMA.UserNFCe
 {

@@ -1,8 +1,6 @@
 using ArquivosTEF;
 using Auxiliar;
-using DevExpress.LookAndFeel;
 using DevExpress.Utils;
-using DevExpress.XtraEditors.Controls;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using static GENOMA.Modelos.Util;
@@ -738,7 +736,7 @@ namespace GENOMA.UserNFCe
 
                         // Confirmation runs for every successful Venda return, including a
                         // response that was not recorded above.
-                        tef.Transacao(AcaoTransacao.Concluir, ret.Item3._010, ret.Item3._027, ret.Item3._001, "4137");
+                        tef.Transacao(AcaoTransacao.Confirma, ret.Item3._010, ret.Item3._027, ret.Item3._001, "4137");
                     }
                 }
                 else

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.UserGeral;
+using GENOMA.UserInterface;
 using Brivilia.GenomaERP.NFCe.Implementacao;
 using Brivilia.GenomaERP.NFCeXML.Implementacao;
 
@@ -54,7 +55,7 @@ namespace GENOMA.UserNFCe
 				btSair.Enabled = true;
 				return;
 			}
-			DF = ObjDF.AtendimentoToNFCe(Atend, TipoFechamentoItens.Nenhum, DestinoDaOperacao.Interna, CPFCNPJ, Chave);
+			DF = ObjDF.AtendimentoToNFCe(Atend, TipoFechamentoItens.Todos, DestinoDaOperacao.Interna, CPFCNPJ, Chave);
             DF.IdContaCaixa = idContaCaixa;
 			if (ContingenciaForcada)
             {

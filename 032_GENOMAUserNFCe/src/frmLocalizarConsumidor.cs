@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Auxiliar;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using zFerramentas;

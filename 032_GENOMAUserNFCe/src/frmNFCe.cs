@@ -6,6 +6,7 @@ using GENOMA.Modelos;
 using static GENOMA.Modelos.Enums;
 using GENOMA.UserGeral;
 using GENOMA.UserInterface;
+using GENOMA.UserVendaRapida;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -15,7 +16,7 @@ using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Brivilia.GenomaERP.NFCe.Implementacao;
-using Config = GENOMA.Modelos.Util.Config;
+using static GENOMA.Modelos.Util;
 using PendenciaFinanceira = GENOMA.Licenca.PendenciaFinanceira;
 
 
@@ -30,7 +31,7 @@ namespace GENOMA.UserNFCe
         private BLLItens objItem = new BLLItens();
 
         //TELA ATUAL
-        Modelos.Enums.TelaPDV telaAtual = Modelos.Enums.TelaPDV.TelaLivre;
+        Modelos.Enums.TelaPDV telaAtual = Modelos.Enums.TelaPDV.Principal;
 
         #region VARIAVEIS INICIO
 
@@ -662,7 +663,7 @@ namespace GENOMA.UserNFCe
                 frmAtendimentoItensInfoAdic frm = new frmAtendimentoItensInfoAdic(new AtendimentosItens() { idItem = itemPDVSelecionado.idItem, InfoAdicional = itemPDVSelecionado.infAdic });
                 frm.ShowInTaskbar = false;
                 frm.ShowDialog();
-                itemPDVSelecionado.infAdic = frm.item.InfoAdicional;
+                itemPDVSelecionado.infAdic = frm.ItemAtend.InfoAdicional;
             }
 
             #region Sugerir
@@ -793,7 +794,7 @@ namespace GENOMA.UserNFCe
                     // IncluirAtendimento reads Itens.idAtendimento after IncluirItem, so it has to
                     // stay after the insert. With no sale open, the first line starts with
                     // idAtendimento 0.
-                    objAtend.IncluirItem(Itens);
+                    objAtend.IncluirItem(Itens, false, false);
                     IncluirAtendimento(Itens.idAtendimento);
                 }
                 catch (Exception ex)
@@ -948,7 +949,7 @@ namespace GENOMA.UserNFCe
             Itens.InfoAdicional = itemPDVSelecionado.infAdic;
             Itens.Tipo = itemPDVSelecionado.Tipo;
 
-            objAtend.IncluirItem(Itens);
+            objAtend.IncluirItem(Itens, false, false);
 
             ControleListaItens.Add(Itens);
 
@@ -1118,7 +1119,7 @@ namespace GENOMA.UserNFCe
         void ConfigTela(Modelos.Enums.TelaPDV tela)
         {
             VerContProc();
-            if (tela == Modelos.Enums.TelaPDV.TelaLivre)
+            if (tela == Modelos.Enums.TelaPDV.Principal)
             {
                 #region Configura Tela Livre
                 // With LogarAtendimento the user is logged out at the end of every sale, so the
@@ -1144,7 +1145,7 @@ namespace GENOMA.UserNFCe
 
                 lblNumAtend.Visible = txtProduto.Visible = pnListItens.Visible = lblQuantidade.Visible = lblUnitario.Visible = lblTotal.Visible = lblTotalFinal.Visible = false;
                 tempo.Enabled = painelLetreiro.Visible = true;
-                telaAtual = Modelos.Enums.TelaPDV.TelaLivre;
+                telaAtual = Modelos.Enums.TelaPDV.Principal;
 
                 this.BackgroundImage = Properties.Resources.fundo1;
                 #endregion
@@ -1203,7 +1204,7 @@ namespace GENOMA.UserNFCe
 
                 lblNumAtend.Visible = txtProduto.Visible = pnListItens.Visible = lblQuantidade.Visible = lblUnitario.Visible = lblTotal.Visible = lblTotalFinal.Visible = true;
                 tempo.Enabled = painelLetreiro.Visible = false;
-                telaAtual = Modelos.Enums.TelaPDV.Atendimento;
+                telaAtual = Modelos.Enums.TelaPDV.Secundaria;
 
                 this.BackgroundImage = Properties.Resources.fundo2;
                 txtProduto.Focus();
@@ -1395,7 +1396,7 @@ namespace GENOMA.UserNFCe
         {
             try
             {
-                objAtend.RegistrarTipoEntrega(Atend.idAtendimento, EntregaTipo.Retirado);
+                objAtend.RegistrarTipoEntrega(Atend.idAtendimento, EntregaTipo.RetiradaImediata);
             }
             catch (Exception ex)
             {
@@ -1572,7 +1573,7 @@ namespace GENOMA.UserNFCe
         void Novo()
         {
             //Precisa estar na tela TelaLivre para funcionar
-            if (telaAtual != Modelos.Enums.TelaPDV.TelaLivre)
+            if (telaAtual != Modelos.Enums.TelaPDV.Principal)
                 return;
 
             // Runs only from the idle screen. Limpar discards any unfinished sale before the
@@ -1593,7 +1594,7 @@ namespace GENOMA.UserNFCe
             endereco = frm.Endereco;
             CPFCNPJ = frm.CPFCNPJ;
 
-            ConfigTela(Modelos.Enums.TelaPDV.Atendimento);
+            ConfigTela(Modelos.Enums.TelaPDV.Secundaria);
         }
 
         void Limpar(bool limparCliente)
@@ -1772,7 +1773,7 @@ namespace GENOMA.UserNFCe
                                     bll.ImpCompPIX(Atend.idAtendimento, Config.ModeloMiniImpressora, GENOMA.BLL.LocalMiniImpressora.Usuario, Modelos.Enums.OrigemPIX.Venda);
                             }
                             Limpar(true);
-                            ConfigTela(Modelos.Enums.TelaPDV.TelaLivre);
+                            ConfigTela(Modelos.Enums.TelaPDV.Principal);
                         }
 
                     }
@@ -1808,7 +1809,7 @@ namespace GENOMA.UserNFCe
                 #region Item confirmado
                 // Confirming an item from the idle screen starts a sale first, with customer
                 // lookup.
-                if (Atend == null || telaAtual == Modelos.Enums.TelaPDV.TelaLivre)
+                if (Atend == null || telaAtual == Modelos.Enums.TelaPDV.Principal)
                 {
                     #region Cria nova venda
                     if (!Util.UsuarioAtual.xAtendente)
@@ -1818,7 +1819,7 @@ namespace GENOMA.UserNFCe
                         return;
                     }
 
-                    if (telaAtual == Modelos.Enums.TelaPDV.TelaLivre)
+                    if (telaAtual == Modelos.Enums.TelaPDV.Principal)
                     {
                         frmLocalizarConsumidor frmConsumidor = new frmLocalizarConsumidor();
                         frmConsumidor.ShowInTaskbar = false;
@@ -1827,7 +1828,7 @@ namespace GENOMA.UserNFCe
                         endereco = frmConsumidor.Endereco;
                         CPFCNPJ = frmConsumidor.CPFCNPJ;
 
-                        ConfigTela(Modelos.Enums.TelaPDV.Atendimento);
+                        ConfigTela(Modelos.Enums.TelaPDV.Secundaria);
                     }
                     #endregion
                 }
@@ -1872,7 +1873,7 @@ namespace GENOMA.UserNFCe
             funcaoEmExecucao = true;
 
             #region Checa tela atual
-            if (telaAtual == Modelos.Enums.TelaPDV.Atendimento)
+            if (telaAtual == Modelos.Enums.TelaPDV.Secundaria)
             {
                 MessageBox.Show("É necessário fechar o atendimento atualmente aberto.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 funcaoEmExecucao = false;
@@ -1981,7 +1982,7 @@ namespace GENOMA.UserNFCe
             if (funcaoEmExecucao)
                 return;
             // Only from the idle screen.
-            if (telaAtual == Modelos.Enums.TelaPDV.Atendimento)
+            if (telaAtual == Modelos.Enums.TelaPDV.Secundaria)
                 return;
             funcaoEmExecucao = true;
 
@@ -2011,7 +2012,7 @@ namespace GENOMA.UserNFCe
             }
 
             // DAVs and invoiced sales cannot lose lines here.
-            if (telaAtual != Modelos.Enums.TelaPDV.TelaLivre && Atend != null && (Atend.isDAV || Atend.DataFatura != null))
+            if (telaAtual != Modelos.Enums.TelaPDV.Principal && Atend != null && (Atend.isDAV || Atend.DataFatura != null))
             {
                 MessageBox.Show("Não é possível fazer alteração em\nDAV ou atendimento já faturado.\n\nUtilize o GENOMA ERP para este procedimento.", "Dados inválidos...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 funcaoEmExecucao = false;
@@ -2020,7 +2021,7 @@ namespace GENOMA.UserNFCe
 
             if (Atend != null && Validar())
             {
-                objAtend.ExcluirUltimoItem(Atend.idAtendimento);
+                objAtend.ExcluirUltimoItem(Atend.idAtendimento, 0);
                 // The store and the screen each drop their last line, then the numbers are redone.
                 ControleListaItens.Remove(ListItensVendaRapida.Last());
                 CarregarItens(true);
@@ -2036,7 +2037,7 @@ namespace GENOMA.UserNFCe
                 return;
             // Only during a sale. The choice is stored for the next line sold; DAVs and invoiced
             // sales are blocked.
-            if (telaAtual == Modelos.Enums.TelaPDV.TelaLivre)
+            if (telaAtual == Modelos.Enums.TelaPDV.Principal)
                 return;
             funcaoEmExecucao = true;
 
@@ -2112,7 +2113,7 @@ namespace GENOMA.UserNFCe
                 #region Desconto
                 // Any line that would end at zero or less blocks the discount. Lines that are only
                 // below their minimum need confirmation and VEN_PRO_ABA_MIN_PER.
-                List<ItensValidarPrecoQuantidadePDV> itens = objAtend.AbaixoPrecoMinimo(Atend.idAtendimento, percentual);
+                List<ItensValidarPrecoQuantidadePDV> itens = objAtend.AbaixoPrecoMinimo(Atend.idAtendimento, percentual, TipoItem.Produto);
                 if (itens?.Count > 0)
                 {
                     string msg = string.Join("\n", itens);
@@ -2139,7 +2140,7 @@ namespace GENOMA.UserNFCe
                 }
 
                 //Calcular percentual, valor de desconto por item aqui...
-                objAtend.AplicarDescontoGeral(Atend.idAtendimento, percentual, frm.TipoValor == TipoValorPDV.Valor ? frm.Valor : 0);
+                objAtend.AplicarDescontoGeral(Atend.idAtendimento, percentual, TipoItem.Produto, false, false, frm.TipoValor == TipoValorPDV.Valor ? frm.Valor : 0);
                 // Screen lines are recomputed here after the store call. Each product line gets
                 // quantity × unit × fraction rounded to cents and loses any surcharge; services
                 // keep their values. Select changes the visor's objects in place.
@@ -2178,7 +2179,7 @@ namespace GENOMA.UserNFCe
                     return;
                 }
 
-                objAtend.AplicarAcrescimoGeral(Atend.idAtendimento, percentual, frm.TipoValor == TipoValorPDV.Valor ? frm.Valor : 0);
+                objAtend.AplicarAcrescimoGeral(Atend.idAtendimento, percentual, TipoItem.Produto, false, false, frm.TipoValor == TipoValorPDV.Valor ? frm.Valor : 0);
                 var lstTemp = ListItensVendaRapida.OrderBy(x => x.idAtendimentoItem).Where(x => x.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Servico).Select(x =>
                 {
                     if (x.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Servico)
@@ -2213,7 +2214,7 @@ namespace GENOMA.UserNFCe
                 return;
             // Only from the idle screen. Needs an open till and REA_SAN_SUP_CAI; with no till
             // known, opening one comes first.
-            if (telaAtual == Modelos.Enums.TelaPDV.Atendimento)
+            if (telaAtual == Modelos.Enums.TelaPDV.Secundaria)
                 return;
             funcaoEmExecucao = true;
 
@@ -2327,7 +2328,7 @@ namespace GENOMA.UserNFCe
                 return;
             }
 
-            if (telaAtual == Modelos.Enums.TelaPDV.Atendimento)
+            if (telaAtual == Modelos.Enums.TelaPDV.Secundaria)
             {
                 funcaoEmExecucao = false;
                 return;
@@ -2371,7 +2372,7 @@ namespace GENOMA.UserNFCe
             frmSelTipo.ShowInTaskbar = false;
             frmSelTipo.ShowDialog();
 
-            if (frmSelTipo.Cancelado)
+            if (frmSelTipo.cancelado)
             {
                 funcaoEmExecucao = false;
                 return;
@@ -2380,7 +2381,7 @@ namespace GENOMA.UserNFCe
             #region Atendimento
             // Invoiced sales and DAVs share the same list, told apart by its first argument. With
             // ConfItens and collected items, cancelling the confirmation stops the opening.
-            if (frmSelTipo.SelTipo == SelTipoAtend.Faturado)
+            if (frmSelTipo.seltipo == SelTipoAtend.Faturado)
             {
                 frmAbrirAtendimentos frm = new frmAbrirAtendimentos(true, size);
                 frm.ShowInTaskbar = false;
@@ -2394,7 +2395,7 @@ namespace GENOMA.UserNFCe
 
                 Atend = frm.AtendSelecionado;
 
-                if (Config.ConfItens && objAtend.ItensComRetirada(EntregaTipo.Retirado, Atend.idAtendimento))
+                if (Config.ConfItens && objAtend.ItensComRetirada(EntregaTipo.RetiradaImediata, Atend.idAtendimento))
                 {
                     frmAtendimentosConfItens frmAtend = new frmAtendimentosConfItens(Atend.idAtendimento, false);
                     frmAtend.ShowDialog();
@@ -2409,7 +2410,7 @@ namespace GENOMA.UserNFCe
             #endregion
 
             #region DAV
-            else if (frmSelTipo.SelTipo == SelTipoAtend.DAV)
+            else if (frmSelTipo.seltipo == SelTipoAtend.DAV)
             {
                 frmAbrirAtendimentos frm = new frmAbrirAtendimentos(false, size);
                 frm.ShowInTaskbar = false;
@@ -2423,7 +2424,7 @@ namespace GENOMA.UserNFCe
 
                 Atend = frm.AtendSelecionado;
 
-                if (Config.ConfItens && objAtend.ItensComRetirada(EntregaTipo.Retirado, Atend.idAtendimento))
+                if (Config.ConfItens && objAtend.ItensComRetirada(EntregaTipo.RetiradaImediata, Atend.idAtendimento))
                 {
                     frmAtendimentosConfItens frmAtend = new frmAtendimentosConfItens(Atend.idAtendimento, false);
                     frmAtend.ShowDialog();
@@ -2438,11 +2439,11 @@ namespace GENOMA.UserNFCe
             #endregion
 
             #region Cartão
-            else if (frmSelTipo.SelTipo == SelTipoAtend.PreVenda)
+            else if (frmSelTipo.seltipo == SelTipoAtend.PreVenda)
             {
-                if (frmSelTipo.NumCartao > 0)
+                if (frmSelTipo.numCartao > 0)
                 {
-                    if (!CarregarPorNumero(frmSelTipo.NumCartao))
+                    if (!CarregarPorNumero(frmSelTipo.numCartao))
                     {
                         funcaoEmExecucao = false;
                         return;
@@ -2508,7 +2509,7 @@ namespace GENOMA.UserNFCe
             }
             #endregion
 
-            ConfigTela(Modelos.Enums.TelaPDV.Atendimento);
+            ConfigTela(Modelos.Enums.TelaPDV.Secundaria);
             lblNumAtend.Text = Atend.idAtendimento.ToString();
 
             if (Atend.isDAV)
@@ -2526,14 +2527,14 @@ namespace GENOMA.UserNFCe
         #region Sair
         void Sair()
         {
-            if (telaAtual != Modelos.Enums.TelaPDV.TelaLivre)
+            if (telaAtual != Modelos.Enums.TelaPDV.Principal)
             {
                 #region Sair venda
                 // A sale with total zero is dropped without asking.
                 if (lblTotalFinal.Valor == 0)
                 {
                     Limpar(true);
-                    ConfigTela(Modelos.Enums.TelaPDV.TelaLivre);
+                    ConfigTela(Modelos.Enums.TelaPDV.Principal);
                 }
                 else
                 {
@@ -2543,7 +2544,7 @@ namespace GENOMA.UserNFCe
                     if (rs == DialogResult.Yes)
                     {
                         Limpar(true);
-                        ConfigTela(Modelos.Enums.TelaPDV.TelaLivre);
+                        ConfigTela(Modelos.Enums.TelaPDV.Principal);
                     }
                     #endregion
                 }

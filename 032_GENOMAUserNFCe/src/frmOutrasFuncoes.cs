@@ -271,7 +271,7 @@ namespace GENOMA.UserNFCe
                         // The undo request is sent after printing. If it fails, the receipt has
                         // already been printed, and the failure is only shown as a message.
                         Tuple<bool, string> tDesfTransacao = _TEF_Requisicao.Transacao(
-                            AcaoTransacao.Desfazimento, _ret.Item3._010, _ret.Item3._027, _ret.Item3._001, "4137");
+                            AcaoTransacao.Cancela, _ret.Item3._010, _ret.Item3._027, _ret.Item3._001, "4137");
 
                         if (!tDesfTransacao.Item1 && !string.IsNullOrWhiteSpace(tDesfTransacao.Item2))
                             MensagemTEF(tDesfTransacao.Item2, true);
@@ -574,7 +574,7 @@ namespace GENOMA.UserNFCe
                                 Obs = string.Format("Título gerado pelo emissor de NFe referente a Nota número {0}, série {1}.\nChave de acesso: {2}\n\rRecebido com cartão de crédito: {3}", dFiscal.Numero, dFiscal.Serie, dFiscal.ChaveNFe, _pagto.Cartao.Descricao)
                             };
                             BLLTitulos bllTitulo = new BLLTitulos();
-                            bllTitulo.Incluir(tCartao, tCartao.Valor);
+                            bllTitulo.Incluir(tCartao, tCartao.Valor, 1, 0);
                         }
 
                         else if (Config.cCredito == 3)
@@ -632,7 +632,7 @@ namespace GENOMA.UserNFCe
                                 Obs = string.Format("Título gerado pelo emissor de NFe referente a Nota número {0}, série {1}.\nChave de acesso: {2}\n\rRecebido com cartão de débito: {3}", dFiscal.Numero, dFiscal.Serie, dFiscal.ChaveNFe, _pagto.Cartao.Descricao)
                             };
                             BLLTitulos bllTitulo = new BLLTitulos();
-                            bllTitulo.Incluir(tCartao, tCartao.Valor);
+                            bllTitulo.Incluir(tCartao, tCartao.Valor, 1, 0);
                         }
 
                         else if (Config.cDebito == 3)
@@ -698,7 +698,7 @@ namespace GENOMA.UserNFCe
                                 dFiscal.Numero, dFiscal.Serie, dFiscal.ChaveNFe);
 
                         BLLTitulos bllTitulo = new BLLTitulos();
-                        bllTitulo.Incluir(tOutros, tOutros.Valor);
+                        bllTitulo.Incluir(tOutros, tOutros.Valor, 1, 0);
                     }
                 }
             }

@@ -151,14 +151,14 @@ namespace GENOMA.UserNFCe
                                 gravarLog("999. Iniciando impressão do DANFCe na impressora EPSON/SWEDA", DF);
                                 // Printing happens only when opening the USB port returns 1. The
                                 // port is closed afterwards whatever that return was.
-                                int CodRetorno = Epson.InterfaceEpsonNF.IniciaPorta("USB");
+                                int CodRetorno = InterfaceEpson.IniciaPorta("USB");
                                 if (CodRetorno == 1)
                                 {
                                     Brivilia.GenomaERP.NFCeXML.Implementacao.NFCeXml NFCeXML = new Brivilia.GenomaERP.NFCeXML.Implementacao.NFCeXml(null, Modelos.Util.EmitentePadrao);
                                     NFCeXML.Epson(DF, false);
                                 }
 
-                                Epson.InterfaceEpsonNF.FechaPorta();
+                                InterfaceEpson.FechaPorta();
                             }
                             else
                                 if (Modelos.Util.Config.nfceConfig.Impressao == 4)

@@ -13,6 +13,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using static GENOMA.Modelos.Util;
 using InfoContratos;
+using Clientes = InfoContratos.Clientes;
 
 
 namespace GENOMA.UserNFCe
@@ -116,7 +117,7 @@ namespace GENOMA.UserNFCe
                         {
                             if(Config.Licenca.UUIDs > EmitentePadrao.UUIDs.Count)
                             {
-                                DAL.GravarTerminalLocal(objIC.Return.UUIDLocal, conexao.StringDeConexao);
+                                InfoContratos.DAL.GravarTerminalLocal(objIC.Return.UUIDLocal, conexao.StringDeConexao);
                             } 
                             else
                             {
@@ -317,7 +318,7 @@ namespace GENOMA.UserNFCe
 
                 Util.ListaUsuarios = new BLLPessoas().Usuarios();
 
-                Util.TabelaCFOP = BLLGeral.ListaCFOP((short)Util.TipoCFOP.Todos);
+                Util.TabelaCFOP = BLLGeral.ListaCFOP(0);
 
                 // A login is asked for here only when LogarAtendimento is off and ExisteUsuarios
                 // is true; every other path opens the system without one.

@@ -24,9 +24,9 @@ namespace GENOMA.UserNFCe
         private readonly BLLTitulos objT = new BLLTitulos();
         Caixas Caixa = null;
         /// <summary>
-        /// Stays Desprezar unless the overpayment dialog picks another option.
+        /// Stays OutrasDespesas unless the overpayment dialog picks another option.
         /// </summary>
-        private TrataDiferenca _trataDif = TrataDiferenca.Desprezar;
+        private TrataDiferenca _trataDif = TrataDiferenca.OutrasDespesas;
 
         #region Construtores
         /// <summary>
@@ -327,12 +327,12 @@ namespace GENOMA.UserNFCe
                     // Verifica a opção escolhida
                     _trataDif = f.TratamentoEscolhido;
 
-                    // Desprezar drops the overpayment instead of returning it. It zeroes the
+                    // OutrasDespesas drops the overpayment instead of returning it. It zeroes the
                     // stored change and moves the excess into other expenses, replacing any
                     // earlier value there. With other expenses at zero, a total of 98,00 and
                     // 100,00 taken, other expenses become 2,00. The total then rises to 100,00 and
                     // the difference to zero.
-                    if (_trataDif == TrataDiferenca.Desprezar)
+                    if (_trataDif == TrataDiferenca.OutrasDespesas)
                     {
                         objT.ZerarTroco(titulo.idTitulo);
                         titulo.TxOutras = txtDiferenca.ValorABS;

@@ -725,7 +725,7 @@ namespace GENOMA.UserVendaRapida
                         }
                         // The confirmation is sent after every successful Venda, whether or not
                         // payment rows were recorded.
-                        tef.Transacao(AcaoTransacao.Confirmacao, result_Venda.Item3._010, result_Venda.Item3._027, result_Venda.Item3._001, "4137");
+                        tef.Transacao(AcaoTransacao.Confirma, result_Venda.Item3._010, result_Venda.Item3._027, result_Venda.Item3._001, "4137");
                     }
                 }
                 else

@@ -10,7 +10,7 @@ using DevExpress.XtraEditors;
 using GENOMA.UserNFCe;
 using ArquivosTEF;
 using GENOMA.UserGeral;
-using Config = GENOMA.Modelos.Util.Config;
+using static GENOMA.Modelos.Util;
 using Util = GENOMA.Modelos.Util;
 
 namespace GENOMA.UserVendaRapida

@@ -10,9 +10,9 @@ using System.Linq;
 using GENOMA.BLL;
 using System.Drawing;
 using Auxiliar;
+using zFerramentas;
 using DevExpress.XtraEditors;
 using System.Drawing.Drawing2D;
-using DevExpress.XtraEditors.Controls;
 
 namespace GENOMA.UserVendaRapida
 {

@@ -73,5 +73,7 @@ namespace GENOMA.Modelos
         public string Fantasia { get; set; }
         public string CPFCNPJ { get; set; }
         public decimal Total { get; set; }
+        /// <summary>Name, trade name and CPF/CNPJ in upper case, for the lists' search box.</summary>
+        public string Busca => $"{Nome} {Fantasia} {CPFCNPJ}".ToUpper();
     }
 }

@@ -266,6 +266,12 @@ namespace GENOMA.Modelos
         /// Consumidor.
         /// </summary>
         public Pessoas Consumidor { get; set; }
+
+        /// <summary>
+        /// Consumidor final: a NFC-e não aceita CNPJ quando informado (as telas do PDV pedem só CPF).
+        /// Nenhuma coluna nem tela o grava: fica falso.
+        /// </summary>
+        public bool CFBloqueiaPJ { get; set; }
         
         /// <summary>
         /// Id do lançamento financeiro para PIX por padrão.

@@ -551,6 +551,9 @@ namespace GENOMA.BLL
             return ObjDFiscal.AtualizarDadosNFCe(idDFiscal);
         }
 
+        /// <summary>NFC-e do período que não movimentaram estoque e financeiro (verificação de integridade do PDV).</summary>
+        public List<DocumentosFiscais> DFiscalSemFinanceiroEstoque(DateTime dataini, DateTime datafim) => ObjDFiscal.DFiscalSemFinanceiroEstoque(dataini, datafim);
+
         public DocumentosFiscais AtendimentoToDFiscal(Atendimentos atend, bool NFe, string ModeloNF, TipoFechamentoItens tipoItens, DestinoDaOperacao idDest)
         {
             // The consignment type is rejected before any lookup. Its message refers to it as Vale
