@@ -17,6 +17,9 @@ namespace GENOMA.UserGeral
     {
         private readonly string ArquivoPDF;
 
+        /// <summary>Fecha a janela depois de abrir a conversa (como faz por padrão).</summary>
+        public bool SairAoEnviar { get; set; } = true;
+
         public frmEnviarWhats(DocumentosFiscais df, string arquivoPDF)
             : this(df?.idPessoa ?? 0, (df?.EhNFSe == true ? "Segue a NFS-e nº " : df?.EhNFCe == true ? "Segue a NFC-e nº " : "Segue a NF-e nº ") + df?.Numero + ".", arquivoPDF) { }
 
@@ -25,6 +28,14 @@ namespace GENOMA.UserGeral
 
         public frmEnviarWhats(Titulos titulo, string arquivoPDF)
             : this(titulo?.idPessoa ?? 0, "Segue o boleto do documento " + titulo?.Documento + ", vencimento " + titulo?.Vencimento.ToShortDateString() + ".", arquivoPDF) { }
+
+        /// <summary>A cotação pode não ter cliente cadastrado: o nome e o celular vêm dela.</summary>
+        public frmEnviarWhats(Cotacoes cotacao, string arquivoPDF)
+            : this(cotacao?.idPessoa ?? 0, "Segue a cotação nº " + cotacao?.idCotacao + ".", arquivoPDF)
+        {
+            lblPessoa.Text = cotacao?.Nome;
+            if (!string.IsNullOrWhiteSpace(cotacao?.Celular)) txtCelular.Text = cotacao.Celular;
+        }
 
         private frmEnviarWhats(long idPessoa, string mensagem, string arquivoPDF)
         {
@@ -56,7 +67,7 @@ namespace GENOMA.UserGeral
                 Process.Start(new ProcessStartInfo("https://wa.me/" + celular + "?text=" + Uri.EscapeDataString(txtMensagem.Text)) { UseShellExecute = true });
                 if (File.Exists(ArquivoPDF))
                     Process.Start(new ProcessStartInfo(Path.GetDirectoryName(ArquivoPDF)) { UseShellExecute = true });
-                Close();
+                if (SairAoEnviar) Close();
             }
             catch (Exception ex)
             {
