@@ -829,7 +829,7 @@ namespace GENOMA.UserPreVenda
 
                 frmInfo.ShowDialog();
 
-                itemPDVSelecionado.infAdic = frmInfo.item.InfoAdicional;
+                itemPDVSelecionado.infAdic = frmInfo.ItemAtend.InfoAdicional;
             }
 
             if (!string.IsNullOrWhiteSpace(itemPDVSelecionado.Sugerir))

@@ -3257,11 +3257,11 @@ idPreVenda int NOT NULL PRIMARY KEY,
 idPessoa bigint,
 idEndereco int,
 idEmitente int,
-Numero nvarchar(255),
+Numero bigint,
 Fechamento datetime,
 Atualizacao datetime DEFAULT GETDATE(),
 idAtendimento bigint,
-Abertura datetime,
+Abertura datetime DEFAULT GETDATE(),
 idDFiscal bigint,
 idMesclado int)
 GO
@@ -3277,8 +3277,8 @@ idItem bigint,
 idCodBarras int,
 Descricao nvarchar(255),
 idAtendente bigint,
-percDesconto decimal(18,4),
-percAcrescimo decimal(18,4),
+percDesconto decimal(18,4) DEFAULT 0,
+percAcrescimo decimal(18,4) DEFAULT 0,
 PRIMARY KEY (idPreVenda, idPreVendaItem))
 GO
 CREATE TABLE PrevFinanc(

@@ -76,6 +76,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class Series
     {
+        public Series() { }
+        public Series(string name) { Name = name; }
+
         public string Name { get; set; } = string.Empty;
         public SeriesChartType ChartType { get; set; } = SeriesChartType.Column;
         /// <summary>Name of the chart area and of the legend the series belongs to.</summary>
@@ -101,6 +104,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class ChartArea
     {
+        public ChartArea() { }
+        public ChartArea(string name) { Name = name; }
+
         public string Name { get; set; } = string.Empty;
         public AreaAlignmentOrientations AlignmentOrientation { get; set; }
         public Area3DStyle Area3DStyle { get; } = new Area3DStyle();
@@ -145,6 +151,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class Legend
     {
+        public Legend() { }
+        public Legend(string name) { Name = name; }
+
         public string Name { get; set; } = string.Empty;
         public string Title { get; set; } = string.Empty;
         public LegendSeparatorStyle TitleSeparator { get; set; }

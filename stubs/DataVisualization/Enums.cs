@@ -4,7 +4,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 {
     /// <summary>How Chart draws a series: Column (the default) and Bar as bars, vertical and horizontal;
     /// Line and Spline as lines, straight and curved; Area and SplineArea filled down to zero.</summary>
-    public enum SeriesChartType { Column, Bar, Line, Spline, Area, SplineArea }
+    public enum SeriesChartType { Column, Bar, Line, Spline, Area, SplineArea, StackedColumn, Pie }
 
     public enum ChartValueType { Auto, Double, Int32, Int64, String, Date }
 

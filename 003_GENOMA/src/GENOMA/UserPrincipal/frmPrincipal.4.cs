@@ -489,7 +489,7 @@ namespace GENOMA.UserPrincipal
 
         private void btRelatContas_LinkClicked(object sender, EventArgs e) => this.ChamarFormulario(new ctrRelatContas());
 
-        private void btPreVenda_LinkClicked(object sender, EventArgs e) => this.AbrirFormulario(new frmPreVenda(this.Retorno_Novo_Controle));
+        private void btPreVenda_LinkClicked(object sender, EventArgs e) => this.AbrirFormulario(new frmPreVenda(false));
 
         private void btOutroDocumento_LinkClicked(object sender, EventArgs e) => this.AbrirFormulario(new UserInterface.frmAtendimento("TR"));
 

@@ -922,9 +922,10 @@ namespace GENOMA.DAL
 
         public List<ItensPDV> ListarItensPDV(bool servicos)
         {
+            // CodigosRelacionados: each related code between dots (".789.456."), as the sale screens look up ".code."
             DataTable dt = Consultar(
                 "SELECT i.idItem, cb.idCodBarras, i.NCM, cb.Codigo, " +
-                "  STUFF((SELECT ',' + r.Codigo FROM ItensCodBarrasRelacionados r WHERE r.idItem = cb.idItem AND r.idCodBarras = cb.idCodBarras FOR XML PATH('')), 1, 1, '') AS CodigosRelacionados, " +
+                "  '.' + COALESCE((SELECT r.Codigo + '.' FROM ItensCodBarrasRelacionados r WHERE r.idItem = cb.idItem AND r.idCodBarras = cb.idCodBarras FOR XML PATH('')), '') AS CodigosRelacionados, " +
                 "  i.SKU, i.Referencia, i.Descricao, i.InformacaoAdicional AS infAdic, ie.Preco * cb.Fator AS Preco, i.PrecoMinimo, ie.Custo * cb.Fator AS Custo, ie.CustoMedio * cb.Fator AS CustoMedio, " +
                 "  cb.Desconto AS DescontoAutomatico, i.DescontoMaximo, ie.Quantidade / cb.Fator AS Quantidade, ie.Quantidade / cb.Fator AS QtdDisponivel, i.Observacoes AS Obs, i.LocalItem, i.usaKit, i.Tipo, " +
                 "  cb.idMedida, cb.Fracao, i.xSolInfAdic, i.Sugerir, i.idCarcaca " +

@@ -178,11 +178,11 @@ namespace GENOMA.BLL
             // The issuer logo overwrites logo.jpg every time; the default logo only replaces
             // logo.jpg when that file already exists.
             if (EmitentePadrao.LogoNFe != null) EmitentePadrao.LogoNFe.Save(strCaminhoLogoNFe, ImageFormat.Jpeg);
-            else if (File.Exists(strCaminhoLogoNFe)) logoNFePadrao.Save(strCaminhoLogoNFe, ImageFormat.Jpeg);
+            else if (File.Exists(strCaminhoLogoNFe)) logoNFePadrao?.Save(strCaminhoLogoNFe, ImageFormat.Jpeg);
 
             // The NFC-e logo is written once from the default image and never overwritten
             // afterwards.
-            if (!File.Exists(System.IO.Path.Combine(strPastaArquivos, "logoNFCe.jpg"))) logoNFePadrao.Save(System.IO.Path.Combine(strPastaArquivos, "logoNFCe.jpg"), ImageFormat.Jpeg);
+            if (!File.Exists(System.IO.Path.Combine(strPastaArquivos, "logoNFCe.jpg"))) logoNFePadrao?.Save(System.IO.Path.Combine(strPastaArquivos, "logoNFCe.jpg"), ImageFormat.Jpeg);
 
             //Descompactar os schemas se ela existir
             ICSharpCode.SharpZipLib.Zip.FastZip fzfmScriptNovo = new ICSharpCode.SharpZipLib.Zip.FastZip();
