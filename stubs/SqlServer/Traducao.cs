@@ -868,6 +868,10 @@ INSERT INTO temp.sys_indexes SELECT i.name, m.rowid, i.rowid, 'NONCLUSTERED', CA
             if (!esquerda) while (c + 2 < ts.Count && ts[c + 1].T == TT.Dot && ts[c + 2].Nome) c += 2;
             if (c >= 2 && ts[c - 1].T == TT.Dot && _aliases.TryGetValue(ts[c - 2].S, out var tabela) && _esquemaTabela.TryGetValue(tabela + "." + ts[c].S, out var tt))
                 return tt;
+            // an unqualified column takes the type it has in a table the statement names
+            if (c < 2 || ts[c - 1].T != TT.Dot)
+                foreach (string tab in _aliases.Values)
+                    if (_esquemaTabela.TryGetValue(tab + "." + ts[c].S, out var tu)) return tu;
             return esq.TryGetValue(ts[c].S, out var tx) && tx;
         }
         return false;

@@ -22,7 +22,7 @@ namespace GENOMA.Tests.UserInterface
         [Fact]
         public void CadaTela_AbreEFechaNumaBaseNova()
         {
-            var telas = new[] { typeof(GENOMA.UserInterface.frmGrupos), typeof(GENOMA.UserGeral.frmListaConexoes), typeof(GENOMA.Licenca.frmLicenca) }
+            var telas = new[] { typeof(GENOMA.UserInterface.frmGrupos), typeof(GENOMA.UserGeral.frmListaConexoes), typeof(GENOMA.Licenca.frmLicenca), typeof(GENOMA.UserPreVenda.frmPreVendaListar) }
                 .SelectMany(a => a.Assembly.GetTypes())
                 .Where(t => (typeof(Form).IsAssignableFrom(t) || typeof(UserControl).IsAssignableFrom(t)) && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null)
                 // the HTML displays register the browser emulation under the running program's name (Assembly.GetEntryAssembly), which the test's AppDomain lacks
