@@ -454,8 +454,8 @@ namespace GENOMA.UserInterface
         {
             // Only accounts flagged API are listed, and all of them start ticked.
             ContasBancarias =
-                objConta
-                    .ListaContasBoleto()
+                (objConta
+                    .ListaContasBoleto() ?? new List<Contas>())
                     .Where(x => x.API)
                     .Select(x => x.Clone())
                     .ToList();

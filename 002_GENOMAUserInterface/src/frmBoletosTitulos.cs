@@ -390,7 +390,7 @@ namespace GENOMA.UserInterface
         /// </summary>
         private void CarregarContas()
         {
-            ContasBancarias = objConta.ListaContasBoleto().Where(x => x.API).Select(x => x.Clone()).ToList();
+            ContasBancarias = (objConta.ListaContasBoleto() ?? new List<Contas>()).Where(x => x.API).Select(x => x.Clone()).ToList();
             foreach (var conta in ContasBancarias)
             {
                 dgvContas.Rows.Add(1);

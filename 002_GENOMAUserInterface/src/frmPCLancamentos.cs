@@ -45,6 +45,8 @@ namespace GENOMA.UserInterface
 
         private void frmPCLancamentos_Load(object sender, EventArgs e)
         {
+            // as the splash reads it, a version of zero means no chart of accounts chosen yet: no tree to post from
+            if (lancamento.idVersao <= 0) return;
             arvore = new ControlePlanoContas(lancamento.idVersao, typeValue.Codigo, false, true, false, false, 0, 0) { Dock = DockStyle.Fill };
             gpContas.Controls.Add(arvore);
             arvore.BringToFront();

@@ -395,9 +395,11 @@ public partial class Motor
         return -1;
     }
 
-    /// <summary>SELECT alias = expr -> SELECT expr AS alias</summary>
+    /// <summary>SELECT alias = expr -> SELECT expr AS alias; with an ORDER BY, SELECT t.col -> SELECT t.col AS col
+    /// (SQL Server binds ORDER BY col to that output column; SQLite would look for it in every table)</summary>
     static void AliasIgual(List<Tok> ts)
     {
+        bool ordena = ts.Any(x => x.Is("ORDER"));
         for (int s = 0; s < ts.Count; s++)
         {
             if (!ts[s].Is("SELECT")) continue;
@@ -413,6 +415,13 @@ public partial class Motor
                 if (p > 0) continue;
                 if (t.IsAny("FROM", "WHERE", "INTO", "UNION", "ORDER", "GROUP") || t.T == TT.Semi) break;
                 if (t.T == TT.Comma) { inicioItem = i + 1; continue; }
+                if (ordena && i == inicioItem && t.Nome && i + 3 < ts.Count && ts[i + 1].T == TT.Dot && ts[i + 2].Nome
+                    && (ts[i + 3].T == TT.Comma || ts[i + 3].IsAny("FROM", "UNION", "ORDER")))
+                {
+                    ts.InsertRange(i + 3, new[] { new Tok(TT.Ident, "AS"), new Tok(TT.Quoted, ts[i + 2].S) });
+                    i += 4;
+                    continue;
+                }
                 if (i == inicioItem && t.Nome && i + 2 < ts.Count && ts[i + 1].T == TT.Op && ts[i + 1].S == "=")
                 {
                     // find the end of the item

@@ -32,7 +32,9 @@ namespace GENOMA.Tests.DAL
                         if (!string.IsNullOrWhiteSpace(lote))
                             new SqlCommand(lote, cn).ExecuteNonQuery();
                 new SqlCommand("INSERT INTO Emitentes (idEmitente, RazaoSocial, NomeFantasia, CNPJ) VALUES (1, 'EMPRESA TESTE', 'TESTE', '11.222.333/0001-81'); " +
-                               "DELETE FROM EmitentePadrao; INSERT INTO EmitentePadrao (idEmitente, Versao) VALUES (1, 600);", cn).ExecuteNonQuery();
+                               "DELETE FROM EmitentePadrao; INSERT INTO EmitentePadrao (idEmitente, Versao) VALUES (1, 600); " +
+                               // the configuration row the issuer job (DALEmitentes.Incluir) writes with the issuer
+                               "INSERT INTO Configuracoes (idEmitente, QtdDiasVencido, xValidarCNPJBase) VALUES (1, 0, 0);", cn).ExecuteNonQuery();
             }
             Util.conexao = new Conexoes { Server = "127.0.0.1," + Servidor.Porta, DataBase = "GenomaDAL", User = "sa", Password = "x" };
             Util.EmitentePadrao = new Emitentes { idEmitente = 1, CNPJ = "11.222.333/0001-81", RazaoSocial = "EMPRESA TESTE" };

@@ -89,6 +89,20 @@ namespace GENOMA.Tests.DAL
             }
         }
 
+        /// <summary>Duas NF-e de vendas agrupadas em homologação: gravadas em homologação e numeradas em sequência.</summary>
+        [Fact]
+        public void NFesAgrupadasEmHomologacaoNumeradasEmSequencia()
+        {
+            using (new EstadoUtil())
+            {
+                EstadoDoSplash();
+                DocumentosFiscais primeira = NFeDeDuasVendas(), segunda = NFeDeDuasVendas();
+
+                Assert.Equal(primeira.Numero + 1, segunda.Numero);
+                Assert.Equal(1, Convert.ToInt32(_base.Escalar($"SELECT Homolog FROM DocumentosFiscais WHERE idDFiscal = {segunda.idDFiscal}")));
+            }
+        }
+
         /// <summary>
         /// MDF-e gerado da NF-e pelo menu da tela da nota (BLLMDFe.GerarMDFeIdDFiscal): numerado, com o
         /// condutor escolhido e a nota como documento do manifesto, descarregada na cidade do cliente.

@@ -54,7 +54,10 @@ namespace GENOMA.Tests.UserInterface
         [Fact]
         public void Emitente_NaPrimeiraExecucao_GravadoNaTela_ELidoComoOSplashLe()
         {
-            _base.Valor("DELETE FROM EmitentePadrao; DELETE FROM Emitentes");
+            // the first run: a database just made by the create job, with no issuer (the fixture's holds one)
+            var servidor = new Conexoes { Server = _base.Conexao.Server, DataBase = "master", User = "sa", Password = "x" };
+            DALGeral.CriarNovaBaseDados(servidor.StringDeConexao, "GENOMA_PRIMEIRA", new Label(), new ProgressBar(), new Label(), false);
+            Util.conexao = new Conexoes { Nome = "Primeira", Server = servidor.Server, DataBase = "GENOMA_PRIMEIRA", User = "sa", Password = "x" };
             using (var frm = new frmEmitentes(false))
             {
                 Campo<TextBox>(frm, "txtRazaoSocial").Text = "COMERCIAL EXEMPLO LTDA";

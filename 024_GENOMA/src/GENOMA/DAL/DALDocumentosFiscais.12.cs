@@ -50,6 +50,8 @@ namespace GENOMA.DAL
                     // The number and series are taken before anything is saved. Item1 is the
                     // invoice number and Item2 is the series.
                     Tuple<int, int> proxNumero = ProximoNumeroSerieDF(NFe, modeloDF, 0, Ambiente(modeloDF));
+                    // The note is saved in the environment its number was taken for, as for one order.
+                    DFiscal.Homolog = modeloDF == "65" ? Config.nfceConfig.tpAmb == 2 : modeloDF == "55" && EmitentePadrao.nfeConfig.tpAmb == 2;
                     DFiscal.IdAtendDocFiscal = idsATD;
                     DFiscal.Bairro = end.Bairro;
                     DFiscal.CancAntesSubTotal = true;

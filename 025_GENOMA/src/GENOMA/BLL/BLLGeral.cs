@@ -62,7 +62,8 @@ namespace GENOMA.BLL
 
         public static List<Lembretes> DadosLembretes() => DALGeral.DadosLembretes();
 
-        public static List<DadosPeriodosDFs> RelatPeriodos(int idEmitente) => DALGeral.RelatPeriodos(idEmitente);
+        /// <summary>Os meses com documentos fiscais; a lista vazia (não null, como o DAL devolve) sem nenhum documento.</summary>
+        public static List<DadosPeriodosDFs> RelatPeriodos(int idEmitente) => DALGeral.RelatPeriodos(idEmitente) ?? new List<DadosPeriodosDFs>();
 
         /// <summary>Com cfop 0, todos os CFOP; com outro valor, só aquele código.</summary>
         public static List<CFOP> ListaCFOP(short cfop = 0) => DALGeral.ListaCFOP(cfop);
