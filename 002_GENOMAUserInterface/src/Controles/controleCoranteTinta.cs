@@ -140,7 +140,7 @@ namespace GENOMA.UserInterface.Controles
             item = item ?? new BLL.BLLItens().ExibirPorDescricao(lblNomeCorante.Text);
             // The form is built once and reused. A form closed after ShowDialog is hidden, not
             // disposed, so it can be shown again.
-            frm = frm ?? new frmItens(item.idItem, null, 0, AbaFormItens.Custos);
+            frm = frm ?? new frmItens(item.idItem, null, 0, AbaFormItens.Valores);
 
             Cursor = Cursors.Default;
 

@@ -1106,6 +1106,7 @@ namespace GENOMA.Modelos
         [Flags]
         public enum TipoDeBase
         {
+            SemInformacao = 0,
             [Display(Description = "Base de Água", ShortName = "BA")]
             BaseAgua = 1,
             [Display(Description = "Verniz", ShortName = "VZ")]

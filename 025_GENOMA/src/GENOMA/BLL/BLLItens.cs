@@ -52,7 +52,7 @@ namespace GENOMA.BLL
                 // This assumes the empty item already holds at least one barcode entry.
                 item.ListaItensCodBarras[0].idCodBarras = 0;
 
-                // Each size flag set on the base yields its own item, in the order GL, L, QT. A
+                // Each size flag set on the base yields its own item, in the order GL, LT, QT. A
                 // base with no flags yields nothing.
                 if (@base.TamanhosDaBase.HasFlag(TamanhoBase.Galao))
                 {
@@ -63,7 +63,7 @@ namespace GENOMA.BLL
                     yield return (Itens)item.Clone();
                 }
 
-                if (@base.TamanhosDaBase.HasFlag(TamanhoBase.Litro))
+                if (@base.TamanhosDaBase.HasFlag(TamanhoBase.Lata))
                 {
                     item.idItem = @base.IdItem_LT;
                     item.Descricao = @base.NomeBase_LT;

@@ -154,7 +154,23 @@ namespace GENOMA.DAL.Base.Classes
         {
             if (instances?.Any(x => x != null) != true) return;
 
-            var sqlRes = instances.FragmentarPor(3000);
+            // Rows are deleted by their generated key, in batches that stay under SQL Server's
+            // 2100-parameter limit.
+            var sqlRes = instances.Where(x => x != null).FragmentarPor(2000);
+            var chave = typeof(TModel).GetPropertiesAttributes<DisplayAttribute>().FirstOrDefault(prop => prop.Attribute.GetAutoGenerateField() == true);
+
+            foreach (var fragmento in sqlRes)
+            {
+                var valores = fragmento.Select(x => chave.PropertyInfo.GetValue(x)).ToList();
+                using (var connection = new SqlConnection(StringDeConexao))
+                {
+                    var command = new SqlCommand($"DELETE FROM {TableName} WHERE {chave.Attribute.Description} IN ({string.Join(", ", valores.Select((v, i) => "@chave" + i))})", connection);
+                    for (int i = 0; i < valores.Count; i++)
+                        command.Parameters.AddWithValue("@chave" + i, valores[i]);
+                    connection.Open();
+                    command.ExecuteNonQuery();
+                }
+            }
         }
 
         public virtual void Execute(string sql, IEnumerable<ParameterType> param = null)
