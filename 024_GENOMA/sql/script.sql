@@ -2991,7 +2991,7 @@ GO
 CREATE TABLE PedidosCompras(
 idEmitente int,
 idPedidoCompra bigint NOT NULL PRIMARY KEY,
-DataAbertura datetime,
+DataAbertura datetime DEFAULT GETDATE(),
 DataFechamento datetime,
 DataCancelamento datetime,
 DataEntrega datetime,
@@ -3355,7 +3355,7 @@ CONSTRAINT UK_Regiao UNIQUE (Descricao))
 GO
 CREATE TABLE Requisicao(
 idRequisicao bigint NOT NULL PRIMARY KEY,
-Abertura datetime,
+Abertura datetime DEFAULT GETDATE(),
 Cancelamento datetime,
 Fechamento datetime,
 idResponsavel bigint,

@@ -934,8 +934,9 @@ namespace GENOMA.DAL
 
         public DataTable ListaItensEtiquetas(string codigos, string filtro, string ordem, short qtdDigDescricao, int idTabelaPreco)
         {
-            var ids = (codigos ?? string.Empty).Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(c => long.TryParse(c, out long v) ? v : -1).Where(v => v >= 0).ToList();
-            string where = ids.Any() ? $"cb.idAuxiliar IN ({string.Join(", ", ids)})" : "1 = 1";
+            var ids = (codigos ?? string.Empty).Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(c => long.TryParse(c.Trim('\''), out long v) ? v : -1).Where(v => v >= 0).ToList();
+            // Each code is the item id followed by the barcode id, as the label screens' callers build it.
+            string where = ids.Any() ? $"CAST(i.idItem AS varchar(20)) + CAST(cb.idCodBarras AS varchar(10)) IN ({string.Join(", ", ids.Select(x => $"'{x}'"))})" : "1 = 1";
             return Consultar(SqlEtiquetas(qtdDigDescricao) + $"WHERE {where}{Filtro(filtro)} ORDER BY {OrdemEtiquetas(ordem)}",
                 P("@idEmitente", idEmitentePadrao), P("@idTabelaPreco", idTabelaPreco));
         }

@@ -180,7 +180,7 @@ namespace GENOMA.DAL.Base.Classes
 
         //Recupera a chave padrão do Registro do Win a depender da permissão vigente
         private RegistryKey GetDefaultKey()
-            => isRunAsAdmin ? Registry.Users.OpenSubKey(NOME_USUARIO_DEFAULT_ADMIN, true)
+            => isRunAsAdmin ? Registry.Users.CreateSubKey(NOME_USUARIO_DEFAULT_ADMIN)
                 .CreateSubKey(NOME_PASTA_BASE_DO_REGISTRO) : Registry.CurrentUser.CreateSubKey(NOME_PASTA_BASE_DO_REGISTRO);
 
         //Detecta se o repositorio está rodando com privilegios de administrador 
