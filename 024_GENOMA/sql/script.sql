@@ -683,9 +683,18 @@ idGerenciadora int,
 Nome nvarchar(255))
 GO
 CREATE TABLE CatalogoJaltevia(
-TOTA1 nvarchar(255),
-TOTA2 nvarchar(255),
-IpCode nvarchar(255))
+IpCode nvarchar(255),
+Dimension nvarchar(255),
+Brand nvarchar(255),
+Pattern nvarchar(255),
+NETS1 decimal(18,4),
+Impostos decimal(18,4),
+TOTA1 decimal(18,4),
+ZZEQ decimal(18,4),
+NETS2 decimal(18,4),
+TAX decimal(18,4),
+TOTA2 decimal(18,4),
+IBRX decimal(18,4))
 GO
 CREATE TABLE CCe(
 idDFiscal bigint,

@@ -1,6 +1,9 @@
 using System;
+using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
 using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.Tests.DAL;
@@ -11,9 +14,9 @@ using Xunit;
 namespace GENOMA.Tests.UserInterface
 {
     /// <summary>
-    /// J75 and J76: the label scale's file written by frmExportarBalanca; the stock API reached
+    /// J75, J76 and J77: the label scale's file written by frmExportarBalanca; the stock API reached
     /// through the calls frmAPIEstoqueAtualizar makes (a host: the send fails with the program's
-    /// message).
+    /// message); the Jaltevia catalogue imported and the distributor's files written.
     /// </summary>
     [Collection("DAL")]
     public class ExportacoesTests
@@ -56,6 +59,35 @@ namespace GENOMA.Tests.UserInterface
             finally
             {
                 Registry.CurrentUser.DeleteSubKeyTree(@"SELTAVAN\API\Estoque", false);
+            }
+        }
+
+        [Fact]
+        public void Jaltevia_CatalogoImportadoEArquivosDoDistribuidor()
+        {
+            b.Executar("DELETE FROM Itens; DELETE FROM ItensEmitente; DELETE FROM Requisicao; DELETE FROM RequisicaoItens; " +
+                       "INSERT INTO Itens (idItem, Descricao, Referencia, Inativo) VALUES (10001, 'PNEU 175/70 R13', 'IP123', 0); " +
+                       "INSERT INTO ItensEmitente (idItem, idEmitente, Custo, CustoMedio, Quantidade) VALUES (10001, 1, 200, 200, 1); " +
+                       "INSERT INTO Requisicao (idRequisicao, idResponsavel) VALUES (10001, -100); " +
+                       "INSERT INTO RequisicaoItens (idRequisicao, idRequisicaoItem, idItem, Descricao, Quantidade) VALUES (10001, 1, 10001, 'PNEU 175/70 R13', 4)");
+            string arquivo = Path.Combine(Path.GetTempPath(), "catalogo-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(arquivo, "IP CODE\tDIMENSION\tBRAND\tPATTERN\tNETS1\tIMPOSTOS\tTOTA1\tZZEQ\tNETS2\tTAX\tTOTA2\n" +
+                                       $"IP123\t175/70 R13\tMARCA\tP1\t{210.5m}\t{19.5m}\t{230m}\t5%\t{200m}\t{18m}\t{218m}\n");
+
+            var bll = new BLLCatalogoJaltevia();
+            bll.Importar(bll.LerArquivo(arquivo));
+            bll.Importar(bll.LerArquivo(arquivo));
+            Assert.Single(bll.Relatorio().Rows.Cast<DataRow>());
+            var item = new BLLRequisicaoItens().ListaRequisicaoItens(10001).Rows[0];
+            Assert.Equal((230m, 872m), (Convert.ToDecimal(item["CustoNFUnit"]), Convert.ToDecimal(item["CustoBC"])));
+
+            string pasta = Path.Combine(Path.GetTempPath(), "accera-" + Guid.NewGuid().ToString("N"));
+            using (var frm = new frmJalteviaAccera())
+            {
+                var gerar = typeof(frmJalteviaAccera).GetMethod("Gerar", BindingFlags.NonPublic | BindingFlags.Instance);
+                var arquivos = Task.Run(() => (Task<System.Collections.Generic.List<string>>)gerar.Invoke(frm, new object[] { new DateTime(2026, 12, 1), new DateTime(2026, 12, 14), pasta })).Result;
+                Assert.Equal(new[] { "ACC_CADSITE_", "ACC_PDVS_", "ACC_CADPROD_", "ACC_POSESTQ_", "ACC_SELLOUT_" }, arquivos.Select(x => Path.GetFileName(x).Substring(0, Path.GetFileName(x).LastIndexOf('_') + 1)));
+                Assert.Equal("H;11222333000181;20261201;20261214", File.ReadAllLines(arquivos[4])[0]);
             }
         }
     }

@@ -76,7 +76,8 @@ namespace GENOMA.DAL
             if (string.IsNullOrEmpty(url)) return SEM_API;
             RestRequest req = new RestRequest("produto", Method.POST);
             req.AddParameter("application/json", JsonConvert.SerializeObject(produto), ParameterType.RequestBody);
-            return Resposta(await new RestClient(url).ExecuteAsync(req, cancellationToken));
+            // ConfigureAwait(false): BLLItens waits on this task, on the screen's thread.
+            return Resposta(await new RestClient(url).ExecuteAsync(req, cancellationToken).ConfigureAwait(false));
         }
 
         /// <summary>skus: um ou mais SKUs separados por vírgula.</summary>
