@@ -683,9 +683,18 @@ idGerenciadora int,
 Nome nvarchar(255))
 GO
 CREATE TABLE CatalogoJaltevia(
-TOTA1 nvarchar(255),
-TOTA2 nvarchar(255),
-IpCode nvarchar(255))
+IpCode nvarchar(255),
+Dimension nvarchar(255),
+Brand nvarchar(255),
+Pattern nvarchar(255),
+NETS1 decimal(18,4),
+Impostos decimal(18,4),
+TOTA1 decimal(18,4),
+ZZEQ decimal(18,4),
+NETS2 decimal(18,4),
+TAX decimal(18,4),
+TOTA2 decimal(18,4),
+IBRX decimal(18,4))
 GO
 CREATE TABLE CCe(
 idDFiscal bigint,
@@ -2991,7 +3000,7 @@ GO
 CREATE TABLE PedidosCompras(
 idEmitente int,
 idPedidoCompra bigint NOT NULL PRIMARY KEY,
-DataAbertura datetime,
+DataAbertura datetime DEFAULT GETDATE(),
 DataFechamento datetime,
 DataCancelamento datetime,
 DataEntrega datetime,
@@ -3355,7 +3364,7 @@ CONSTRAINT UK_Regiao UNIQUE (Descricao))
 GO
 CREATE TABLE Requisicao(
 idRequisicao bigint NOT NULL PRIMARY KEY,
-Abertura datetime,
+Abertura datetime DEFAULT GETDATE(),
 Cancelamento datetime,
 Fechamento datetime,
 idResponsavel bigint,

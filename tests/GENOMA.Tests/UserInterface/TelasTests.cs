@@ -34,14 +34,16 @@ namespace GENOMA.Tests.UserInterface
             Application.ThreadException += capturar;
             Form janela = null;
             Type atual = null;
-            // a dialog shown while a screen opens runs its own loop: this timer closes it and counts it
+            bool fechando = false;
+            // a dialog shown while a screen opens runs its own loop: this timer closes it and counts it (one
+            // shown while it closes, such as "not saved", is its own question and is only closed)
             var vigia = new System.Windows.Forms.Timer { Interval = 300 };
             vigia.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     if (f != janela && f.Visible)
                     {
-                        falhas.Add($"{atual.FullName}: abriu o diálogo {f.GetType().Name} \"{f.Text}\" " + string.Join(" ", f.GetType()
+                        if (!fechando) falhas.Add($"{atual.FullName}: abriu o diálogo {f.GetType().Name} \"{f.Text}\" " + string.Join(" ", f.GetType()
                             .GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Where(c => c.FieldType == typeof(string)).Select(c => c.GetValue(f))));
                         f.Close();
                     }
@@ -53,6 +55,7 @@ namespace GENOMA.Tests.UserInterface
                 {
                     atual = t;
                     erro = null;
+                    fechando = false;
                     try
                     {
                         var tela = (Control)Activator.CreateInstance(t);
@@ -62,6 +65,7 @@ namespace GENOMA.Tests.UserInterface
                         // what a screen loads on a thread of its own comes back through BeginInvoke
                         for (var fim = DateTime.Now.AddMilliseconds(500); DateTime.Now < fim; Thread.Sleep(10))
                             Application.DoEvents();
+                        fechando = true;
                         janela.Close();
                         Application.DoEvents();
                     }
