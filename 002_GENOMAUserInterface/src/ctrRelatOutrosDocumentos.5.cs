@@ -399,7 +399,7 @@ namespace GENOMA.UserInterface
             {
                 if (!Permissao.Permitir("ALT_LAN_FIN")) return;
                 // Ledger entries open in the entries editor with a one-element id list.
-                var FC = new frmLancamentos(new List<long> { dados.id });
+                var FC = new frmLancamentos(new List<long> { dados.id }, 0, false, false);
                 FC.ShowInTaskbar = false;
                 FC.ShowDialog();
             }

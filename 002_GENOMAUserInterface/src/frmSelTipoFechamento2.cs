@@ -275,7 +275,7 @@ namespace GENOMA.UserInterface
 
             try
             {
-                ObjA.DesfazerFaturar(Atend, !fora_periodo);
+                ObjA.DesfazerFaturar(Atend, !fora_periodo, true);
                 FoiFaturado = false;
                 Atend.DataFatura = null;
                 //Desabilita o botão de impressão do recibo.
