@@ -46,10 +46,10 @@ namespace GENOMA.UserInterface
                         g.DrawLine(seta, r.Right + 4, r.Y + r.Height / 2, Quadro(i + 1).X - 4, r.Y + r.Height / 2);
                 }
                 // O cancelamento sai de qualquer etapa antes do documento fiscal.
-                Rectangle cancelado = new Rectangle(Quadro(1).X, 190, Quadro(1).Width, 50);
+                Rectangle cancelado = new Rectangle(Quadro(1).X, 186, Quadro(1).Width, 62);
                 g.FillRectangle(Brushes.MistyRose, cancelado);
                 g.DrawRectangle(Pens.Gray, cancelado);
-                g.DrawString("Cancelado\n(desfaz o faturamento e volta o estoque)", Font, Brushes.Black, new RectangleF(cancelado.X + 4, cancelado.Y + 8, cancelado.Width - 8, 40), centro);
+                g.DrawString("Cancelado\n(desfaz o faturamento e volta o estoque)", Font, Brushes.Black, new RectangleF(cancelado.X + 4, cancelado.Y + 6, cancelado.Width - 8, 54), centro);
                 using (var tracejada = new Pen(Color.IndianRed, 1.5F) { DashStyle = DashStyle.Dash, CustomEndCap = new AdjustableArrowCap(4, 4) })
                     for (int i = 0; i < etapas.Length - 1; i++)
                         g.DrawLine(tracejada, Quadro(i).X + Quadro(i).Width / 2, Quadro(i).Bottom, cancelado.X + cancelado.Width / 2 + (i - 1) * 20, cancelado.Y);

@@ -33,6 +33,8 @@ namespace GENOMA.UserInterface
         public frmSelTipoFechamento(Atendimentos atend) : this(atend, false)
         {
             rbNF.Visible = txtModelo.Visible = false;
+            ocultos.Add(rbNF);
+            MarcarPrimeiro();
         }
 
         public frmSelTipoFechamento(Atendimentos atend, bool outrosAtendimentos)
@@ -55,6 +57,7 @@ namespace GENOMA.UserInterface
             rbNFe.Enabled = produtos && Config.UsaNFe;
             rbNFServico.Enabled = servicos && !outrosAtendimentos;
             rbNFServico.Visible = !outrosAtendimentos;
+            if (outrosAtendimentos) ocultos.Add(rbNFServico);
             rbNF.Enabled = produtos || servicos;
             if (outrosAtendimentos)
                 rbCupom.Text = "NFC-e (faturar e movimentar o estoque)";
@@ -69,17 +72,29 @@ namespace GENOMA.UserInterface
 
             btDesfazer.Visible = atend.Faturado;
 
-            foreach (RadioButton rb in new[] { rbFaturamento, rbCupom, rbNFe, rbNFServico, rbNF })
-                if (rb.Enabled && rb.Visible) { rb.Checked = true; break; }
+            MarcarPrimeiro();
         }
 
-        /// <summary>Fora do país quando o endereço é de outro país; interestadual quando é de outra UF.</summary>
+        /// <summary>As opções que a tela esconde (o Visible de um controle só vale com a tela à mostra).</summary>
+        private readonly System.Collections.Generic.HashSet<RadioButton> ocultos = new System.Collections.Generic.HashSet<RadioButton>();
+
+        private void MarcarPrimeiro()
+        {
+            foreach (RadioButton rb in new[] { rbFaturamento, rbCupom, rbNFe, rbNFServico, rbNF })
+                rb.Checked = false;
+            foreach (RadioButton rb in new[] { rbFaturamento, rbCupom, rbNFe, rbNFServico, rbNF })
+                if (rb.Enabled && !ocultos.Contains(rb)) { rb.Checked = true; break; }
+        }
+
+        /// <summary>
+        /// Interna quando a configuração manda, sem endereço ou com o endereço na UF do emitente (como
+        /// frmSelTipoFechamento2 decide); exterior com a UF "EX"; senão interestadual.
+        /// </summary>
         private static DestinoDaOperacao DestinoPadrao(Atendimentos atend)
         {
-            if (atend.Endereco == null) return DestinoDaOperacao.Interna;
-            if (atend.Endereco.idPais > 0 && atend.Endereco.idPais != 1058) return DestinoDaOperacao.Exterior;
-            return string.IsNullOrEmpty(atend.Endereco.idUF) || atend.Endereco.idUF == EmitentePadrao?.idEstado
-                ? DestinoDaOperacao.Interna : DestinoDaOperacao.Interestadual;
+            string uf = atend.Endereco?.idUF;
+            if (Config.xOperacaoInterna || string.IsNullOrEmpty(uf) || uf == EmitentePadrao?.idEstado) return DestinoDaOperacao.Interna;
+            return uf == "EX" ? DestinoDaOperacao.Exterior : DestinoDaOperacao.Interestadual;
         }
 
         private void rbDocumento_CheckedChanged(object sender, EventArgs e)
