@@ -22,9 +22,11 @@ namespace GENOMA.UserInterface
         private static System.Windows.Forms.DataVisualization.Charting.Chart Grafico(string nome, int x, int y, int largura, bool pizza)
         {
             var grafico = new System.Windows.Forms.DataVisualization.Charting.Chart { Location = new System.Drawing.Point(x, y), Size = new System.Drawing.Size(largura, 140), Name = nome };
-            grafico.ChartAreas.Add(new System.Windows.Forms.DataVisualization.Charting.ChartArea("area"));
-            grafico.Legends.Add(new System.Windows.Forms.DataVisualization.Charting.Legend("legenda"));
-            if (pizza) grafico.Series.Add(new System.Windows.Forms.DataVisualization.Charting.Series("Votos") { ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Pie });
+            grafico.ChartAreas.Add(new System.Windows.Forms.DataVisualization.Charting.ChartArea { Name = "area" });
+            grafico.Legends.Add(new System.Windows.Forms.DataVisualization.Charting.Legend { Name = "legenda" });
+            // The votes per grade as columns (a chart type every chart control draws).
+            if (pizza) grafico.Series.Add(new System.Windows.Forms.DataVisualization.Charting.Series { Name = "Votos", ChartArea = "area", Legend = "legenda",
+                ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column });
             return grafico;
         }
 

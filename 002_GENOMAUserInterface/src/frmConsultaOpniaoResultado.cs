@@ -41,7 +41,7 @@ namespace GENOMA.UserInterface
                 graficoDias.Series.Clear();
                 foreach (string nota in notas)
                 {
-                    var serie = new Series(nota) { ChartType = SeriesChartType.StackedColumn };
+                    var serie = new Series { Name = nota, ChartArea = "area", Legend = "legenda", ChartType = SeriesChartType.Column };
                     foreach (DataRow dia in dias.Rows)
                         serie.Points.AddXY(Convert.ToDateTime(dia["DATA"]).ToString("dd/MM"), Convert.ToInt32(dia[nota]));
                     graficoDias.Series.Add(serie);
