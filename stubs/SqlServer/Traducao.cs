@@ -677,9 +677,9 @@ INSERT INTO temp.sys_indexes SELECT i.name, m.rowid, i.rowid, 'NONCLUSTERED', CA
         {
             if (!ts[i].Is("PIVOT") || ts[i + 1].T != TT.LPar) continue;
             int fim = Fecha(ts, i + 1);
-            // source: back to FROM
-            int from = i - 1;
-            while (from >= 0 && !ts[from].Is("FROM")) from--;
+            // source: back to the FROM of this level (a derived table's own FROM is inside its parentheses)
+            int from = i - 1, prof = 0;
+            for (; from >= 0; from--) { if (ts[from].T == TT.RPar) prof++; else if (ts[from].T == TT.LPar) prof--; else if (prof == 0 && ts[from].Is("FROM")) break; }
             if (from < 0) continue;
             var fonte = ts.GetRange(from + 1, i - from - 1);
             var corpo = ts.GetRange(i + 2, fim - i - 2);
@@ -690,7 +690,15 @@ INSERT INTO temp.sys_indexes SELECT i.name, m.rowid, i.rowid, 'NONCLUSTERED', CA
             var valores = DividirVirgulas(corpo.GetRange(inI + 2, corpo.Count - inI - 3)).Select(v => v[0].S).ToList();
             string tabela = fonte[0].S;
             var colunas = new List<string>();
-            using (var cmd = Con.CreateCommand())
+            if (fonte[0].T == TT.LPar)
+            {
+                // a derived table: its columns are the names of its select list
+                var sub = fonte.GetRange(1, Fecha(fonte, 0) - 1);
+                int p = 0, f = 1;
+                for (; f < sub.Count; f++) { if (sub[f].T == TT.LPar) p++; else if (sub[f].T == TT.RPar) p--; else if (p == 0 && sub[f].Is("FROM")) break; }
+                colunas.AddRange(DividirVirgulas(sub.GetRange(1, f - 1)).Select(item => item[item.Count - 1].S));
+            }
+            else using (var cmd = Con.CreateCommand())
             {
                 cmd.CommandText = "SELECT name FROM pragma_table_info(@t)";
                 cmd.Parameters.AddWithValue("@t", tabela);
