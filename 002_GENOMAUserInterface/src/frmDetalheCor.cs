@@ -6,99 +6,77 @@ using GENOMA.BLL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Events.Args;
 using GENOMA.Modelos.Base.Infraestructure.Events.Handler;
-using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using static GENOMA.Modelos.Enums;
 
 namespace GENOMA.UserInterface
 {
     /// <summary>
-    /// A fórmula de uma cor de tinta: produto, coleção, base e os corantes com a quantidade de
-    /// cada um no tamanho de base escolhido, e a anotação daquele tamanho.
-    /// <para>Aberta com várias cores (a mesma cor em produtos ou bases diferentes), lista-as para
-    /// escolher uma e o tamanho, e avisa quem abriu pelo AoSelecionarCor.</para>
+    /// As cores de um mesmo nome (frmSelecionarCor, quando o nome tem mais de uma base ou produto)
+    /// ou a cor de um item vendido (F2 no atendimento): escolhe a cor e o tamanho da base,
+    /// mostra a fórmula (frmFormulasTinta) e devolve a escolha por AoSelecionarCor.
     /// </summary>
     public partial class frmDetalheCor : Form
     {
+        /// <summary>
+        /// The empty delegate lets the event be raised without a null check.
+        /// </summary>
         public event DataItemEventHandler<TintaCor> AoSelecionarCor = delegate { };
 
-        private readonly List<TintaCor> cores;
-        private TintaCor cor;
-
-        public frmDetalheCor(TintaCor cor) : this(new[] { cor })
-        {
-            gpCores.Visible = btSelecionar.Visible = false;
-            Height -= gpCores.Height;
-            foreach (Control c in Controls)
-                if (c != gpCores) c.Top -= gpCores.Height;
-        }
+        private TintaCor CorSelecionada => dgvCores.CurrentRow?.Tag as TintaCor;
 
         public frmDetalheCor(IEnumerable<TintaCor> cores)
         {
             InitializeComponent();
-            this.cores = cores.Where(c => c != null).ToList();
-            var corantes = new BLLTintaCorante();
-            foreach (var c in this.cores.Where(c => c.ListaCorantes == null))
-                c.ListaCorantes = corantes.ExibirCorantesPorCor(c).ToList();
-            dgvCores.DataSource = this.cores.Select(c => new { c.CodigoCor, c.NomeCor, c.Produto, c.Colecao, c.NomeBase }).ToList();
-            Mostrar(this.cores.FirstOrDefault());
+            foreach (var cor in cores)
+                dgvCores.Rows[dgvCores.Rows.Add(cor.CodigoCor, cor.NomeCor, cor.NomeBase, cor.Produto, cor.Colecao, cor.SubColecao)].Tag = cor;
+            lblQtdCores.Text = $"{dgvCores.Rows.Count} Cores";
         }
 
-        private void Mostrar(TintaCor escolhida)
+        /// <summary>
+        /// A colour rebuilt from a sold item already holds its colourants and its base size.
+        /// </summary>
+        public frmDetalheCor(TintaCor cor) : this(new[] { cor })
         {
-            cor = escolhida;
-            if (cor == null) return;
-            lblCor.Text = $"{cor.CodigoCor} - {cor.NomeCor}";
-            lblProduto.Text = $"{cor.CodigoProduto} {cor.Produto}";
-            lblColecao.Text = string.Join(" " + TintaCor.CARACTER_SEPARADOR + " ", new[] { cor.Colecao, cor.SubColecao }.Where(x => !string.IsNullOrWhiteSpace(x)));
-            lblBase.Text = cor.NomeBase;
-
-            TamanhoBase anterior = cor.TamanhoBase;
-            tamanhos = Enum.GetValues(typeof(TamanhoBase)).Cast<TamanhoBase>()
-                .Where(t => t != TamanhoBase.Nenhum && cor.ListaCorantes != null && cor.TamanhoBaseDisponivel.HasFlag(t)).ToList();
-            cboTamanho.SelectedIndexChanged -= cboTamanho_SelectedIndexChanged;
-            cboTamanho.Items.Clear();
-            cboTamanho.Items.AddRange(tamanhos.Select(t => (object)t.GetDisplayDescription()).ToArray());
-            int indice = tamanhos.IndexOf(anterior);
-            cboTamanho.SelectedIndex = tamanhos.Count == 0 ? -1 : Math.Max(0, indice);
-            cboTamanho.SelectedIndexChanged += cboTamanho_SelectedIndexChanged;
-            MostrarCorantes();
         }
-
-        private List<TamanhoBase> tamanhos = new List<TamanhoBase>();
-
-        private TamanhoBase TamanhoEscolhido =>
-            cboTamanho.SelectedIndex < 0 || cboTamanho.SelectedIndex >= tamanhos.Count ? TamanhoBase.Nenhum : tamanhos[cboTamanho.SelectedIndex];
-
-        private void MostrarCorantes()
-        {
-            if (cor == null) return;
-            cor.TamanhoBase = TamanhoEscolhido;
-            dgvCorantes.DataSource = (cor.ListaCorantes ?? Enumerable.Empty<TintaCorante>())
-                .Select(c => new { c.NomeCorante, Quantidade = c.ObterQuantidade(cor.TamanhoBase) ?? 0m })
-                .Where(c => c.Quantidade > 0).ToList();
-            lblAnotacao.Text = cor.TamanhoBase == TamanhoBase.Nenhum ? string.Empty : cor.Anotacao;
-        }
-
-        private void cboTamanho_SelectedIndexChanged(object sender, EventArgs e) => MostrarCorantes();
 
         private void dgvCores_SelectionChanged(object sender, EventArgs e)
         {
-            if (dgvCores.CurrentRow != null && dgvCores.CurrentRow.Index < cores.Count)
-                Mostrar(cores[dgvCores.CurrentRow.Index]);
+            var cor = CorSelecionada;
+            if (cor == null) return;
+
+            var tamanho = cor.TamanhoBase;
+            cor.ListaCorantes = cor.ListaCorantes ?? new BLLTintaCorante().ExibirCorantesPorCor(cor);
+            cboTamanhoBase.PopularComboBoxComEnum(cor.TamanhoBaseDisponivel);
+            if (cboTamanhoBase.Items.Count > 0) cboTamanhoBase.SelectedIndex = 0;
+            if (tamanho != TamanhoBase.Nenhum) cboTamanhoBase.SetEnum(tamanho);
+        }
+
+        private TintaCor CorNoTamanho()
+        {
+            var cor = CorSelecionada;
+            if (cor != null) cor.TamanhoBase = cboTamanhoBase.GetSelectedItemEnum<TamanhoBase>();
+            return cor;
+        }
+
+        private void btFormula_Click(object sender, EventArgs e)
+        {
+            var cor = CorNoTamanho();
+            if (cor != null) new frmFormulasTinta(cor).Show();
         }
 
         private void btSelecionar_Click(object sender, EventArgs e)
         {
+            var cor = CorNoTamanho();
             if (cor == null) return;
-            if (cor.TamanhoBase == TamanhoBase.Nenhum)
-            {
-                MessageBox.Show("Escolha o tamanho da base.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
             Close();
             AoSelecionarCor(this, new DataItemEventArgs<TintaCor>(cor));
         }
 
-        private void btFechar_Click(object sender, EventArgs e) => Close();
+        private void dgvCores_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0) btSelecionar_Click(sender, e);
+        }
+
+        private void btCancelar_Click(object sender, EventArgs e) => Close();
     }
 }
