@@ -133,7 +133,7 @@ namespace GENOMA.UserInterface
         bool solSenhaTitulo = false;//Solicitar senha quando Editar ou Excluir
         bool fecharSemPerguntar = false;//Fechar sem perguntar quando for chamado pelo Caixa/FPBriviliaDuplo
         string tipo = "I";
-        Modelos.Enums.StatusNotasFiscais Status = Modelos.Enums.StatusNotasFiscais.EditandoPeloUsuario;
+        Modelos.Enums.StatusNotasFiscais Status = Modelos.Enums.StatusNotasFiscais.NF;
         int qtdSeparadorDecimal = 0;
         int qtdSeparadorData = 0;
 
@@ -422,12 +422,15 @@ namespace GENOMA.UserInterface
         private void CarregarTranspEnd(long idPessoa)
         {
             DataSet DtTransportadores = ObjP.ListarTransportadorEnderecos(idPessoa);
-            cboTransportador.DataSource = DtTransportadores;
-            cboTransportadorEndereco.DataSource = DtTransportadores;
-            cboTransportador.DisplayMember = "Transportador.Nome";
-            cboTransportador.ValueMember = "Transportador.idPessoa";
-            cboTransportadorEndereco.DisplayMember = "Transportador.TxE.Descricao";
-            cboTransportadorEndereco.ValueMember = "Transportador.TxE.idEndereco";
+            // The address list is the chosen carrier's addresses (the TxE relation), bound anew at
+            // each carrier, as Mono's list controls take no DataSet relation paths.
+            cboTransportador.DisplayMember = "Nome";
+            cboTransportador.ValueMember = "idPessoa";
+            cboTransportadorEndereco.DisplayMember = "Descricao";
+            cboTransportadorEndereco.ValueMember = "idEndereco";
+            cboTransportador.SelectedValueChanged -= cboTransportador_SelectionChangeCommitted;
+            cboTransportador.SelectedValueChanged += cboTransportador_SelectionChangeCommitted;
+            cboTransportador.DataSource = DtTransportadores.Tables["Transportador"];
             // Assumes the query returns at least one row. Setting index 0 on an empty source
             // throws.
             cboTransportador.SelectedIndex = 0;
@@ -456,12 +459,12 @@ namespace GENOMA.UserInterface
         {
             BLLPaises bllEndereco = new BLLPaises();
             var vDtEndereco = bllEndereco.Enderecamento(false);
-            cboTranspUFRetencao.DataSource = vDtEndereco;
-            cboTranspMunicipioRetencao.DataSource = vDtEndereco;
-            cboTranspUFRetencao.DisplayMember = "Estados.idEstado";
-            cboTranspUFRetencao.ValueMember = "Estados.idEstado";
-            cboTranspMunicipioRetencao.DisplayMember = "Estados.ExC.Descricao";
-            cboTranspMunicipioRetencao.ValueMember = "Estados.ExC.idCidade";
+            // The city list follows the state through cboTranspUFRetencao_SelectedValueChanged (the
+            // ExC relation), as Mono's list controls take no DataSet relation paths.
+            cboTranspUFRetencao.DisplayMember = cboTranspUFRetencao.ValueMember = "idEstado";
+            cboTranspMunicipioRetencao.DisplayMember = "Descricao";
+            cboTranspMunicipioRetencao.ValueMember = "idCidade";
+            cboTranspUFRetencao.DataSource = vDtEndereco.Tables["Estados"];
 
             // Defaults to the issuer's state and city. The city combo shares the same data source,
             // so it follows the selected state.

@@ -382,11 +382,11 @@ namespace GENOMA.UserInterface
 
             // Only transmitted invoices get a protocol file path; pending ones reopen for editing;
             // other statuses only update the status display.
-            if (status == StatusNotasFiscais.Transmitida)
+            if (status == StatusNotasFiscais.Autorizada)
             {
                 ArquivoProtocolado = FileProtocol(DF);
             }
-            else if (status == StatusNotasFiscais.Pendente)
+            else if (status == StatusNotasFiscais.NF)
             {
                 Alterar();
             }

@@ -30,7 +30,7 @@ namespace GENOMA.UserInterface
             // The wait cursor shows only while the status falls inside the combined flag set of
             // in-flight or rejected states; "Nenhum" is excluded explicitly because HasFlag on a
             // zero value is always true.
-            Cursor = (status == StatusNotasFiscais.Nenhum || !StatusNotasFiscais.Rejeitada_Contingencia_FerroN_NFe.HasFlag(status)) ? Cursors.Default : Cursors.WaitCursor;
+            Cursor = (status == StatusNotasFiscais.NaoConfigurado || !(StatusNotasFiscais.NotaEmEspera | StatusNotasFiscais.Rejeitado).HasFlag(status)) ? Cursors.Default : Cursors.WaitCursor;
             if (!string.IsNullOrEmpty(this.DF?.ProtAutorizacao))
             {
                 txtLote.Text = DF.Lote;
@@ -48,14 +48,14 @@ namespace GENOMA.UserInterface
             {
                 // Sending and editing are allowed only while the status is one of the flags
                 // combined in Nova_NFe_NFCe.
-                mnuEnviarNotaSefaz.Enabled = mnuAlterar.Enabled = StatusNotasFiscais.Nova_NFe_NFCe.HasFlag(status);
+                mnuEnviarNotaSefaz.Enabled = mnuAlterar.Enabled = StatusNotasFiscais.NotaPodeSerEnviada.HasFlag(status);
                 // The XML can be saved once the authority has returned a final answer: authorized,
                 // denied or cancelled.
-                mnuSalvarXML.Enabled = (StatusNotasFiscais.Ativada | StatusNotasFiscais.Denegada | StatusNotasFiscais.Cancelada).HasFlag(status);
-                mnuEnviarEmail.Enabled = mnuImprimirDANFE.Enabled = mnuConsultaSituacao.Enabled = status == StatusNotasFiscais.Ativada || status == StatusNotasFiscais.Denegada;
+                mnuSalvarXML.Enabled = (StatusNotasFiscais.Autorizada | StatusNotasFiscais.Denegada | StatusNotasFiscais.Cancelada).HasFlag(status);
+                mnuEnviarEmail.Enabled = mnuImprimirDANFE.Enabled = mnuConsultaSituacao.Enabled = status == StatusNotasFiscais.Autorizada || status == StatusNotasFiscais.Denegada;
                 // Follow-up actions such as cancelling, correction letters, billing slips and
                 // MDF-e need an authorized invoice; a denied one does not qualify.
-                mnuEnviarWhats.Enabled = mnuImpDuplicatas.Enabled = mnuCancelarNFe.Enabled = mnuGerarBoleto.Enabled = mnuMDFe.Enabled = mnuCCe.Enabled = status == StatusNotasFiscais.Ativada;
+                mnuEnviarWhats.Enabled = mnuImpDuplicatas.Enabled = mnuCancelarNFe.Enabled = mnuGerarBoleto.Enabled = mnuMDFe.Enabled = mnuCCe.Enabled = status == StatusNotasFiscais.Autorizada;
             }
             else
             {
@@ -132,7 +132,7 @@ namespace GENOMA.UserInterface
                             if (!e.ExistePDF)
                             {
                                 NFeXml nfeXml = new NFeXml(Util.EmitentePadrao);
-                                nfeXml.GerarDANFE(e.PathXML, e.PathPDF);
+                                GerarDANFEDoXml(e.PathXML, e.PathPDF);
                             }
 
                             if (Util.Config.NFeAutoEmail)
@@ -360,7 +360,7 @@ namespace GENOMA.UserInterface
             decimal servicos = 0;
             foreach (DataGridViewRow linha in dgvItens.Rows)
             {
-                if (Convert.ToInt16(linha.Cells["colTipo"].Value) != (int)TipoProdutoServico.Servico)
+                if (Convert.ToInt16(linha.Cells["colTipo"].Value) != (int)Modelos.API.TipoItemAPI.Servico)
                     totalProdutos += Convert.ToDecimal(linha.Cells["colTotalFinal"].Value);
                 else
                     servicos += Convert.ToDecimal(linha.Cells["colTotalFinal"].Value);
@@ -509,7 +509,7 @@ namespace GENOMA.UserInterface
             if (MessageBox.Show("Confirma o cancelamento da nota fiscal eletrônica selecionada?", "Cancelando...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
             // The permission checked depends on whether the invoice is outgoing or incoming.
-            if (!Permissao.Permitir((DF.TipoOperacao == (int)TipoOperacaoNFe.Saida) ? "CAN_NOT_FIS_SAI" : "CAN_NOT_FIS_ENT", true))
+            if (!Permissao.Permitir((DF.TipoOperacao == (int)OperacaoNota.Saida) ? "CAN_NOT_FIS_SAI" : "CAN_NOT_FIS_ENT", true))
                 return;
             DF.JustCancelamento = frm.motivo;
 

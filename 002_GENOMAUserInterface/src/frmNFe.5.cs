@@ -27,7 +27,7 @@ namespace GENOMA.UserInterface
             lblDataAtualizacao.Text = "...";
 
             this.Cursor = Cursors.WaitCursor;
-            statusNFe(StatusNotasFiscais.SemConexao);
+            statusNFe(StatusNotasFiscais.NaoConfigurado);
 
             tipo = "I";
 

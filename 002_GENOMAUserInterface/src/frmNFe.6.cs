@@ -65,7 +65,7 @@ namespace GENOMA.UserInterface
             // to the tax authority and Alterar become enabled and Alterado is set. Gravar is
             // disabled and editing is switched off. On failure the opposite applies, so the user
             // stays in edit mode.
-            mnuEditarXML.Enabled = mnuEnviarNotaSefaz.Enabled = Alterado = mnuAlterar.Enabled = gravarNFe();
+            mnuEditarXML.Enabled = mnuEnviarNotaSefaz.Enabled = Alterado = mnuAlterar.Enabled = gravarNFe(true);
             if (DF != null) DF.ArquivoNFe = DadosPagto;
             mnuGravar.Enabled = !mnuAlterar.Enabled;
             AtivarEdicao(!mnuAlterar.Enabled);
@@ -409,7 +409,7 @@ namespace GENOMA.UserInterface
                 if (!File.Exists(arqDanfe))
                 {
                     NFeXml gerarDANFE = new NFeXml(Util.EmitentePadrao);
-                    gerarDANFE.GerarDANFE(ArquivoProtocolado, arqDanfe);
+                    GerarDANFEDoXml(ArquivoProtocolado, arqDanfe);
                 }
 
                 List<string> arqBoletos = new List<string>();

@@ -143,7 +143,7 @@ namespace GENOMA.UserInterface
                         id = DF.idDFiscal,
                         Documento = txtFaturaNumero.Text,
                         Vencimento = BLLGeral.DataHoraServidor.Date,
-                        tPag = (short)PagtoDuplTipoPagamento.Dinheiro,
+                        tPag = (short)MeiosPagto.Dinheiro,
                         vPag = _frm.totalInformado,
                         Troco = valTroco < 0 ? (valTroco * -1) : 0,
                         GFinanceiro = new GFinanceiros { idGFinanceiro = _frm.idGFinanceiro }
@@ -163,7 +163,7 @@ namespace GENOMA.UserInterface
 
             // Cheque details are stored only when the configuration is set to reserved control.
             // Any other setting only shows the message.
-            if (Config.Cheque != (short)EPermitido.Reservado)
+            if (Config.Cheque != 2)
                 MessageBox.Show(
                     "O sistema está configurado para:\n\n1 - Não trabalhar com cheques ou\n3 - Não controlar cheques, considerar como dinheiro",
                     "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -191,7 +191,7 @@ namespace GENOMA.UserInterface
 
                 // All cheque details of this document are replaced by the rows of the dialog. Rows
                 // with a zero value are skipped.
-                ObjDF.ExcluirDetalhePagto_tPag(DF.idDFiscal, (short)PagtoDuplTipoPagamento.Cheque);
+                ObjDF.ExcluirDetalhePagto_tPag(DF.idDFiscal, (short)MeiosPagto.Cheque);
                 foreach (DataGridViewRow row in _frm.dgvParc.Rows)
                     if (Convert.ToDecimal(row.Cells["colValor"].Value) > 0)
                     {
@@ -207,7 +207,7 @@ namespace GENOMA.UserInterface
                             ckCPFCNPJ = row.Cells["xcolCPFCNPJ"].Value.ToString(),
                             ckTitular = row.Cells["xcolTitular"].Value.ToString(),
                             Vencimento = Convert.ToDateTime(row.Cells["colDatado"].Value),
-                            tPag = (short)PagtoDuplTipoPagamento.Cheque,
+                            tPag = (short)MeiosPagto.Cheque,
                             vPag = Convert.ToDecimal(row.Cells["colValor"].Value),
                             Troco = Convert.ToDecimal(row.Cells["colTroco"].Value),
                             GFinanceiro = new GFinanceiros
@@ -248,8 +248,8 @@ namespace GENOMA.UserInterface
 
                 // Both card types are cleared because each row's tPag comes from its card record
                 // and may be credit or debit.
-                ObjDF.ExcluirDetalhePagto_tPag(DF.idDFiscal, (short)PagtoDuplTipoPagamento.CartaoDeCredito);
-                ObjDF.ExcluirDetalhePagto_tPag(DF.idDFiscal, (short)PagtoDuplTipoPagamento.CartaoDeDebito);
+                ObjDF.ExcluirDetalhePagto_tPag(DF.idDFiscal, (short)MeiosPagto.CartaoDeCredito);
+                ObjDF.ExcluirDetalhePagto_tPag(DF.idDFiscal, (short)MeiosPagto.CartaoDeDebito);
 
                 BLLCartoes objCarto = new BLLCartoes();
 
@@ -331,7 +331,7 @@ namespace GENOMA.UserInterface
 
                 // Store-credit instalments replace all earlier ones, and only after the dialog
                 // returns a positive total.
-                ObjDF.ExcluirDetalhePagto_tPag(DF.idDFiscal, (short)PagtoDuplTipoPagamento.Crediario);
+                ObjDF.ExcluirDetalhePagto_tPag(DF.idDFiscal, (short)MeiosPagto.CreditoLoja);
                 foreach (DataGridViewRow r in _frm.dgvParc.Rows)
                     if (Convert.ToDecimal(r.Cells["colValor"].Value) > 0)
                     {
@@ -342,7 +342,7 @@ namespace GENOMA.UserInterface
                             Portador = r.Cells["colPortador"].Value?.ToString(),
                             cAut_Opc = r.Cells["colNumControle"].Value?.ToString(),
                             Vencimento = Convert.ToDateTime(r.Cells["colVencimento"].Value),
-                            tPag = (short)PagtoDuplTipoPagamento.Crediario,
+                            tPag = (short)MeiosPagto.CreditoLoja,
                             vPag = Convert.ToDecimal(r.Cells["colValor"].Value),
                             Troco = 0,
                             GFinanceiro = new GFinanceiros { idGFinanceiro = Convert.ToInt64(r.Cells["xcolidGFinanceiro"].Value) },
@@ -382,7 +382,7 @@ namespace GENOMA.UserInterface
                 id = DF.idDFiscal,
                 Documento = $"PIX.{DF.idDFiscal}",
                 Vencimento = BLLGeral.DataHoraServidor.Date,
-                tPag = (short)PagtoDuplTipoPagamento.PIX,
+                tPag = (short)MeiosPagto.PagamentoInstantaneoPIX,
                 vPag = frm.valor,
                 Troco = (lblTroco.Valor < frm.valor) ? frm.valor - lblTroco.Valor : 0,
                 GFinanceiro = new GFinanceiros { idGFinanceiro = frm.idGFinanceiro },
@@ -470,8 +470,8 @@ namespace GENOMA.UserInterface
                 var t = Convert.ToInt32(r.Cells["xcolDPtPag"].Value);
                 // A card counts as an instalment payment only when its quantity text differs from
                 // "1 x". Cheque and store credit always count.
-                if ((t == (int)PagtoDuplTipoPagamento.CartaoDeCredito || t == (int)PagtoDuplTipoPagamento.CartaoDeDebito) && r.Cells["colDPQuantidade"].Value.ToString() != "1 x" ||
-                    t == (int)PagtoDuplTipoPagamento.Crediario || t == (int)PagtoDuplTipoPagamento.Cheque)
+                if ((t == (int)MeiosPagto.CartaoDeCredito || t == (int)MeiosPagto.CartaoDeDebito) && r.Cells["colDPQuantidade"].Value.ToString() != "1 x" ||
+                    t == (int)MeiosPagto.CreditoLoja || t == (int)MeiosPagto.Cheque)
                 {
                     temChq = true;
                     break;

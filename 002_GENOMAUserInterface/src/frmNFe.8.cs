@@ -30,7 +30,7 @@ namespace GENOMA.UserInterface
                 frm.ShowDialog();
                 // A record saved in the search dialog reloads the carrier addresses before any
                 // selection is applied.
-                if (frm.ClicouGravar) CarregarTranspEnd();
+                if (frm.ClicouGravar) CarregarTranspEnd(-1);
                 if (frm.SelecionouPessoa)
                 {
                     if (frm.Pessoa.Inativo)
@@ -423,7 +423,7 @@ namespace GENOMA.UserInterface
                 var u = bllTEFNFe.WebService(EmitentePadrao.idEstado, (int)EmitentePadrao.nfeConfig.tpAmb, "NfeStatusServico4", TipoEmissaoNFe.Normal);
                 // Parses the numeric environment value back into the enum by its text; a value
                 // outside the enum still parses but maps to no named member.
-                TipoAmbiente tpAmb = (TipoAmbiente)Enum.Parse(typeof(TipoAmbiente), (EmitentePadrao.nfeConfig.tpAmb).ToString(), true);
+                var tpAmb = (Brivilia.GenomaERP.NFCeXML.Classes.TipoAmbiente)Enum.Parse(typeof(Brivilia.GenomaERP.NFCeXML.Classes.TipoAmbiente), (EmitentePadrao.nfeConfig.tpAmb).ToString(), true);
                 var sCert = EmitentePadrao.Certificado;
                 // The serial number is blanked so the query uses the certificate object just
                 // assigned.
@@ -475,6 +475,9 @@ namespace GENOMA.UserInterface
             // removed.
             DFeEventHub.OnRetDFe += On_RetDFe;
             DFeEventHub.OnLogDFe += On_Log;
+            bllNFe = new GENOMA.BLL.NotasFiscais.BLLNfe(EmitentePadrao.Certificado);
+            bllNFe.Log += BllNFe_Log;
+            bllNFe.OnNotify += BllNFe_OnNotify;
             statusNFe(DF?.StatusWrapper ?? Modelos.Enums.StatusNotasFiscais.NF);
 
             // An invoice left as sent is checked with the tax service on opening to settle its
@@ -635,7 +638,7 @@ namespace GENOMA.UserInterface
             if (!File.Exists(fileTarget))
             {
                 NFeXml x = new NFeXml(EmitentePadrao);
-                x.GerarDANFE(ArquivoProtocolado, fileTarget);
+                GerarDANFEDoXml(ArquivoProtocolado, fileTarget);
             }
             new frmEnviarWhats(DF, fileTarget).ShowDialog();
         }

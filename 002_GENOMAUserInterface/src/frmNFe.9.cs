@@ -224,7 +224,7 @@ namespace GENOMA.UserInterface
                     {
                         // The user picks one of the returned addresses, and its position is read
                         // back through indice.
-                        frmListaCEP nListaCep = new frmListaCEP(nEndereco);
+                        frmListaCEP nListaCep = new frmListaCEP(nEndereco.Select(c => new dCEP { CEP = c.cep, Logradouro = c.logradouro, Bairro = c.bairro, Cidade = c.Cidade, UF = c.uf }).ToArray());
                         nListaCep.ShowInTaskbar = false;
                         nListaCep.ShowDialog();
 
@@ -359,7 +359,7 @@ namespace GENOMA.UserInterface
                     List<EnderecoViaCEP> nEndereco = ConsultaCEP.Consulta(DadosEndereco.idUF, cboEntregaCidade.Text, DadosEndereco.Logradouro);
                     if (nEndereco.Count > 0)
                     {
-                        frmListaCEP nListaCep = new frmListaCEP(nEndereco);
+                        frmListaCEP nListaCep = new frmListaCEP(nEndereco.Select(c => new dCEP { CEP = c.cep, Logradouro = c.logradouro, Bairro = c.bairro, Cidade = c.Cidade, UF = c.uf }).ToArray());
                         nListaCep.ShowInTaskbar = false;
                         nListaCep.ShowDialog();
 

@@ -460,14 +460,14 @@ namespace GENOMA.UserInterface {
                 if (!DF.CupomFiscalImportado && !DF.TemAtendimentoFaturado) {
                     // buscar valores do detalhamento do pagamento
                     foreach (DataGridViewRow dr in dgvPagtos.Rows) {
-                        if (Convert.ToInt32(dr.Cells["xcolDPtPag"].Value) == (int)GENOMA.Modelos.Enums.FormaPagar.Dinheiro)
+                        if (Convert.ToInt32(dr.Cells["xcolDPtPag"].Value) == (int)GENOMA.Modelos.Enums.MeiosPagto.Dinheiro)
                             DF.Dinheiro += Convert.ToDecimal(dr.Cells["colDPValorTotal"].Value) - Convert.ToDecimal(dr.Cells["colDPTroco"].Value);
-                        else if (Convert.ToInt32(dr.Cells["xcolDPtPag"].Value) == (int)GENOMA.Modelos.Enums.FormaPagar.Cheque)
+                        else if (Convert.ToInt32(dr.Cells["xcolDPtPag"].Value) == (int)GENOMA.Modelos.Enums.MeiosPagto.Cheque)
                             DF.Cheque += Convert.ToDecimal(dr.Cells["colDPValorTotal"].Value) - Convert.ToDecimal(dr.Cells["colDPTroco"].Value);
-                        else if (Convert.ToInt32(dr.Cells["xcolDPtPag"].Value) == (int)GENOMA.Modelos.Enums.FormaPagar.CartaoCD ||
-                            Convert.ToInt32(dr.Cells["xcolDPtPag"].Value) == (int)GENOMA.Modelos.Enums.FormaPagar.CartaoCC)
+                        else if (Convert.ToInt32(dr.Cells["xcolDPtPag"].Value) == (int)GENOMA.Modelos.Enums.MeiosPagto.CartaoDeDebito ||
+                            Convert.ToInt32(dr.Cells["xcolDPtPag"].Value) == (int)GENOMA.Modelos.Enums.MeiosPagto.CartaoDeCredito)
                             DF.Cartao += Convert.ToDecimal(dr.Cells["colDPValorTotal"].Value) - Convert.ToDecimal(dr.Cells["colDPTroco"].Value);
-                        else if (Convert.ToInt32(dr.Cells["xcolDPtPag"].Value) == (int)GENOMA.Modelos.Enums.FormaPagar.Carteira)
+                        else if (Convert.ToInt32(dr.Cells["xcolDPtPag"].Value) == (int)GENOMA.Modelos.Enums.MeiosPagto.CreditoLoja)
                             DF.Carteira += Convert.ToDecimal(dr.Cells["colDPValorTotal"].Value) - Convert.ToDecimal(dr.Cells["colDPTroco"].Value);
                     }
                 }

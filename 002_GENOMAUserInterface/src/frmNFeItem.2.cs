@@ -7,6 +7,8 @@ using DevExpress.XtraEditors;
 using GENOMA.UserGeral;
 using zFerramentas;
 using Auxiliar;
+using static GENOMA.Modelos.Util;
+using ReformaTributaria = GENOMA.Modelos.ReformaTributaria;
 
 namespace GENOMA.UserInterface
 {
@@ -313,7 +315,7 @@ namespace GENOMA.UserInterface
                         BLLTabelaANP bllAnp = new BLLTabelaANP();
                         // When no description is typed, it is looked up by the ANP code; with no
                         // match, DescANP stays as it was.
-                        TabelaANP consultaANP = bllAnp.Exibir(txtcProdANP.Valor32, TipoBuscaANP.PorAnp);
+                        TabelaANP consultaANP = bllAnp.Exibir(txtcProdANP.Valor32, TipoBuscaANP.codigo);
 
                         if (consultaANP != null)
                             DFiscalItem.DescANP = consultaANP.Descricao;

@@ -28,6 +28,8 @@ namespace zFerramentas
 
         public bool DisableSelection { get; set; } = false;
 
+        public bool EstaVazio => string.IsNullOrWhiteSpace(Text);
+
         public zCaixaTexto()
         {
             components = new Container();

@@ -27,6 +27,8 @@ namespace GENOMA.BLL
         /// </summary>
         public List<DetalhesPagto> RelatDFiscalDetalhesPagtos(long idDFiscal, Enums.MeiosPagto meioPagto) => RelatDFiscalDetalhesPagtos(idDFiscal, new List<short> { (short)meioPagto });
         public List<DetalhesPagto> RelatDFiscalDetalhesPagtos(long idDFiscal, List<short> tPags = null) => ObjDFiscal.RelatDetalhesPagtos(idDFiscal, tPags);
+        /// <summary>Os pagamentos da nota agrupados por meio (tipo, quantidade, valor e troco), como as telas das notas os listam.</summary>
+        public List<DetalhesPagtoResumo> RelatDFiscalDetalhesPagto(long idDFiscal) => ObjDFiscal.RelatDFiscalDetalhesPagto(idDFiscal);
 
         /// <summary>
         /// Exclui a movimentação financeira gerada pelo documento fiscal.
