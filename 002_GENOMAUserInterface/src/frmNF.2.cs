@@ -34,7 +34,7 @@ namespace GENOMA.UserInterface
             }
 
             CarregarResponsavel(DF.idResponsavel);
-            CarregarDestEnd(DF.idPessoa);
+            CarregarDestEnd(DF.idPessoa, false);
             CarregarTranspEnd(DF.idTransportador);
             DF.ListaAtendimentosRelacionados = objAt.Exibir(DF.IdAtendDocFiscal);
             // This is set again at the end of the operation-type check when SelectedIndex is 1.
@@ -57,7 +57,7 @@ namespace GENOMA.UserInterface
                 // In transfer mode the recipient address list is reloaded with -1 after it was
                 // loaded for DF.idPessoa. The later SelectedValue assignments then run against
                 // that reloaded list.
-                CarregarDestEnd(-1);
+                CarregarDestEnd(-1, true);
             }
 
             btNumeroNF.Visible = DF.TemAtendimentoRelacionado;
@@ -270,7 +270,7 @@ namespace GENOMA.UserInterface
             // parent. A failed save returns to the main tab and adds nothing.
             if (tipo != "A")
             {
-                if (gravarNF())
+                if (gravarNF(false))
                 {
                 }
                 else
@@ -327,7 +327,7 @@ namespace GENOMA.UserInterface
                 // Any type other than services, including an empty cell that converts to 0, is
                 // added to the products total. For example, a product at 100 and a service at 50
                 // give 100.00, 50.00 and 150.00.
-                if (Convert.ToInt16(row.Cells["colTipo"].Value) != (short) DocumentoFiscalItemTipoItem.Servicos)
+                if (Convert.ToInt16(row.Cells["colTipo"].Value) != (short)Modelos.API.TipoItemAPI.Servico)
                     vlrItensP += Convert.ToDecimal(row.Cells["colTotalFinal"].Value);
                 else
                     vlrItensS += Convert.ToDecimal(row.Cells["colTotalFinal"].Value);
@@ -450,7 +450,7 @@ namespace GENOMA.UserInterface
         {
             // Returns a pair: Item1 is the number and Item2 is the series. The current invoice id
             // is passed, or 0 when none is loaded.
-            var ultimoNumeroDFiscal = objDF.ProximoNumDFiscal(false, txtModelo.Text, DF?.idDFiscal ?? 0);
+            var ultimoNumeroDFiscal = objDF.ProximoNumDFiscal(false, txtModelo.Text, DF?.idDFiscal ?? 0, AmbienteNFe.Homologacao);
             txtNumNF.Text = ultimoNumeroDFiscal.Item1.ToString();
             txtSerie.Text = ultimoNumeroDFiscal.Item2.ToString();
         }

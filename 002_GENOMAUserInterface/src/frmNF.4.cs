@@ -390,7 +390,7 @@ namespace GENOMA.UserInterface
         {
             try
             {
-                if (cboDestinatario.SelectedValue != null && cboDestinatario.SelectedValue.ToString().isNumero() && Convert.ToInt64(cboDestinatario.SelectedValue) > 0)
+                if (cboDestinatario.SelectedValue != null && Verificar.isNumero(cboDestinatario.SelectedValue.ToString()) && Convert.ToInt64(cboDestinatario.SelectedValue) > 0)
                 {
                     BLLPessoas obj = new BLLPessoas();
                     Pessoas p = obj.Exibir(Convert.ToInt64(cboDestinatario.SelectedValue));
@@ -402,7 +402,7 @@ namespace GENOMA.UserInterface
 
                     // Stock selection is only allowed when the recipient is the default issuer
                     // itself; for anyone else it resets to the first entry.
-                    if (p.CPFCNPJ.toCPFCNPJ() != EmitentePadrao.CNPJ.toCPFCNPJ())
+                    if (Converter.toCPFCNPJ(p.CPFCNPJ) != Converter.toCPFCNPJ(EmitentePadrao.CNPJ))
                     {
                         lblEstoque.Enabled = cboEstoque.Enabled = false;
                         cboEstoque.SelectedIndex = 0;
@@ -446,7 +446,7 @@ namespace GENOMA.UserInterface
                     if (!Permissao.Permitir("EXC_NOT_FIS_EMI", true))
                         return;
 
-                    DF.StatusWrapper = StatusNotasFiscais.nfe_EXCLUIDA;
+                    DF.StatusWrapper = StatusNotasFiscais.Cancelada;
                     objDF.AtualizarStatus(DF);
 
                     if (!CFImportado)

@@ -36,7 +36,7 @@ namespace GENOMA.UserInterface
             det.id = DF.idDFiscal;
             det.Documento = txtFaturaNumero.Text;
             det.Vencimento = GENOMA.BLL.BLLGeral.DataHoraServidor.Date;
-            det.tPag = (short)Modelos.Enums.TipoPag.Dinheiro;
+            det.tPag = (short)Modelos.Enums.MeiosPagto.Dinheiro;
             det.vPag = frm.totalInformado;
             // A non-negative difference means no overpayment, so change stays 0.
             det.Troco = val_troco < 0 ? val_troco * -1 : 0;
@@ -47,7 +47,7 @@ namespace GENOMA.UserInterface
 
         private void btCheque_Click(object sender, EventArgs e)
         {
-            if (!Validar()) return;
+            if (!Validar(false)) return;
             if (Modelos.Util.Config.Cheque != 2)
             {
                 MessageBox.Show("O sistema está configurado para:\n\n1 - Não trabalhar com cheques ou\n3 - Não controlar cheques, considerar como dinheiro",
@@ -77,7 +77,7 @@ namespace GENOMA.UserInterface
             if (frm.totalInformado <= 0) return;
             // All earlier cheque payments are removed before the grid is written back, so the
             // dialog's rows replace them rather than add to them.
-            objDF.ExcluirDetalhePagto_tPag(DF.idDFiscal, (short)Modelos.Enums.TipoPag.Cheque_ChequePre);
+            objDF.ExcluirDetalhePagto_tPag(DF.idDFiscal, (short)Modelos.Enums.MeiosPagto.Cheque);
             // Rows with value 0 or less are skipped; cells other than the value are read without
             // null checks.
             foreach (DataGridViewRow row in frm.dgvParc.Rows)
@@ -94,7 +94,7 @@ namespace GENOMA.UserInterface
                     det.ckCPFCNPJ = row.Cells["xcolCPFCNPJ"].Value.ToString();
                     det.ckTitular = row.Cells["xcolTitular"].Value.ToString();
                     det.Vencimento = Convert.ToDateTime(row.Cells["colDatado"].Value);
-                    det.tPag = (short)Modelos.Enums.TipoPag.Cheque_ChequePre;
+                    det.tPag = (short)Modelos.Enums.MeiosPagto.Cheque;
                     det.vPag = Convert.ToDecimal(row.Cells["colValor"].Value);
                     det.Troco = Convert.ToDecimal(row.Cells["colTroco"].Value);
                     det.GFinanceiro = new Modelos.GFinanceiros() { idGFinanceiro = Convert.ToInt64(row.Cells["xcolidGFinanceiro"].Value) };
@@ -132,8 +132,8 @@ namespace GENOMA.UserInterface
             if (frm.totalInformado <= 0) return;
             // Both credit and debit card entries are cleared, since each card row may carry either
             // type taken from the card record.
-            objDF.ExcluirDetalhePagto_tPag(DF.idDFiscal, (short)Modelos.Enums.TipoPag.Cartao);
-            objDF.ExcluirDetalhePagto_tPag(DF.idDFiscal, (short)Modelos.Enums.TipoPag.Cartao_Debito);
+            objDF.ExcluirDetalhePagto_tPag(DF.idDFiscal, (short)Modelos.Enums.MeiosPagto.CartaoDeCredito);
+            objDF.ExcluirDetalhePagto_tPag(DF.idDFiscal, (short)Modelos.Enums.MeiosPagto.CartaoDeDebito);
             BLLCartoes datCartoes = new BLLCartoes();
             foreach (DataGridViewRow row in frm.dgvParc.Rows)
                 if (Convert.ToDecimal(row.Cells["colValor"].Value) > 0)
@@ -161,7 +161,7 @@ namespace GENOMA.UserInterface
 
         private void btCarteira_Click(object sender, EventArgs e)
         {
-            if (!Validar()) return;
+            if (!Validar(false)) return;
             if (DF == null || !(DF.idDFiscal > 0))
             {
                 MessageBox.Show("É necessário salvar o documento fiscal antes de informar os detalhes sobre o pagamento.", "Atenção...",
@@ -181,7 +181,7 @@ namespace GENOMA.UserInterface
             if (frm.totalInformado <= 0) return;
 
             // Existing title payments are replaced by the dialog's rows.
-            objDF.ExcluirDetalhePagto_tPag(DF.idDFiscal, (short)Modelos.Enums.TipoPag.Titulo);
+            objDF.ExcluirDetalhePagto_tPag(DF.idDFiscal, (short)Modelos.Enums.MeiosPagto.CreditoLoja);
             foreach (DataGridViewRow row in frm.dgvParc.Rows)
                 if (Convert.ToDecimal(row.Cells["colValor"].Value) > 0)
                 {
@@ -191,7 +191,7 @@ namespace GENOMA.UserInterface
                     det.Portador = row.Cells["colPortador"].Value.ToString();
                     det.cAut_Opc = row.Cells["colNumControle"].Value.ToString();
                     det.Vencimento = Convert.ToDateTime(row.Cells["colVencimento"].Value);
-                    det.tPag = (short)Modelos.Enums.TipoPag.Titulo;
+                    det.tPag = (short)Modelos.Enums.MeiosPagto.CreditoLoja;
                     det.vPag = Convert.ToDecimal(row.Cells["colValor"].Value);
                     det.Troco = 0;
                     det.GFinanceiro = new GFinanceiros { idGFinanceiro = Convert.ToInt64(row.Cells["xcolidGFinanceiro"].Value) };
@@ -211,7 +211,7 @@ namespace GENOMA.UserInterface
             // Guards against a second click while the PIX dialog is open, as the button is
             // disabled until it is cancelled.
             if (!btPagPIX.Enabled) return;
-            if (!Validar(pixCobranca: true)) return;
+            if (!Validar(true)) return;
 
             // The button stays disabled after a completed PIX payment and is re-enabled only on
             // cancel.
@@ -230,7 +230,7 @@ namespace GENOMA.UserInterface
             det.id = DF.idDFiscal;
             det.Documento = $"PIX.{DF.idDFiscal}";
             det.Vencimento = GENOMA.BLL.BLLGeral.DataHoraServidor.Date;
-            det.tPag = (short)Modelos.Enums.TipoPag.Pix;
+            det.tPag = (short)Modelos.Enums.MeiosPagto.PagamentoInstantaneoPIX;
             det.vPag = frmPIX.valor;
             // Change here is whatever the PIX value exceeds the remaining amount by; for example
             // remaining 80 and PIX 100 gives change 20.
@@ -264,21 +264,21 @@ namespace GENOMA.UserInterface
                 var tPag = Convert.ToInt16(dgvPagtos.Rows[e.RowIndex].Cells["xcolDPtPag"].Value);
                 switch (tPag)
                 {
-                    case (short)Modelos.Enums.TipoPag.Dinheiro:
+                    case (short)Modelos.Enums.MeiosPagto.Dinheiro:
                         e.Value = UserInterface.Properties.Resources.dinheiro16x16;
                         break;
-                    case (short)Modelos.Enums.TipoPag.Cheque_ChequePre:
+                    case (short)Modelos.Enums.MeiosPagto.Cheque:
                         e.Value = UserInterface.Properties.Resources.cheque16x16;
                         break;
-                    case (short)Modelos.Enums.TipoPag.Cartao:
+                    case (short)Modelos.Enums.MeiosPagto.CartaoDeCredito:
                     // Credit and debit cards share the same icon.
-                    case (short)Modelos.Enums.TipoPag.Cartao_Debito:
+                    case (short)Modelos.Enums.MeiosPagto.CartaoDeDebito:
                         e.Value = UserInterface.Properties.Resources.cartao16x16;
                         break;
-                    case (short)Modelos.Enums.TipoPag.Titulo:
+                    case (short)Modelos.Enums.MeiosPagto.CreditoLoja:
                         e.Value = UserInterface.Properties.Resources.carteira16x16;
                         break;
-                    case (short)Modelos.Enums.TipoPag.Pix:
+                    case (short)Modelos.Enums.MeiosPagto.PagamentoInstantaneoPIX:
                         e.Value = UserInterface.Properties.Resources.pix16x16;
                         break;
                     default:
@@ -350,7 +350,7 @@ namespace GENOMA.UserInterface
             if (lst != null && lst.Any())
             {
                 foreach (DetalhesPagto dp in lst)
-                    if (dp.tPag == (short)Modelos.Enums.TipoPag.Titulo || dp.tPag == (short)Modelos.Enums.TipoPag.Cheque_ChequePre)
+                    if (dp.tPag == (short)Modelos.Enums.MeiosPagto.CreditoLoja || dp.tPag == (short)Modelos.Enums.MeiosPagto.Cheque)
                     {
                         temPgtoDifCartoes = true;
                         break;
@@ -391,7 +391,7 @@ namespace GENOMA.UserInterface
             }
             else
             {
-                if (DF != null && DF.Finalidade != (short)Modelos.Enums.Finalidade.Ajuste && chkGerarFinanceiro.Checked)
+                if (DF != null && DF.Finalidade != (short)Modelos.FinalidadeNFe.Ajuste && chkGerarFinanceiro.Checked)
                 {
                     // Movimenta financeiro
                     GerirFinanceiro();

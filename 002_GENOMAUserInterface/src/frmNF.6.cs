@@ -33,7 +33,7 @@ namespace GENOMA.UserInterface {
                 // A null or empty list books nothing.
                 if (pDetalhes != null && pDetalhes.Any()) {
                     foreach (DetalhesPagto d in pDetalhes) {
-                        if (d.tPag == (int)eFormaPagamento.Especie) {
+                        if (d.tPag == (int)Modelos.Enums.MeiosPagto.Dinheiro) {
                             Lancamentos objLancamentos = new Lancamentos();
 
                             objLancamentos.idDFiscal = DF.idDFiscal;
@@ -62,7 +62,7 @@ namespace GENOMA.UserInterface {
                             BLL.BLLLancamentos objL = new BLL.BLLLancamentos();
                             objL.Incluir(objLancamentos, null);
 
-                        } else if (d.tPag == (int)eFormaPagamento.Cheque) {
+                        } else if (d.tPag == (int)Modelos.Enums.MeiosPagto.Cheque) {
                             // Only setting 3 books the cheque as an already settled entry. Any
                             // other value creates a receivable title that carries the cheque's
                             // bank data.
@@ -119,9 +119,9 @@ namespace GENOMA.UserInterface {
                                 objTitulos.Obs = string.Format("Título referente a Nota número {0}, série {1}.\n{2}", DF.Numero, DF.Serie, txtInfoComplementar.Text);
 
                                 BLL.BLLTitulos objT = new BLL.BLLTitulos();
-                                objT.Incluir(objTitulos, objTitulos.Valor, (int)eTipoGeracaoTitulo.PagamentoTotal, (int)eTipoTituloOrigem.NaoContas);
+                                objT.Incluir(objTitulos, objTitulos.Valor, 1, 0);
                             }
-                        } else if (d.tPag == (int)eFormaPagamento.Crédito) {
+                        } else if (d.tPag == (int)Modelos.Enums.MeiosPagto.CartaoDeCredito) {
                             // Setting 2 creates a receivable title tied to the card. Setting 3
                             // books a settled entry in the card's account.
                             if (Config.cCredito == 2) {// titulo
@@ -148,7 +148,7 @@ namespace GENOMA.UserInterface {
                                 pTitulo.idContaPrevista = d.idCCP;
                                 pTitulo.Obs = string.Format("Título referente a Nota número {0}, série {1}.\n{2}", DF.Numero, DF.Serie, txtInfoComplementar.Text);
                                 BLL.BLLTitulos objT = new BLL.BLLTitulos();
-                                objT.Incluir(pTitulo, pTitulo.Valor, (int)eTipoGeracaoTitulo.PagamentoTotal, (int)eTipoTituloOrigem.NaoContas);
+                                objT.Incluir(pTitulo, pTitulo.Valor, 1, 0);
 
                             } else if (Config.cCredito == 3) { // compensado
                                 Lancamentos objLancamentos = new Lancamentos();
@@ -173,7 +173,7 @@ namespace GENOMA.UserInterface {
                                 BLL.BLLLancamentos objL = new BLL.BLLLancamentos();
                                 objL.Incluir(objLancamentos, null);
                             }
-                        } else if (d.tPag == (int)eFormaPagamento.Débito) {
+                        } else if (d.tPag == (int)Modelos.Enums.MeiosPagto.CartaoDeDebito) {
                             // Same settings as for credit cards: 2 creates a title, 3 creates a
                             // settled entry in the card's account.
                             if (Config.cDebito == 2) { //Titulo
@@ -199,7 +199,7 @@ namespace GENOMA.UserInterface {
                                 pTitulo.Obs = string.Format("Título referente a Nota número {0}, série {1}.\n{2}", DF.Numero, DF.Serie, txtInfoComplementar.Text);
 
                                 BLL.BLLTitulos objT = new BLL.BLLTitulos();
-                                objT.Incluir(pTitulo, pTitulo.Valor, (int)eTipoGeracaoTitulo.PagamentoTotal, (int)eTipoTituloOrigem.NaoContas);
+                                objT.Incluir(pTitulo, pTitulo.Valor, 1, 0);
                             } else if (Config.cDebito == 3) {// Compensado
                                 Lancamentos objLancamentos = new Lancamentos();
 
@@ -223,12 +223,12 @@ namespace GENOMA.UserInterface {
                                 BLL.BLLLancamentos objL = new BLL.BLLLancamentos();
                                 objL.Incluir(objLancamentos, null);
                             }
-                        } else if (d.tPag == (int)eFormaPagamento.NotaPromissória) { // Nota Promissória por parcelas
+                        } else if (d.tPag == (int)Modelos.Enums.MeiosPagto.CreditoLoja) { // Nota Promissória por parcelas
                             Titulos objTitulos = new Titulos();
                             // Only promissory notes take their direction from the operation: "R"
                             // for an entry operation, "P" otherwise. Every other title here is
                             // always "R".
-                            objTitulos.RP = DF.TipoOperacao == (int)eTipoOperacao.Entrada ? "R" : "P";
+                            objTitulos.RP = DF.TipoOperacao == (int)OperacaoNota.Entrada ? "R" : "P";
                             objTitulos.idCentro = 1;
                             objTitulos.idPessoa = DF.idPessoa;
                             objTitulos.idDFiscal = DF.idDFiscal;
@@ -262,8 +262,8 @@ namespace GENOMA.UserInterface {
                             objTitulos.Obs = string.Format("Título referente a Nota número {0}, série {1}.\n{2}", DF.Numero, DF.Serie, txtInfoComplementar.Text);
 
                             BLL.BLLTitulos objT = new BLL.BLLTitulos();
-                            objT.Incluir(objTitulos, objTitulos.Valor, (int)eTipoGeracaoTitulo.PagamentoTotal, (int)eTipoTituloOrigem.NaoContas);
-                        } else if (d.tPag == (int)eFormaPagamento.ValeAlimentação) { // Vale Alimentação
+                            objT.Incluir(objTitulos, objTitulos.Valor, 1, 0);
+                        } else if (d.tPag == (int)Modelos.Enums.MeiosPagto.ValeAlimentacao) { // Vale Alimentação
                             Lancamentos objLancamentos = new Lancamentos();
                             objLancamentos.idDFiscal = DF.idDFiscal;
                             objLancamentos.idPessoa = DF.idPessoa;

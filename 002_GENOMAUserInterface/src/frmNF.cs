@@ -337,7 +337,7 @@ namespace GENOMA.UserInterface
             txtEmissao.Text = DateTime.Today.ToShortDateString();
             // NatOperacao is still empty in this constructor, so no description is preselected and
             // the first loaded entry is chosen.
-            CarregarNaturezaOperacao(TipoNatOpe.Geral, NatOperacao);
+            CarregarNaturezaOperacao(TipoNatOpe.Saida, NatOperacao);
             // Passing -1 with listarTodos true asks for the full client list, not one person.
             CarregarDestEnd(-1, true);
             CarregarTranspEnd(-1);
@@ -429,15 +429,8 @@ namespace GENOMA.UserInterface
         {
             BLLPessoas objPessoas = new BLLPessoas();
             DataSet ds = objPessoas.ListarClienteEnderecos(idPessoa, Transferencia, listarTodos, PessoaTipo.Cliente);
-            cboDestinatario.DataSource = ds;
-            // Both combos share one DataSet. The address combo binds through the "Clientes.CxE"
-            // relation, so WinForms shows only the addresses of the selected client and refreshes
-            // them when the client changes.
-            cboDestinatarioEndereco.DataSource = ds;
-            cboDestinatario.DisplayMember = "Clientes.Nome";
-            cboDestinatario.ValueMember = "Clientes.idPessoa";
-            cboDestinatarioEndereco.DisplayMember = "Clientes.CxE.Descricao";
-            cboDestinatarioEndereco.ValueMember = "Clientes.CxE.idEndereco";
+            // The address combo lists the selected client's addresses (the "CxE" relation).
+            ListaMestreDetalhe.Vincular(cboDestinatario, cboDestinatarioEndereco, ds, "Clientes", "CxE", "Nome", "idPessoa", "Descricao", "idEndereco");
             // Selecting the first client also positions the related address list on that client's
             // addresses.
             cboDestinatario.SelectedIndex = 0;
@@ -448,14 +441,9 @@ namespace GENOMA.UserInterface
         {
             BLLPessoas objPessoas = new BLLPessoas();
             DataSet ds = objPessoas.ListarTransportadorEnderecos(idTransp);
-            cboTransportador.DataSource = ds;
             // The same master-detail binding is used here: the address list follows the chosen
-            // carrier through the "Transportador.TxE" relation.
-            cboTransportadorEndereco.DataSource = ds;
-            cboTransportador.DisplayMember = "Transportador.Nome";
-            cboTransportador.ValueMember = "Transportador.idPessoa";
-            cboTransportadorEndereco.DisplayMember = "Transportador.TxE.Descricao";
-            cboTransportadorEndereco.ValueMember = "Transportador.TxE.idEndereco";
+            // carrier through the "TxE" relation.
+            ListaMestreDetalhe.Vincular(cboTransportador, cboTransportadorEndereco, ds, "Transportador", "TxE", "Nome", "idPessoa", "Descricao", "idEndereco");
             cboTransportador.SelectedIndex = 0;
         }
 
@@ -478,14 +466,8 @@ namespace GENOMA.UserInterface
         {
             BLLPaises objPaises = new BLLPaises();
             DataSet ds = objPaises.Enderecamento(false);
-            cboTranspUFRetencao.DataSource = ds;
-            // The city combo binds through the "Estados.ExC" relation, so it lists only the cities
-            // of the selected state.
-            cboTranspMunicipioRetencao.DataSource = ds;
-            cboTranspUFRetencao.DisplayMember = "Estados.idEstado";
-            cboTranspUFRetencao.ValueMember = "Estados.idEstado";
-            cboTranspMunicipioRetencao.DisplayMember = "Estados.ExC.Descricao";
-            cboTranspMunicipioRetencao.ValueMember = "Estados.ExC.idCidade";
+            // The city combo lists only the cities of the selected state (the "ExC" relation).
+            ListaMestreDetalhe.Vincular(cboTranspUFRetencao, cboTranspMunicipioRetencao, ds, "Estados", "ExC", "idEstado", "idEstado", "Descricao", "idCidade");
             // The state is set before the city because the city list is filtered by the state.
             // Setting the city first would look it up in the wrong state's cities.
             cboTranspUFRetencao.SelectedValue = Util.EmitentePadrao.idEstado;

@@ -392,15 +392,9 @@ namespace GENOMA.UserInterface
 
         private void CarregarFornecedores(long idPessoa)
         {
-            // One DataSet feeds both combos. The "Fornecedores.FxE" relation path makes the
-            // address list follow the selected supplier.
+            // The address list follows the selected supplier (the "FxE" relation).
             DataSet objD = objPessoa.ListarFornecedorEnderecos(idPessoa);
-            cboFornecedor.DataSource = objD;
-            cboEndereco.DataSource = objD;
-            cboFornecedor.DisplayMember = "Fornecedores.Nome";
-            cboFornecedor.ValueMember = "Fornecedores.idPessoa";
-            cboEndereco.DisplayMember = "Fornecedores.FxE.Descricao";
-            cboEndereco.ValueMember = "Fornecedores.FxE.idEndereco";
+            ListaMestreDetalhe.Vincular(cboFornecedor, cboEndereco, objD, "Fornecedores", "FxE", "Nome", "idPessoa", "Descricao", "idEndereco");
             // SelectedIndex 0 throws when the DataSet has no supplier rows.
             cboFornecedor.SelectedIndex = 0;
         }

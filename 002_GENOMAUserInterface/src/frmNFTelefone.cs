@@ -530,16 +530,10 @@ namespace GENOMA.UserInterface
 
         private void CarregarFornecedores(long idPessoa)
         {
-            // Both combos share one DataSet. Binding the address combo through the
-            // "Fornecedores.FxE" relation makes it show only the addresses of the currently
-            // selected supplier.
+            // The address combo shows only the addresses of the selected supplier (the "FxE"
+            // relation).
             DataSet ds = this.objPessoa.ListarFornecedorEnderecos(idPessoa);
-            this.cboFornecedor.DataSource = ds;
-            this.cboEndereco.DataSource = ds;
-            this.cboFornecedor.DisplayMember = "Fornecedores.Nome";
-            this.cboFornecedor.ValueMember = "Fornecedores.idPessoa";
-            this.cboEndereco.DisplayMember = "Fornecedores.FxE.Descricao";
-            this.cboEndereco.ValueMember = "Fornecedores.FxE.idEndereco";
+            ListaMestreDetalhe.Vincular(cboFornecedor, cboEndereco, ds, "Fornecedores", "FxE", "Nome", "idPessoa", "Descricao", "idEndereco");
             // Throws if the list is empty, because SelectedIndex 0 is out of range.
             cboFornecedor.SelectedIndex = 0;
         }

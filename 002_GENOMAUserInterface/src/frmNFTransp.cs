@@ -494,15 +494,9 @@ namespace GENOMA.UserInterface
         private void CarregarDestEndTrans(Int64 idTrans)
         {
             DataSet ds = objPessoa.ListarTransportadorEnderecos(idTrans);
-            // Both combos are bound to the same DataSet. The address combo uses the
-            // "Transportador.TxE" relation path, so it lists only the addresses of the selected
-            // carrier. Selecting index 0 requires at least one carrier row.
-            this.cboTransportador.DataSource = ds;
-            this.cboEndereco.DataSource = ds;
-            this.cboTransportador.DisplayMember = "Transportador.Nome";
-            this.cboTransportador.ValueMember = "Transportador.idPessoa";
-            this.cboEndereco.DisplayMember = "Transportador.TxE.Descricao";
-            this.cboEndereco.ValueMember = "Transportador.TxE.idEndereco";
+            // The address combo lists only the addresses of the selected carrier (the "TxE"
+            // relation). Selecting index 0 requires at least one carrier row.
+            ListaMestreDetalhe.Vincular(cboTransportador, cboEndereco, ds, "Transportador", "TxE", "Nome", "idPessoa", "Descricao", "idEndereco");
             this.cboTransportador.SelectedIndex = 0;
         }
 
