@@ -452,18 +452,18 @@ namespace GENOMA.UserInterface
             {
                 Enderecos endereco = objPessoa.ExibirEndereco(Convert.ToInt64(this.cboTransportador.SelectedValue), Convert.ToInt32(this.cboEndereco.SelectedValue));
                 if (endereco != null)
-                    if (endereco.idUF == Config.EmitentePadrao.idEstado)
-                        this.cboCFOP.DataSource = objDF.ListaCFOPsTransporte(TipoCFOP.Entrada, DestinoCFOP.Normal);
+                    if (endereco.idUF == EmitentePadrao.idEstado)
+                        this.cboCFOP.DataSource = objDF.ListaCFOPsTransporte(TipoCFOP.Entrada, DestinoCFOP.Estadual);
                     else if (endereco.idUF == "EX")
                         this.cboCFOP.DataSource = objDF.ListaCFOPsTransporte(TipoCFOP.Entrada, DestinoCFOP.Exterior);
                     else
                         this.cboCFOP.DataSource = objDF.ListaCFOPsTransporte(TipoCFOP.Entrada, DestinoCFOP.Interestadual);
                 else
-                    this.cboCFOP.DataSource = objDF.ListaCFOPsTransporte(TipoCFOP.Entrada, DestinoCFOP.Normal);
+                    this.cboCFOP.DataSource = objDF.ListaCFOPsTransporte(TipoCFOP.Entrada, DestinoCFOP.Todos);
             }
             else
             {
-                this.cboCFOP.DataSource = objDF.ListaCFOPsTransporte(TipoCFOP.Entrada, DestinoCFOP.Normal);
+                this.cboCFOP.DataSource = objDF.ListaCFOPsTransporte(TipoCFOP.Entrada, DestinoCFOP.Todos);
             }
             this.cboCFOP.DisplayMember = "DescricaoDisplay";
             this.cboCFOP.ValueMember = "NumCFOP";
@@ -485,7 +485,7 @@ namespace GENOMA.UserInterface
         private void CarregarTabelaB()
         {
             BLLTabelaB objTB = new BLLTabelaB();
-            this.cboTabelaB.DataSource = objTB.Relatorio(Config.EmitentePadrao.Simples);
+            this.cboTabelaB.DataSource = objTB.Relatorio(EmitentePadrao.Simples);
             this.cboTabelaB.DisplayMember = "descricao1";
             this.cboTabelaB.ValueMember = "idtabelaB";
             this.cboTabelaB.SelectedIndex = 0;
@@ -508,7 +508,7 @@ namespace GENOMA.UserInterface
             this.cboResponsavel.ValueMember = "idPessoa";
             // The logged-in user is preferred as responsible. If that user is not in the list, the
             // first person is used.
-            this.cboResponsavel.SelectedValue = Config.UsuarioAtual.idPessoa;
+            this.cboResponsavel.SelectedValue = UsuarioAtual.idPessoa;
             if (this.cboResponsavel.SelectedIndex < 0) this.cboResponsavel.SelectedIndex = 0;
         }
 
