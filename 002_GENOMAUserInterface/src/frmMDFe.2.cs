@@ -343,7 +343,11 @@ namespace GENOMA.UserInterface
         private void ListarItens()
         {
             if (MF != null)
+            {
                 dgvNFes.DataSource = ObjMF.ListarItens(MF.idMDFe);
+                // Mono's grid raises no RowsAdded for bound rows, so the totals are summed here too.
+                CalcularItens();
+            }
         }
 
         private void CalcularItens()

@@ -108,7 +108,8 @@ namespace GENOMA.UserInterface
                 MF.CidadeCarreg = BLLCidades.Exibir(Convert.ToInt32(cboCidadeIni.SelectedValue));
                 MF.EstadoDescar = (cboUFFim.SelectedIndex > 0) ? BLLEstados.Exibir(cboUFFim.SelectedValue.ToString()) : null;
                 MF.Veiculo = (VeiculosMDFe)cboVeiculo.SelectedItem;
-                MF.Reboque = (VeiculosMDFe)cboReboque.SelectedItem;
+                // Index 0 is the "(Selecione)" entry (id -1): no trailer, as in frmMDFeDadosIniciais.
+                MF.Reboque = (cboReboque.SelectedIndex > 0) ? (VeiculosMDFe)cboReboque.SelectedItem : null;
                 MF.ValorCargaTotal = Convert.ToDecimal(lblTotalValor.Text);
                 MF.PesoBrutoTotal = Convert.ToDecimal(lblTotalPeso.Text);
                 MF.InfoAdicionais = txtInfoAdicional.Text;

@@ -103,7 +103,7 @@ namespace GENOMA.UserInterface
                 .Select(e => new EnumItem<Nullable<EnumsDFe.MDFe_TpCarga>>()
                 {
                     Valor = e,
-                    Descricao = e.GetDescription()
+                    Descricao = e.GetDisplayDescription()
                 })
             );
             cboTpCarga.DisplayMember = "Descricao";
@@ -121,7 +121,7 @@ namespace GENOMA.UserInterface
                 .Select(e => new EnumItem<Nullable<EnumsDFe.MDFe_RespSeg>>()
                 {
                     Valor = e,
-                    Descricao = e.GetDescription()
+                    Descricao = e.GetDisplayDescription()
                 })
             );
             cboRespSeg.DisplayMember = "Descricao";
@@ -141,7 +141,7 @@ namespace GENOMA.UserInterface
                 .Select(e => new EnumItem<Nullable<Modelos.TipoEmitenteMDFe>>()
                 {
                     Valor = e,
-                    Descricao = e.GetDescription()
+                    Descricao = e.GetDisplayDescription()
                 })
             );
             cboTipoEmitente.DisplayMember = "Descricao";
@@ -210,16 +210,14 @@ namespace GENOMA.UserInterface
             BLLPaises bll = new BLLPaises();
             var linha = bll.Enderecamento(false);
 
-            // Both combos share one data source, so they share one binding position: choosing a
-            // state moves the city combo to the same row and the reverse.
-            cboUFIni.DataSource = linha;
-            cboCidadeIni.DataSource = linha;
-            cboUFIni.DisplayMember = "Estados.idEstado";
-            cboUFIni.ValueMember = "Estados.idEstado";
-            cboCidadeIni.DisplayMember = "Estados.ExC.Descricao";
-            cboCidadeIni.ValueMember = "Estados.ExC.idCidade";
-            // The state is set before the city; the later city assignment moves the shared
-            // position again, so the default issuer's city decides the final row.
+            // The city list is the selected state's cities (the ExC relation), bound anew at each
+            // state, as Mono's list controls take no DataSet relation paths (see frmMDFeDadosIniciais).
+            cboUFIni.DisplayMember = cboUFIni.ValueMember = "idEstado";
+            cboCidadeIni.DisplayMember = "Descricao";
+            cboCidadeIni.ValueMember = "idCidade";
+            cboUFIni.SelectedValueChanged += (s, e) => cboCidadeIni.DataSource = (cboUFIni.SelectedItem as System.Data.DataRowView)?.CreateChildView("ExC");
+            cboUFIni.DataSource = linha.Tables["Estados"];
+            // The state is set before the city, so that the city list is already the state's.
             cboUFIni.SelectedValue = Modelos.Util.EmitentePadrao.idEstado;
             cboCidadeIni.SelectedValue = Modelos.Util.EmitentePadrao.idCidade;
         }
