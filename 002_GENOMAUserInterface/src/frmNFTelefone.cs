@@ -340,7 +340,7 @@ namespace GENOMA.UserInterface
             // A fresh financial-group control is created on each call and docked to fill the group
             // box. Later calls in this form (SelecionarGrupo) go through objCGF, so it must be
             // assigned before ExibirDados runs.
-            this.objCGF = new ControleGFinanceiro(TagGFinanceiro.idGFinanceiro, false, "D", false, false, CtrlGFinanceiroBuscar.TipoLancamento);
+            this.objCGF = new ControleGFinanceiro(TagGFinanceiro.idGFinanceiro, false, "D", false, false, 8);
             this.objCGF.Dock = DockStyle.Fill;
             this.gpGFinanceiro.Controls.Add(this.objCGF);
             this.objCGF.Show();
@@ -530,16 +530,10 @@ namespace GENOMA.UserInterface
 
         private void CarregarFornecedores(long idPessoa)
         {
-            // Both combos share one DataSet. Binding the address combo through the
-            // "Fornecedores.FxE" relation makes it show only the addresses of the currently
-            // selected supplier.
+            // The address combo shows only the addresses of the selected supplier (the "FxE"
+            // relation).
             DataSet ds = this.objPessoa.ListarFornecedorEnderecos(idPessoa);
-            this.cboFornecedor.DataSource = ds;
-            this.cboEndereco.DataSource = ds;
-            this.cboFornecedor.DisplayMember = "Fornecedores.Nome";
-            this.cboFornecedor.ValueMember = "Fornecedores.idPessoa";
-            this.cboEndereco.DisplayMember = "Fornecedores.FxE.Descricao";
-            this.cboEndereco.ValueMember = "Fornecedores.FxE.idEndereco";
+            ListaMestreDetalhe.Vincular(cboFornecedor, cboEndereco, ds, "Fornecedores", "FxE", "Nome", "idPessoa", "Descricao", "idEndereco");
             // Throws if the list is empty, because SelectedIndex 0 is out of range.
             cboFornecedor.SelectedIndex = 0;
         }
