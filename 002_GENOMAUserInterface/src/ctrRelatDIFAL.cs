@@ -282,7 +282,7 @@ namespace GENOMA.UserInterface
         {
             // Each button's Tag holds the name of the menu item it mirrors. An unknown Tag does
             // nothing.
-            string botao = ((zBotao)sender).Tag.ToString();
+            string botao = ((zFerramentas.zBotao)sender).Tag.ToString();
             switch (botao)
             {
                 case "mnuImprimir":

@@ -62,7 +62,7 @@ namespace GENOMA.UserInterface
 
             if (Config.UsaNFSe)
             {
-                if (Config.ApiNFSe == ApiNFSe.BRIVILIA)
+                if (Config.ApiNFSe == ApiNFSe.PlugNotas)
                     new frmNFSe().ShowDialog();
                 else if (Config.ApiNFSe == ApiNFSe.ACBr)
                     new frmNFSeACBrAPI().ShowDialog();
@@ -163,7 +163,7 @@ namespace GENOMA.UserInterface
                     {
                         // If Config.ApiNFSe matches none of the three providers, no form opens and
                         // the list is not reloaded.
-                        if (Config.ApiNFSe == ApiNFSe.BRIVILIA)
+                        if (Config.ApiNFSe == ApiNFSe.PlugNotas)
                         {
                             var frm = new frmNFSe(idDFiscal, ""); 
                             frm.ShowDialog();

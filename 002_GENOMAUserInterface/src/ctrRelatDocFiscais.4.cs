@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Data;
 using GENOMA.BLL;
 using GENOMA.Modelos;
+using GENOMA.Modelos.Dados;
 using System.IO;
 using System.Diagnostics;
 using static GENOMA.Modelos.Enums;
@@ -474,7 +475,7 @@ namespace GENOMA.UserInterface
                             // Only an authorized NFS-e, or one cancelled without homologation, has
                             // a PDF to fetch; any other status means no service invoice was issued
                             // for this document yet.
-                            if (df.StatusWrapper != StatusNotasFiscais.Autorizada && df.StatusWrapper != StatusNotasFiscais.CanceladoNaoHomologado)
+                            if (df.StatusWrapper != StatusNotasFiscais.Autorizada && df.StatusWrapper != StatusNotasFiscais.Cancelada)
                             {
                                 MessageBox.Show("O documento não possui uma nota fiscal vinculada", "NFS-e ainda não emitida...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 return;
@@ -555,7 +556,7 @@ namespace GENOMA.UserInterface
             Cursor = Cursors.WaitCursor;
             try
             {
-                PathDFe pastas = new PathDFe(Util.Config.GetDFeFileDirectories.Principal, DF.Emissao, Enums.TipoDFe.NFSe);
+                PathDFe pastas = new PathDFe(Util.Config.GetDFeFileDirectories.Principal, DF.Emissao, BeldeBex.Geral.Enumeradores.Enums.TipoDFe.NFSe);
                 // The name is the emission date plus the document id, e.g. an NFS-e issued
                 // 2024-03-05 with idDFiscal 812 becomes 20240305_812.pdf in that month's PDF
                 // folder.
@@ -566,7 +567,7 @@ namespace GENOMA.UserInterface
                 if(File.Exists(arquivoPDF) == false)
                 {
                     var ObjZpn = new PlugNFSe(Util.Config.GetDFeFileDirectories.Principal);
-                    await ObjZpn.ObterArquivo(DF.BriviliaPlug.Id, DF.idDFiscal.ToString(), DF.Emissao, Enums.TipoArquivo.PDF, arquivoPDF);
+                    await ObjZpn.ObterArquivo(DF.BriviliaPlug.Id, DF.idDFiscal.ToString(), DF.Emissao, BeldeBex.Geral.Enumeradores.Enums.TipoArquivo.PDF, arquivoPDF);
                 }
 
                 Process.Start(arquivoPDF);

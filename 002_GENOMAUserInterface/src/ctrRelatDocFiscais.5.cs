@@ -7,7 +7,6 @@ using System.Data;
 using System.Timers;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using zFerramentas;
 using Auxiliar;
 using GENOMA.UserGeral;
 using SolsaLor;
@@ -129,15 +128,15 @@ namespace GENOMA.UserInterface
                                 Emissao = DateTime.Now,
                                 DataSaida = DateTime.Today,
                                 HoraSaida = DateTime.Now.TimeOfDay,
-                                Homolog = EmitentePadrao.nfeConfig.tpAmb == (int)tpAmb.Homologacao,
+                                Homolog = EmitentePadrao.nfeConfig.tpAmb == (int)AmbienteNFe.Homologacao,
                                 idResponsavel = UsuarioAtual.idPessoa,
                                 Responsavel = UsuarioAtual.Nome,
-                                idDest = (short)(procNFe.NFe.infNFe.emit.enderEmit.UF.GetDisplayShortName() != EmitentePadrao.idEstado ? (int)DestinoNF.InterEstadual : (int)DestinoNF.Interna),
+                                idDest = (short)(procNFe.NFe.infNFe.emit.enderEmit.UF.GetDisplayShortName() != EmitentePadrao.idEstado ? (int)IdentificadorDestinoOp.Interestadual : (int)IdentificadorDestinoOp.Interno),
                                 codSuframa = string.Empty,
                                 Nome = procNFe.NFe.infNFe.emit.xNome,
                                 CPFCNPJ = Converter.toCPFCNPJ(procNFe.NFe.infNFe.emit.Item),
                                 IE = procNFe.NFe.infNFe.emit.IE,
-                                IndIEDest = (short)IndicadorIE.ContribuinteICMS,
+                                IndIEDest = (short)IndicadorIEDestinatario.Contribuinte,
                                 Email = "",
                                 Telefone = procNFe.NFe.infNFe.emit.enderEmit.fone,
                                 Pais = "BRASIL",
@@ -147,18 +146,18 @@ namespace GENOMA.UserInterface
                                 Cep = procNFe.NFe.infNFe.emit.enderEmit.CEP,
                                 Bairro = procNFe.NFe.infNFe.emit.enderEmit.xBairro,
                                 Cidade = procNFe.NFe.infNFe.emit.enderEmit.xMun,
-                                codCidade = new TypeCodigoMunicipio(Convert.ToInt32(procNFe.NFe.infNFe.emit.enderEmit.cMun)),
+                                codCidade = new TypeCodigoMunicipio { CodigoIBGE = Convert.ToInt32(procNFe.NFe.infNFe.emit.enderEmit.cMun) },
                                 UF = procNFe.NFe.infNFe.emit.enderEmit.UF.GetDisplayShortName(),
                                 Complemento = procNFe.NFe.infNFe.emit.enderEmit.xCpl,
-                                Modelo = ((int)Documento.NFe).ToString(),
+                                Modelo = Enums.ModeloNotaFiscal.Nfe.GetDisplayShortName(),
                                 Natureza = "DEVOLUÇÃO DE MERCADORIA",
-                                TipoEmissao = (short)TpEmis.teNormal,
-                                TipoOperacao = (short)TipoOperacao.Saida,
+                                TipoEmissao = (short)TipoEmissaoNFe.Normal,
+                                TipoOperacao = (short)OperacaoNota.Saida,
                                 FormaPagamento = 0,
                                 xMovimentaFinanceiro = true,//por enquanto essa configuração será aplicada em todas as notas...
-                                ModFrete = (short)ModalidadeDoFrete.SemFrete,
-                                Finalidade = (short)FinalidadeEmissao.feNFeDevolucao,
-                                Situacao = (short)SituacaoNFe.Digitacao,
+                                ModFrete = (short)ModalidadeFrete.SemFrete,
+                                Finalidade = (short)FinalidadeNFe.Devolucao,
+                                Situacao = 0,
                                 Status = "NF",//Representa que a nota esta sendo emitida...
                                 Especie = "VOLUME(S)",
                                 Marca = "VARIADA(S)",

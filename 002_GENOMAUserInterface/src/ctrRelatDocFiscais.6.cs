@@ -188,7 +188,7 @@ namespace GENOMA.UserInterface
                     {
                         // If the configured NFS-e API is none of these three, no editor opens and
                         // the list is not reloaded.
-                        if (Config.ApiNFSe == ApiNFSe.BriviliaNotas)
+                        if (Config.ApiNFSe == ApiNFSe.PlugNotas)
                         {
                             var f = new frmNFSe(idDFiscal);
                             f.ShowDialog();

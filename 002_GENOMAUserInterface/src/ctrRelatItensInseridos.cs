@@ -876,7 +876,7 @@ namespace GENOMA.UserInterface
                     if (idDFiscalItemSelecionado == item.idAtendimentoItem)
                         lvi.Font = new Font(lvVinculados.Font.FontFamily, lvVinculados.Font.Size, FontStyle.Bold);
 
-                    if (item.Tipo == (int)Modelos.TipoAtendimento.Ajuste)
+                    if (item.Tipo == (int)Modelos.Enums.TipoAtendimento.Ajuste)
                         lvi.ForeColor = Color.Blue;
 
                     // Set after the Ajuste color, so a cancelled item shows in red even when it is

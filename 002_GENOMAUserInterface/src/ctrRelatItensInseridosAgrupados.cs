@@ -185,7 +185,7 @@ namespace GENOMA.UserInterface
         private void CarregarCFOPsUtilizados()
         {
             var objDoc = new BLLDocumentosFiscais();
-            var dtCfops = objDoc.RelatCFOPUtilizados(TipoCFOP.ProdutosServicos);
+            var dtCfops = objDoc.RelatCFOPUtilizados(TipoCFOP.Entrada);
             // Items are rebuilt from the CFOPs actually used. The check handlers depend on the
             // "all" entry coming first.
             listCFOP.Items.Clear();

@@ -382,7 +382,7 @@ namespace GENOMA.UserInterface
         void CarregarCFOPsUtilizados()
         {
             BLLDocumentosFiscais obj = new BLLDocumentosFiscais();
-            DataTable dt = obj.RelatCFOPUtilizados(TipoCFOP.Operacao);
+            DataTable dt = obj.RelatCFOPUtilizados(TipoCFOP.Saida);
 
             listCFOP.Items.Clear();
 

@@ -167,7 +167,7 @@ namespace GENOMA.UserInterface
         void CarregarCFOPsUtilizados()
         {
             BLLDocumentosFiscais objDocFiscal = new BLLDocumentosFiscais();
-            DataTable dt = objDocFiscal.RelatCFOPUtilizados(TipoCFOP.Completo);
+            DataTable dt = objDocFiscal.RelatCFOPUtilizados(TipoCFOP.Saida);
 
             listCFOP.Items.Clear();
 

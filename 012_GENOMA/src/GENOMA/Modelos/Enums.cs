@@ -576,7 +576,8 @@ namespace GENOMA.Modelos
             [Display(ShortName = "PD", Description = "Perdas")]
             Perdas = 1024,
             [Display(ShortName = "VC", Description = "Vale Compra")]
-            ValeCompras = 2048
+            ValeCompras = 2048,
+            Ajuste = 4096
         }
 
         [Flags]

@@ -946,10 +946,12 @@ namespace GENOMA.DAL
 
         public DataTable ListaItensEtiquetas(string codigos, string filtro, string ordem, short qtdDigDescricao, int idTabelaPreco)
         {
-            var ids = (codigos ?? string.Empty).Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(c => long.TryParse(c, out long v) ? v : -1).Where(v => v >= 0).ToList();
-            string where = ids.Any() ? $"cb.idAuxiliar IN ({string.Join(", ", ids)})" : "1 = 1";
-            return Consultar(SqlEtiquetas(qtdDigDescricao) + $"WHERE {where}{Filtro(filtro)} ORDER BY {OrdemEtiquetas(ordem)}",
-                P("@idEmitente", idEmitentePadrao), P("@idTabelaPreco", idTabelaPreco));
+            // Os relatórios mandam cada código como o idItem seguido do idCodBarras, entre aspas: '121','131'.
+            var ids = (codigos ?? string.Empty).Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(c => c.Trim('\'')).Where(c => c.Length > 0).ToList();
+            var ps = new List<SqlParameter> { P("@idEmitente", idEmitentePadrao), P("@idTabelaPreco", idTabelaPreco) };
+            ps.AddRange(ids.Select((c, n) => P("@cod" + n, c)));
+            string where = ids.Any() ? $"CAST(i.idItem AS varchar(20)) + CAST(cb.idCodBarras AS varchar(10)) IN ({string.Join(", ", ids.Select((c, n) => "@cod" + n))})" : "1 = 1";
+            return Consultar(SqlEtiquetas(qtdDigDescricao) + $"WHERE {where}{Filtro(filtro)} ORDER BY {OrdemEtiquetas(ordem)}", ps.ToArray());
         }
 
         public DataTable ListaItensEtiquetas(long idDFiscal, string ordem, short qtdDigDescricao, int idTabelaPreco)
