@@ -181,7 +181,9 @@ namespace GENOMA.UserInterface
 
             tsi.Checked = true;
 
-            Carregar();
+            // From the constructor the control has no handle yet to hand the rows back to; Load
+            // loads them.
+            if (IsHandleCreated) Carregar();
         }
 
         void ValidarOpcoes(bool ativar)

@@ -82,6 +82,10 @@ namespace GENOMA.UserInterface
         /// </summary>
         private void Carregar()
         {
+            // The constructors pick a type filter before the control has a handle to hand the rows
+            // back to; Load loads them.
+            if (!IsHandleCreated) return;
+
             sqlFiltro = string.Empty;
 
             foreach (string parte in new[] { sqlFiltroTipo, sqlFiltroGFinanceiro, sqlFiltroPeriodo, sqlFiltroAtivos, sqlFiltroCCC,
@@ -134,9 +138,7 @@ namespace GENOMA.UserInterface
             txtDataIni.Text = DataInicial?.ToString("d");
             txtDataFim.Text = DataFinal?.ToString("d");
 
-            // The boleto reminder has already loaded through FiltrarPorTipo.
-            if (!lembreteBoleto)
-                Carregar();
+            Carregar();
         }
 
         private void ClickBotoes(object sender, EventArgs e)

@@ -2491,7 +2491,7 @@ idTabelaA nvarchar(255),
 idTabelaB nvarchar(255),
 MOD_BC_ICMS smallint,
 P_RED_BC_ICMS decimal(18,4),
-ALIQT_ICMS decimal(18,4),
+ALIQT_ICMS decimal(18,4) DEFAULT 0,
 UsaPauta bit DEFAULT 0,
 ValPauta decimal(18,4),
 P_BC_OPE_PRO decimal(18,4),
@@ -4602,10 +4602,11 @@ CAST(18 AS decimal(18,4)) AliquotaDestino, CAST(0 AS decimal(18,4)) ValorUFOrige
 @bc * (18 - CASE WHEN @origem IN ('1', '2', '3', '8') THEN 4 WHEN @ufo IN ('MG', 'PR', 'RJ', 'RS', 'SC', 'SP') AND @ufd NOT IN ('MG', 'PR', 'RJ', 'RS', 'SC', 'SP') THEN 7 ELSE 12 END) / 100 ValorUFDestino)
 GO
 CREATE FUNCTION RelatDIFAL(@dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
-SELECT df.UF, dfi.pICMSInter Aliquota, SUM(dfi.vBCUFDest) BaseCalculo, SUM(dfi.vFCPUFDest) FCP, SUM(dfi.vICMSUFDest) ICMSUFDest, SUM(dfi.vICMSUFRemet) ICMSUFRemet
+SELECT df.idDFiscal, df.Numero, df.Serie, df.Emissao, df.idPessoa, df.Nome, df.Nome Destinatario, df.UF, dfi.pICMSInter Aliquota, SUM(dfi.vBCUFDest) BC,
+SUM(ISNULL(dfi.vICMSUFRemet, 0)) vOrigem, SUM(ISNULL(dfi.vICMSUFDest, 0)) vDestino, SUM(ISNULL(dfi.vICMSUFRemet, 0) + ISNULL(dfi.vICMSUFDest, 0)) DIFAL, SUM(ISNULL(dfi.vFCPUFDest, 0)) FCP
 FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal
-WHERE df.Status = 'AU' AND ISNULL(dfi.Cancelado, 0) = 0 AND CAST(df.Emissao AS date) BETWEEN @dataIni AND @dataFim AND ISNULL(dfi.vICMSUFDest, 0) + ISNULL(dfi.vFCPUFDest, 0) <> 0
-GROUP BY df.UF, dfi.pICMSInter)
+WHERE df.Status = 'AU' AND ISNULL(dfi.Cancelado, 0) = 0 AND (@dataIni IS NULL OR CAST(df.Emissao AS date) BETWEEN @dataIni AND @dataFim) AND ISNULL(dfi.vICMSUFDest, 0) + ISNULL(dfi.vFCPUFDest, 0) <> 0
+GROUP BY df.idDFiscal, df.Numero, df.Serie, df.Emissao, df.idPessoa, df.Nome, df.UF, dfi.pICMSInter)
 GO
 CREATE FUNCTION RelatDevolucoes(@dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
 SELECT * FROM ListaDevolucoes WHERE CAST(Abertura AS date) BETWEEN @dataIni AND @dataFim)

@@ -1,0 +1,167 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GENOMA.BLL;
+using GENOMA.DAL;
+using GENOMA.Modelos;
+using GENOMA.Tests.SqlServer;
+using Xunit;
+
+namespace GENOMA.Tests.UserInterface
+{
+    /// <summary>
+    /// The fiscal, stock and finance reports through the BLL calls their screens make, on the splash
+    /// state: an NF-e made from a sale to a consumer of another state (the issuer is in Rondônia) in the
+    /// fiscal documents list, the CFOP summary, the natures of operation and DIFAL (ctrRelatDocFiscais,
+    /// ctrRelatResumoCFOP, ctrRelatNatOperacao, ctrRelatDIFAL), its item in the items out and on a
+    /// label (ctrRelatItensRetiradosAgrupados, frmImprimirEtiqueta), a CFOP's settings (frmCFOP), the
+    /// receivables list and a title turned into a card receivable (ctrRelatTitulos,
+    /// frmTitulosConvertCartao, ctrRelatCartoes) and the Sintegra file (frmRelatSintegra).
+    /// </summary>
+    [Collection(nameof(BaseGenoma))]
+    public class RelatoriosFiscaisTests
+    {
+        readonly BaseGenoma b;
+        public RelatoriosFiscaisTests(BaseGenoma b) { this.b = b; }
+
+        static int vendas;
+
+        /// <summary>
+        /// Two sales of 3 and 1 pens at 2.00 to a consumer in São Paulo, billed together into an NF-e
+        /// as the sales list does; SEFAZ can't be reached here, so its authorisation is written as its
+        /// answer would leave it, with the total the NF-e screen works out.
+        /// </summary>
+        (DocumentosFiscais nota, Itens item) NFeDeVenda()
+        {
+            var dali = new DALItens();
+            Itens item = dali.Incluir(new Itens
+            {
+                Descricao = "CANETA AZUL", Tipo = 0, idTabelaA = "0", idTabelaB = "00", Preco = 2m, NCM = 96081000, CFOP_DE = 5102, CFOP_FE = 6102,
+                ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "78910000100" + (++vendas).ToString("00"), idMedida = "UN", Fator = 1, Venda = true } }
+            });
+            long cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "CONSUMIDOR SP", CPFCNPJ = "529.982.247-25", xCliente = true }).idPessoa;
+            b.Valor($"INSERT INTO Enderecos (idPessoa, idEndereco, Tipo, xCobranca, Logradouro, Numero, CEP, idCidade, Bairro, idUF, idPais, NomeCF) VALUES ({cliente}, 1, 'C', 1, 'RUA A', '10', '01001000', 20, 'CENTRO', 'SP', 3001, 'CONSUMIDOR SP')");
+            var atends = new List<Atendimentos>();
+            foreach (int qtd in new[] { 3, 1 })
+            {
+                // the sale as DocumentosFiscaisTests writes it
+                Atendimentos venda = new BLLAtendimentos().Incluir(0, 0, "VD", false, null);
+                b.Valor($"UPDATE Atendimentos SET idPessoa = {cliente}, idEndereco = 1, Total = {qtd * 2} WHERE idAtendimento = {venda.idAtendimento}; " +
+                        "INSERT INTO AtendimentosItens (idAtendimento, idAtendimentoItem, idItem, idCodBarras, Descricao, Quantidade, QtdAnterior, ValorUnitario, Tipo, Cancelado, DescontoTotal, AcrescimoTotal) " +
+                        $"VALUES ({venda.idAtendimento}, 1, {item.idItem}, 1, 'CANETA AZUL', {qtd}, 0, 2, 0, 0, 0, 0)");
+                venda.idPessoa = cliente;
+                venda.idEndereco = 1;
+                venda.Total = qtd * 2;
+                atends.Add(venda);
+            }
+            DocumentosFiscais nota = new BLLDocumentosFiscais().AtendimentoToDFiscal(atends, true, "55", TipoFechamentoItens.Todos);
+            b.Valor($"UPDATE DocumentosFiscais SET Status = 'AU', TotalNota = 8 WHERE idDFiscal = {nota.idDFiscal}");
+            return (nota, item);
+        }
+
+        /// <summary>
+        /// J45, J47, J48: the NF-e lists among the fiscal documents, its CFOP (interstate sale) and its
+        /// nature of operation add up its 8.00, and the DIFAL owed to São Paulo is 6% of it (18% there,
+        /// 12% from Rondônia).
+        /// </summary>
+        [Fact]
+        public void NFeDeVenda_NosRelatoriosFiscais()
+        {
+            DocumentosFiscais nota = NFeDeVenda().nota;
+            var bll = new BLLDocumentosFiscais();
+
+            DataRow doc = bll.Relatorio($"WHERE idDFiscal = {nota.idDFiscal}").Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "55", "CONSUMIDOR SP", "AU" }, new[] { doc["Modelo"], doc["Nome"], doc["Status"] });
+
+            DataRow cfop = bll.ResumoCFOP(TipoCFOP.Saida, DestinoCFOP.Interestadual, DateTime.Today, DateTime.Today, "WHERE CFOP = 6102").Rows.Cast<DataRow>().Single();
+            Assert.Equal(8m * vendas, Convert.ToDecimal(cfop["TotalFinal"]));
+
+            string periodo = $"WHERE idEmitente = @idEmitente AND cast(Emissao as date) between '{DateTime.Today:yyyyMMdd}' and '{DateTime.Today:yyyyMMdd}'";
+            DataRow natureza = bll.RelatNatOperacao(periodo).Rows.Cast<DataRow>().Single(r => r["Natureza"].ToString() == nota.Natureza);
+            Assert.Equal("SAÍDA", natureza["Operacao"]);
+            Assert.Contains(bll.RelatDocFiscaisMesmaNatOp(nota.Natureza, string.Empty), d => d.idDFiscal == nota.idDFiscal);
+
+            DataRow difal = bll.RelatDIFALResumido(DateTime.Today, DateTime.Today, $"WHERE idDFiscal = {nota.idDFiscal}").Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "SP", 8m, 12m, 0.48m }, new object[] { difal["UF"], Convert.ToDecimal(difal["BC"]), Convert.ToDecimal(difal["Aliquota"]), Convert.ToDecimal(difal["DIFAL"]) });
+            Assert.Equal("CONSUMIDOR SP", bll.RelatDIFAL($"WHERE idDFiscal = {nota.idDFiscal}").Rows.Cast<DataRow>().Single()["Nome"]);
+        }
+
+        /// <summary>
+        /// J70: the NF-e's item goes out of stock in the grouped list, and the label screen opened from
+        /// the items lists, given "idItem + idCodBarras" as the lists send it, finds that barcode.
+        /// </summary>
+        [Fact]
+        public void ItemDaNFe_NosItensRetiradosENaEtiqueta()
+        {
+            var (nota, item) = NFeDeVenda();
+
+            DataRow saida = new BLLDocumentosFiscais().RelatItensRetiradosAgrupados($"WHERE idDFiscal = {nota.idDFiscal}").Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { item.idItem, 4m }, new object[] { Convert.ToInt64(saida["idItem"]), Convert.ToDecimal(saida["QtdeComercial"]) });
+
+            DataRow etiqueta = new BLLItens().ListaItensEtiquetas($"'{item.idItem}1'", string.Empty, "Descricao", 0, 0).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "CANETA AZUL", item.ListaItensCodBarras[0].Codigo, 2m }, new object[] { etiqueta["Descricao"], etiqueta["CodBarras"], Convert.ToDecimal(etiqueta["Preco"]) });
+        }
+
+        /// <summary>J47: a CFOP set apart from stock and financial movement lists so.</summary>
+        [Fact]
+        public void CFOP_ConfiguradoNaTela_ListaComOsAjustes()
+        {
+            var bll = new BLLDocumentosFiscais();
+            CFOP cfop = bll.ExibirCFOP(5949);
+            cfop.xEstoque = false;
+            cfop.xFinanceiro = true;
+            bll.ConfigurarCFOP(cfop);
+
+            CFOPGridRow linha = bll.ListaCFOPs(" AND t.CFOP = 5949").Single();
+            Assert.Equal(new[] { false, true }, new[] { linha.xEstoque, linha.xFinanceiro });
+        }
+
+        /// <summary>
+        /// J52, J61: a receivable lists among the open receivables, not among the payables; turned into
+        /// a card receivable it lists under the card.
+        /// </summary>
+        [Fact]
+        public void TituloAReceber_NaListaENoCartao()
+        {
+            long cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "CLIENTE CARTAO", xCliente = true }).idPessoa;
+            long grupo = Convert.ToInt64(b.Valor("SELECT MIN(idGFinanceiro) FROM GFinanceiros WHERE Movimentacao = 'R' AND Analitico = 1"));
+            var bll = new BLLTitulos();
+            long id = Convert.ToInt64(bll.Incluir(new Titulos
+            {
+                RP = "R", idPessoa = cliente, idEmitente = 1, idGFinanceiro = grupo, Documento = "CT-1", Historico = "CT-1 CLIENTE CARTAO",
+                Emissao = DateTime.Today, Vencimento = DateTime.Today.AddDays(10), Valor = 50m
+            }, 50m, 1, 6).Rows[0]["idTitulo"]);
+
+            // ctrRelatTitulos' "a baixar" filter, as its Carregar joins it
+            Assert.Contains(bll.Relatorio(" AND DataBaixa is null AND Inativo = 0", "R", null, null).Rows.Cast<DataRow>(), r => Convert.ToInt64(r["idTitulo"]) == id);
+            Assert.DoesNotContain(bll.Relatorio(" AND DataBaixa is null", "P", null, null).Rows.Cast<DataRow>(), r => Convert.ToInt64(r["idTitulo"]) == id);
+
+            b.Valor("INSERT INTO Cartoes (idCartao, Descricao, Operacao, Tarifa, Dias1Vencto, idGFinanceiro) VALUES (71, 'VISA CREDITO', 'C', 2, 30, " + grupo + ")");
+            Assert.True(bll.AlterarParcelasGrid(id, "AUT123", "VISA", DateTime.Today.AddDays(30), 71, grupo));
+            DataRow cartao = bll.RelatCartoes($"WHERE idTitulo = {id}", 71).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "VISA CREDITO", "AUT123" }, new[] { cartao["DescCartao"], cartao["NumControle"] });
+        }
+
+        /// <summary>J50: the month's Sintegra file opens with the issuer (record 10) and closes with the totals (record 90).</summary>
+        [Fact]
+        public void Sintegra_ArquivoDoPeriodo()
+        {
+            NFeDeVenda();
+            string pasta = Path.Combine(Path.GetTempPath(), "sintegra-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(pasta);
+            try
+            {
+                string arquivo = new BLLSintegra().GerarArquivo(3, 3, 1, DateTime.Today, DateTime.Today, pasta, new ListBox());
+
+                string[] linhas = File.ReadAllLines(arquivo);
+                Assert.StartsWith("10" + "11222333000181", linhas.First());
+                Assert.Contains(linhas, l => l.StartsWith("50"));
+                Assert.StartsWith("90", linhas.Last());
+            }
+            finally { Directory.Delete(pasta, true); }
+        }
+    }
+}
