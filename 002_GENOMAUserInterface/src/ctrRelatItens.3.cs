@@ -706,7 +706,7 @@ namespace GENOMA.UserInterface
                 mnuTipoQtdMinima.Checked = true;
                 // The configuration decides whether the minimum is compared against the available
                 // quantity or the physical quantity; items of Tipo 9 are always left out.
-                if (Util.Config.EstoqueMinimoComparer == EstoqueMinimoComparer.itCalc)
+                if (Util.Config.EstoqueMinimoComparer == EstoqueMinimoComparer.Disponivel)
                     sqlFiltroQtdMinima = "ControlaQtdMinima = 1 and QtdDisponivel <= qtdMinima and Tipo != 9";
                 else
                     sqlFiltroQtdMinima = "ControlaQtdMinima = 1 and Quantidade <= qtdMinima and Tipo != 9";

@@ -4139,12 +4139,14 @@ GO
 CREATE VIEW ListaDocumentosFiscais AS
 SELECT df.idEmitente, df.idDFiscal, df.idPessoa, df.idEndereco, df.Emissao, df.DataEntrada, df.DataSaida, df.Cadastro, df.DataCancelamento, dfi.DataDisponivel, df.Tipo, df.NumSerie, df.COO, df.Homolog,
 df.Numero, df.Modelo, df.Serie, df.Natureza, df.Nome, df.CPFCNPJ, df.IE, df.Logradouro, df.Bairro, df.Cidade, df.UF, df.Telefone, df.TipoOperacao, df.Responsavel, df.InfoAdicionais, df.InfoContribuinte,
-df.TotalDesconto, df.Acrescimo TotalAcrescimo, df.TotalFrete, df.TotalSeguro, df.OutrasDespesas,
-dfi.CustoTotalProd, dfi.CustoMedioTotalProd, df.TotalProdutos, dfi.DescProduto, dfi.AcreProduto, df.TotalProdutos - ISNULL(dfi.DescProduto, 0) + ISNULL(dfi.AcreProduto, 0) TotalProdutoLiquido,
-df.TotalProdutos - ISNULL(dfi.CustoTotalProd, 0) LucroBrutoCustoProduto, df.TotalProdutos - ISNULL(dfi.CustoMedioTotalProd, 0) LucroBrutoCustoMedioProduto,
-dfi.CustoTotalServ, df.TotalServicos, dfi.DescServico, dfi.AcreServico, df.TotalServicos - ISNULL(dfi.DescServico, 0) + ISNULL(dfi.AcreServico, 0) TotalServicoLiquido,
-df.TotalServicos - ISNULL(dfi.CustoTotalServ, 0) LucroBrutoCustoServico, df.Desconto, df.Acrescimo, df.TotalISS, df.BaseCalculoICMS, df.TotalICMS, df.TotalICMSST, df.TotalIPI, df.TotalNota,
-df.PIX, df.Dinheiro, df.Cheque, df.Cartao, df.Carteira, df.Status, df.idAtendimento Ref, df.ChaveNfe ChaveDFiscal, df.TipoEmissao, df.ProtAutorizacao, n.Protocolo ProtInutil
+ISNULL(df.TotalDesconto, 0) TotalDesconto, df.Acrescimo TotalAcrescimo, df.TotalFrete, df.TotalSeguro, df.OutrasDespesas,
+ISNULL(dfi.CustoTotalProd, 0) CustoTotalProd, ISNULL(dfi.CustoMedioTotalProd, 0) CustoMedioTotalProd, ISNULL(df.TotalProdutos, 0) TotalProdutos, ISNULL(dfi.DescProduto, 0) DescProduto, ISNULL(dfi.AcreProduto, 0) AcreProduto,
+ISNULL(df.TotalProdutos, 0) - ISNULL(dfi.DescProduto, 0) + ISNULL(dfi.AcreProduto, 0) TotalProdutoLiquido,
+ISNULL(df.TotalProdutos, 0) - ISNULL(dfi.CustoTotalProd, 0) LucroBrutoCustoProduto, ISNULL(df.TotalProdutos, 0) - ISNULL(dfi.CustoMedioTotalProd, 0) LucroBrutoCustoMedioProduto,
+ISNULL(dfi.CustoTotalServ, 0) CustoTotalServ, ISNULL(df.TotalServicos, 0) TotalServicos, ISNULL(dfi.DescServico, 0) DescServico, ISNULL(dfi.AcreServico, 0) AcreServico,
+ISNULL(df.TotalServicos, 0) - ISNULL(dfi.DescServico, 0) + ISNULL(dfi.AcreServico, 0) TotalServicoLiquido,
+ISNULL(df.TotalServicos, 0) - ISNULL(dfi.CustoTotalServ, 0) LucroBrutoCustoServico, df.Desconto, df.Acrescimo, df.TotalISS, df.BaseCalculoICMS, df.TotalICMS, df.TotalICMSST, df.TotalIPI, df.TotalNota,
+ISNULL(df.PIX, 0) PIX, ISNULL(df.Dinheiro, 0) Dinheiro, ISNULL(df.Cheque, 0) Cheque, ISNULL(df.Cartao, 0) Cartao, ISNULL(df.Carteira, 0) Carteira, df.Status, df.idAtendimento Ref, df.ChaveNfe ChaveDFiscal, df.TipoEmissao, df.ProtAutorizacao, n.Protocolo ProtInutil
 FROM DocumentosFiscais df
 LEFT JOIN (SELECT idDFiscal, MAX(DataDisponivel) DataDisponivel, SUM(CASE WHEN Tipo = 'S' THEN 0 ELSE Custo * QtdeComercial END) CustoTotalProd, SUM(CASE WHEN Tipo = 'S' THEN 0 ELSE CustoMedio * QtdeComercial END) CustoMedioTotalProd,
  SUM(CASE WHEN Tipo = 'S' THEN 0 ELSE DescontoTotal END) DescProduto, SUM(CASE WHEN Tipo = 'S' THEN 0 ELSE AcrescimoTotal END) AcreProduto, SUM(CASE WHEN Tipo = 'S' THEN Custo * QtdeComercial ELSE 0 END) CustoTotalServ,

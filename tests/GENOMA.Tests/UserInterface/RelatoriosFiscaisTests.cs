@@ -49,7 +49,7 @@ namespace GENOMA.Tests.UserInterface
             {
                 // the sale as DocumentosFiscaisTests writes it
                 Atendimentos venda = new BLLAtendimentos().Incluir(0, 0, "VD", false, null);
-                b.Valor($"UPDATE Atendimentos SET idPessoa = {cliente}, idEndereco = 1, Total = {qtd * 2} WHERE idAtendimento = {venda.idAtendimento}; " +
+                b.Valor($"UPDATE Atendimentos SET idPessoa = {cliente}, idEndereco = 1, Total = {qtd * 2}, TotalP = {qtd * 2}, TotalS = 0 WHERE idAtendimento = {venda.idAtendimento}; " +
                         "INSERT INTO AtendimentosItens (idAtendimento, idAtendimentoItem, idItem, idCodBarras, Descricao, Quantidade, QtdAnterior, ValorUnitario, Tipo, Cancelado, DescontoTotal, AcrescimoTotal) " +
                         $"VALUES ({venda.idAtendimento}, 1, {item.idItem}, 1, 'CANETA AZUL', {qtd}, 0, 2, 0, 0, 0, 0)");
                 venda.idPessoa = cliente;
@@ -75,6 +75,8 @@ namespace GENOMA.Tests.UserInterface
 
             DataRow doc = bll.Relatorio($"WHERE idDFiscal = {nota.idDFiscal}").Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "55", "CONSUMIDOR SP", "AU" }, new[] { doc["Modelo"], doc["Nome"], doc["Status"] });
+            // the list's totals add these up: a document paid by no means and with no service reads 0
+            Assert.Equal(new[] { 0m, 0m, 0m }, new[] { doc["PIX"], doc["Dinheiro"], doc["CustoTotalServ"] }.Select(Convert.ToDecimal));
 
             DataRow cfop = bll.ResumoCFOP(TipoCFOP.Saida, DestinoCFOP.Interestadual, DateTime.Today, DateTime.Today, "WHERE CFOP = 6102").Rows.Cast<DataRow>().Single();
             Assert.Equal(8m * vendas, Convert.ToDecimal(cfop["TotalFinal"]));
@@ -90,8 +92,10 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J70: the NF-e's item goes out of stock in the grouped list, and the label screen opened from
-        /// the items lists, given "idItem + idCodBarras" as the lists send it, finds that barcode.
+        /// J70: the NF-e's item goes out of stock in the grouped list; a stand-alone entry of 5 (the
+        /// stock movement of the items list) shows in the item's movement after the balance before
+        /// the period; and the label screen opened from the items lists, given "idItem + idCodBarras"
+        /// as the lists send it, finds that barcode.
         /// </summary>
         [Fact]
         public void ItemDaNFe_NosItensRetiradosENaEtiqueta()
@@ -100,6 +104,11 @@ namespace GENOMA.Tests.UserInterface
 
             DataRow saida = new BLLDocumentosFiscais().RelatItensRetiradosAgrupados($"WHERE idDFiscal = {nota.idDFiscal}").Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { item.idItem, 4m }, new object[] { Convert.ToInt64(saida["idItem"]), Convert.ToDecimal(saida["QtdeComercial"]) });
+
+            new BLLItensQtdManual().IncluirAvulso(new ItensQtdManual { idEmitente = Util.EmitentePadrao.idEmitente, idItem = item.idItem, Nome = "SUPORTE GENOMA", Quantidade = 5m, xManual = true });
+            DataRow[] mov = new BLLItens().RelatMovimentacao(item.idItem, DateTime.Today, DateTime.Today).Rows.Cast<DataRow>().ToArray();
+            Assert.Equal(new[] { "SALDO ANTERIOR", "AJUSTE" }, mov.Select(r => r["Tipo"].ToString()));
+            Assert.Equal(new[] { 0m, 5m }, mov.Select(r => Convert.ToDecimal(r["Saldo"])));
 
             DataRow etiqueta = new BLLItens().ListaItensEtiquetas($"'{item.idItem}1'", string.Empty, "Descricao", 0, 0).Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "CANETA AZUL", item.ListaItensCodBarras[0].Codigo, 2m }, new object[] { etiqueta["Descricao"], etiqueta["CodBarras"], Convert.ToDecimal(etiqueta["Preco"]) });

@@ -823,18 +823,51 @@ namespace GENOMA.DAL
                          $"FROM Itens i LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente WHERE i.Tipo NOT IN (9){Filtro(filtro)} ORDER BY i.Descricao",
                 P("@ini", dataInicial.Date), P("@fim", dataFinal.Date.AddDays(1).AddSeconds(-1)), P("@idEmitente", idEmitentePadrao));
 
+        /// <summary>
+        /// Movimentação do item no período como as telas a leem (Data, Tipo, Entrada, Saida, Saldo,
+        /// Origem, Numero, Modelo, Serie, Chave): a primeira linha é o saldo anterior, o estoque atual
+        /// menos o que se moveu do início do período até hoje; as vendas faturadas saem (a devolução
+        /// entra), as notas de fornecedor entram e as quantidades manuais entram ou saem pelo sinal.
+        /// </summary>
         public DataTable RelatMovimentacao(long idItem, DateTime dataInicial, DateTime dataFinal)
-            => Consultar("SELECT a.DataFatura AS Data, 'S' AS Movimento, a.idAtendimento AS Documento, p.Nome, ai.Quantidade * COALESCE(cb.Fator, 1) AS Quantidade " +
-                         "FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras " +
-                         "WHERE ai.idItem = @idItem AND a.DataFatura BETWEEN @ini AND @fim AND a.DataCancelamento IS NULL " +
-                         "UNION ALL " +
-                         "SELECT df.Emissao, 'E', df.idDFiscal, df.Nome, dfi.QtdeComercial * COALESCE(cb.Fator, 1) " +
-                         "FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal LEFT JOIN ItensCodBarras cb ON cb.idItem = dfi.idItem AND cb.idCodBarras = dfi.idCodBarras " +
-                         "WHERE dfi.idItem = @idItem AND df.Tipo = 'E' AND df.Emissao BETWEEN @ini AND @fim AND df.DataCancelamento IS NULL " +
-                         "UNION ALL " +
-                         "SELECT q.Cadastro, 'A', q.idQtdManual, q.Nome, q.Quantidade FROM ItensQtdManual q WHERE q.idItem = @idItem AND q.Cadastro BETWEEN @ini AND @fim " +
-                         "ORDER BY 1",
-                P("@idItem", idItem), P("@ini", dataInicial.Date), P("@fim", dataFinal.Date.AddDays(1).AddSeconds(-1)));
+        {
+            DataTable mov = Consultar(
+                "SELECT a.DataFatura AS Data, CASE a.Tipo WHEN 'DV' THEN 'DEVOLUÇÃO' ELSE 'VENDA' END AS Tipo, " +
+                "  CASE a.Tipo WHEN 'DV' THEN ai.Quantidade * COALESCE(cb.Fator, 1) ELSE 0 END AS Entrada, CASE a.Tipo WHEN 'DV' THEN 0 ELSE ai.Quantidade * COALESCE(cb.Fator, 1) END AS Saida, " +
+                "  p.Nome AS Origem, a.idAtendimento AS Numero, '' AS Modelo, '' AS Serie, '' AS Chave " +
+                "FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras " +
+                "WHERE ai.idItem = @idItem AND a.idEmitente = @idEmitente AND a.DataFatura >= @ini AND a.DataCancelamento IS NULL AND COALESCE(ai.Cancelado, 0) = 0 " +
+                "UNION ALL " +
+                "SELECT COALESCE(df.DataEntrada, df.Emissao), 'ENTRADA', dfi.QtdeComercial * COALESCE(cb.Fator, 1), 0, df.Nome, df.Numero, df.Modelo, df.Serie, df.ChaveNfe " +
+                "FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal LEFT JOIN ItensCodBarras cb ON cb.idItem = dfi.idItem AND cb.idCodBarras = dfi.idCodBarras " +
+                "WHERE dfi.idItem = @idItem AND df.idEmitente = @idEmitente AND df.Tipo = 'F' AND COALESCE(df.DataEntrada, df.Emissao) >= @ini AND df.DataCancelamento IS NULL " +
+                "UNION ALL " +
+                "SELECT q.Cadastro, 'AJUSTE', CASE WHEN q.Quantidade > 0 THEN q.Quantidade ELSE 0 END, CASE WHEN q.Quantidade < 0 THEN -q.Quantidade ELSE 0 END, q.Nome, q.idQtdManual, '', '', '' " +
+                "FROM ItensQtdManual q WHERE q.idItem = @idItem AND q.idEmitente = @idEmitente AND q.Cadastro >= @ini " +
+                "ORDER BY 1",
+                P("@idItem", idItem), P("@idEmitente", idEmitentePadrao), P("@ini", dataInicial.Date));
+
+            decimal saldo = Convert.ToDecimal(Escalar("SELECT COALESCE(Quantidade, 0) FROM ItensEmitente WHERE idItem = @idItem AND idEmitente = @idEmitente",
+                P("@idItem", idItem), P("@idEmitente", idEmitentePadrao)) ?? 0m);
+            foreach (DataRow r in mov.Rows) saldo -= Convert.ToDecimal(r["Entrada"]) - Convert.ToDecimal(r["Saida"]);
+
+            var dt = new DataTable();
+            dt.Columns.Add("Data", typeof(DateTime));
+            dt.Columns.Add("Tipo");
+            foreach (string c in new[] { "Entrada", "Saida", "Saldo" }) dt.Columns.Add(c, typeof(decimal));
+            dt.Columns.Add("Origem");
+            dt.Columns.Add("Numero", typeof(long));
+            foreach (string c in new[] { "Modelo", "Serie", "Chave" }) dt.Columns.Add(c);
+            dt.Rows.Add(dataInicial.Date, "SALDO ANTERIOR", 0m, 0m, saldo, string.Empty, 0, string.Empty, string.Empty, string.Empty);
+            DateTime fim = dataFinal.Date.AddDays(1);
+            foreach (DataRow r in mov.Rows)
+            {
+                if (Convert.ToDateTime(r["Data"]) >= fim) break;
+                saldo += Convert.ToDecimal(r["Entrada"]) - Convert.ToDecimal(r["Saida"]);
+                dt.Rows.Add(r["Data"], r["Tipo"], r["Entrada"], r["Saida"], saldo, r["Origem"], r["Numero"], r["Modelo"], r["Serie"], r["Chave"]);
+            }
+            return dt;
+        }
 
         #endregion
 
