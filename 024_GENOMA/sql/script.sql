@@ -2501,7 +2501,7 @@ idTabelaA nvarchar(255),
 idTabelaB nvarchar(255),
 MOD_BC_ICMS smallint,
 P_RED_BC_ICMS decimal(18,4),
-ALIQT_ICMS decimal(18,4),
+ALIQT_ICMS decimal(18,4) DEFAULT 0,
 UsaPauta bit DEFAULT 0,
 ValPauta decimal(18,4),
 P_BC_OPE_PRO decimal(18,4),
@@ -4149,12 +4149,14 @@ GO
 CREATE VIEW ListaDocumentosFiscais AS
 SELECT df.idEmitente, df.idDFiscal, df.idPessoa, df.idEndereco, df.Emissao, df.DataEntrada, df.DataSaida, df.Cadastro, df.DataCancelamento, dfi.DataDisponivel, df.Tipo, df.NumSerie, df.COO, df.Homolog,
 df.Numero, df.Modelo, df.Serie, df.Natureza, df.Nome, df.CPFCNPJ, df.IE, df.Logradouro, df.Bairro, df.Cidade, df.UF, df.Telefone, df.TipoOperacao, df.Responsavel, df.InfoAdicionais, df.InfoContribuinte,
-df.TotalDesconto, df.Acrescimo TotalAcrescimo, df.TotalFrete, df.TotalSeguro, df.OutrasDespesas,
-dfi.CustoTotalProd, dfi.CustoMedioTotalProd, df.TotalProdutos, dfi.DescProduto, dfi.AcreProduto, df.TotalProdutos - ISNULL(dfi.DescProduto, 0) + ISNULL(dfi.AcreProduto, 0) TotalProdutoLiquido,
-df.TotalProdutos - ISNULL(dfi.CustoTotalProd, 0) LucroBrutoCustoProduto, df.TotalProdutos - ISNULL(dfi.CustoMedioTotalProd, 0) LucroBrutoCustoMedioProduto,
-dfi.CustoTotalServ, df.TotalServicos, dfi.DescServico, dfi.AcreServico, df.TotalServicos - ISNULL(dfi.DescServico, 0) + ISNULL(dfi.AcreServico, 0) TotalServicoLiquido,
-df.TotalServicos - ISNULL(dfi.CustoTotalServ, 0) LucroBrutoCustoServico, df.Desconto, df.Acrescimo, df.TotalISS, df.BaseCalculoICMS, df.TotalICMS, df.TotalICMSST, df.TotalIPI, df.TotalNota,
-df.PIX, df.Dinheiro, df.Cheque, df.Cartao, df.Carteira, df.Status, df.idAtendimento Ref, df.ChaveNfe ChaveDFiscal, df.TipoEmissao, df.ProtAutorizacao, n.Protocolo ProtInutil
+ISNULL(df.TotalDesconto, 0) TotalDesconto, df.Acrescimo TotalAcrescimo, df.TotalFrete, df.TotalSeguro, df.OutrasDespesas,
+ISNULL(dfi.CustoTotalProd, 0) CustoTotalProd, ISNULL(dfi.CustoMedioTotalProd, 0) CustoMedioTotalProd, ISNULL(df.TotalProdutos, 0) TotalProdutos, ISNULL(dfi.DescProduto, 0) DescProduto, ISNULL(dfi.AcreProduto, 0) AcreProduto,
+ISNULL(df.TotalProdutos, 0) - ISNULL(dfi.DescProduto, 0) + ISNULL(dfi.AcreProduto, 0) TotalProdutoLiquido,
+ISNULL(df.TotalProdutos, 0) - ISNULL(dfi.CustoTotalProd, 0) LucroBrutoCustoProduto, ISNULL(df.TotalProdutos, 0) - ISNULL(dfi.CustoMedioTotalProd, 0) LucroBrutoCustoMedioProduto,
+ISNULL(dfi.CustoTotalServ, 0) CustoTotalServ, ISNULL(df.TotalServicos, 0) TotalServicos, ISNULL(dfi.DescServico, 0) DescServico, ISNULL(dfi.AcreServico, 0) AcreServico,
+ISNULL(df.TotalServicos, 0) - ISNULL(dfi.DescServico, 0) + ISNULL(dfi.AcreServico, 0) TotalServicoLiquido,
+ISNULL(df.TotalServicos, 0) - ISNULL(dfi.CustoTotalServ, 0) LucroBrutoCustoServico, df.Desconto, df.Acrescimo, df.TotalISS, df.BaseCalculoICMS, df.TotalICMS, df.TotalICMSST, df.TotalIPI, df.TotalNota,
+ISNULL(df.PIX, 0) PIX, ISNULL(df.Dinheiro, 0) Dinheiro, ISNULL(df.Cheque, 0) Cheque, ISNULL(df.Cartao, 0) Cartao, ISNULL(df.Carteira, 0) Carteira, df.Status, df.idAtendimento Ref, df.ChaveNfe ChaveDFiscal, df.TipoEmissao, df.ProtAutorizacao, n.Protocolo ProtInutil
 FROM DocumentosFiscais df
 LEFT JOIN (SELECT idDFiscal, MAX(DataDisponivel) DataDisponivel, SUM(CASE WHEN Tipo = 'S' THEN 0 ELSE Custo * QtdeComercial END) CustoTotalProd, SUM(CASE WHEN Tipo = 'S' THEN 0 ELSE CustoMedio * QtdeComercial END) CustoMedioTotalProd,
  SUM(CASE WHEN Tipo = 'S' THEN 0 ELSE DescontoTotal END) DescProduto, SUM(CASE WHEN Tipo = 'S' THEN 0 ELSE AcrescimoTotal END) AcreProduto, SUM(CASE WHEN Tipo = 'S' THEN Custo * QtdeComercial ELSE 0 END) CustoTotalServ,
@@ -4626,10 +4628,11 @@ CAST(18 AS decimal(18,4)) AliquotaDestino, CAST(0 AS decimal(18,4)) ValorUFOrige
 @bc * (18 - CASE WHEN @origem IN ('1', '2', '3', '8') THEN 4 WHEN @ufo IN ('MG', 'PR', 'RJ', 'RS', 'SC', 'SP') AND @ufd NOT IN ('MG', 'PR', 'RJ', 'RS', 'SC', 'SP') THEN 7 ELSE 12 END) / 100 ValorUFDestino)
 GO
 CREATE FUNCTION RelatDIFAL(@dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
-SELECT df.UF, dfi.pICMSInter Aliquota, SUM(dfi.vBCUFDest) BaseCalculo, SUM(dfi.vFCPUFDest) FCP, SUM(dfi.vICMSUFDest) ICMSUFDest, SUM(dfi.vICMSUFRemet) ICMSUFRemet
+SELECT df.idDFiscal, df.Numero, df.Serie, df.Emissao, df.idPessoa, df.Nome, df.Nome Destinatario, df.UF, dfi.pICMSInter Aliquota, SUM(dfi.vBCUFDest) BC,
+SUM(ISNULL(dfi.vICMSUFRemet, 0)) vOrigem, SUM(ISNULL(dfi.vICMSUFDest, 0)) vDestino, SUM(ISNULL(dfi.vICMSUFRemet, 0) + ISNULL(dfi.vICMSUFDest, 0)) DIFAL, SUM(ISNULL(dfi.vFCPUFDest, 0)) FCP
 FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal
-WHERE df.Status = 'AU' AND ISNULL(dfi.Cancelado, 0) = 0 AND CAST(df.Emissao AS date) BETWEEN @dataIni AND @dataFim AND ISNULL(dfi.vICMSUFDest, 0) + ISNULL(dfi.vFCPUFDest, 0) <> 0
-GROUP BY df.UF, dfi.pICMSInter)
+WHERE df.Status = 'AU' AND ISNULL(dfi.Cancelado, 0) = 0 AND (@dataIni IS NULL OR CAST(df.Emissao AS date) BETWEEN @dataIni AND @dataFim) AND ISNULL(dfi.vICMSUFDest, 0) + ISNULL(dfi.vFCPUFDest, 0) <> 0
+GROUP BY df.idDFiscal, df.Numero, df.Serie, df.Emissao, df.idPessoa, df.Nome, df.UF, dfi.pICMSInter)
 GO
 CREATE FUNCTION RelatDevolucoes(@dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
 SELECT * FROM ListaDevolucoes WHERE CAST(Abertura AS date) BETWEEN @dataIni AND @dataFim)
