@@ -35,7 +35,7 @@ namespace GENOMA.UserNFCe
 
         private void btAbrir_Click(object sender, EventArgs e)
         {
-            if (cboConta.SelectedValue == null)
+            if (Convert.ToInt64(cboConta.SelectedValue ?? 0) <= 0)
             {
                 MessageBox.Show("É necessário selecionar a conta do caixa.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;

@@ -23,7 +23,7 @@ namespace GENOMA.UserNFCe
 
         private void btOk_Click(object sender, EventArgs e)
         {
-            if (lstContas.SelectedValue == null) return;
+            if (Convert.ToInt64(lstContas.SelectedValue ?? 0) <= 0) return;
             IdConta = Convert.ToInt64(lstContas.SelectedValue);
             Cancelado = false;
             Close();

@@ -283,6 +283,8 @@ namespace GENOMA.UserNFCe
 
                 // Set before Close so that FormClosing keeps the payments.
                 this.Concluido = true;
+                // Mono ends no ShowDialog of a disabled window (the automatic finish disables it)
+                this.Enabled = true;
                 this.Close();
             }
             catch (Exception ex)

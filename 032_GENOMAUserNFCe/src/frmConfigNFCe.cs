@@ -41,7 +41,14 @@ namespace GENOMA.UserNFCe
                 chkUsaGETCARD.Checked = (rk.GetValue("UsaGETCARD")?.ToString() ?? "1") == "1";
             }
             else
+            {
+                // os valores que a configuração grava na primeira leitura (DALNFCeConfig.Exibir)
                 cboImpressao.SelectedIndex = 0;
+                txtPorta.Text = "COM1";
+                nudModeloBematech.Value = 7;
+                nudSerie.Value = 1;
+                chkUsaGETCARD.Checked = true;
+            }
 
             nfce = objNFCe.Exibir(Util.EmitentePadrao.idEmitente);
             if (nfce != null)
@@ -64,7 +71,7 @@ namespace GENOMA.UserNFCe
 
         private void btGravar_Click(object sender, EventArgs e)
         {
-            if (cboConta.SelectedValue == null)
+            if (Convert.ToInt64(cboConta.SelectedValue ?? 0) <= 0)
             {
                 MessageBox.Show("É necessário selecionar a conta do caixa deste terminal.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 cboConta.Focus();

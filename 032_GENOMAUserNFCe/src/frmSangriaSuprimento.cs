@@ -27,6 +27,7 @@ namespace GENOMA.UserNFCe
         private void btGravar_Click(object sender, EventArgs e)
         {
             bool sangria = rbSangria.Checked;
+            long idLancamento;
             try
             {
                 Caixas caixa = objCaixa.Exibir(idCaixa);
@@ -56,17 +57,25 @@ namespace GENOMA.UserNFCe
 
                 if (sangria) objCaixa.Sangria(l.Valor, idCaixa);
                 else objCaixa.Suprimento(l.Valor, idCaixa);
-
-                if (Config.MiniImpressora)
-                    objL.ImprimirMiniImpressora_SangriaSuprimento(objL.Exibir(l.idLancamento, false), Config.ModeloMiniImpressora);
-                else
-                    objCaixa.Imprimir(l.idLancamento, sangria ? TipoLancamento.Sangria : TipoLancamento.Suprimento);
-                Close();
+                idLancamento = l.idLancamento;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
+            try
+            {
+                if (Config.MiniImpressora)
+                    new BLLLancamentos().ImprimirMiniImpressora_SangriaSuprimento(new BLLLancamentos().Exibir(idLancamento, false), Config.ModeloMiniImpressora);
+                else
+                    objCaixa.Imprimir(idLancamento, sangria ? TipoLancamento.Sangria : TipoLancamento.Suprimento);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("O lançamento foi gravado, mas o comprovante não pôde ser impresso.\n\n" + ex.Message, "Impressão...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            Close();
         }
 
         private void btCancelar_Click(object sender, EventArgs e) => Close();

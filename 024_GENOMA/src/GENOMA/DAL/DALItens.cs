@@ -65,6 +65,19 @@ namespace GENOMA.DAL
             "CodEnquadIPI", "AliquotaIPI", "xImpTicket", "xVeiculo"
         };
 
+        /// <summary>
+        /// A tributação do cadastro que a NFC-e (DALDocumentosFiscais.MontarSQLInserirDocumentoFiscalItens) e o
+        /// Sintegra leem por emitente, em ItensEmitente: gravada junto com o item, em todos os emitentes.
+        /// </summary>
+        private static readonly string SqlTributacaoEmitente = "UPDATE ItensEmitente SET " + string.Join(", ", new[]
+        {
+            "CFOP_DE", "idTabelaA", "idTabelaB", "MOD_BC_ICMS", "ALIQT_ICMS", "P_RED_BC_ICMS", "P_BC_OPE_PRO", "MOTIVO_DESON_ICMS", "MOD_BC_ICMS_ST",
+            "P_RED_BC_ICMS_ST", "P_MARG_VAL_ADIC_ICMS_ST", "ALIQT_ICMS_ST", "COM_PART_ICMS_INTER_UF", "ICMSST_DEVID_UF", "UsaPauta", "ValPauta",
+            "SITTRIBPIS", "TipoCalculoPIS", "PAliquotaPIS", "VAliquotaPIS", "TipoCalculoPISST", "PAliquotaPISST", "VAliquotaPISST", "SITTRIBCOFINS",
+            "TipoCalculoCOFINS", "PAliquotaCOFINS", "TipoCalculoCOFINSST", "PAliquotaCOFINSST", "VAliquotaCOFINSST", "ALIQT_ISS", "SITTRIBIPI",
+            "ClasseEnquadIPI", "CodEnquadIPI", "AliquotaIPI"
+        }.Select(c => c + " = @" + c)) + " WHERE idItem = @idItem";
+
         private static List<SqlParameter> ParametrosItem(Itens item)
         {
             var lista = new List<SqlParameter>();
@@ -110,6 +123,7 @@ namespace GENOMA.DAL
                 sql.AppendLine("VALUES (@idItem, @Foto, GETDATE(), GETDATE(), @Quantidade, " + string.Join(", ", CamposItens.Select(c => "@" + c)) + ")");
                 sql.AppendLine("INSERT INTO ItensEmitente (idItem, idEmitente, Preco, Custo, CustoMedio, Quantidade, EstoqueInicial, Inativo, Comissao_a, Comissao_t, LocalItem, MargemLucro, MargemLucroRef, MargemLucroManter, DescontoMaximo, Atualizacao)");
                 sql.AppendLine("SELECT @idItem, e.idEmitente, @Preco, @Custo, @CustoMedio, (CASE WHEN e.idEmitente = @idEmitente THEN @Quantidade ELSE 0 END), (CASE WHEN e.idEmitente = @idEmitente THEN @Quantidade ELSE 0 END), @Inativo, @Comissao_a, @Comissao_t, @LocalItem, @MargemLucro, @MargemLucroRef, @MargemLucroManter, @DescontoMaximo, GETDATE() FROM Emitentes e");
+                sql.AppendLine(SqlTributacaoEmitente);
                 sql.AppendLine("SELECT @idItem");
 
                 SqlCommand cmd = new SqlCommand(sql.ToString(), cn, t);
@@ -147,6 +161,7 @@ namespace GENOMA.DAL
                 sql.AppendLine("UPDATE ItensEmitente SET Preco = @Preco, Custo = @Custo, CustoMedio = @CustoMedio, Inativo = @Inativo, Comissao_a = @Comissao_a, Comissao_t = @Comissao_t,");
                 sql.AppendLine("    LocalItem = @LocalItem, MargemLucro = @MargemLucro, MargemLucroRef = @MargemLucroRef, MargemLucroManter = @MargemLucroManter, DescontoMaximo = @DescontoMaximo, Atualizacao = GETDATE()");
                 sql.AppendLine("WHERE idItem = @idItem AND idEmitente = @idEmitentePadrao");
+                sql.AppendLine(SqlTributacaoEmitente);
 
                 SqlCommand cmd = new SqlCommand(sql.ToString(), cn, t);
                 cmd.Parameters.AddRange(ParametrosItem(item).ToArray());
