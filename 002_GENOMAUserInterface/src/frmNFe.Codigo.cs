@@ -496,6 +496,14 @@ namespace GENOMA.UserInterface
         private void ImportarAtendimentos()
         {
             if (!Permissao.Permitir("IMP_ATE_NOT_FIS_ELE", true)) return;
+            // As in IncluirItem, the note's responsible person comes first.
+            if (cboResponsavel.SelectedIndex <= 0)
+            {
+                MessageBox.Show("Informe o responsável pela NF-e.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                tabNotaFiscal.SelectedTabPage = tpPrincipal;
+                cboResponsavel.Focus();
+                return;
+            }
             var frm = new frmNFeImportAtend(txtNumNF.Valor32, "55", Convert.ToInt64(cboResponsavel.SelectedValue));
             frm.ShowDialog();
             if (frm.IdDFiscal <= 0) return;
@@ -507,10 +515,10 @@ namespace GENOMA.UserInterface
 
         private void frmNFe_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e) => PedirAjuda.Ajudar();
 
-        /// <summary>Fechar com a nota em edição pergunta antes, salvo quando quem abriu pediu o contrário.</summary>
+        /// <summary>Fechar uma nota já gravada e ainda em edição pergunta antes (como frmMDFe), salvo quando quem abriu pediu o contrário.</summary>
         private void frmNFe_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (fecharSemPerguntar || !mnuGravar.Enabled || enviandoNota) return;
+            if (fecharSemPerguntar || IdDF <= 0 || !mnuGravar.Enabled || enviandoNota) return;
             if (MessageBox.Show("As alterações desta NF-e ainda não foram gravadas.\n\nDeseja realmente sair?", "Atenção...", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
                 e.Cancel = true;
         }

@@ -84,6 +84,8 @@ public partial class Motor
     long _linhasUltimo;
     bool _fmtOnly;
     readonly HashSet<int> _identidadeNaLista = new();
+    // columns a UNION's first SELECT gives as a bare NULL, with the declared types of the next SELECT
+    readonly Dictionary<int, string> _declUniao = new();
     object _identidade;
     SqlErro _erroCatch;
     int _nivel;
@@ -595,6 +597,7 @@ public partial class Motor
         }
         _identidadeNaLista.Clear();
         _dicas.Clear();
+        _declUniao.Clear();
         if (c[0].Is("SELECT"))
         {
             int from = IndiceProf0(c, "FROM");
@@ -609,6 +612,21 @@ public partial class Motor
                         _identidadeNaLista.Add(k);
                     _dicas[k] = Dica(itens[k]);
                 }
+            // a bare NULL has no type: SQL Server takes that column's type from the UNION's other SELECT
+            int uniao = IndiceProf0(c, "UNION");
+            if (uniao > ini)
+            {
+                var primeiro = DividirVirgulas(c.GetRange(ini, (from > ini && from < uniao ? from : uniao) - ini));
+                int s = uniao + 1 < c.Count && c[uniao + 1].Is("ALL") ? uniao + 2 : uniao + 1;
+                var outro = c.Skip(s).ToList();
+                foreach (var kw in new[] { "UNION", "ORDER" }) { int f = IndiceProf0(outro, kw); if (f > 0) outro = outro.Take(f).ToList(); }
+                var nulos = Enumerable.Range(0, primeiro.Count).Where(k => primeiro[k].Count > 0 && primeiro[k][0].Is("NULL") && primeiro[k].Count <= 3).ToList();
+                if (nulos.Count > 0 && outro.Count > 0 && outro[0].Is("SELECT"))
+                {
+                    var decl = Funcoes.TiposDeclarados(Con, Traduzir(outro), primeiro.Count);
+                    foreach (int k in nulos) if (decl[k] != null) _declUniao[k] = decl[k];
+                }
+            }
         }
         string sql = Traduzir(c);
         var linhas = Consultar(sql, out var cols, tipar: true);
@@ -670,6 +688,7 @@ public partial class Motor
     List<Coluna> Tipar(string sql, SqliteDataReader r, List<object[]> linhas)
     {
         var decl = Funcoes.TiposDeclarados(Con, sql, r.FieldCount);
+        foreach (var (k, tipo) in _declUniao) if (k < decl.Length && decl[k] == null) decl[k] = tipo;
         var cols = new List<Coluna>();
         for (int i = 0; i < r.FieldCount; i++)
         {
