@@ -196,18 +196,20 @@ namespace GENOMA.UserInterface
             }
         }
         /// <summary>
-        /// cboUF and cboCidade are master and detail: cboUF lists the states and the city list
-        /// follows the state selected in cboUF (the "ExC" relation, in cboUF_SelectedValueChanged).
-        /// When exterior is true nothing is preselected here, and the caller picks state and city.
+        /// Both combos are bound to the same list, so the dotted member paths make cboUF and
+        /// cboCidade master and detail: the city list follows the state selected in cboUF. When
+        /// exterior is true nothing is preselected here, and the caller picks state and city.
         /// </summary>
         void carregarUFeCidade(bool exterior)
         {
             var paises = new BLL.BLLPaises().Enderecamento(exterior);
-            cboUF.DisplayMember = "idEstado";
-            cboUF.ValueMember = "idEstado";
-            cboCidade.DisplayMember = "Descricao";
-            cboCidade.ValueMember = "idCidade";
-            cboUF.DataSource = paises.Tables["Estados"];
+            cboUF.DataSource = paises;
+            cboCidade.DataSource = paises;
+
+            cboUF.DisplayMember = "Estados.idEstado";
+            cboUF.ValueMember = "Estados.idEstado";
+            cboCidade.DisplayMember = "Estados.ExC.Descricao";
+            cboCidade.ValueMember = "Estados.ExC.idCidade";
 
             if (!exterior)
             {
@@ -589,12 +591,10 @@ namespace GENOMA.UserInterface
 
         /// <summary>
         /// The display and value members of cboUF are both idEstado, so Text and SelectedValue hold
-        /// the same code. The city list is the selected state's cities.
+        /// the same code.
         /// </summary>
         private void cboUF_SelectedValueChanged(object sender, EventArgs e)
         {
-            if (cboUF.SelectedItem is System.Data.DataRowView uf)
-                cboCidade.DataSource = uf.CreateChildView("ExC");
             txtIERural.UF = cboUF.Text;
         }
 

@@ -621,29 +621,29 @@ SaldoInicial decimal(18,4),
 idContaOrigem bigint,
 Fechamento datetime,
 idPessoaF bigint,
-Dinheiro decimal(18,4),
-Cheque decimal(18,4),
-Cartao decimal(18,4),
-Carteira decimal(18,4),
-PIX decimal(18,4),
-ValeCompra decimal(18,4),
-BaixaCrediario nvarchar(255),
-bc_PIX nvarchar(255),
-bc_Dinheiro nvarchar(255),
-bc_Cheque nvarchar(255),
-bc_CCredito nvarchar(255),
-bc_CDebito nvarchar(255),
-InfoDinheiro decimal(18,4),
-InfoCheque decimal(18,4),
-InfoCartao decimal(18,4),
-InfoCarteira decimal(18,4),
-InfoPIX decimal(18,4),
-InfoValeCompra decimal(18,4),
-Sangria bit DEFAULT 0,
-Suprimento decimal(18,4),
+Dinheiro decimal(18,4) DEFAULT 0,
+Cheque decimal(18,4) DEFAULT 0,
+Cartao decimal(18,4) DEFAULT 0,
+Carteira decimal(18,4) DEFAULT 0,
+PIX decimal(18,4) DEFAULT 0,
+ValeCompra decimal(18,4) DEFAULT 0,
+BaixaCrediario decimal(18,4) DEFAULT 0,
+bc_PIX decimal(18,4) DEFAULT 0,
+bc_Dinheiro decimal(18,4) DEFAULT 0,
+bc_Cheque decimal(18,4) DEFAULT 0,
+bc_CCredito decimal(18,4) DEFAULT 0,
+bc_CDebito decimal(18,4) DEFAULT 0,
+InfoDinheiro decimal(18,4) DEFAULT 0,
+InfoCheque decimal(18,4) DEFAULT 0,
+InfoCartao decimal(18,4) DEFAULT 0,
+InfoCarteira decimal(18,4) DEFAULT 0,
+InfoPIX decimal(18,4) DEFAULT 0,
+InfoValeCompra decimal(18,4) DEFAULT 0,
+Sangria decimal(18,4) DEFAULT 0,
+Suprimento decimal(18,4) DEFAULT 0,
 idContaDestino bigint,
-TotalTransferido decimal(18,4),
-Abertura datetime)
+TotalTransferido decimal(18,4) DEFAULT 0,
+Abertura datetime DEFAULT GETDATE())
 GO
 CREATE TABLE CartaCobranca(
 idCartaCobranca int IDENTITY(1,1) PRIMARY KEY,
@@ -683,9 +683,18 @@ idGerenciadora int,
 Nome nvarchar(255))
 GO
 CREATE TABLE CatalogoJaltevia(
-TOTA1 nvarchar(255),
-TOTA2 nvarchar(255),
-IpCode nvarchar(255))
+IpCode nvarchar(255),
+Dimension nvarchar(255),
+Brand nvarchar(255),
+Pattern nvarchar(255),
+NETS1 decimal(18,4),
+Impostos decimal(18,4),
+TOTA1 decimal(18,4),
+ZZEQ decimal(18,4),
+NETS2 decimal(18,4),
+TAX decimal(18,4),
+TOTA2 decimal(18,4),
+IBRX decimal(18,4))
 GO
 CREATE TABLE CCe(
 idDFiscal bigint,
@@ -2992,7 +3001,7 @@ GO
 CREATE TABLE PedidosCompras(
 idEmitente int,
 idPedidoCompra bigint NOT NULL PRIMARY KEY,
-DataAbertura datetime,
+DataAbertura datetime DEFAULT GETDATE(),
 DataFechamento datetime,
 DataCancelamento datetime,
 DataEntrega datetime,
@@ -3257,11 +3266,11 @@ idPreVenda int NOT NULL PRIMARY KEY,
 idPessoa bigint,
 idEndereco int,
 idEmitente int,
-Numero nvarchar(255),
+Numero bigint,
 Fechamento datetime,
 Atualizacao datetime DEFAULT GETDATE(),
 idAtendimento bigint,
-Abertura datetime,
+Abertura datetime DEFAULT GETDATE(),
 idDFiscal bigint,
 idMesclado int)
 GO
@@ -3277,8 +3286,8 @@ idItem bigint,
 idCodBarras int,
 Descricao nvarchar(255),
 idAtendente bigint,
-percDesconto decimal(18,4),
-percAcrescimo decimal(18,4),
+percDesconto decimal(18,4) DEFAULT 0,
+percAcrescimo decimal(18,4) DEFAULT 0,
 PRIMARY KEY (idPreVenda, idPreVendaItem))
 GO
 CREATE TABLE PrevFinanc(
@@ -3356,7 +3365,7 @@ CONSTRAINT UK_Regiao UNIQUE (Descricao))
 GO
 CREATE TABLE Requisicao(
 idRequisicao bigint NOT NULL PRIMARY KEY,
-Abertura datetime,
+Abertura datetime DEFAULT GETDATE(),
 Cancelamento datetime,
 Fechamento datetime,
 idResponsavel bigint,
@@ -4316,7 +4325,8 @@ WHERE i.Tipo <> 'S' AND ISNULL(m.Qtd, 0) <> ISNULL(ie.Quantidade, 0))
 GO
 CREATE FUNCTION RelatContas() RETURNS TABLE AS RETURN (
 SELECT c.idEmitente, c.idConta, c.Descricao descricao, CASE c.Tipo WHEN 'X' THEN 'CAIXA' WHEN 'C' THEN 'CONTA CORRENTE' WHEN 'P' THEN N'POUPANÇA' ELSE 'OUTRO' END Tipo, b.Descricao Banco, c.Agencia, c.Conta, c.DataEncerramento,
-(SELECT COALESCE(SUM(l.Valor), 0) FROM Lancamentos l WHERE l.idConta = c.idConta AND ISNULL(l.xDel, 0) = 0) Saldo
+(SELECT COALESCE(SUM(l.Valor), 0) FROM Lancamentos l WHERE l.idConta = c.idConta AND ISNULL(l.xDel, 0) = 0) Saldo,
+(SELECT COALESCE(SUM(l.Valor), 0) FROM Lancamentos l WHERE l.idConta = c.idConta AND ISNULL(l.xDel, 0) = 0 AND l.DataCompensado IS NOT NULL) Compensado
 FROM Contas c LEFT JOIN Bancos b ON b.idBanco = c.idBanco)
 GO
 CREATE FUNCTION RelatAtendTecnicos() RETURNS TABLE AS RETURN (
