@@ -427,7 +427,7 @@ namespace GENOMA.UserInterface
                     // invoiced.
                     if (!GENOMA.Modelos.Util.Config.UsaNFSe)
                     {
-                        DF.StatusWrapper = GENOMA.Modelos.Enums.StatusNotasFiscais.Finalizada;
+                        DF.StatusWrapper = GENOMA.Modelos.Enums.StatusNotasFiscais.Autorizada;
                         objDF.AtualizarStatus(DF);
 
                         if (!DF.TemAtendimentoFaturado)

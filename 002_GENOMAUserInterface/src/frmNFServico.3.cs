@@ -334,7 +334,7 @@ namespace GENOMA.UserInterface
 						if (!frmSeCancelar.MotivoCancelamento.HasValue)
 							return;
 
-						DF.JustCancelamento = frmSeCancelar.MotivoCancelamento.GetDisplayDescription();
+						DF.JustCancelamento = GENOMA.Modelos.Base.Infraestructure.Extensions.EnumExtension.GetDisplayDescription(frmSeCancelar.MotivoCancelamento);
 
 						objNFSe?.CancelarNFSe(DF);
 					}
@@ -379,7 +379,7 @@ namespace GENOMA.UserInterface
 
 					// The status is changed and the linked financial entries are reversed before
 					// the record is deleted.
-					DF.StatusWrapper = StatusNotasFiscais.EnviandoRecibo;
+					DF.StatusWrapper = StatusNotasFiscais.NF;
 
 					objDF.AtualizarStatus(DF);
 					GerenciarFinanceiro(true);
@@ -629,7 +629,7 @@ namespace GENOMA.UserInterface
 			// Once authorized, the note is set up in the financial module and the send and print
 			// options are enabled; while a receipt is awaited, the form goes back to edit mode.
 			mnuCancelarNFe.Enabled = DF.StatusWrapper == StatusNotasFiscais.Autorizada;
-			lblWebservice.Visible = pbWebService.Visible = DF.StatusWrapper == StatusNotasFiscais.EnviandoRecibo;
+			lblWebservice.Visible = pbWebService.Visible = DF.StatusWrapper == StatusNotasFiscais.NF;
 
 			if (DF.StatusWrapper == StatusNotasFiscais.Autorizada)
 			{
@@ -647,7 +647,7 @@ namespace GENOMA.UserInterface
 				mnuGerarBoleto.Enabled = true;
 				mnuCancelarNFe.Enabled = true;
 			}
-			else if (DF.StatusWrapper == StatusNotasFiscais.EnviandoRecibo)
+			else if (DF.StatusWrapper == StatusNotasFiscais.NF)
 			{
 				Alterar(false);
 			}

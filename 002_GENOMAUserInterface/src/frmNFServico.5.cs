@@ -2,6 +2,7 @@ using GENOMA.BLL;
 using GENOMA.Modelos;
 using Auxiliar;
 using static GENOMA.Modelos.Enums;
+using static GENOMA.Modelos.Util;
 using GENOMA.UserGeral;
 using ImpressorasEtiqueta;
 using Newtonsoft.Json;
@@ -41,7 +42,7 @@ namespace GENOMA.UserInterface
                     {
                         // Cash is always booked straight into the default cash account, with every
                         // date set to the server's current time.
-                        if (itemP.tPag == (int)TipoPagamento.Dinheiro)
+                        if (itemP.tPag == (int)MeiosPagto.Dinheiro)
                         {
                             Lancamentos lct = new Lancamentos();
                             lct.idDFiscal = DF.idDFiscal;
@@ -63,12 +64,12 @@ namespace GENOMA.UserInterface
                             BLLLancamentos BLLLct = new BLLLancamentos();
                             BLLLct.Incluir(lct);
                         }
-                        else if (itemP.tPag == (int)TipoPagamento.Cheque)
+                        else if (itemP.tPag == (int)MeiosPagto.Cheque)
                         {
                             // With this cheque setting the cheque moves the cash account at once.
                             // Any other setting records it as an open receivable carrying the
                             // cheque's bank data.
-                            if (Config.Cheque == (int)TipoCheque.InformaMasNaoLanca) //Movimenta no caixa
+                            if (Config.Cheque == 3) //Movimenta no caixa
                             {
                                 Lancamentos lct = new Lancamentos();
                                 lct.idDFiscal = DF.idDFiscal;
@@ -122,14 +123,14 @@ namespace GENOMA.UserInterface
                                 BLLTitulos BLLtCheque = new BLLTitulos();
                                 // The title is created open, with its full value still
                                 // outstanding.
-                                BLLtCheque.Incluir(tCheque, tCheque.Valor, (int)TipoBaixa.EmAberto, 0);
+                                BLLtCheque.Incluir(tCheque, tCheque.Valor, 1, 0);
                             }
                         }
-                        else if (itemP.tPag == (int)TipoPagamento.CartaoCredito)
+                        else if (itemP.tPag == (int)MeiosPagto.CartaoDeCredito)
                         {
                             // Only the two card settings handled below book anything. Any other
                             // setting leaves a credit card payment with no entry at all.
-                            if (Config.cCredito == (int)TipoCartao.InformaMasNaoLanca)//Movimenta no caixa
+                            if (Config.cCredito == 3)//Movimenta no caixa
                             {
                                 Lancamentos lct = new Lancamentos();
                                 lct.idDFiscal = DF.idDFiscal;
@@ -154,7 +155,7 @@ namespace GENOMA.UserInterface
                                 BLLLancamentos BLLLct = new BLLLancamentos();
                                 BLLLct.Incluir(lct);
                             }
-                            else if (Config.cCredito == (int)TipoCartao.Gera) //Gera um recebível no Contas a Receber
+                            else if (Config.cCredito == 2) //Gera um recebível no Contas a Receber
                             {
                                 Titulos tCartCred = new Titulos();
                                 tCartCred.RP = "R";
@@ -178,14 +179,14 @@ namespace GENOMA.UserInterface
                                 tCartCred.Obs = string.Format("Título referente a Nota número {0}, série {1}.\n{2}", DF.Numero, DF.Serie, txtInfoComplementar.Text);
 
                                 BLLTitulos BLLtCartCred = new BLLTitulos();
-                                BLLtCartCred.Incluir(tCartCred, tCartCred.Valor, (int)TipoBaixa.EmAberto, 0);
+                                BLLtCartCred.Incluir(tCartCred, tCartCred.Valor, 1, 0);
                             }
                         }
-                        else if (itemP.tPag == (int)TipoPagamento.CartaoDebito)
+                        else if (itemP.tPag == (int)MeiosPagto.CartaoDeDebito)
                         {
                             // As with credit cards, a debit payment with a setting other than
                             // these two books nothing.
-                            if (Config.cDebito == (int)TipoCartao.Gera) //Gera um recebível no Contas a Receber
+                            if (Config.cDebito == 2) //Gera um recebível no Contas a Receber
                             {
                                 Titulos tCartDeb = new Titulos();
                                 tCartDeb.RP = "R";
@@ -213,9 +214,9 @@ namespace GENOMA.UserInterface
                                 tCartDeb.Obs = string.Format("Título referente a Nota número {0}, série {1}.\n{2}", DF.Numero, DF.Serie, txtInfoComplementar.Text);
 
                                 BLLTitulos BLLtCartDeb = new BLLTitulos();
-                                BLLtCartDeb.Incluir(tCartDeb, tCartDeb.Valor, (int)TipoBaixa.EmAberto, 0);
+                                BLLtCartDeb.Incluir(tCartDeb, tCartDeb.Valor, 1, 0);
                             }
-                            else if (Config.cDebito == (int)TipoCartao.InformaMasNaoLanca) //Movimenta no caixa
+                            else if (Config.cDebito == 3) //Movimenta no caixa
                             {
                                 Lancamentos lct = new Lancamentos();
                                 lct.idDFiscal = DF.idDFiscal;
@@ -239,7 +240,7 @@ namespace GENOMA.UserInterface
                                 BLLLct.Incluir(lct);
                             }
                         }
-                        else if (itemP.tPag == (int)TipoPagamento.NFSeP) //Adiciona os dados do pagamento de NFSe a tabela de titulos
+                        else if (itemP.tPag == (int)MeiosPagto.CreditoLoja) //Adiciona os dados do pagamento de NFSe a tabela de titulos
                         {
                             Titulos tNFSeParceiro = new Titulos();
                             // TipoOperacao 1 books the title as a receivable ("R"). Any other
@@ -282,9 +283,9 @@ namespace GENOMA.UserInterface
                             tNFSeParceiro.Obs = string.Format("Título referente a Nota número {0}, série {1}.\n{2}", DF.Numero, DF.Serie, txtInfoComplementar.Text);
 
                             BLLTitulos BLLtNFSeParceiro = new BLLTitulos();
-                            BLLtNFSeParceiro.Incluir(tNFSeParceiro, tNFSeParceiro.Valor, (int)TipoBaixa.EmAberto, 0);
+                            BLLtNFSeParceiro.Incluir(tNFSeParceiro, tNFSeParceiro.Valor, 1, 0);
                         }
-                        else if (itemP.tPag == (int)TipoPagamento.NaoPago)
+                        else if (itemP.tPag == (int)MeiosPagto.SemPagamento)
                         {
                             Lancamentos lct = new Lancamentos();
                             lct.idDFiscal = DF.idDFiscal;
@@ -505,9 +506,8 @@ namespace GENOMA.UserInterface
             }
             dgvListarPessoas.DataSource = (from x in ListaDePessoas
                                            where (!string.IsNullOrEmpty(x.Nome) && x.Nome.ToLower().Contains(termo)) ||
-                                                 x.id.ToString().Contains(termo) ||
-                                                 x.CNPJ.ToString().Contains(termo) ||
-                                                 x.CPF.ToString().Contains(termo) ||
+                                                 x.idPessoa.ToString().Contains(termo) ||
+                                                 (x.CPFCNPJ ?? string.Empty).Contains(termo) ||
                                                  (!string.IsNullOrEmpty(x.Fantasia) && x.Fantasia.ToLower().Contains(termo))
                                            select x).ToList();
         }
