@@ -46,13 +46,13 @@ namespace GENOMA.UserInterface
 			// The display button looks the invoice up by number, model "SE", series and production
 			// environment; otherwise the record already held in Id is reloaded.
 			if (botaoExibir)
-				DF = ObjDF.Exibir(ObjDF.ExisteNFe(txtNumNF.Valor32, "SE", txtSerie.Text, AmbienteNFe.Producao), resumido: false);
+				DF = ObjDF.Exibir(ObjDF.ExisteNFe(txtNumNF.Valor32, "SE", txtSerie.Text, AmbienteNFe.Producao));
 			else
-				DF = ObjDF.Exibir(Id, resumido: false);
+				DF = ObjDF.Exibir(Id);
 
 			StatusAtual = DF.Status;
 
-			mnuImpAtend.Enabled = (!DF.TemAtendimentoRelacionado && DF.StatusWrapper.Equals(StatusNotasFiscais.Aberta));
+			mnuImpAtend.Enabled = (!DF.TemAtendimentoRelacionado && DF.StatusWrapper.Equals(StatusNotasFiscais.NF));
 
 			CarregarResponsavel(DF.idResponsavel);
 			SelecionarPessoa(DF.idPessoa, DF.idEndereco);
@@ -572,7 +572,7 @@ namespace GENOMA.UserInterface
 
 			// The wait cursor is shown only for a defined status whose flag is contained in
 			// Pronta_para_Enviar; Indefinido and every other status get the default cursor.
-			Cursor = !(status == StatusNotasFiscais.Indefinido || !StatusNotasFiscais.Pronta_para_Enviar.HasFlag(status))
+			Cursor = !(status == StatusNotasFiscais.NaoConfigurado || !StatusNotasFiscais.NotaEmEspera.HasFlag(status))
 				? Cursors.WaitCursor : Cursors.Default;
 
 			lblChaveAcesso.Text = string.IsNullOrWhiteSpace(DF?.ChaveNFe) ? "..." : DF.ChaveNFe;
@@ -582,10 +582,10 @@ namespace GENOMA.UserInterface
 
 			// Alter and send depend on mnuGravar, so AtivarEdicao must set mnuGravar before
 			// calling this; while editing is on, both stay disabled even for an open invoice.
-			mnuAlterar.Enabled = mnuEnviar.Enabled = status == StatusNotasFiscais.Aberta && !mnuGravar.Enabled;
+			mnuAlterar.Enabled = mnuEnviar.Enabled = status == StatusNotasFiscais.NF && !mnuGravar.Enabled;
 
-			mnuCancelarNFe.Enabled = mnuDuplicatas.Enabled = mnuGerarBoleto.Enabled = status == StatusNotasFiscais.Efetivada;
-			mnuImprimir.Enabled = mnuEnviarEmail.Enabled = mnuEnviarWhats.Enabled = mnuConsultarNFSe.Enabled = status == StatusNotasFiscais.Aceita || status == StatusNotasFiscais.Digitalizada;
+			mnuCancelarNFe.Enabled = mnuDuplicatas.Enabled = mnuGerarBoleto.Enabled = status == StatusNotasFiscais.Autorizada;
+			mnuImprimir.Enabled = mnuEnviarEmail.Enabled = mnuEnviarWhats.Enabled = mnuConsultarNFSe.Enabled = status == StatusNotasFiscais.Autorizada || status == StatusNotasFiscais.Cancelada;
 
 			BotoesFormularios botoes = new BotoesFormularios(this.pnFerramentas, mnuOpcoes);
 			botoes.AlterarEnabled();
@@ -606,7 +606,7 @@ namespace GENOMA.UserInterface
 
 			// Runs after mnuGravar is set, because StatusNFSe reads mnuGravar.Enabled to decide
 			// mnuAlterar and mnuEnviar. With no invoice loaded the menus follow the Aberta rules.
-			StatusNFSe(DF?.StatusWrapper ?? StatusNotasFiscais.Aberta);
+			StatusNFSe(DF?.StatusWrapper ?? StatusNotasFiscais.NF);
 
 			var botoes = new BotoesFormularios(this.pnFerramentas, mnuOpcoes);
 			botoes.AlterarEnabled();

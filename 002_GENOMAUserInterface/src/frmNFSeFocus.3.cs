@@ -41,7 +41,7 @@ namespace GENOMA.UserInterface
 
             CarregarNaturezaOperacao(TipoNatOpe.Saida, NatOperacao);
 
-            CarregarResponsavel();
+            CarregarResponsavel(-1);
 
             Cursor = Cursors.Default;
 

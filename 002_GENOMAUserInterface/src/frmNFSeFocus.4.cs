@@ -39,7 +39,7 @@ namespace GENOMA.UserInterface
                 {
                     if (Permissao.Permitir("CAN_NOT_FIS_SAI", true))
                     {
-                        var frm = new frmNFSeCancelar(MotivoCancelamentoNFSe.EndadeErrada);
+                        var frm = new frmNFSeCancelar(MotivoCancelamentoNFSe.ErroEmissao);
                         frm.ShowDialog();
 
                         // A null reason means the dialog was closed without choosing one, so
@@ -47,10 +47,10 @@ namespace GENOMA.UserInterface
                         if (frm.MotivoCancelamento is not null)
                         {
                             tabNotaFiscal.SelectedTabPage = tpPrincipal;
-                            DF.JustCancelamento = frm.MotivoCancelamento.GetDisplayDescription();
+                            DF.JustCancelamento = GENOMA.Modelos.Base.Infraestructure.Extensions.EnumExtension.GetDisplayDescription(frm.MotivoCancelamento);
                             // Only Equivoco and Emissao map to a service reason; every other
                             // choice is sent as Nenhum.
-                            var motivo = frm.MotivoCancelamento == MotivoCancelamentoNFSe.Equivoco ? TelriNia.Geral.Classes.Enums.MotivoCancelamentoNFse.CancelamentoSubstituicao : frm.MotivoCancelamento == MotivoCancelamentoNFSe.ErroEmissao ? TelriNia.Geral.Classes.Enums.MotivoCancelamentoNFse.ErroEmissao : TelriNia.Geral.Classes.Enums.MotivoCancelamentoNFse.Nenhum;
+                            var motivo = frm.MotivoCancelamento == MotivoCancelamentoNFSe.Duplicidade ? TelriNia.Geral.Classes.Enums.MotivoCancelamentoNFse.Outros : frm.MotivoCancelamento == MotivoCancelamentoNFSe.ErroEmissao ? TelriNia.Geral.Classes.Enums.MotivoCancelamentoNFse.ErroNaEmissao : TelriNia.Geral.Classes.Enums.MotivoCancelamentoNFse.Outros;
                             // Local state is not changed here; the cancellation only takes effect
                             // when the service answers.
                             await ObjZfocus.CancelarAsync(DF.RefAPI, motivo.GetDescription(), DF.idDFiscal, DF.Emissao);
@@ -86,7 +86,7 @@ namespace GENOMA.UserInterface
                             // The status is set to deleted and the financial records are handled
                             // before the row is removed, so the status update and financial
                             // reversal still find the document.
-                            DF.StatusWrapper = StatusNotasFiscais.StatusNotasFiscaisApagada;
+                            DF.StatusWrapper = StatusNotasFiscais.NF;
                             ObjDF.AtualizarStatus(DF);
                             GerenciarFinanceiro(true);
                             ObjDF.Excluir(DF.idDFiscal, true);
@@ -170,9 +170,9 @@ namespace GENOMA.UserInterface
         {
             // The document is marked as registered at most once, so repeated calls do not write
             // the status again.
-            if (DF.StatusWrapper != StatusNotasFiscais.StatusNFe_Registrada)
+            if (DF.StatusWrapper != StatusNotasFiscais.Autorizada)
             {
-                DF.StatusWrapper = StatusNotasFiscais.StatusNFe_Registrada;
+                DF.StatusWrapper = StatusNotasFiscais.Autorizada;
                 ObjDF.AtualizarStatus(DF);
             }
 
@@ -348,15 +348,15 @@ namespace GENOMA.UserInterface
             Cursor = Cursors.Default;
             // Cancelling is only possible for a registered invoice; a registered invoice also
             // triggers the financial handling here each time the status is processed.
-            mnuCancelarNFe.Enabled = DF.StatusWrapper == StatusNotasFiscais.StatusNFe_Registrada;
-            if (DF.StatusWrapper == StatusNotasFiscais.StatusNFe_Registrada)
+            mnuCancelarNFe.Enabled = DF.StatusWrapper == StatusNotasFiscais.Autorizada;
+            if (DF.StatusWrapper == StatusNotasFiscais.Autorizada)
             {
                 TratarFinanceiro(true);
                 Cursor = Cursors.Default;
                 mnuGravar.Enabled = mnuAlterar.Enabled = false;
                 mnuEnviarEmail.Enabled = mnuEnviarWhats.Enabled = mnuConsultarNFSe.Enabled = mnuImprimir.Enabled = mnuGerarBoleto.Enabled = mnuCancelarNFe.Enabled = true;
             }
-            else if (DF.StatusWrapper == StatusNotasFiscais.StatusNotasFiscaisApagada)
+            else if (DF.StatusWrapper == StatusNotasFiscais.NF)
             {
                 Alterar(false);
             }

@@ -308,8 +308,8 @@ namespace GENOMA.UserInterface
             // Fatura wins over everything; without it, xMovimentaFinanceiro chooses between
             // Parcela and Outros.
             return escolhaporFatura
-                ? (short)eEscolha_Gerenc_Finan.Fatura
-                : DF.xMovimentaFinanceiro ? (short)eEscolha_Gerenc_Finan.Parcela : (short)eEscolha_Gerenc_Finan.Outros;
+                ? (short)1
+                : DF.xMovimentaFinanceiro ? (short)0 : (short)2;
         }
 
         private void GerenciarFinanceiro(bool cancelamento)
@@ -330,7 +330,7 @@ namespace GENOMA.UserInterface
                         , "Erro ao excluir movimentação financeira...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
-            else if (DF != null && DF.Finalidade != (short)TipoFinalidadeDocfiscal.Devolucao && chkGerarFinanceiro.Checked)
+            else if (DF != null && DF.Finalidade != (short)FinalidadeNFe.Devolucao && chkGerarFinanceiro.Checked)
             {
                 GerirFinanceiro();
             }

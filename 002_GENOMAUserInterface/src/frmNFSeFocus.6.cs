@@ -14,6 +14,7 @@ using System.Windows.Forms;
 using GENOMA.UserGeral;
 using zFerramentas;
 using TelriNia.Geral.Classes;
+using Enums = TelriNia.Geral.Classes.Enums;
 using TelriNia.NFSe.Classes;
 
 namespace GENOMA.UserInterface
@@ -124,7 +125,7 @@ namespace GENOMA.UserInterface
                 // the status.
                 StatusAtual = DF.Status;
 
-                if (e.Metodo == Enums.Metodo.Enviar)
+                if (e.Metodo == Enums.Metodo.EmitirNota)
                 {
                     // For a send, any reply other than processando_autorizacao ends the flow: the
                     // note goes back to NF and the reply is shown as an error.
@@ -139,7 +140,7 @@ namespace GENOMA.UserInterface
                         DF.Status = "PR";
                     }
                 }
-                else if (e.Metodo == Enums.Metodo.Consultar)
+                else if (e.Metodo == Enums.Metodo.ConsultarNota)
                 {
                     if (e.Status == "autorizado")
                     {
@@ -190,7 +191,7 @@ namespace GENOMA.UserInterface
                         if (DF.Status == "NF") AtivarAlteracao();
                     }
                 }
-                else if (e.Metodo == Enums.Metodo.CancelarPorReferencia)
+                else if (e.Metodo == Enums.Metodo.SolicitarCancelamento)
                 {
                     if (e.Status == "cancelado")
                     {

@@ -19,7 +19,7 @@ namespace GENOMA.UserInterface
         {
                 // Lowercasing the term here and each field below makes the match ignore case. The
                 // term is read once, not once per person.
-                string termo = txtbscCPFCNPJ.Text.ToLower();
+                string termo = txtPessoa.Text.ToLower();
                 // A null field yields null, and "== true" turns that into a non-match. An empty
                 // search box matches every person with at least one non-null field, because
                 // Contains("") is always true.

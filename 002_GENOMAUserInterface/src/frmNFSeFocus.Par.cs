@@ -27,7 +27,7 @@ namespace GENOMA.UserInterface
             // it has an already invoiced service, or when its CFOP is marked as not generating
             // finance. The null-conditional on DF is a guard that does not hold: DF.Cfop was
             // already dereferenced above.
-            if (!(DF?.Finalidade != (short)Finalidade.Complementar && !DF.TemAtendimentoFaturado && !DF.Cfop.NaoGeraFinanceiro))
+            if (!(DF?.Finalidade != (short)FinalidadeNFe.Complementar && !DF.TemAtendimentoFaturado && !DF.Cfop.NaoGeraFinanceiro))
                 return;
 
             // Service orders of the bonus type never produce finance entries, even when the
@@ -145,7 +145,7 @@ namespace GENOMA.UserInterface
                         };
 
                         var objTit = new BLLTitulos();
-                        objTit.Incluir(Cheque, Cheque.Valor, 1);
+                        objTit.Incluir(Cheque, Cheque.Valor, 1, 0);
                     }
                 }
                 else if (item.Credito)
@@ -179,7 +179,7 @@ namespace GENOMA.UserInterface
                         };
 
                         var objTit = new BLLTitulos();
-                        objTit.Incluir(Cartao, Cartao.Valor, 1);
+                        objTit.Incluir(Cartao, Cartao.Valor, 1, 0);
                     }
                     else if (Config.cCredito == 3)
                     {
@@ -236,7 +236,7 @@ namespace GENOMA.UserInterface
                         };
 
                         var objTit = new BLLTitulos();
-                        objTit.Incluir(Debito, Debito.Valor, 1);
+                        objTit.Incluir(Debito, Debito.Valor, 1, 0);
                     }
                     else if (Config.cDebito == 3)
                     {
@@ -287,7 +287,7 @@ namespace GENOMA.UserInterface
                     };
 
                     var objTit = new BLLTitulos();
-                    objTit.Incluir(Titulo, Titulo.Valor, 1);
+                    objTit.Incluir(Titulo, Titulo.Valor, 1, 0);
                 }
                 else if (item.Pix)
                 {
@@ -430,9 +430,9 @@ namespace GENOMA.UserInterface
                 // With a document loaded, only that document's recipient is fetched, which keeps
                 // the reopened invoice's customer list small.
                 if (DF != null)
-                    this.BeginInvoke(Carregar, ObjP.LocalizarPessoa($"AND p.idPessoa = {DF.idPessoa}", TipoPessoa.Fisica, true));
+                    this.BeginInvoke(Carregar, ObjP.LocalizarPessoa($"AND p.idPessoa = {DF.idPessoa}", TipoPessoa.Cliente, true));
                 else
-                    this.BeginInvoke(Carregar, ObjP.LocalizarPessoa(string.Empty, TipoPessoa.Fisica, false));
+                    this.BeginInvoke(Carregar, ObjP.LocalizarPessoa(string.Empty, TipoPessoa.Cliente, false));
             }
             catch (Exception erro)
             {
@@ -445,7 +445,7 @@ namespace GENOMA.UserInterface
             try
             {
                 CarregarPessoas Carregar = preencheDataGrid;
-                this.BeginInvoke(Carregar, ObjP.LocalizarPessoa(string.Empty, TipoPessoa.Ambos, true));
+                this.BeginInvoke(Carregar, ObjP.LocalizarPessoa(string.Empty, TipoPessoa.Todos, true));
             }
             catch (Exception erro)
             {

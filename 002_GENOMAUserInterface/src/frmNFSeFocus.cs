@@ -87,7 +87,7 @@ namespace GENOMA.UserInterface
             cboTipoOperacao.SelectedIndex = cboFormaPagto.SelectedIndex = 1;
             // DF is still null at this point, so the "PRESTAÇÃO DE SERVIÇO" default always takes
             // effect for a new invoice.
-            CarregarNaturezaOperacao(TipoNatOpe.PrestacaoServico, NatOperacao);
+            CarregarNaturezaOperacao(TipoNatOpe.Saida, NatOperacao);
             CarregarResponsavel(-1);
             CarregarUFIESubstituto();
             ConfChavePIX();

@@ -14,6 +14,9 @@ namespace GENOMA.UserInterface
     {
         private readonly BLLDocumentosFiscaisNatOpe bll = new BLLDocumentosFiscaisNatOpe();
 
+        /// <summary>A descrição da natureza escolhida na lista ao fechar (frmNFSeFocus a seleciona).</summary>
+        public string Natureza => (dgvNaturezas.CurrentRow?.DataBoundItem as DocumentosFiscaisNatOpe)?.Descricao;
+
         public frmNaturezas()
         {
             InitializeComponent();

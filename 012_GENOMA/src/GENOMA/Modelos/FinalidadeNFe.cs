@@ -6,6 +6,7 @@ namespace GENOMA.Modelos
     public enum FinalidadeNFe
     {
         Normal = 1,
+        Complementar = 2,
         Ajuste = 3,
         Devolucao = 4
     }
