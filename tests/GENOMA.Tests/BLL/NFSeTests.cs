@@ -62,7 +62,7 @@ namespace GENOMA.Tests.BLL
             foreach (decimal valor in new[] { 150m, 50m })
             {
                 Atendimentos a = new BLLAtendimentos().Incluir(0, 0, "OS", false, null);
-                _base.Executar($"UPDATE Atendimentos SET idPessoa = {cliente}, idEndereco = 1, Total = {valor} WHERE idAtendimento = {a.idAtendimento}");
+                _base.Executar($"UPDATE Atendimentos SET idPessoa = {cliente}, idEndereco = 1, TotalS = {valor} WHERE idAtendimento = {a.idAtendimento}");
                 _base.Executar($"INSERT INTO AtendimentosItens (idAtendimento, idAtendimentoItem, idItem, idCodBarras, Descricao, Quantidade, QtdAnterior, ValorUnitario, Tipo, Cancelado, DescontoTotal, AcrescimoTotal) " +
                                $"VALUES ({a.idAtendimento}, 1, {item.idItem}, {idCodBarras}, 'INSTALACAO', 1, 0, {valor}, 9, 0, 0, 0)");
                 a.idPessoa = cliente;
