@@ -149,7 +149,7 @@ namespace GENOMA.Tests.UserInterface
             Assert.DoesNotContain(bll.Relatorio(" AND DataBaixa is null", "P", null, null).Rows.Cast<DataRow>(), r => Convert.ToInt64(r["idTitulo"]) == id);
 
             b.Valor("INSERT INTO Cartoes (idCartao, Descricao, Operacao, Tarifa, Dias1Vencto, idGFinanceiro) VALUES (71, 'VISA CREDITO', 'C', 2, 30, " + grupo + ")");
-            Assert.True(bll.AlterarParcelasGrid(id, "AUT123", "VISA", DateTime.Today.AddDays(30), 71, grupo));
+            Assert.True(bll.AlterarParcelasGrid(id, "AUT123", "VISA", DateTime.Today.AddDays(45), 71, grupo));
             DataRow cartao = bll.RelatCartoes($"WHERE idTitulo = {id}", 71).Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "VISA CREDITO", "AUT123" }, new[] { cartao["DescCartao"], cartao["NumControle"] });
         }
