@@ -130,9 +130,9 @@ namespace GENOMA.UserInterface
         {
             BLLPessoas objP = new BLLPessoas();
             DataSet dt = objP.ListarClienteEnderecos(idPessoa, false, false, PessoaTipo.Cliente);
-            this.cboCliente.DisplayMember = "Nome";
-            this.cboCliente.ValueMember = "idPessoa";
-            this.cboCliente.DataSource = dt.Tables["Clientes"];
+            this.cboCliente.DataSource = dt;
+            this.cboCliente.DisplayMember = "Clientes.Nome";
+            this.cboCliente.ValueMember = "Clientes.idPessoa";
             // The default consumer is preselected. If it is not in the loaded list, the next line
             // falls back to the first row.
             this.cboCliente.SelectedValue = GENOMA.Modelos.Util.Config.idConsumidor;

@@ -1,106 +1,91 @@
-using GENOMA.BLL;
-using GENOMA.Modelos;
-using ImpressorasEtiqueta.Classes;
-using ImpressorasEtiqueta.Classes.Etiquetas;
-using ImpressorasEtiqueta.Classes.Impressoras;
-using ImpressorasEtiqueta.Interfaces;
 using System;
-using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
+using GENOMA.BLL;
+using ImpressorasEtiqueta.Classes.Etiquetas;
 
 namespace GENOMA.UserInterface
 {
     /// <summary>
-    /// Etiquetas dos itens escolhidos nos relatórios (códigos "idItem + idCodBarras" entre aspas,
-    /// separados por vírgula): a quantidade de cada um, o modelo de etiqueta e os campos, impressos
-    /// na impressora comum (folha A4).
+    /// Etiquetas de itens (relação de itens, itens inseridos, de/para da NF de entrada): os códigos
+    /// de barras escolhidos (idAuxiliar, "'&lt;idItem&gt;&lt;idCodBarras&gt;'" separados por vírgula)
+    /// com descrição e preço, da tabela de preços informada quando houver
+    /// (BLLItens.ListaItensEtiquetas); a quantidade de cada um pode ser alterada antes de imprimir
+    /// na impressora de etiquetas configurada (ImpressorasDeEtiqueta).
     /// </summary>
     public partial class frmImprimirEtiqueta : Form
     {
+        private readonly string codigos;
+        private readonly int idTabelaPreco;
+
         public frmImprimirEtiqueta(string codigos, int idTabelaPreco)
         {
             InitializeComponent();
+            this.codigos = codigos;
+            this.idTabelaPreco = idTabelaPreco;
+            try
+            {
+                ImpressorasDeEtiqueta.Carregar(cboImpressora, cboModelo);
+                Carregar();
+            }
+            catch (Exception erro)
+            {
+                MessageBox.Show(erro.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
 
-            cboModelo.DisplayMember = "Nome";
-            cboModelo.ValueMember = "idEtiqueta";
-            cboModelo.DataSource = new BLLEtiquetas().Relatorio();
+        private void Carregar()
+        {
+            var dt = new BLLItens().ListaItensEtiquetas(codigos, string.Empty, "Descricao", (short)txtQtdDigitos.Valor32, idTabelaPreco);
+            dt.Columns.Add("Quantidade", typeof(int));
+            foreach (DataRow dr in dt.Rows) dr["Quantidade"] = 1;
+            dgvItens.DataSource = dt;
+            lblQtdRegistros.Text = $"{dt.Rows.Count} itens";
+        }
 
-            DataTable dt = new BLLItens().ListaItensEtiquetas(codigos, string.Empty, "Descricao", 0, idTabelaPreco);
-            foreach (DataRow r in dt.Rows)
-                dgvItens.Rows.Add(r["CodBarras"], r["Descricao"], r["Referencia"], r["Obs"],
-                    r["Preco"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(r["Preco"]), 1);
+        /// <summary>
+        /// Returns the printer's refusal, or null when the labels were sent.
+        /// </summary>
+        private string Imprimir()
+        {
+            dgvItens.EndEdit();
+            var itens = ((DataTable)dgvItens.DataSource).Rows.Cast<DataRow>()
+                .Where(x => Convert.ToInt32(x["Quantidade"]) > 0)
+                .Select(x => new ItemEtiqueta
+                {
+                    Descricao = x["Descricao"].ToString(),
+                    Referencia = x["Referencia"].ToString(),
+                    CodBarras = x["CodBarras"].ToString(),
+                    Observacao = x["Obs"].ToString(),
+                    Preco = x["Preco"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(x["Preco"]),
+                    Quantidade = Convert.ToInt32(x["Quantidade"])
+                }).ToList();
+            return ImpressorasDeEtiqueta.Imprimir(cboImpressora, cboModelo, itens, chkPreco.Checked);
         }
 
         private void btImprimir_Click(object sender, EventArgs e)
         {
             try
             {
-                dgvItens.EndEdit();
-                var itens = new List<IItemEtiqueta>();
-                foreach (DataGridViewRow r in dgvItens.Rows)
-                    itens.Add(new ItemEtiqueta
-                    {
-                        CodBarras = r.Cells[colCodBarras.Name].Value?.ToString(),
-                        Descricao = r.Cells[colDescricao.Name].Value?.ToString(),
-                        Referencia = r.Cells[colReferencia.Name].Value?.ToString(),
-                        Observacao = r.Cells[colObs.Name].Value?.ToString(),
-                        Preco = r.Cells[colPreco.Name].Value as decimal?,
-                        Quantidade = Convert.ToInt32(r.Cells[colQuantidade.Name].Value),
-                        ImprimirDataImpressao = chkData.Checked
-                    });
-
-                var dados = new DadosImpressao
-                {
-                    Empresa = Util.EmitentePadrao?.RazaoSocial,
-                    ListaItens = itens,
-                    SelecionouModelo = cboModelo.SelectedValue != null,
-                    IniciarNaLinha = (int)nudLinha.Value,
-                    IniciarNaColuna = (int)nudColuna.Value,
-                    ExibirDescricao = chkDescricao.Checked,
-                    ExibirPreco = chkPreco.Checked,
-                    ExibirCodBarras = chkCodBarras.Checked,
-                    ExibirReferencia = chkReferencia.Checked,
-                    ExibirObservacao = chkObs.Checked,
-                    ExibirDataImpressao = chkData.Checked
-                };
-                if (dados.SelecionouModelo)
-                {
-                    Etiquetas modelo = new BLLEtiquetas().Exibir(Convert.ToInt32(cboModelo.SelectedValue));
-                    dados.MargSup = (float)modelo.MargSup;
-                    dados.MargLat = (float)modelo.MargLat;
-                    dados.DistVert = (float)modelo.DistVert;
-                    dados.DistHori = (float)modelo.DistHori;
-                    dados.Altura = (float)modelo.Altura;
-                    dados.Largura = (float)modelo.Largura;
-                    dados.EtiqLinha = modelo.EtiqLinha;
-                    dados.LinhaPagina = modelo.LinhaPagina;
-                    dados.Estilo = modelo.Estilo;
-                    dados.NomeFonte = modelo.NomeFonte;
-                    dados.Size_Font_Descricao = modelo.Size_Font_Descricao;
-                    dados.Size_Font_Preco = modelo.Size_Font_Preco;
-                    dados.Size_Font_CodBarra = modelo.Size_Font_CodBarra;
-                    dados.Size_Font_Obs = modelo.Size_Font_Obs;
-                    dados.Size_Font_Referencia = modelo.Size_Font_Referencia;
-                }
-
-                IImpressoraEtiqueta impressora = new ComumA4();
-                if (!impressora.IsValid(out string mensagem, dados))
-                {
-                    MessageBox.Show(mensagem, "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return;
-                }
-                impressora.Imprimir(dados);
+                string recusa = Imprimir();
+                if (recusa != null)
+                    MessageBox.Show(recusa, "Etiquetas...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                else
+                    MessageBox.Show("Etiquetas enviadas para a impressora.", "Etiquetas...", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            catch (Exception ex)
+            catch (Exception erro)
             {
-                MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(erro.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
-        private void btFechar_Click(object sender, EventArgs e)
+        private void txtQtdDigitos_Leave(object sender, EventArgs e)
         {
-            this.Close();
+            try { Carregar(); }
+            catch (Exception erro) { MessageBox.Show(erro.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
+
+        private void btFechar_Click(object sender, EventArgs e) => Close();
     }
 }

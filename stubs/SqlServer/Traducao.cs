@@ -395,9 +395,11 @@ public partial class Motor
         return -1;
     }
 
-    /// <summary>SELECT alias = expr -> SELECT expr AS alias</summary>
+    /// <summary>SELECT alias = expr -> SELECT expr AS alias; with an ORDER BY, SELECT t.col -> SELECT t.col AS col
+    /// (SQL Server binds ORDER BY col to that output column; SQLite would look for it in every table)</summary>
     static void AliasIgual(List<Tok> ts)
     {
+        bool ordena = ts.Any(x => x.Is("ORDER"));
         for (int s = 0; s < ts.Count; s++)
         {
             if (!ts[s].Is("SELECT")) continue;
@@ -413,6 +415,13 @@ public partial class Motor
                 if (p > 0) continue;
                 if (t.IsAny("FROM", "WHERE", "INTO", "UNION", "ORDER", "GROUP") || t.T == TT.Semi) break;
                 if (t.T == TT.Comma) { inicioItem = i + 1; continue; }
+                if (ordena && i == inicioItem && t.Nome && i + 3 < ts.Count && ts[i + 1].T == TT.Dot && ts[i + 2].Nome
+                    && (ts[i + 3].T == TT.Comma || ts[i + 3].IsAny("FROM", "UNION", "ORDER")))
+                {
+                    ts.InsertRange(i + 3, new[] { new Tok(TT.Ident, "AS"), new Tok(TT.Quoted, ts[i + 2].S) });
+                    i += 4;
+                    continue;
+                }
                 if (i == inicioItem && t.Nome && i + 2 < ts.Count && ts[i + 1].T == TT.Op && ts[i + 1].S == "=")
                 {
                     // find the end of the item
@@ -668,9 +677,9 @@ INSERT INTO temp.sys_indexes SELECT i.name, m.rowid, i.rowid, 'NONCLUSTERED', CA
         {
             if (!ts[i].Is("PIVOT") || ts[i + 1].T != TT.LPar) continue;
             int fim = Fecha(ts, i + 1);
-            // source: back to FROM
-            int from = i - 1;
-            while (from >= 0 && !ts[from].Is("FROM")) from--;
+            // source: back to the FROM of this level (a derived table's own FROM is inside its parentheses)
+            int from = i - 1, prof = 0;
+            for (; from >= 0; from--) { if (ts[from].T == TT.RPar) prof++; else if (ts[from].T == TT.LPar) prof--; else if (prof == 0 && ts[from].Is("FROM")) break; }
             if (from < 0) continue;
             var fonte = ts.GetRange(from + 1, i - from - 1);
             var corpo = ts.GetRange(i + 2, fim - i - 2);
@@ -681,7 +690,15 @@ INSERT INTO temp.sys_indexes SELECT i.name, m.rowid, i.rowid, 'NONCLUSTERED', CA
             var valores = DividirVirgulas(corpo.GetRange(inI + 2, corpo.Count - inI - 3)).Select(v => v[0].S).ToList();
             string tabela = fonte[0].S;
             var colunas = new List<string>();
-            using (var cmd = Con.CreateCommand())
+            if (fonte[0].T == TT.LPar)
+            {
+                // a derived table: its columns are the names of its select list
+                var sub = fonte.GetRange(1, Fecha(fonte, 0) - 1);
+                int p = 0, f = 1;
+                for (; f < sub.Count; f++) { if (sub[f].T == TT.LPar) p++; else if (sub[f].T == TT.RPar) p--; else if (p == 0 && sub[f].Is("FROM")) break; }
+                colunas.AddRange(DividirVirgulas(sub.GetRange(1, f - 1)).Select(item => item[item.Count - 1].S));
+            }
+            else using (var cmd = Con.CreateCommand())
             {
                 cmd.CommandText = "SELECT name FROM pragma_table_info(@t)";
                 cmd.Parameters.AddWithValue("@t", tabela);
@@ -868,6 +885,10 @@ INSERT INTO temp.sys_indexes SELECT i.name, m.rowid, i.rowid, 'NONCLUSTERED', CA
             if (!esquerda) while (c + 2 < ts.Count && ts[c + 1].T == TT.Dot && ts[c + 2].Nome) c += 2;
             if (c >= 2 && ts[c - 1].T == TT.Dot && _aliases.TryGetValue(ts[c - 2].S, out var tabela) && _esquemaTabela.TryGetValue(tabela + "." + ts[c].S, out var tt))
                 return tt;
+            // an unqualified column takes the type it has in a table the statement names
+            if (c < 2 || ts[c - 1].T != TT.Dot)
+                foreach (string tab in _aliases.Values)
+                    if (_esquemaTabela.TryGetValue(tab + "." + ts[c].S, out var tu)) return tu;
             return esq.TryGetValue(ts[c].S, out var tx) && tx;
         }
         return false;

@@ -1,11 +1,11 @@
-using ImpressorasEtiqueta.Interfaces;
 using System.Collections.Generic;
 using System.Drawing;
+using ImpressorasEtiqueta.Interfaces;
 
 namespace ImpressorasEtiqueta.Classes
 {
     /// <summary>
-    /// Dados de uma impressão de etiquetas (modelo, campos exibidos e itens), entregues à impressora.
+    /// The layout, options and items of one print run, as the label screens fill them.
     /// </summary>
     public class DadosImpressao : IDadosImpressao
     {
@@ -34,10 +34,10 @@ namespace ImpressorasEtiqueta.Classes
         public bool OrdenadoPorCodigo { get; set; }
         public bool OrdenadoPorDescricao { get; set; }
         public bool QuebrarTextoAutomaticamente { get; set; }
-        public bool ExibirDescricao { get; set; }
-        public bool ExibirPreco { get; set; }
-        public bool ExibirObservacao { get; set; }
-        public bool ExibirCodBarras { get; set; }
+        public bool ExibirDescricao { get; set; } = true;
+        public bool ExibirPreco { get; set; } = true;
+        public bool ExibirObservacao { get; set; } = true;
+        public bool ExibirCodBarras { get; set; } = true;
         public bool ExibirDataImpressao { get; set; }
         public bool ExibirReferencia { get; set; }
         public Color CorDescricao { get; set; } = Color.Black;

@@ -26,7 +26,7 @@ namespace GENOMA.Tests.DAL
         Atendimentos NovaVenda(long idCliente, long idItem, int idCodBarras, decimal quantidade, decimal valor)
         {
             Atendimentos a = new GENOMA.BLL.BLLAtendimentos().Incluir(0, 0, "VD", false, null);
-            _base.Executar($"UPDATE Atendimentos SET idPessoa = {idCliente}, idEndereco = 1, Total = {quantidade * valor} WHERE idAtendimento = {a.idAtendimento}");
+            _base.Executar($"UPDATE Atendimentos SET idPessoa = {idCliente}, idEndereco = 1, TotalP = {quantidade * valor} WHERE idAtendimento = {a.idAtendimento}");
             _base.Executar($"INSERT INTO AtendimentosItens (idAtendimento, idAtendimentoItem, idItem, idCodBarras, Descricao, Quantidade, QtdAnterior, ValorUnitario, Tipo, Cancelado, DescontoTotal, AcrescimoTotal) " +
                            $"VALUES ({a.idAtendimento}, 1, {idItem}, {idCodBarras}, 'CANETA', {quantidade}, 0, {valor}, 0, 0, 0, 0)");
             a.idPessoa = idCliente;
@@ -86,6 +86,20 @@ namespace GENOMA.Tests.DAL
                 Assert.Equal(1, itens.Count);
                 Assert.Equal(new object[] { 1, 5102, 4m }, new object[] { Convert.ToInt32(itens[0]["idDFiscalItem"]), Convert.ToInt32(itens[0]["CFOP"]), Convert.ToDecimal(itens[0]["QtdeComercial"]) });
                 Assert.Equal(2, Convert.ToInt32(_base.Escalar($"SELECT COUNT(1) FROM AtendDocFiscal WHERE idDFiscal = {df.idDFiscal}")));
+            }
+        }
+
+        /// <summary>Duas NF-e de vendas agrupadas em homologação: gravadas em homologação e numeradas em sequência.</summary>
+        [Fact]
+        public void NFesAgrupadasEmHomologacaoNumeradasEmSequencia()
+        {
+            using (new EstadoUtil())
+            {
+                EstadoDoSplash();
+                DocumentosFiscais primeira = NFeDeDuasVendas(), segunda = NFeDeDuasVendas();
+
+                Assert.Equal(primeira.Numero + 1, segunda.Numero);
+                Assert.Equal(1, Convert.ToInt32(_base.Escalar($"SELECT Homolog FROM DocumentosFiscais WHERE idDFiscal = {segunda.idDFiscal}")));
             }
         }
 

@@ -955,9 +955,10 @@ namespace GENOMA.DAL
 
         public List<ItensPDV> ListarItensPDV(bool servicos)
         {
+            // CodigosRelacionados: each related code between dots (".789.456."), as the sale screens look up ".code."
             DataTable dt = Consultar(
                 "SELECT i.idItem, cb.idCodBarras, i.NCM, cb.Codigo, " +
-                "  STUFF((SELECT ',' + r.Codigo FROM ItensCodBarrasRelacionados r WHERE r.idItem = cb.idItem AND r.idCodBarras = cb.idCodBarras FOR XML PATH('')), 1, 1, '') AS CodigosRelacionados, " +
+                "  '.' + COALESCE((SELECT r.Codigo + '.' FROM ItensCodBarrasRelacionados r WHERE r.idItem = cb.idItem AND r.idCodBarras = cb.idCodBarras FOR XML PATH('')), '') AS CodigosRelacionados, " +
                 "  i.SKU, i.Referencia, i.Descricao, i.InformacaoAdicional AS infAdic, ie.Preco * cb.Fator AS Preco, i.PrecoMinimo, ie.Custo * cb.Fator AS Custo, ie.CustoMedio * cb.Fator AS CustoMedio, " +
                 "  cb.Desconto AS DescontoAutomatico, i.DescontoMaximo, ie.Quantidade / cb.Fator AS Quantidade, ie.Quantidade / cb.Fator AS QtdDisponivel, i.Observacoes AS Obs, i.LocalItem, i.usaKit, i.Tipo, " +
                 "  cb.idMedida, cb.Fracao, i.xSolInfAdic, i.Sugerir, i.idCarcaca " +
@@ -979,12 +980,11 @@ namespace GENOMA.DAL
 
         public DataTable ListaItensEtiquetas(string codigos, string filtro, string ordem, short qtdDigDescricao, int idTabelaPreco)
         {
-            // Os relatórios mandam cada código como o idItem seguido do idCodBarras, entre aspas: '121','131'.
-            var ids = (codigos ?? string.Empty).Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(c => c.Trim('\'')).Where(c => c.Length > 0).ToList();
-            var ps = new List<SqlParameter> { P("@idEmitente", idEmitentePadrao), P("@idTabelaPreco", idTabelaPreco) };
-            ps.AddRange(ids.Select((c, n) => P("@cod" + n, c)));
-            string where = ids.Any() ? $"CAST(i.idItem AS varchar(20)) + CAST(cb.idCodBarras AS varchar(10)) IN ({string.Join(", ", ids.Select((c, n) => "@cod" + n))})" : "1 = 1";
-            return Consultar(SqlEtiquetas(qtdDigDescricao) + $"WHERE {where}{Filtro(filtro)} ORDER BY {OrdemEtiquetas(ordem)}", ps.ToArray());
+            var ids = (codigos ?? string.Empty).Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(c => long.TryParse(c.Trim('\''), out long v) ? v : -1).Where(v => v >= 0).ToList();
+            // Each code is the item id followed by the barcode id, as the label screens' callers build it.
+            string where = ids.Any() ? $"CAST(i.idItem AS varchar(20)) + CAST(cb.idCodBarras AS varchar(10)) IN ({string.Join(", ", ids.Select(x => $"'{x}'"))})" : "1 = 1";
+            return Consultar(SqlEtiquetas(qtdDigDescricao) + $"WHERE {where}{Filtro(filtro)} ORDER BY {OrdemEtiquetas(ordem)}",
+                P("@idEmitente", idEmitentePadrao), P("@idTabelaPreco", idTabelaPreco));
         }
 
         public DataTable ListaItensEtiquetas(long idDFiscal, string ordem, short qtdDigDescricao, int idTabelaPreco)
