@@ -49,7 +49,7 @@ namespace GENOMA.Tests.UserInterface
             {
                 // the sale as DocumentosFiscaisTests writes it
                 Atendimentos venda = new BLLAtendimentos().Incluir(0, 0, "VD", false, null);
-                b.Valor($"UPDATE Atendimentos SET idPessoa = {cliente}, idEndereco = 1, Total = {qtd * 2}, TotalP = {qtd * 2}, TotalS = 0 WHERE idAtendimento = {venda.idAtendimento}; " +
+                b.Valor($"UPDATE Atendimentos SET idPessoa = {cliente}, idEndereco = 1, TotalP = {qtd * 2}, TotalS = 0 WHERE idAtendimento = {venda.idAtendimento}; " +
                         "INSERT INTO AtendimentosItens (idAtendimento, idAtendimentoItem, idItem, idCodBarras, Descricao, Quantidade, QtdAnterior, ValorUnitario, Tipo, Cancelado, DescontoTotal, AcrescimoTotal) " +
                         $"VALUES ({venda.idAtendimento}, 1, {item.idItem}, 1, 'CANETA AZUL', {qtd}, 0, 2, 0, 0, 0, 0)");
                 venda.idPessoa = cliente;
