@@ -49,7 +49,7 @@ namespace GENOMA.Tests.UserInterface
             {
                 // the sale as DocumentosFiscaisTests writes it
                 Atendimentos venda = new BLLAtendimentos().Incluir(0, 0, "VD", false, null);
-                b.Valor($"UPDATE Atendimentos SET idPessoa = {cliente}, idEndereco = 1, Total = {qtd * 2}, TotalP = {qtd * 2}, TotalS = 0 WHERE idAtendimento = {venda.idAtendimento}; " +
+                b.Valor($"UPDATE Atendimentos SET idPessoa = {cliente}, idEndereco = 1, TotalP = {qtd * 2}, TotalS = 0 WHERE idAtendimento = {venda.idAtendimento}; " +
                         "INSERT INTO AtendimentosItens (idAtendimento, idAtendimentoItem, idItem, idCodBarras, Descricao, Quantidade, QtdAnterior, ValorUnitario, Tipo, Cancelado, DescontoTotal, AcrescimoTotal) " +
                         $"VALUES ({venda.idAtendimento}, 1, {item.idItem}, 1, 'CANETA AZUL', {qtd}, 0, 2, 0, 0, 0, 0)");
                 venda.idPessoa = cliente;
@@ -149,7 +149,7 @@ namespace GENOMA.Tests.UserInterface
             Assert.DoesNotContain(bll.Relatorio(" AND DataBaixa is null", "P", null, null).Rows.Cast<DataRow>(), r => Convert.ToInt64(r["idTitulo"]) == id);
 
             b.Valor("INSERT INTO Cartoes (idCartao, Descricao, Operacao, Tarifa, Dias1Vencto, idGFinanceiro) VALUES (71, 'VISA CREDITO', 'C', 2, 30, " + grupo + ")");
-            Assert.True(bll.AlterarParcelasGrid(id, "AUT123", "VISA", DateTime.Today.AddDays(30), 71, grupo));
+            Assert.True(bll.AlterarParcelasGrid(id, "AUT123", "VISA", DateTime.Today.AddDays(45), 71, grupo));
             DataRow cartao = bll.RelatCartoes($"WHERE idTitulo = {id}", 71).Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "VISA CREDITO", "AUT123" }, new[] { cartao["DescCartao"], cartao["NumControle"] });
         }
