@@ -382,23 +382,23 @@ namespace GENOMA.BLL
                     chave.SetValue("Porta", string.IsNullOrEmpty(conf.BalancaPorta) ? string.Empty : conf.BalancaPorta, RegistryValueKind.String);
                     // Numeric fields are stored as strings, which matches how BuscarDadosRegEdit
                     // reads them back.
-                    chave.SetValue("BaudRate", conf.BalancaBaudRate, RegistryValueKind.String);
-                    chave.SetValue("DataBits", conf.BalancaDataBits, RegistryValueKind.String);
+                    chave.SetValue("BaudRate", conf.BalancaBaudRate.ToString(), RegistryValueKind.String);
+                    chave.SetValue("DataBits", conf.BalancaDataBits.ToString(), RegistryValueKind.String);
                     chave.SetValue("StopBits", string.IsNullOrEmpty(conf.BalancaStopBits) ? string.Empty : conf.BalancaStopBits, RegistryValueKind.String);
                     chave.SetValue("Parity", string.IsNullOrEmpty(conf.BalancaParity) ? string.Empty : conf.BalancaParity, RegistryValueKind.String);
                     chave.SetValue("Unidade", string.IsNullOrEmpty(conf.BalancaUnidade) ? string.Empty : conf.BalancaUnidade, RegistryValueKind.String);
 
                     chave = Registry.CurrentUser.CreateSubKey("SELTAVAN\\Configuracoes\\TEF");
-                    chave.SetValue("CieloFuncionalidades", conf.CieloFuncionalidades, RegistryValueKind.String);
+                    chave.SetValue("CieloFuncionalidades", conf.CieloFuncionalidades.ToString(), RegistryValueKind.String);
                     chave.SetValue("PastaREQ", string.IsNullOrEmpty(conf.TEFPastaREQ) ? string.Empty : conf.TEFPastaREQ, RegistryValueKind.String);
                     chave.SetValue("PastaRESP", string.IsNullOrEmpty(conf.TEFPastaRESP) ? string.Empty : conf.TEFPastaRESP, RegistryValueKind.String);
                     chave.SetValue("TotTitReceb", string.IsNullOrEmpty(conf.TotTitReceb) ? string.Empty : conf.TotTitReceb, RegistryValueKind.String);
                     chave.SetValue("usaCieloPremia", conf.usaCieloPremia ? "1" : "0", RegistryValueKind.String);
-                    chave.SetValue("ViasTEF", conf.TEFVias, RegistryValueKind.String);
+                    chave.SetValue("ViasTEF", conf.TEFVias.ToString(), RegistryValueKind.String);
 
                     chave = Registry.CurrentUser.CreateSubKey("SELTAVAN\\Configuracoes\\Atendimento");
                     chave.SetValue("Path_Impressora_Matricial", string.IsNullOrEmpty(conf.CaminhoImpressoraAtendimento) ? string.Empty : conf.CaminhoImpressoraAtendimento, RegistryValueKind.String);
-                    chave.SetValue("Modelo_Mini_Impressora", conf.ModeloMiniImpressora, RegistryValueKind.String);
+                    chave.SetValue("Modelo_Mini_Impressora", conf.ModeloMiniImpressora.ToString(), RegistryValueKind.String);
                     chave.SetValue("Mini_Impressora", conf.MiniImpressora ? "1" : "0", RegistryValueKind.String);
                     chave.SetValue("EspacoAssinatura", conf.EspacoAssinatura ? "1" : "0", RegistryValueKind.String);
                     chave.SetValue("FormaPagamento", conf.FormaPagamento ? "1" : "0", RegistryValueKind.String);
@@ -416,8 +416,8 @@ namespace GENOMA.BLL
                     chave.SetValue("Marca", string.IsNullOrEmpty(conf.BalancaMarca) ? string.Empty : conf.BalancaMarca, RegistryValueKind.String);
                     chave.SetValue("Modelo", string.IsNullOrEmpty(conf.BalancaModelo) ? string.Empty : conf.BalancaModelo, RegistryValueKind.String);
                     chave.SetValue("Porta", string.IsNullOrEmpty(conf.BalancaPorta) ? string.Empty : conf.BalancaPorta, RegistryValueKind.String);
-                    chave.SetValue("BaudRate", conf.BalancaBaudRate, RegistryValueKind.String);
-                    chave.SetValue("DataBits", conf.BalancaDataBits, RegistryValueKind.String);
+                    chave.SetValue("BaudRate", conf.BalancaBaudRate.ToString(), RegistryValueKind.String);
+                    chave.SetValue("DataBits", conf.BalancaDataBits.ToString(), RegistryValueKind.String);
                     chave.SetValue("StopBits", string.IsNullOrEmpty(conf.BalancaStopBits) ? string.Empty : conf.BalancaStopBits, RegistryValueKind.String);
                     chave.SetValue("Parity", string.IsNullOrEmpty(conf.BalancaParity) ? string.Empty : conf.BalancaParity, RegistryValueKind.String);
                     chave.SetValue("Unidade", string.IsNullOrEmpty(conf.BalancaUnidade) ? string.Empty : conf.BalancaUnidade, RegistryValueKind.String);
@@ -425,9 +425,9 @@ namespace GENOMA.BLL
                     chave = Registry.CurrentUser.OpenSubKey("SELTAVAN\\Configuracoes\\TEF", true);
                     // Zero and negative values are both stored as 0.
                     if (conf.CieloFuncionalidades > 0)
-                        chave.SetValue("CieloFuncionalidades", conf.CieloFuncionalidades, RegistryValueKind.String);
+                        chave.SetValue("CieloFuncionalidades", conf.CieloFuncionalidades.ToString(), RegistryValueKind.String);
                     else
-                        chave.SetValue("CieloFuncionalidades", 0, RegistryValueKind.String);
+                        chave.SetValue("CieloFuncionalidades", "0", RegistryValueKind.String);
                     if (!string.IsNullOrEmpty(conf.TEFPastaREQ))
                         chave.SetValue("PastaREQ", conf.TEFPastaREQ, RegistryValueKind.String);
                     else
@@ -441,12 +441,12 @@ namespace GENOMA.BLL
                     else
                         chave.SetValue("TotTitReceb", string.Empty, RegistryValueKind.String);
                     chave.SetValue("usaCieloPremia", conf.usaCieloPremia ? "1" : "0", RegistryValueKind.String);
-                    chave.SetValue("ViasTEF", conf.TEFVias, RegistryValueKind.String);
+                    chave.SetValue("ViasTEF", conf.TEFVias.ToString(), RegistryValueKind.String);
 
                     chave = Registry.CurrentUser.OpenSubKey("SELTAVAN\\Configuracoes\\Atendimento", true);
 
                     chave.SetValue("Path_Impressora_Matricial", string.IsNullOrEmpty(conf.CaminhoImpressoraAtendimento) ? string.Empty : conf.CaminhoImpressoraAtendimento, RegistryValueKind.String);
-                    chave.SetValue("Modelo_Mini_Impressora", conf.ModeloMiniImpressora, RegistryValueKind.String);
+                    chave.SetValue("Modelo_Mini_Impressora", conf.ModeloMiniImpressora.ToString(), RegistryValueKind.String);
                     chave.SetValue("Mini_Impressora", conf.MiniImpressora ? "1" : "0", RegistryValueKind.String);
                     chave.SetValue("EspacoAssinatura", conf.EspacoAssinatura ? "1" : "0", RegistryValueKind.String);
                     chave.SetValue("FormaPagamento", conf.FormaPagamento ? "1" : "0", RegistryValueKind.String);
