@@ -1,0 +1,333 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using GENOMA.BLL;
+using GENOMA.DAL;
+using GENOMA.Modelos;
+using GENOMA.Tests.BLL;
+using GENOMA.Tests.SqlServer;
+using WelvaRa;
+using Xunit;
+
+namespace GENOMA.Tests.UserInterface
+{
+    /// <summary>
+    /// The point-of-sale jobs (NFCe.exe, N1-N11) through the BLL calls its screens make, on a database
+    /// made by the program's own jobs: the till opened (frmCaixaAbertura) and closed (frmCaixaFechamento),
+    /// items sold by barcode (frmNFCe), the sale discount (frmDescAcreGeral), cash with change
+    /// (frmConcluir, frmPagtoDinheiro) and the NFC-e (frmEnviarNFCe), the price lookup (frmConsultaPreco),
+    /// cancel or return (frmCancelarDevolver), withdrawals (frmSangriaSuprimento), the pre-sale import
+    /// (frmAbrirPreVenda), the item list edit (frmAtendItensAlterar), the integrity check
+    /// (frmOutrasFuncoes) and the contract query of the splash (InfoContratos).
+    /// </summary>
+    [Collection(nameof(BaseGenoma))]
+    public class NFCeTests
+    {
+        readonly BaseGenoma b;
+        static long cafe, acucar, vendedor;
+
+        public NFCeTests(BaseGenoma b)
+        {
+            this.b = b;
+            if (cafe == 0)
+            {
+                // the items as the item screen registers them, with their tax setup (CFOP, CST)
+                Itens Item(string descricao, string codigo, decimal preco) => new DALItens().Incluir(new Itens
+                {
+                    Descricao = descricao, Tipo = 0, idTabelaA = "0", idTabelaB = "102", NCM = 9012100, CFOP_DE = 5102, Preco = preco, Quantidade = 50m,
+                    ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = codigo, idMedida = "UNID", Fator = 1, Venda = true } }
+                });
+                cafe = Item("CAFE TORRADO NFCE", "7891000100103", 18.90m).idItem;
+                acucar = Item("ACUCAR REFINADO NFCE", "7891000055120", 5.49m).idItem;
+                vendedor = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "VENDEDOR NFCE", xFuncionario = true }).idPessoa;
+                // the issuer in São Paulo, whose city has its SIAFI code (the NFC-e reads it)
+                b.Valor("UPDATE Emitentes SET idCidade = 20, IE = '110042490114'; UPDATE Cidades SET SIAFI = 7107 WHERE idCidade = 20");
+            }
+            b.Valor("UPDATE Caixa SET Fechamento = GETDATE() WHERE Fechamento IS NULL");
+        }
+
+        long Conta(string descricao) => Convert.ToInt64(b.Valor($"SELECT idConta FROM Contas WHERE Descricao = '{descricao}'"));
+
+        /// <summary>frmNFCe.AdicionarItem: the item found by its barcode in the PDV list; the first line opens the sale.</summary>
+        long Vender(params string[] codigos)
+        {
+            var lista = new BLLItens().ListarItensPDV(false);
+            var bll = new BLLAtendimentos();
+            long idAtendimento = 0;
+            foreach (string codigo in codigos)
+            {
+                ItensPDV item = lista.First(i => i.Codigo == codigo);
+                var linha = new AtendimentosItens { idAtendimento = idAtendimento, idItem = item.idItem, idCodBarras = item.idCodBarras, CodBarras = item.Codigo, Descricao = item.Descricao,
+                    idMedida = item.idMedida, Quantidade = 1, ValorUnitario = item.Preco, Tipo = item.Tipo, idAtendente = Util.UsuarioAtual.idPessoa };
+                bll.IncluirItem(linha, false, false);
+                idAtendimento = linha.idAtendimento;
+            }
+            return idAtendimento;
+        }
+
+        Caixas AbrirCaixa(decimal saldo)
+        {
+            var bll = new BLLCaixas();
+            bll.Abrir(new Caixas { idConta = Conta("LIVRO CAIXA"), idPessoaA = Util.UsuarioAtual.idPessoa, SaldoInicial = saldo, idContaOrigem = Conta("COFRE") });
+            return bll.CaixaAberto(Conta("LIVRO CAIXA"));
+        }
+
+        /// <summary>N1: the till of the terminal's account opened with a balance brought from the safe; an unknown account asks for another (idConta -1).</summary>
+        [Fact]
+        public void AberturaDoCaixa_SaldoVemDaContaDeOrigem()
+        {
+            Assert.Equal(-1, new BLLCaixas().CaixaAberto(999999).idConta);
+            Assert.Null(new BLLCaixas().CaixaAberto(Conta("LIVRO CAIXA")));
+
+            Caixas caixa = AbrirCaixa(50m);
+
+            Assert.Equal(50m, caixa.SaldoInicial);
+            Assert.Null(caixa.Fechamento);
+            Assert.Equal(Conta("COFRE"), Convert.ToInt64(b.Valor($"SELECT idConta FROM Lancamentos WHERE Documento = 'ABERTURA.{caixa.idCaixa}' AND Tipo = 'D'")));
+            Assert.Equal(Conta("LIVRO CAIXA"), Convert.ToInt64(b.Valor($"SELECT idConta FROM Lancamentos WHERE Documento = 'ABERTURA.{caixa.idCaixa}' AND Tipo = 'R'")));
+        }
+
+        /// <summary>N2: two items sold by barcode at their prices, in one sale.</summary>
+        [Fact]
+        public void VendaPorCodigoDeBarras_UmaVendaComAsDuasLinhas()
+        {
+            long id = Vender("7891000100103", "7891000055120");
+
+            var itens = new BLLAtendimentos().ExibirItens(id);
+            Assert.Equal(new[] { cafe, acucar }, itens.OrderBy(i => i.idAtendimentoItem).Select(i => i.idItem));
+            Assert.Equal(24.39m, itens.Sum(i => i.Quantidade * i.ValorUnitario));
+        }
+
+        /// <summary>
+        /// N7: the sale discount of 2,39 goes to the products only, the rounding left to the first line;
+        /// lines below the minimum price are shown unless the item allows the discount; the last line can
+        /// be cancelled.
+        /// </summary>
+        [Fact]
+        public void DescontoGeral_SoNosProdutos_EUltimoItemCancelado()
+        {
+            var bll = new BLLAtendimentos();
+            long id = Vender("7891000100103", "7891000055120");
+            decimal percentual = 2.39m / 24.39m;
+
+            Assert.Equal(2, bll.AbaixoPrecoMinimo(id, percentual, Enums.TipoItem.Produto).Count);
+            b.Valor($"UPDATE ItensEmitente SET DescontoMaximo = 10 WHERE idItem IN ({cafe}, {acucar})");
+            Assert.Empty(bll.AbaixoPrecoMinimo(id, percentual, Enums.TipoItem.Produto) ?? new List<ItensValidarPrecoQuantidadePDV>());
+            b.Valor($"UPDATE ItensEmitente SET DescontoMaximo = 0 WHERE idItem IN ({cafe}, {acucar})");
+
+            bll.AplicarDescontoGeral(id, percentual, Enums.TipoItem.Produto, false, false, 2.39m);
+            Assert.Equal(2.39m, bll.ExibirItens(id).Sum(i => i.DescontoTotal));
+
+            bll.ExcluirUltimoItem(id, 0);
+            Assert.Equal(new[] { cafe }, bll.ExibirItens(id).Where(i => !i.Cancelado).Select(i => i.idItem));
+        }
+
+        /// <summary>
+        /// N3: paid with 50,00 in cash for 24,39, the change as frmConcluir works it out; frmEnviarNFCe
+        /// makes the NFC-e (model 65, the items' CFOP from their tax setup), signs and saves it, and
+        /// SEFAZ cannot be reached: the program's message, the note not authorised.
+        /// </summary>
+        [Fact]
+        public void PagaEmDinheiroComTroco_NFCeAssinadaSemSefaz()
+        {
+            var cultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+            string principal = Util.Config.GetDFeFileDirectories.Principal;
+            string pasta = Path.Combine(Path.GetTempPath(), "genoma-nfce-" + Guid.NewGuid().ToString("N"));
+            DFeRetorno retorno = null;
+            var respondeu = new ManualResetEventSlim();
+            EventHandler<DFeRetorno> aoResponder = (s, e) => { retorno = e; respondeu.Set(); };
+            DFeEventHub.OnRetDFe += aoResponder;
+            try
+            {
+                using (new EstadoUtil())
+                {
+                    var bll = new BLLAtendimentos();
+                    long id = Vender("7891000100103", "7891000055120");
+                    decimal troco = 24.39m - (0m + 50m);
+                    bll.IncluirDetalhePagto(new DetalhesPagto { id = id, Documento = id.ToString(), Vencimento = DateTime.Today, tPag = 1, vPag = 50m, Troco = troco < 0 ? -troco : 0,
+                        GFinanceiro = new GFinanceiros { idGFinanceiro = Util.Config.idGFinanceiroDinheiro } });
+                    Assert.Equal(25.61m, bll.RelatAtendDetalhesPagtos(id).Single().Troco);
+
+                    Util.EmitentePadrao = new DALEmitentes().EmitentePadrao();
+                    Util.EmitentePadrao.Certificado = GENOMA.Tests.BLL.NFSeTests.CertificadoDeTeste();
+                    Util.Config.GetDFeFileDirectories.Principal = pasta;
+
+                    DocumentosFiscais df = new BLLDocumentosFiscais().AtendimentoToNFCe(bll.Exibir(id), TipoFechamentoItens.Todos, DestinoDaOperacao.Interna, string.Empty, string.Empty);
+                    Assert.Equal("65", df.Modelo);
+                    Assert.Equal(new short[] { 5102, 5102 }, df.Itens.Select(i => i.CFOP));
+
+                    new BriviliaNFeNFCe(df).EmitirNF(false);
+
+                    Assert.True(respondeu.Wait(TimeSpan.FromSeconds(90)), "a tela não recebeu a resposta");
+                    Assert.Equal(0, retorno.Codigo);
+                    Assert.Equal("Sem conexão com a internet", retorno.Motivo);
+                    Assert.NotEqual("AU", b.Valor($"SELECT Status FROM DocumentosFiscais WHERE idDFiscal = {df.idDFiscal}").ToString().Trim());
+                    string assinado = File.ReadAllText(Directory.GetFiles(Path.Combine(pasta, "Arquivos", "Assinados")).Single());
+                    Assert.Contains("<mod>65</mod>", assinado);
+                    Assert.Contains("<vNF>24.39</vNF>", assinado);
+                }
+            }
+            finally
+            {
+                DFeEventHub.OnRetDFe -= aoResponder;
+                Util.Config.GetDFeFileDirectories.Principal = principal;
+                Thread.CurrentThread.CurrentCulture = cultura;
+            }
+        }
+
+        /// <summary>N4: the price lookup lists the PDV items whose search text holds what was typed.</summary>
+        [Fact]
+        public void ConsultaDePreco_ListaOsItensDaBusca()
+        {
+            using (var frm = new GENOMA.UserInterface.frmConsultaPreco(new BLLItens().ListarItensPDV(false), "cafe torrado"))
+            {
+                var grade = (DataGridView)typeof(GENOMA.UserInterface.frmConsultaPreco).GetField("dgvItens", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+                var itens = ((IEnumerable<ItensPDV>)grade.DataSource).ToList();
+                Assert.Equal(new[] { cafe }, itens.Select(i => i.idItem));
+                Assert.Equal(18.90m, itens.Single().Preco);
+            }
+        }
+
+        /// <summary>
+        /// N8: a withdrawal needs the financial group of the configuration; with it the entry "SANGRIA" is
+        /// on the till's account, listed for reprinting, and the till's total of withdrawals grows.
+        /// </summary>
+        [Fact]
+        public void Sangria_ExigeOGrupoFinanceiro_LancadaNoCaixa()
+        {
+            Caixas caixa = AbrirCaixa(0m);
+            Lancamentos Sangria(long grupo) => new Lancamentos { idConta = caixa.idConta, idCaixa = caixa.idCaixa, idCentro = 1, Documento = "SANGRIA", Historico = "RETIRADA",
+                Valor = 20m, idGFinanceiro = grupo, DataLancamento = DateTime.Now, DataVencimento = DateTime.Today };
+
+            var erro = Assert.Throws<Exception>(() => new BLLLancamentos().Incluir(Sangria(0)));
+            Assert.Contains("grupo financeiro", erro.Message);
+
+            long despesa = new BLLGFinanceiros().ListarGFinanceiro(false).First(g => g.Analitico && g.Movimentacao == "D").idGFinanceiro;
+            new BLLLancamentos().Incluir(Sangria(despesa));
+            new BLLCaixas().Sangria(20m, caixa.idCaixa);
+
+            Assert.Equal(20m, new BLLCaixas().Exibir(caixa.idCaixa).Sangria);
+            Assert.Contains(new BLLLancamentos().RelatSangriasSuprimentos(caixa.idConta, DateTime.Today, DateTime.Today), s => s.Valor == 20m);
+        }
+
+        /// <summary>N5: closing moves the expected cash (opening balance plus deposits less withdrawals) to the chosen account.</summary>
+        [Fact]
+        public void FechamentoDoCaixa_TransfereODinheiroEsperado()
+        {
+            var bll = new BLLCaixas();
+            Caixas caixa = AbrirCaixa(50m);
+            bll.Suprimento(10m, caixa.idCaixa);
+            bll.Sangria(20m, caixa.idCaixa);
+
+            caixa = bll.Exibir(caixa.idCaixa);
+            caixa.idPessoaF = Util.UsuarioAtual.idPessoa;
+            caixa.InfoDinheiro = 40m;
+            caixa.idContaDestino = Conta("COFRE");
+            bll.Fechar(caixa);
+
+            Assert.Null(bll.CaixaAberto(Conta("LIVRO CAIXA")));
+            Assert.Equal(40m, bll.Exibir(caixa.idCaixa).InfoDinheiro);
+            Assert.Equal(40m, Convert.ToDecimal(b.Valor($"SELECT Valor FROM Lancamentos WHERE Documento = 'FECHAMENTO.{caixa.idCaixa}' AND idConta = {Conta("COFRE")}")));
+        }
+
+        long NFCeAutorizada(int minutos)
+        {
+            long id = Convert.ToInt64(b.Valor("SELECT COALESCE(MAX(idDFiscal), 0) + 10000 FROM DocumentosFiscais"));
+            b.Valor($"INSERT INTO DocumentosFiscais (idEmitente, idDFiscal, Numero, Modelo, Serie, Status, ProtAutorizacao, Emissao, DataAutorizacao, Cadastro, Nome, TotalNota) " +
+                    $"VALUES (1, {id}, {id}, '65', '1', 'AU', '135000000000001', DATEADD(MINUTE, -{minutos}, GETDATE()), DATEADD(MINUTE, -{minutos}, GETDATE()), GETDATE(), 'CONSUMIDOR', 10)");
+            return id;
+        }
+
+        /// <summary>N6: an NFC-e can be cancelled within 30 minutes of its authorisation; later only its items can be returned.</summary>
+        [Fact]
+        public void CancelarOuDevolver_CancelamentoSoNos30Minutos()
+        {
+            long recente = NFCeAutorizada(5), antiga = NFCeAutorizada(40);
+
+            var notas = new BLLDocumentosFiscais().ListarNFCeCancDevolv(DateTime.Today, DateTime.Today);
+
+            Assert.Equal("CANCELAMENTO OU DEVOLUÇÃO", notas.Single(n => n.idDFiscal == recente).Status);
+            Assert.Equal("DEVOLUÇÃO", notas.Single(n => n.idDFiscal == antiga).Status);
+        }
+
+        /// <summary>N11: the integrity check finds the authorised NFC-e with no financial entry, until it has one.</summary>
+        [Fact]
+        public void VerificacaoDeIntegridade_NFCeSemFinanceiro()
+        {
+            using (new EstadoUtil())
+            {
+                Util.EmitentePadrao = new DALEmitentes().EmitentePadrao();
+                long id = new BLLDocumentosFiscais().AtendimentoToNFCe(new BLLAtendimentos().Exibir(Vender("7891000055120")), TipoFechamentoItens.Todos, DestinoDaOperacao.Interna, string.Empty, string.Empty).idDFiscal;
+                b.Valor($"UPDATE DocumentosFiscais SET Status = 'AU', ProtAutorizacao = '135000000000002', DataAutorizacao = GETDATE() WHERE idDFiscal = {id}");
+                var bll = new BLLDocumentosFiscais();
+                Assert.Contains(bll.DFiscalSemFinanceiroEstoque(DateTime.Today, DateTime.Today), d => d.idDFiscal == id);
+
+                b.Valor($"INSERT INTO Lancamentos (idLancamento, idEmitente, idConta, Documento, Valor, idDFiscal, DataEmissao) VALUES (999{id}, 1, {Conta("LIVRO CAIXA")}, 'NFCe', 5.49, {id}, GETDATE())");
+                Assert.DoesNotContain(bll.DFiscalSemFinanceiroEstoque(DateTime.Today, DateTime.Today), d => d.idDFiscal == id);
+            }
+        }
+
+        /// <summary>N9: a pre-sale listed as open is brought into the till as a sale, and is then no longer open.</summary>
+        [Fact]
+        public void PreVendaImportadaNoCaixa()
+        {
+            Caixas caixa = AbrirCaixa(0m);
+            var bll = new BLLPreVendas();
+            var pv = new PreVendas { idEmitente = 1, idPessoa = Util.Config.Consumidor.idPessoa, idEndereco = Util.Config.Consumidor.EnderecoCobranca.idEndereco };
+            bll.IncluirGerarNumero(pv);
+            bll.IncluirItem(new PreVendasItens { idPreVenda = pv.idPreVenda, idItem = cafe, idCodBarras = 1, Descricao = "CAFE TORRADO NFCE", idMedida = "UNID", Quantidade = 2, ValorUnitario = 18.90m, idAtendente = vendedor });
+            Assert.Contains(bll.ListaPreVendasAbertas(), p => p.idPreVenda == pv.idPreVenda);
+
+            long idAtend = bll.PreVendaToAtendimento(pv.idPreVenda, 0, caixa.idConta, caixa.idCaixa, false);
+
+            Assert.Equal(37.80m, new BLLAtendimentos().ExibirItens(idAtend).Sum(i => i.Quantidade * i.ValorUnitario));
+            Assert.Equal(idAtend, bll.ExibirPorNumero(pv.Numero).idAtendimento);
+            Assert.DoesNotContain(bll.ListaPreVendasAbertas() ?? new List<GENOMA.Modelos.Dados.DadosPreVendas>(), p => p.idPreVenda == pv.idPreVenda);
+        }
+
+        /// <summary>N10: the item list edit changes the quantity and discount of a sold line.</summary>
+        [Fact]
+        public void ListaDeItensAlterada()
+        {
+            var bll = new BLLAtendimentos();
+            long id = Vender("7891000055120");
+            var linha = bll.ExibirItens(id).Single();
+            linha.Quantidade = 3;
+            linha.DescontoTotal = 1.47m;
+
+            Assert.True(bll.AlterarQuantidadeDescontoAcrescimo(new List<AtendimentosItens> { linha }));
+
+            var lida = bll.ExibirItens(id).Single();
+            Assert.Equal(3m, lida.Quantidade);
+            Assert.Equal(1.47m, lida.DescontoTotal);
+        }
+
+        /// <summary>
+        /// The splash's contract query (InfoContratos): the vendor's service cannot be reached, so the
+        /// query fails; the terminal is then recorded once for the issuer, and the licence stays refused.
+        /// </summary>
+        [Fact]
+        public void ConsultaDoContratoFalha_TerminalGravadoUmaVez()
+        {
+            var validar = new InfoContratos.Validar();
+            validar.BuscarInfoContrato(new InfoContratos.Clientes { CPFCNPJ = "11222333000181", UUIDs = new List<InfoContratos.Terminais> { new InfoContratos.Terminais { APP = "NFCe" } } });
+
+            Assert.True(validar.Return.Falhou);
+            Assert.False(validar.Return.Ok);
+            Assert.Equal(global::Auxiliar.Maquina.GetUniqueComputerId(), validar.Return.UUIDLocal);
+
+            InfoContratos.DAL.GravarTerminalLocal(validar.Return.UUIDLocal, b.Conexao.StringDeConexao);
+            InfoContratos.DAL.GravarTerminalLocal(validar.Return.UUIDLocal, b.Conexao.StringDeConexao);
+            Emitentes emitente = new DALEmitentes().EmitentePadrao();
+            Assert.Single(emitente.UUIDs);
+            Assert.False(emitente.LicencaOk);
+        }
+    }
+}
