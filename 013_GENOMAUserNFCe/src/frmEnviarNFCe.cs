@@ -436,7 +436,7 @@ namespace GENOMA.UserNFCe
                     frmNFe frmNFe = new frmNFe(DF, true);
                     ///Depois de ajustar as informações da nota fiscal, retorna para enviar a NFe
                     frmNFe.ShowDialog();
-                    if (DF.StatusWrapper == StatusNotasFiscais.Entrada)
+                    if (DF.StatusWrapper == StatusNotasFiscais.NF)
                     {//usuário cancelou a NFe - não permitiu ajustar os dados
                      //Cancelando a NFe
                         ObjDF.Excluir(DF.idDFiscal, false);
@@ -482,7 +482,7 @@ namespace GENOMA.UserNFCe
             }
             List<DFeDuplicatas> dups = new List<DFeDuplicatas>();
             ///Getão das duplicatas pagas usando cartão
-            List<DetalhesPagto> det = ObjDF.RelatDFiscalDetalhesPagtos(DF.idDFiscal, MeiosPagto.CartoesDeCreditoDebito);
+            List<DetalhesPagto> det = ObjDF.RelatDFiscalDetalhesPagtos(DF.idDFiscal, new List<short> { (short)MeiosPagto.CartaoDeCredito, (short)MeiosPagto.CartaoDeDebito });
             if (det?.Any() ?? false)
             {
                 foreach (DetalhesPagto d in det)

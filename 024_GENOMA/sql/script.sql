@@ -4937,7 +4937,7 @@ FROM PreVendasItens pi JOIN PreVendas p ON p.idPreVenda = pi.idPreVenda LEFT JOI
 WHERE pi.idPreVenda = @idPreVenda AND ISNULL(pi.Cancelado, 0) = 0
 UPDATE Atendimentos SET TotalP = (SELECT COALESCE(SUM(Quantidade * ValorUnitario - ISNULL(DescontoTotal, 0) + ISNULL(AcrescimoTotal, 0)), 0) FROM AtendimentosItens WHERE idAtendimento = @novo AND Tipo <> 'S' AND ISNULL(Cancelado, 0) = 0),
 TotalS = (SELECT COALESCE(SUM(Quantidade * ValorUnitario - ISNULL(DescontoTotal, 0) + ISNULL(AcrescimoTotal, 0)), 0) FROM AtendimentosItens WHERE idAtendimento = @novo AND Tipo = 'S' AND ISNULL(Cancelado, 0) = 0) WHERE idAtendimento = @novo
-UPDATE PreVendas SET idAtendimento = @novo, Fechamento = GETDATE(), Atualizacao = GETDATE() WHERE idPreVenda = @idPreVenda
+UPDATE PreVendas SET idAtendimento = @novo, Atualizacao = GETDATE() WHERE idPreVenda = @idPreVenda
 SELECT @novo
 END
 GO

@@ -237,12 +237,16 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(40m, Convert.ToDecimal(b.Valor($"SELECT Valor FROM Lancamentos WHERE Documento = 'FECHAMENTO.{caixa.idCaixa}' AND idConta = {Conta("COFRE")}")));
         }
 
+        /// <summary>A sale's NFC-e as frmEnviarNFCe makes it, then authorised the given minutes ago.</summary>
         long NFCeAutorizada(int minutos)
         {
-            long id = Convert.ToInt64(b.Valor("SELECT COALESCE(MAX(idDFiscal), 0) + 10000 FROM DocumentosFiscais"));
-            b.Valor($"INSERT INTO DocumentosFiscais (idEmitente, idDFiscal, Numero, Modelo, Serie, Status, ProtAutorizacao, Emissao, DataAutorizacao, Cadastro, Nome, TotalNota) " +
-                    $"VALUES (1, {id}, {id}, '65', '1', 'AU', '135000000000001', DATEADD(MINUTE, -{minutos}, GETDATE()), DATEADD(MINUTE, -{minutos}, GETDATE()), GETDATE(), 'CONSUMIDOR', 10)");
-            return id;
+            using (new EstadoUtil())
+            {
+                Util.EmitentePadrao = new DALEmitentes().EmitentePadrao();
+                long id = new BLLDocumentosFiscais().AtendimentoToNFCe(new BLLAtendimentos().Exibir(Vender("7891000055120")), TipoFechamentoItens.Todos, DestinoDaOperacao.Interna, string.Empty, string.Empty).idDFiscal;
+                b.Valor($"UPDATE DocumentosFiscais SET Status = 'AU', ProtAutorizacao = '135000000000001', Emissao = DATEADD(MINUTE, -{minutos}, GETDATE()), DataAutorizacao = DATEADD(MINUTE, -{minutos}, GETDATE()) WHERE idDFiscal = {id}");
+                return id;
+            }
         }
 
         /// <summary>N6: an NFC-e can be cancelled within 30 minutes of its authorisation; later only its items can be returned.</summary>
@@ -264,8 +268,7 @@ namespace GENOMA.Tests.UserInterface
             using (new EstadoUtil())
             {
                 Util.EmitentePadrao = new DALEmitentes().EmitentePadrao();
-                long id = new BLLDocumentosFiscais().AtendimentoToNFCe(new BLLAtendimentos().Exibir(Vender("7891000055120")), TipoFechamentoItens.Todos, DestinoDaOperacao.Interna, string.Empty, string.Empty).idDFiscal;
-                b.Valor($"UPDATE DocumentosFiscais SET Status = 'AU', ProtAutorizacao = '135000000000002', DataAutorizacao = GETDATE() WHERE idDFiscal = {id}");
+                long id = NFCeAutorizada(0);
                 var bll = new BLLDocumentosFiscais();
                 Assert.Contains(bll.DFiscalSemFinanceiroEstoque(DateTime.Today, DateTime.Today), d => d.idDFiscal == id);
 
