@@ -197,7 +197,7 @@ namespace GENOMA.UserInterface
                     }
                     else
                     {
-                        frmNF frm = new frmNF(idDFiscal, false);
+                        frmNF frm = new frmNF(idDFiscal, false, vDF.Natureza);
                         frm.ShowDialog();
                         if (frm.alterado)
                             Carregar();

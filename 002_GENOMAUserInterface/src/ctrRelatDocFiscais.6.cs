@@ -180,7 +180,7 @@ namespace GENOMA.UserInterface
                     var alt = false;
                     if (modelo == "55")
                     {
-                        var f = new frmNFe(idDFiscal);
+                        var f = new frmNFe(idDFiscal, String.Empty);
                         f.ShowDialog();
                         alt = f.HouveAlteracao;
                     }

@@ -56,7 +56,7 @@ namespace GENOMA.UserInterface
         #region Botoes
 
         private void btImportarXML_Click(object sender, EventArgs e)
-            => ImportarXML();
+            => ImportarXML(null);
 
         #endregion
 
@@ -396,7 +396,7 @@ namespace GENOMA.UserInterface
                 // Only the supplier's first e-mail is stored.
                 DF.Email = p.Emails[0];
                 DF.Emissao = Convert.ToDateTime(txtEmissao.Text);
-                DF.EmitenteCNPJ = string.IsNullOrEmpty(CNPJDestinatario) ? p.CPFCNPJ : CNPJDestinatario.toCPFCNPJ();
+                DF.EmitenteCNPJ = string.IsNullOrEmpty(CNPJDestinatario) ? p.CPFCNPJ : Converter.toCPFCNPJ(CNPJDestinatario);
                 DF.Especie = txtEspecie.Text;
                 DF.FaturaNumero = txtFaturaNumero.Text;
                 DF.FaturaValDesconto = txtFaturaValDesconto.Valor;

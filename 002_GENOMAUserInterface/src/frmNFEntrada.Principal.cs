@@ -574,14 +574,14 @@ namespace GENOMA.UserInterface
             if (cboUFTransportador.SelectedIndex > 0)
             {
                 if (cboUFTransportador.SelectedValue.ToString() == GENOMA.Modelos.Util.EmitentePadrao.idEstado)
-                    cboCFOPTransp.DataSource = ObjDF.ListaCFOPsTransporte(TipoCFOP.NaoTributado, DestinoCFOP.Estadual);
+                    cboCFOPTransp.DataSource = ObjDF.ListaCFOPsTransporte(TipoCFOP.Entrada, DestinoCFOP.Estadual);
                 else if (cboUFTransportador.SelectedValue.ToString() == "EX")
-                    cboCFOPTransp.DataSource = ObjDF.ListaCFOPsTransporte(TipoCFOP.NaoTributado, DestinoCFOP.Exterior);
+                    cboCFOPTransp.DataSource = ObjDF.ListaCFOPsTransporte(TipoCFOP.Entrada, DestinoCFOP.Exterior);
                 else
-                    cboCFOPTransp.DataSource = ObjDF.ListaCFOPsTransporte(TipoCFOP.NaoTributado, DestinoCFOP.Interestadual);
+                    cboCFOPTransp.DataSource = ObjDF.ListaCFOPsTransporte(TipoCFOP.Entrada, DestinoCFOP.Interestadual);
             }
             else
-                cboCFOPTransp.DataSource = ObjDF.ListaCFOPsTransporte(TipoCFOP.NaoTributado, DestinoCFOP.Estadual);
+                cboCFOPTransp.DataSource = ObjDF.ListaCFOPsTransporte(TipoCFOP.Entrada, DestinoCFOP.Estadual);
 
             cboCFOPTransp.DisplayMember = "DescricaoDisplay";
             cboCFOPTransp.ValueMember = "NumCFOP";

@@ -3,7 +3,6 @@ using BoletoNet;
 using DevExpress.XtraEditors;
 using GENOMA.BLL;
 using GENOMA.Modelos;
-using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using GENOMA.Modelos.Dados;
 using GENOMA.Modelos.ReformaTributaria;
 using static GENOMA.Modelos.Util;
@@ -472,7 +471,7 @@ namespace GENOMA.UserInterface
                             .Exibir(
                                 CPFCNPJ: Auxiliar.Converter.toCPFCNPJ(CNPJFornecedor),
                                 //todos os códigos de produto, sem repetições
-                                CodItens: NF.NFe.infNFe.det
+                                codsFornItens: NF.NFe.infNFe.det
                                                 .Select(x => x.prod).ToList()
                                                 .Select(y => y.cProd).ToList()
                             );
@@ -481,7 +480,7 @@ namespace GENOMA.UserInterface
                             ObjNFFornItensDePara
                             .ListaItensCodBarrasFornItens(
                                 //todos os Códigos de Barras que não sejam os "SEM GTIN" e sem repetições
-                                CodItens: NF.NFe.infNFe.det
+                                ceansFornItens: NF.NFe.infNFe.det
                                                 .Select(x => x.prod).ToList()
                                                 .Where(c => c.cEAN != "SEM GTIN") //Removi os itens sem código de barras da consulta pois nesse caso sempre vinha preenchido com o primeiro da consulta.
                                                 .Select(y => y.cEAN).ToList()
