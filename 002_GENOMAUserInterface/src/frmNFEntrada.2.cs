@@ -453,7 +453,7 @@ namespace GENOMA.UserInterface
                 if (DF.Status != "AU") DF.Status = Status;
                 DF.Telefone = p.TelefoneRes;
                 DF.Tipo = "F";
-                DF.TipoEmissao = (short)SefazTipoEmissao.TeNormal;
+                DF.TipoEmissao = (short)TipoEmissaoNFe.Normal;
                 DF.TipoOperacao = (short)cboTipoOperacao.SelectedIndex;
                 DF.UF = e.idUF;
 
