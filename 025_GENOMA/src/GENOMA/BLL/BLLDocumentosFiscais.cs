@@ -374,9 +374,9 @@ namespace GENOMA.BLL
 
         public List<CFOP> ListaCFOPsTransporte(TipoCFOP tipo, DestinoCFOP destino)
         {
-            // The match on description is case-sensitive, so only descriptions containing
-            // lowercase "transporte" are kept.
-            var Temporaria = Util.TabelaCFOP.Where(x => x.Descricao.Contains("transporte")).ToList();
+            // The CFOP table's descriptions are upper case ("... SERVIÇO DE TRANSPORTE ..."), so the
+            // match ignores case.
+            var Temporaria = Util.TabelaCFOP.Where(x => x.Descricao.ToLower().Contains("transporte")).ToList();
 
             return AplicarFiltro(Temporaria, tipo, destino);
         }
