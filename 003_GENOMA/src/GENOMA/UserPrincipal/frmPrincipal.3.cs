@@ -495,7 +495,7 @@ namespace GENOMA.UserPrincipal
                         break;
                     case "ITEM":
                         if (Permissao.Permitir("VIS_LIS_PRO_CAD", true))
-                            ChamarFormulario(new ctrRelatItens(true), "QtdMinima");
+                            ChamarFormulario(new ctrRelatItens(true, false), "QtdMinima");
                         break;
                     case "CLIENTE":
                         if (Permissao.Permitir("VIS_LIS_PES_CAD", true))

@@ -304,7 +304,7 @@ namespace GENOMA.UserPrincipal
         private void AbrirTelaRelatPessoas()
         {
             if (!Permissao.Permitir("VIS_LIS_PES_CAD")) return;
-            this.ChamarFormulario(new ctrRelatPessoas());
+            this.ChamarFormulario(new ctrRelatPessoas(false));
         }
 
         /// <summary>
@@ -321,7 +321,7 @@ namespace GENOMA.UserPrincipal
                     // attendant.
                     if (MessageBox.Show("O sistema está configurado para obrigar atendentes a consultar estoque somente através da Cotação.\n\nDeseja abrir a relação de Cotações agora?", "Atenção...", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes) this.ChamarFormulario(new ctrRelatCotacoes());
                 }
-                else this.ChamarFormulario(new ctrRelatItens());
+                else this.ChamarFormulario(new ctrRelatItens(false, false));
         }
 
         private void AbrirTelaRelatReceber()
