@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GENOMA.BLL;
+using GENOMA.DAL;
 using GENOMA.Modelos;
 using GENOMA.Tests.SqlServer;
 using GENOMA.UserInterface;
@@ -48,12 +49,16 @@ namespace GENOMA.Tests.UserPrincipal
         [Fact]
         public void PrimeiraExecucao_SplashCadastraOEmitenteEAbreOSistemaComALicencaNaoConfirmada()
         {
-            _base.Valor("DELETE FROM EmitentePadrao; DELETE FROM Emitentes");
+            // the first run: a base just made by the create job, with no issuer (the fixture's holds one)
+            var primeira = new Conexoes { Nome = "Inicio", Server = _base.Conexao.Server, DataBase = "GENOMA_INICIO", User = "sa", Password = "x" };
+            DALGeral.CriarNovaBaseDados(new Conexoes { Server = primeira.Server, DataBase = "master", User = "sa", Password = "x" }.StringDeConexao,
+                primeira.DataBase, new Label(), new ProgressBar(), new Label(), false);
             var conexoes = BLLGeral.DadosConexoesERP();
             // one base in the connection list: the splash uses it without asking
-            BLLGeral.GravarDadosConexoesERP(new List<Conexoes> { _base.Conexao });
+            BLLGeral.GravarDadosConexoesERP(new List<Conexoes> { primeira });
             Util.conexao = null; Util.EmitentePadrao = null; Util.Config = null; Util.UsuarioAtual = null;
             var legendas = new List<string>();
+            var preenchidos = new HashSet<Form>();
             try
             {
                 var splash = new frmSplash("1.0.0.0");
@@ -63,7 +68,9 @@ namespace GENOMA.Tests.UserPrincipal
                     {
                         foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                             if (f.GetType().Name == "MessageBoxForm") { legendas.Add(f.Text); f.Close(); }
-                            else if (f is frmEmitentes emitentes && emitentes.Visible) CadastrarEmitente(emitentes);
+                            // posted, so that this timer goes on closing the message boxes the issuer job shows
+                            else if (f is frmEmitentes emitentes && emitentes.Visible && preenchidos.Add(emitentes))
+                                emitentes.BeginInvoke(new Action(() => CadastrarEmitente(emitentes)));
                     };
                     t.Start();
                     splash.Show();
@@ -77,7 +84,7 @@ namespace GENOMA.Tests.UserPrincipal
 
                 Assert.True(splash.IsDisposed, "the splash did not finish: " + string.Join(" | ", legendas));
                 Assert.True(splash.AbrirSistema);
-                Assert.Equal(_base.Conexao.DataBase, Util.conexao.DataBase);
+                Assert.Equal(primeira.DataBase, Util.conexao.DataBase);
                 Assert.Equal("MATRIZ", Util.EmitentePadrao.Apelido);
                 Assert.Equal(Util.EmitentePadrao.idEmitente, Util.Config.idEmitente);
                 Assert.False(Util.ExisteUsuarios);
@@ -88,6 +95,7 @@ namespace GENOMA.Tests.UserPrincipal
             }
             finally
             {
+                Util.conexao = _base.Conexao;
                 if (conexoes != null) BLLGeral.GravarDadosConexoesERP(conexoes);
                 else Registry.CurrentUser.DeleteSubKeyTree(@"SELTAVAN\ConexoesERP", false);
             }
