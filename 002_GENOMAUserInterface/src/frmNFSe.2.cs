@@ -33,7 +33,7 @@ namespace GENOMA.UserInterface
 
             // Importing service orders is allowed only on an invoice that has none linked yet and
             // is still not authorized.
-            mnuImpAtend.Enabled = !DF.TemAtendimentoRelacionado && DF.StatusWrapper == Enums.StatusNotasFiscais.NaoAutorizada;
+            mnuImpAtend.Enabled = !DF.TemAtendimentoRelacionado && DF.StatusWrapper == Enums.StatusNotasFiscais.NF;
 
             CarregarResponsavel(DF.idResponsavel);
             SelecionarPessoa(DF.idPessoa, DF.idEndereco);
@@ -632,7 +632,7 @@ namespace GENOMA.UserInterface
             // Alterar and Enviar stay disabled while Gravar is enabled. AtivarEdicao sets
             // mnuGravar before calling this method, so that order matters: calling this first
             // would read the previous edit state.
-            mnuAlterar.Enabled = mnuEnviar.Enabled = status == Enums.StatusNotasFiscais.NaoAutorizada && !mnuGravar.Enabled;
+            mnuAlterar.Enabled = mnuEnviar.Enabled = status == Enums.StatusNotasFiscais.NF && !mnuGravar.Enabled;
 
             // Query, print, email, WhatsApp, slip, duplicate and cancel actions are all offered
             // only for an authorized invoice.
@@ -659,7 +659,7 @@ namespace GENOMA.UserInterface
             txtInfoComplementar.Enabled = opcao;
 
             // With no invoice loaded, the menus are set as for a not-authorized invoice.
-            StatusNFSe(DF?.StatusWrapper ?? Enums.StatusNotasFiscais.NaoAutorizada);
+            StatusNFSe(DF?.StatusWrapper ?? Enums.StatusNotasFiscais.NF);
 
             BotoesFormularios botoesFormularios = new BotoesFormularios(pnFerramentas, mnuOpcoes);
             botoesFormularios.AlterarEnabled();

@@ -35,7 +35,7 @@ namespace GENOMA.UserInterface
 
             StatusAtual = DF.Status;
 
-            mnuImpAtend.Enabled = ( !DF.TemAtendimentoRelacionado && DF.StatusWrapper == StatusNotasFiscais.Pendente );
+            mnuImpAtend.Enabled = ( !DF.TemAtendimentoRelacionado && DF.StatusWrapper == StatusNotasFiscais.NF );
             CarregarResponsavel(DF.idResponsavel);
             SelecionarPessoa(DF.idPessoa, DF.idEndereco);
 
@@ -603,7 +603,7 @@ namespace GENOMA.UserInterface
 
             // Edit and send are only offered for a pending document that is not currently in save
             // mode.
-            mnuAlterar.Enabled = mnuEnviar.Enabled = (status == StatusNotasFiscais.Pendente && !mnuGravar.Enabled);
+            mnuAlterar.Enabled = mnuEnviar.Enabled = (status == StatusNotasFiscais.NF && !mnuGravar.Enabled);
             mnuGerarBoleto.Enabled = mnuDuplicatas.Enabled = mnuCancelarNFe.Enabled =  ( status == StatusNotasFiscais.Autorizada );
             mnuConsultarNFSe.Enabled = mnuImprimir.Enabled = mnuEnviarEmail.Enabled = mnuEnviarWhats.Enabled = (status == StatusNotasFiscais.Autorizada || status == StatusNotasFiscais.Cancelada);
 
@@ -624,7 +624,7 @@ namespace GENOMA.UserInterface
             txtInfoComplementar.Enabled = opcao;
             // StatusNFSe runs here so the menus follow the document's status after edit mode
             // changes. A document that is not loaded counts as pending.
-            StatusNFSe(DF?.StatusWrapper ?? StatusNotasFiscais.Pendente);
+            StatusNFSe(DF?.StatusWrapper ?? StatusNotasFiscais.NF);
             BotoesFormularios botoes = new BotoesFormularios(this.pnFerramentas, this.mnuOpcoes);
             botoes.AlterarEnabled();
 

@@ -1263,7 +1263,7 @@ namespace GENOMA.UserInterface
         {
             // A document that never left EmElaboracao is deleted, unless the user asked for the NF
             // screen to open on error, in which case it is kept so it can be edited there.
-            if (e.DocumentoFiscal.StatusWrapper == StatusNotasFiscais.EmElaboracao && !this.chkAbrirTelaNF.Checked)
+            if (e.DocumentoFiscal.StatusWrapper == StatusNotasFiscais.NF && !this.chkAbrirTelaNF.Checked)
                 ObjDF.Excluir(e.DocumentoFiscal.idDFiscal, false);
 
             lblLogDFe.Text = string.Empty;
@@ -1949,7 +1949,7 @@ namespace GENOMA.UserInterface
 
                 if (DF.EhNFCe)
                 {
-                    if (DF.StatusWrapper == StatusNotasFiscais.EmElaboracao)
+                    if (DF.StatusWrapper == StatusNotasFiscais.NF)
                         ObjDF.Excluir(DF.idDFiscal, false);
                 }
 
@@ -1963,7 +1963,7 @@ namespace GENOMA.UserInterface
                         TelaNF.ShowDialog();
                         // The document's status is read after the NF-e screen closes. It decides
                         // whether the draft is deleted or the authorization flow runs.
-                        if (DF.StatusWrapper == StatusNotasFiscais.EmElaboracao)
+                        if (DF.StatusWrapper == StatusNotasFiscais.NF)
                             ObjDF.Excluir(DF.idDFiscal, false);
 
                         else if (DF.StatusWrapper == StatusNotasFiscais.Autorizada)
@@ -1973,7 +1973,7 @@ namespace GENOMA.UserInterface
 
                 else
                 {
-                    if (DF.StatusWrapper == StatusNotasFiscais.EmElaboracao)
+                    if (DF.StatusWrapper == StatusNotasFiscais.NF)
                         ObjDF.Excluir(DF.idDFiscal, false);
                 }
 
