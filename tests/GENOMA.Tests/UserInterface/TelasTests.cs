@@ -12,7 +12,8 @@ namespace GENOMA.Tests.UserInterface
     /// On a database just made by the program's own "create new database" job (plus an issuer), each
     /// screen of GENOMA.UserInterface, GENOMA.UserGeral and GENOMA.Licenca that has a parameterless
     /// constructor opens and closes without an exception; a dialog shown while one opens is closed
-    /// and counted as a fault. A report control is opened inside a window, as the main window does.
+    /// and counted as a fault. A report control is opened inside a window, as the main window does. The
+    /// DF-e folder is chosen first, as the fiscal screens ask for it on their first use.
     /// </summary>
     [Collection("DAL")]
     public class TelasTests : IClassFixture<BaseGenoma>
@@ -49,6 +50,8 @@ namespace GENOMA.Tests.UserInterface
                     }
             };
             vigia.Start();
+            string principal = GENOMA.Modelos.Util.Config.GetDFeFileDirectories.Principal;
+            GENOMA.Modelos.Util.Config.GetDFeFileDirectories.Principal = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "genoma-telas-dfe")).FullName;
             try
             {
                 foreach (Type t in telas)
@@ -80,6 +83,7 @@ namespace GENOMA.Tests.UserInterface
             {
                 vigia.Dispose();
                 Application.ThreadException -= capturar;
+                GENOMA.Modelos.Util.Config.GetDFeFileDirectories.Principal = principal;
             }
             Assert.True(falhas.Count == 0, telas.Count + " telas, " + falhas.Count + " falhas:\n" + string.Join("\n\n", falhas));
         }

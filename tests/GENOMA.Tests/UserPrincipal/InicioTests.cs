@@ -59,6 +59,9 @@ namespace GENOMA.Tests.UserPrincipal
             Util.conexao = null; Util.EmitentePadrao = null; Util.Config = null; Util.UsuarioAtual = null;
             var legendas = new List<string>();
             var preenchidos = new HashSet<Form>();
+            // the splash's awaits come back through the window thread's context, as under Application.Run
+            var contexto = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             try
             {
                 var splash = new frmSplash("1.0.0.0");
@@ -82,7 +85,7 @@ namespace GENOMA.Tests.UserPrincipal
                     }
                 }
 
-                Assert.True(splash.IsDisposed, "the splash did not finish: " + string.Join(" | ", legendas));
+                Assert.True(splash.IsDisposed, "the splash did not finish: " + string.Join(" | ", legendas.Concat(Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " " + f.Text))));
                 Assert.True(splash.AbrirSistema);
                 Assert.Equal(primeira.DataBase, Util.conexao.DataBase);
                 Assert.Equal("MATRIZ", Util.EmitentePadrao.Apelido);
@@ -95,6 +98,7 @@ namespace GENOMA.Tests.UserPrincipal
             }
             finally
             {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(contexto);
                 Util.conexao = _base.Conexao;
                 if (conexoes != null) BLLGeral.GravarDadosConexoesERP(conexoes);
                 else Registry.CurrentUser.DeleteSubKeyTree(@"SELTAVAN\ConexoesERP", false);
