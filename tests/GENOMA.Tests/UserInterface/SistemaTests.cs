@@ -18,7 +18,8 @@ namespace GENOMA.Tests.UserInterface
     /// <summary>
     /// The system screens the splash and the main window open: the issuer registered in
     /// frmEmitentes on the first run (J8), a backup made in frmBackup and restored in frmRestore
-    /// (J89, J90), on a database made by the program's create job.
+    /// (J89, J90), and the contract note made in frmSelecionarContrato (J32), on a database made by
+    /// the program's create job.
     /// </summary>
     [Collection("DAL")]
     public class SistemaTests : IClassFixture<BaseGenoma>
@@ -134,6 +135,69 @@ namespace GENOMA.Tests.UserInterface
                 if (conexoes != null) BLLGeral.GravarDadosConexoesERP(conexoes);
                 else Registry.CurrentUser.DeleteSubKeyTree(@"SELTAVAN\ConexoesERP", false);
                 Directory.Delete(destino, true);
+            }
+        }
+
+        /// <summary>
+        /// J32: the month's title of a contract, listed in frmSelecionarContrato, becomes the service
+        /// note (ContratoToDFiscal) opened in frmNFServico with the customer, the object and the value,
+        /// tied to the title; the note closed unsaved is dropped and the title stays, without a note.
+        /// </summary>
+        [Fact]
+        public void NotaDeContrato_TituloDoContratoViraNotaDeServico()
+        {
+            Util.EmitentePadrao = new DALEmitentes().EmitentePadrao();
+            Util.Config = new DALConfiguracoes().Exibir();
+            // the issuer's city needs its SIAFI code for a note to be read back
+            _base.Valor("UPDATE Cidades SET SIAFI = 3 WHERE idCidade = 1");
+            var cliente = new BLLPessoas().Incluir(new Pessoas
+            {
+                idEmitente = 1, Pessoa = "F", Nome = "JOAO CONTRATANTE", Fantasia = "", CPFCNPJ = "529.982.247-25", IE = "", IEUF = "", xCliente = true,
+                Email = "joao@exemplo.com.br", Obs = "", Login = "", ContadorCRC = "",
+                Enderecos = new List<Enderecos> { new Enderecos { idEndereco = 1, Tipo = "U", Cobranca = true, Logradouro = "RUA DAS FLORES", Numero = "10",
+                    Bairro = "CENTRO", CEP = "76800000", idCidade = 1, idUF = "RO", idPais = 3001, Complemento = "", NomeCF = "JOAO CONTRATANTE" } }
+            });
+            var servico = new DALItens().Incluir(new Itens
+            {
+                Descricao = "MANUTENCAO DE SISTEMA", Tipo = 9, idTabelaA = "0", idTabelaB = "00", Preco = 300m, CFOP_DE = 5933, ALIQT_ISS = 5,
+                ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "SERV01", idMedida = "UN", Fator = 1, Venda = true } }
+            });
+            var bll = new BLLContratos();
+            long gf = Convert.ToInt64(_base.Valor("SELECT TOP 1 idGFinanceiro FROM GFinanceiros WHERE Movimentacao = 'R' AND Analitico = 1"));
+            var objeto = new ContratosObjetos { Descricao = "MANUTENCAO MENSAL", idItem = servico.idItem, Recorrente = true, GFinanceiro = new GFinanceirosH { idGFinanceiro = gf } };
+            bll.IncluirObjeto(objeto);
+            DateTime inicio = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 10);
+            bll.Incluir(new Contratos
+            {
+                Pessoa = new Pessoas { idPessoa = cliente.idPessoa }, Numero = "CT-001", DataInicial = inicio, Observacoes = "",
+                Objetos = new List<ContratosValores> { new ContratosValores { Objeto = objeto, Valor = 300m, QtdParcelas = 1, VenctoInicial = inicio, VenctoAtual = inicio, Periodicidade = 6 } }
+            });
+            bll.RegistrarTitulosRecorrentes(inicio, inicio.AddMonths(1).AddDays(-1));
+
+            using (var frm = new frmSelecionarContrato())
+            using (var t = new Timer { Interval = 200 })
+            {
+                frm.Show();
+                var dgv = Campo<DataGridView>(frm, "dgvContratos");
+                Assert.Equal("CT-001", Assert.Single(dgv.Rows.Cast<DataGridViewRow>()).Cells["colContrato"].Value);
+                DocumentosFiscais nota = null;
+                object titulo = null;
+                t.Tick += (s, e) =>
+                {
+                    foreach (frmNFServico f in Application.OpenForms.OfType<frmNFServico>().Where(f => f.Visible).ToList())
+                    {
+                        nota = new BLLDocumentosFiscais().Exibir(f.IdDFiscal, true);
+                        titulo = _base.Valor("SELECT idDFiscal FROM Titulos WHERE idContrato IS NOT NULL");
+                        f.Close();
+                    }
+                };
+                t.Start();
+                Chamar(frm, "btGerar_Click", null, EventArgs.Empty);
+
+                Assert.Equal(new object[] { "SE", "NF", cliente.idPessoa, 300m, "MANUTENCAO MENSAL" },
+                    new object[] { nota.Modelo, nota.Status, nota.idPessoa, nota.TotalNota, nota.Itens.Single().Descricao });
+                Assert.Equal(nota.idDFiscal, Convert.ToInt64(titulo));
+                Assert.Equal(DBNull.Value, Assert.Single(dgv.Rows.Cast<DataGridViewRow>()).Cells["colidDFiscal"].Value);
             }
         }
     }

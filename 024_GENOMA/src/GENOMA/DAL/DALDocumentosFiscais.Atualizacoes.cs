@@ -81,7 +81,8 @@ namespace GENOMA.DAL
 
         /// <summary>
         /// Exclui o documento com itens, pagamentos, referências, lançamentos e títulos em aberto que
-        /// ele gerou. Sem ignorarStatus, um documento autorizado, cancelado ou denegado não é excluído.
+        /// ele gerou; o título de contrato ao qual a nota foi vinculada (ContratoToDFiscal) fica, sem a
+        /// nota. Sem ignorarStatus, um documento autorizado, cancelado ou denegado não é excluído.
         /// </summary>
         public void Excluir(long idDFiscal, bool ignorarStatus = false)
         {
@@ -96,6 +97,7 @@ namespace GENOMA.DAL
 
             AtualizarDF(
                 "DELETE FROM Lancamentos WHERE idDFiscal = @idDFiscal; " +
+                "UPDATE Titulos SET idDFiscal = NULL WHERE idDFiscal = @idDFiscal AND idContrato IS NOT NULL; " +
                 "DELETE FROM Titulos WHERE idDFiscal = @idDFiscal AND DataBaixa IS NULL; " +
                 "DELETE FROM DocumentosFiscaisDetalhesPagto WHERE idDFiscal = @idDFiscal; " +
                 "DELETE FROM DocumentosFiscaisItensGrade WHERE idDFiscal = @idDFiscal; " +
