@@ -26,6 +26,12 @@ namespace GENOMA.Tests.UserPrincipal
         readonly BaseGenoma _base;
         public InicioTests(BaseGenoma b) { _base = b; }
 
+        sealed class FilaDaJanela : System.Threading.SynchronizationContext
+        {
+            public readonly System.Collections.Concurrent.ConcurrentQueue<Action> Fila = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+            public override void Post(System.Threading.SendOrPostCallback d, object state) => Fila.Enqueue(() => d(state));
+        }
+
         static T Campo<T>(object frm, string nome) => (T)frm.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
 
         /// <summary>What a user does in the issuer screen the splash opens: fills it and saves.</summary>
@@ -59,9 +65,11 @@ namespace GENOMA.Tests.UserPrincipal
             Util.conexao = null; Util.EmitentePadrao = null; Util.Config = null; Util.UsuarioAtual = null;
             var legendas = new List<string>();
             var preenchidos = new HashSet<Form>();
-            // the splash's awaits come back through the window thread's context, as under Application.Run
+            // the splash's awaits come back to this thread, as under Application.Run (Mono's WindowsFormsSynchronizationContext
+            // posts to the thread of the first test that made one)
             var contexto = System.Threading.SynchronizationContext.Current;
-            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            var fila = new FilaDaJanela();
+            System.Threading.SynchronizationContext.SetSynchronizationContext(fila);
             try
             {
                 var splash = new frmSplash("1.0.0.0");
@@ -81,11 +89,12 @@ namespace GENOMA.Tests.UserPrincipal
                     while (!splash.IsDisposed && relogio.Elapsed < TimeSpan.FromMinutes(3))
                     {
                         Application.DoEvents();
+                        while (fila.Fila.TryDequeue(out var continuacao)) continuacao();
                         System.Threading.Thread.Sleep(20);
                     }
                 }
 
-                Assert.True(splash.IsDisposed, "the splash did not finish: " + string.Join(" | ", legendas.Concat(Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " " + f.Text))));
+                Assert.True(splash.IsDisposed, "the splash did not finish: " + string.Join(" | ", legendas.Concat(Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " " + f.Text)).Append(Campo<Label>(splash, "lblInfo").Text)));
                 Assert.True(splash.AbrirSistema);
                 Assert.Equal(primeira.DataBase, Util.conexao.DataBase);
                 Assert.Equal("MATRIZ", Util.EmitentePadrao.Apelido);
