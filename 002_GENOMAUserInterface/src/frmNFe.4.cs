@@ -132,7 +132,7 @@ namespace GENOMA.UserInterface
                             if (!e.ExistePDF)
                             {
                                 NFeXml nfeXml = new NFeXml(Util.EmitentePadrao);
-                                GerarDANFEDoXml(e.PathXML, e.PathPDF);
+                                nfeXml.GerarDANFE(e.PathXML, e.PathPDF);
                             }
 
                             if (Util.Config.NFeAutoEmail)

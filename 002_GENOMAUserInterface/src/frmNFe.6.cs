@@ -409,7 +409,7 @@ namespace GENOMA.UserInterface
                 if (!File.Exists(arqDanfe))
                 {
                     NFeXml gerarDANFE = new NFeXml(Util.EmitentePadrao);
-                    GerarDANFEDoXml(ArquivoProtocolado, arqDanfe);
+                    gerarDANFE.GerarDANFE(ArquivoProtocolado, arqDanfe);
                 }
 
                 List<string> arqBoletos = new List<string>();

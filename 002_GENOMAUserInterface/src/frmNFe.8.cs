@@ -638,7 +638,7 @@ namespace GENOMA.UserInterface
             if (!File.Exists(fileTarget))
             {
                 NFeXml x = new NFeXml(EmitentePadrao);
-                GerarDANFEDoXml(ArquivoProtocolado, fileTarget);
+                x.GerarDANFE(ArquivoProtocolado, fileTarget);
             }
             new frmEnviarWhats(DF, fileTarget).ShowDialog();
         }

@@ -601,16 +601,6 @@ namespace GENOMA.UserInterface
             }
         }
 
-        /// <summary>O DANFE de um arquivo de NF-e autorizada (procNFe), no PDF dado ou ao lado dele.</summary>
-        private string GerarDANFEDoXml(string arquivoXml, string arquivoPDF)
-        {
-            var nota = ObjDF.ImportXML(arquivoXml);
-            if (!nota.Item1) throw new ApplicationException("O arquivo não é uma NF-e autorizada: " + arquivoXml);
-            arquivoPDF = arquivoPDF ?? Path.ChangeExtension(arquivoXml, ".pdf");
-            new NFeXml(EmitentePadrao).GerarDANFE(nota.Item2, nota.Item3, arquivoPDF, nota.Item2.Duplicatas ?? new List<DFeDuplicatas>());
-            return arquivoPDF;
-        }
-
         private void mnuGerarDANFe_Click(object sender, EventArgs e)
         {
             using (var abrir = new OpenFileDialog { Filter = "NF-e (*.xml)|*.xml", Title = "Gerar DANFe de um XML" })
@@ -618,7 +608,7 @@ namespace GENOMA.UserInterface
                 if (abrir.ShowDialog() != DialogResult.OK) return;
                 try
                 {
-                    Process.Start(new ProcessStartInfo(GerarDANFEDoXml(abrir.FileName, null)) { UseShellExecute = true });
+                    Process.Start(new ProcessStartInfo(new NFeXml(EmitentePadrao).GerarDANFE(abrir.FileName, null)) { UseShellExecute = true });
                 }
                 catch (Exception ex)
                 {

@@ -143,7 +143,7 @@ namespace GENOMA.UserInterface
             try
             {
                 BLLNFe ObjBLLNFe = new BLLNFe();
-                string url = ObjBLLNFe.WebService("AN", EmitentePadrao.nfeConfig.tpAmb, "NFeDistribuicaoDFe");
+                string url = ObjBLLNFe.WebService("AN", EmitentePadrao.nfeConfig.tpAmb, "NFeDistribuicaoDFe", TipoEmissaoNFe.Normal);
                 NFeXml XML = new NFeXml(EmitentePadrao);
                 // Resumes from the highest NSU already stored, so each refresh asks only for
                 // documents newer than the local copy.
@@ -332,7 +332,7 @@ namespace GENOMA.UserInterface
                 }
                 // MANIFESTAR...
                 BLLNFe ObjBLLNFe = new BLLNFe();
-                string url = ObjBLLNFe.WebService("AN", EmitentePadrao.nfeConfig.tpAmb, "NFeRecepcaoEvento4");
+                string url = ObjBLLNFe.WebService("AN", EmitentePadrao.nfeConfig.tpAmb, "NFeRecepcaoEvento4", TipoEmissaoNFe.Normal);
                 NFeXml XML = new NFeXml(EmitentePadrao);
                 // Sequence 1 here matches Sequencia = 1 in the record saved below.
                 var manifestar = XML.NFeManifesto(url, xJust, chNFe, 1, Convert.ToInt32(tpEvento), descEvento);
@@ -573,7 +573,7 @@ namespace GENOMA.UserInterface
                 }
                 string chaveNFe = item.SubItems[8].Text;
                 BLLNFe ObjBLLNFe = new BLLNFe();
-                string url = ObjBLLNFe.WebService("AN", EmitentePadrao.nfeConfig.tpAmb, "NFeDistribuicaoDFe");
+                string url = ObjBLLNFe.WebService("AN", EmitentePadrao.nfeConfig.tpAmb, "NFeDistribuicaoDFe", TipoEmissaoNFe.Normal);
                 NFeXml XML = new NFeXml(EmitentePadrao);
                 // Queries by a single key rather than by NSU range. The result flag reports the
                 // call, not whether the file was delivered.

@@ -35,6 +35,33 @@ namespace Brivilia.GenomaNFe.NFeXml.Implementacao
         }
 
         /// <summary>
+        /// DANFE de um arquivo de NF-e autorizada (nfeProc 4.00): a nota e os itens lidos pelo
+        /// BLLDocumentosFiscais.ImportXML, as duplicatas do grupo cobr; sem pathPDF, o PDF fica ao
+        /// lado do XML com o mesmo nome. Devolve o caminho do PDF.
+        /// </summary>
+        public string GerarDANFE(string pathXML, string pathPDF)
+        {
+            var nota = new GENOMA.BLL.BLLDocumentosFiscais().ImportXML(pathXML);
+            if (!nota.Item1)
+                throw new ApplicationException("O arquivo não é uma NF-e autorizada: " + pathXML);
+
+            var proc = XmlSources.Classes.Bases.GenericXmlClass.BuildThroughFile<XmlSources.Classes.NFe.procNFe_v4_00.TNfeProc>(pathXML);
+            var duplicatas = (proc.NFe.infNFe.cobr?.dup ?? new XmlSources.Classes.NFe.procNFe_v4_00.TNFeInfNFeCobrDup[0])
+                .Select(d => new DFeDuplicatas { Documento = d.nDup, Vencimento = Convert.ToDateTime(d.dVenc), Valor = Convert.ToDecimal(d.vDup, System.Globalization.CultureInfo.InvariantCulture) })
+                .ToList();
+
+            // The DANFE prints the access key DocumentosFiscais.ChaveNFe builds (it takes cNF) and
+            // each item's cProd, which ImportXML keeps as the supplier's code (codForn).
+            nota.Item2.cNF = proc.NFe.infNFe.ide.cNF;
+            nota.Item3.ForEach(i => i.cProd = i.codForn);
+
+            if (string.IsNullOrEmpty(pathPDF))
+                pathPDF = Path.ChangeExtension(pathXML, ".pdf");
+            GerarDANFE(nota.Item2, nota.Item3, pathPDF, duplicatas);
+            return pathPDF;
+        }
+
+        /// <summary>
         /// Renders the item table, then writes the file a second time with a page event, because
         /// the total page count is only known after the first layout.
         /// </summary>

@@ -43,7 +43,9 @@ namespace GENOMA.Tests.UserInterface
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     if (f != janela && f.Visible)
                     {
-                        if (!fechando) falhas.Add($"{atual.FullName}: abriu o diálogo {f.GetType().Name} \"{f.Text}\" " + string.Join(" ", f.GetType()
+                        // frmNFeMDe asks SEFAZ's distribution service for the company's notes as it opens (a
+                        // thread of its own); outside hosts can't be had here and its error box is its own answer
+                        if (!fechando && atual != typeof(GENOMA.UserInterface.frmNFeMDe)) falhas.Add($"{atual.FullName}: abriu o diálogo {f.GetType().Name} \"{f.Text}\" " + string.Join(" ", f.GetType()
                             .GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Where(c => c.FieldType == typeof(string)).Select(c => c.GetValue(f))));
                         f.Close();
                     }

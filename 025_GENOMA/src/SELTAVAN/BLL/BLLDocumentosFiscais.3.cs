@@ -52,10 +52,9 @@ namespace GENOMA.BLL
                     var nota = new Modelos.DocumentosFiscais();
                     var notaItem = new List<Modelos.DocumentosFiscaisItens>();
 
-                    // These shortcuts are dereferenced below with no null checks. An invoice
-                    // without billing (cobr), carrier data, retTransp, veicTransp, exporta, ISSQN
-                    // totals, retained totals or infAdic throws NullReferenceException, and that
-                    // surfaces as the rethrown message.
+                    // Billing (cobr), carrier data, retTransp, veicTransp, exporta, ISSQN totals,
+                    // retained totals and infAdic are optional groups: one the file lacks leaves
+                    // its fields empty or 0.
                     var emitente = p.NFe.infNFe.emit;
                     var destinatario = p.NFe.infNFe.dest;
                     var identificacao = p.NFe.infNFe.ide;
@@ -67,10 +66,11 @@ namespace GENOMA.BLL
                     var totaisRetidos = p.NFe.infNFe.total.retTrib;
 
                     // The emitter id comes from the configured default emitter, not from the XML.
-                    // Only the CNPJ and UF are copied from the file.
+                    // Only the CNPJ and the state's code (cUF, as the access key holds it) are
+                    // copied from the file.
                     nota.idEmitente = Modelos.Util.EmitentePadrao.idEmitente;
                     nota.EmitenteCNPJ = emitente.CNPJ;
-                    nota.EmitenteUF = emitente.enderEmit.UF;
+                    nota.EmitenteUF = identificacao.cUF.ToString();
                     nota.Tipo = "N";
                     // Convert.ToDateTime parses using the current culture. With an offset in the
                     // text the result is shifted to local time.
@@ -149,8 +149,8 @@ namespace GENOMA.BLL
                     nota.FormaPagamento = Convert.ToInt16(identificacao.indPag);
                     nota.ModFrete = Convert.ToInt16(transporte.modFrete);
                     nota.IndicPresenca = Convert.ToInt16(identificacao.indPres);
-                    nota.InfoAdicionais = p.NFe.infNFe.infAdic.infAdFisco;
-                    nota.InfoContribuinte = p.NFe.infNFe.infAdic.infCpl;
+                    nota.InfoAdicionais = p.NFe.infNFe.infAdic?.infAdFisco;
+                    nota.InfoContribuinte = p.NFe.infNFe.infAdic?.infCpl;
                     // Only the first volume supplies quantity, species, brand and numbering. With
                     // no volumes these fall back to zero and empty strings.
                     if (transporte.vol.Count > 0)
@@ -167,10 +167,10 @@ namespace GENOMA.BLL
                         nota.Marca = string.Empty;
                         nota.Numeracao = string.Empty;
                     }
-                    nota.FaturaNumero = cobranca.fat.nFat;
-                    nota.FaturaValOriginal = Convert.ToDecimal(cobranca.fat.vOrig);
-                    nota.FaturaValDesconto = Convert.ToDecimal(cobranca.fat.vDesc);
-                    nota.FaturaValLiquido = Convert.ToDecimal(cobranca.fat.vLiq);
+                    nota.FaturaNumero = cobranca?.fat?.nFat;
+                    nota.FaturaValOriginal = Convert.ToDecimal(cobranca?.fat?.vOrig);
+                    nota.FaturaValDesconto = Convert.ToDecimal(cobranca?.fat?.vDesc);
+                    nota.FaturaValLiquido = Convert.ToDecimal(cobranca?.fat?.vLiq);
                     nota.ChaveNFe = infoProt.chNFe;
                     nota.ProtAutorizacao = infoProt.nProt;
                     nota.DataAutorizacao = infoProt.dhRecbto;
@@ -204,57 +204,57 @@ namespace GENOMA.BLL
 
                     // Each optional ISSQN total defaults to 0 when missing. cRegTrib goes through
                     // Convert.ToInt16, so its numeric value is what gets stored.
-                    nota.BaseCalculoISS = totaisISSQN.vBC == null ? 0 : Convert.ToDecimal(totaisISSQN.vBC);
-                    nota.PISServico = totaisISSQN.vPIS == null ? 0 : Convert.ToDecimal(totaisISSQN.vPIS);
-                    nota.TotalISS = totaisISSQN.vISS == null ? 0 : Convert.ToDecimal(totaisISSQN.vISS);
+                    nota.BaseCalculoISS = totaisISSQN?.vBC == null ? 0 : Convert.ToDecimal(totaisISSQN.vBC);
+                    nota.PISServico = totaisISSQN?.vPIS == null ? 0 : Convert.ToDecimal(totaisISSQN.vPIS);
+                    nota.TotalISS = totaisISSQN?.vISS == null ? 0 : Convert.ToDecimal(totaisISSQN.vISS);
                     // The ISS flags are fixed here and not read from the file. Deducting is always
                     // off and highlighting is always on.
                     nota.DeduzirISS = false;
                     nota.DestacarISS = true;
-                    nota.COFINSServico = totaisISSQN.vCOFINS == null ? 0 : Convert.ToDecimal(totaisISSQN.vCOFINS);
-                    nota.ISSNaoTributICMS = totaisISSQN.vServ == null ? 0 : Convert.ToDecimal(totaisISSQN.vServ);
-                    nota.ISSRegimeEspecial = Convert.ToInt16(totaisISSQN.cRegTrib);
-                    nota.ISSTotDeducoes = totaisISSQN.vDeducao == null ? 0 : Convert.ToDecimal(totaisISSQN.vDeducao);
-                    nota.ISSTotOutros = totaisISSQN.vOutro == null ? 0 : Convert.ToDecimal(totaisISSQN.vOutro);
-                    nota.ISSTotDescIncond = totaisISSQN.vDescIncond == null ? 0 : Convert.ToDecimal(totaisISSQN.vDescIncond);
-                    nota.ISSTotDescCond = totaisISSQN.vDescCond == null ? 0 : Convert.ToDecimal(totaisISSQN.vDescCond);
-                    nota.ISSTotRetencoes = totaisISSQN.vISSRet == null ? 0 : Convert.ToDecimal(totaisISSQN.vISSRet);
+                    nota.COFINSServico = totaisISSQN?.vCOFINS == null ? 0 : Convert.ToDecimal(totaisISSQN.vCOFINS);
+                    nota.ISSNaoTributICMS = totaisISSQN?.vServ == null ? 0 : Convert.ToDecimal(totaisISSQN.vServ);
+                    nota.ISSRegimeEspecial = Convert.ToInt16(totaisISSQN?.cRegTrib);
+                    nota.ISSTotDeducoes = totaisISSQN?.vDeducao == null ? 0 : Convert.ToDecimal(totaisISSQN.vDeducao);
+                    nota.ISSTotOutros = totaisISSQN?.vOutro == null ? 0 : Convert.ToDecimal(totaisISSQN.vOutro);
+                    nota.ISSTotDescIncond = totaisISSQN?.vDescIncond == null ? 0 : Convert.ToDecimal(totaisISSQN.vDescIncond);
+                    nota.ISSTotDescCond = totaisISSQN?.vDescCond == null ? 0 : Convert.ToDecimal(totaisISSQN.vDescCond);
+                    nota.ISSTotRetencoes = totaisISSQN?.vISSRet == null ? 0 : Convert.ToDecimal(totaisISSQN.vISSRet);
                     // A blank competence date is stored as null rather than DateTime.MinValue.
-                    nota.ISSDataPrestacao = string.IsNullOrEmpty(totaisISSQN.dCompet) ? (DateTime?)null : Convert.ToDateTime(totaisISSQN.dCompet);
+                    nota.ISSDataPrestacao = string.IsNullOrEmpty(totaisISSQN?.dCompet) ? (DateTime?)null : Convert.ToDateTime(totaisISSQN.dCompet);
 
-                    nota.ValorRetidoPIS = totaisRetidos.vRetPIS == null ? 0 : Convert.ToDecimal(totaisRetidos.vRetPIS);
-                    nota.ValorRetidoCSLL = totaisRetidos.vRetCSLL == null ? 0 : Convert.ToDecimal(totaisRetidos.vRetCSLL);
-                    nota.ValorRetidoIRRF = totaisRetidos.vIRRF == null ? 0 : Convert.ToDecimal(totaisRetidos.vIRRF);
-                    nota.RetencaoPrevSocial = totaisRetidos.vRetPrev == null ? 0 : Convert.ToDecimal(totaisRetidos.vRetPrev);
-                    nota.ValorRetidoCOFINS = totaisRetidos.vRetCOFINS == null ? 0 : Convert.ToDecimal(totaisRetidos.vRetCOFINS);
-                    nota.BaseCalculoIRRF = totaisRetidos.vBCIRRF == null ? 0 : Convert.ToDecimal(totaisRetidos.vBCIRRF);
-                    nota.BCRetencaoPrevSocial = totaisRetidos.vBCRetPrev == null ? 0 : Convert.ToDecimal(totaisRetidos.vBCRetPrev);
+                    nota.ValorRetidoPIS = totaisRetidos?.vRetPIS == null ? 0 : Convert.ToDecimal(totaisRetidos.vRetPIS);
+                    nota.ValorRetidoCSLL = totaisRetidos?.vRetCSLL == null ? 0 : Convert.ToDecimal(totaisRetidos.vRetCSLL);
+                    nota.ValorRetidoIRRF = totaisRetidos?.vIRRF == null ? 0 : Convert.ToDecimal(totaisRetidos.vIRRF);
+                    nota.RetencaoPrevSocial = totaisRetidos?.vRetPrev == null ? 0 : Convert.ToDecimal(totaisRetidos.vRetPrev);
+                    nota.ValorRetidoCOFINS = totaisRetidos?.vRetCOFINS == null ? 0 : Convert.ToDecimal(totaisRetidos.vRetCOFINS);
+                    nota.BaseCalculoIRRF = totaisRetidos?.vBCIRRF == null ? 0 : Convert.ToDecimal(totaisRetidos.vBCIRRF);
+                    nota.BCRetencaoPrevSocial = totaisRetidos?.vBCRetPrev == null ? 0 : Convert.ToDecimal(totaisRetidos.vBCRetPrev);
                     // ModFrete is assigned a second time, with the same value as earlier.
                     nota.ModFrete = Convert.ToInt16(transporte.modFrete);
-                    nota.TranspNome = transporte.transporta.xNome;
+                    nota.TranspNome = transporte.transporta?.xNome;
                     // Unlike the recipient, the carrier concatenates CNPJ before CPF. With only
                     // one of them filled the order makes no difference.
-                    nota.TranspCPFCNPJ = Auxiliar.Converter.toCPFCNPJ(transporte.transporta.CNPJ + transporte.transporta.CPF);
-                    nota.TranspUF = transporte.transporta.UF;
-                    nota.TranspIE = transporte.transporta.IE;
+                    nota.TranspCPFCNPJ = Auxiliar.Converter.toCPFCNPJ(transporte.transporta?.CNPJ + transporte.transporta?.CPF);
+                    nota.TranspUF = transporte.transporta?.UF;
+                    nota.TranspIE = transporte.transporta?.IE;
                     // The carrier counts as IE-exempt whenever its IE is missing or empty. No
                     // explicit exemption flag is consulted.
-                    nota.TranspIsentoIE = string.IsNullOrEmpty(transporte.transporta.IE);
-                    nota.TranspLogradouro = transporte.transporta.xEnder;
-                    nota.TranspCidade = transporte.transporta.xMun;
-                    nota.TranspBaseCalculo = transporte.retTransp.vBCRet;
-                    nota.TranspValorServico = transporte.retTransp.vServ;
-                    nota.TranspAliquota = transporte.retTransp.pICMSRet;
-                    nota.TranspICMSRetido = transporte.retTransp.vICMSRet;
+                    nota.TranspIsentoIE = string.IsNullOrEmpty(transporte.transporta?.IE);
+                    nota.TranspLogradouro = transporte.transporta?.xEnder;
+                    nota.TranspCidade = transporte.transporta?.xMun;
+                    nota.TranspBaseCalculo = transporte.retTransp?.vBCRet ?? 0;
+                    nota.TranspValorServico = transporte.retTransp?.vServ ?? 0;
+                    nota.TranspAliquota = transporte.retTransp?.pICMSRet ?? 0;
+                    nota.TranspICMSRetido = transporte.retTransp?.vICMSRet ?? 0;
                     // The transport CFOP is narrowed to Int16. The Convert call throws
                     // OverflowException for values above 32767.
-                    nota.TranspCFOP = Convert.ToInt16(transporte.retTransp.CFOP);
-                    nota.TranspVeiculoPlaca = transporte.veicTransp.placa;
-                    nota.TranspVeiculoUF = transporte.veicTransp.UF;
-                    nota.TranspVeiculoRNTC = transporte.veicTransp.RNTC;
-                    nota.UFEmbarque = p.NFe.infNFe.exporta.UFSaidaPais;
-                    nota.LocalEmbarque = p.NFe.infNFe.exporta.xLocExporta;
-                    nota.LocalDespacho = p.NFe.infNFe.exporta.xLocDespacho;
+                    nota.TranspCFOP = Convert.ToInt16(transporte.retTransp?.CFOP);
+                    nota.TranspVeiculoPlaca = transporte.veicTransp?.placa;
+                    nota.TranspVeiculoUF = transporte.veicTransp?.UF;
+                    nota.TranspVeiculoRNTC = transporte.veicTransp?.RNTC;
+                    nota.UFEmbarque = p.NFe.infNFe.exporta?.UFSaidaPais;
+                    nota.LocalEmbarque = p.NFe.infNFe.exporta?.xLocExporta;
+                    nota.LocalDespacho = p.NFe.infNFe.exporta?.xLocDespacho;
                     nota.IESubstituto = emitente.IEST;
 
                     // Each det element becomes one item, with nItem used as the item id. An item
@@ -716,10 +716,9 @@ namespace GENOMA.BLL
                             item.vICMSUFDest = icms.vICMSUFDest;
                             item.vICMSUFRemet = icms.vICMSUFRemet;
                         }
-                        // Only fuel items set the fuel fields. ProdutoEspecifico is dereferenced
-                        // with no null check, so an item without a specific-product group throws
-                        // here.
-                        if (d.prod.ProdutoEspecifico.GetType().Name == "comb")
+                        // Only fuel items set the fuel fields; an item without a specific-product
+                        // group has none.
+                        if (d.prod.ProdutoEspecifico?.GetType().Name == "comb")
                         {
                             NFe.Classes.Informacoes.Detalhe.Produto_Específico.comb comb = (NFe.Classes.Informacoes.Detalhe.Produto_Específico.comb)d.prod.ProdutoEspecifico;
                             item.xCombustivel = true;
