@@ -140,7 +140,7 @@ namespace GENOMA.UserInterface
 
         private void EnviarMaisEmail()
         {            
-            ObterArquivos(Criar: false, Salvar: true, zipped: true);
+            ObterArquivos(false, true, true);
 
             if (!File.Exists(arquivoPDF))
             {
@@ -591,7 +591,7 @@ namespace GENOMA.UserInterface
             // Processando, so this shows the wait cursor for any state whose flags sit inside the
             // processing value. The default (zero) value is excluded first because HasFlag(0) is
             // always true and would otherwise show the wait cursor for an unset status.
-            this.Cursor = (status != default(StatusNotasFiscais) && StatusNotasFiscais.Processando.HasFlag(status)) ? Cursors.WaitCursor : Cursors.Default;
+            this.Cursor = (status != default(StatusNotasFiscais) && StatusNotasFiscais.NotaEmEspera.HasFlag(status)) ? Cursors.WaitCursor : Cursors.Default;
 
             lblChaveAcesso.Text = string.IsNullOrWhiteSpace(DF?.ChaveNFe) ? "..." : DF.ChaveNFe;
             lblCodVerificacao.Text = string.IsNullOrWhiteSpace(DF?.CodVerificacao) ? "..." : DF.CodVerificacao;

@@ -357,7 +357,7 @@ namespace GENOMA.UserInterface
 
             // A note that is not being edited may only be changed on the day it was issued,
             // measured by the server date and not the local clock.
-            if (DF.StatusWrapper != StatusNotasFiscais.EmEdicao && DF.Emissao.Date != dataAtual.Date)
+            if (DF.StatusWrapper != StatusNotasFiscais.NF && DF.Emissao.Date != dataAtual.Date)
             {
                 if (exibirMensagem)
                     MessageBox.Show("Alteração cancelada!\n\nNão será permitido alteração de Notas Fiscais emitidas em data diferente da atual.",
@@ -368,7 +368,7 @@ namespace GENOMA.UserInterface
             // Stock movements are removed before the status changes to editing, so saving again
             // rebuilds them.
             ObjDF.ExcluirMovimetacao(DF.idDFiscal, DF.idEmitente);
-            DF.StatusWrapper = StatusNotasFiscais.EmEdicao;
+            DF.StatusWrapper = StatusNotasFiscais.NF;
             Alterado = true;
             ObjDF.AtualizarStatus(DF);
             AtivarEdicao(true);

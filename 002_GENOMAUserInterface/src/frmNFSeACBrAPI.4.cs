@@ -17,6 +17,7 @@ using static GENOMA.Modelos.Util;
 using System.IO;
 using GENOMA.UserInterface.Formularios;
 using FendaTro.Geral.Enumeradores;
+using Enums = FendaTro.Geral.Enumeradores.Enums;
 using FendaTro.Geral.Classes;
 using FendaTro.Geral;
 using FendaTro.NFSe.Classes;
@@ -54,7 +55,7 @@ namespace GENOMA.UserInterface
                 if (!Permissao.Permitir("CAN_NOT_FIS_SAI", true))
                     return;
 
-                var frm = new frmNFSeCancelar(MotivoCancelamentoNFSe.OutrosMotivos);
+                var frm = new frmNFSeCancelar(MotivoCancelamentoNFSe.ErroEmissao);
                 frm.ShowDialog();
 
                 if (frm.MotivoCancelamento == null)
@@ -63,10 +64,10 @@ namespace GENOMA.UserInterface
                 tabNotaFiscal.SelectedTabPage = tpPrincipal;
                 DF.JustCancelamento = frm.MotivoCancelamento.GetDisplayDescription();
 
-                // ErroNoPrestador maps to ErroNaEmissao and ServicoNaoPrestado maps to
-                // CancelamentoServico; every other reason maps to CodVerificacaoInvalido.
-                var motivo = frm.MotivoCancelamento == MotivoCancelamentoNFSe.ErroNoPrestador ? Enums.MotivoCancelamentoNFse.ErroNaEmissao :
-                        frm.MotivoCancelamento == MotivoCancelamentoNFSe.ServicoNaoPrestado ? Enums.MotivoCancelamentoNFse.CancelamentoServico : Enums.MotivoCancelamentoNFse.CodVerificacaoInvalido;
+                // ErroEmissao maps to ErroNaEmissao and ServicoNaoPrestado maps to
+                // ServicoNaoPrestado; every other reason maps to Outros.
+                var motivo = frm.MotivoCancelamento == MotivoCancelamentoNFSe.ErroEmissao ? Enums.MotivoCancelamentoNFse.ErroNaEmissao :
+                        frm.MotivoCancelamento == MotivoCancelamentoNFSe.ServicoNaoPrestado ? Enums.MotivoCancelamentoNFse.ServicoNaoPrestado : Enums.MotivoCancelamentoNFse.Outros;
 
                 await ObjZacbr.Cancelar(DF.BriviliaACBr.Id, DF.idDFiscal, DF.Emissao, motivo);
             }
@@ -98,9 +99,9 @@ namespace GENOMA.UserInterface
                     if (!Permissao.Permitir("EXC_NOT_FIS_EMI", true))
                         return;
 
-                    // The status is set to Excluida and the financial records are handled before
+                    // The status is set to NF and the financial records are handled before
                     // the row is deleted, while DF.idDFiscal still refers to an existing record.
-                    DF.StatusWrapper = StatusNotasFiscais.Excluida;
+                    DF.StatusWrapper = StatusNotasFiscais.NF;
                     ObjDF.AtualizarStatus(DF);
 
                     GerenciarFinanceiro(true);
@@ -127,7 +128,7 @@ namespace GENOMA.UserInterface
         {
             try
             {
-                var pastas = new PathDFe(Config.GetDFeFileDirectories.Principal, DF.Emissao, Enums.TipoDFe.NFse);
+                var pastas = new PathDFe(Config.GetDFeFileDirectories.Principal, DF.Emissao, Enums.TipoDFe.NFSe);
 
                 // The PDF name gets a "_cancelada" suffix when Status is "CA", so the cancelled
                 // and the normal PDF of the same invoice are stored as separate files.
@@ -137,7 +138,7 @@ namespace GENOMA.UserInterface
                 LinkData lnkData;
                 if (!File.Exists(arquivoXML))
                 {
-                    var retorno = await ObjZacbr.ObterArquivo(DF.BriviliaACBr.Id, DF.idDFiscal, DF.Emissao, Enums.TipoArquivo.Xml, arquivoXML);
+                    var retorno = await ObjZacbr.ObterArquivo(DF.BriviliaACBr.Id, DF.idDFiscal, DF.Emissao, Enums.TipoArquivo.XML, arquivoXML);
                     lnkData = retorno?.GetArquivos?.DadosParaLink;
                 }
                 else
@@ -155,7 +156,7 @@ namespace GENOMA.UserInterface
                 // The non-short-circuit & evaluates both operands, which is harmless here since
                 // both are plain reads. The PDF is fetched only when it is missing and pdf is
                 // true.
-                if (!File.Exists(arquivoPDF) & pdf) await ObjZacbr.ObterArquivo(DF.BriviliaACBr.Id, DF.idDFiscal, DF.Emissao, Enums.TipoArquivo.Pdf, arquivoPDF);
+                if (!File.Exists(arquivoPDF) & pdf) await ObjZacbr.ObterArquivo(DF.BriviliaACBr.Id, DF.idDFiscal, DF.Emissao, Enums.TipoArquivo.PDF, arquivoPDF);
                 // Opens the file even when pdf is false or the download did not create it;
                 // Process.Start then throws and the catch below shows the message.
                 if (abrirPdf) Process.Start(arquivoPDF);
@@ -194,9 +195,9 @@ namespace GENOMA.UserInterface
         private void TratarFinanceiro(bool ExibirMensagem)
         {
             // Makes sure the invoice is saved as Confirmada before any financial step runs.
-            if (DF.StatusWrapper != StatusNotasFiscais.Confirmada)
+            if (DF.StatusWrapper != StatusNotasFiscais.Autorizada)
             {
-                DF.StatusWrapper = StatusNotasFiscais.Confirmada;
+                DF.StatusWrapper = StatusNotasFiscais.Autorizada;
                 ObjDF.AtualizarStatus(DF);
             }
 
@@ -380,11 +381,11 @@ namespace GENOMA.UserInterface
         {
             this.Cursor = Cursors.Default;
 
-            mnuCancelarNFe.Enabled = DF.StatusWrapper == StatusNotasFiscais.Confirmada;
+            mnuCancelarNFe.Enabled = DF.StatusWrapper == StatusNotasFiscais.Autorizada;
 
             // A confirmed invoice runs the financial handling every time this is called, and is
             // then locked for editing and opened for printing, sharing, slips and cancelling.
-            if (DF.StatusWrapper == StatusNotasFiscais.Confirmada)
+            if (DF.StatusWrapper == StatusNotasFiscais.Autorizada)
             {
                 TratarFinanceiro(true);
 
@@ -399,7 +400,7 @@ namespace GENOMA.UserInterface
                 mnuGerarBoleto.Enabled = true;
                 mnuCancelarNFe.Enabled = true;
             }
-            else if (DF.StatusWrapper == StatusNotasFiscais.Excluida)
+            else if (DF.StatusWrapper == StatusNotasFiscais.NF)
             {
                 Alterar(false);
             }
@@ -440,7 +441,7 @@ namespace GENOMA.UserInterface
         private void Boleto()
         {
             if (DF == null) return;
-            if (DF.TipoOperacao == TipoOperacao.Entrada)
+            if (DF.TipoOperacao == (int)TipoNatOpe.Entrada)
             {
                 MessageBox.Show("Somente notas de saída poderão gerar boletos bancários.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

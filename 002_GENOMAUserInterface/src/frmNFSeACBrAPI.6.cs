@@ -407,11 +407,11 @@ namespace GENOMA.UserInterface
             {
                 CarregarPessoas d = preencheDataGrid;
                 // With an invoice open, only its current recipient is loaded. Without one, all
-                // people of both types are loaded.
+                // clients are loaded.
                 if (DF != null)
-                    BeginInvoke(d, ObjP.LocalizarPessoa("AND p.idPessoa = " + DF.idPessoa, TipoPessoa.Ambos, true));
+                    BeginInvoke(d, ObjP.LocalizarPessoa("AND p.idPessoa = " + DF.idPessoa, TipoPessoa.Cliente, true));
                 else
-                    BeginInvoke(d, ObjP.LocalizarPessoa(string.Empty, TipoPessoa.Ambos, false));
+                    BeginInvoke(d, ObjP.LocalizarPessoa(string.Empty, TipoPessoa.Cliente, false));
             }
             catch (Exception Ex)
             {
@@ -420,14 +420,14 @@ namespace GENOMA.UserInterface
         }
 
         /// <summary>
-        /// Loads every natural person (TipoPessoa.Fisica) into the same grid.
+        /// Loads every person (TipoPessoa.Todos) into the same grid.
         /// </summary>
         private void ThreadPessoasTodos()
         {
             try
             {
                 CarregarPessoas d = preencheDataGrid;
-                BeginInvoke(d, ObjP.LocalizarPessoa(string.Empty, TipoPessoa.Fisica, true));
+                BeginInvoke(d, ObjP.LocalizarPessoa(string.Empty, TipoPessoa.Todos, true));
             }
             catch (Exception Ex)
             {
@@ -457,7 +457,7 @@ namespace GENOMA.UserInterface
             }
             else
             {
-                dgvListarPessoas.DataSource = ListaDePessoas.Where(p => p.Pessoa?.Contains(termo) == true).ToList();
+                dgvListarPessoas.DataSource = ListaDePessoas.Where(p => p.Nome?.ToLower().Contains(termo) == true).ToList();
             }
         }
 

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using GENOMA.UserGeral;
 using FendaTro.Geral.Classes;
 using FendaTro.Geral.Enumeradores;
+using Enums = FendaTro.Geral.Enumeradores.Enums;
 using FendaTro.NFSe.Classes;
 using static GENOMA.BLL.BLLFendaTro;
 
@@ -135,7 +136,7 @@ namespace GENOMA.UserInterface
         /// Fires for every API return and reloads delivery settings for the current note. DF is
         /// read without a null check, so a return must only arrive while a note is loaded.
         /// </summary>
-        private async void On_Retorno(object? sender, Retorno e) => ConsultarAtivarConfigsEntrega(DF.idDFiscal);
+        private async void On_Retorno(object? sender, Retorno e) => ObjZacbr_EnviarDados(sender, e);
         private void On_Log_ACBrApi(object? sender, string e) => ExibirLinhaLog(e);
         /// <summary>
         /// Each log line turns on the progress bar and wait cursor; SetStatusNF turns them off
@@ -157,9 +158,9 @@ namespace GENOMA.UserInterface
             if (DF?.idDFiscal > 0)
             {
                 var PathDFe = new PathDFe(
-                    MontaAcesso: GENOMA.Modelos.Util.Config.GetDFeFileDirectories.Principal,
-                    dataEmissao: DF.Emissao,
-                    tipo: Enums.TipoDFe.NFSe
+                    GENOMA.Modelos.Util.Config.GetDFeFileDirectories.Principal,
+                    DF.Emissao,
+                    Enums.TipoDFe.NFSe
                 );
                 // Log file name is the emission date plus the note id, e.g. an emission on 5 March
                 // 2024 for note 812 gives "20240305_812.txt" in that month's log folder.
@@ -215,7 +216,7 @@ namespace GENOMA.UserInterface
             if (DF == null)
                 return;
 
-            UserGeral.frmNewLogin frmN = new(processoConfig: "ProtDFe");
+            UserGeral.frmNewLogin frmN = new("ProtDFe");
             frmN.ShowDialog();
 
             txtIdFendaTro.AceitarEditar = btIdFendaTroSalvar.Enabled = btFendaTroPRConsultar.Enabled = frmN.Permitir;
@@ -283,7 +284,7 @@ namespace GENOMA.UserInterface
 
             if (!Permissao.Permitir("ObterXml", true))
             {
-                UserGeral.frmNewLogin frmL = new(processoConfig: "ObterXml");
+                UserGeral.frmNewLogin frmL = new("ObterXml");
                 frmL.ShowDialog();
                 if (!frmL.Permitir)
                     return;

@@ -10,6 +10,7 @@ using System.Xml;
 using System.Media;
 using DevExpress.Utils;
 using FendaTro.Geral.Enumeradores;
+using Enums = FendaTro.Geral.Enumeradores.Enums;
 using FendaTro.Geral;
 using System.Threading.Tasks;
 using GENOMA.UserGeral;
@@ -33,7 +34,7 @@ namespace GENOMA.UserInterface
                 // whether the status must be saved and polling continued.
                 StatusAtual = DF.Status;
                 FendaTro.NFSe.Classes.Nota notaSalvar = nfse;
-                if (e.Metodo == Enums.Metodo.Emitir)
+                if (e.Metodo == Enums.Metodo.EmitirNota)
                 {
                     if (notaSalvar.Status.IsDenied())
                     {
@@ -56,7 +57,7 @@ namespace GENOMA.UserInterface
                         BLLFendaTro.Salvar(DF.BriviliaACBr);
                     }
                 }
-                else if (e.Metodo == Enums.Metodo.Imprimir)
+                else if (e.Metodo == Enums.Metodo.ConsultarNota)
                 {
                     if (notaSalvar.Status.IsAuthorized())
                     {
@@ -136,14 +137,14 @@ namespace GENOMA.UserInterface
                     }
 
                 }
-                else if (e.Metodo == Enums.Metodo.Cancelar)
+                else if (e.Metodo == Enums.Metodo.SolicitarCancelamento)
                 {
                     // The cancel protocol is saved before the status is checked, so it is kept
                     // even while the cancellation is still processing.
                     DF.BriviliaACBr.ProtCancelamento = e.Id; 
                     BLLFendaTro.Salvar(DF.BriviliaACBr);
 
-                    if (e.Status == Enums.Status.Cancelada)
+                    if (e.Status == Enums.Status.cancelada)
                     {
                         Cancelar(e.DataHora.Value);
 
@@ -167,7 +168,7 @@ namespace GENOMA.UserInterface
                         Zacbr_ConsultarId();
                     }
                 }
-                else if (e.Metodo == Enums.Metodo.GetArquivos)
+                else if (e.Metodo == Enums.Metodo.ObterArquivo)
                 {
                     // The retry asks again only for the file type that failed.
                     if(e.GetArquivos.Success == false)
@@ -184,8 +185,8 @@ namespace GENOMA.UserInterface
 
                         ObterArquivos(
                             false,
-                            e.GetArquivos.TipoDoArquivo == Enums.TipoArquivo.Imagem,
-                            e.GetArquivos.TipoDoArquivo == Enums.TipoArquivo.Xml
+                            e.GetArquivos.TipoDoArquivo == Enums.TipoArquivo.PDF,
+                            e.GetArquivos.TipoDoArquivo == Enums.TipoArquivo.XML
                         );
                     }
                     else
@@ -193,7 +194,7 @@ namespace GENOMA.UserInterface
                         // Only the XML reply carries the identifier used as access key. It is
                         // written to the form and database only when it is present and differs
                         // from the stored key.
-                        if(e.GetArquivos.TipoDoArquivo == Enums.TipoArquivo.Xml)
+                        if(e.GetArquivos.TipoDoArquivo == Enums.TipoArquivo.XML)
                             if(string.IsNullOrEmpty( e.GetArquivos.DadosParaLink?.InfNfseId) == false) 
                                 if(DF.ChaveNFe != e.GetArquivos.DadosParaLink?.InfNfseId)
                                 {
@@ -207,7 +208,7 @@ namespace GENOMA.UserInterface
                     // below.
                     return;
                 }
-                else if (e.Metodo == Enums.Metodo.Sincronismo)
+                else if (e.Metodo == Enums.Metodo.Sincronizar)
                 {
                     if (e.ReturnSincronismo.Sincronizado)
                     {
@@ -262,7 +263,7 @@ namespace GENOMA.UserInterface
                     }
                     else TratandoStatus();
                 }
-                else if (e.Status == Enums.Status.Cancelada &&
+                else if (e.Status == Enums.Status.cancelada &&
                     DF.Status == "AU" &&
                     DF.BriviliaACBr?.SolicitouCancelamento == true)
                 {

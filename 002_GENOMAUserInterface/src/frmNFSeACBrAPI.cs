@@ -17,6 +17,7 @@ namespace GENOMA.UserInterface
     public partial class frmNFSeACBrAPI : Form
     {
         private int contProcessos;
+        private System.Threading.CancellationTokenSource tokenConsulta = new System.Threading.CancellationTokenSource();
         private PanelControl pcNota;
         private ImageList imageList1;
         private XtraTabControl tabNotaFiscal;
@@ -359,7 +360,7 @@ namespace GENOMA.UserInterface
 
             // This runs after the defaults because DF is null for a new invoice. The nature
             // therefore comes only from NatOperacao, which defaults to "PRESTAÇÃO DE SERVIÇO".
-            CarregarNaturezaOperacao(TipoNatOpe.NFSe, NatOperacao);
+            CarregarNaturezaOperacao(TipoNatOpe.Saida, NatOperacao);
             CarregarResponsavel(-1);
             CarregarUFIESubstituto();
             ConfChavePIX();
