@@ -383,7 +383,9 @@ namespace GENOMA.BLL
 
         public List<CFOP> ListaCFOPsEnergia(TipoCFOP tipo, DestinoCFOP destino)
         {
-            var Temporaria = Util.TabelaCFOP.Where(x => x.Descricao.Contains("energia")).ToList();
+            // The CFOP table's descriptions are upper case ("COMPRA DE ENERGIA ELÉTRICA ..."), so the
+            // match ignores case.
+            var Temporaria = Util.TabelaCFOP.Where(x => x.Descricao.ToLower().Contains("energia")).ToList();
 
             return AplicarFiltro(Temporaria, tipo, destino);
         }
