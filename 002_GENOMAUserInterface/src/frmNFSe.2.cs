@@ -421,7 +421,7 @@ namespace GENOMA.UserInterface
 
             try
             {
-                await ObjZpn.Consultar(DF.BriviliaPlug.Id, DF.idDFiscal.ToString(), DF.Emissao, (int)BeldeBexApiType.NFSe, _ctsCancelProcessPlugNotas.Token);
+                await ObjZpn.Consultar(DF.BriviliaPlug.Id, DF.idDFiscal.ToString(), DF.Emissao, cancellationToken: _ctsCancelProcessPlugNotas.Token);
             }
             catch (OperationCanceledException)
             {
@@ -445,7 +445,7 @@ namespace GENOMA.UserInterface
 
             try
             {
-                await ObjZpn.ConsultarProtCancelamento(DF.BriviliaPlug.ProtCancelamento, DF.idDFiscal.ToString(), DF.Emissao, (int)BeldeBexApiType.NFSe, _ctsCancelProcessPlugNotas.Token);
+                await ObjZpn.ConsultarProtCancelamento(DF.BriviliaPlug.ProtCancelamento, DF.idDFiscal.ToString(), DF.Emissao, cancellationToken: _ctsCancelProcessPlugNotas.Token);
             }
             catch (OperationCanceledException)
             { 
@@ -477,7 +477,7 @@ namespace GENOMA.UserInterface
         {
             BLLCentros bll = new BLLCentros();
 
-            cboCentroR.DataSource = bll.Relatorio(string.Empty, exibirInativos: true, plContabilidade: false);
+            cboCentroR.DataSource = bll.Relatorio(string.Empty, true, false);
             cboCentroR.ValueMember = "idCentro";
             cboCentroR.DisplayMember = "Descricao";
 
@@ -523,7 +523,7 @@ namespace GENOMA.UserInterface
             // against idDFiscal.
             if (tipo != "A")
             {
-                if (!gravarNF())
+                if (!gravarNF(false))
                 {
                     tabNotaFiscal.SelectedTabPage = tpPrincipal;
                     return;
@@ -615,10 +615,10 @@ namespace GENOMA.UserInterface
         private void StatusNFSe(Enums.StatusNotasFiscais status)
         {
             mnuNovo.Enabled = true;
-            // The cursor turns to a wait cursor only for Processando or Cancelada. Nenhum is
-            // excluded first because HasFlag with a zero-valued flag is always true, so without
-            // that check Nenhum would also show the wait cursor.
-            Cursor = status != Enums.StatusNotasFiscais.Nenhum && ((Enums.StatusNotasFiscais.Processando | Enums.StatusNotasFiscais.Cancelada).HasFlag(status)) ? Cursors.WaitCursor : Cursors.Default;
+            // The cursor turns to a wait cursor only for NotaEmEspera or Cancelada. NaoConfigurado
+            // is excluded first because HasFlag with a zero-valued flag is always true, so without
+            // that check NaoConfigurado would also show the wait cursor.
+            Cursor = status != Enums.StatusNotasFiscais.NaoConfigurado && ((Enums.StatusNotasFiscais.NotaEmEspera | Enums.StatusNotasFiscais.Cancelada).HasFlag(status)) ? Cursors.WaitCursor : Cursors.Default;
 
             lblChaveAcesso.Text = string.IsNullOrWhiteSpace(DF?.ChaveNFe) ? "..." : DF.ChaveNFe;
             lblCodVerificacao.Text = string.IsNullOrWhiteSpace(DF?.CodVerificacao) ? "..." : DF.CodVerificacao;

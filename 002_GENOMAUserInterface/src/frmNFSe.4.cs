@@ -138,7 +138,7 @@ namespace GENOMA.UserInterface
                                 };
 
                                 BLLTitulos bll = new BLLTitulos();
-                                bll.Incluir(tit, tit.Valor);
+                                bll.Incluir(tit, tit.Valor, 1, 0);
                             }
                         }
                         else if (det.Credito)
@@ -173,7 +173,7 @@ namespace GENOMA.UserInterface
                                 };
 
                                 BLLTitulos bll = new BLLTitulos();
-                                bll.Incluir(tit, tit.Valor);
+                                bll.Incluir(tit, tit.Valor, 1, 0);
                             }
                             else if (Config.cCredito == 3)
                             {
@@ -233,7 +233,7 @@ namespace GENOMA.UserInterface
                                 };
 
                                 BLLTitulos bll = new BLLTitulos();
-                                bll.Incluir(tit, tit.Valor);
+                                bll.Incluir(tit, tit.Valor, 1, 0);
                             }
                             else if (Config.cDebito == 3)
                             {
@@ -290,7 +290,7 @@ namespace GENOMA.UserInterface
                             };
 
                             BLLTitulos bll = new BLLTitulos();
-                            bll.Incluir(tit, tit.Valor);
+                            bll.Incluir(tit, tit.Valor, 1, 0);
                         }
                         else if (det.Pix)
                         {

@@ -16,6 +16,7 @@ using BeldeBex.Geral.Classes;
 using BeldeBex.NFSe.Classes;
 using zFerramentas;
 using BeldeBex.Geral.Enumeradores;
+using Enums = BeldeBex.Geral.Enumeradores.Enums;
 using System.Runtime.CompilerServices;
 
 namespace GENOMA.UserInterface

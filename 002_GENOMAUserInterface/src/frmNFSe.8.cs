@@ -8,6 +8,7 @@ using GENOMA.Modelos;
 using zFerramentas;
 using BeldeBex.Geral.Classes;
 using BeldeBex.Geral.Enumeradores;
+using Enums = BeldeBex.Geral.Enumeradores.Enums;
 using BeldeBex.NFSe.Classes;
 using System.Threading;
 using System.Threading.Tasks;
@@ -36,7 +37,7 @@ namespace GENOMA.UserInterface
                 // Only the first entry of the status list is examined; it is null when the list is
                 // null or empty, and every "situacao" test then fails.
                 RetornoConsultaEmissao lConsulta = e.ListaRetornoConsultaEmissao?.FirstOrDefault();
-                if (e.Metodo == Enums.Metodo.Emissao)
+                if (e.Metodo == Enums.Metodo.EmitirNota)
                 {
                     if(lConsulta?.situacao == "REJEITADO")
                     {
@@ -75,7 +76,7 @@ namespace GENOMA.UserInterface
                         }
                     }
                 }
-                else if (e.Metodo == Enums.Metodo.FindById)
+                else if (e.Metodo == Enums.Metodo.ConsultarNota)
                 {
                     if(lConsulta?.situacao == "CONCLUIDO")
                     {
@@ -149,14 +150,14 @@ namespace GENOMA.UserInterface
                         }
                     }
                 }
-                else if (e.Metodo == Enums.Metodo.Cancelamento)
+                else if (e.Metodo == Enums.Metodo.SolicitarCancelamento)
                 {
                     // Stores the cancellation protocol so the cancellation status can later be
                     // looked up by protocol.
                     DF.BriviliaPlug.ProtCancelamento = e.data.protocol;
                     BLLBeldeBex.Salvar(DF.BriviliaPlug);
                 }
-                else if (e.Metodo == Enums.Metodo.Protocolo)
+                else if (e.Metodo == Enums.Metodo.ConsultarCancelamento)
                 {
                     if (e.data?.status == "CONCLUIDO")
                     {
@@ -183,7 +184,7 @@ namespace GENOMA.UserInterface
                         Zpn_ConsultarProtocolo();
                     }
                 }
-                else if (e.Metodo == Enums.Metodo.Arquivos)
+                else if (e.Metodo == Enums.Metodo.ObterArquivo)
                 {
                     // A failed download is retried after ten seconds for the same file type only,
                     // PDF or XML.
@@ -200,11 +201,11 @@ namespace GENOMA.UserInterface
                         }
 
                         EventHub.On_Retorno += On_Retorno;
-                        ObterArquivos(false, e.GetArquivos.TipoDoArquivo == Enums.TipoArquivo.Pdf, e.GetArquivos.TipoDoArquivo == Enums.TipoArquivo.Xml);
+                        ObterArquivos(false, e.GetArquivos.TipoDoArquivo == Enums.TipoArquivo.PDF, e.GetArquivos.TipoDoArquivo == Enums.TipoArquivo.XML);
                     }
                     else
                     {
-                        if(e.GetArquivos.TipoDoArquivo == Enums.TipoArquivo.Xml)
+                        if(e.GetArquivos.TipoDoArquivo == Enums.TipoArquivo.XML)
                         {
                             // The XML download may bring an access key; it is stored and shown
                             // only when it is non-empty and differs from the current key.
@@ -274,7 +275,7 @@ namespace GENOMA.UserInterface
                 // Even a failed reply keeps polling when it reports a cancellation in processing,
                 // unless it came from the cancel request itself; any other failure ends processing
                 // and shows the error.
-                if(e.Metodo != Enums.Metodo.Cancelamento && e.ToString().Contains("Cancelamento em processamento"))
+                if(e.Metodo != Enums.Metodo.SolicitarCancelamento && e.ToString().Contains("Cancelamento em processamento"))
                 {
                     _ctsCancelProcessPlugNotas = new CancellationTokenSource();
                     try

@@ -374,7 +374,7 @@ namespace GENOMA.UserInterface {
 
             // Runs after the date and combo defaults; DF is still null here, so a blank
             // NatOperacao would leave no preselection beyond the first item.
-            CarregarNaturezaOperacao(Modelos.TipoNatOpe.Servico, NatOperacao);
+            CarregarNaturezaOperacao(Modelos.TipoNatOpe.Saida, NatOperacao);
             CarregarResponsavel(-1);
             CarregarUFIESubstituto();
             ConfChavePIX();
