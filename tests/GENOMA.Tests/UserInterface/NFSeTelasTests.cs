@@ -14,7 +14,7 @@ namespace GENOMA.Tests.UserInterface
 {
     /// <summary>
     /// The service invoice and energy document screens on the splash state: an energy bill typed and
-    /// saved in frmNFEnergia (J43).
+    /// saved in frmNFEnergia (J43), an NFS-e typed and saved in frmNFSe (J37).
     /// </summary>
     [Collection("DAL")]
     public class NFSeTelasTests : IClassFixture<BaseGenoma>
@@ -25,7 +25,7 @@ namespace GENOMA.Tests.UserInterface
         static T Campo<T>(object frm, string nome) => (T)frm.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
 
         static object Chamar(object frm, string metodo, params object[] args) =>
-            frm.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, args);
+            frm.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance).Single(m => m.Name == metodo && m.GetParameters().Length == args.Length).Invoke(frm, args);
 
         /// <summary>Picks the row of a bound list whose value is the given id, as the user picks it.</summary>
         static void Escolher(ComboBox cbo, long id) =>
@@ -59,7 +59,7 @@ namespace GENOMA.Tests.UserInterface
         public void NFEnergia_DigitadaNaTela_Gravada()
         {
             long fornecedor = new DALPessoas().Incluir(new Pessoas { Pessoa = "J", Nome = "DISTRIBUIDORA DE ENERGIA", CPFCNPJ = "11.444.777/0001-61", xFornecedor = true }).idPessoa;
-            _base.Valor($"INSERT INTO Enderecos (idPessoa, idEndereco, Tipo, xCobranca, Logradouro, Numero, CEP, idCidade, Bairro, idUF, idPais, NomeCF) VALUES ({fornecedor}, 1, 'C', 1, 'RUA B', '20', '76800000', 1, 'CENTRO', 'RO', 1058, 'DISTRIBUIDORA DE ENERGIA')");
+            _base.Valor($"INSERT INTO Enderecos (idPessoa, idEndereco, Tipo, xCobranca, Logradouro, Numero, CEP, idCidade, Bairro, idUF, idPais, NomeCF) VALUES ({fornecedor}, 1, 'C', 1, 'RUA B', '20', '76800000', 1, 'CENTRO', 'RO', 3001, 'DISTRIBUIDORA DE ENERGIA')");
             long responsavel = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "FUNCIONARIO UM", CPFCNPJ = "529.982.247-25", xFuncionario = true, xAcesso = true }).idPessoa;
 
             using (var frm = new frmNFEnergia())
@@ -85,6 +85,34 @@ namespace GENOMA.Tests.UserInterface
             var nota = new BLLDocumentosFiscaisEnergia().Exibir();
             Assert.Equal(new object[] { fornecedor, 4521, "06", 150m, "07", "06" }, new object[] { nota.idPessoa, nota.Numero, nota.Modelo, nota.ValorTotalDocumento, nota.Tensao, nota.Classe });
             Assert.Equal(150m, Convert.ToDecimal(_base.Valor($"SELECT SUM(Valor) FROM Titulos WHERE idDFiscalEnergia = {nota.idDFiscalEnergia} AND RP = 'P'")));
+        }
+
+        /// <summary>
+        /// J37: an NFS-e for a client, typed on the screen and saved, is stored as a service note (model
+        /// "SE") of its number and series, not yet sent.
+        /// </summary>
+        [Fact]
+        public void NFSe_DigitadaNaTela_Gravada()
+        {
+            long cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "J", Nome = "CLIENTE SERVICOS LTDA", CPFCNPJ = "11.222.333/0001-81", Email = "cliente@exemplo.com.br", IEIsento = true, xCliente = true }).idPessoa;
+            _base.Valor($"INSERT INTO Enderecos (idPessoa, idEndereco, Tipo, xCobranca, Logradouro, Numero, CEP, idCidade, Bairro, idUF, idPais, NomeCF) VALUES ({cliente}, 1, 'C', 1, 'RUA C', '30', '76800000', 1, 'CENTRO', 'RO', 3001, 'CLIENTE SERVICOS LTDA')");
+            long responsavel = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "FUNCIONARIO DOIS", CPFCNPJ = "111.444.777-35", xFuncionario = true, xAcesso = true }).idPessoa;
+
+            using (var frm = new frmNFSe())
+            {
+                frm.Show();
+                Chamar(frm, "SelecionarPessoa", cliente, 1);
+                Escolher(Campo<ComboBox>(frm, "cboResponsavel"), responsavel);
+                Campo<TextBox>(frm, "txtNumNF").Text = "77";
+                Campo<TextBox>(frm, "txtInfoComplementar").Text = "SERVICO DE MANUTENCAO";
+
+                var mensagens = SemMensagens(() => Chamar(frm, "mnuGravar_Click", null, EventArgs.Empty));
+                Assert.Equal(new[] { "GENOMA " + DateTime.Today.Year + "..." }, mensagens);
+            }
+
+            // read back by SQL: the program's own reading of a fiscal document (DALDocumentosFiscais.MontarObjetos) needs
+            // the city's SIAFI code, which the base rows leave empty
+            Assert.Equal("SE|77|001|NF|SERVICO DE MANUTENCAO", _base.Valor($"SELECT Modelo + '|' + CAST(Numero AS varchar) + '|' + Serie + '|' + Status + '|' + InfoContribuinte FROM DocumentosFiscais WHERE idPessoa = {cliente}"));
         }
     }
 }
