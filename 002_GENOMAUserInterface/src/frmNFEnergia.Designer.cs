@@ -2151,7 +2151,7 @@ namespace GENOMA.UserInterface
             Name = "frmNFEnergia";
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
-            Text = "Nota Fiscal de Comunicação/Telecomunicação";
+            Text = "Nota Fiscal de Energia Elétrica";
             HelpButtonClicked += frmNFEnergia_HelpButtonClicked;
             Shown += frmNFEnergia_Shown;
             ((System.ComponentModel.ISupportInitialize)panelControl1).EndInit();
