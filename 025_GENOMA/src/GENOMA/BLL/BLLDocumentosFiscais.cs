@@ -394,7 +394,7 @@ namespace GENOMA.BLL
         {
             // Communication codes that also mention "energia" are left out here, so they appear
             // only in the energy list.
-            var Temporaria = Util.TabelaCFOP.Where(x => x.Descricao.Contains("comunic") && !x.Descricao.Contains("energia")).ToList();
+            var Temporaria = Util.TabelaCFOP.Where(x => x.Descricao.ToLower().Contains("comunic") && !x.Descricao.ToLower().Contains("energia")).ToList();
 
             return AplicarFiltro(Temporaria, tipo, destino);
         }
