@@ -1289,8 +1289,9 @@ namespace GENOMA.UserInterface
                 icone = MessageBoxIcon.Error;
             }
 
-            // Contingency with the offline message only updates the log label and shows no dialog.
-            if (e.DocumentoFiscal.StatusWrapper == StatusNotasFiscais.Contingencia && e.Mensagem == "SEFAZ Offline")
+            // A note left sent (Enviado) with the offline message is retried by the BLL: only the log
+            // label changes and no dialog is shown.
+            if (e.DocumentoFiscal.StatusWrapper == StatusNotasFiscais.Enviado && e.Mensagem == "SEFAZ Offline")
             {
                 lblLogDFe.Text = "SEFAZ Offline. Tentando enviar novamente...";
             }
@@ -1358,13 +1359,13 @@ namespace GENOMA.UserInterface
 
             else if (DF.EhNFSe)
             {
-                if (Config.ApiNFSe == Modelos.Enums.ApiNFSe.BeldeBex)
+                if (Config.ApiNFSe == Modelos.Enums.ApiNFSe.PlugNotas)
                     await ObjZpn.Emitir(new GENOMA.Modelos.BeldeBex(DF).PlugNFSe);
 
-                else if (Config.ApiNFSe == Modelos.Enums.ApiNFSe.FendaTro)
+                else if (Config.ApiNFSe == Modelos.Enums.ApiNFSe.ACBr)
                     await ObjZacbr.Emitir(new GENOMA.Modelos.FendaTro(DF).ACBrApiNFSe);
 
-                else if (Config.ApiNFSe == Modelos.Enums.ApiNFSe.TelriNia)
+                else if (Config.ApiNFSe == Modelos.Enums.ApiNFSe.Focus)
                 {
                     if (Config.NFSeNacional)
                         await ObjZfocus.EmitirNacionalAsync(new GENOMA.Modelos.TelriNiaNFe(DF).FocusNFSeNacional);
@@ -1641,7 +1642,7 @@ namespace GENOMA.UserInterface
 
             return formReport = new RelatorioFastReport.frmReport(Properties.Resources.frxNFSe,
                         df.ToDataTable(),
-                        df.Itens.ToDataTable(Modelos.DocumentosFiscaisItens.cdsCodigos.cIdDfi, new DocumentosFiscaisItens { idDFiscal = df.idDFiscal }),
+                        df.Itens.ToDataTable(25, new DocumentosFiscaisItens { idDFiscal = df.idDFiscal }),
                         EmitentePadrao.ToDataTable(),
                         new BLLNfse(EmitentePadrao.Certificado, (int)EmitentePadrao.CodCidade).ObterDadosPrefeitura(df).ToDataTable(),
                         Modelos.Util.Config?.nfseConfig?.ToDataTable(),
@@ -1741,7 +1742,7 @@ namespace GENOMA.UserInterface
                     anexos = anexos
                         .Concat(boletos.Select(arquivoBoleto => new AnexoEmail(new FileInfo(arquivoBoleto))
                         {
-                            TipoDeAnexo = TipoAnexoEmail.Boleto,
+                            TipoDeAnexo = TipoAnexoEmail.AplicacaoPdf,
                             NomeArquivo = Path.GetFileName(arquivoBoleto)
                         }))
                         .ToList();
@@ -2005,7 +2006,7 @@ namespace GENOMA.UserInterface
 
                 #region "EMISSÃO"
 
-                if (e.Metodo == BeldeBex.Geral.Enumeradores.Enums.Metodo.Emissao)
+                if (e.Metodo == BeldeBex.Geral.Enumeradores.Enums.Metodo.EmitirNota)
                 {
                     // Emission only registers the provider's id and protocol. Later queries need
                     // that saved id to look up the result.
@@ -2024,7 +2025,7 @@ namespace GENOMA.UserInterface
 
                 #region "CONSULTAR ID"
 
-                else if (e.Metodo == BeldeBex.Geral.Enumeradores.Enums.Metodo.ConsultarId)
+                else if (e.Metodo == BeldeBex.Geral.Enumeradores.Enums.Metodo.ConsultarNota)
                 {
                     var retornoConsultaEmissao = e.ListaRetornoConsultaEmissao?.FirstOrDefault();
                     if (retornoConsultaEmissao.situacao == "CONCLUIDO")
@@ -2082,7 +2083,7 @@ namespace GENOMA.UserInterface
                         await Task.Delay(10000);
 
                         // Nova tentativa
-                        Zpn_ObterArquivos(false, e.GetArquivos.TipoDoArquivo == BeldeBex.Geral.Enumeradores.Enums.TipoArquivo.pdf, e.GetArquivos.TipoDoArquivo == BeldeBex.Geral.Enumeradores.Enums.TipoArquivo.xml);
+                        Zpn_ObterArquivos(false, e.GetArquivos.TipoDoArquivo == BeldeBex.Geral.Enumeradores.Enums.TipoArquivo.PDF, e.GetArquivos.TipoDoArquivo == BeldeBex.Geral.Enumeradores.Enums.TipoArquivo.XML);
                     }
                     // File downloads are separate requests. Returning here skips the status
                     // comparison and the save below.
@@ -2127,7 +2128,7 @@ namespace GENOMA.UserInterface
 
                 #region "EMISSÃO"
 
-                if (e.Metodo == FendaTro.Geral.Enumeradores.Enums.Metodo.Emissao)
+                if (e.Metodo == FendaTro.Geral.Enumeradores.Enums.Metodo.EmitirNota)
                 {
                     if (nota.Status.IsDenied())
                     {
@@ -2156,7 +2157,7 @@ namespace GENOMA.UserInterface
 
                 #endregion
 
-                if (e.Metodo == FendaTro.Geral.Enumeradores.Enums.Metodo.ConsultarId)
+                if (e.Metodo == FendaTro.Geral.Enumeradores.Enums.Metodo.ConsultarNota)
                 {
                     #region "CONSULTAR ID"
 
@@ -2224,14 +2225,14 @@ namespace GENOMA.UserInterface
                         }
                         FendaTro.Geral.Classes.EventHub.On_Retorno += new EventHandler<FendaTro.NFSe.Classes.Retorno>(On_ZacbrRetorno);
                         Zacbr_ObterArquivos(false,
-                            e.GetArquivos.TipoDoArquivo == FendaTro.Geral.Enumeradores.Enums.TipoArquivo.pdf,
-                            e.GetArquivos.TipoDoArquivo == FendaTro.Geral.Enumeradores.Enums.TipoArquivo.xml);
+                            e.GetArquivos.TipoDoArquivo == FendaTro.Geral.Enumeradores.Enums.TipoArquivo.PDF,
+                            e.GetArquivos.TipoDoArquivo == FendaTro.Geral.Enumeradores.Enums.TipoArquivo.XML);
                     }
                     else
                     {
                         // The access key is taken from the downloaded XML's id, and it is
                         // persisted only when it differs from the stored key.
-                        if (e.GetArquivos.TipoDoArquivo == FendaTro.Geral.Enumeradores.Enums.TipoArquivo.xml && !string.IsNullOrEmpty(e.GetArquivos.DadosParaLink.InfNfseId) && DF.ChaveNFe != e.GetArquivos.DadosParaLink.InfNfseId)
+                        if (e.GetArquivos.TipoDoArquivo == FendaTro.Geral.Enumeradores.Enums.TipoArquivo.XML && !string.IsNullOrEmpty(e.GetArquivos.DadosParaLink.InfNfseId) && DF.ChaveNFe != e.GetArquivos.DadosParaLink.InfNfseId)
                         {
                             DF.ChaveNFe = e.GetArquivos.DadosParaLink.InfNfseId;
 
@@ -2266,7 +2267,7 @@ namespace GENOMA.UserInterface
                 }
 
                 //Só consulta uma única vez
-                else if (e.Status == FendaTro.Geral.Enumeradores.Enums.Status.cancelado && DF.Status == "AU" && e.Metodo == FendaTro.Geral.Enumeradores.Enums.Metodo.CancelarNFSe)
+                else if (e.Status == FendaTro.Geral.Enumeradores.Enums.Status.cancelado && DF.Status == "AU" && e.Metodo == FendaTro.Geral.Enumeradores.Enums.Metodo.SolicitarCancelamento)
                 {
                     ObjDF.AtualizarStatus(DF);
                     try
@@ -2322,7 +2323,7 @@ namespace GENOMA.UserInterface
 
                 #region "EMISSÃO"
 
-                if (e.Metodo == TelriNia.Geral.Classes.Enums.Metodo.Emissao)
+                if (e.Metodo == TelriNia.Geral.Classes.Enums.Metodo.EmitirNota)
                 {
                     // After emission, any status other than processando_autorizacao is treated as
                     // a rejection and marked NF.
@@ -2343,7 +2344,7 @@ namespace GENOMA.UserInterface
 
                 #region "CONSULTAR REF"
 
-                else if (e.Metodo == TelriNia.Geral.Classes.Enums.Metodo.ConsultarRef)
+                else if (e.Metodo == TelriNia.Geral.Classes.Enums.Metodo.ConsultarNota)
                 {
                     if (e.Status == "autorizado")
                     {
@@ -2407,7 +2408,7 @@ namespace GENOMA.UserInterface
                 }
 
                 //Só consulta uma única vez
-                else if (e.Status == "cancelado" && DF.Status == "AU" && e.Metodo == TelriNia.Geral.Classes.Enums.Metodo.Cancelamento)
+                else if (e.Status == "cancelado" && DF.Status == "AU" && e.Metodo == TelriNia.Geral.Classes.Enums.Metodo.SolicitarCancelamento)
                 {
                     ObjDF.AtualizarStatus(DF);
 
@@ -2460,10 +2461,10 @@ namespace GENOMA.UserInterface
 
                 // A file is downloaded only when it is missing and its type was requested.
                 if (!File.Exists(arquivoPDF) & pdf)
-                    await ObjZpn.ObterArquivo(DF.BriviliaPlug.Id, DF.idDFiscal.ToString(), DF.Emissao, BeldeBex.Geral.Enumeradores.Enums.TipoArquivo.pdf, arquivoPDF, 15, _ctsCancelProcessPlugNotas.Token);
+                    await ObjZpn.ObterArquivo(DF.BriviliaPlug.Id, DF.idDFiscal.ToString(), DF.Emissao, BeldeBex.Geral.Enumeradores.Enums.TipoArquivo.PDF, arquivoPDF, 15, _ctsCancelProcessPlugNotas.Token);
 
                 if (!File.Exists(arquivoXML) & xml)
-                    await ObjZpn.ObterArquivo(DF.BriviliaPlug.Id, DF.idDFiscal.ToString(), DF.Emissao, BeldeBex.Geral.Enumeradores.Enums.TipoArquivo.xml, arquivoXML, 15, _ctsCancelProcessPlugNotas.Token);
+                    await ObjZpn.ObterArquivo(DF.BriviliaPlug.Id, DF.idDFiscal.ToString(), DF.Emissao, BeldeBex.Geral.Enumeradores.Enums.TipoArquivo.XML, arquivoXML, 15, _ctsCancelProcessPlugNotas.Token);
 
                 // The PDF is opened even if its download failed. Process.Start then throws, and
                 // the error is shown below.
@@ -2495,7 +2496,7 @@ namespace GENOMA.UserInterface
                 FendaTro.Geral.Classes.LinkData lnkData;
                 if (!File.Exists(arquivoXML))
                 {
-                    var retorno = await ObjZacbr.ObterArquivo(DF.BriviliaACBr.Id, DF.idDFiscal, DF.Emissao, FendaTro.Geral.Enumeradores.Enums.TipoArquivo.xml, arquivoXML);
+                    var retorno = await ObjZacbr.ObterArquivo(DF.BriviliaACBr.Id, DF.idDFiscal, DF.Emissao, FendaTro.Geral.Enumeradores.Enums.TipoArquivo.XML, arquivoXML);
                     lnkData = retorno?.GetArquivos?.DadosParaLink;
                 }
                 else
@@ -2512,7 +2513,7 @@ namespace GENOMA.UserInterface
                 }
 
                 if (!File.Exists(arquivoPDF) & pdf)
-                    await ObjZacbr.ObterArquivo(DF.BriviliaACBr.Id, DF.idDFiscal, DF.Emissao, FendaTro.Geral.Enumeradores.Enums.TipoArquivo.pdf, arquivoPDF);
+                    await ObjZacbr.ObterArquivo(DF.BriviliaACBr.Id, DF.idDFiscal, DF.Emissao, FendaTro.Geral.Enumeradores.Enums.TipoArquivo.PDF, arquivoPDF);
 
                 if (abrirPdf)
                     System.Diagnostics.Process.Start(arquivoPDF);

@@ -124,6 +124,9 @@ namespace XmlSources.Classes.Bases
             return (IXmlClass)BuildThroughXml(GetType(), documento.OuterXml);
         }
 
+        /// <summary>Writes the XML, with its signatures, to the file.</summary>
+        public void SaveXmlOnFile(string arquivo) => File.WriteAllText(arquivo, XmlAssinado);
+
         /// <summary>The digest (base64) of a signature, or null while unsigned.</summary>
         protected static string ObterDigestValue(SignatureType assinatura)
             => assinatura?.SignedInfo?.Reference?.DigestValue is byte[] digest ? Convert.ToBase64String(digest) : null;

@@ -11,5 +11,6 @@ namespace XmlSources.Classes.Bases.Interfaces
         byte[] ByteXML { get; }
         IXmlClass SetCertificado(X509Certificate2 certificado);
         IXmlClass RemoverAssinatura();
+        void SaveXmlOnFile(string arquivo);
     }
 }
