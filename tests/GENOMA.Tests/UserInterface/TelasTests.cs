@@ -12,7 +12,8 @@ namespace GENOMA.Tests.UserInterface
     /// On a database just made by the program's own "create new database" job (plus an issuer), each
     /// screen of GENOMA.UserInterface, GENOMA.UserGeral and GENOMA.Licenca that has a parameterless
     /// constructor opens and closes without an exception; a dialog shown while one opens is closed
-    /// and counted as a fault. A report control is opened inside a window, as the main window does.
+    /// and counted as a fault. A report control is opened inside a window, as the main window does. The
+    /// DF-e folder is chosen first, as the fiscal screens ask for it on their first use.
     /// </summary>
     [Collection("DAL")]
     public class TelasTests : IClassFixture<BaseGenoma>
@@ -43,12 +44,16 @@ namespace GENOMA.Tests.UserInterface
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     if (f != janela && f.Visible)
                     {
-                        if (!fechando) falhas.Add($"{atual.FullName}: abriu o diálogo {f.GetType().Name} \"{f.Text}\" " + string.Join(" ", f.GetType()
+                        // frmNFeMDe asks SEFAZ's distribution service for the company's notes as it opens (a
+                        // thread of its own); outside hosts can't be had here and its error box is its own answer
+                        if (!fechando && atual != typeof(GENOMA.UserInterface.frmNFeMDe)) falhas.Add($"{atual.FullName}: abriu o diálogo {f.GetType().Name} \"{f.Text}\" " + string.Join(" ", f.GetType()
                             .GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Where(c => c.FieldType == typeof(string)).Select(c => c.GetValue(f))));
                         f.Close();
                     }
             };
             vigia.Start();
+            string principal = GENOMA.Modelos.Util.Config.GetDFeFileDirectories.Principal;
+            GENOMA.Modelos.Util.Config.GetDFeFileDirectories.Principal = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "genoma-telas-dfe")).FullName;
             try
             {
                 foreach (Type t in telas)
@@ -80,6 +85,7 @@ namespace GENOMA.Tests.UserInterface
             {
                 vigia.Dispose();
                 Application.ThreadException -= capturar;
+                GENOMA.Modelos.Util.Config.GetDFeFileDirectories.Principal = principal;
             }
             Assert.True(falhas.Count == 0, telas.Count + " telas, " + falhas.Count + " falhas:\n" + string.Join("\n\n", falhas));
         }
