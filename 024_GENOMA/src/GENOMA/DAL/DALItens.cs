@@ -950,6 +950,10 @@ namespace GENOMA.DAL
             // As telas de busca de itens leem o código de barras na coluna "codigo" (no relatório de itens ela é o código do grupo).
             dt.Columns["Codigo"].ColumnName = "CodigoGrupo";
             dt.Columns["CodBarras"].ColumnName = "codigo";
+            // As telas de venda e compra filtram a lista pela coluna "Busca": código, código de barras e descrição do item.
+            dt.Columns.Add("Busca", typeof(string));
+            foreach (DataRow dr in dt.Rows)
+                dr["Busca"] = $"{dr["idItem"]} {dr["codigo"]} {dr["Descricao"]}";
             return (preferencias?.Exibir_Linha_Selecione ?? false) ? UnirSelecione(dt) : dt;
         }
 
