@@ -2,10 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using GENOMA.BLL;
 using GENOMA.DAL;
 using GENOMA.Modelos;
 using GENOMA.Tests.SqlServer;
+using GENOMA.UserInterface;
 using Xunit;
 
 namespace GENOMA.Tests.BLL
@@ -94,6 +98,91 @@ namespace GENOMA.Tests.BLL
                 lida.QtdParcMaxima = 9;
                 Assert.Contains("Gerenciadora TEF", Assert.Throws<Exception>(() => bll.Alterar(lida)).Message);
                 Assert.Equal(6, new BLLConfiguracoes().Exibir().QtdParcMaxima);
+            }
+        }
+
+        const BindingFlags Membros = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+        static T Campo<T>(object tela, string nome) => (T)tela.GetType().GetField(nome, Membros).GetValue(tela);
+        static void Chamar(object tela, string metodo, params object[] args) => tela.GetType().GetMethods(Membros).First(m => m.Name == metodo && m.GetParameters().Length == args.Length).Invoke(tela, args);
+        static void Esperar(int ms) { for (var fim = DateTime.Now.AddMilliseconds(ms); DateTime.Now < fim; Thread.Sleep(10)) Application.DoEvents(); }
+
+        /// <summary>
+        /// J23: an order typed on frmAtendimento2 (the customer, a seller, two items found by name in its
+        /// item list) and closed through frmSelTipoFechamento2 as a receipt: cash for the whole
+        /// (frmPagtoDinheiro), then "Faturamento simples"; the order is billed with its 34.00 in cash.
+        /// </summary>
+        [Fact]
+        public void Pedido_DigitadoNaTelaEFaturadoNoFechamento()
+        {
+            using (new EstadoUtil())
+            {
+                Util.UsuarioAtual = Util.UsuarioSuporte;
+                // closing with the payments (frmSelTipoFechamento2); a seller's role
+                _base.Valor("UPDATE Configuracoes SET xInfoPagtos = 1; INSERT INTO Funcoes (idEmitente, idFuncao, Descricao, xAtendente) VALUES (1, 887, 'VENDEDOR', 1)");
+                long cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "CLIENTE BALCAO", CPFCNPJ = "111.444.777-35", xCliente = true }).idPessoa;
+                long vendedor = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "VENDEDOR BALCAO", xFuncionario = true }).idPessoa;
+                _base.Valor($"UPDATE Pessoas SET idFuncao = 887, Inativo = 0 WHERE idPessoa = {vendedor}; " +
+                    $"INSERT INTO Enderecos (idPessoa, idEndereco, Tipo, xCobranca, Logradouro, Numero, CEP, idCidade, Bairro, idUF, idPais, NomeCF) VALUES ({cliente}, 1, 'C', 1, 'RUA A', '10', '76800000', 1, 'CENTRO', 'RO', 3001, 'CLIENTE BALCAO')");
+                foreach (var (nome, codigo, preco) in new[] { ("LAPIS GRAFITE", "7891000100110", 2.5m), ("BORRACHA BRANCA", "7891000100127", 12m) })
+                    new DALItens().Incluir(new Itens
+                    {
+                        Descricao = nome, Tipo = 0, idTabelaA = "0", idTabelaB = "102", NCM = 96081000, CFOP_DE = 5102, Preco = preco, Quantidade = 50m,
+                        ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = codigo, idMedida = "UN", Fator = 1, Venda = true } }
+                    });
+
+                // the dialogs: the closing screen is worked step by step, cash is taken as offered, messages are closed
+                var mensagens = new List<string>();
+                int passo = 0;
+                bool ocupado = false;
+                var vigia = new System.Windows.Forms.Timer { Interval = 300 };
+                vigia.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible).ToList())
+                        if (f.GetType().Name == "MessageBoxForm" && f.Tag == null) { f.Tag = f; mensagens.Add(f.Text); f.BeginInvoke((Action)f.Close); }
+                        else if (f is frmPagtoDinheiro && f.Tag == null) { f.Tag = f; f.BeginInvoke((Action)(() => Chamar(f, "btOk_Click", null, EventArgs.Empty))); }
+                        else if (f is frmSelTipoFechamento2 && !ocupado && passo < 3)
+                        {
+                            string acao = new[] { "lnkDinheiro_LinkClicked", "btFaturamentoSimples_Click", "btSair_Click" }[passo++];
+                            ocupado = true;
+                            f.BeginInvoke((Action)(() => { try { Chamar(f, acao, null, null); } finally { ocupado = false; } }));
+                        }
+                };
+                long id;
+                vigia.Start();
+                try
+                {
+                    using (var tela = new frmAtendimento2("PE"))
+                    {
+                        tela.Show();
+                        Esperar(1000);
+                        Chamar(tela, "SelecionarPessoa", cliente, 1);
+                        Campo<ComboBox>(tela, "cboAtendente").SelectedValue = vendedor;
+                        var descricao = Campo<TextBox>(tela, "txtDescricao");
+                        var quantidade = Campo<Control>(tela, "txtQuantidade");
+                        foreach (var (busca, qtd) in new[] { ("LAPIS", "4"), ("BORRACHA", "2") })
+                        {
+                            // typed in the description: the item list opens, narrows to the one item and Enter picks it
+                            descricao.Text = busca;
+                            Chamar(tela, "VerificarExibirGridItens", false);
+                            Esperar(1000);
+                            Chamar(tela, "FiltrarLocalizarItem", false);
+                            Chamar(tela, "txtDescricao_KeyDown", descricao, new KeyEventArgs(Keys.Return));
+                            quantidade.Text = qtd;
+                            Chamar(tela, "CalcularTotais", quantidade);
+                            Chamar(tela, "btAdicionar_Click", null, EventArgs.Empty);
+                        }
+                        Chamar(tela, "btConcluir_Click", null, EventArgs.Empty);
+                        id = Campo<Atendimentos>(tela, "OutroDoc").idAtendimento;
+                    }
+                }
+                finally { vigia.Dispose(); }
+
+                Assert.Equal(new[] { "GENOMA ERP..." }, mensagens);   // "Documento faturado com sucesso."
+                var bll = new BLLAtendimentos();
+                Assert.Equal(new[] { ("BORRACHA BRANCA", 2m, 12m), ("LAPIS GRAFITE", 4m, 2.5m) }, bll.ExibirItens(id).Select(i => (i.Descricao, i.Quantidade, i.ValorUnitario)).OrderBy(i => i.Descricao));
+                DataRow lista = bll.RelatAtendimentos(DateTime.Today, DateTime.Today, "Abertura", $"WHERE idAtendimento = {id}").Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { cliente, 34m, 34m }, new object[] { bll.Exibir(id).idPessoa, Convert.ToDecimal(lista["Total"]), Convert.ToDecimal(lista["Dinheiro"]) });
+                Assert.NotNull(bll.Exibir(id).DataFatura);
             }
         }
     }

@@ -172,5 +172,34 @@ namespace GENOMA.Tests.UserInterface
             }
             finally { Directory.Delete(pasta, true); }
         }
+
+        /// <summary>
+        /// J79: an order of 20.00 for a customer lists in ctrRelatOutrosDocumentos as the control
+        /// loads, with its type, customer and total.
+        /// </summary>
+        [Fact]
+        public void Pedido_NaRelacaoDeAtendimentos()
+        {
+            using (new GENOMA.Tests.BLL.EstadoUtil())
+            {
+                Util.UsuarioAtual = Util.UsuarioSuporte;
+                long cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "CLIENTE RELACAO", xCliente = true }).idPessoa;
+                Itens item = new DALItens().Incluir(new Itens { Descricao = "GRAMPEADOR", Tipo = 0, Preco = 10m, NCM = 96081000,
+                    ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "7891000100134", idMedida = "UN", Fator = 1, Venda = true } } });
+                var bll = new BLLAtendimentos();
+                Atendimentos pedido = bll.Incluir(cliente, 0, "PE", false, string.Empty);
+                bll.IncluirItem(new AtendimentosItens { idAtendimento = pedido.idAtendimento, idItem = item.idItem, idCodBarras = 1, Descricao = "GRAMPEADOR", Quantidade = 2, ValorUnitario = 10m, idAtendente = -100 }, false, false);
+
+                using (var relacao = new GENOMA.UserInterface.ctrRelatOutrosDocumentos(false))
+                using (var janela = new Form { Controls = { relacao } })
+                {
+                    janela.Show();
+                    for (var fim = DateTime.Now.AddSeconds(3); DateTime.Now < fim; System.Threading.Thread.Sleep(10)) Application.DoEvents();
+                    DataGridViewRow linha = ((DataGridView)relacao.Controls.Find("dgvRelatOutrosDocumentos", true)[0]).Rows.Cast<DataGridViewRow>()
+                        .Single(r => Convert.ToInt64(r.Cells["colIDAtendimento"].Value) == pedido.idAtendimento);
+                    Assert.Equal(new object[] { "PE", "CLIENTE RELACAO", 20m }, new object[] { linha.Cells["colTipo"].Value, linha.Cells["colNome"].Value, Convert.ToDecimal(linha.Cells["colTotal"].Value) });
+                }
+            }
+        }
     }
 }
