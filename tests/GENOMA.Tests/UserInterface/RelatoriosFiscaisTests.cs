@@ -173,32 +173,63 @@ namespace GENOMA.Tests.UserInterface
             finally { Directory.Delete(pasta, true); }
         }
 
-        /// <summary>
-        /// J79: an order of 20.00 for a customer lists in ctrRelatOutrosDocumentos as the control
-        /// loads, with its type, customer and total.
-        /// </summary>
+        /// <summary>An order of 2 x 10.00 for a new customer, as the order screen saves it.</summary>
+        static long Pedido(string cliente, string codigo)
+        {
+            long idPessoa = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = cliente, xCliente = true }).idPessoa;
+            Itens item = new DALItens().Incluir(new Itens { Descricao = "GRAMPEADOR", Tipo = 0, Preco = 10m, NCM = 96081000,
+                ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = codigo, idMedida = "UN", Fator = 1, Venda = true } } });
+            var bll = new BLLAtendimentos();
+            Atendimentos pedido = bll.Incluir(idPessoa, 0, "PE", false, string.Empty);
+            bll.IncluirItem(new AtendimentosItens { idAtendimento = pedido.idAtendimento, idItem = item.idItem, idCodBarras = 1, Descricao = "GRAMPEADOR", Quantidade = 2, ValorUnitario = 10m, idAtendente = -100 }, false, false);
+            return pedido.idAtendimento;
+        }
+
+        /// <summary>The rows (cell values by column) a report control shows once it has loaded in a window, as the main window opens it.</summary>
+        static List<Dictionary<string, object>> Linhas(UserControl relatorio, string grade)
+        {
+            using (relatorio)
+            using (var janela = new Form { Controls = { relatorio } })
+            {
+                janela.Show();
+                for (var fim = DateTime.Now.AddSeconds(3); DateTime.Now < fim; System.Threading.Thread.Sleep(10)) Application.DoEvents();
+                return ((DataGridView)relatorio.Controls.Find(grade, true)[0]).Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells.Cast<DataGridViewCell>().ToDictionary(c => c.OwningColumn.Name, c => c.Value)).ToList();
+            }
+        }
+
+        /// <summary>J79: an order of 20.00 lists in ctrRelatOutrosDocumentos as the control loads, with its type, customer and total.</summary>
         [Fact]
         public void Pedido_NaRelacaoDeAtendimentos()
         {
             using (new GENOMA.Tests.BLL.EstadoUtil())
             {
                 Util.UsuarioAtual = Util.UsuarioSuporte;
-                long cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "CLIENTE RELACAO", xCliente = true }).idPessoa;
-                Itens item = new DALItens().Incluir(new Itens { Descricao = "GRAMPEADOR", Tipo = 0, Preco = 10m, NCM = 96081000,
-                    ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "7891000100134", idMedida = "UN", Fator = 1, Venda = true } } });
-                var bll = new BLLAtendimentos();
-                Atendimentos pedido = bll.Incluir(cliente, 0, "PE", false, string.Empty);
-                bll.IncluirItem(new AtendimentosItens { idAtendimento = pedido.idAtendimento, idItem = item.idItem, idCodBarras = 1, Descricao = "GRAMPEADOR", Quantidade = 2, ValorUnitario = 10m, idAtendente = -100 }, false, false);
+                long pedido = Pedido("CLIENTE RELACAO", "7891000100134");
+                var linha = Linhas(new GENOMA.UserInterface.ctrRelatOutrosDocumentos(false), "dgvRelatOutrosDocumentos")
+                    .Single(r => Convert.ToInt64(r["colIDAtendimento"]) == pedido);
+                Assert.Equal(new object[] { "PE", "CLIENTE RELACAO", 20m }, new object[] { linha["colTipo"], linha["colNome"], Convert.ToDecimal(linha["colTotal"]) });
+            }
+        }
 
-                using (var relacao = new GENOMA.UserInterface.ctrRelatOutrosDocumentos(false))
-                using (var janela = new Form { Controls = { relacao } })
-                {
-                    janela.Show();
-                    for (var fim = DateTime.Now.AddSeconds(3); DateTime.Now < fim; System.Threading.Thread.Sleep(10)) Application.DoEvents();
-                    DataGridViewRow linha = ((DataGridView)relacao.Controls.Find("dgvRelatOutrosDocumentos", true)[0]).Rows.Cast<DataGridViewRow>()
-                        .Single(r => Convert.ToInt64(r.Cells["colIDAtendimento"].Value) == pedido.idAtendimento);
-                    Assert.Equal(new object[] { "PE", "CLIENTE RELACAO", 20m }, new object[] { linha.Cells["colTipo"].Value, linha.Cells["colNome"].Value, Convert.ToDecimal(linha.Cells["colTotal"].Value) });
-                }
+        /// <summary>
+        /// J81: the order billed in cash and returned (ctrRelatOutrosDocumentos' "Devolução":
+        /// BLLAtendimentos.AtendimentoToDevolucao) lists in ctrRelatDevolucoes with the order it came from.
+        /// </summary>
+        [Fact]
+        public void Devolucao_NaRelacaoDeDevolucoes()
+        {
+            using (new GENOMA.Tests.BLL.EstadoUtil())
+            {
+                Util.UsuarioAtual = Util.UsuarioSuporte;
+                long pedido = Pedido("CLIENTE DEVOLUCAO", "7891000100141");
+                var bll = new BLLAtendimentos();
+                bll.IncluirDetalhePagto(new DetalhesPagto { id = pedido, Documento = $"FT{pedido}", Vencimento = DateTime.Today, tPag = 1, vPag = 20m, GFinanceiro = new GFinanceiros() });
+                Assert.True(bll.Faturar(bll.Exibir(pedido, true, true)));
+                long devolucao = bll.AtendimentoToDevolucao(pedido);
+
+                var linha = Assert.Single(Linhas(new GENOMA.UserInterface.ctrRelatDevolucoes(), "dgvRelatDevolucoes"), r => Convert.ToInt64(r["colIDAtendimento"]) == devolucao);
+                Assert.Equal(new object[] { pedido, "CLIENTE DEVOLUCAO" }, new object[] { Convert.ToInt64(linha["colidAtendimentoOrigem"]), linha["colNome"] });
             }
         }
     }
