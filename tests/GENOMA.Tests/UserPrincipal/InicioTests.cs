@@ -69,6 +69,8 @@ namespace GENOMA.Tests.UserPrincipal
             // posts to the thread of the first test that made one)
             var contexto = System.Threading.SynchronizationContext.Current;
             var fila = new FilaDaJanela();
+            bool instalar = WindowsFormsSynchronizationContext.AutoInstall;
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             System.Threading.SynchronizationContext.SetSynchronizationContext(fila);
             try
             {
@@ -108,6 +110,7 @@ namespace GENOMA.Tests.UserPrincipal
             finally
             {
                 System.Threading.SynchronizationContext.SetSynchronizationContext(contexto);
+                WindowsFormsSynchronizationContext.AutoInstall = instalar;
                 Util.conexao = _base.Conexao;
                 if (conexoes != null) BLLGeral.GravarDadosConexoesERP(conexoes);
                 else Registry.CurrentUser.DeleteSubKeyTree(@"SELTAVAN\ConexoesERP", false);
