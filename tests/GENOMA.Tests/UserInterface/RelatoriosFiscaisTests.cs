@@ -73,6 +73,9 @@ namespace GENOMA.Tests.UserInterface
             DocumentosFiscais nota = NFeDeVenda().nota;
             var bll = new BLLDocumentosFiscais();
 
+            // J45: the fiscal documents list shows it as it loads (the documents of the last days)
+            var linha = Linhas(new GENOMA.UserInterface.ctrRelatDocFiscais(), "dgvRelatDocFiscal").Single(r => Convert.ToInt64(r["colidDFiscal"]) == nota.idDFiscal);
+            Assert.Equal(new object[] { "55", "CONSUMIDOR SP" }, new[] { linha["colModelo"], linha["colNome"] });
             DataRow doc = bll.Relatorio($"WHERE idDFiscal = {nota.idDFiscal}").Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "55", "CONSUMIDOR SP", "AU" }, new[] { doc["Modelo"], doc["Nome"], doc["Status"] });
             // the list's totals add these up: a document paid by no means and with no service reads 0
