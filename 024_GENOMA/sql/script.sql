@@ -2859,7 +2859,7 @@ GO
 CREATE TABLE NFeWebServices(
 UF nvarchar(10),
 Ambiente nvarchar(255),
-SERVICO decimal(18,4),
+SERVICO nvarchar(255),
 URL nvarchar(255))
 GO
 CREATE TABLE NFFornItensDePara(

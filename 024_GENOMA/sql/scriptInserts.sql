@@ -746,3 +746,9 @@ INSERT INTO TabelaListaServico(idPrincipal, idSecundario, idTerciario, Descricao
 (39, 0, 0, N'39 - Serviços de ourivesaria e lapidação (quando o material for fornecido pelo tomador do serviço).'),
 (40, 0, 0, N'40 - Serviços relativos a obras de arte sob encomenda.')
 GO
+INSERT INTO NFeWebServices(UF, Ambiente, SERVICO, URL) VALUES
+('AN', '1', 'NFeDistribuicaoDFe', 'https://www1.nfe.fazenda.gov.br/NFeDistribuicaoDFe/NFeDistribuicaoDFe.asmx'),
+('AN', '2', 'NFeDistribuicaoDFe', 'https://hom1.nfe.fazenda.gov.br/NFeDistribuicaoDFe/NFeDistribuicaoDFe.asmx'),
+('AN', '1', 'NFeRecepcaoEvento4', 'https://www.nfe.fazenda.gov.br/NFeRecepcaoEvento4/NFeRecepcaoEvento4.asmx'),
+('AN', '2', 'NFeRecepcaoEvento4', 'https://hom1.nfe.fazenda.gov.br/NFeRecepcaoEvento4/NFeRecepcaoEvento4.asmx')
+GO
