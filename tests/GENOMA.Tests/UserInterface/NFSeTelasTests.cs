@@ -32,7 +32,7 @@ namespace GENOMA.Tests.UserInterface
             cbo.SelectedIndex = cbo.Items.Cast<object>().ToList().FindIndex(i => Convert.ToInt64((i as System.Data.DataRowView)?[cbo.ValueMember] is object v && v != DBNull.Value ? v : 0) == id);
 
         /// <summary>Runs a screen's handler, closing (and keeping the captions of) the message boxes it shows.</summary>
-        static List<string> SemMensagens(Action acao)
+        static List<string> SemMensagens(Action acao, int aguardar = 0)
         {
             var legendas = new List<string>();
             using (var t = new Timer { Interval = 200 })
@@ -47,6 +47,8 @@ namespace GENOMA.Tests.UserInterface
                 };
                 t.Start();
                 acao();
+                // an async handler's message comes after acao returns: the loop runs until it is shown and closed
+                for (var fim = DateTime.Now.AddSeconds(aguardar); legendas.Count == 0 && DateTime.Now < fim; ) Application.DoEvents();
             }
             return legendas;
         }
@@ -89,7 +91,9 @@ namespace GENOMA.Tests.UserInterface
 
         /// <summary>
         /// J37: an NFS-e for a client, typed on the screen and saved, is stored as a service note (model
-        /// "SE") of its number and series, not yet sent.
+        /// "SE") of its number and series, not yet sent; with a service item (added through frmNFeItem)
+        /// it is sent: the request is built and the call to the outside host fails with the screen's own
+        /// message, and the note stays unsent.
         /// </summary>
         [Fact]
         public void NFSe_DigitadaNaTela_Gravada()
@@ -97,6 +101,16 @@ namespace GENOMA.Tests.UserInterface
             long cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "J", Nome = "CLIENTE SERVICOS LTDA", CPFCNPJ = "11.222.333/0001-81", Email = "cliente@exemplo.com.br", IEIsento = true, xCliente = true }).idPessoa;
             _base.Valor($"INSERT INTO Enderecos (idPessoa, idEndereco, Tipo, xCobranca, Logradouro, Numero, CEP, idCidade, Bairro, idUF, idPais, NomeCF) VALUES ({cliente}, 1, 'C', 1, 'RUA C', '30', '76800000', 1, 'CENTRO', 'RO', 3001, 'CLIENTE SERVICOS LTDA')");
             long responsavel = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "FUNCIONARIO DOIS", CPFCNPJ = "111.444.777-35", xFuncionario = true, xAcesso = true }).idPessoa;
+            _base.Valor($"INSERT INTO Funcoes (idEmitente, idFuncao, Descricao, xAtendente) VALUES (1, 887, 'ATENDENTE', 1); UPDATE Pessoas SET idFuncao = 887 WHERE idPessoa = {responsavel}; " +
+                        "INSERT INTO TabelaNCM (NCM, Descricao, Capitulo, AliqNac, AliqImp, NBS) VALUES (99999999, 'SERVICOS', 99, 0, 0, 0)");
+            var servico = new DALItens().Incluir(new Itens
+            {
+                Descricao = "SUPORTE TECNICO", Tipo = 9, idTabelaA = "0", idTabelaB = "00", Preco = 100m, NCM = 99999999, CFOP_DE = 5933, listaServico = 107, cnaeServico = "6209100", ALIQT_ISS = 2m,
+                ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "SUP01", idMedida = "UN", Fator = 1, Venda = true } }
+            });
+            // as the splash loads the LC 116 list and the configuration screen saves the NFS-e settings
+            Util.TabelaLC116 = BLLTabelaListaServico.Relatorio();
+            Util.Config.nfseConfig = new NFSeConfig { idEmitente = Util.EmitentePadrao.idEmitente };
 
             using (var frm = new frmNFSe())
             {
@@ -108,6 +122,22 @@ namespace GENOMA.Tests.UserInterface
 
                 var mensagens = SemMensagens(() => Chamar(frm, "mnuGravar_Click", null, EventArgs.Empty));
                 Assert.Equal(new[] { "GENOMA " + DateTime.Today.Year + "..." }, mensagens);
+
+                // the item as btIncluirItem_Click adds it: frmNFeItem lists the items, one is chosen and saved
+                using (var item = new frmNFeItem((DocumentosFiscais)frm.GetType().GetProperty("DF", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm), Campo<DataGridView>(frm, "dgvItens"), responsavel))
+                {
+                    item.Show();
+                    Chamar(item, "preencheDataGrid", new BLLItens().ListarItens(new PreferenciasLocalizarItem { Exibir_Servicos = true, Exibir_Itens_Compostos = true }));
+                    var lista = Campo<DataGridView>(item, "dgvRelatSelItensNFe");
+                    lista.CurrentCell = lista.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["colIdItem"].Value) == servico.idItem).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Chamar(item, "SelecionarItem");
+                    Assert.Equal(new[] { "GENOMA Empresarial..." }, SemMensagens(() => Chamar(item, "btGravar_Click", null, EventArgs.Empty)));
+                }
+                Chamar(frm, "ListarItens");
+                Chamar(frm, "CalcularNF");
+
+                Assert.Equal(new[] { "Erro..." }, SemMensagens(() => Chamar(frm, "mnuEnviar_Click", null, EventArgs.Empty), 60));
+                Assert.Equal("» Enviando dados para a prefeitura. Aguarde!", Campo<ListBox>(frm, "lbLog").Items[1]);
             }
 
             // read back by SQL: the program's own reading of a fiscal document (DALDocumentosFiscais.MontarObjetos) needs
