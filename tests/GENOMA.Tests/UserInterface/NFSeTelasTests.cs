@@ -46,9 +46,27 @@ namespace GENOMA.Tests.UserInterface
                     }
                 };
                 t.Start();
-                acao();
-                // an async handler's message comes after acao returns: the loop runs until it is shown and closed
-                for (var fim = DateTime.Now.AddSeconds(aguardar); legendas.Count == 0 && DateTime.Now < fim; ) Application.DoEvents();
+                // an async handler's awaits come back to this thread through a queue this loop runs, as under Application.Run
+                var contexto = System.Threading.SynchronizationContext.Current;
+                bool instalar = WindowsFormsSynchronizationContext.AutoInstall;
+                var fila = new GENOMA.Tests.UserPrincipal.InicioTests.FilaDaJanela();
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                System.Threading.SynchronizationContext.SetSynchronizationContext(fila);
+                try
+                {
+                    acao();
+                    // its message comes after acao returns: the loop runs until it is shown and closed
+                    for (var fim = DateTime.Now.AddSeconds(aguardar); legendas.Count == 0 && DateTime.Now < fim; )
+                    {
+                        Application.DoEvents();
+                        while (fila.Fila.TryDequeue(out var continuacao)) continuacao();
+                    }
+                }
+                finally
+                {
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(contexto);
+                    WindowsFormsSynchronizationContext.AutoInstall = instalar;
+                }
             }
             return legendas;
         }

@@ -26,7 +26,8 @@ namespace GENOMA.Tests.UserPrincipal
         readonly BaseGenoma _base;
         public InicioTests(BaseGenoma b) { _base = b; }
 
-        sealed class FilaDaJanela : System.Threading.SynchronizationContext
+        /// <summary>A window thread's queue for awaits (Mono's WindowsFormsSynchronizationContext posts to the thread of the first test that made one).</summary>
+        internal sealed class FilaDaJanela : System.Threading.SynchronizationContext
         {
             public readonly System.Collections.Concurrent.ConcurrentQueue<Action> Fila = new System.Collections.Concurrent.ConcurrentQueue<Action>();
             public override void Post(System.Threading.SendOrPostCallback d, object state) => Fila.Enqueue(() => d(state));
