@@ -354,11 +354,16 @@ idCaixa bigint,
 Integrar bit DEFAULT 0,
 idMesclado int)
 GO
+ALTER TABLE AtendConfItens ADD CONSTRAINT FK_AtendConfItens_Atendimentos FOREIGN KEY (idAtendimento) REFERENCES Atendimentos(idAtendimento) ON DELETE CASCADE
+GO
+ALTER TABLE AtendDocFiscal ADD CONSTRAINT FK_AtendDocFiscal_Atendimentos FOREIGN KEY (idAtendimento) REFERENCES Atendimentos(idAtendimento) ON DELETE CASCADE
+GO
 CREATE TABLE AtendimentosAPI(
 Id nvarchar(255) NOT NULL PRIMARY KEY,
 idAtendimento bigint,
 Status int,
-Atualizacao datetime)
+Atualizacao datetime,
+CONSTRAINT FK_AtendimentosAPI_Atendimentos FOREIGN KEY (idAtendimento) REFERENCES Atendimentos(idAtendimento) ON DELETE CASCADE)
 GO
 CREATE TABLE AtendimentosClasse(
 idClasse int,
@@ -401,7 +406,8 @@ idAtendimento bigint,
 FormaPagto int,
 Valor decimal(18,4),
 QtdParcela int,
-Observacoes nvarchar(max))
+Observacoes nvarchar(max),
+CONSTRAINT FK_AtendimentosFormaPagto_Atendimentos FOREIGN KEY (idAtendimento) REFERENCES Atendimentos(idAtendimento) ON DELETE CASCADE)
 GO
 CREATE TABLE AtendimentosItens(
 idAtendimento bigint NOT NULL,
@@ -451,14 +457,16 @@ idAtendimentoItemDevol int,
 percDesconto decimal(18,4),
 percAcrescimo decimal(18,4),
 MD5 nvarchar(255),
-PRIMARY KEY (idAtendimento, idAtendimentoItem))
+PRIMARY KEY (idAtendimento, idAtendimentoItem),
+CONSTRAINT FK_AtendimentosItens_Atendimentos FOREIGN KEY (idAtendimento) REFERENCES Atendimentos(idAtendimento) ON DELETE CASCADE)
 GO
 CREATE TABLE AtendimentosItensAtend(
 idAtendimento bigint,
 idAtendimentoItem int,
 idPessoa bigint,
 Atualizacao datetime DEFAULT GETDATE(),
-MD5 nvarchar(255))
+MD5 nvarchar(255),
+CONSTRAINT FK_AtendimentosItensAtend_Atendimentos FOREIGN KEY (idAtendimento) REFERENCES Atendimentos(idAtendimento) ON DELETE CASCADE)
 GO
 CREATE TABLE AtendimentosItensConsumo(
 idAtendimentoItem int,
@@ -475,7 +483,8 @@ Atualizacao datetime DEFAULT GETDATE(),
 CustoMedio decimal(18,4),
 Referencia nvarchar(255),
 SKU nvarchar(255),
-LocalItem nvarchar(255))
+LocalItem nvarchar(255),
+CONSTRAINT FK_AtendimentosItensConsumo_Atendimentos FOREIGN KEY (idAtendimento) REFERENCES Atendimentos(idAtendimento) ON DELETE CASCADE)
 GO
 CREATE TABLE AtendimentosItensEntrega(
 idEntrega bigint IDENTITY(1,1) PRIMARY KEY,
@@ -486,7 +495,8 @@ DataEntrega datetime,
 idAtendimento bigint,
 idAtendimentoItem int,
 idEndereco int,
-idAtendente bigint)
+idAtendente bigint,
+CONSTRAINT FK_AtendimentosItensEntrega_Atendimentos FOREIGN KEY (idAtendimento) REFERENCES Atendimentos(idAtendimento) ON DELETE CASCADE)
 GO
 CREATE TABLE AtendimentosItensGrade(
 idAtendimento bigint,
@@ -494,13 +504,15 @@ idAtendimentoItem int,
 idLinha int,
 idColuna int,
 Quantidade decimal(18,4),
-idItem bigint)
+idItem bigint,
+CONSTRAINT FK_AtendimentosItensGrade_Atendimentos FOREIGN KEY (idAtendimento) REFERENCES Atendimentos(idAtendimento) ON DELETE CASCADE)
 GO
 CREATE TABLE AtendimentosItensSerie(
 idAtendimento bigint,
 idAtendimentoItem int,
 Serie nvarchar(255),
-idItem bigint)
+idItem bigint,
+CONSTRAINT FK_AtendimentosItensSerie_Atendimentos FOREIGN KEY (idAtendimento) REFERENCES Atendimentos(idAtendimento) ON DELETE CASCADE)
 GO
 CREATE TABLE AtendimentosTransp(
 idAtendimento bigint,
@@ -514,7 +526,8 @@ PesoLiquido decimal(18,4),
 PesoBruto decimal(18,4),
 idTransportador bigint,
 idEnderecoTrans int,
-CONSTRAINT FK_AtendimentosTransp_Enderecos FOREIGN KEY (idTransportador, idEnderecoTrans) REFERENCES Enderecos(idPessoa, idEndereco))
+CONSTRAINT FK_AtendimentosTransp_Enderecos FOREIGN KEY (idTransportador, idEnderecoTrans) REFERENCES Enderecos(idPessoa, idEndereco),
+CONSTRAINT FK_AtendimentosTransp_Atendimentos FOREIGN KEY (idAtendimento) REFERENCES Atendimentos(idAtendimento) ON DELETE CASCADE)
 GO
 CREATE TABLE AuditoriaPermissoes(
 idEmitente int,

@@ -1,5 +1,5 @@
 // Stand-in for Microsoft SQL Server: CREATE/ALTER/DROP of databases, tables, indexes, views,
-// functions, procedures and triggers (kept, bodies not run; ENABLE/DISABLE TRIGGER); EXEC; BACKUP/RESTORE DATABASE as copies of the database file.
+// functions, procedures and triggers (kept, bodies not run; ENABLE/DISABLE TRIGGER), a foreign key's ON DELETE CASCADE; EXEC; BACKUP/RESTORE DATABASE as copies of the database file.
 using Microsoft.Data.Sqlite;
 
 namespace SqlServerStandIn;
@@ -165,7 +165,20 @@ public partial class Motor
                             if (!seExiste && Escalar($"SELECT 1 FROM {(temp ? "sqlite_temp_master" : "sqlite_master")} WHERE name = @n COLLATE NOCASE AND type = @t", ("@n", nome), ("@t", oque.ToLowerInvariant())) == null)
                                 throw new SqlErro(3701, $"Cannot drop the {oque.ToLowerInvariant()} '{nome}', because it does not exist or you do not have permission.", 11);
                             Exec2($"DROP {oque} IF EXISTS {(temp ? "temp." : "")}\"{nome}\"");
-                            if (oque == "TABLE" && !temp) Escalar("DELETE FROM __tds_identidade WHERE tabela = @n", ("@n", nome));
+                            if (oque == "TABLE" && !temp)
+                            {
+                                Escalar("DELETE FROM __tds_identidade WHERE tabela = @n", ("@n", nome));
+                                // its foreign keys' cascades go with it
+                                var cascatas = new List<string>();
+                                using (var cmd = Con.CreateCommand())
+                                {
+                                    cmd.CommandText = "SELECT name FROM sqlite_master WHERE type = 'trigger' AND substr(name, 1, 5) = '__fk_' AND instr(lower(sql), lower(@d)) > 0";
+                                    cmd.Parameters.AddWithValue("@d", $"DELETE FROM \"{nome}\" WHERE");
+                                    using var r = cmd.ExecuteReader();
+                                    while (r.Read()) cascatas.Add(r.GetString(0));
+                                }
+                                foreach (var g in cascatas) Exec2($"DROP TRIGGER \"{g}\"");
+                            }
                         }
                         else
                         {
@@ -235,6 +248,7 @@ public partial class Motor
         var restricoes = new List<string>();
         var identidade = new List<(string col, string tipo)>();
         var pk = new List<string>();
+        var chaves = new List<(string nome, List<Tok> def)>();
         string nomePk = null;
         // identity column and the primary key of the table
         foreach (var it in itens)
@@ -264,7 +278,8 @@ public partial class Motor
                 restricoes.Add(Nomeada(k == 2 ? it[1].S : null) + (ehPk && identidade.Count == 0 ? "PRIMARY KEY (" : "UNIQUE (") + string.Join(", ", cols) + ")");
                 continue;
             }
-            if (it[k].IsAny("FOREIGN", "CHECK", "INDEX", "PERIOD")) continue;
+            if (it[k].Is("FOREIGN")) { chaves.Add((k == 2 ? it[1].S : null, it.Skip(k).ToList())); continue; }
+            if (it[k].IsAny("CHECK", "INDEX", "PERIOD")) continue;
             // column
             string col = it[0].S;
             int p = 1;
@@ -295,7 +310,12 @@ public partial class Motor
                 }
                 else if (t.Is("PRIMARY")) { colPk = true; if (p >= 2 && it[p - 2].Is("CONSTRAINT")) nomeRestricao = it[p - 1].S; p++; }
                 else if (t.Is("UNIQUE")) { unique = true; if (p >= 2 && it[p - 2].Is("CONSTRAINT")) nomeRestricao = it[p - 1].S; }
-                else if (t.Is("REFERENCES") || t.Is("CHECK")) { while (p + 1 < it.Count && !it[p + 1].IsAny("NOT", "NULL", "DEFAULT", "CONSTRAINT", "IDENTITY")) { p++; if (it[p].T == TT.LPar) p = Fecha(it, p); } }
+                else if (t.Is("REFERENCES") || t.Is("CHECK"))
+                {
+                    int ini = p;
+                    while (p + 1 < it.Count && !it[p + 1].IsAny("NOT", "NULL", "DEFAULT", "CONSTRAINT", "IDENTITY")) { p++; if (it[p].T == TT.LPar) p = Fecha(it, p); }
+                    if (t.Is("REFERENCES")) chaves.Add((ini >= 2 && it[ini - 2].Is("CONSTRAINT") ? it[ini - 1].S : null, Lexer.Ler($"FOREIGN KEY (\"{col}\")").Concat(it.GetRange(ini, p - ini + 1)).ToList()));
+                }
                 else if (t.Is("COLLATE")) p++;
             }
             string tb = tipo.ToLowerInvariant();
@@ -322,6 +342,7 @@ public partial class Motor
         string sql = $"CREATE {(temporaria ? "TEMP " : "")}TABLE \"{nome}\" ({string.Join(", ", defs.Concat(restricoes))})";
         Exec2(sql);
         GatilhosDeData(nome, temporaria);
+        if (!temporaria) foreach (var (n, def) in chaves) ChaveEstrangeira(nome, n, def);
         if (!temporaria)
             foreach (var (col, tipo) in identidade)
             {
@@ -357,6 +378,30 @@ public partial class Motor
              $"CREATE {(temporaria ? "TEMP " : "")}TRIGGER \"__data_upd_{q}\" AFTER UPDATE OF {lista} ON \"{q}\" BEGIN UPDATE \"{q}\" SET {sets} WHERE rowid = NEW.rowid; END;");
     }
 
+    /// <summary>FOREIGN KEY (cols) REFERENCES T (cols) ON DELETE CASCADE: a trigger on T deletes the referencing rows with
+    /// their parent row, as SQL Server's cascade does (the key itself is not checked).</summary>
+    void ChaveEstrangeira(string tabela, string nome, List<Tok> fk)
+    {
+        int k = fk.FindIndex(t => t.Is("REFERENCES")) + 1;
+        string pai = NomeObjeto(fk, ref k);
+        if (!Enumerable.Range(k, Math.Max(0, fk.Count - k - 2)).Any(x => fk[x].Is("ON") && fk[x + 1].Is("DELETE") && fk[x + 2].Is("CASCADE"))) return;
+        List<string> Colunas(int a) => DividirVirgulas(fk.GetRange(a + 1, Fecha(fk, a) - a - 1)).Select(x => x[0].S).ToList();
+        var filhas = Colunas(fk.FindIndex(t => t.T == TT.LPar));
+        var pais = new List<string>();
+        if (k < fk.Count && fk[k].T == TT.LPar) pais = Colunas(k);
+        else
+        {
+            // no columns named: the parent's primary key
+            using var cmd = Con.CreateCommand();
+            cmd.CommandText = "SELECT name FROM pragma_table_info(@t) WHERE pk > 0 ORDER BY pk";
+            cmd.Parameters.AddWithValue("@t", pai);
+            using var r = cmd.ExecuteReader();
+            while (r.Read()) pais.Add(r.GetString(0));
+        }
+        string onde = string.Join(" AND ", filhas.Select((f, x) => $"\"{f}\" = OLD.\"{pais[x]}\""));
+        Exec2($"CREATE TRIGGER \"__fk_{nome ?? "FK_" + tabela + "_" + pai}\" AFTER DELETE ON \"{pai}\" BEGIN DELETE FROM \"{tabela}\" WHERE {onde}; END");
+    }
+
     void AlterarTabela(List<Tok> c)
     {
         int i = 2; string tab = NomeObjeto(c, ref i);
@@ -369,7 +414,8 @@ public partial class Motor
             {
                 int k = 0;
                 if (it[0].Is("CONSTRAINT")) k = 2;
-                if (it[k].IsAny("FOREIGN", "CHECK")) continue;
+                if (it[k].Is("FOREIGN")) { if (!tab.StartsWith("#")) ChaveEstrangeira(tab, k == 2 ? it[1].S : null, it.Skip(k).ToList()); continue; }
+                if (it[k].Is("CHECK")) continue;
                 if (it[k].IsAny("PRIMARY", "UNIQUE"))
                 {
                     int a = it.FindIndex(t => t.T == TT.LPar);
@@ -401,7 +447,10 @@ public partial class Motor
             if (c[k].Is("CONSTRAINT"))
             {
                 foreach (var it in DividirVirgulas(c.Skip(k + 1).ToList()))
+                {
                     Exec2($"DROP INDEX IF EXISTS \"{tab}_{it[^1].S}\"");
+                    Exec2($"DROP TRIGGER IF EXISTS \"__fk_{it[^1].S}\"");
+                }
                 return;
             }
             if (c[k].Is("COLUMN")) k++;
@@ -463,7 +512,7 @@ public partial class Motor
         var indices = new List<string>();
         using (var cmd = Con.CreateCommand())
         {
-            cmd.CommandText = "SELECT sql FROM sqlite_master WHERE type = 'index' AND tbl_name = @n COLLATE NOCASE AND sql IS NOT NULL";
+            cmd.CommandText = "SELECT sql FROM sqlite_master WHERE type IN ('index', 'trigger') AND tbl_name = @n COLLATE NOCASE AND sql IS NOT NULL";
             cmd.Parameters.AddWithValue("@n", tab);
             using var r = cmd.ExecuteReader();
             while (r.Read()) indices.Add(r.GetString(0));

@@ -277,11 +277,17 @@ namespace GENOMA.Tests.UserInterface
             }
         }
 
-        /// <summary>N9: a pre-sale listed as open is brought into the till as a sale, and is then no longer open.</summary>
+        /// <summary>
+        /// N9: a sale given up at the till (frmNFCe.Limpar) goes with its items; the pre-sale listed as
+        /// open is then brought into the till as a sale under the same number with only its own item,
+        /// and is no longer open.
+        /// </summary>
         [Fact]
         public void PreVendaImportadaNoCaixa()
         {
             Caixas caixa = AbrirCaixa(0m);
+            long desistida = Vender("7891000100103", "7891000055120");
+            new BLLAtendimentos().ExcluirAtendNFCe(new BLLAtendimentos().Exibir(desistida));
             var bll = new BLLPreVendas();
             var pv = new PreVendas { idEmitente = 1, idPessoa = Util.Config.Consumidor.idPessoa, idEndereco = Util.Config.Consumidor.EnderecoCobranca.idEndereco };
             bll.IncluirGerarNumero(pv);
@@ -290,6 +296,7 @@ namespace GENOMA.Tests.UserInterface
 
             long idAtend = bll.PreVendaToAtendimento(pv.idPreVenda, 0, caixa.idConta, caixa.idCaixa, false);
 
+            Assert.Equal(desistida, idAtend);
             Assert.Equal(37.80m, new BLLAtendimentos().ExibirItens(idAtend).Sum(i => i.Quantidade * i.ValorUnitario));
             Assert.Equal(idAtend, bll.ExibirPorNumero(pv.Numero).idAtendimento);
             Assert.DoesNotContain(bll.ListaPreVendasAbertas() ?? new List<GENOMA.Modelos.Dados.DadosPreVendas>(), p => p.idPreVenda == pv.idPreVenda);
