@@ -351,8 +351,8 @@ public partial class Motor
             }
     }
 
-    /// <summary>date/datetime columns keep SQL Server's values: a written value is converted to the column type
-    /// (a date loses its time, text in another date format becomes 'yyyy-MM-dd HH:mm:ss.fff').</summary>
+    /// <summary>date/datetime and decimal columns keep SQL Server's values: a written value is converted to the column type
+    /// (a date loses its time, text in another date format becomes 'yyyy-MM-dd HH:mm:ss.fff', a decimal is rounded to its scale).</summary>
     void GatilhosDeData(string tabela, bool temporaria)
     {
         string esquema = temporaria ? "temp." : "";
@@ -367,6 +367,7 @@ public partial class Motor
                 string t = r.IsDBNull(1) ? "" : r.GetString(1).ToLowerInvariant();
                 if (t.StartsWith("text ")) t = t.Substring(5);
                 if (t is "date" or "datetime" or "smalldatetime" or "datetime2" || t.StartsWith("datetime2(")) cols.Add((r.GetString(0), t == "date" ? "date" : "datetime"));
+                else if (t.StartsWith("real decimal") || t.StartsWith("real numeric")) cols.Add((r.GetString(0), t.Substring(5)));
             }
         }
         string q = tabela.Replace("\"", "\"\"");

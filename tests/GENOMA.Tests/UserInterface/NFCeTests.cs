@@ -129,6 +129,34 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// N7: a 9% sale discount on 18,90 and 5,49 is 1,70 and 0,49 on the screen's lines (rounded to
+        /// cents), 22,20 to pay; the NFC-e made from the sale has that total.
+        /// </summary>
+        [Fact]
+        public void DescontoPercentual_NFCeComOTotalDaTela()
+        {
+            var cultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+            try
+            {
+                using (new EstadoUtil())
+                {
+                    var bll = new BLLAtendimentos();
+                    long id = Vender("7891000100103", "7891000055120");
+                    bll.AplicarDescontoGeral(id, 0.09m, Enums.TipoItem.Produto, false, false, 0);
+                    Assert.Equal(new[] { 1.70m, 0.49m }, bll.ExibirItens(id).OrderBy(i => i.idAtendimentoItem).Select(i => i.DescontoTotal));
+
+                    Util.EmitentePadrao = new DALEmitentes().EmitentePadrao();
+                    DocumentosFiscais df = new BLLDocumentosFiscais().AtendimentoToNFCe(bll.Exibir(id), TipoFechamentoItens.Todos, DestinoDaOperacao.Interna, string.Empty, string.Empty);
+                    var envio = (XmlSources.Classes.NFe.enviNFe_v4_00.TEnviNFe)new GENOMA.BLL.NotasFiscais.BLLNfe(GENOMA.Tests.BLL.NFSeTests.CertificadoDeTeste()).ObterXmlEnvio(df);
+
+                    Assert.Equal("22.20", envio.NFe.Single().infNFe.total.ICMSTot.vNF);
+                }
+            }
+            finally { Thread.CurrentThread.CurrentCulture = cultura; }
+        }
+
+        /// <summary>
         /// N3: paid with 50,00 in cash for 24,39, the change as frmConcluir works it out; frmEnviarNFCe
         /// makes the NFC-e (model 65, the items' CFOP from their tax setup), signs and saves it, and
         /// SEFAZ cannot be reached: the program's message, the note not authorised.
