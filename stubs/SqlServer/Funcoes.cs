@@ -300,6 +300,8 @@ public static class Funcoes
                     return v switch
                     {
                         long l => l, double d => (long)Math.Truncate(d), bool b => b ? 1L : 0L,
+                        // a datetime: its days since 1900-01-01, rounded to the nearest day (from 12:00 up)
+                        string s when DateTime.TryParseExact(s, Datas.Formato, Inv, DateTimeStyles.None, out var dt) => (long)Math.Round((dt - TdsEscritor.Base1900).TotalDays, MidpointRounding.AwayFromZero),
                         _ => long.Parse(Str(v).Trim(), NumberStyles.Integer, Inv)
                     };
                 case "bit":

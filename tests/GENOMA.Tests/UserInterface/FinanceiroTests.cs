@@ -128,6 +128,38 @@ namespace GENOMA.Tests.UserInterface
             Directory.Delete(pasta, true);
         }
 
+        /// <summary>
+        /// J52: reprinting a boleto (frmBoletosEmitir) brings every title of that boleto - the same due
+        /// day, account, nosso número and document - and no other; a due moment of 12:00 the day
+        /// before falls on the boleto's day, as SQL Server rounds a date to whole days.
+        /// </summary>
+        [Fact]
+        public void ReimpressaoDoBoleto_TrazOsTitulosDoMesmoBoleto()
+        {
+            long idConta = Conta("BANCO REIMPRESSAO", "C");
+            var cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "J", Nome = "CLIENTE REIMPRESSAO", CPFCNPJ = "11.444.777/0001-61", xCliente = true });
+            long grupo = Grupo("VENDAS REIMPRESSAO", "R");
+            var bll = new BLLTitulos();
+            long Titulo(DateTime vencimento, string nossoNumero)
+            {
+                long id = Convert.ToInt64(bll.Incluir(new Titulos
+                {
+                    RP = "R", idPessoa = cliente.idPessoa, idEmitente = 1, idGFinanceiro = grupo, Documento = "NF-90", Historico = "NF-90 CLIENTE REIMPRESSAO",
+                    Emissao = DateTime.Today, Vencimento = vencimento, Valor = 60m
+                }, 60m, 1, 6).Rows[0]["idTitulo"]);
+                bll.AlterarNossoNumeroSeuNumero(id, nossoNumero, "1", idConta);
+                return id;
+            }
+            DateTime dia = DateTime.Today.AddDays(61);
+            long primeiro = Titulo(dia, "2043514900"), meioDia = Titulo(dia.AddHours(-12), "2043514900");
+            Titulo(dia, "2043514901");
+            Titulo(dia.AddDays(-1), "2043514900");
+
+            var boleto = bll.ListaTitulosComMesmoBoletoNossoNumero(new System.Collections.Generic.List<long> { primeiro });
+
+            Assert.Equal(new[] { primeiro, meioDia }, boleto.Select(t => t.idTitulo).OrderBy(x => x));
+        }
+
         [Fact]
         public void LancamentoBancario_MudaOSaldoEApareceNoPeriodo()
         {
