@@ -612,19 +612,30 @@ public partial class Motor
                         _identidadeNaLista.Add(k);
                     _dicas[k] = Dica(itens[k]);
                 }
-            // a bare NULL has no type: SQL Server takes that column's type from the UNION's other SELECT
+            // SQL Server types a UNION's column by the precedence of its types in every SELECT (int UNION bigint is
+            // bigint); a bare NULL has no type: that column takes its type from the UNION's other SELECT
             int uniao = IndiceProf0(c, "UNION");
             if (uniao > ini)
             {
-                var primeiro = DividirVirgulas(c.GetRange(ini, (from > ini && from < uniao ? from : uniao) - ini));
-                int s = uniao + 1 < c.Count && c[uniao + 1].Is("ALL") ? uniao + 2 : uniao + 1;
-                var outro = c.Skip(s).ToList();
-                foreach (var kw in new[] { "UNION", "ORDER" }) { int f = IndiceProf0(outro, kw); if (f > 0) outro = outro.Take(f).ToList(); }
-                var nulos = Enumerable.Range(0, primeiro.Count).Where(k => primeiro[k].Count > 0 && primeiro[k][0].Is("NULL") && primeiro[k].Count <= 3).ToList();
-                if (nulos.Count > 0 && outro.Count > 0 && outro[0].Is("SELECT"))
+                var ramos = new List<List<List<Tok>>>();
+                var decls = new List<string[]>();
+                for (int de = 0, u; ramos != null && de < c.Count; de = u + (u + 1 < c.Count && c[u + 1].Is("ALL") ? 2 : 1))
                 {
-                    var decl = Funcoes.TiposDeclarados(Con, Traduzir(outro), primeiro.Count);
-                    foreach (int k in nulos) if (decl[k] != null) _declUniao[k] = decl[k];
+                    u = IndiceProf0De(c, "UNION", de);
+                    if (u < 0) u = c.Count;
+                    var ramo = c.GetRange(de, u - de);
+                    int o = IndiceProf0(ramo, "ORDER");
+                    if (o > 0) ramo = ramo.Take(o).ToList();
+                    if (ramo.Count == 0 || !ramo[0].Is("SELECT")) { ramos = null; break; }
+                    ramos.Add(ItensSelect(ramo));
+                    decls.Add(Funcoes.TiposDeclarados(Con, Traduzir(ramo), ramos[^1].Count));
+                }
+                for (int k = 0; ramos != null && ramos.Count > 1 && k < ramos[0].Count; k++)
+                {
+                    var tipos = ramos.Select((r, b) => k >= r.Count ? "?" : r[k].Count > 0 && r[k][0].Is("NULL") && r[k].Count <= 3 ? null : TipoDoItem(r[k], decls[b][k])).ToList();
+                    var numeros = tipos.Where(t => t != null).Select(t => Coluna.DeTipo("", t)).ToList();
+                    if (numeros.Count > 0 && numeros.All(n => n != null && Numericos.Contains(n.Tipo))) _declUniao[k] = Precedencia(numeros);
+                    else if (tipos[0] == null && k < decls[1].Length && decls[1][k] != null) _declUniao[k] = decls[1][k];
                 }
             }
         }
@@ -636,6 +647,42 @@ public partial class Motor
         else if (c[0].IsAny("INSERT", "UPDATE", "DELETE", "MERGE")) Resultados.Add(new Resultado { Afetadas = _linhasUltimo });
         else if (!c[0].IsAny("CREATE", "ALTER", "DROP")) Resultados.Add(new Resultado());
         if (cols != null && c[0].IsAny("INSERT", "UPDATE", "DELETE")) _linhasUltimo = linhas.Count;
+    }
+
+    static List<List<Tok>> ItensSelect(List<Tok> sel)
+    {
+        int i = 1;
+        if (sel.Count > 1 && sel[1].IsAny("DISTINCT", "ALL")) i++;
+        if (sel.Count > i + 1 && sel[i].Is("TOP")) i += sel[i + 1].T == TT.LPar ? Fecha(sel, i + 1) - i + 1 : 2;
+        int f = IndiceProf0(sel, "FROM");
+        return f > 0 && f < i ? new List<List<Tok>>() : DividirVirgulas(sel.GetRange(i, (f > 0 ? f : sel.Count) - i));
+    }
+
+    /// <summary>The type of a select item: the declared type of the column it is, or a number literal's (int, decimal(p,s)); "?" when unknown.</summary>
+    string TipoDoItem(List<Tok> item, string decl)
+    {
+        if (decl != null) return decl == "INTEGER" ? TipoIdentidade(item.LastOrDefault(t => t.Nome)?.S ?? "") : decl;
+        var ts = item;
+        if (ts.Count > 1 && ts[^1].Nome) ts = ts.Take(ts.Count - (ts.Count > 2 && ts[^2].Is("AS") ? 2 : 1)).ToList();
+        if (ts.Count == 2 && ts[0].T == TT.Op && ts[0].S is "-" or "+") ts = ts.Skip(1).ToList();
+        if (ts.Count != 1 || ts[0].T != TT.Num) return "?";
+        string n = ts[0].S;
+        int pt = n.IndexOf('.');
+        if (n.Contains('e') || n.Contains('E')) return "float";
+        if (pt < 0) return long.TryParse(n, out var v) && v <= int.MaxValue ? "int" : $"decimal({Math.Min(38, n.Length)},0)";
+        return $"decimal({Math.Min(38, Math.Max(1, n.Length - 1))},{n.Length - pt - 1})";
+    }
+
+    static readonly string[] Numericos = { "bit", "tinyint", "smallint", "int", "bigint", "smallmoney", "money", "decimal", "real", "float" };
+
+    /// <summary>The type of highest precedence; among decimals the largest integer part and the largest scale.</summary>
+    static string Precedencia(List<Coluna> tipos)
+    {
+        var maior = tipos.OrderBy(t => Array.IndexOf(Numericos, t.Tipo)).Last();
+        if (maior.Tipo != "decimal") return maior.Tipo;
+        int Inteiros(Coluna t) => t.Tipo switch { "decimal" => t.Precisao - t.Escala, "bit" => 1, "tinyint" => 3, "smallint" => 5, "int" => 10, "bigint" => 19, "smallmoney" => 6, _ => 15 };
+        int escala = tipos.Max(t => t.Tipo == "decimal" ? t.Escala : t.Tipo.EndsWith("money") ? 4 : 0);
+        return $"decimal({Math.Min(38, tipos.Max(Inteiros) + escala)},{escala})";
     }
 
     void Exec2(string sql)
@@ -688,7 +735,7 @@ public partial class Motor
     List<Coluna> Tipar(string sql, SqliteDataReader r, List<object[]> linhas)
     {
         var decl = Funcoes.TiposDeclarados(Con, sql, r.FieldCount);
-        foreach (var (k, tipo) in _declUniao) if (k < decl.Length && decl[k] == null) decl[k] = tipo;
+        foreach (var (k, tipo) in _declUniao) if (k < decl.Length) decl[k] = tipo;
         var cols = new List<Coluna>();
         for (int i = 0; i < r.FieldCount; i++)
         {

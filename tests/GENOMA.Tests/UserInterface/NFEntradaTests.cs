@@ -1,0 +1,99 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using GENOMA.BLL;
+using GENOMA.DAL;
+using GENOMA.Modelos;
+using GENOMA.Tests.BLL;
+using GENOMA.Tests.SqlServer;
+using GENOMA.UserInterface;
+using Xunit;
+
+namespace GENOMA.Tests.UserInterface
+{
+    /// <summary>J39: a supplier's invoice entered on frmNFEntrada from its nfeProc file.</summary>
+    [Collection(nameof(BaseGenoma))]
+    public class NFEntradaTests
+    {
+        readonly BaseGenoma b;
+        public NFEntradaTests(BaseGenoma b) { this.b = b; }
+
+        const BindingFlags Membros = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+        static T Campo<T>(object tela, string nome) => (T)tela.GetType().GetField(nome, Membros).GetValue(tela);
+        static void Esperar(int ms) { for (var fim = DateTime.Now.AddMilliseconds(ms); DateTime.Now < fim; Thread.Sleep(10)) Application.DoEvents(); }
+
+        /// <summary>
+        /// Importing the file of a registered supplier selects the supplier by itself: the invoice's
+        /// header is saved with it and its items go to the item matching (frmNFEntradaItemDePara).
+        /// </summary>
+        [Fact]
+        public void ImportarXmlDoFornecedor_SelecionaOFornecedor()
+        {
+            using (new EstadoUtil())
+            {
+                Util.Config.xInsNFFornecDifCNPJIE = true;
+                long cidade = Convert.ToInt64(b.Valor("SELECT MIN(idCidade) FROM Cidades WHERE idEstado = 'SP'"));
+                // the supplier as the people screen registers it
+                long fornecedor = new BLLPessoas().Incluir(new Pessoas
+                {
+                    idEmitente = 1, Pessoa = "J", Nome = "DISTRIBUIDORA DE PECAS PAULISTA LTDA", Fantasia = "", CPFCNPJ = "99.888.777/0001-00", IEIsento = true, IE = "", IEUF = "", xFornecedor = true,
+                    Email = "", Obs = "", Login = "", ContadorCRC = "",
+                    Enderecos = new List<Enderecos> { new Enderecos { idEndereco = 1, Tipo = "U", Cobranca = true, Logradouro = "AV PAULISTA", Numero = "1000", Bairro = "BELA VISTA",
+                        CEP = "01310100", idCidade = (int)cidade, idUF = "SP", idPais = 3001, Complemento = "", NomeCF = "DISTRIBUIDORA DE PECAS PAULISTA LTDA" } }
+                }).idPessoa;
+                long comprador = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "COMPRADOR ENTRADA", xFuncionario = true, xAcesso = true }).idPessoa;
+                string arquivo = Path.Combine(Path.GetTempPath(), "nfeProc-" + Guid.NewGuid().ToString("N") + ".xml");
+                File.WriteAllText(arquivo, NotaDoFornecedor);
+
+                var mensagens = new List<string>();
+                long? fornecedorDaNota = null;
+                var vigia = new System.Windows.Forms.Timer { Interval = 300 };
+                vigia.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Tag == null).ToList())
+                        if (!(f is frmNFEntrada))
+                        {
+                            f.Tag = f;
+                            mensagens.Add(f.GetType().Name == "MessageBoxForm" ? f.Text : f.GetType().Name);
+                            if (f is frmNFEntradaItemDePara) fornecedorDaNota = Campo<DocumentosFiscais>(f, "DF").idPessoa;
+                            f.BeginInvoke((Action)f.Close);
+                        }
+                };
+                vigia.Start();
+                try
+                {
+                    using (var tela = new frmNFEntrada())
+                    {
+                        tela.Show();
+                        Esperar(500);
+                        Campo<ComboBox>(tela, "cboResponsavel").SelectedValue = comprador;
+                        tela.GetType().GetMethod("ImportarXML", Membros).Invoke(tela, new object[] { arquivo });
+                    }
+                }
+                finally { vigia.Dispose(); File.Delete(arquivo); }
+
+                Assert.Equal(fornecedor, fornecedorDaNota);
+                Assert.DoesNotContain("Faltam dados...", mensagens);
+            }
+        }
+
+        const string NotaDoFornecedor = @"<?xml version=""1.0"" encoding=""UTF-8""?>
+<nfeProc xmlns=""http://www.portalfiscal.inf.br/nfe"" versao=""4.00""><NFe><infNFe Id=""NFe35261299888777000100550010000012351000012342"" versao=""4.00"">
+<ide><cUF>35</cUF><cNF>00001234</cNF><natOp>VENDA DE MERCADORIA</natOp><mod>55</mod><serie>1</serie><nNF>1235</nNF><dhEmi>2026-12-10T09:00:00-03:00</dhEmi><dhSaiEnt>2026-12-10T10:00:00-03:00</dhSaiEnt><tpNF>1</tpNF><idDest>2</idDest><cMunFG>3550308</cMunFG><tpImp>1</tpImp><tpEmis>1</tpEmis><cDV>2</cDV><tpAmb>1</tpAmb><finNFe>1</finNFe><indFinal>0</indFinal><indPres>9</indPres><procEmi>0</procEmi><verProc>1.0</verProc></ide>
+<emit><CNPJ>99888777000100</CNPJ><xNome>DISTRIBUIDORA DE PECAS PAULISTA LTDA</xNome><enderEmit><xLgr>AV PAULISTA</xLgr><nro>1000</nro><xBairro>BELA VISTA</xBairro><cMun>3550308</cMun><xMun>SAO PAULO</xMun><UF>SP</UF><CEP>01310100</CEP></enderEmit><IE>111222333444</IE><CRT>3</CRT></emit>
+<dest><CNPJ>11222333000181</CNPJ><xNome>EMPRESA TESTE LTDA</xNome><enderDest><xLgr>RUA UM</xLgr><nro>1</nro><xBairro>CENTRO</xBairro><cMun>1100205</cMun><xMun>PORTO VELHO</xMun><UF>RO</UF><CEP>76800000</CEP><cPais>1058</cPais><xPais>BRASIL</xPais></enderDest><indIEDest>9</indIEDest></dest>
+<det nItem=""1""><prod><cProd>FR-2231</cProd><cEAN>SEM GTIN</cEAN><xProd>PASTILHA DE FREIO DIANTEIRA</xProd><NCM>87083090</NCM><CFOP>6102</CFOP><uCom>JG</uCom><qCom>4.0000</qCom><vUnCom>62.5000000000</vUnCom><vProd>250.00</vProd><cEANTrib>SEM GTIN</cEANTrib><uTrib>JG</uTrib><qTrib>4.0000</qTrib><vUnTrib>62.5000000000</vUnTrib><indTot>1</indTot></prod>
+<imposto><ICMS><ICMS00><orig>0</orig><CST>00</CST><modBC>3</modBC><vBC>250.00</vBC><pICMS>12.00</pICMS><vICMS>30.00</vICMS></ICMS00></ICMS><PIS><PISAliq><CST>01</CST><vBC>250.00</vBC><pPIS>1.65</pPIS><vPIS>4.13</vPIS></PISAliq></PIS><COFINS><COFINSAliq><CST>01</CST><vBC>250.00</vBC><pCOFINS>7.60</pCOFINS><vCOFINS>19.00</vCOFINS></COFINSAliq></COFINS></imposto></det>
+<total><ICMSTot><vBC>250.00</vBC><vICMS>30.00</vICMS><vICMSDeson>0.00</vICMSDeson><vFCP>0.00</vFCP><vBCST>0.00</vBCST><vST>0.00</vST><vFCPST>0.00</vFCPST><vFCPSTRet>0.00</vFCPSTRet><vProd>250.00</vProd><vFrete>0.00</vFrete><vSeg>0.00</vSeg><vDesc>0.00</vDesc><vII>0.00</vII><vIPI>0.00</vIPI><vIPIDevol>0.00</vIPIDevol><vPIS>4.13</vPIS><vCOFINS>19.00</vCOFINS><vOutro>0.00</vOutro><vNF>250.00</vNF></ICMSTot></total>
+<transp><modFrete>9</modFrete></transp>
+<pag><detPag><tPag>15</tPag><vPag>250.00</vPag></detPag></pag>
+</infNFe>
+<Signature xmlns=""http://www.w3.org/2000/09/xmldsig#""><SignedInfo><CanonicalizationMethod Algorithm=""http://www.w3.org/TR/2001/REC-xml-c14n-20010315""/><SignatureMethod Algorithm=""http://www.w3.org/2000/09/xmldsig#rsa-sha1""/><Reference URI=""#NFe35261299888777000100550010000012351000012342""><Transforms><Transform Algorithm=""http://www.w3.org/2000/09/xmldsig#enveloped-signature""/><Transform Algorithm=""http://www.w3.org/TR/2001/REC-xml-c14n-20010315""/></Transforms><DigestMethod Algorithm=""http://www.w3.org/2000/09/xmldsig#sha1""/><DigestValue>q5Ao9xHc1Q3ZkqAZ3bqM4vXjz0o=</DigestValue></Reference></SignedInfo><SignatureValue>AAAA</SignatureValue><KeyInfo><X509Data><X509Certificate>AAAA</X509Certificate></X509Data></KeyInfo></Signature></NFe>
+<protNFe versao=""4.00""><infProt><tpAmb>1</tpAmb><verAplic>SP_NFE_PL009_V4</verAplic><chNFe>35261299888777000100550010000012351000012342</chNFe><dhRecbto>2026-12-10T09:01:00-03:00</dhRecbto><nProt>135260000123457</nProt><digVal>q5Ao9xHc1Q3ZkqAZ3bqM4vXjz0o=</digVal><cStat>100</cStat><xMotivo>Autorizado o uso da NF-e</xMotivo></infProt></protNFe>
+</nfeProc>";
+    }
+}
