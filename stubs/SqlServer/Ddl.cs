@@ -148,9 +148,11 @@ public partial class Motor
                 }
             case ("CREATE", "FULLTEXT"): case ("CREATE", "STATISTICS"): case ("CREATE", "SCHEMA"):
             case ("CREATE", "LOGIN"): case ("CREATE", "USER"): case ("DROP", "TRIGGER"):
-            case ("DROP", "TYPE"): case ("DROP", "FULLTEXT"): case ("DROP", "STATISTICS"): case ("ALTER", "FULLTEXT"): case ("ALTER", "INDEX"):
+            case ("DROP", "TYPE"): case ("DROP", "FULLTEXT"): case ("DROP", "STATISTICS"): case ("ALTER", "FULLTEXT"):
             case ("ALTER", "AUTHORIZATION"): case ("DROP", "USER"): case ("DROP", "LOGIN"): case ("DROP", "SCHEMA"):
                 return true;
+            case ("ALTER", "INDEX"):
+                AlterarIndice(c); return true;
             case ("DROP", "TABLE"): case ("DROP", "VIEW"): case ("DROP", "FUNCTION"): case ("DROP", "PROCEDURE"):
                 {
                     int k = i + 1;

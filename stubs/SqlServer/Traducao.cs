@@ -546,7 +546,7 @@ public partial class Motor
             else if (a == "information_schema" && (b == "tables" || b == "columns" || b == "constraint_column_usage" || b == "routines" || b == "views"))
             { alvo = "is_" + b; PreencherInformationSchema(); }
             else if (a == "sys" && (b == "tables" || b == "objects" || b == "columns" || b == "indexes" || b == "views" || b == "procedures" || b == "sysobjects" || b == "dm_db_index_physical_stats" || b == "triggers"))
-            { alvo = "sys_" + b; PreencherSys(); }
+            { alvo = "sys_" + b; PreencherSys(); if (b == "dm_db_index_physical_stats") PreencherEstatisticasFisicas(); }
             if (alvo == null) continue;
             int fimNome = i + 3;
             if (b == "dm_db_index_physical_stats" && fimNome < ts.Count && ts[fimNome].T == TT.LPar) fimNome = Fecha(ts, fimNome) + 1;
@@ -667,7 +667,7 @@ INSERT INTO temp.sys_views SELECT name, object_id, type, 1 FROM temp.sys_objects
 INSERT INTO temp.sys_procedures SELECT name, object_id, type, 1 FROM temp.sys_objects WHERE type = 'P';
 INSERT INTO temp.sys_sysobjects SELECT name, object_id, type, type FROM temp.sys_objects;
 INSERT INTO temp.sys_columns SELECT p.name, m.rowid, p.cid + 1 FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type IN ('table','view');
-INSERT INTO temp.sys_indexes SELECT i.name, m.rowid, i.rowid, 'NONCLUSTERED', CASE WHEN i.sql LIKE 'CREATE UNIQUE%' THEN 1 ELSE 0 END, 0 FROM sqlite_master i JOIN sqlite_master m ON m.name = i.tbl_name AND m.type = 'table' WHERE i.type = 'index';");
+INSERT INTO temp.sys_indexes SELECT i.name, m.rowid, i.rowid, 'NONCLUSTERED', l.""unique"", l.origin = 'pk' FROM sqlite_master i JOIN sqlite_master m ON m.name = i.tbl_name AND m.type = 'table' JOIN pragma_index_list(m.name) l ON l.name = i.name WHERE i.type = 'index';");
     }
 
     /// <summary>FROM src [a] PIVOT (AGG(x) FOR col IN ([v1], ...)) P -> FROM (SELECT others, AGG(CASE WHEN col = v1 THEN x END) "v1", ... FROM src a GROUP BY others) P</summary>
