@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using GENOMA.BLL;
 using GENOMA.DAL;
 using GENOMA.Modelos;
+using GENOMA.Modelos.Dados;
 using GENOMA.Tests.SqlServer;
 using GENOMA.UserInterface;
 using Microsoft.Win32;
@@ -136,6 +137,32 @@ namespace GENOMA.Tests.UserInterface
                 else Registry.CurrentUser.DeleteSubKeyTree(@"SELTAVAN\ConexoesERP", false);
                 Directory.Delete(destino, true);
             }
+        }
+
+        /// <summary>
+        /// J92: rows added after a table's indexes were made leave the index's leaf pages out of key order;
+        /// frmReorganizarIndices lists that index with its figures and its rebuild brings them down.
+        /// </summary>
+        [Fact]
+        public void ReorganizarIndices_ListaOIndiceFragmentado_EAReconstrucaoOReordena()
+        {
+            // descriptions in scattered order: each new key of the unique index lands between the others
+            _base.Valor("DECLARE @i int = 1; WHILE @i <= 3000 BEGIN INSERT INTO Regioes (Descricao) VALUES ('REGIAO ' + CAST(@i * 7919 % 10007 AS varchar(10))); SET @i = @i + 1 END");
+            try
+            {
+                using (var frm = new frmReorganizarIndices())
+                {
+                    var dgv = Campo<DataGridView>(frm, "dgvIndices");
+                    var antes = Assert.Single((List<DadosIndicesDB>)dgv.DataSource, d => d.Local == "Regioes");
+                    Assert.True(antes.Uk);
+                    Assert.InRange(antes.Paginacao, 10, 100);
+                    Assert.True(antes.Percentual > 0);
+
+                    Assert.Empty(SemMensagens(() => Chamar(frm, "btReorganizar_Click", null, EventArgs.Empty)));
+                    Assert.DoesNotContain((List<DadosIndicesDB>)dgv.DataSource ?? new List<DadosIndicesDB>(), d => d.Local == "Regioes");
+                }
+            }
+            finally { _base.Valor("DELETE FROM Regioes WHERE Descricao LIKE 'REGIAO %'"); }
         }
 
         /// <summary>
