@@ -4321,9 +4321,9 @@ LEFT JOIN (SELECT dfi.idItem, SUM(CASE WHEN df.TipoOperacao = 0 THEN dfi.QtdeCom
 WHERE i.Tipo <> 'S' AND ISNULL(m.Qtd, 0) <> ISNULL(ie.Quantidade, 0))
 GO
 CREATE FUNCTION RelatContas() RETURNS TABLE AS RETURN (
-SELECT c.idEmitente, c.idConta, c.Descricao descricao, CASE c.Tipo WHEN 'X' THEN 'CAIXA' WHEN 'C' THEN 'CONTA CORRENTE' WHEN 'P' THEN N'POUPANÇA' ELSE 'OUTRO' END Tipo, b.Descricao Banco, c.Agencia, c.Conta, c.DataEncerramento,
-(SELECT COALESCE(SUM(l.Valor), 0) FROM Lancamentos l WHERE l.idConta = c.idConta AND ISNULL(l.xDel, 0) = 0) Saldo,
-(SELECT COALESCE(SUM(l.Valor), 0) FROM Lancamentos l WHERE l.idConta = c.idConta AND ISNULL(l.xDel, 0) = 0 AND l.DataCompensado IS NOT NULL) Compensado
+SELECT c.idEmitente, c.idConta, c.Descricao descricao, CASE c.Tipo WHEN 'X' THEN 'CAIXA' WHEN 'C' THEN 'CONTA CORRENTE' WHEN 'P' THEN N'POUPANÇA' ELSE 'OUTRO' END Tipo, b.Descricao Banco, c.Agencia, c.Conta, c.UsaBoleto, c.DataEncerramento,
+(SELECT COALESCE(SUM(CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN l.Valor ELSE -l.Valor END), 0) FROM Lancamentos l LEFT JOIN GFinanceiros g ON g.idGFinanceiro = l.idGFinanceiro WHERE l.idConta = c.idConta AND ISNULL(l.xDel, 0) = 0) Saldo,
+(SELECT COALESCE(SUM(CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN l.Valor ELSE -l.Valor END), 0) FROM Lancamentos l LEFT JOIN GFinanceiros g ON g.idGFinanceiro = l.idGFinanceiro WHERE l.idConta = c.idConta AND ISNULL(l.xDel, 0) = 0 AND l.DataCompensado IS NOT NULL) Compensado
 FROM Contas c LEFT JOIN Bancos b ON b.idBanco = c.idBanco)
 GO
 CREATE FUNCTION RelatAtendTecnicos() RETURNS TABLE AS RETURN (
@@ -4456,14 +4456,14 @@ FROM Titulos t LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro WHE
 GO
 CREATE FUNCTION RelatLancamentos(@idConta bigint, @DataInicial datetime, @DataFinal datetime, @campoFiltroData varchar(50)) RETURNS TABLE AS RETURN (
 SELECT l.idEmitente, l.idLancamento, l.idConta, c.Descricao Conta, l.DataEmissao DataLancamento, l.DataEmissao, l.DataOcorrencia, l.DataVencimento, l.DataCompensado, l.Documento, l.Historico, l.Nominal, l.NumControle,
-CASE WHEN l.Valor < 0 THEN -l.Valor ELSE 0 END Debito, CASE WHEN l.Valor >= 0 THEN l.Valor ELSE 0 END Credito, l.Valor, CASE WHEN l.Valor < 0 THEN 'D' ELSE 'C' END DC, l.idGFinanceiro, g.DescFull, l.idPessoa, p.Nome, l.idCentro, ce.CodCentro, ce.Descricao Centro, l.Obs, l.idTitulo, l.Cadastro, l.Atualizacao
+CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN 0 ELSE l.Valor END Debito, CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN l.Valor ELSE 0 END Credito, CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN l.Valor ELSE -l.Valor END Valor, CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN 'C' ELSE 'D' END DC, l.idGFinanceiro, g.DescFull, l.idPessoa, p.Nome, l.idCentro, ce.CodCentro, ce.Descricao Centro, l.Obs, l.idTitulo, l.Cadastro, l.Atualizacao
 FROM Lancamentos l LEFT JOIN Contas c ON c.idConta = l.idConta LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = l.idGFinanceiro LEFT JOIN Pessoas p ON p.idPessoa = l.idPessoa LEFT JOIN Centros ce ON ce.idCentro = l.idCentro
 WHERE (@idConta IS NULL OR @idConta = 0 OR l.idConta = @idConta) AND ISNULL(l.xDel, 0) = 0
 AND CAST(CASE @campoFiltroData WHEN 'DataCompensado' THEN l.DataCompensado WHEN 'DataEmissao' THEN l.DataEmissao WHEN 'DataOcorrencia' THEN l.DataOcorrencia WHEN 'DataVencimento' THEN l.DataVencimento ELSE l.DataEmissao END AS date) BETWEEN @DataInicial AND @DataFinal)
 GO
 CREATE FUNCTION RelatBalancete(@dataInicial datetime, @dataFinal datetime, @idContas varchar(max), @idCentros varchar(max), @campoFiltroData varchar(50)) RETURNS TABLE AS RETURN (
 SELECT 'L' Titulo, 'C' C, l.idLancamento, l.DataEmissao DataLancamento, l.DataEmissao Emissao, l.DataOcorrencia Ocorrencia, l.Documento, l.DataVencimento Vencimento, l.idGFinanceiro, g.Codigo Codigo_Grupo, g.DescFull Descricao_Grupo,
-l.idPessoa, p.Nome, l.Historico, l.Nominal, CASE WHEN l.Valor < 0 THEN -l.Valor ELSE 0 END Debito, CASE WHEN l.Valor >= 0 THEN l.Valor ELSE 0 END Credito, l.Valor, CASE WHEN l.Valor < 0 THEN 'D' ELSE 'C' END DC,
+l.idPessoa, p.Nome, l.Historico, l.Nominal, CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN 0 ELSE l.Valor END Debito, CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN l.Valor ELSE 0 END Credito, CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN l.Valor ELSE -l.Valor END Valor, CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN 'C' ELSE 'D' END DC,
 CAST(0 AS decimal(18,4)) Saldo, l.DataCompensado Compensado, CAST(l.DataCompensado AS date) CompensadoDia, l.U, l.NumControle, c.Descricao ContaBancaria, l.Obs Observacao, l.Tipo, l.Cadastro, pi.Nome UsuarioIns, l.Atualizacao, pu.Nome UsuarioUpd,
 g.Nivel, l.idTitulo, l.idCentro, ce.CodCentro, ce.Descricao Centro, l.idConta
 FROM Lancamentos l LEFT JOIN Contas c ON c.idConta = l.idConta LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = l.idGFinanceiro LEFT JOIN Pessoas p ON p.idPessoa = l.idPessoa LEFT JOIN Centros ce ON ce.idCentro = l.idCentro
@@ -4527,7 +4527,7 @@ AND NOT EXISTS (SELECT 1 FROM Titulos t WHERE t.idContrato = c.idContrato AND t.
 GO
 CREATE FUNCTION FluxoCaixa(@dataInicial datetime, @dataFinal datetime, @contas varchar(max)) RETURNS TABLE AS RETURN (
 SELECT d.Vencimento, d.Valor,
-(SELECT COALESCE(SUM(l.Valor), 0) FROM Lancamentos l WHERE ISNULL(l.xDel, 0) = 0 AND (ISNULL(@contas, '') = '' OR ',' + @contas + ',' LIKE '%,' + CAST(l.idConta AS varchar(20)) + ',%'))
+(SELECT COALESCE(SUM(CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN l.Valor ELSE -l.Valor END), 0) FROM Lancamentos l LEFT JOIN GFinanceiros g ON g.idGFinanceiro = l.idGFinanceiro WHERE ISNULL(l.xDel, 0) = 0 AND (ISNULL(@contas, '') = '' OR ',' + @contas + ',' LIKE '%,' + CAST(l.idConta AS varchar(20)) + ',%'))
 + (SELECT COALESCE(SUM(CASE WHEN x.RP = 'R' THEN x.Total ELSE -x.Total END), 0) FROM Titulos x WHERE x.DataBaixa IS NULL AND ISNULL(x.Inativo, 0) = 0 AND CAST(x.Vencimento AS date) BETWEEN @dataInicial AND d.Vencimento) Saldo
 FROM (SELECT CAST(t.Vencimento AS date) Vencimento, SUM(CASE WHEN t.RP = 'R' THEN t.Total ELSE -t.Total END) Valor
 FROM Titulos t WHERE t.DataBaixa IS NULL AND ISNULL(t.Inativo, 0) = 0 AND CAST(t.Vencimento AS date) BETWEEN @dataInicial AND @dataFinal
