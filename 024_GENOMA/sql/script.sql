@@ -3516,7 +3516,7 @@ Capitulo int,
 NBS bit DEFAULT 0,
 Vencimento datetime,
 Chave nvarchar(100),
-Versao int,
+Versao nvarchar(50),
 Fonte nvarchar(255),
 Atualizacao datetime DEFAULT GETDATE())
 GO
