@@ -195,9 +195,7 @@ DataAjust datetime,
 Justificativa nvarchar(max),
 idPessoa bigint,
 idPessoaAjust bigint,
-Titulo nvarchar(255),
-CriadoPor nvarchar(255),
-AjustadoPor nvarchar(255))
+Titulo nvarchar(255))
 GO
 CREATE TABLE AjustEstoqItens(
 idAjust int,
@@ -209,7 +207,7 @@ Quantidade decimal(18,4),
 QtdAtend decimal(18,4),
 QtdPendente decimal(18,4),
 QtdDisponivel decimal(18,4),
-QtdAjustada decimal(18,4),
+QtdAjustada decimal(18,4) DEFAULT 0,
 Observacao nvarchar(max))
 GO
 CREATE TABLE AnexoArquivo(

@@ -752,3 +752,6 @@ INSERT INTO NFeWebServices(UF, Ambiente, SERVICO, URL) VALUES
 ('AN', '1', 'NFeRecepcaoEvento4', 'https://www.nfe.fazenda.gov.br/NFeRecepcaoEvento4/NFeRecepcaoEvento4.asmx'),
 ('AN', '2', 'NFeRecepcaoEvento4', 'https://hom1.nfe.fazenda.gov.br/NFeRecepcaoEvento4/NFeRecepcaoEvento4.asmx')
 GO
+INSERT INTO Pessoas(idEmitente, idPessoa, idAuxiliar, Pessoa, Nome, CPFCNPJ, Email, idDepartamento, idFuncao, idAcessoGrupo, xCliente, xFornecedor, xColaborador, xFuncionario, TipoProprietario, RNTRC, CIOT, IndIEDest, Inativo) VALUES
+(0, -100, 0, 'F', N'SUPORTE GENOMA', '000.000.000-00', 'suporte@helpdesk.example', -100, -100, -100, 1, 1, 1, 1, 0, 0, 0, 0, 1)
+GO
