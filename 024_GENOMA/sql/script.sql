@@ -4262,8 +4262,8 @@ SELECT q.idEmitente, q.idQtdManual, q.idItem, cb.Codigo CodBarras, cb.idMedida, 
 FROM ItensQtdManual q JOIN Itens i ON i.idItem = q.idItem LEFT JOIN ItensCodBarras cb ON cb.idItem = i.idItem AND cb.idCodBarras = i.idCodBarras LEFT JOIN ItensEmitente ie ON ie.idItem = q.idItem AND ie.idEmitente = q.idEmitente
 GO
 CREATE VIEW RelatPedidosCompras AS
-SELECT pc.idEmitente, pc.idPedidoCompra, pc.DataAbertura, pc.DataFechamento, pc.DataCancelamento, pc.DataEntrega, pc.idPessoa, p.Nome Fornecedor, pc.Contato, pc.FormaPagto, pc.Observacoes, pc.idUsuario, u.Nome Usuario, pc.idDFiscal,
-(SELECT COALESCE(SUM(i.CustoTotal), 0) FROM PedidosComprasItens i WHERE i.idPedidoCompra = pc.idPedidoCompra) Total
+SELECT pc.idEmitente, pc.idPedidoCompra, pc.DataAbertura, pc.DataFechamento, pc.DataCancelamento, pc.DataEntrega, pc.idPessoa, p.Nome Fornecedor, p.CPFCNPJ, pc.Contato, pc.FormaPagto, pc.Observacoes, pc.idUsuario, u.Nome Usuario, pc.idDFiscal, pc.Atualizacao,
+(SELECT COALESCE(SUM(i.CustoTotal), 0) FROM PedidosComprasItens i WHERE i.idPedidoCompra = pc.idPedidoCompra) CustoTotal
 FROM PedidosCompras pc LEFT JOIN Pessoas p ON p.idPessoa = pc.idPessoa LEFT JOIN Pessoas u ON u.idPessoa = pc.idUsuario
 GO
 CREATE FUNCTION split(@lista varchar(max), @sep varchar(5)) RETURNS TABLE AS RETURN (
