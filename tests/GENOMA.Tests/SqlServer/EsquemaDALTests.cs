@@ -33,5 +33,27 @@ namespace GENOMA.Tests.SqlServer
             Assert.Equal(0, a.NC);
             Assert.Equal(1, a.idClasse);
         }
+
+        /// <summary>
+        /// J5/J20: a permission request comes back pending and dated when made (frmSolicitacao reads it,
+        /// frmRelatSolicitacoes lists it among the pending ones); a cost centre saved on frmCentros comes
+        /// back active and listed.
+        /// </summary>
+        [Fact]
+        public void SolicitacaoECentroVoltamComOsValoresQueSeusLeitoresUsam()
+        {
+            // asked by the user the program works as with no user registered (its base row in Pessoas)
+            Util.UsuarioAtual = new Pessoas { idPessoa = -100, Nome = "SUPORTE GENOMA", Pessoa = "F" };
+            var pedido = new Solicitacoes { Permissao = new AcessoTipo { Chave = "INC_PES" }, idUsuario = Util.UsuarioAtual.idPessoa, InfoUsuario = "CADASTRAR UM CLIENTE" };
+            new BLLSolicitacoes().Incluir(pedido);
+            Solicitacoes lida = new BLLSolicitacoes().Exibir(pedido.idSolicitacao);
+            Assert.Equal(("P", DateTime.Today), (lida.Status, lida.DataSolicitacao.Date));
+            Assert.Contains(new BLLSolicitacoes().ListarSolicitacoes(), s => s.idSolicitacao == pedido.idSolicitacao && s.Status == "P");
+
+            var centro = new Centros { CodCentro = "ADM", Descricao = "ADMINISTRATIVO" };
+            new BLLCentros().Incluir(centro);
+            Assert.False(new BLLCentros().Exibir(centro.idCentro).Inativo);
+            Assert.Contains(new BLLCentros().Relatorio(string.Empty, false), c => c.idCentro == centro.idCentro);
+        }
     }
 }

@@ -14,7 +14,8 @@ using Xunit;
 namespace GENOMA.Tests.UserInterface
 {
     /// <summary>
-    /// J68/J67: a requisition becomes a purchase order through frmRequisicaoParaPC; J74: a production
+    /// J68/J67: a requisition becomes a purchase order through frmRequisicaoParaPC, listed by
+    /// ctrRelatPedidosCompras; J74: a production
     /// order is closed (frmProducaoFechar, BLLProducoes) and its labels go to the spool
     /// (frmProducaoEtiquetas).
     /// </summary>
@@ -64,6 +65,10 @@ namespace GENOMA.Tests.UserInterface
                 // the requisition stays open while one item has no order
                 Assert.Null(new BLLRequisicao().Exibir(req.idRequisicao).Fechamento);
                 Assert.Equal(new[] { "LIXA 120" }, new BLLRequisicaoItens().RelatParaPC(req.idRequisicao).Rows.Cast<DataRow>().Select(x => x["Descricao"]));
+
+                // J67: the purchase order list (ctrRelatPedidosCompras) fills its cost, CNPJ and update columns
+                DataRow listado = new BLLPedidosCompras().Relatorio(string.Empty).Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["idPedidoCompra"]) == gerado.idPedidoCompra);
+                Assert.Equal((138m, "22.333.444/0001-05", DateTime.Today), (Convert.ToDecimal(listado["CustoTotal"]), listado["CPFCNPJ"].ToString(), Convert.ToDateTime(listado["Atualizacao"]).Date));
             }
         }
 

@@ -128,21 +128,59 @@ namespace GENOMA.Tests.UserInterface
             Directory.Delete(pasta, true);
         }
 
+        /// <summary>
+        /// J55/J56/J57: a receipt and a water bill typed on frmLancamentos and a payable paid from the
+        /// same account, all stored as positive amounts: the balance (ctrRelatContas) subtracts what
+        /// went out, the period (ctrRelatLancamentos) lists it as debits and the cash flow starts from
+        /// that balance, and the trial balance (ctrRelatBalancete) signs them the same way; the Boleto
+        /// column shows the account's own flag.
+        /// </summary>
         [Fact]
-        public void LancamentoBancario_MudaOSaldoEApareceNoPeriodo()
+        public void ReceitaDespesaEContaPaga_SaldoLancamentosEFluxo()
         {
-            long idConta = Conta("CAIXA LANCAMENTOS", "X");
-            new BLLLancamentos().Incluir(new Lancamentos
+            var conta = new Contas
             {
-                idEmitente = 1, idConta = idConta, idCentro = 1, idGFinanceiro = Grupo("TARIFAS", "D"), Documento = "TAR-12", Historico = "TARIFA DA CONTA",
-                Valor = -15.5m, DataLancamento = DateTime.Today, DataVencimento = DateTime.Today, DataOcorrencia = DateTime.Today, DataCompensado = DateTime.Today
-            });
+                idEmitente = 1, Descricao = "BANCO SALDOS", Tipo = "C", idBanco = -1, ProximoIdBoleto = 1, UsaBoleto = true,
+                CodBoletoCedente = "1234", BoletoCedenteNome = "EMPRESA TESTE LTDA", BoletoCedenteConvenio = "1234567", BoletoCedenteCarteira = "09"
+            };
+            new BLLContas().Incluir(conta);
+            long idConta = conta.idConta;
+            var lancamentos = new BLLLancamentos();
+            foreach (var (grupo, documento, valor) in new[] { (Grupo("RECEITAS SALDOS", "R"), "REC-500", 500m), (Grupo("AGUA SALDOS", "D"), "AGUA-03", 120.5m) })
+                lancamentos.Incluir(new Lancamentos
+                {
+                    idEmitente = 1, idConta = idConta, idCentro = 1, idGFinanceiro = grupo, Documento = documento, Historico = documento, Valor = valor,
+                    DataLancamento = DateTime.Today, DataVencimento = DateTime.Today, DataOcorrencia = DateTime.Today, DataCompensado = DateTime.Today
+                });
+            Assert.Equal(379.5m, Saldo(idConta));
 
-            Assert.Equal(-15.5m, Saldo(idConta));
-            DataTable periodo = new BLLLancamentos().Relatorio(idConta, DateTime.Today.AddDays(-1), DateTime.Today, string.Empty, "DataLancamento");
-            DataRow linha = Assert.Single(periodo.Rows.Cast<DataRow>());
-            Assert.Equal(15.5m, Convert.ToDecimal(linha["Debito"]));
-            Assert.Equal(DateTime.Today, Convert.ToDateTime(linha["DataLancamento"]).Date);
+            var fornecedor = new DALPessoas().Incluir(new Pessoas { Pessoa = "J", Nome = "FORNECEDOR SALDOS", CPFCNPJ = "11.444.777/0001-61", xFornecedor = true });
+            var titulos = new BLLTitulos();
+            long pagar = Convert.ToInt64(titulos.Incluir(new Titulos
+            {
+                RP = "P", idPessoa = fornecedor.idPessoa, idEmitente = 1, idGFinanceiro = Grupo("ALUGUEL SALDOS", "D"), Documento = "ALUG-01", Historico = "ALUGUEL",
+                Emissao = DateTime.Today, Vencimento = DateTime.Today, Valor = 100m
+            }, 100m, 1, 6).Rows[0]["idTitulo"]);
+            titulos.BaixarTitulo(new BaixaTitulo { idTitulo = pagar, DataBaixa = DateTime.Today, Valor = 100m, Dinheiro = 100m, idConta = idConta }, string.Empty, null, false);
+
+            DataRow linhaConta = new BLLContas().RelatContas(string.Empty).Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["idConta"]) == idConta);
+            Assert.Equal((279.5m, 279.5m, true), (Convert.ToDecimal(linhaConta["Saldo"]), Convert.ToDecimal(linhaConta["Compensado"]), Convert.ToBoolean(linhaConta["usaboleto"])));
+            DataTable periodo = lancamentos.Relatorio(idConta, DateTime.Today, DateTime.Today, string.Empty, "DataLancamento");
+            Assert.Equal((500m, 220.5m), (periodo.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["Credito"])), periodo.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["Debito"]))));
+            Assert.Equal(new[] { "C", "D", "D" }, periodo.Rows.Cast<DataRow>().Select(r => r["DC"].ToString()).OrderBy(x => x));
+            // the trial balance (ctrRelatBalancete) of the account: 500,00 in, 220,50 out, signed values
+            DataTable balancete = lancamentos.RelatBalancete(DateTime.Today, DateTime.Today, new[] { idConta }, new long[0], string.Empty, "DataEmissao");
+            Assert.Equal(new[] { -120.5m, -100m, 500m }, balancete.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["Valor"])).OrderBy(v => v));
+
+            // an open receivable far ahead: the flow's balance on its day is the account's 279,50 plus it
+            DateTime dia = DateTime.Today.AddDays(400);
+            titulos.Incluir(new Titulos
+            {
+                RP = "R", idPessoa = fornecedor.idPessoa, idEmitente = 1, idGFinanceiro = Grupo("VENDAS SALDOS", "R"), Documento = "NF-90", Historico = "NF-90",
+                Emissao = DateTime.Today, Vencimento = dia, Valor = 50m
+            }, 50m, 1, 6);
+            DataRow fluxo = new BLLContas().FluxoCaixa(dia, dia, new[] { idConta }, TipoSaldo.Geral).Rows.Cast<DataRow>().Single();
+            Assert.Equal(329.5m, Convert.ToDecimal(fluxo["Saldo"]));
         }
 
         [Fact]

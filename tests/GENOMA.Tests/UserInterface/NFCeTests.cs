@@ -78,6 +78,25 @@ namespace GENOMA.Tests.UserInterface
             return bll.CaixaAberto(Conta("LIVRO CAIXA"));
         }
 
+        /// <summary>
+        /// N2: after a real login (frmNewLogin's BLLPessoas.Login) of an employee whose function is
+        /// marked attendant, the user read is an attendant (frmNFCe.Novo's check), with the function's
+        /// description.
+        /// </summary>
+        [Fact]
+        public void LoginDeUmFuncionarioAtendente_PodeAbrirAVenda()
+        {
+            var funcao = new Funcoes { idEmitente = 1, Descricao = "ATENDENTE DE CAIXA", xAtendente = true };
+            new BLLFuncoes().Incluir(funcao);
+            var funcionario = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "MARIA DO CAIXA", xFuncionario = true, xAcesso = true, Login = "MARIACAIXA", idFuncao = (int)funcao.idFuncao });
+            new BLLPessoas().GravarNovaSenha(funcionario.idPessoa, "4321", "MARIACAIXA");
+
+            Pessoas usuario = new BLLPessoas().Login("MARIACAIXA", "4321");
+            Assert.Equal(funcionario.idPessoa, usuario.idPessoa);
+            Assert.True(usuario.xAtendente);
+            Assert.Equal("ATENDENTE DE CAIXA", usuario.DescricaoFuncao);
+        }
+
         /// <summary>N1: the till of the terminal's account opened with a balance brought from the safe; an unknown account asks for another (idConta -1).</summary>
         [Fact]
         public void AberturaDoCaixa_SaldoVemDaContaDeOrigem()

@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Threading;
+using GENOMA.DAL;
+using GENOMA.Modelos;
 using GENOMA.Tests.DAL;
 using GENOMA.UserInterface;
 using Xunit;
@@ -11,7 +14,7 @@ namespace GENOMA.Tests.UserInterface
 {
     /// <summary>
     /// J15: the IBPT table (NCM/NBS) is read by frmNCM from its CSV and stored by its Processar,
-    /// replacing the table in the database.
+    /// replacing the table in the database; J35: an item of an imported NCM is read with its rates.
     /// </summary>
     [Collection("DAL")]
     public class TabelaNCMTests
@@ -43,6 +46,15 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(22, Convert.ToInt32(b.Escalar("SELECT Capitulo FROM TabelaNCM WHERE NCM = 22030000")));
             Assert.Equal(33.45m, Convert.ToDecimal(b.Escalar("SELECT AliqNac FROM TabelaNCM WHERE NCM = 22030000")));
             Assert.True(Convert.ToBoolean(b.Escalar("SELECT NBS FROM TabelaNCM WHERE NCM = 115010")));
+
+            // J35: an item of that NCM picked on an NF-e (frmNFeItem.SelecionarItem) carries the table's version
+            var item = new DALItens().Incluir(new Itens
+            {
+                Descricao = "CERVEJA NCM TESTE", Tipo = 0, idTabelaA = "0", idTabelaB = "102", NCM = 22030000, Preco = 6.5m,
+                ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "7891000300015", idMedida = "UN", Fator = 1, Venda = true } }
+            });
+            NCMCodigo ncm = new DALItens().Exibir(item.idItem).NCMCodigo;
+            Assert.Equal(("24.1.A", 33.45m), (ncm.Versao, ncm.AliqNac));
         }
     }
 }
