@@ -195,9 +195,7 @@ DataAjust datetime,
 Justificativa nvarchar(max),
 idPessoa bigint,
 idPessoaAjust bigint,
-Titulo nvarchar(255),
-CriadoPor nvarchar(255),
-AjustadoPor nvarchar(255))
+Titulo nvarchar(255))
 GO
 CREATE TABLE AjustEstoqItens(
 idAjust int,
@@ -209,7 +207,7 @@ Quantidade decimal(18,4),
 QtdAtend decimal(18,4),
 QtdPendente decimal(18,4),
 QtdDisponivel decimal(18,4),
-QtdAjustada decimal(18,4),
+QtdAjustada decimal(18,4) DEFAULT 0,
 Observacao nvarchar(max))
 GO
 CREATE TABLE AnexoArquivo(
@@ -320,8 +318,8 @@ Prisma nvarchar(255),
 Atualizacao datetime DEFAULT GETDATE(),
 idResponsavel bigint,
 NomeResponsavel nvarchar(255),
-TotalP decimal(18,4),
-TotalS decimal(18,4),
+TotalP decimal(18,4) DEFAULT 0,
+TotalS decimal(18,4) DEFAULT 0,
 Subtotal decimal(18,4),
 Descontos decimal(18,4),
 Acrescimos decimal(18,4),
@@ -535,7 +533,7 @@ idAuditoriaPermissao bigint NOT NULL PRIMARY KEY,
 idPessoaUser bigint,
 idPessoaMaster bigint,
 Chave nvarchar(100),
-DataHora datetime,
+DataHora datetime DEFAULT GETDATE(),
 Maquina nvarchar(255))
 GO
 CREATE TABLE AvisoAlteracoes(
@@ -714,7 +712,7 @@ idDFiscal bigint,
 Sequencia smallint,
 Protocolo nvarchar(255),
 dhRegEvento nvarchar(255),
-Emissao datetime,
+Emissao datetime DEFAULT GETDATE(),
 Correcao nvarchar(255),
 ArquivoXML nvarchar(max))
 GO
@@ -732,7 +730,7 @@ Descricao nvarchar(255),
 Obs nvarchar(max),
 Cadastro datetime DEFAULT GETDATE(),
 Atualizacao datetime DEFAULT GETDATE(),
-Inativo bit,
+Inativo bit DEFAULT 0,
 CONSTRAINT UK_CodCentro UNIQUE (idEmitente, CodCentro))
 GO
 CREATE TABLE CESTxNCM(
@@ -1033,7 +1031,7 @@ Contato nvarchar(255),
 Telefone nvarchar(255),
 Obs nvarchar(max),
 UsaBoleto bit DEFAULT 0,
-ProximoIdBoleto bigint,
+ProximoIdBoleto bigint DEFAULT 1,
 ImpBanco bit DEFAULT 0,
 BoletoDiasLimite smallint DEFAULT 0,
 BoletoImprimirDiasLimite bit DEFAULT 0,
@@ -1733,8 +1731,8 @@ BC_ICMS_ST_RETIDO_UF_REMETENTE nvarchar(255),
 ICMS_ST_RETIDO_UF_REMETENTE nvarchar(255),
 PercDesc decimal(18,4),
 PercAcre decimal(18,4),
-vBCSTDest decimal(18,4),
-vICMSSTDest decimal(18,4))
+vBCSTDest decimal(18,4) DEFAULT 0,
+vICMSSTDest decimal(18,4) DEFAULT 0)
 GO
 CREATE TABLE DocumentosFiscaisItensAtend(
 idDFiscal bigint,
@@ -1778,21 +1776,21 @@ CREATE TABLE DocumentosFiscaisItensRT(
 idDFiscal bigint,
 idDFiscalItem int,
 cClassTrib nvarchar(10),
-indDoacao bit,
-vBC decimal(18,4),
+indDoacao bit DEFAULT 0,
+vBC decimal(18,4) DEFAULT 0,
 pCBS decimal(18,4),
 pDifCBS decimal(18,4),
 pRedAliqCBS decimal(18,4),
 pAliqEfetCBS decimal(18,4),
-vCBS decimal(18,4),
+vCBS decimal(18,4) DEFAULT 0,
 pIBSUF decimal(18,4),
 pIBSMun decimal(18,4),
 pDifIBS decimal(18,4),
 pRedAliqIBS decimal(18,4),
 pAliqEfetIBS decimal(18,4),
-vIBSUF decimal(18,4),
-vIBSMun decimal(18,4),
-vIBS decimal(18,4))
+vIBSUF decimal(18,4) DEFAULT 0,
+vIBSMun decimal(18,4) DEFAULT 0,
+vIBS decimal(18,4) DEFAULT 0)
 GO
 CREATE TABLE DocumentosFiscaisItensSerie(
 idDFiscal bigint,
@@ -2127,8 +2125,8 @@ idVersao int,
 Descricao nvarchar(255),
 DescLucro nvarchar(255),
 DescPrejuizo nvarchar(255),
-PIRPJ decimal(18,4),
-PCS decimal(18,4))
+PIRPJ decimal(18,4) DEFAULT 0,
+PCS decimal(18,4) DEFAULT 0)
 GO
 CREATE TABLE EstruturaDREGrupos(
 idEstrutura int,
@@ -2715,7 +2713,7 @@ EncerramentoData datetime,
 ProtCancelamento nvarchar(255),
 CancelamentoData datetime,
 MotivoCancelamento nvarchar(max),
-Status nvarchar(255),
+Status nvarchar(255) DEFAULT 'MF',
 Atualizacao datetime DEFAULT GETDATE(),
 ArquivoMDFe nvarchar(255),
 Cadastro datetime DEFAULT GETDATE())
@@ -3088,9 +3086,7 @@ idEmitente int,
 idPessoa bigint NOT NULL PRIMARY KEY,
 Estrangeira bit DEFAULT 0,
 idDepartamento bigint,
-DescricaoDepartamento nvarchar(255),
 idFuncao int,
-DescricaoFuncao nvarchar(255),
 Pessoa nvarchar(10),
 Nome nvarchar(255),
 Fantasia nvarchar(255),
@@ -3122,8 +3118,6 @@ ContadorDataFin datetime,
 ContadorCRC nvarchar(255),
 ContadorCNPJ nvarchar(255),
 xFuncionario bit DEFAULT 0,
-xTecnico bit DEFAULT 0,
-xAtendente bit DEFAULT 0,
 xTransportador bit DEFAULT 0,
 Nascimento datetime,
 Sexo nvarchar(10),
@@ -3136,7 +3130,6 @@ xAcesso bit DEFAULT 0,
 Login nvarchar(255),
 Senha nvarchar(255),
 idAcessoGrupo int,
-DescricaoGrupoAcesso nvarchar(255),
 IP nvarchar(255),
 Maquina nvarchar(255),
 UltimaConexao datetime,
@@ -3469,10 +3462,10 @@ idUsuario bigint,
 InfoUsuario nvarchar(max),
 idSuperior bigint,
 InfoSuperior nvarchar(max),
-Status nvarchar(255),
+Status nvarchar(255) DEFAULT 'P',
 DataRetorno datetime,
 DataUso datetime,
-DataSolicitacao datetime)
+DataSolicitacao datetime DEFAULT GETDATE())
 GO
 CREATE TABLE StatusServico(
 IdStatusServico int IDENTITY(1,1) PRIMARY KEY,
@@ -3534,7 +3527,7 @@ Capitulo int,
 NBS bit DEFAULT 0,
 Vencimento datetime,
 Chave nvarchar(100),
-Versao int,
+Versao nvarchar(50),
 Fonte nvarchar(255),
 Atualizacao datetime DEFAULT GETDATE())
 GO
@@ -3621,15 +3614,15 @@ NumRec int,
 Nominal nvarchar(255),
 Historico nvarchar(max),
 Valor decimal(18,4),
-Juros decimal(18,4),
-Multa decimal(18,4),
-TxCartorio decimal(18,4),
-TxOutras decimal(18,4),
+Juros decimal(18,4) DEFAULT 0,
+Multa decimal(18,4) DEFAULT 0,
+TxCartorio decimal(18,4) DEFAULT 0,
+TxOutras decimal(18,4) DEFAULT 0,
 DataProtesto datetime,
-Desconto decimal(18,4),
-Deducao decimal(18,4),
+Desconto decimal(18,4) DEFAULT 0,
+Deducao decimal(18,4) DEFAULT 0,
 Total decimal(18,4),
-TotalPago decimal(18,4),
+TotalPago decimal(18,4) DEFAULT 0,
 NumControle nvarchar(255),
 Portador nvarchar(255),
 Obs nvarchar(max),
@@ -3778,18 +3771,18 @@ idTitulo bigint,
 Valor decimal(18,4),
 Dinheiro decimal(18,4),
 idConta bigint,
-Juros decimal(18,4),
-Multa decimal(18,4),
-TxCartorio decimal(18,4),
-TxOutras decimal(18,4),
-Desconto decimal(18,4),
-Deducao decimal(18,4),
+Juros decimal(18,4) DEFAULT 0,
+Multa decimal(18,4) DEFAULT 0,
+TxCartorio decimal(18,4) DEFAULT 0,
+TxOutras decimal(18,4) DEFAULT 0,
+Desconto decimal(18,4) DEFAULT 0,
+Deducao decimal(18,4) DEFAULT 0,
 Credito decimal(18,4),
-PIX decimal(18,4),
-Cheque decimal(18,4),
-CartaoCredito decimal(18,4),
-CartaoDebito decimal(18,4),
-TarifaCartao decimal(18,4))
+PIX decimal(18,4) DEFAULT 0,
+Cheque decimal(18,4) DEFAULT 0,
+CartaoCredito decimal(18,4) DEFAULT 0,
+CartaoDebito decimal(18,4) DEFAULT 0,
+TarifaCartao decimal(18,4) DEFAULT 0)
 GO
 CREATE TABLE TitulosBoletoMensagens(
 idTitulo bigint,
@@ -3820,7 +3813,7 @@ cAut_Opc nvarchar(255),
 NSU int,
 dhTransacao datetime,
 rede nvarchar(255),
-Troco decimal(18,4),
+Troco decimal(18,4) DEFAULT 0,
 ChavePIX nvarchar(100),
 TipoChavePIX nvarchar(255),
 PRIMARY KEY (idTitulo, idTituloDetalhePagto))
@@ -4282,8 +4275,8 @@ SELECT q.idEmitente, q.idQtdManual, q.idItem, cb.Codigo CodBarras, cb.idMedida, 
 FROM ItensQtdManual q JOIN Itens i ON i.idItem = q.idItem LEFT JOIN ItensCodBarras cb ON cb.idItem = i.idItem AND cb.idCodBarras = i.idCodBarras LEFT JOIN ItensEmitente ie ON ie.idItem = q.idItem AND ie.idEmitente = q.idEmitente
 GO
 CREATE VIEW RelatPedidosCompras AS
-SELECT pc.idEmitente, pc.idPedidoCompra, pc.DataAbertura, pc.DataFechamento, pc.DataCancelamento, pc.DataEntrega, pc.idPessoa, p.Nome Fornecedor, pc.Contato, pc.FormaPagto, pc.Observacoes, pc.idUsuario, u.Nome Usuario, pc.idDFiscal,
-(SELECT COALESCE(SUM(i.CustoTotal), 0) FROM PedidosComprasItens i WHERE i.idPedidoCompra = pc.idPedidoCompra) Total
+SELECT pc.idEmitente, pc.idPedidoCompra, pc.DataAbertura, pc.DataFechamento, pc.DataCancelamento, pc.DataEntrega, pc.idPessoa, p.Nome Fornecedor, p.CPFCNPJ, pc.Contato, pc.FormaPagto, pc.Observacoes, pc.idUsuario, u.Nome Usuario, pc.idDFiscal, pc.Atualizacao,
+(SELECT COALESCE(SUM(i.CustoTotal), 0) FROM PedidosComprasItens i WHERE i.idPedidoCompra = pc.idPedidoCompra) CustoTotal
 FROM PedidosCompras pc LEFT JOIN Pessoas p ON p.idPessoa = pc.idPessoa LEFT JOIN Pessoas u ON u.idPessoa = pc.idUsuario
 GO
 CREATE FUNCTION split(@lista varchar(max), @sep varchar(5)) RETURNS TABLE AS RETURN (
@@ -4339,9 +4332,9 @@ LEFT JOIN (SELECT dfi.idItem, SUM(CASE WHEN df.TipoOperacao = 0 THEN dfi.QtdeCom
 WHERE i.Tipo <> 'S' AND ISNULL(m.Qtd, 0) <> ISNULL(ie.Quantidade, 0))
 GO
 CREATE FUNCTION RelatContas() RETURNS TABLE AS RETURN (
-SELECT c.idEmitente, c.idConta, c.Descricao descricao, CASE c.Tipo WHEN 'X' THEN 'CAIXA' WHEN 'C' THEN 'CONTA CORRENTE' WHEN 'P' THEN N'POUPANÇA' ELSE 'OUTRO' END Tipo, b.Descricao Banco, c.Agencia, c.Conta, c.DataEncerramento,
-(SELECT COALESCE(SUM(l.Valor), 0) FROM Lancamentos l WHERE l.idConta = c.idConta AND ISNULL(l.xDel, 0) = 0) Saldo,
-(SELECT COALESCE(SUM(l.Valor), 0) FROM Lancamentos l WHERE l.idConta = c.idConta AND ISNULL(l.xDel, 0) = 0 AND l.DataCompensado IS NOT NULL) Compensado
+SELECT c.idEmitente, c.idConta, c.Descricao descricao, CASE c.Tipo WHEN 'X' THEN 'CAIXA' WHEN 'C' THEN 'CONTA CORRENTE' WHEN 'P' THEN N'POUPANÇA' ELSE 'OUTRO' END Tipo, b.Descricao Banco, c.Agencia, c.Conta, c.UsaBoleto, c.DataEncerramento,
+(SELECT COALESCE(SUM(CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN l.Valor ELSE -l.Valor END), 0) FROM Lancamentos l LEFT JOIN GFinanceiros g ON g.idGFinanceiro = l.idGFinanceiro WHERE l.idConta = c.idConta AND ISNULL(l.xDel, 0) = 0) Saldo,
+(SELECT COALESCE(SUM(CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN l.Valor ELSE -l.Valor END), 0) FROM Lancamentos l LEFT JOIN GFinanceiros g ON g.idGFinanceiro = l.idGFinanceiro WHERE l.idConta = c.idConta AND ISNULL(l.xDel, 0) = 0 AND l.DataCompensado IS NOT NULL) Compensado
 FROM Contas c LEFT JOIN Bancos b ON b.idBanco = c.idBanco)
 GO
 CREATE FUNCTION RelatAtendTecnicos() RETURNS TABLE AS RETURN (
@@ -4474,14 +4467,14 @@ FROM Titulos t LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro WHE
 GO
 CREATE FUNCTION RelatLancamentos(@idConta bigint, @DataInicial datetime, @DataFinal datetime, @campoFiltroData varchar(50)) RETURNS TABLE AS RETURN (
 SELECT l.idEmitente, l.idLancamento, l.idConta, c.Descricao Conta, l.DataEmissao DataLancamento, l.DataEmissao, l.DataOcorrencia, l.DataVencimento, l.DataCompensado, l.Documento, l.Historico, l.Nominal, l.NumControle,
-CASE WHEN l.Valor < 0 THEN -l.Valor ELSE 0 END Debito, CASE WHEN l.Valor >= 0 THEN l.Valor ELSE 0 END Credito, l.Valor, CASE WHEN l.Valor < 0 THEN 'D' ELSE 'C' END DC, l.idGFinanceiro, g.DescFull, l.idPessoa, p.Nome, l.idCentro, ce.CodCentro, ce.Descricao Centro, l.Obs, l.idTitulo, l.Cadastro, l.Atualizacao
+CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN 0 ELSE l.Valor END Debito, CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN l.Valor ELSE 0 END Credito, CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN l.Valor ELSE -l.Valor END Valor, CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN 'C' ELSE 'D' END DC, l.idGFinanceiro, g.DescFull, l.idPessoa, p.Nome, l.idCentro, ce.CodCentro, ce.Descricao Centro, l.Obs, l.idTitulo, l.Cadastro, l.Atualizacao
 FROM Lancamentos l LEFT JOIN Contas c ON c.idConta = l.idConta LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = l.idGFinanceiro LEFT JOIN Pessoas p ON p.idPessoa = l.idPessoa LEFT JOIN Centros ce ON ce.idCentro = l.idCentro
 WHERE (@idConta IS NULL OR @idConta = 0 OR l.idConta = @idConta) AND ISNULL(l.xDel, 0) = 0
 AND CAST(CASE @campoFiltroData WHEN 'DataCompensado' THEN l.DataCompensado WHEN 'DataEmissao' THEN l.DataEmissao WHEN 'DataOcorrencia' THEN l.DataOcorrencia WHEN 'DataVencimento' THEN l.DataVencimento ELSE l.DataEmissao END AS date) BETWEEN @DataInicial AND @DataFinal)
 GO
 CREATE FUNCTION RelatBalancete(@dataInicial datetime, @dataFinal datetime, @idContas varchar(max), @idCentros varchar(max), @campoFiltroData varchar(50)) RETURNS TABLE AS RETURN (
 SELECT 'L' Titulo, 'C' C, l.idLancamento, l.DataEmissao DataLancamento, l.DataEmissao Emissao, l.DataOcorrencia Ocorrencia, l.Documento, l.DataVencimento Vencimento, l.idGFinanceiro, g.Codigo Codigo_Grupo, g.DescFull Descricao_Grupo,
-l.idPessoa, p.Nome, l.Historico, l.Nominal, CASE WHEN l.Valor < 0 THEN -l.Valor ELSE 0 END Debito, CASE WHEN l.Valor >= 0 THEN l.Valor ELSE 0 END Credito, l.Valor, CASE WHEN l.Valor < 0 THEN 'D' ELSE 'C' END DC,
+l.idPessoa, p.Nome, l.Historico, l.Nominal, CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN 0 ELSE l.Valor END Debito, CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN l.Valor ELSE 0 END Credito, CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN l.Valor ELSE -l.Valor END Valor, CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN 'C' ELSE 'D' END DC,
 CAST(0 AS decimal(18,4)) Saldo, l.DataCompensado Compensado, CAST(l.DataCompensado AS date) CompensadoDia, l.U, l.NumControle, c.Descricao ContaBancaria, l.Obs Observacao, l.Tipo, l.Cadastro, pi.Nome UsuarioIns, l.Atualizacao, pu.Nome UsuarioUpd,
 g.Nivel, l.idTitulo, l.idCentro, ce.CodCentro, ce.Descricao Centro, l.idConta
 FROM Lancamentos l LEFT JOIN Contas c ON c.idConta = l.idConta LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = l.idGFinanceiro LEFT JOIN Pessoas p ON p.idPessoa = l.idPessoa LEFT JOIN Centros ce ON ce.idCentro = l.idCentro
@@ -4545,7 +4538,7 @@ AND NOT EXISTS (SELECT 1 FROM Titulos t WHERE t.idContrato = c.idContrato AND t.
 GO
 CREATE FUNCTION FluxoCaixa(@dataInicial datetime, @dataFinal datetime, @contas varchar(max)) RETURNS TABLE AS RETURN (
 SELECT d.Vencimento, d.Valor,
-(SELECT COALESCE(SUM(l.Valor), 0) FROM Lancamentos l WHERE ISNULL(l.xDel, 0) = 0 AND (ISNULL(@contas, '') = '' OR ',' + @contas + ',' LIKE '%,' + CAST(l.idConta AS varchar(20)) + ',%'))
+(SELECT COALESCE(SUM(CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN l.Valor ELSE -l.Valor END), 0) FROM Lancamentos l LEFT JOIN GFinanceiros g ON g.idGFinanceiro = l.idGFinanceiro WHERE ISNULL(l.xDel, 0) = 0 AND (ISNULL(@contas, '') = '' OR ',' + @contas + ',' LIKE '%,' + CAST(l.idConta AS varchar(20)) + ',%'))
 + (SELECT COALESCE(SUM(CASE WHEN x.RP = 'R' THEN x.Total ELSE -x.Total END), 0) FROM Titulos x WHERE x.DataBaixa IS NULL AND ISNULL(x.Inativo, 0) = 0 AND CAST(x.Vencimento AS date) BETWEEN @dataInicial AND d.Vencimento) Saldo
 FROM (SELECT CAST(t.Vencimento AS date) Vencimento, SUM(CASE WHEN t.RP = 'R' THEN t.Total ELSE -t.Total END) Valor
 FROM Titulos t WHERE t.DataBaixa IS NULL AND ISNULL(t.Inativo, 0) = 0 AND CAST(t.Vencimento AS date) BETWEEN @dataInicial AND @dataFinal
