@@ -4519,15 +4519,17 @@ GROUP BY g.idGFinanceiro, g.Codigo, g.Descricao, g.DescFull, g.Nivel, g.Moviment
 GO
 CREATE FUNCTION RelatTitulosRecorrentes(@dataIni datetime, @dataFim datetime, @RP varchar(1)) RETURNS TABLE AS RETURN (
 SELECT -(c.idContrato * 1000 + v.idObjeto) idTitulo, c.idEmitente, 'R' RP, c.idContrato, v.idObjeto, c.Numero Documento, CAST(GETDATE() AS date) Emissao, v.VenctoAtual Vencimento, v.VenctoAtual VencimentoOriginal,
-g.idGFinanceiro, g.Codigo, g.Descricao, g.DescFull, g.DescFull ContaFinanceira, NULL NumControle, NULL Portador, 'Contrato ' + c.Numero + ' - ' + o.Descricao Historico,
+g.idGFinanceiro, g.Codigo, g.Descricao, g.DescFull, g.DescFull ContaFinanceira, NULL NumControle, NULL Portador, 'Contrato ' + c.Numero + ' - ' + ISNULL(o.Descricao, N'Documento único') Historico,
 c.idPessoa, p.Nome, p.idAuxiliar, p.CPFCNPJ, p.IE, p.Email, NULL Nominal, ISNULL(p.TelefoneCom, ISNULL(p.TelefoneRes, p.Celular)) Telefone, ISNULL(p.Nome, '') + ' ' + CAST(c.idPessoa AS varchar(20)) OrdemCobranca,
 ROUND(v.Valor / CASE WHEN ISNULL(v.QtdParcelas, 0) < 1 THEN 1 ELSE v.QtdParcelas END, 2) Valor, ROUND(v.Valor / CASE WHEN ISNULL(v.QtdParcelas, 0) < 1 THEN 1 ELSE v.QtdParcelas END, 2) Total,
 0 Juros, 0 Multa, 0 TxCartorio, 0 TxOutras, NULL DataProtesto, 0 Desconto, 0 Deducao, 0 TotalPago, NULL PagDinheiro, NULL PagPIX, NULL PagCheque, NULL PagCCredito, NULL PagCDebito,
 NULL DataBaixa, NULL Atendente, NULL Obs, NULL idVinculado, NULL NumRec, 0 Inativo, 0 U, 0 R, NULL idTituloUniao, NULL idTituloRepar, NULL idDFiscal, NULL idDFiscalTransp, NULL idDFiscalEnergia, NULL idDFiscalTele,
 'CONTRATO' Origem, NULL idArquivo, NULL BoletoIdConta, NULL BoletoNossoNumero, NULL BoletoNumeroDocumento, v.ProtestoAutomatico BoletoProtestar, c.Cadastro, c.Atualizacao, NULL idCentro, NULL CodCentro, NULL Centro
-FROM Contratos c JOIN ContratosValores v ON v.idContrato = c.idContrato JOIN ContratosObjetos o ON o.idObjeto = v.idObjeto LEFT JOIN Pessoas p ON p.idPessoa = c.idPessoa
+FROM Contratos c JOIN (SELECT idContrato, idObjeto, Valor, QtdParcelas, VenctoAtual, ProtestoAutomatico FROM ContratosValores UNION ALL
+SELECT d.idContrato, 0, SUM(i.Valor), 1, d.VenctoAtual, d.ProtestoAutomatico FROM Contratos d JOIN ContratosItens i ON i.idContrato = d.idContrato WHERE d.xDocumentoUnico = 1
+GROUP BY d.idContrato, d.VenctoAtual, d.ProtestoAutomatico) v ON v.idContrato = c.idContrato LEFT JOIN ContratosObjetos o ON o.idObjeto = v.idObjeto LEFT JOIN Pessoas p ON p.idPessoa = c.idPessoa
 LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = COALESCE(o.idGFinanceiro, c.idGFinanceiro)
-WHERE o.Recorrente = 1 AND (ISNULL(@RP, '') = '' OR @RP = 'R') AND CAST(v.VenctoAtual AS date) BETWEEN @dataIni AND @dataFim AND (c.DataFinal IS NULL OR c.DataFinal >= v.VenctoAtual)
+WHERE (o.Recorrente = 1 OR v.idObjeto = 0) AND (ISNULL(@RP, '') = '' OR @RP = 'R') AND CAST(v.VenctoAtual AS date) BETWEEN @dataIni AND @dataFim AND (c.DataFinal IS NULL OR c.DataFinal >= v.VenctoAtual)
 AND NOT EXISTS (SELECT 1 FROM Titulos t WHERE t.idContrato = c.idContrato AND t.idObjeto = v.idObjeto AND t.Vencimento = v.VenctoAtual))
 GO
 CREATE FUNCTION FluxoCaixa(@dataInicial datetime, @dataFinal datetime, @contas varchar(max)) RETURNS TABLE AS RETURN (

@@ -174,7 +174,7 @@ namespace GENOMA.DAL
 
             DataTable dt = Consultar(
                 "SELECT c.*, p.Nome, g.DescFull AS GFDescFull, " +
-                "  (SELECT COALESCE(SUM(v.Valor), 0) FROM ContratosValores v WHERE v.idContrato = c.idContrato) AS ValorTotal " +
+                "  (CASE WHEN c.xDocumentoUnico = 1 THEN (SELECT COALESCE(SUM(i.Valor), 0) FROM ContratosItens i WHERE i.idContrato = c.idContrato) ELSE (SELECT COALESCE(SUM(v.Valor), 0) FROM ContratosValores v WHERE v.idContrato = c.idContrato) END) AS ValorTotal " +
                 "FROM Contratos c LEFT JOIN Pessoas p ON p.idPessoa = c.idPessoa LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = c.idGFinanceiro " +
                 $"WHERE c.idContrato IN ({string.Join(", ", ids)}) ORDER BY c.idContrato");
 
@@ -204,7 +204,7 @@ namespace GENOMA.DAL
 
         public DataTable Relatorio(String filtro)
             => Consultar("SELECT c.idContrato, c.Numero, c.idPessoa, p.Nome, c.DataInicial, c.DataFinal, c.VenctoAtual, c.Periodicidade, c.xDocumentoUnico, " +
-                         "  (SELECT COALESCE(SUM(v.Valor), 0) FROM ContratosValores v WHERE v.idContrato = c.idContrato) AS ValorTotal, c.Observacoes, c.Cadastro, c.Atualizacao " +
+                         "  (CASE WHEN c.xDocumentoUnico = 1 THEN (SELECT COALESCE(SUM(i.Valor), 0) FROM ContratosItens i WHERE i.idContrato = c.idContrato) ELSE (SELECT COALESCE(SUM(v.Valor), 0) FROM ContratosValores v WHERE v.idContrato = c.idContrato) END) AS ValorTotal, c.Observacoes, c.Cadastro, c.Atualizacao " +
                          "FROM Contratos c LEFT JOIN Pessoas p ON p.idPessoa = c.idPessoa " +
                          $"WHERE 1 = 1 {filtro} ORDER BY p.Nome, c.Numero");
 
@@ -322,16 +322,20 @@ namespace GENOMA.DAL
 
         /// <summary>
         /// Gera os títulos a receber dos objetos recorrentes dos contratos vigentes cujo vencimento
-        /// atual cai no período, um por vencimento (a parcela do valor), e avança o vencimento atual.
+        /// atual cai no período, um por vencimento (a parcela do valor), e avança o vencimento atual;
+        /// o contrato de documento único gera um título (objeto 0) com a soma dos seus itens.
         /// Um vencimento que já tem título do contrato e objeto não é gerado de novo.
         /// </summary>
         public void RegistrarTitulosRecorrentes(DateTime dataIni, DateTime dataFim)
         {
             DataTable dt = Consultar(
-                "SELECT c.idContrato, c.idEmitente, c.idPessoa, c.Numero, v.idObjeto, o.Descricao, v.Valor, v.QtdParcelas, v.VenctoAtual, v.Periodicidade, v.ProtestoAutomatico, " +
+                "SELECT c.idContrato, c.idEmitente, c.idPessoa, c.Numero, v.idObjeto, ISNULL(o.Descricao, N'Documento único') AS Descricao, v.Valor, v.QtdParcelas, v.VenctoAtual, v.Periodicidade, v.ProtestoAutomatico, " +
                 "  COALESCE(o.idGFinanceiro, c.idGFinanceiro) AS idGFinanceiro " +
-                "FROM Contratos c JOIN ContratosValores v ON v.idContrato = c.idContrato JOIN ContratosObjetos o ON o.idObjeto = v.idObjeto " +
-                "WHERE o.Recorrente = 1 AND v.VenctoAtual <= @fim AND (c.DataFinal IS NULL OR c.DataFinal >= v.VenctoAtual)",
+                "FROM Contratos c JOIN (SELECT idContrato, idObjeto, Valor, QtdParcelas, VenctoAtual, Periodicidade, ProtestoAutomatico FROM ContratosValores UNION ALL " +
+                "  SELECT d.idContrato, 0, SUM(i.Valor), 1, d.VenctoAtual, d.Periodicidade, d.ProtestoAutomatico FROM Contratos d JOIN ContratosItens i ON i.idContrato = d.idContrato " +
+                "  WHERE d.xDocumentoUnico = 1 GROUP BY d.idContrato, d.VenctoAtual, d.Periodicidade, d.ProtestoAutomatico) v ON v.idContrato = c.idContrato " +
+                "LEFT JOIN ContratosObjetos o ON o.idObjeto = v.idObjeto " +
+                "WHERE (o.Recorrente = 1 OR v.idObjeto = 0) AND v.VenctoAtual <= @fim AND (c.DataFinal IS NULL OR c.DataFinal >= v.VenctoAtual)",
                 P("@fim", dataFim.Date));
 
             SqlConnection cn = new SqlConnection(Dados.StringDeConexao);
@@ -379,7 +383,8 @@ namespace GENOMA.DAL
 
                     if (fimContrato.HasValue)
                     {
-                        SqlCommand upd = new SqlCommand("UPDATE ContratosValores SET VenctoAtual = @VenctoAtual WHERE idContrato = @idContrato AND idObjeto = @idObjeto", cn, t);
+                        SqlCommand upd = new SqlCommand(Convert.ToInt32(dr["idObjeto"]) == 0 ? "UPDATE Contratos SET VenctoAtual = @VenctoAtual WHERE idContrato = @idContrato"
+                            : "UPDATE ContratosValores SET VenctoAtual = @VenctoAtual WHERE idContrato = @idContrato AND idObjeto = @idObjeto", cn, t);
                         upd.Parameters.AddWithValue("@VenctoAtual", fimContrato.Value);
                         upd.Parameters.AddWithValue("@idContrato", dr["idContrato"]);
                         upd.Parameters.AddWithValue("@idObjeto", dr["idObjeto"]);
