@@ -64,6 +64,7 @@ namespace GENOMA.UserInterface
             this.CancelButton = this.btFechar;
             this.Name = "frmAtendimentoRegional";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Load += new System.EventHandler(this.frmAtendimentoRegional_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvAtendimentos)).EndInit();
             this.ResumeLayout(false);
         }

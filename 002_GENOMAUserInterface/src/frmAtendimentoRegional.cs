@@ -22,8 +22,10 @@ namespace GENOMA.UserInterface
             InitializeComponent();
             this.regiao = regiao;
             lblTitulo.Text = Text = "Venda por região: " + regiao.Descricao;
-            Carregar();
         }
+
+        // The grid holds its rows once the window is loaded; ticked before, they come back unticked.
+        private void frmAtendimentoRegional_Load(object sender, EventArgs e) => Carregar();
 
         private void Carregar()
         {
