@@ -261,5 +261,77 @@ namespace GENOMA.Tests.UserInterface
             Assert.All(titulos.Rows.Cast<DataRow>(), r => { Assert.Equal(300m, Convert.ToDecimal(r["Valor"])); Assert.Equal("R", r["RP"]); Assert.Equal(Cliente, Convert.ToInt64(r["idPessoa"])); });
             Assert.Equal(inicio.AddMonths(3), bll.ExibirContratoValor(contrato.idContrato, objeto.idObjeto).VenctoAtual.Date);
         }
+
+        /// <summary>
+        /// J32: a "documento único" contract as frmContratos saves it (the contract's own due dates,
+        /// its values as items: 200.00 and 300.00) shows 500.00 in ctrRelatContratos, is foreseen in
+        /// the receivables list, and its recurrence makes one title of 500.00 a month and moves the
+        /// contract's due date past the period.
+        /// </summary>
+        [Fact]
+        public void ContratoDocumentoUnico_TotalDosItensEFaturamentoRecorrente()
+        {
+            b.Executar("DELETE FROM Titulos WHERE idContrato IS NOT NULL; DELETE FROM ContratosItens; DELETE FROM ContratosValores; DELETE FROM Contratos; DELETE FROM ContratosObjetos; " +
+                       "DELETE FROM GFinanceiros WHERE idGFinanceiro = 8802; INSERT INTO GFinanceiros (idGFinanceiro, idSuperior, Descricao, Movimentacao, Analitico, idVersao, PrevValor) VALUES (8802, 8802, 'CONTRATOS', 'R', 1, 1, 0)");
+            var bll = new BLLContratos();
+            var objetos = new[] { "SUPORTE", "HOSPEDAGEM" }.Select(d => new ContratosObjetos { Descricao = d, idItem = Servico, Recorrente = true, GFinanceiro = new GFinanceirosH { idGFinanceiro = 8802 } }).ToList();
+            objetos.ForEach(bll.IncluirObjeto);
+            DateTime inicio = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 10);
+            var contrato = new Contratos
+            {
+                Pessoa = new Pessoas { idPessoa = Cliente }, Numero = "CT-002", DataInicial = inicio, Observacoes = "", xDocumentoUnico = true, Periodicidade = 6,
+                VenctoInicial = inicio, VenctoAtual = inicio, GFinanceiro = new GFinanceirosH { idGFinanceiro = 8802 }, ValorTotal = 500m, Objetos = new List<ContratosValores>()
+            };
+            bll.Incluir(contrato);
+            // frmContratos.CadastrarItens
+            bll.ExcluirItem(contrato.idContrato);
+            bll.IncluirItem(new ContratosItens { idContrato = contrato.idContrato, idObjeto = objetos[0].idObjeto, Valor = 200m });
+            bll.IncluirItem(new ContratosItens { idContrato = contrato.idContrato, idObjeto = objetos[1].idObjeto, Valor = 300m });
+
+            Assert.Equal(500m, Convert.ToDecimal(bll.Relatorio(string.Empty).Rows.Cast<DataRow>().Single()["ValorTotal"]));
+            DateTime fim = inicio.AddMonths(3).AddDays(-1);
+            DataRow previsto = new BLLTitulos().Relatorio(string.Empty, "R", inicio, fim).Rows.Cast<DataRow>().Single(r => r["Origem"].ToString() == "CONTRATO");
+            Assert.Equal((inicio, 500m), (Convert.ToDateTime(previsto["Vencimento"]).Date, Convert.ToDecimal(previsto["Total"])));
+
+            bll.RegistrarTitulosRecorrentes(inicio, fim);
+            bll.RegistrarTitulosRecorrentes(inicio, fim);
+
+            DataTable titulos = b.Consultar($"SELECT Vencimento, Valor, idGFinanceiro FROM Titulos WHERE idContrato = {contrato.idContrato} ORDER BY Vencimento");
+            Assert.Equal(new[] { inicio, inicio.AddMonths(1), inicio.AddMonths(2) }, titulos.Rows.Cast<DataRow>().Select(r => Convert.ToDateTime(r["Vencimento"]).Date));
+            Assert.All(titulos.Rows.Cast<DataRow>(), r => Assert.Equal((500m, 8802L), (Convert.ToDecimal(r["Valor"]), Convert.ToInt64(r["idGFinanceiro"]))));
+            Assert.Equal(inicio.AddMonths(3), bll.Exibir(new List<long> { contrato.idContrato }).Single().VenctoAtual.Value.Date);
+        }
+
+        /// <summary>
+        /// J24: right after frmAtendimentoRegional opens, the region's open order is ticked, so
+        /// "Resumo por item" writes the summary of its items without asking to tick one.
+        /// </summary>
+        [Fact]
+        public void VendaPorRegiao_ResumoPorItemLogoAoAbrir()
+        {
+            var regiao = new Regioes { Descricao = "REGIAO RESUMO" };
+            new BLLRegioes().Incluir(regiao);
+            b.Executar($"UPDATE Enderecos SET idRegiao = {regiao.idRegiao} WHERE idPessoa = {Cliente}");
+            OrdemDeServico(new BLLAtendimentos());
+            string resumo = System.Windows.Forms.Application.StartupPath + @"\resumoitem.html";
+            System.IO.File.Delete(resumo);
+
+            var legendas = new List<string>();
+            using (var frm = new GENOMA.UserInterface.frmAtendimentoRegional(regiao))
+            using (var fechar = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                fechar.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()
+                    .ForEach(f => { legendas.Add(f.Text); f.Close(); });
+                fechar.Start();
+                frm.Show();
+                System.Windows.Forms.Application.DoEvents();
+                Assert.Equal("1 de 1 atendimento(s)", Campo<System.Windows.Forms.Label>(frm, "lblQtd").Text);
+                // the summary is opened in the browser, which this machine lacks
+                Record.Exception(() => Clicar(frm, "btResumoItem_Click"));
+            }
+            Assert.Empty(legendas);
+            Assert.Contains("OLEO 5W30", System.IO.File.ReadAllText(resumo));
+            System.IO.File.Delete(resumo);
+        }
     }
 }
