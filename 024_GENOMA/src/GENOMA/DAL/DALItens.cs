@@ -895,7 +895,7 @@ namespace GENOMA.DAL
         private const string SqlRelatorio =
             "SELECT * FROM (SELECT i.idItem, i.SKU, cb.Codigo AS CodBarras, cb.idCodBarras, cb.Fator, cb.Venda, cb.idMedida, i.Tipo, i.idGenero, g.Descricao AS DescGenero, " +
             "  i.Descricao, i.InformacaoAdicional AS infAdic, i.NCM, (CASE WHEN i.Tipo <> 9 AND NOT EXISTS (SELECT 1 FROM TabelaNCM n WHERE n.NCM = i.NCM) THEN 1 ELSE 0 END) AS NCMErro, " +
-            "  i.Observacoes AS obs, i.Perecivel, i.Validade, i.ValidadeDias, i.qtdMaxima, i.qtdMinima, COALESCE(tpi.Preco, ie.Preco) AS PrecoUnitario, COALESCE(tpi.Preco, ie.Preco) * cb.Fator AS Preco, " +
+            "  i.Observacoes AS obs, i.Perecivel, i.Validade, i.ValidadeDias, i.qtdMaxima, i.qtdMinima, i.ControlaQtdMinima, i.xDestacar, COALESCE(tpi.Preco, ie.Preco) AS PrecoUnitario, COALESCE(tpi.Preco, ie.Preco) * cb.Fator AS Preco, " +
             "  i.PrecoMinimo, i.ValPauta AS Pauta, ie.Custo AS CustoUnitario, ie.CustoMedio AS CustoMedioUnitario, ie.Custo * cb.Fator AS Custo, ie.CustoMedio * cb.Fator AS CustoMedio, " +
             "  cb.Desconto AS DescontoAutomatico, i.DescontoMaximo, i.MargemLucro, ie.Quantidade / cb.Fator AS Quantidade, " +
             "  (SELECT COALESCE(SUM(ai.Quantidade * c2.Fator), 0) FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento " +
