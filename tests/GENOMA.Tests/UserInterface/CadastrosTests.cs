@@ -90,6 +90,25 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// J12/J17: a genre or a function with an empty description (frmGeneros and frmFuncao send the
+        /// trimmed text) is refused with the message of the brands and departments, on saving and on
+        /// altering, and nothing is written.
+        /// </summary>
+        [Fact]
+        public void GeneroEFuncaoSemDescricao_Recusados()
+        {
+            b.Executar("DELETE FROM Generos; DELETE FROM Funcoes");
+            var genero = new Generos { Descricao = "TINTAS" };
+            new BLLGeneros().Incluir(genero);
+
+            Assert.Contains("Descrição é um campo obrigatório", Assert.Throws<Exception>(() => new BLLGeneros().Incluir(new Generos { Descricao = "" })).Message);
+            Assert.Contains("Descrição é um campo obrigatório", Assert.Throws<Exception>(() => new BLLGeneros().Alterar(new Generos { idGenero = genero.idGenero, Descricao = "" })).Message);
+            Assert.Contains("Descrição é um campo obrigatório", Assert.Throws<Exception>(() => new BLLFuncoes().Incluir(new Funcoes { idEmitente = 1, Descricao = "" })).Message);
+            Assert.Equal(new[] { "TINTAS" }, Coluna(new BLLGeneros().Relatorio(), "Descricao"));
+            Assert.Empty(Coluna(new BLLFuncoes().Relatorio(), "Descricao"));
+        }
+
+        /// <summary>
         /// J18: a vehicle typed with a new brand and model is listed with them; altered to another model
         /// of the same brand as frmVeiculos does (brand and model saved first); a plate used in a service
         /// order is not deleted, a free one is.

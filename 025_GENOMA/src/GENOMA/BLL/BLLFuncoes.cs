@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using GENOMA.DAL;
 using GENOMA.Modelos;
@@ -5,16 +6,24 @@ using GENOMA.Modelos;
 namespace GENOMA.BLL
 {
     /// <summary>
-    /// Job roles (Funcoes) for the functions register; every call hands on to a fresh DALFuncoes.
+    /// Job roles (Funcoes) for the functions register; every call hands on to a fresh DALFuncoes,
+    /// Incluir and Alterar once the description is given.
     /// </summary>
     public class BLLFuncoes
     {
-        public void Incluir(Funcoes funcao) => new DALFuncoes().Incluir(funcao);
+        /// <summary>The description is required, as in BLLItensMarca and BLLDepartamentos.</summary>
+        private static void Validar(Funcoes funcao)
+        {
+            if (string.IsNullOrWhiteSpace(funcao.Descricao))
+                throw new Exception("Descrição é um campo obrigatório, e não deve ficar em branco.\n");
+        }
+
+        public void Incluir(Funcoes funcao) { Validar(funcao); new DALFuncoes().Incluir(funcao); }
 
         /// <summary>
         /// Unticking attendant or operator also clears those links on the people with the role.
         /// </summary>
-        public void Alterar(Funcoes funcao) => new DALFuncoes().Alterar(funcao);
+        public void Alterar(Funcoes funcao) { Validar(funcao); new DALFuncoes().Alterar(funcao); }
 
         public void Excluir(int idFuncao) => new DALFuncoes().Excluir(idFuncao);
 

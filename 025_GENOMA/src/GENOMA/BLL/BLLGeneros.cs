@@ -1,17 +1,26 @@
 using GENOMA.DAL;
 using GENOMA.Modelos;
+using System;
 using System.Data;
 
 namespace GENOMA.BLL
 {
     /// <summary>
-    /// Item genres (Generos); every call hands on to a fresh DALGeneros.
+    /// Item genres (Generos); every call hands on to a fresh DALGeneros, Incluir and Alterar once
+    /// the description is given.
     /// </summary>
     public class BLLGeneros
     {
-        public void Incluir(Generos genero) => new DALGeneros().Incluir(genero);
+        /// <summary>The description is required, as in BLLItensMarca and BLLDepartamentos.</summary>
+        private static void Validar(Generos genero)
+        {
+            if (string.IsNullOrWhiteSpace(genero.Descricao))
+                throw new Exception("Descrição é um campo obrigatório, e não deve ficar em branco.\n");
+        }
 
-        public void Alterar(Generos genero) => new DALGeneros().Alterar(genero);
+        public void Incluir(Generos genero) { Validar(genero); new DALGeneros().Incluir(genero); }
+
+        public void Alterar(Generos genero) { Validar(genero); new DALGeneros().Alterar(genero); }
 
         public void Excluir(long idGenero) => new DALGeneros().Excluir(idGenero);
 
