@@ -9,8 +9,8 @@ namespace GENOMA.UserInterface
 {
     /// <summary>
     /// Inclui ou altera um grupo de itens (frmGrupos: Novo e Alterar). O grupo superior é escolhido
-    /// entre os grupos cadastrados; sem superior o grupo fica na raiz. Gravou avisa frmGrupos para
-    /// remontar a árvore. A validação é a de BLLGrupos.
+    /// entre os grupos cadastrados; deixado no "(GRUPO NÃO INFORMADO)" (grupo 1), o grupo fica na
+    /// raiz. Gravou avisa frmGrupos para remontar a árvore. A validação é a de BLLGrupos.
     /// </summary>
     public class frmGruposCadastro : Form
     {
@@ -63,6 +63,8 @@ namespace GENOMA.UserInterface
                     Descricao = txtDescricao.Text.Trim(),
                     idSuperior = Convert.ToInt64(cboSuperior.SelectedValue ?? 0L)
                 };
+                // The not-informed group (1) heads the list: left there, the group has no parent.
+                if (grupo.idSuperior == 1) grupo.idSuperior = 0;
                 var bll = new BLLGrupos();
                 if (idGrupo > 0)
                     bll.Alterar(grupo);

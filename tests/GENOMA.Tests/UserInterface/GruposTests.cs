@@ -37,5 +37,30 @@ namespace GENOMA.Tests.UserInterface
                 Assert.DoesNotContain(arvore.Nodes.Cast<TreeNode>(), n => n.Text == "ESMALTES");
             }
         }
+
+        /// <summary>
+        /// J12: a group saved in frmGruposCadastro with "Subgrupo de" left at its first entry, the
+        /// not-informed group, is a top-level group of frmGrupos' tree.
+        /// </summary>
+        [Fact]
+        public void NovoGrupoNoGrupoNaoInformado_FicaNaRaizDaArvore()
+        {
+            b.Executar("DELETE FROM Grupos; INSERT INTO Grupos (idGrupo, Descricao) VALUES (1, N'(GRUPO NÃO INFORMADO)')");
+            using (var cadastro = new frmGruposCadastro())
+            {
+                cadastro.Show();
+                var superior = (ComboBox)typeof(frmGruposCadastro).GetField("cboSuperior", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(cadastro);
+                Assert.Equal(1L, superior.SelectedValue);
+                ((TextBox)typeof(frmGruposCadastro).GetField("txtDescricao", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(cadastro)).Text = "FERRAGENS";
+                typeof(frmGruposCadastro).GetMethod("btGravar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cadastro, new object[] { null, System.EventArgs.Empty });
+                Assert.True(cadastro.Gravou);
+            }
+
+            using (var frm = new frmGrupos())
+            {
+                var arvore = (TreeView)typeof(frmGrupos).GetField("tvGrupos", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+                Assert.Contains(arvore.Nodes.Cast<TreeNode>(), n => n.Text == "FERRAGENS");
+            }
+        }
     }
 }
