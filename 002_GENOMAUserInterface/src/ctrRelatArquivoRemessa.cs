@@ -73,14 +73,13 @@ namespace GENOMA.UserInterface
         {
             dgvRelatArquivoRemessa.DataSource = dt;
 
-            // The label counts one row fewer than the table holds: one row reads as none, two as
-            // one, and five as four.
-            if (dt.Rows.Count < 2)
+            // The label counts the rows of the table: none, one, or several.
+            if (dt.Rows.Count < 1)
                 lblQtdRegistros.Text = "Nenhum registro encontrado.";
-            else if (dt.Rows.Count == 2)
+            else if (dt.Rows.Count == 1)
                 lblQtdRegistros.Text = "1 registro encontrado.";
-            else if (dt.Rows.Count > 2)
-                lblQtdRegistros.Text = (dt.Rows.Count - 1) + " registros encontrados.";
+            else if (dt.Rows.Count > 1)
+                lblQtdRegistros.Text = dt.Rows.Count + " registros encontrados.";
 
             mnuGerenciarColunas.Enabled = true;
 

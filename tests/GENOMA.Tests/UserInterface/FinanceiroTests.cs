@@ -128,6 +128,26 @@ namespace GENOMA.Tests.UserInterface
             Directory.Delete(pasta, true);
         }
 
+        /// <summary>J63: with one remittance file recorded, ctrRelatArquivoRemessa lists it and counts one record.</summary>
+        [Fact]
+        public void RelacaoDeRemessas_UmArquivo_UmRegistro()
+        {
+            _base.Valor("DELETE FROM ArquivoRemessa");
+            new BLLBancos().Incluir(new Bancos { idBanco = 341, Descricao = "BANCO ITAU", URL = string.Empty });
+            var conta = new Contas { idEmitente = 1, Descricao = "ITAU REMESSA", Tipo = "C", idBanco = 341, ProximoIdBoleto = 1 };
+            new BLLContas().Incluir(conta);
+            new BLLArquivoRemessa().Incluir(new ArquivoRemessaRetorno { idArquivo = 1, ArquivoCaminho = Path.GetTempPath(), ArquivoNome = "CB010101.REM", Conta = conta, Indice = 1 });
+
+            using (var relatorio = new GENOMA.UserInterface.ctrRelatArquivoRemessa())
+            using (var janela = new System.Windows.Forms.Form { Controls = { relatorio } })
+            {
+                janela.Show();
+                for (var fim = DateTime.Now.AddSeconds(3); DateTime.Now < fim; System.Threading.Thread.Sleep(10)) System.Windows.Forms.Application.DoEvents();
+                Assert.Equal(1, ((System.Windows.Forms.DataGridView)relatorio.Controls.Find("dgvRelatArquivoRemessa", true)[0]).Rows.Count);
+                Assert.Equal("1 registro encontrado.", relatorio.Controls.Find("lblQtdRegistros", true)[0].Text);
+            }
+        }
+
         [Fact]
         public void LancamentoBancario_MudaOSaldoEApareceNoPeriodo()
         {
