@@ -288,7 +288,14 @@ namespace GENOMA.Tests.UserInterface
             bll.IncluirItem(new ContratosItens { idContrato = contrato.idContrato, idObjeto = objetos[0].idObjeto, Valor = 200m });
             bll.IncluirItem(new ContratosItens { idContrato = contrato.idContrato, idObjeto = objetos[1].idObjeto, Valor = 300m });
 
-            Assert.Equal(500m, Convert.ToDecimal(bll.Relatorio(string.Empty).Rows.Cast<DataRow>().Single()["ValorTotal"]));
+            using (var relatorio = new GENOMA.UserInterface.ctrRelatContratos())
+            using (var janela = new System.Windows.Forms.Form { Controls = { relatorio } })
+            {
+                janela.Show();
+                for (var espera = DateTime.Now.AddSeconds(3); DateTime.Now < espera; System.Threading.Thread.Sleep(10)) System.Windows.Forms.Application.DoEvents();
+                var linha = ((System.Windows.Forms.DataGridView)relatorio.Controls.Find("dgvRelatContratos", true)[0]).Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single();
+                Assert.Equal(500m, Convert.ToDecimal(linha.Cells["colValor"].Value));
+            }
             DateTime fim = inicio.AddMonths(3).AddDays(-1);
             DataRow previsto = new BLLTitulos().Relatorio(string.Empty, "R", inicio, fim).Rows.Cast<DataRow>().Single(r => r["Origem"].ToString() == "CONTRATO");
             Assert.Equal((inicio, 500m), (Convert.ToDateTime(previsto["Vencimento"]).Date, Convert.ToDecimal(previsto["Total"])));

@@ -202,9 +202,10 @@ namespace GENOMA.DAL
             return lista;
         }
 
+        /// <summary>Os contratos da lista (ctrRelatContratos); Valor é o total da sua coluna Valor: os itens do contrato de documento único, senão os valores por objeto.</summary>
         public DataTable Relatorio(String filtro)
             => Consultar("SELECT c.idContrato, c.Numero, c.idPessoa, p.Nome, c.DataInicial, c.DataFinal, c.VenctoAtual, c.Periodicidade, c.xDocumentoUnico, " +
-                         "  (CASE WHEN c.xDocumentoUnico = 1 THEN (SELECT COALESCE(SUM(i.Valor), 0) FROM ContratosItens i WHERE i.idContrato = c.idContrato) ELSE (SELECT COALESCE(SUM(v.Valor), 0) FROM ContratosValores v WHERE v.idContrato = c.idContrato) END) AS ValorTotal, c.Observacoes, c.Cadastro, c.Atualizacao " +
+                         "  (CASE WHEN c.xDocumentoUnico = 1 THEN (SELECT COALESCE(SUM(i.Valor), 0) FROM ContratosItens i WHERE i.idContrato = c.idContrato) ELSE (SELECT COALESCE(SUM(v.Valor), 0) FROM ContratosValores v WHERE v.idContrato = c.idContrato) END) AS Valor, c.Observacoes, c.Cadastro, c.Atualizacao " +
                          "FROM Contratos c LEFT JOIN Pessoas p ON p.idPessoa = c.idPessoa " +
                          $"WHERE 1 = 1 {filtro} ORDER BY p.Nome, c.Numero");
 
