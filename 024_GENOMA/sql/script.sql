@@ -1720,8 +1720,8 @@ BC_ICMS_ST_RETIDO_UF_REMETENTE nvarchar(255),
 ICMS_ST_RETIDO_UF_REMETENTE nvarchar(255),
 PercDesc decimal(18,4),
 PercAcre decimal(18,4),
-vBCSTDest decimal(18,4),
-vICMSSTDest decimal(18,4))
+vBCSTDest decimal(18,4) DEFAULT 0,
+vICMSSTDest decimal(18,4) DEFAULT 0)
 GO
 CREATE TABLE DocumentosFiscaisItensAtend(
 idDFiscal bigint,
