@@ -18,23 +18,51 @@ namespace GENOMA.BLL.NotasFiscais.Classes
         /// <summary>State, QR code address, key query address (production).</summary>
         private static readonly TupleList<Estados, string, string> producao = new TupleList<Estados, string, string>
         {
+            { Estados.AC, "http://www.sefaznet.ac.gov.br/nfce/qrcode", "www.sefaznet.ac.gov.br/nfce/consulta" },
+            { Estados.AL, "http://nfce.sefaz.al.gov.br/QRCode/consultarNFCe.jsp", "www.sefaz.al.gov.br/nfce/consulta" },
+            { Estados.AP, "https://www.sefaz.ap.gov.br/nfce/nfcep.php", "www.sefaz.ap.gov.br/nfce/consulta" },
+            { Estados.DF, "http://www.fazenda.df.gov.br/nfce/qrcode", "www.fazenda.df.gov.br/nfce/consulta" },
+            { Estados.ES, "http://app.sefaz.es.gov.br/ConsultaNFCe/qrcode.aspx", "www.sefaz.es.gov.br/nfce/consulta" },
             { Estados.GO, "https://nfe.sefaz.go.gov.br/nfeweb/sites/nfce/danfeNFCe", "http://www.sefaz.go.gov.br/nfce/consulta" },
             { Estados.MS, "http://www.dfe.ms.gov.br/nfce/qrcode", "http://www.dfe.ms.gov.br/nfce/consulta" },
             { Estados.MT, "http://www.sefaz.mt.gov.br/nfce/consultanfce", "http://www.sefaz.mt.gov.br/nfce/consultanfce" },
+            { Estados.PB, "http://www.sefaz.pb.gov.br/nfce", "www.sefaz.pb.gov.br/nfce/consulta" },
+            { Estados.PI, "http://www.sefaz.pi.gov.br/nfce/qrcode", "www.sefaz.pi.gov.br/nfce/consulta" },
             { Estados.PR, "http://www.fazenda.pr.gov.br/nfce/qrcode", "http://www.fazenda.pr.gov.br/nfce/consulta" },
+            { Estados.RJ, "https://consultadfe.fazenda.rj.gov.br/consultaNFCe/QRCode", "www.fazenda.rj.gov.br/nfce/consulta" },
+            { Estados.RN, "https://nfce.sefaz.rn.gov.br/consultarNFCe.aspx", "www.set.rn.gov.br/nfce/consulta" },
+            { Estados.RO, "http://www.nfce.sefin.ro.gov.br/consultanfce/consulta.jsp", "www.sefin.ro.gov.br/nfce/consulta" },
+            { Estados.RR, "https://www.sefaz.rr.gov.br/nfce/servlet/qrcode", "www.sefaz.rr.gov.br/nfce/consulta" },
             { Estados.RS, "https://www.sefaz.rs.gov.br/NFCE/NFCE-COM.aspx", "http://www.sefaz.rs.gov.br/nfce/consulta" },
+            { Estados.SC, "https://sat.sef.sc.gov.br/nfce/consulta", "https://sat.sef.sc.gov.br/nfce/consulta" },
+            { Estados.SE, "http://www.nfce.se.gov.br/nfce/qrcode", "http://www.nfce.se.gov.br/nfce/consulta" },
             { Estados.SP, "https://www.nfce.fazenda.sp.gov.br/qrcode", "https://www.nfce.fazenda.sp.gov.br/consulta" },
+            { Estados.TO, "http://www.sefaz.to.gov.br/nfce/qrcode", "www.sefaz.to.gov.br/nfce/consulta" },
         };
 
         /// <summary>State, QR code address, key query address (homologation).</summary>
         private static readonly TupleList<Estados, string, string> homologacao = new TupleList<Estados, string, string>
         {
+            { Estados.AC, "http://www.hml.sefaznet.ac.gov.br/nfce/qrcode", "www.sefaznet.ac.gov.br/nfce/consulta" },
+            { Estados.AL, "http://nfce.sefaz.al.gov.br/QRCode/consultarNFCe.jsp", "www.sefaz.al.gov.br/nfce/consulta" },
+            { Estados.AP, "https://www.sefaz.ap.gov.br/nfcehml/nfce.php", "www.sefaz.ap.gov.br/nfce/consulta" },
+            { Estados.DF, "http://www.fazenda.df.gov.br/nfce/qrcode", "www.fazenda.df.gov.br/nfce/consulta" },
+            { Estados.ES, "http://homologacao.sefaz.es.gov.br/ConsultaNFCe/qrcode.aspx", "www.sefaz.es.gov.br/nfce/consulta" },
             { Estados.GO, "https://nfewebhomolog.sefaz.go.gov.br/nfeweb/sites/nfce/danfeNFCe", "http://www.sefaz.go.gov.br/nfce/consulta" },
             { Estados.MS, "http://www.dfe.ms.gov.br/nfce/qrcode", "http://www.dfe.ms.gov.br/nfce/consulta" },
             { Estados.MT, "http://homologacao.sefaz.mt.gov.br/nfce/consultanfce", "http://homologacao.sefaz.mt.gov.br/nfce/consultanfce" },
+            { Estados.PB, "http://www.sefaz.pb.gov.br/nfcehom", "www.sefaz.pb.gov.br/nfcehom" },
+            { Estados.PI, "http://www.sefaz.pi.gov.br/nfce/qrcode", "www.sefaz.pi.gov.br/nfce/consulta" },
             { Estados.PR, "http://www.fazenda.pr.gov.br/nfce/qrcode", "http://www.fazenda.pr.gov.br/nfce/consulta" },
+            { Estados.RJ, "https://consultadfe.fazenda.rj.gov.br/consultaNFCe/QRCode", "www.fazenda.rj.gov.br/nfce/consulta" },
+            { Estados.RN, "https://hom.nfce.sefaz.rn.gov.br/consultarNFCe.aspx", "www.set.rn.gov.br/nfce/consulta" },
+            { Estados.RO, "http://www.nfce.sefin.ro.gov.br/consultanfce/consulta.jsp", "www.sefin.ro.gov.br/nfce/consulta" },
+            { Estados.RR, "http://200.174.88.103:8080/nfce/servlet/qrcode", "www.sefaz.rr.gov.br/nfce/consulta" },
             { Estados.RS, "https://www.sefaz.rs.gov.br/NFCE/NFCE-COM.aspx", "http://www.sefaz.rs.gov.br/nfce/consulta" },
+            { Estados.SC, "https://hom.sat.sef.sc.gov.br/nfce/consulta", "https://hom.sat.sef.sc.gov.br/nfce/consulta" },
+            { Estados.SE, "http://www.hom.nfe.se.gov.br/nfce/qrcode", "http://www.hom.nfe.se.gov.br/nfce/consulta" },
             { Estados.SP, "https://www.homologacao.nfce.fazenda.sp.gov.br/qrcode", "https://www.homologacao.nfce.fazenda.sp.gov.br/consulta" },
+            { Estados.TO, "http://homologacao.sefaz.to.gov.br/nfce/qrcode", "http://homologacao.sefaz.to.gov.br/nfce/consulta.jsf" },
         };
 
         private static readonly List<EnderecoConsultaPublicaNfce> enderecos =
