@@ -1882,7 +1882,7 @@ namespace GENOMA.UserInterface
             lblTitulo.Name = "lblTitulo";
             lblTitulo.Size = new Size(784, 42);
             lblTitulo.TabIndex = 32;
-            lblTitulo.Text = "Nota Fiscal de Comunicação/Telecomunicação";
+            lblTitulo.Text = "Conhecimento de Transporte";
             lblTitulo.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // frmNFTransp
@@ -1945,7 +1945,7 @@ namespace GENOMA.UserInterface
             Name = "frmNFTransp";
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
-            Text = "Nota Fiscal de Comunicação/Telecomunicação";
+            Text = "Conhecimento de Transporte";
             HelpButtonClicked += frmNFTransp_HelpButtonClicked;
             Shown += frmNFTransp_Shown;
             ((System.ComponentModel.ISupportInitialize)panelControl1).EndInit();
