@@ -8,7 +8,8 @@ namespace GENOMA.UserInterface
     /// <summary>
     /// One vehicle (or trailer) of a carrier for the MDF-e (opened by frmPessoas and the MDF-e screens):
     /// a new one for the given carrier, or the stored one by its id; saved through BLLPessoasVeiculos.
-    /// The owner fields are for a vehicle that does not belong to the carrier.
+    /// The owner fields are for a vehicle that does not belong to the carrier. Opened with no carrier
+    /// (the MDF-e screens' "Novo"), the vehicle is the issuer's person's, whose vehicles they list.
     /// </summary>
     public partial class frmPessoasVeiculos : Form
     {
@@ -16,7 +17,7 @@ namespace GENOMA.UserInterface
         private readonly long idPessoa;
         private VeiculosMDFe Veiculo;
 
-        public frmPessoasVeiculos() : this(0) { }
+        public frmPessoasVeiculos() : this(Util.EmitentePadrao?.Pessoa?.idPessoa ?? 0) { }
 
         public frmPessoasVeiculos(long idPessoa)
         {

@@ -609,7 +609,7 @@ namespace GENOMA.DAL
                         RNTRC = reader["veiculo_RNTRC"] != DBNull.Value ? Convert.ToInt32(reader["veiculo_RNTRC"]) : 0,
                         Nome = reader["veiculo_Nome"].ToString(),
                         IE = reader["veiculo_IE"].ToString(),
-                        IEUF = new Estados() { idEstado = reader["veiculo_IEUF"].ToString(), codEstado = Convert.ToInt16(GENOMA.Modelos.Enums.Estado.Parse(typeof(GENOMA.Modelos.Enums.Estado), reader["veiculo_IEUF"].ToString())) },
+                        IEUF = reader["veiculo_IEUF"].ToString() == string.Empty ? null : new Estados() { idEstado = reader["veiculo_IEUF"].ToString(), codEstado = Convert.ToInt16(GENOMA.Modelos.Enums.Estado.Parse(typeof(GENOMA.Modelos.Enums.Estado), reader["veiculo_IEUF"].ToString())) },
                         tpProp = Convert.ToInt16(reader["veiculo_tpProp"]),
                         UF = new Estados() { idEstado = reader["veiculo_idUF"].ToString(), codEstado = Convert.ToInt16(GENOMA.Modelos.Enums.Estado.Parse(typeof(GENOMA.Modelos.Enums.Estado), reader["veiculo_idUF"].ToString())), Descricao = reader["veiculo_DescricaoEstado"].ToString() }
                     };
@@ -773,7 +773,7 @@ namespace GENOMA.DAL
                         RNTRC = reader["veiculo_RNTRC"] != DBNull.Value ? Convert.ToInt32(reader["veiculo_RNTRC"]) : 0,
                         Nome = reader["veiculo_Nome"].ToString(),
                         IE = reader["veiculo_IE"].ToString(),
-                        IEUF = new Estados() { idEstado = reader["veiculo_IEUF"].ToString(), codEstado = Convert.ToInt16(GENOMA.Modelos.Enums.Estado.Parse(typeof(GENOMA.Modelos.Enums.Estado), reader["veiculo_IEUF"].ToString())) },
+                        IEUF = reader["veiculo_IEUF"].ToString() == string.Empty ? null : new Estados() { idEstado = reader["veiculo_IEUF"].ToString(), codEstado = Convert.ToInt16(GENOMA.Modelos.Enums.Estado.Parse(typeof(GENOMA.Modelos.Enums.Estado), reader["veiculo_IEUF"].ToString())) },
                         tpProp = Convert.ToInt16(reader["veiculo_tpProp"]),
                         UF = new Estados() { idEstado = reader["veiculo_idUF"].ToString(), codEstado = Convert.ToInt16(GENOMA.Modelos.Enums.Estado.Parse(typeof(GENOMA.Modelos.Enums.Estado), reader["veiculo_idUF"].ToString())), Descricao = reader["veiculo_DescricaoEstado"].ToString() }
                     };
