@@ -247,7 +247,7 @@ namespace GENOMA.UserPrincipal
             // used.
             if (Util.Config.UsaNFSe)
             {
-                if (Util.Config.ApiNFSe == ApiNFSe.Focus)
+                if (Util.Config.ApiNFSe == ApiNFSe.PlugNotas)
                     this.AbrirFormulario(new UserInterface.frmNFSe());
                 else
                 if (Util.Config.ApiNFSe == ApiNFSe.ACBr)
