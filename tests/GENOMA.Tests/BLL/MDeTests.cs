@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -62,6 +63,59 @@ namespace GENOMA.Tests.BLL
             Assert.Contains("PASTILHA DE FREIO DIANTEIRA", pagina);
             Assert.Contains("135260000123456", pagina);
             Assert.Contains(new DateTime(2027, 2, 8).ToShortDateString(), pagina);
+        }
+
+        /// <summary>
+        /// J41: frmNFeMDe's query as the screen opens it, on a new install (the schema zip beside the
+        /// executable written from the BLL's resources and unpacked into the DF-e folder): the
+        /// distribution request (last NSU) validates against distDFeInt_v1.01.xsd and goes to the
+        /// national environment's service, which can't be reached here, so the screen shows that
+        /// failure; the request by access key validates as well, and one without the CNPJ does not.
+        /// </summary>
+        [Fact]
+        public void ConsultaDaDistribuicao_ValidadaChegaAoServico()
+        {
+            string principal = Util.Config.GetDFeFileDirectories.Principal;
+            string pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "mde_dfe_" + Guid.NewGuid().ToString("N"))).FullName;
+            var mensagens = new List<string>();
+            Exception porChave = null;
+            try
+            {
+                using (new EstadoUtil())
+                {
+                    Util.EmitentePadrao = new GENOMA.DAL.DALEmitentes().EmitentePadrao();
+                    Util.EmitentePadrao.Certificado = NFSeTests.CertificadoDeTeste();
+                    Util.Config.GetDFeFileDirectories.Principal = pasta;
+                    File.Delete(Path.Combine(Application.StartupPath, "schemas.zip"));
+                    BLLNFe.PrepararPastaXMLs(false, null);
+                    Assert.True(File.Exists(Path.Combine(pasta, "SchemasNFe", "distDFeInt_v1.01.xsd")));
+
+                    using (var t = new Timer { Interval = 200 })
+                    using (var frm = new frmNFeMDe())
+                    {
+                        t.Tick += (s, e) =>
+                        {
+                            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                            {
+                                mensagens.Add(string.Join(" ", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(c => c.FieldType == typeof(string)).Select(c => c.GetValue(f))));
+                                f.Close();
+                            }
+                        };
+                        t.Start();
+                        frm.Show();
+                        for (var fim = DateTime.Now.AddSeconds(60); mensagens.Count == 0 && DateTime.Now < fim; System.Threading.Thread.Sleep(20)) Application.DoEvents();
+                    }
+                    string url = new BLLNFe().WebService("AN", Util.EmitentePadrao.nfeConfig.tpAmb, "NFeDistribuicaoDFe", TipoEmissaoNFe.Normal);
+                    porChave = Record.Exception(() => new Brivilia.GenomaNFe.NFeXml.Implementacao.NFeXml(Util.EmitentePadrao).NFeDistDFeInteresse(url, false, true, "35261299888777000166550010000012341000012345", 0));
+                    Assert.IsAssignableFrom<System.Net.WebException>(porChave);
+
+                    string semCNPJ = "<distDFeInt xmlns=\"http://www.portalfiscal.inf.br/nfe\" versao=\"1.01\"><tpAmb>2</tpAmb><cUFAutor>11</cUFAutor><distNSU><ultNSU>000000000000000</ultNSU></distNSU></distDFeInt>";
+                    Assert.False(Brivilia.GenomaNFe.NFeXml.Classes.Validador.Valida(Brivilia.GenomaNFe.NFeXml.Classes.ServicoNFe.NFeDistribuicaoDFe, Brivilia.GenomaNFe.NFeXml.Classes.TipoRecepcaoEvento.Nenhum,
+                        Brivilia.GenomaNFe.NFeXml.Classes.VersaoServico.ve101, pasta, semCNPJ, false));
+                }
+                Assert.Contains(porChave.Message, Assert.Single(mensagens));
+            }
+            finally { Util.Config.GetDFeFileDirectories.Principal = principal; }
         }
 
         const string NotaDoFornecedor = @"<?xml version=""1.0"" encoding=""UTF-8""?>

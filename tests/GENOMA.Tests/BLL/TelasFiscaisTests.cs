@@ -107,6 +107,111 @@ namespace GENOMA.Tests.BLL
         static void Esperar(int ms) { for (var fim = DateTime.Now.AddMilliseconds(ms); DateTime.Now < fim; Thread.Sleep(10)) Application.DoEvents(); }
 
         /// <summary>
+        /// J38: on frmMDFe a vehicle registered through the vehicle list's "Novo" (frmPessoasVeiculos)
+        /// shows among the issuer's person's vehicles; with it, the loading city and the unloading state,
+        /// a driver (frmMDFeCondutor) and an NF-e (frmMDFeItem) are added, each saving the manifest first;
+        /// saved, it is built, signed and saved under the DF-e folder and sent: SEFAZ can't be reached
+        /// (code 0), and ctrRelatMDFe lists it.
+        /// </summary>
+        [Fact]
+        public void MDFe_VeiculoDaTelaCondutorENFe_MontadoEEnviado()
+        {
+            string principal = Util.Config.GetDFeFileDirectories.Principal;
+            string pasta = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "genoma-mdfe-" + Guid.NewGuid().ToString("N"))).FullName;
+            string chaveNFe = "11261211222333000181550010000000071000000079";
+            WelvaRa.DFeRetorno retorno = null;
+            EventHandler<WelvaRa.DFeRetorno> aoResponder = (s, e) => retorno = e;
+            WelvaRa.DFeEventHub.OnRetDFe += aoResponder;
+            try
+            {
+                using (new EstadoUtil())
+                {
+                    Util.UsuarioAtual = Util.UsuarioSuporte;
+                    // the company among the people, IE-exempt as the issuer (no IE state), whose vehicles the MDF-e lists; a driver
+                    new DALPessoas().Incluir(new Pessoas { Pessoa = "J", Nome = "EMPRESA TESTE LTDA", CPFCNPJ = "11.222.333/0001-81", IEIsento = true, xFornecedor = true });
+                    long motorista = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "MOTORISTA UM", CPFCNPJ = "529.982.247-25", xCondutor = true }).idPessoa;
+                    Util.EmitentePadrao = new DALEmitentes().EmitentePadrao();
+                    Util.EmitentePadrao.Certificado = NFSeTests.CertificadoDeTeste();
+                    Util.Config.GetDFeFileDirectories.Principal = pasta;
+
+                    var mensagens = new List<string>();
+                    var vigia = new System.Windows.Forms.Timer { Interval = 300 };
+                    vigia.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Tag == null).ToList())
+                            if (f.GetType().Name == "MessageBoxForm") { f.Tag = f; mensagens.Add((f.Text + " " + string.Join(" ", f.GetType().GetFields(Membros).Where(c => c.FieldType == typeof(string)).Select(c => c.GetValue(f)))).Trim()); f.BeginInvoke((Action)f.Close); }
+                            else if (f is frmPessoasVeiculos)
+                            {
+                                f.Tag = f;
+                                Campo<TextBox>(f, "txtPlaca").Text = "ABC1D23";
+                                f.BeginInvoke((Action)(() => Chamar(f, "btGravar_Click", null, EventArgs.Empty)));
+                            }
+                            else if (f is frmMDFeCondutor)
+                            {
+                                f.Tag = f;
+                                Campo<ComboBox>(f, "cboCondutor").SelectedValue = motorista;
+                                f.BeginInvoke((Action)(() => Chamar(f, "btOk_Click", null, EventArgs.Empty)));
+                            }
+                            else if (f is frmMDFeItem)
+                            {
+                                f.Tag = f;
+                                Campo<TextBox>(f, "txtChave").Text = chaveNFe;
+                                Chamar(f, "txtChave_Leave", null, EventArgs.Empty);
+                                Campo<TextBox>(f, "txtValor").Text = "100";
+                                Campo<TextBox>(f, "txtPeso").Text = "10";
+                                f.BeginInvoke((Action)(() => Chamar(f, "btOk_Click", null, EventArgs.Empty)));
+                            }
+                    };
+                    long idMDFe;
+                    vigia.Start();
+                    try
+                    {
+                        using (var tela = new frmMDFe())
+                        {
+                            tela.Show();
+                            Esperar(500);
+                            Chamar(tela, "mnuCtxNovo_Click", null, EventArgs.Empty);
+                            var veiculos = Campo<ComboBox>(tela, "cboVeiculo");
+                            veiculos.SelectedItem = veiculos.Items.Cast<VeiculosMDFe>().Single(v => v.Placa == "ABC1D23");
+                            Campo<ComboBox>(tela, "cboUFFim").SelectedValue = "RO";
+                            Chamar(tela, "btIncluirCondutor_Click", null, EventArgs.Empty);
+                            Chamar(tela, "btIncluirNFe_Click", null, EventArgs.Empty);
+                            Chamar(tela, "Gravar");
+                            Esperar(500);
+                            Assert.True(mensagens.SequenceEqual(new[] { "GENOMA Empresarial... MDF-e alterado com sucesso." }), string.Join("\n", mensagens));
+                            idMDFe = Campo<GenomaMDFe>(tela, "MF").idMDFe;
+                            Chamar(tela, "Enviar");
+                        }
+                    }
+                    finally { vigia.Dispose(); }
+
+                    GenomaMDFe mf = new BLLMDFe().Exibir(idMDFe);
+                    Assert.Equal(new object[] { "ABC1D23", Util.EmitentePadrao.Pessoa.idPessoa, "529.982.247-25", chaveNFe },
+                        new object[] { mf.Veiculo.Placa, mf.Veiculo.idPessoa, mf.Condutores.Single().CPF, mf.Itens.Single().ChaveNFe });
+                    string assinado = System.IO.File.ReadAllText(System.IO.Path.Combine(pasta, "Arquivos", "tempMDFe", mf.ChaveMDFe + "-mdfe.xml"));
+                    Assert.Contains("<placa>ABC1D23</placa>", assinado);
+                    Assert.Contains($"<chNFe>{chaveNFe}</chNFe>", assinado);
+                    Assert.Contains("<Signature", assinado);
+                    Assert.Equal(0, retorno.Codigo);
+
+                    using (var relatorio = new ctrRelatMDFe())
+                    using (var janela = new Form { Controls = { relatorio } })
+                    {
+                        janela.Show();
+                        Esperar(3000);
+                        var grade = (DataGridView)relatorio.Controls.Find("dgvRelatMDFe", true)[0];
+                        Assert.Contains(grade.Rows.Cast<DataGridViewRow>(), r => Convert.ToInt64(r.Cells["colidMDFe"].Value) == idMDFe);
+                    }
+                }
+            }
+            finally
+            {
+                WelvaRa.DFeEventHub.OnRetDFe -= aoResponder;
+                Util.Config.GetDFeFileDirectories.Principal = principal;
+            }
+        }
+
+        /// <summary>
         /// J23: an order typed on frmAtendimento2 (the customer, a seller, two items found by name in its
         /// item list) and closed through frmSelTipoFechamento2 as a receipt: cash for the whole
         /// (frmPagtoDinheiro), then "Faturamento simples"; the order is billed with its 34.00 in cash.

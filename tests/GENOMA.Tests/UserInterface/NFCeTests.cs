@@ -295,6 +295,94 @@ namespace GENOMA.Tests.UserInterface
             Assert.DoesNotContain(bll.ListaPreVendasAbertas() ?? new List<GENOMA.Modelos.Dados.DadosPreVendas>(), p => p.idPreVenda == pv.idPreVenda);
         }
 
+        /// <summary>
+        /// N9 and the README example: the sale dialogs of GENOMA.UserVendaRapida open with their
+        /// resources (frmSelCaixa, frmConcluir of a sale); the point of sale's F12 opens frmSelTipoAtend,
+        /// and the pre-sale's number typed there brings it in as the sale on screen.
+        /// </summary>
+        [Fact]
+        public void F12_PreVendaImportadaPeloTipoDeAtendimento()
+        {
+            Caixas caixa = AbrirCaixa(0m);
+            using (new GENOMA.UserVendaRapida.frmSelCaixa()) { }
+            using (new GENOMA.UserVendaRapida.frmConcluir(new BLLAtendimentos().Exibir(Vender("7891000055120")), caixa)) { }
+            var bll = new BLLPreVendas();
+            var pv = new PreVendas { idEmitente = 1, idPessoa = Util.Config.Consumidor.idPessoa, idEndereco = Util.Config.Consumidor.EnderecoCobranca.idEndereco };
+            bll.IncluirGerarNumero(pv);
+            bll.IncluirItem(new PreVendasItens { idPreVenda = pv.idPreVenda, idItem = acucar, idCodBarras = 1, Descricao = "ACUCAR REFINADO NFCE", idMedida = "UNID", Quantidade = 3, ValorUnitario = 5.49m, idAtendente = vendedor });
+
+            const BindingFlags membros = BindingFlags.NonPublic | BindingFlags.Instance;
+            var janelas = new List<string>();
+            // this terminal's till account, as frmConfigNFCe records it
+            bool existia = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"GENOMA\NFCe") != null;
+            var chave = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"GENOMA\NFCe");
+            object conta = chave.GetValue("idConta");
+            chave.SetValue("idConta", caixa.idConta);
+            try
+            {
+                using (var pdv = new GENOMA.UserNFCe.frmNFCe(null, new BLLItens().ListarItensPDV(false)))
+                using (var t = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    t.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != pdv && f.Tag == null).ToList())
+                        {
+                            f.Tag = f;
+                            janelas.Add(f.GetType().Name);
+                            if (f is GENOMA.UserVendaRapida.frmSelTipoAtend tipo)
+                            {
+                                ((Control)typeof(GENOMA.UserVendaRapida.frmSelTipoAtend).GetField("txtNumCartao", membros).GetValue(tipo)).Text = pv.Numero.ToString();
+                                tipo.BeginInvoke((Action)(() => typeof(GENOMA.UserVendaRapida.frmSelTipoAtend).GetMethod("Enter_KeyDown", membros).Invoke(tipo, new object[] { null, new KeyEventArgs(Keys.Return) })));
+                            }
+                            // the consumer has no CPF: the CPF question is left unanswered
+                            else f.BeginInvoke((Action)f.Close);
+                        }
+                    };
+                    t.Start();
+                    typeof(GENOMA.UserNFCe.frmNFCe).GetMethod("Abrir", membros).Invoke(pdv, null);
+
+                    var atend = (Atendimentos)typeof(GENOMA.UserNFCe.frmNFCe).GetProperty("Atend", membros).GetValue(pdv);
+                    Assert.Equal("frmSelTipoAtend", janelas.First());
+                    Assert.Equal(16.47m, new BLLAtendimentos().ExibirItens(atend.idAtendimento).Sum(i => i.Quantidade * i.ValorUnitario));
+                    Assert.Equal(atend.idAtendimento, bll.ExibirPorNumero(pv.Numero).idAtendimento);
+                }
+            }
+            finally
+            {
+                if (conta == null) chave.DeleteValue("idConta", false); else chave.SetValue("idConta", conta);
+                chave.Close();
+                if (!existia) Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"GENOMA\NFCe", false);
+            }
+        }
+
+        /// <summary>
+        /// N3: the NFC-e of an issuer in Rondônia (the base's first city) carries that state's QR-code
+        /// address, with the key's parameters, and its key-query address.
+        /// </summary>
+        [Fact]
+        public void NFCeDeRondonia_EnderecosDoEstado()
+        {
+            b.Valor("UPDATE Emitentes SET idCidade = 1");
+            try
+            {
+                using (new EstadoUtil())
+                {
+                    Util.EmitentePadrao = new DALEmitentes().EmitentePadrao();
+                    var certificado = GENOMA.Tests.BLL.NFSeTests.CertificadoDeTeste();
+                    long id = new BLLDocumentosFiscais().AtendimentoToNFCe(new BLLAtendimentos().Exibir(Vender("7891000055120")), TipoFechamentoItens.Todos, DestinoDaOperacao.Interna, string.Empty, string.Empty).idDFiscal;
+                    var envio = (XmlSources.Classes.NFe.enviNFe_v4_00.TEnviNFe)new GENOMA.BLL.NotasFiscais.BLLNfe(certificado).ObterXmlEnvio(new BLLDocumentosFiscais().Exibir(id, true, true));
+
+                    var xml = new System.Xml.XmlDocument();
+                    xml.LoadXml(envio.XmlAssinado);
+                    string chaveNFe = xml.GetElementsByTagName("infNFe")[0].Attributes["Id"].Value.Substring(3);
+                    Assert.StartsWith("11", chaveNFe);
+                    Assert.StartsWith($"http://www.nfce.sefin.ro.gov.br/consultanfce/consulta.jsp?p={chaveNFe}|2|", xml.GetElementsByTagName("qrCode")[0].InnerText);
+                    Assert.Equal("www.sefin.ro.gov.br/nfce/consulta", xml.GetElementsByTagName("urlChave")[0].InnerText);
+                }
+            }
+            finally { b.Valor("UPDATE Emitentes SET idCidade = 20"); }
+        }
+
         /// <summary>N10: the item list edit changes the quantity and discount of a sold line.</summary>
         [Fact]
         public void ListaDeItensAlterada()

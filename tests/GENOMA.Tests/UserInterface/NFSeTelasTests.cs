@@ -107,6 +107,15 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(150m, Convert.ToDecimal(_base.Valor($"SELECT SUM(Valor) FROM Titulos WHERE idDFiscalEnergia = {nota.idDFiscalEnergia} AND RP = 'P'")));
         }
 
+        /// <summary>J43: the transport document screen is titled as the menu names it.</summary>
+        [Fact]
+        public void NFTransp_TituloComoNoMenu()
+        {
+            string menu = _base.Valor("SELECT Descricao FROM MenuH WHERE Comando = 'btNFTransp'").ToString();
+            using (var frm = new frmNFTransp())
+                Assert.Equal(new[] { menu, menu }, new[] { frm.Text, Campo<Label>(frm, "lblTitulo").Text });
+        }
+
         /// <summary>
         /// J37: an NFS-e for a client, typed on the screen and saved, is stored as a service note (model
         /// "SE") of its number and series, not yet sent; with a service item (added through frmNFeItem)

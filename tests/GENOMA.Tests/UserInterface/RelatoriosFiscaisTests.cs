@@ -176,6 +176,52 @@ namespace GENOMA.Tests.UserInterface
             finally { Directory.Delete(pasta, true); }
         }
 
+        /// <summary>
+        /// J49: with an NF-e saved, the SPED screen opens, lists its month (MM/yyyy, chosen by yyyyMM)
+        /// and writes that month's EFD ICMS/IPI file for the chosen accountant.
+        /// </summary>
+        [Fact]
+        public void SpedEFD_ListaOMesDaNotaEGeraOArquivo()
+        {
+            NFeDeVenda();
+            long contador = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "CONTADOR SPED", CPFCNPJ = "111.444.777-35", xContador = true, ContadorCRC = "RO001234O5", Email = "contador@exemplo.com.br" }).idPessoa;
+            b.Valor($"INSERT INTO Enderecos (idPessoa, idEndereco, Tipo, xCobranca, Logradouro, Numero, Complemento, CEP, idCidade, Bairro, idUF, idPais, NomeCF) VALUES ({contador}, 1, 'C', 1, 'RUA B', '20', '', '76800000', 1, 'CENTRO', 'RO', 3001, 'CONTADOR SPED')");
+            string pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "sped-" + Guid.NewGuid().ToString("N"))).FullName;
+            T Campo<T>(object tela, string nome) => (T)tela.GetType().GetField(nome, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tela);
+            var mensagens = new List<string>();
+            // the file's dates are read in the Brazilian form, as on the machines the program runs on
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
+            try
+            {
+                using (var frm = new GENOMA.UserInterface.frmRelatSpedNovo())
+                using (var t = new Timer { Interval = 200 })
+                {
+                    t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) { mensagens.Add(string.Join(" ", f.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Where(c => c.FieldType == typeof(string)).Select(c => c.GetValue(f)))); f.Close(); } };
+                    t.Start();
+                    frm.Show();
+                    var periodo = Campo<ComboBox>(frm, "cboPeriodo");
+                    Assert.Contains(DateTime.Today.ToString("MM/yyyy"), periodo.Items.Cast<GENOMA.Modelos.Dados.DadosPeriodosDFs>().Select(p => p.periodo));
+                    periodo.SelectedValue = DateTime.Today.Year * 100 + DateTime.Today.Month;
+                    Campo<ComboBox>(frm, "cboContabilista").SelectedValue = contador;
+                    Campo<ComboBox>(frm, "cboCodRec").SelectedIndex = 1;
+                    Campo<CheckBox>(frm, "optNotasSaida").Checked = true;
+                    Campo<RadioButton>(frm, "optSPEDFiscal").Checked = true;
+                    Campo<TextBox>(frm, "txtCaminho").Text = pasta;
+                    frm.GetType().GetMethod("btGerarEfd_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+                }
+                Assert.True(mensagens.Count == 0, string.Join("\n", mensagens));
+                string[] linhas = File.ReadAllLines(Path.Combine(pasta, $"SpedFiscal-{DateTime.Today:yyyyMM}.txt"));
+                Assert.StartsWith($"|0000|", linhas.First());
+                Assert.Contains(linhas, l => l.StartsWith("|C100|"));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+                Directory.Delete(pasta, true);
+            }
+        }
+
         /// <summary>An order of 2 x 10.00 for a new customer, as the order screen saves it.</summary>
         static long Pedido(string cliente, string codigo)
         {

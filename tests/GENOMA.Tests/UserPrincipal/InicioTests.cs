@@ -117,5 +117,37 @@ namespace GENOMA.Tests.UserPrincipal
                 else Registry.CurrentUser.DeleteSubKeyTree(@"SELTAVAN\ConexoesERP", false);
             }
         }
+
+        /// <summary>
+        /// J37: the main window's NFS-e entry opens the screen of the configured API, as the fiscal
+        /// documents list's "new" button maps them: PlugNotas frmNFSe, ACBr frmNFSeACBrAPI, Focus frmNFSeFocus.
+        /// </summary>
+        [Fact]
+        public void MenuNFSe_AbreATelaDaApiConfigurada()
+        {
+            using (new GENOMA.Tests.BLL.EstadoUtil())
+            using (var principal = new frmPrincipal("1.0.0.0", new GENOMA.Licenca.Retorno_Consulta_Novo_Controle(), string.Empty))
+            using (var t = new Timer { Interval = 200 })
+            {
+                Util.Config = new DALConfiguracoes().Exibir();
+                Util.Config.UsaNFSe = true;
+                var abertas = new List<Type>();
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != principal).ToList())
+                    {
+                        if (f.GetType().Name != "MessageBoxForm") abertas.Add(f.GetType());
+                        f.Close();
+                    }
+                };
+                t.Start();
+                foreach (var api in new[] { Enums.ApiNFSe.PlugNotas, Enums.ApiNFSe.ACBr, Enums.ApiNFSe.Focus })
+                {
+                    Util.Config.ApiNFSe = api;
+                    typeof(frmPrincipal).GetMethod("btNFServicos_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(principal, new object[] { null, EventArgs.Empty });
+                }
+                Assert.Equal(new[] { typeof(frmNFSe), typeof(frmNFSeACBrAPI), typeof(frmNFSeFocus) }, abertas);
+            }
+        }
     }
 }
