@@ -125,6 +125,7 @@ public static class Funcoes
         c.CreateFunction("tsql_eomonth", (object a, object n) => a == null ? null : T(FimMes(D(a), Convert.ToInt32(n))), true);
         c.CreateFunction("tsql_datefromparts", (object y, object mo, object d) => y == null || mo == null || d == null ? null : T(new DateTime(Convert.ToInt32(y), Convert.ToInt32(mo), Convert.ToInt32(d))), true);
         c.CreateFunction("tsql_dateadd", (string p, object n, object d) => d == null || n == null ? null : T(DateAdd(p, Convert.ToDouble(n), D(d))), true);
+        c.CreateFunction("tsql_dataop", (string op, object a, object b) => a == null || b == null ? null : T(TdsEscritor.Base1900.AddDays(op == "+" ? Dias(a) + Dias(b) : Dias(a) - Dias(b))), true);
         c.CreateFunction("tsql_datediff", (string p, object a, object b) => a == null || b == null ? (long?)null : DateDiff(p, D(a), D(b)), true);
         c.CreateFunction("tsql_datepart", (string p, object d) => d == null ? (long?)null : DatePart(p, D(d)), true);
         c.CreateFunction("tsql_datename", (string p, object d) => d == null ? null : DateName(p, D(d)), true);
@@ -197,6 +198,10 @@ public static class Funcoes
         else r = (trunca ? Math.Truncate(d / fator) : Math.Round(d / fator, MidpointRounding.AwayFromZero)) * fator;
         return (double)r;
     }
+
+    /// <summary>A datetime + / - operand in days from 1900-01-01: a number is days, a time of day ('00:00') its share of one.</summary>
+    static double Dias(object v) => v is string s && !Datas.TentarLer(s, out _) && TimeSpan.TryParseExact(s.Trim(), new[] { @"h\:mm", @"h\:mm\:ss", @"h\:mm\:ss\.FFFFFFF" }, Inv, out var h)
+        ? h.TotalDays : (D(v) - TdsEscritor.Base1900).TotalDays;
 
     static DateTime FimMes(DateTime d, int meses) { var x = new DateTime(d.Year, d.Month, 1).AddMonths(meses + 1).AddDays(-1); return x; }
 
@@ -296,7 +301,7 @@ public static class Funcoes
                         if ((t == "char" || t == "nchar") && len > 0) s = s.PadRight(len);
                         return s;
                     }
-                case "int": case "bigint": case "smallint": case "tinyint":
+                case "int": case "integer": case "bigint": case "smallint": case "tinyint":
                     return v switch
                     {
                         long l => l, double d => (long)Math.Truncate(d), bool b => b ? 1L : 0L,

@@ -13,6 +13,7 @@ public partial class Motor
     readonly Dictionary<string, string> _aliases = new(StringComparer.OrdinalIgnoreCase);
     HashSet<string> _funcoesTabela;
 
+    // column name -> declared type (of the first table that has it), and table.column -> its type in that table
     readonly Dictionary<string, string> _tiposColunas = new(StringComparer.OrdinalIgnoreCase);
 
     Dictionary<string, bool> Esquema()
@@ -31,6 +32,7 @@ public partial class Motor
                 if (!r.ContainsKey(n)) r[n] = texto;
                 _esquemaTabela[rd.GetString(2) + "." + n] = texto;
                 if (!_tiposColunas.ContainsKey(n) && t.Length > 0 && t != "integer") _tiposColunas[n] = t;
+                _tiposColunas[rd.GetString(2) + "." + n] = t;
             }
         _funcoesTabela = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         cmd.CommandText = "SELECT nome FROM __tds_objetos WHERE tipo IN ('IF','TF')";
@@ -845,12 +847,82 @@ INSERT INTO temp.sys_indexes SELECT i.name, m.rowid, i.rowid, 'NONCLUSTERED', l.
                 if (a < ts.Count && ts[a].Nome && !ts[a].IsAny("WHERE", "JOIN", "INNER", "LEFT", "RIGHT", "FULL", "CROSS", "ON", "SET", "GROUP", "ORDER", "UNION", "VALUES", "OUTER", "SELECT", "HAVING", "LIMIT"))
                     _aliases[ts[a].S] = ts[i + 1].S;
             }
+        AritmeticaDatas(ts);
         for (int i = 1; i + 1 < ts.Count; i++)
         {
             if (ts[i].T != TT.Op || (ts[i].S != "+" && ts[i].S != "+=")) continue;
             if (EhTexto(ts, i - 1, true, esq) || EhTexto(ts, i + 1, false, esq))
                 ts[i] = new Tok(TT.Op, "||");
         }
+    }
+
+    /// <summary>datetime + n, datetime - n, datetime - datetime (an operand a date column or variable, GETDATE() or a date
+    /// function, a CAST/CONVERT to a date type) -> tsql_dataop('+' or '-', a, b): SQL Server counts both in days from 1900-01-01</summary>
+    void AritmeticaDatas(List<Tok> ts)
+    {
+        for (int i = 1; i + 1 < ts.Count; i++)
+        {
+            if (ts[i].T != TT.Op || ts[i].S is not ("+" or "-")) continue;
+            int a = InicioOperando(ts, i - 1), f = FimOperando(ts, i + 1);
+            if (a < 0 || f < 0 || (a > 0 && ts[a - 1].T == TT.Op && ts[a - 1].S is "*" or "/" or "%")) continue;
+            for (int g; f + 2 < ts.Count && ts[f + 1].T == TT.Op && ts[f + 1].S is "*" or "/" or "%" && (g = FimOperando(ts, f + 2)) > 0;) f = g;
+            if (!EhData(ts, a, i - 1) && !EhData(ts, i + 1, f)) continue;
+            var novo = new List<Tok> { new(TT.Ident, "tsql_dataop"), new(TT.LPar, "("), new(TT.Str, ts[i].S), new(TT.Comma, ",") };
+            novo.AddRange(ts.GetRange(a, i - a)); novo.Add(new Tok(TT.Comma, ","));
+            novo.AddRange(ts.GetRange(i + 1, f - i)); novo.Add(new Tok(TT.RPar, ")"));
+            ts.RemoveRange(a, f - a + 1); ts.InsertRange(a, novo);
+            i += 4;   // on to the right operand, not yet looked at
+        }
+    }
+
+    static readonly string[] NaoOperandos = { "SELECT", "THEN", "ELSE", "WHEN", "CASE", "END", "AND", "OR", "NOT", "WHERE", "ON", "SET", "RETURN", "BY", "LIKE", "BETWEEN", "IS", "AS", "IN", "NULL" };
+
+    /// <summary>Start of the operand (a value, a column, a function call or a parenthesis) that ends at k; -1 when none does.</summary>
+    static int InicioOperando(List<Tok> ts, int k)
+    {
+        if (ts[k].T == TT.RPar)
+        {
+            int p = 0, a = k;
+            for (; a >= 0; a--) { if (ts[a].T == TT.RPar) p++; else if (ts[a].T == TT.LPar && --p == 0) break; }
+            return a > 0 && ts[a - 1].T == TT.Ident && !ts[a - 1].IsAny(NaoOperandos) ? a - 1 : a;
+        }
+        if (ts[k].T is TT.Num or TT.Str or TT.Var) return k;
+        if (!ts[k].Nome || ts[k].IsAny(NaoOperandos)) return -1;
+        while (k >= 2 && ts[k - 1].T == TT.Dot && ts[k - 2].Nome) k -= 2;
+        return k;
+    }
+
+    /// <summary>End of the operand that starts at b; -1 when none does.</summary>
+    static int FimOperando(List<Tok> ts, int b)
+    {
+        if (ts[b].T == TT.LPar) return Fecha(ts, b);
+        if (ts[b].T is TT.Num or TT.Str or TT.Var) return b;
+        if (!ts[b].Nome || ts[b].IsAny(NaoOperandos)) return -1;
+        if (ts[b].T == TT.Ident && b + 1 < ts.Count && ts[b + 1].T == TT.LPar) return Fecha(ts, b + 1);
+        while (b + 2 < ts.Count && ts[b + 1].T == TT.Dot && ts[b + 2].Nome) b += 2;
+        return b;
+    }
+
+    /// <summary>The operand from a to f is a datetime: a date column or variable, GETDATE() or a date function, a CAST/CONVERT
+    /// to a date type, ISNULL/COALESCE/MAX/MIN of one, or one in parentheses.</summary>
+    bool EhData(List<Tok> ts, int a, int f)
+    {
+        static bool TipoData(string t) => t != null && t.Contains("date", StringComparison.OrdinalIgnoreCase);
+        var t = ts[a];
+        if (t.T == TT.Var) return _vars.TryGetValue(t.S, out var v) && TipoData(v.Tipo);
+        if (t.T == TT.LPar) { int g = FimOperando(ts, a + 1); return g > 0 && g < f && EhData(ts, a + 1, g); }
+        if (t.T == TT.Ident && a < f && ts[a + 1].T == TT.LPar)
+        {
+            if (t.Is("tsql_convert")) return ts[a + 2].T == TT.Str && TipoData(ts[a + 2].S);
+            if (t.IsAny("ifnull", "coalesce", "max", "min")) { int g = FimOperando(ts, a + 2); return g > 0 && EhData(ts, a + 2, g); }
+            return t.IsAny("tsql_getdate", "tsql_getutcdate", "tsql_dateadd", "tsql_eomonth", "tsql_datefromparts", "tsql_dataop");
+        }
+        if (!t.Nome) return false;
+        Esquema();
+        string tipo = null;
+        if (f == a + 2 && _aliases.TryGetValue(t.S, out var tabela)) _tiposColunas.TryGetValue(tabela + "." + ts[f].S, out tipo);
+        else if (f == a) foreach (string tab in _aliases.Values) if (_tiposColunas.TryGetValue(tab + "." + t.S, out tipo)) break;
+        return TipoData(tipo ?? (_tiposColunas.TryGetValue(ts[f].S, out var tc) ? tc : null));
     }
 
     bool EhTexto(List<Tok> ts, int k, bool esquerda, Dictionary<string, bool> esq)

@@ -111,6 +111,26 @@ namespace GENOMA.Tests.SqlServer
             }
         }
 
+        /// <summary>
+        /// datetime + and - as SQL Server does them: a number is days, a time of day its hours, datetime - datetime counts
+        /// from 1900-01-01 (as int the days between, rounded from 12:00 up); text + and number - stay as they are.
+        /// </summary>
+        [Theory]
+        [InlineData("SELECT CONVERT(varchar(19), Emissao - 29, 120) FROM Titulos", "2024-01-31 13:45:10")]
+        [InlineData("SELECT CONVERT(varchar(19), Emissao + COALESCE(NULL, '10:14:50') + 1, 120) FROM Titulos", "2024-03-02 00:00:00")]
+        [InlineData("DECLARE @d datetime = '2024-03-10' SELECT CAST(@d - Emissao AS integer) FROM Titulos", "9")]
+        [InlineData("SELECT CAST(Emissao - CAST('2024-02-01' AS datetime) AS int) FROM Titulos", "29")]
+        [InlineData("SELECT CASE WHEN Emissao < GETDATE() - 30 THEN 'vencido' END FROM Titulos", "vencido")]
+        [InlineData("SELECT Documento + '-' + CAST(Parcela AS varchar) + ' ' + CAST(Valor - Parcela * 2 AS varchar) FROM Titulos", "NF-1-2 1230.56")]
+        public void AritmeticaDeDatas(string sql, string esperado)
+        {
+            using (var c = Abrir("Datas" + Math.Abs(sql.GetHashCode())))
+            {
+                Inserir(c, "NF-1").ExecuteNonQuery();
+                Assert.Equal(esperado, Convert.ToString(new SqlCommand(sql, c).ExecuteScalar()));
+            }
+        }
+
         [Fact]
         public void ChaveDuplicadaChegaComoSqlException()
         {

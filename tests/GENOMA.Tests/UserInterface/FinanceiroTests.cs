@@ -181,6 +181,43 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// J52: the receivables of a client as ctrRelatTitulos lists them (BLLTitulos.ListarTitulosPessoa), with 3 % a month
+        /// interest, a 2 % fine and 2 days' tolerance configured: one due 10 days ago carries 10 days' interest, the fine
+        /// and their total; one due 2 days ago (within the tolerance) and one not yet due carry none.
+        /// </summary>
+        [Fact]
+        public void ReceberVencido_ListaComJurosMultaETotal()
+        {
+            var dal = new DALConfiguracoes();
+            Configuracoes config = dal.Exibir();
+            var antes = (config.Juros, config.Multa, config.Tolerancia);
+            (config.Juros, config.Multa, config.Tolerancia) = (3m, 2m, (short)2);
+            dal.Alterar(config);
+            try
+            {
+                var cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "J", Nome = "CLIENTE ATRASADO", CPFCNPJ = "11.444.777/0001-61", xCliente = true });
+                long grupo = Grupo("VENDAS ATRASADAS", "R");
+                var bll = new BLLTitulos();
+                foreach (var (dias, valor) in new[] { (-10, 300m), (-2, 200m), (5, 100m) })
+                    bll.Incluir(new Titulos
+                    {
+                        RP = "R", idPessoa = cliente.idPessoa, idEmitente = 1, idGFinanceiro = grupo, Documento = "NF-95", Historico = "NF-95 CLIENTE ATRASADO",
+                        Emissao = DateTime.Today.AddDays(-30), Vencimento = DateTime.Today.AddDays(dias), Valor = valor
+                    }, valor, 1, 6);
+
+                var lista = bll.ListarTitulosPessoa(cliente.idPessoa, 1).Rows.Cast<DataRow>()
+                    .Select(r => (Convert.ToDecimal(r["Valor"]), Convert.ToDecimal(r["Juros"]), Convert.ToDecimal(r["Multa"]), Convert.ToDecimal(r["Total"])));
+
+                Assert.Equal(new[] { (300m, 3m, 6m, 309m), (200m, 0m, 0m, 200m), (100m, 0m, 0m, 100m) }, lista);
+            }
+            finally
+            {
+                (config.Juros, config.Multa, config.Tolerancia) = antes;
+                dal.Alterar(config);
+            }
+        }
+
+        /// <summary>
         /// J55/J56/J57: a receipt and a water bill typed on frmLancamentos and a payable paid from the
         /// same account, all stored as positive amounts: the balance (ctrRelatContas) subtracts what
         /// went out, the period (ctrRelatLancamentos) lists it as debits and the cash flow starts from
