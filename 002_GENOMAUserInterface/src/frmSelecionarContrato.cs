@@ -47,6 +47,8 @@ namespace GENOMA.UserInterface
         /// <summary>
         /// Gera a nota do título da linha atual (o contrato, o valor do objeto do título e a
         /// tributação do contrato) e devolve o id dela; com a nota já gerada devolve o id dela.
+        /// O título do contrato de documento único (objeto 0) não tem valor de objeto: a nota leva
+        /// o valor do contrato, o total dos seus itens.
         /// </summary>
         private long GerarNota()
         {
@@ -59,7 +61,8 @@ namespace GENOMA.UserInterface
             var contratoToDFiscal = new ContratosToDFiscal
             {
                 Contrato = contrato,
-                ContratoValor = objC.ExibirContratoValor(titulo.idContrato, titulo.idObjeto),
+                ContratoValor = contrato.xDocumentoUnico ? new ContratosValores { idContrato = contrato.idContrato, Valor = contrato.ValorTotal }
+                    : objC.ExibirContratoValor(titulo.idContrato, titulo.idObjeto),
                 Titulo = titulo
             };
             DocumentosFiscais df = new BLLDocumentosFiscais().ContratoToDFiscal(contratoToDFiscal, contrato.Trib?.FirstOrDefault(), txtInfoContribuinte.Text.Trim());

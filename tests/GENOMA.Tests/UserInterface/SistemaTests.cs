@@ -166,12 +166,10 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J32: the month's title of a contract, listed in frmSelecionarContrato, becomes the service
-        /// note (ContratoToDFiscal) opened in frmNFServico with the customer, the object and the value,
-        /// tied to the title; the note closed unsaved is dropped and the title stays, without a note.
+        /// A contract's customer (with address and e-mail) and service item as the people and item
+        /// screens register them, and a receivable financial group, on the issuer as the splash reads it.
         /// </summary>
-        [Fact]
-        public void NotaDeContrato_TituloDoContratoViraNotaDeServico()
+        (Pessoas cliente, Itens servico, long gf) Contratante(string nome, string cpf, string codigo)
         {
             Util.EmitentePadrao = new DALEmitentes().EmitentePadrao();
             Util.Config = new DALConfiguracoes().Exibir();
@@ -179,18 +177,29 @@ namespace GENOMA.Tests.UserInterface
             _base.Valor("UPDATE Cidades SET SIAFI = 3 WHERE idCidade = 1");
             var cliente = new BLLPessoas().Incluir(new Pessoas
             {
-                idEmitente = 1, Pessoa = "F", Nome = "JOAO CONTRATANTE", Fantasia = "", CPFCNPJ = "529.982.247-25", IE = "", IEUF = "", xCliente = true,
+                idEmitente = 1, Pessoa = "F", Nome = nome, Fantasia = "", CPFCNPJ = cpf, IE = "", IEUF = "", xCliente = true,
                 Email = "joao@exemplo.com.br", Obs = "", Login = "", ContadorCRC = "",
                 Enderecos = new List<Enderecos> { new Enderecos { idEndereco = 1, Tipo = "U", Cobranca = true, Logradouro = "RUA DAS FLORES", Numero = "10",
-                    Bairro = "CENTRO", CEP = "76800000", idCidade = 1, idUF = "RO", idPais = 3001, Complemento = "", NomeCF = "JOAO CONTRATANTE" } }
+                    Bairro = "CENTRO", CEP = "76800000", idCidade = 1, idUF = "RO", idPais = 3001, Complemento = "", NomeCF = nome } }
             });
             var servico = new DALItens().Incluir(new Itens
             {
                 Descricao = "MANUTENCAO DE SISTEMA", Tipo = 9, idTabelaA = "0", idTabelaB = "00", Preco = 300m, CFOP_DE = 5933, ALIQT_ISS = 5,
-                ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "SERV01", idMedida = "UN", Fator = 1, Venda = true } }
+                ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = codigo, idMedida = "UN", Fator = 1, Venda = true } }
             });
+            return (cliente, servico, Convert.ToInt64(_base.Valor("SELECT TOP 1 idGFinanceiro FROM GFinanceiros WHERE Movimentacao = 'R' AND Analitico = 1")));
+        }
+
+        /// <summary>
+        /// J32: the month's title of a contract, listed in frmSelecionarContrato, becomes the service
+        /// note (ContratoToDFiscal) opened in frmNFServico with the customer, the object and the value,
+        /// tied to the title; the note closed unsaved is dropped and the title stays, without a note.
+        /// </summary>
+        [Fact]
+        public void NotaDeContrato_TituloDoContratoViraNotaDeServico()
+        {
+            var (cliente, servico, gf) = Contratante("JOAO CONTRATANTE", "529.982.247-25", "SERV01");
             var bll = new BLLContratos();
-            long gf = Convert.ToInt64(_base.Valor("SELECT TOP 1 idGFinanceiro FROM GFinanceiros WHERE Movimentacao = 'R' AND Analitico = 1"));
             var objeto = new ContratosObjetos { Descricao = "MANUTENCAO MENSAL", idItem = servico.idItem, Recorrente = true, GFinanceiro = new GFinanceirosH { idGFinanceiro = gf } };
             bll.IncluirObjeto(objeto);
             DateTime inicio = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 10);
@@ -225,6 +234,57 @@ namespace GENOMA.Tests.UserInterface
                     new object[] { nota.Modelo, nota.Status, nota.idPessoa, nota.TotalNota, nota.Itens.Single().Descricao });
                 Assert.Equal(nota.idDFiscal, Convert.ToInt64(titulo));
                 Assert.Equal(DBNull.Value, Assert.Single(dgv.Rows.Cast<DataGridViewRow>()).Cells["colidDFiscal"].Value);
+            }
+        }
+
+        /// <summary>
+        /// J32: a "documento único" contract with two items (as frmContratos saves them) bills one title
+        /// (object 0) a month; that title, chosen in frmSelecionarContrato, becomes the service note
+        /// carrying the contract's two items and their total.
+        /// </summary>
+        [Fact]
+        public void NotaDeContrato_DocumentoUnico_NotaComOsItensDoContrato()
+        {
+            var (cliente, servico, gf) = Contratante("MARIA CONTRATANTE", "111.444.777-35", "SERV02");
+            var bll = new BLLContratos();
+            var objetos = new[] { "SUPORTE", "HOSPEDAGEM" }.Select(d => new ContratosObjetos { Descricao = d, idItem = servico.idItem, Recorrente = true, GFinanceiro = new GFinanceirosH { idGFinanceiro = gf } }).ToList();
+            objetos.ForEach(bll.IncluirObjeto);
+            // next month's title, apart from the other contract test's month
+            DateTime inicio = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 10).AddMonths(1);
+            var contrato = new Contratos
+            {
+                Pessoa = new Pessoas { idPessoa = cliente.idPessoa }, Numero = "CT-003", DataInicial = inicio, Observacoes = "", xDocumentoUnico = true, Periodicidade = 6,
+                VenctoInicial = inicio, VenctoAtual = inicio, GFinanceiro = new GFinanceirosH { idGFinanceiro = gf }, ValorTotal = 500m, Objetos = new List<ContratosValores>()
+            };
+            bll.Incluir(contrato);
+            // frmContratos.CadastrarItens
+            bll.IncluirItem(new ContratosItens { idContrato = contrato.idContrato, idObjeto = objetos[0].idObjeto, Valor = 200m });
+            bll.IncluirItem(new ContratosItens { idContrato = contrato.idContrato, idObjeto = objetos[1].idObjeto, Valor = 300m });
+            bll.RegistrarTitulosRecorrentes(inicio, inicio.AddMonths(1).AddDays(-1));
+
+            using (var frm = new frmSelecionarContrato())
+            using (var t = new Timer { Interval = 200 })
+            {
+                frm.Show();
+                Campo<global::zFerramentas.zCaixaDatas>(frm, "txtDataIni").Valor = inicio;
+                Campo<global::zFerramentas.zCaixaDatas>(frm, "txtDataFim").Valor = inicio.AddMonths(1).AddDays(-1);
+                Chamar(frm, "btPesquisar_Click", null, EventArgs.Empty);
+                var dgv = Campo<DataGridView>(frm, "dgvContratos");
+                dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["colContrato"].Value.Equals("CT-003")).Cells["colContrato"];
+                DocumentosFiscais nota = null;
+                t.Tick += (s, e) =>
+                {
+                    foreach (frmNFServico f in Application.OpenForms.OfType<frmNFServico>().Where(f => f.Visible).ToList())
+                    {
+                        nota = new BLLDocumentosFiscais().Exibir(f.IdDFiscal, true);
+                        f.Close();
+                    }
+                };
+                t.Start();
+                Assert.Empty(SemMensagens(() => Chamar(frm, "btGerar_Click", null, EventArgs.Empty)));
+
+                Assert.Equal((cliente.idPessoa, 500m), (nota.idPessoa, nota.TotalNota));
+                Assert.Equal(new[] { ("SUPORTE", 200m), ("HOSPEDAGEM", 300m) }, nota.Itens.Select(i => (i.Descricao, i.ValorTotal)));
             }
         }
     }

@@ -195,7 +195,10 @@ namespace GENOMA.DAL
                         it.ContratoObjeto = ExibirObjeto(it.idObjeto);
                         return it;
                     }).ToList();
-                c.Trib = Consultar("SELECT * FROM ContratosTributacoes WHERE idContrato = @idContrato", P("@idContrato", c.idContrato))
+                // as tributações do contrato: os seus itens por lista de serviço e CNAE do serviço (ContratosItensTributacao), com a alíquota de ISS e o total
+                c.Trib = Consultar("SELECT ci.idContrato, COALESCE(i.listaServico, 0) AS listaServico, COALESCE(i.cnaeServico, '') AS cnaeServico, MAX(COALESCE(i.ALIQT_ISS, 0)) AS aliquota, SUM(ci.Valor) AS valor " +
+                                   "FROM ContratosItens ci JOIN ContratosObjetos o ON o.idObjeto = ci.idObjeto LEFT JOIN Itens i ON i.idItem = o.idItem " +
+                                   "WHERE ci.idContrato = @idContrato GROUP BY ci.idContrato, COALESCE(i.listaServico, 0), COALESCE(i.cnaeServico, '')", P("@idContrato", c.idContrato))
                     .Rows.Cast<DataRow>().Select(ComandosSql.Preencher<ContratosTributacoes>).ToList();
                 lista.Add(c);
             }
