@@ -310,6 +310,76 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// J32: ctrRelatContratos filtered through its own menus and period panel: the active
+        /// contracts, those started in a period and those whose adjustment falls due this month (a
+        /// yearly contract adjusted a year ago), each row with its adjustment period, objects, last
+        /// and next adjustment.
+        /// </summary>
+        [Fact]
+        public void ListaDeContratos_FiltradaPorStatusPeriodoEReajuste()
+        {
+            b.Executar("DELETE FROM Titulos WHERE idContrato IS NOT NULL; DELETE FROM ContratosItens; DELETE FROM ContratosValoresAjuste; DELETE FROM ContratosValores; DELETE FROM Contratos; DELETE FROM ContratosObjetos; " +
+                       "DELETE FROM GFinanceiros WHERE idGFinanceiro = 8802; INSERT INTO GFinanceiros (idGFinanceiro, idSuperior, Descricao, Movimentacao, Analitico, idVersao, PrevValor) VALUES (8802, 8802, 'CONTRATOS', 'R', 1, 1, 0)");
+            var bll = new BLLContratos();
+            var objeto = new ContratosObjetos { Descricao = "SUPORTE", idItem = Servico, Recorrente = true, GFinanceiro = new GFinanceirosH { idGFinanceiro = 8802 } };
+            bll.IncluirObjeto(objeto);
+            DateTime hoje = DateTime.Today;
+            Contratos Contrato(string numero, DateTime inicio, DateTime? fim)
+            {
+                var c = new Contratos
+                {
+                    Pessoa = new Pessoas { idPessoa = Cliente }, Numero = numero, DataInicial = inicio, DataFinal = fim, Observacoes = "", QtdMesesAjuste = 12,
+                    ProxAjustMes = (short)inicio.AddMonths(12).Month, ProxAjustAno = (short)inicio.AddMonths(12).Year,
+                    Objetos = new List<ContratosValores> { new ContratosValores { Objeto = objeto, Valor = 100m, QtdParcelas = 1, VenctoInicial = inicio, VenctoAtual = inicio, Periodicidade = 6 } }
+                };
+                bll.Incluir(c);
+                return c;
+            }
+            var ativo = Contrato("CT-ATIVO", hoje.AddMonths(-24), null);
+            Contrato("CT-ENCERRADO", hoje.AddMonths(-40), hoje.AddMonths(-1));
+            // frmContratosValoresAjuste: the adjustment a year ago marks the next one a year on
+            bll.IncluirAjuste(new ContratosValoresAjuste { idContrato = ativo.idContrato, idObjeto = objeto.idObjeto, DataAjuste = hoje.AddMonths(-12), Descricao = "IGPM",
+                ValorInicial = 100m, Operacao = "A", Percentual = 10m, ValorAtualizado = 110m }, (short)hoje.Month, (short)hoje.Year);
+
+            using (var relatorio = new GENOMA.UserInterface.ctrRelatContratos())
+            using (var janela = new System.Windows.Forms.Form { Controls = { relatorio } })
+            {
+                var grade = Campo<System.Windows.Forms.DataGridView>(relatorio, "dgvRelatContratos");
+                List<string> Listados()
+                {
+                    for (var espera = DateTime.Now.AddSeconds(5); DateTime.Now < espera && Campo<System.Windows.Forms.Label>(relatorio, "lblQtdRegistros").Text == "Aguarde..."; System.Threading.Thread.Sleep(10))
+                        System.Windows.Forms.Application.DoEvents();
+                    return grade.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => r.Cells["colNumero"].Value.ToString()).ToList();
+                }
+                void Menu(string metodo, string item) => relatorio.GetType().GetMethod(metodo, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(relatorio, new object[] { Campo<System.Windows.Forms.ToolStripMenuItem>(relatorio, item), EventArgs.Empty });
+                janela.Show();
+                Assert.Equal(new[] { "CT-ATIVO", "CT-ENCERRADO" }, Listados());
+
+                Menu("ClickStatus_Click", "mnuAtivo");
+                Assert.Equal(new[] { "CT-ATIVO" }, Listados());
+                var linha = grade.Rows[0];
+                Assert.Equal(("a cada ano", "SUPORTE", hoje.AddMonths(-12), $"{hoje:MM/yyyy}"), (linha.Cells["colQtdMesesAjuste"].Value.ToString(), linha.Cells["colDescObjetos"].Value.ToString(),
+                    Convert.ToDateTime(linha.Cells["colUltimoReajuste"].Value).Date, linha.Cells["colProximoReajuste"].Value.ToString()));
+
+                // the period panel: "Data inicial" from 41 to 39 months ago
+                Menu("ClickStatus_Click", "mnuStatusTodos");
+                Listados();
+                Campo<System.Windows.Forms.ComboBox>(relatorio, "cboFiltrarPor").SelectedIndex = 2;
+                Campo<global::zFerramentas.zCaixaDatas>(relatorio, "txtDataIni").Valor = hoje.AddMonths(-41);
+                Campo<global::zFerramentas.zCaixaDatas>(relatorio, "txtDataFim").Valor = hoje.AddMonths(-39);
+                Clicar(relatorio, "btOkPeriodo_Click");
+                Assert.Equal(new[] { "CT-ENCERRADO" }, Listados());
+
+                Campo<global::zFerramentas.zCaixaDatas>(relatorio, "txtDataIni").Text = "";
+                Clicar(relatorio, "btOkPeriodo_Click");
+                Listados();
+                Menu("ClickFiltrarReajustes_Click", "mnuFiltrarVencendoMes");
+                Assert.Equal(new[] { "CT-ATIVO" }, Listados());
+            }
+        }
+
+        /// <summary>
         /// J24: right after frmAtendimentoRegional opens, the region's open order is ticked, so
         /// "Resumo por item" writes the summary of its items without asking to tick one.
         /// </summary>

@@ -205,12 +205,24 @@ namespace GENOMA.DAL
             return lista;
         }
 
-        /// <summary>Os contratos da lista (ctrRelatContratos); Valor é o total da sua coluna Valor: os itens do contrato de documento único, senão os valores por objeto.</summary>
+        /// <summary>
+        /// Os contratos da lista (ctrRelatContratos), com as colunas que a grade e os filtros da tela nomeiam; o filtro vem
+        /// como a tela o monta (começa por WHERE) e vale sobre essas colunas. Valor é o total dos itens do contrato de documento
+        /// único, senão dos valores por objeto; Reajuste é o período de QtdMesesAjuste como frmContratos o mostra; UltimoReajuste
+        /// a data do último ajuste dos seus valores; DescObjetos os seus objetos; ProximoReajuste o mês/ano de ProxAjustMes/ProxAjustAno.
+        /// </summary>
         public DataTable Relatorio(String filtro)
-            => Consultar("SELECT c.idContrato, c.Numero, c.idPessoa, p.Nome, c.DataInicial, c.DataFinal, c.VenctoAtual, c.Periodicidade, c.xDocumentoUnico, " +
-                         "  (CASE WHEN c.xDocumentoUnico = 1 THEN (SELECT COALESCE(SUM(i.Valor), 0) FROM ContratosItens i WHERE i.idContrato = c.idContrato) ELSE (SELECT COALESCE(SUM(v.Valor), 0) FROM ContratosValores v WHERE v.idContrato = c.idContrato) END) AS Valor, c.Observacoes, c.Cadastro, c.Atualizacao " +
-                         "FROM Contratos c LEFT JOIN Pessoas p ON p.idPessoa = c.idPessoa " +
-                         $"WHERE 1 = 1 {filtro} ORDER BY p.Nome, c.Numero");
+            => Consultar("SELECT * FROM (SELECT c.idContrato, c.Numero, c.idPessoa, p.Nome, c.DataInicial, c.DataFinal, c.VenctoAtual, c.Periodicidade, c.xDocumentoUnico, c.DeducaoISS, " +
+                         "  (CASE WHEN c.xDocumentoUnico = 1 THEN (SELECT COALESCE(SUM(i.Valor), 0) FROM ContratosItens i WHERE i.idContrato = c.idContrato) ELSE (SELECT COALESCE(SUM(v.Valor), 0) FROM ContratosValores v WHERE v.idContrato = c.idContrato) END) AS Valor, " +
+                         "  (CASE c.QtdMesesAjuste WHEN 1 THEN N'a cada mês' WHEN 2 THEN N'a cada dois meses' WHEN 3 THEN N'a cada três meses' WHEN 4 THEN N'a cada quatro meses' " +
+                         "    WHEN 6 THEN N'a cada seis meses' WHEN 24 THEN N'a cada dois anos' WHEN 36 THEN N'a cada três anos' ELSE N'a cada ano' END) AS Reajuste, " +
+                         "  (SELECT MAX(a.DataAjuste) FROM ContratosValoresAjuste a WHERE a.idContrato = c.idContrato) AS UltimoReajuste, " +
+                         "  STUFF((SELECT ', ' + o.Descricao FROM ContratosObjetos o WHERE o.idObjeto IN (SELECT v.idObjeto FROM ContratosValores v WHERE v.idContrato = c.idContrato " +
+                         "    UNION SELECT i.idObjeto FROM ContratosItens i WHERE i.idContrato = c.idContrato) ORDER BY o.Descricao FOR XML PATH('')), 1, 2, '') AS DescObjetos, " +
+                         "  RIGHT('0' + CAST(c.ProxAjustMes AS VARCHAR(2)), 2) + '/' + CAST(c.ProxAjustAno AS VARCHAR(4)) AS ProximoReajuste, c.ProxAjustMes AS MesProximoReajuste, c.ProxAjustAno AS AnoProximoReajuste, " +
+                         "  c.Observacoes, c.Cadastro, c.Atualizacao " +
+                         "FROM Contratos c LEFT JOIN Pessoas p ON p.idPessoa = c.idPessoa) r " +
+                         $"{filtro} ORDER BY Nome, Numero");
 
         public DataTable RelatContratosNF(DateTime dataIni, DateTime dataFim)
             => Consultar("SELECT c.idContrato, c.Numero AS Contrato, p.Nome, t.idTitulo, t.Vencimento, t.Total, df.idDFiscal, df.Numero, df.Serie, df.Modelo, df.Emissao, df.TotalNota, df.Status " +
