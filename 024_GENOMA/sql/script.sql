@@ -4485,11 +4485,12 @@ AND CAST(CASE @campoFiltroData WHEN 'DataCompensado' THEN l.DataCompensado WHEN 
 GO
 CREATE FUNCTION RelatBalanceteAnual(@ano int, @mesIni int, @mesFim int, @CodigoGF varchar(100), @TipoGF varchar(10), @idContas varchar(max), @idCentros varchar(max), @CampoFiltro varchar(50)) RETURNS TABLE AS RETURN (
 SELECT g.Codigo, g.Descricao, g.DescFull, g.Movimentacao, g.Nivel,
-SUM(CASE WHEN MONTH(l.DataEmissao) = 1 THEN l.Valor ELSE 0 END) Janeiro, SUM(CASE WHEN MONTH(l.DataEmissao) = 2 THEN l.Valor ELSE 0 END) Fevereiro, SUM(CASE WHEN MONTH(l.DataEmissao) = 3 THEN l.Valor ELSE 0 END) Marco,
-SUM(CASE WHEN MONTH(l.DataEmissao) = 4 THEN l.Valor ELSE 0 END) Abril, SUM(CASE WHEN MONTH(l.DataEmissao) = 5 THEN l.Valor ELSE 0 END) Maio, SUM(CASE WHEN MONTH(l.DataEmissao) = 6 THEN l.Valor ELSE 0 END) Junho,
-SUM(CASE WHEN MONTH(l.DataEmissao) = 7 THEN l.Valor ELSE 0 END) Julho, SUM(CASE WHEN MONTH(l.DataEmissao) = 8 THEN l.Valor ELSE 0 END) Agosto, SUM(CASE WHEN MONTH(l.DataEmissao) = 9 THEN l.Valor ELSE 0 END) Setembro,
-SUM(CASE WHEN MONTH(l.DataEmissao) = 10 THEN l.Valor ELSE 0 END) Outubro, SUM(CASE WHEN MONTH(l.DataEmissao) = 11 THEN l.Valor ELSE 0 END) Novembro, SUM(CASE WHEN MONTH(l.DataEmissao) = 12 THEN l.Valor ELSE 0 END) Dezembro
-FROM GFinanceiroH g LEFT JOIN Lancamentos l ON l.idGFinanceiro = g.idGFinanceiro AND ISNULL(l.xDel, 0) = 0 AND YEAR(l.DataEmissao) = @ano AND MONTH(l.DataEmissao) BETWEEN @mesIni AND @mesFim
+SUM(CASE WHEN MONTH(l.DataFiltro) = 1 THEN l.Valor ELSE 0 END) Janeiro, SUM(CASE WHEN MONTH(l.DataFiltro) = 2 THEN l.Valor ELSE 0 END) Fevereiro, SUM(CASE WHEN MONTH(l.DataFiltro) = 3 THEN l.Valor ELSE 0 END) Marco,
+SUM(CASE WHEN MONTH(l.DataFiltro) = 4 THEN l.Valor ELSE 0 END) Abril, SUM(CASE WHEN MONTH(l.DataFiltro) = 5 THEN l.Valor ELSE 0 END) Maio, SUM(CASE WHEN MONTH(l.DataFiltro) = 6 THEN l.Valor ELSE 0 END) Junho,
+SUM(CASE WHEN MONTH(l.DataFiltro) = 7 THEN l.Valor ELSE 0 END) Julho, SUM(CASE WHEN MONTH(l.DataFiltro) = 8 THEN l.Valor ELSE 0 END) Agosto, SUM(CASE WHEN MONTH(l.DataFiltro) = 9 THEN l.Valor ELSE 0 END) Setembro,
+SUM(CASE WHEN MONTH(l.DataFiltro) = 10 THEN l.Valor ELSE 0 END) Outubro, SUM(CASE WHEN MONTH(l.DataFiltro) = 11 THEN l.Valor ELSE 0 END) Novembro, SUM(CASE WHEN MONTH(l.DataFiltro) = 12 THEN l.Valor ELSE 0 END) Dezembro
+FROM GFinanceiroH g LEFT JOIN (SELECT x.*, gl.Codigo CodigoGrupo, CASE @CampoFiltro WHEN 'VENCIMENTO' THEN x.DataVencimento WHEN 'COMPENSADO' THEN x.DataCompensado WHEN 'OCORRENCIA' THEN x.DataOcorrencia WHEN 'CADASTRO' THEN x.Cadastro WHEN 'ATUALIZACAO' THEN x.Atualizacao ELSE x.DataEmissao END DataFiltro
+FROM Lancamentos x JOIN GFinanceiroH gl ON gl.idGFinanceiro = x.idGFinanceiro) l ON l.CodigoGrupo LIKE g.Codigo + '%' AND ISNULL(l.xDel, 0) = 0 AND YEAR(l.DataFiltro) = @ano AND MONTH(l.DataFiltro) BETWEEN @mesIni AND @mesFim
 AND (ISNULL(@idContas, '') = '' OR ',' + @idContas + ',' LIKE '%,' + CAST(l.idConta AS varchar(20)) + ',%') AND (ISNULL(@idCentros, '') = '' OR ',' + @idCentros + ',' LIKE '%,' + CAST(l.idCentro AS varchar(20)) + ',%')
 WHERE (ISNULL(@CodigoGF, '') = '' OR g.Codigo LIKE @CodigoGF + '%') AND (ISNULL(@TipoGF, '') = '' OR g.Movimentacao = @TipoGF)
 GROUP BY g.Codigo, g.Descricao, g.DescFull, g.Movimentacao, g.Nivel)
@@ -4586,8 +4587,8 @@ SUM(CASE WHEN adp.tPag = 5 THEN adp.vPag ELSE 0 END) TotalCarteira, SUM(CASE WHE
 CAST(0 AS decimal(18,4)) TotalSangria, CAST(0 AS decimal(18,4)) TotalSuprimento
 FROM AtendimentosDetalhesPagto adp JOIN Atendimentos a ON a.idAtendimento = adp.idAtendimento WHERE a.idCaixa = @idCaixa AND a.DataCancelamento IS NULL
 UNION ALL
-SELECT 'MOVIMENTOS', 0, 0, 0, 0, 0, 0, 0, COALESCE(SUM(CASE WHEN l.Valor < 0 THEN -l.Valor ELSE 0 END), 0), COALESCE(SUM(CASE WHEN l.Valor > 0 AND l.idAtendimento IS NULL THEN l.Valor ELSE 0 END), 0)
-FROM Lancamentos l WHERE l.idCaixa = @idCaixa AND ISNULL(l.xDel, 0) = 0)
+SELECT 'MOVIMENTOS', 0, 0, 0, 0, 0, 0, 0, COALESCE(SUM(CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN 0 ELSE l.Valor END), 0), COALESCE(SUM(CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' AND l.idAtendimento IS NULL THEN l.Valor ELSE 0 END), 0)
+FROM Lancamentos l LEFT JOIN GFinanceiros g ON g.idGFinanceiro = l.idGFinanceiro WHERE l.idCaixa = @idCaixa AND ISNULL(l.xDel, 0) = 0)
 GO
 CREATE FUNCTION DadosRegistro1601(@RefMes int, @RefAno int) RETURNS TABLE AS RETURN (
 SELECT r.CNPJ COD_PART_IP, r.Nome COD_PART_IT, SUM(CASE WHEN ISNULL(b.Opc, '') <> 'D' THEN t.Total ELSE 0 END) TOT_VS, SUM(CASE WHEN b.Opc = 'D' THEN t.Total ELSE 0 END) TOT_ISS, CAST(0 AS decimal(18,4)) TOT_OUTROS
@@ -4768,7 +4769,7 @@ UPDATE ResumoDiario SET DataRegistro = GETDATE(),
 EstoqueFinal = (SELECT COALESCE(SUM(ie.Quantidade * ie.CustoMedio), 0) FROM ItensEmitente ie WHERE ie.Quantidade > 0),
 ReceberFinal = (SELECT COALESCE(SUM(Total), 0) FROM Titulos WHERE RP = 'R' AND DataBaixa IS NULL AND ISNULL(Inativo, 0) = 0),
 PagarFinal = (SELECT COALESCE(SUM(Total), 0) FROM Titulos WHERE RP = 'P' AND DataBaixa IS NULL AND ISNULL(Inativo, 0) = 0),
-BancosFinal = (SELECT COALESCE(SUM(Valor), 0) FROM Lancamentos WHERE ISNULL(xDel, 0) = 0),
+BancosFinal = (SELECT COALESCE(SUM(CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN l.Valor ELSE -l.Valor END), 0) FROM Lancamentos l LEFT JOIN GFinanceiros g ON g.idGFinanceiro = l.idGFinanceiro WHERE ISNULL(l.xDel, 0) = 0),
 JurosMulta = (SELECT COALESCE(SUM(ISNULL(Juros, 0) + ISNULL(Multa, 0)), 0) FROM Titulos WHERE RP = 'R' AND CAST(DataBaixa AS date) = @hoje),
 DescontosR = (SELECT COALESCE(SUM(Desconto), 0) FROM Titulos WHERE RP = 'R' AND CAST(DataBaixa AS date) = @hoje),
 Despesas = (SELECT COALESCE(SUM(TotalPago), 0) FROM Titulos WHERE RP = 'P' AND CAST(DataBaixa AS date) = @hoje),
@@ -4878,7 +4879,7 @@ SELECT @novo = (COALESCE(MAX(idTitulo / 10000), 0) + 1) * 10000 + @idEmitente FR
 INSERT INTO Titulos(idTitulo, idEmitente, RP, idPessoa, idCentro, idGFinanceiro, Emissao, Documento, Vencimento, VencimentoOriginal, DataBaixa, Historico, Nominal, NumControle, Valor, Total, TotalPago, idLancamento, idAtendimento, idDFiscal, Inativo, Cadastro, Atualizacao)
 SELECT @novo, idEmitente, 'R', idPessoa, idCentro, idGFinanceiro, COALESCE(DataEmissao, DataLancamento), Documento, COALESCE(DataVencimento, DataLancamento), COALESCE(DataVencimento, DataLancamento), COALESCE(DataEmissao, DataLancamento),
 Historico, Nominal, NumControle, ABS(Valor), ABS(Valor), ABS(Valor), idLancamento, idAtendimento, idDFiscal, 0, GETDATE(), GETDATE() FROM Lancamentos WHERE idLancamento = @idLancamento
-UPDATE Titulos SET RP = 'P' WHERE idTitulo = @novo AND EXISTS(SELECT 1 FROM Lancamentos WHERE idLancamento = @idLancamento AND Valor < 0)
+UPDATE Titulos SET RP = 'P' WHERE idTitulo = @novo AND EXISTS(SELECT 1 FROM Lancamentos l JOIN GFinanceiros g ON g.idGFinanceiro = l.idGFinanceiro WHERE l.idLancamento = @idLancamento AND g.Movimentacao <> 'R')
 UPDATE Lancamentos SET idTitulo = @novo WHERE idLancamento = @idLancamento
 SELECT @novo
 END

@@ -235,6 +235,51 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(329.5m, Convert.ToDecimal(fluxo["Saldo"]));
         }
 
+        static Lancamentos Lancamento(long idConta, long grupo, string documento, decimal valor, DateTime dia, long idPessoa = 0) => new Lancamentos
+        {
+            idEmitente = 1, idConta = idConta, idCentro = 1, idGFinanceiro = grupo, idPessoa = idPessoa, Documento = documento, Historico = documento, Valor = valor,
+            DataLancamento = dia, DataVencimento = dia, DataOcorrencia = dia, DataCompensado = dia
+        };
+
+        /// <summary>
+        /// J55/J85: a water bill typed on frmLancamentos for a person, turned into a title (ctrRelatLancamentos'
+        /// "Gerar título"), is a payable; the daily summary's bank total grows by a receipt less that bill.
+        /// </summary>
+        [Fact]
+        public void DespesaLancada_ViraContaAPagarESaiDoTotalDosBancos()
+        {
+            long idConta = Conta("BANCO RESUMO", "C");
+            var fornecedor = new DALPessoas().Incluir(new Pessoas { Pessoa = "J", Nome = "AGUAS DO RESUMO", CPFCNPJ = "11.444.777/0001-61", xFornecedor = true });
+            Assert.True(BLLResumoDiario.ExecutarRegistro());
+            decimal antes = BLLResumoDiario.ResumoDoDia().BancosAtual;
+
+            var lancamentos = new BLLLancamentos();
+            lancamentos.Incluir(Lancamento(idConta, Grupo("RECEITAS RESUMO", "R"), "REC-100", 100m, DateTime.Today));
+            var agua = Lancamento(idConta, Grupo("AGUA RESUMO", "D"), "AGUA-30", 30m, DateTime.Today, fornecedor.idPessoa);
+            lancamentos.Incluir(agua);
+
+            Assert.True(BLLResumoDiario.ExecutarRegistro());
+            Assert.Equal(70m, BLLResumoDiario.ResumoDoDia().BancosAtual - antes);
+            long idTitulo = lancamentos.LancamentoToTitulo(agua.idLancamento);
+            Assert.Equal(("P", 30m), (new BLLTitulos().Exibir(idTitulo, false).RP, new BLLTitulos().Exibir(idTitulo, false).Total));
+        }
+
+        /// <summary>
+        /// J59: the annual trial balance (ctrRelatBalancete, "anual") gives a root group the entries of its
+        /// subgroups, in the month of the date field the screen chose (here the clearing date).
+        /// </summary>
+        [Fact]
+        public void BalanceteAnual_GrupoRaizSomaOsSubgruposNaDataEscolhida()
+        {
+            long idConta = Conta("BANCO ANUAL", "C");
+            var luz = Lancamento(idConta, Grupo("LUZ ANUAL", "D"), "LUZ-07", 80m, DateTime.Today);
+            luz.DataCompensado = new DateTime(2031, 7, 15);
+            new BLLLancamentos().Incluir(luz);
+
+            var grupos = new DALLancamentos().BalancetePorGrupoFinanceiro(2031, 7, 7, null, null, new[] { idConta }, new long[0], "COMPENSADO", false);
+            Assert.Equal(new[] { ("LUZ ANUAL RAIZ", 1, 80m), ("LUZ ANUAL", 2, 80m) }, grupos.Select(g => (g.Descricao, g.Nivel, g.Julho)));
+        }
+
         [Fact]
         public void LancamentoContabil_ApareceNaRelacaoENoSaldoDasContas()
         {

@@ -264,6 +264,23 @@ namespace GENOMA.Tests.UserInterface
             Assert.Contains(new BLLLancamentos().RelatSangriasSuprimentos(caixa.idConta, DateTime.Today, DateTime.Today), s => s.Valor == 20m);
         }
 
+        /// <summary>
+        /// N8/N5: a deposit of 50,00 with a revenue group and a withdrawal of 20,00 with an expense group,
+        /// booked on the till as frmSangriaSuprimento books them (amounts positive), count as a deposit and a
+        /// withdrawal in the till's movements (DadosFechamentoCaixa), so its balance (BLLCaixas.SaldoAtual) is 30,00.
+        /// </summary>
+        [Fact]
+        public void SuprimentoESangria_NosMovimentosDoCaixa()
+        {
+            Caixas caixa = AbrirCaixa(0m);
+            var grupos = new BLLGFinanceiros().ListarGFinanceiro(false).Where(g => g.Analitico).ToList();
+            foreach (var (documento, movimento, valor) in new[] { ("SUPRIMENTO", "R", 50m), ("SANGRIA", "D", 20m) })
+                new BLLLancamentos().Incluir(new Lancamentos { idConta = caixa.idConta, idCaixa = caixa.idCaixa, idCentro = 1, Documento = documento, Historico = documento, Valor = valor,
+                    idGFinanceiro = grupos.First(g => g.Movimentacao == movimento).idGFinanceiro, DataLancamento = DateTime.Now, DataVencimento = DateTime.Today, DataCompensado = DateTime.Now });
+
+            Assert.Equal(30m, new BLLCaixas().SaldoAtual(caixa.idCaixa));
+        }
+
         /// <summary>N5: closing moves the expected cash (opening balance plus deposits less withdrawals) to the chosen account.</summary>
         [Fact]
         public void FechamentoDoCaixa_TransfereODinheiroEsperado()
