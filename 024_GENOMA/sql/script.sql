@@ -4275,7 +4275,7 @@ SELECT q.idEmitente, q.idQtdManual, q.idItem, cb.Codigo CodBarras, cb.idMedida, 
 FROM ItensQtdManual q JOIN Itens i ON i.idItem = q.idItem LEFT JOIN ItensCodBarras cb ON cb.idItem = i.idItem AND cb.idCodBarras = i.idCodBarras LEFT JOIN ItensEmitente ie ON ie.idItem = q.idItem AND ie.idEmitente = q.idEmitente
 GO
 CREATE VIEW RelatPedidosCompras AS
-SELECT pc.idEmitente, pc.idPedidoCompra, pc.DataAbertura, pc.DataFechamento, pc.DataCancelamento, pc.DataEntrega, pc.idPessoa, p.Nome Fornecedor, p.CPFCNPJ, pc.Contato, pc.FormaPagto, pc.Observacoes, pc.idUsuario, u.Nome Usuario, pc.idDFiscal, pc.Atualizacao,
+SELECT pc.idEmitente, pc.idPedidoCompra, pc.DataAbertura, pc.DataFechamento, pc.DataCancelamento, pc.DataEntrega, pc.idPessoa, p.Nome Fornecedor, p.CPFCNPJ, pc.Contato, pc.FormaPagto, pc.Observacoes, pc.idUsuario, u.Nome Atendente, pc.idDFiscal, pc.Atualizacao,
 (SELECT COALESCE(SUM(i.CustoTotal), 0) FROM PedidosComprasItens i WHERE i.idPedidoCompra = pc.idPedidoCompra) CustoTotal
 FROM PedidosCompras pc LEFT JOIN Pessoas p ON p.idPessoa = pc.idPessoa LEFT JOIN Pessoas u ON u.idPessoa = pc.idUsuario
 GO
@@ -4332,7 +4332,7 @@ LEFT JOIN (SELECT dfi.idItem, SUM(CASE WHEN df.TipoOperacao = 0 THEN dfi.QtdeCom
 WHERE i.Tipo <> 'S' AND ISNULL(m.Qtd, 0) <> ISNULL(ie.Quantidade, 0))
 GO
 CREATE FUNCTION RelatContas() RETURNS TABLE AS RETURN (
-SELECT c.idEmitente, c.idConta, c.Descricao descricao, CASE c.Tipo WHEN 'X' THEN 'CAIXA' WHEN 'C' THEN 'CONTA CORRENTE' WHEN 'P' THEN N'POUPANÇA' ELSE 'OUTRO' END Tipo, b.Descricao Banco, c.Agencia, c.Conta, c.UsaBoleto, c.DataEncerramento,
+SELECT c.idEmitente, c.idConta, c.Descricao descricao, CASE c.Tipo WHEN 'X' THEN 'CAIXA' WHEN 'C' THEN 'CONTA CORRENTE' WHEN 'P' THEN N'POUPANÇA' ELSE 'OUTRO' END Tipo, c.idBanco, b.Descricao Banco, b.URL, c.Agencia, c.Conta, c.Contato, c.Telefone, c.UsaBoleto, c.DataEncerramento,
 (SELECT COALESCE(SUM(CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN l.Valor ELSE -l.Valor END), 0) FROM Lancamentos l LEFT JOIN GFinanceiros g ON g.idGFinanceiro = l.idGFinanceiro WHERE l.idConta = c.idConta AND ISNULL(l.xDel, 0) = 0) Saldo,
 (SELECT COALESCE(SUM(CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN l.Valor ELSE -l.Valor END), 0) FROM Lancamentos l LEFT JOIN GFinanceiros g ON g.idGFinanceiro = l.idGFinanceiro WHERE l.idConta = c.idConta AND ISNULL(l.xDel, 0) = 0 AND l.DataCompensado IS NOT NULL) Compensado
 FROM Contas c LEFT JOIN Bancos b ON b.idBanco = c.idBanco)
@@ -4428,16 +4428,16 @@ FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendime
 WHERE ISNULL(ai.Cancelado, 0) = 0 AND ',' + @ids + ',' LIKE '%,' + CAST(ai.idAtendimento AS varchar(20)) + ',%')
 GO
 CREATE FUNCTION RelatAtendCanceladosPorItem(@idItem bigint, @dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
-SELECT a.idAtendimento, a.Abertura, a.DataCancelamento, p.Nome, ai.Quantidade, ai.ValorUnitario Unitario, ai.Quantidade * ai.ValorUnitario Subtotal, ai.DescontoTotal Desconto, ai.AcrescimoTotal Acrescimo,
+SELECT a.idAtendimento, a.Abertura, COALESCE(a.DataCancelamento, a.Atualizacao) DataCancelamento, p.Nome, ai.Quantidade, ai.ValorUnitario Unitario, ai.Quantidade * ai.ValorUnitario Subtotal, ai.DescontoTotal Desconto, ai.AcrescimoTotal Acrescimo,
 ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) Total, pa.Nome Atendente
 FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa LEFT JOIN Pessoas pa ON pa.idPessoa = ai.idAtendente
-WHERE ai.idItem = @idItem AND (ai.Cancelado = 1 OR a.DataCancelamento IS NOT NULL) AND CAST(COALESCE(a.DataCancelamento, ai.Atualizacao, a.Abertura) AS date) BETWEEN @dataIni AND @dataFim)
+WHERE ai.idItem = @idItem AND (ai.Cancelado = 1 OR a.DataCancelamento IS NOT NULL) AND CAST(COALESCE(a.DataCancelamento, a.Atualizacao) AS date) BETWEEN @dataIni AND @dataFim)
 GO
 CREATE FUNCTION RelatItensAtendCanceladosAnalitico(@dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
-SELECT a.idAtendimento, ai.idAtendimentoItem, a.Abertura, a.DataCancelamento, a.idPessoa, p.Nome, ai.idItem, ai.Descricao, ai.Quantidade, ai.ValorUnitario Unitario,
+SELECT a.idAtendimento, ai.idAtendimentoItem, a.Abertura, COALESCE(a.DataCancelamento, a.Atualizacao) DataCancelamento, a.idPessoa, p.Nome, ai.idItem, ai.Descricao, ai.Quantidade, ai.ValorUnitario Unitario,
 ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) Total, pa.Nome Atendente
 FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa LEFT JOIN Pessoas pa ON pa.idPessoa = ai.idAtendente
-WHERE (ai.Cancelado = 1 OR a.DataCancelamento IS NOT NULL) AND CAST(COALESCE(a.DataCancelamento, ai.Atualizacao, a.Abertura) AS date) BETWEEN @dataIni AND @dataFim)
+WHERE (ai.Cancelado = 1 OR a.DataCancelamento IS NOT NULL) AND CAST(COALESCE(a.DataCancelamento, a.Atualizacao) AS date) BETWEEN @dataIni AND @dataFim)
 GO
 CREATE FUNCTION RelatItensAtendCancelados(@dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
 SELECT idItem, Descricao, SUM(Quantidade) Quantidade, SUM(Total) Total, COUNT(DISTINCT idAtendimento) Atendimentos FROM RelatItensAtendCanceladosAnalitico(@dataIni, @dataFim) GROUP BY idItem, Descricao)

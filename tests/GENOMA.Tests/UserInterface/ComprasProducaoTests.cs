@@ -52,6 +52,9 @@ namespace GENOMA.Tests.UserInterface
             new BLLRequisicaoItens().Incluir(new RequisicaoItens { idRequisicao = req.idRequisicao, idItem = 60001, Descricao = "ROLO DE LA", Quantidade = 12 });
             new BLLRequisicaoItens().Incluir(new RequisicaoItens { idRequisicao = req.idRequisicao, idItem = 70001, Descricao = "LIXA 120", Quantidade = 100 });
 
+            // the order is made by a registered buyer, whom the order list shows as its attendant
+            b.Executar("DELETE FROM Pessoas WHERE idPessoa = 50002; INSERT INTO Pessoas (idEmitente, idPessoa, Pessoa, Nome, xFuncionario, Inativo) VALUES (1, 50002, 'F', 'COMPRADORA', 1, 0)");
+            Util.UsuarioAtual = new Pessoas { idPessoa = 50002, Nome = "COMPRADORA", Pessoa = "F" };
             using (var frm = new frmRequisicaoParaPC(req.idRequisicao))
             {
                 var itens = (DataTable)((DataGridView)frm.Controls.Find("dgvItens", true)[0]).DataSource;
@@ -66,9 +69,10 @@ namespace GENOMA.Tests.UserInterface
                 Assert.Null(new BLLRequisicao().Exibir(req.idRequisicao).Fechamento);
                 Assert.Equal(new[] { "LIXA 120" }, new BLLRequisicaoItens().RelatParaPC(req.idRequisicao).Rows.Cast<DataRow>().Select(x => x["Descricao"]));
 
-                // J67: the purchase order list (ctrRelatPedidosCompras) fills its cost, CNPJ and update columns
+                // J67: the purchase order list (ctrRelatPedidosCompras) fills its cost, CNPJ, update and attendant columns
                 DataRow listado = new BLLPedidosCompras().Relatorio(string.Empty).Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["idPedidoCompra"]) == gerado.idPedidoCompra);
                 Assert.Equal((138m, "22.333.444/0001-05", DateTime.Today), (Convert.ToDecimal(listado["CustoTotal"]), listado["CPFCNPJ"].ToString(), Convert.ToDateTime(listado["Atualizacao"]).Date));
+                Assert.Equal("COMPRADORA", listado["Atendente"]);
             }
         }
 

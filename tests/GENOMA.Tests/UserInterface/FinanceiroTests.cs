@@ -242,6 +242,29 @@ namespace GENOMA.Tests.UserInterface
         };
 
         /// <summary>
+        /// J56: ctrRelatContas shows the account's bank number and site and the account's contact and
+        /// phone, as frmContas saved them.
+        /// </summary>
+        [Fact]
+        public void Contas_ListamBancoSiteContatoETelefone()
+        {
+            new BLLBancos().Incluir(new Bancos { idBanco = 756, Descricao = "BANCOOB", URL = "www.sicoob.com.br" });
+            var conta = new Contas { idEmitente = 1, Descricao = "SICOOB CONTATO", Tipo = "C", idBanco = 756, Contato = "GERENTE JOANA", Telefone = "6932221100", ProximoIdBoleto = 1 };
+            new BLLContas().Incluir(conta);
+
+            using (var relatorio = new GENOMA.UserInterface.ctrRelatContas())
+            using (var janela = new System.Windows.Forms.Form { Controls = { relatorio } })
+            {
+                janela.Show();
+                for (var fim = DateTime.Now.AddSeconds(3); DateTime.Now < fim; System.Threading.Thread.Sleep(10)) System.Windows.Forms.Application.DoEvents();
+                var linha = ((System.Windows.Forms.DataGridView)relatorio.Controls.Find("dgvRelatContas", true)[0]).Rows.Cast<System.Windows.Forms.DataGridViewRow>()
+                    .Single(r => Convert.ToInt64(r.Cells["colidConta"].Value) == conta.idConta);
+                Assert.Equal(new object[] { 756, "www.sicoob.com.br", "GERENTE JOANA", "6932221100" },
+                    new[] { Convert.ToInt32(linha.Cells["colidBanco"].Value), linha.Cells["colURL"].Value, linha.Cells["colContato"].Value, linha.Cells["colTelefone"].Value });
+            }
+        }
+
+        /// <summary>
         /// J55/J85: a water bill typed on frmLancamentos for a person, turned into a title (ctrRelatLancamentos'
         /// "Gerar título"), is a payable; the daily summary's bank total grows by a receipt less that bill.
         /// </summary>

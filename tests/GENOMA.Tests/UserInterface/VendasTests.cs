@@ -135,6 +135,21 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(10m, Convert.ToDecimal(meta["Percentual"]));
         }
 
+        /// <summary>
+        /// J82: an item cancelled on an order still open lists among the cancelled items of the item
+        /// (ctrRelatItensAtendCancelados' double click) with the day of its cancellation.
+        /// </summary>
+        [Fact]
+        public void ItemCanceladoDeUmaOrdemAberta_ListaComODiaDoCancelamento()
+        {
+            var bll = new BLLAtendimentos();
+            Atendimentos atend = OrdemDeServico(bll);
+            bll.CancelarItens(atend.idAtendimento, bll.ExibirItens(atend.idAtendimento).Single(i => i.Tipo == 0).idAtendimentoItem, true, false, false);
+
+            var cancelado = Assert.Single(bll.RelatAtendCanceladosPorItem(Produto, DateTime.Today, DateTime.Today));
+            Assert.Equal((atend.idAtendimento, DateTime.Today, 80m), (cancelado.idAtendimento, cancelado.DataCancelamento.Date, cancelado.Total));
+        }
+
         /// <summary>J87: a ticket opened as ABERTO is changed to a status registered in frmChamadosStatus and lists with it.</summary>
         [Fact]
         public void Chamado_MudaDeStatus()
