@@ -932,7 +932,7 @@ public partial class Motor
                 else
                 {
                     using var o = new SqliteConnection("Data Source=" + Bases.Arquivo(real));
-                    o.Open(); using var b2 = o.CreateCommand(); b2.CommandText = "VACUUM INTO @f"; b2.Parameters.AddWithValue("@f", Path.GetFullPath(arquivo)); b2.ExecuteNonQuery();
+                    o.Open(); Funcoes.Registrar(o, this); using var b2 = o.CreateCommand(); b2.CommandText = "VACUUM INTO @f"; b2.Parameters.AddWithValue("@f", Path.GetFullPath(arquivo)); b2.ExecuteNonQuery();
                 }
             }
             Mensagens.Add($"BACKUP DATABASE successfully processed.");

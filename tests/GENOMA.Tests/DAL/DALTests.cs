@@ -122,12 +122,17 @@ namespace GENOMA.Tests.DAL
             Assert.Equal("TÍTULO", linha["Origem"]);
         }
 
-        /// <summary>DALBackup through the SMO stand-in: a backup, a change, a restore brings the row back.</summary>
+        /// <summary>
+        /// DALBackup through the SMO stand-in: a backup, a change, a restore brings the row back; text keys
+        /// ordered otherwise by SQLite's own NOCASE than by the server's collation ("SP_METAS", "SPLIT") are
+        /// found by equality in the restored base (procedures are looked up so by name).
+        /// </summary>
         [Fact]
         public void BackupERestauracao()
         {
             _base.Executar("CREATE TABLE BackupTeste (id int)");
             _base.Executar("INSERT INTO BackupTeste (id) VALUES (1)");
+            _base.Executar("CREATE TABLE BackupChaves (nome nvarchar(50) PRIMARY KEY); INSERT INTO BackupChaves (nome) VALUES ('SP_METAS'), ('SPLIT')");
             var conexao = Util.conexao;
             var dal = new DALBackup(new ProgressBar(), new Label());
 
@@ -138,6 +143,7 @@ namespace GENOMA.Tests.DAL
             _base.Executar("DELETE FROM BackupTeste");
             Assert.True(dal.ExecutarRestore(conexao, arquivo));
             Assert.Equal(1, Convert.ToInt32(_base.Escalar("SELECT COUNT(1) FROM BackupTeste")));
+            Assert.Equal(2, Convert.ToInt32(_base.Escalar("SELECT COUNT(1) FROM BackupChaves WHERE nome = 'SPLIT' OR nome = 'SP_METAS'")));
         }
     }
 }
