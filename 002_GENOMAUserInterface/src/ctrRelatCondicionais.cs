@@ -32,7 +32,7 @@ namespace GENOMA.UserInterface
             try
             {
                 dgvRelat.DataSource = new BLLAtendimentos().RelatAtendimentos(txtDataIni.Valor, txtDataFim.Valor, "CondicData",
-                    "WHERE Tipo = 'CD' AND Fechamento IS NULL AND DataCancelamento IS NULL AND DataFatura IS NULL");
+                    "WHERE Tipo = 'CONDICIONAL' AND Fechamento IS NULL AND DataCancelamento IS NULL AND DataFatura IS NULL");
                 txtLocalizar_TextChanged(txtLocalizar, EventArgs.Empty);
             }
             catch (Exception ex)

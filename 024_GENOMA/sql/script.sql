@@ -4008,6 +4008,12 @@ BEGIN
 RETURN SUBSTRING(CAST(DATEDIFF(minute, @dataIni, @dataFim) / 1440 AS varchar(10)) + ' dia(s) ' + CAST(ABS(DATEDIFF(minute, @dataIni, @dataFim)) % 1440 / 60 AS varchar(2)) + ' hora(s) ' + CAST(ABS(DATEDIFF(minute, @dataIni, @dataFim)) % 60 AS varchar(2)) + ' minuto(s)', 1, 50 + DATEDIFF(minute, @dataIni, @dataFim) * 0)
 END
 GO
+CREATE FUNCTION DescTipoAtendimento(@Tipo varchar(10)) RETURNS nvarchar(30) AS
+BEGIN
+RETURN CASE @Tipo WHEN 'CD' THEN 'CONDICIONAL' WHEN 'GA' THEN 'GARANTIA' WHEN 'OR' THEN N'ORÇAMENTO' WHEN 'OS' THEN N'ORDEM DE SERVIÇO' WHEN 'PE' THEN 'PEDIDO' WHEN 'LC' THEN N'LOCAÇÃO' WHEN 'BO' THEN N'BONIFICAÇÃO'
+WHEN 'VC' THEN 'VALE COMPRA' WHEN 'DV' THEN N'DEVOLUÇÃO' WHEN 'CI' THEN 'CONSUMO INTERNO' WHEN 'TR' THEN N'TRANSFERÊNCIA' WHEN 'PD' THEN 'PERDAS' ELSE @Tipo END
+END
+GO
 CREATE FUNCTION BackupPath() RETURNS nvarchar(400) AS
 BEGIN
 RETURN CAST(SERVERPROPERTY('InstanceDefaultBackupPath') AS nvarchar(400))
@@ -4125,7 +4131,7 @@ LEFT JOIN Enderecos e ON e.idPessoa = a.idPessoa AND e.idEndereco = a.idEndereco
 WHERE a.Tipo = 'DV'
 GO
 CREATE VIEW ListaOutrosDocumentos AS
-SELECT a.idEmitente, a.idAtendimento, a.Tipo, a.Abertura, a.Fechamento, a.DataCancelamento, a.DataFatura, a.Atualizacao, a.idPessoa, a.idEndereco, p.Nome,
+SELECT a.idEmitente, a.idAtendimento, dbo.DescTipoAtendimento(a.Tipo) Tipo, a.Abertura, a.Fechamento, a.DataCancelamento, a.DataFatura, a.Atualizacao, a.idPessoa, a.idEndereco, p.Nome,
 ISNULL(e.Logradouro, '') + ISNULL(', ' + e.Numero, '') + ISNULL(' - ' + e.Bairro, '') Endereco, p.TelefoneRes, p.TelefoneCom, p.Celular, a.Observacoes, ISNULL(a.Total, 0) Total
 FROM Atendimentos a LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa LEFT JOIN Enderecos e ON e.idPessoa = a.idPessoa AND e.idEndereco = a.idEndereco
 WHERE a.Tipo NOT IN ('VD', 'DV', 'VC')
@@ -4136,8 +4142,9 @@ FROM Atendimentos a LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa
 WHERE a.DAV IS NOT NULL AND a.Fechamento IS NULL AND a.DataCancelamento IS NULL
 GO
 CREATE VIEW ListaAtendimentosItensConsumo AS
-SELECT a.idEmitente, c.idAtendimento, c.idAtendimentoItem, c.idItem, i.Descricao, c.Quantidade, a.Abertura, a.Fechamento
-FROM AtendimentosItensConsumo c JOIN Atendimentos a ON a.idAtendimento = c.idAtendimento LEFT JOIN Itens i ON i.idItem = c.idItem
+SELECT a.idEmitente, c.idAtendimento, dbo.DescTipoAtendimento(a.Tipo) Tipo, c.idAtendimentoItem, c.idItem, i.Referencia, i.SKU, i.Descricao, c.Quantidade, a.Abertura, a.DataFatura, a.Fechamento, a.DataCancelamento, p.Nome,
+c.DataBaixa, c.idDFiscal, df.Numero, df.Serie, df.Emissao
+FROM AtendimentosItensConsumo c JOIN Atendimentos a ON a.idAtendimento = c.idAtendimento LEFT JOIN Itens i ON i.idItem = c.idItem LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa LEFT JOIN DocumentosFiscais df ON df.idDFiscal = c.idDFiscal
 GO
 CREATE VIEW ListaCheques AS
 SELECT t.idEmitente, t.idTitulo, t.RP, t.Emissao, t.Documento, t.idGFinanceiro, g.Codigo, g.Descricao, g.DescFull, t.Vencimento, t.Historico, t.idPessoa, p.idAuxiliar, p.Nome, p.CPFCNPJ, p.IE,
@@ -4162,7 +4169,8 @@ ISNULL(df.TotalProdutos, 0) - ISNULL(dfi.CustoTotalProd, 0) LucroBrutoCustoProdu
 ISNULL(dfi.CustoTotalServ, 0) CustoTotalServ, ISNULL(df.TotalServicos, 0) TotalServicos, ISNULL(dfi.DescServico, 0) DescServico, ISNULL(dfi.AcreServico, 0) AcreServico,
 ISNULL(df.TotalServicos, 0) - ISNULL(dfi.DescServico, 0) + ISNULL(dfi.AcreServico, 0) TotalServicoLiquido,
 ISNULL(df.TotalServicos, 0) - ISNULL(dfi.CustoTotalServ, 0) LucroBrutoCustoServico, df.Desconto, df.Acrescimo, df.TotalISS, df.BaseCalculoICMS, df.TotalICMS, df.TotalICMSST, df.TotalIPI, df.TotalNota,
-ISNULL(df.PIX, 0) PIX, ISNULL(df.Dinheiro, 0) Dinheiro, ISNULL(df.Cheque, 0) Cheque, ISNULL(df.Cartao, 0) Cartao, ISNULL(df.Carteira, 0) Carteira, df.Status, df.idAtendimento Ref, df.ChaveNfe ChaveDFiscal, df.TipoEmissao, df.ProtAutorizacao, n.Protocolo ProtInutil
+ISNULL(df.PIX, 0) PIX, ISNULL(df.Dinheiro, 0) Dinheiro, ISNULL(df.Cheque, 0) Cheque, ISNULL(df.Cartao, 0) Cartao, ISNULL(df.Carteira, 0) Carteira, df.Status, df.idAtendimento Ref, df.ChaveNfe ChaveDFiscal, df.TipoEmissao, df.ProtAutorizacao, n.Protocolo ProtInutil,
+SUBSTRING((SELECT ', ', x.CFOP AS [data()] FROM DocumentosFiscaisItens x WHERE x.idDFiscal = df.idDFiscal FOR XML PATH('')), 3, 9000) CFOPs
 FROM DocumentosFiscais df
 LEFT JOIN (SELECT idDFiscal, MAX(DataDisponivel) DataDisponivel, SUM(CASE WHEN Tipo = 'S' THEN 0 ELSE Custo * QtdeComercial END) CustoTotalProd, SUM(CASE WHEN Tipo = 'S' THEN 0 ELSE CustoMedio * QtdeComercial END) CustoMedioTotalProd,
  SUM(CASE WHEN Tipo = 'S' THEN 0 ELSE DescontoTotal END) DescProduto, SUM(CASE WHEN Tipo = 'S' THEN 0 ELSE AcrescimoTotal END) AcreProduto, SUM(CASE WHEN Tipo = 'S' THEN Custo * QtdeComercial ELSE 0 END) CustoTotalServ,
@@ -4176,8 +4184,10 @@ SUBSTRING(m.ChaveNFe, 1, 2) UF, SUBSTRING(m.ChaveNFe, 7, 14) CNPJ, SUBSTRING(m.C
 FROM MDe m
 GO
 CREATE VIEW ListaNFEntradaDePara AS
-SELECT d.CPFCNPJ, d.codFornItem, d.desFornItem, d.idItem, d.idCodBarras, i.Descricao, cb.Codigo, d.idMedida, d.Fator, d.Tipo
+SELECT d.CPFCNPJ, (SELECT MAX(f.Nome) FROM Pessoas f WHERE f.CPFCNPJ = d.CPFCNPJ) Fornecedor, d.codFornItem, d.desFornItem, d.idItem, d.idCodBarras, i.Descricao, cb.Codigo, cb.idMedida, cb.Fator, i.Tipo,
+i.idGenero, ge.Descricao Genero, i.Referencia, m.Descricao Marca, gh.DescFull descGrupo, gh.Codigo codGrupo
 FROM NFFornItensDePara d LEFT JOIN Itens i ON i.idItem = d.idItem LEFT JOIN ItensCodBarras cb ON cb.idItem = d.idItem AND cb.idCodBarras = d.idCodBarras
+LEFT JOIN Generos ge ON ge.idGenero = i.idGenero LEFT JOIN ItensMarca m ON m.idMarca = i.idMarca LEFT JOIN GruposH gh ON gh.idGrupo = i.idGrupo
 GO
 CREATE VIEW ListaResumoDiario AS
 SELECT r.idEmitente, r.Observacao, r.DataRegistro,
@@ -4231,12 +4241,15 @@ SELECT ta.idAntecipacao, ta.Numero, ta.DataContrato, ta.DataProcessamento, ta.De
 FROM TitulosAntecipacao ta LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = ta.idGFinanceiro
 GO
 CREATE VIEW RelatTitulosAntecipacaoItens AS
-SELECT ti.idAntecipacao, ti.idTitulo, t.idPessoa, p.Nome, t.Documento, t.Emissao, t.Vencimento, t.Valor, t.Total, t.DataBaixa, ti.DataEstorno, ti.idContaEstorno, ti.idArquivoEstorno
+SELECT ti.idAntecipacao, ti.idTitulo, t.idPessoa, p.Nome, t.Documento, t.BoletoNossoNumero, t.Historico, t.Emissao, t.Vencimento, t.Valor, t.Total, t.DataBaixa, ti.DataEstorno, ti.idContaEstorno, ti.idArquivoEstorno
 FROM TitulosAntecipacaoItens ti JOIN Titulos t ON t.idTitulo = ti.idTitulo LEFT JOIN Pessoas p ON p.idPessoa = t.idPessoa
 GO
 CREATE VIEW RelatLancExcluidos AS
-SELECT l.idEmitente, l.idLancamento, l.idConta, c.Descricao Conta, l.DataEmissao DataLancamento, l.Documento, l.Historico, l.Valor, l.Tipo, l.idPessoa, l.Atualizacao, l.xidPessoaDel, p.Nome UsuarioDel
-FROM Lancamentos l LEFT JOIN Contas c ON c.idConta = l.idConta LEFT JOIN Pessoas p ON p.idPessoa = l.xidPessoaDel
+SELECT l.idEmitente, l.idLancamento, l.idConta, c.Descricao Conta, l.Lote, l.DataEmissao DataLancamento, l.DataEmissao, l.Documento, l.idGFinanceiro, g.Codigo, g.DescFull, l.Historico, l.Valor,
+CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN 'C' ELSE 'D' END DC, l.Tipo, l.Nominal, l.NumControle, l.Obs, l.U, l.idPessoa, l.idCentro, ce.CodCentro, ce.Descricao Centro,
+l.Cadastro, pi.Nome UsuarioIns, l.Atualizacao, pu.Nome UsuarioUpd, l.xidPessoaDel, p.Nome UsuarioDel
+FROM Lancamentos l LEFT JOIN Contas c ON c.idConta = l.idConta LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = l.idGFinanceiro LEFT JOIN Centros ce ON ce.idCentro = l.idCentro
+LEFT JOIN Pessoas pi ON pi.idPessoa = l.xidPessoaIns LEFT JOIN Pessoas pu ON pu.idPessoa = l.xidPessoaUpd LEFT JOIN Pessoas p ON p.idPessoa = l.xidPessoaDel
 WHERE l.xDel = 1
 GO
 CREATE VIEW RelatArqRetornoDetalhe AS
@@ -4244,17 +4257,22 @@ SELECT d.idConta, d.idArquivo, a.NomeArquivo, a.DataArquivo, d.NumSequencial, d.
 FROM ArquivoRetornoDetalhes d JOIN ArquivoRetorno a ON a.idConta = d.idConta AND a.idArquivo = d.idArquivo LEFT JOIN Titulos t ON t.BoletoNossoNumero = d.NossoNumero AND t.BoletoIdConta = d.idConta
 GO
 CREATE VIEW RelatAtendObjetos AS
-SELECT a.idEmitente, a.idAtendimento, a.Tipo, a.Abertura, a.Fechamento, a.idPessoa, p.Nome, a.Identificador1, a.Identificador2, a.Identificador3, a.Identificador4, a.Identificador5, a.Frota, a.Cor, a.Renavam, a.Chassi, a.Prisma, a.ProblemaReclamado, ISNULL(a.Total, 0) Total
-FROM Atendimentos a LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa
-WHERE a.DataCancelamento IS NULL
+SELECT a.idEmitente, a.idAtendimento, a.Tipo, dbo.DescTipoAtendimento(a.Tipo) TipoAtend, a.DAV, a.Abertura, a.Fechamento, a.DataFatura, a.DataCancelamento, a.Ocorrencia, a.Parcial, a.idClasse, cl.Descricao DescClasse,
+a.idPessoa, p.idAuxiliar, p.Nome, a.Identificador1, a.Identificador2, a.Identificador3, a.Identificador4, a.Identificador5, a.Frota, a.Cor, a.Renavam, a.Chassi, a.Prisma, a.ProblemaReclamado, ISNULL(a.Total, 0) Total,
+a.Observacoes, a.InfoInterna, ai.idItem, cb.Codigo, ai.Descricao, ai.Tipo TipoItem, ai.Quantidade, ai.ValorUnitario, ai.DescontoTotal, ai.AcrescimoTotal,
+ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) ValorTotal, i.idGenero, ge.Descricao Genero, gh.DescFull Grupo, gh.Codigo CodGrupo
+FROM Atendimentos a LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa LEFT JOIN AtendimentosClasse cl ON cl.idClasse = a.idClasse
+LEFT JOIN AtendimentosItens ai ON ai.idAtendimento = a.idAtendimento AND ISNULL(ai.Cancelado, 0) = 0 LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras
+LEFT JOIN Itens i ON i.idItem = ai.idItem LEFT JOIN Generos ge ON ge.idGenero = i.idGenero LEFT JOIN GruposH gh ON gh.idGrupo = i.idGrupo
 GO
 CREATE VIEW RelatAuditoriaPermissoes AS
-SELECT ap.idEmitente, ap.idAuditoriaPermissao, ap.DataHora, ap.Chave, t.Descricao Permissao, ap.idPessoaUser, u.Nome Usuario, ap.idPessoaMaster, m.Nome Autorizador, ap.Maquina
+SELECT ap.idEmitente, ap.idAuditoriaPermissao, ap.DataHora, ap.Chave, t.Descricao, ap.idPessoaUser, u.Nome NomeUser, ap.idPessoaMaster, m.Nome NomeMaster, ap.Maquina
 FROM AuditoriaPermissoes ap LEFT JOIN AcessoTipos t ON t.Chave = ap.Chave LEFT JOIN Pessoas u ON u.idPessoa = ap.idPessoaUser LEFT JOIN Pessoas m ON m.idPessoa = ap.idPessoaMaster
 GO
 CREATE VIEW RelatChamados AS
-SELECT c.idChamado, c.Abertura, c.Atualizacao, c.Contato, c.Problema, c.Solucao, c.idPessoa, p.Nome, c.idAtendente, a.Nome Atendente, c.idStatus, s.Descricao Status, c.idCategoria, ca.Descricao Categoria,
-c.idProcesso, pr.Descricao Processo, c.idOrigem, o.Descricao Origem, c.idItem, i.Descricao Item
+SELECT c.idChamado, c.Abertura, c.Atualizacao, c.Contato, c.Problema, c.Solucao, c.idPessoa, p.Nome, p.Nome ClienteNome, p.Fantasia ClienteFantasia, ISNULL(p.TelefoneCom, ISNULL(p.TelefoneRes, p.Celular)) Fone, p.Email,
+c.idAtendente, a.Nome Atendente, a.Nome AtendenteNome, c.idStatus, s.Descricao Status, s.CorR, s.CorG, s.CorB, c.idCategoria, ca.Descricao Categoria,
+c.idProcesso, pr.Descricao Processo, c.idOrigem, o.Descricao Origem, c.idItem, i.Descricao Item, CAST(c.idChamado AS varchar(20)) + '#' + ISNULL(p.Nome, '') + '#' + ISNULL(p.Fantasia, '') + '#' + ISNULL(c.Contato, '') Busca
 FROM Chamados c LEFT JOIN Pessoas p ON p.idPessoa = c.idPessoa LEFT JOIN Pessoas a ON a.idPessoa = c.idAtendente LEFT JOIN ChamadosStatus s ON s.idStatus = c.idStatus
 LEFT JOIN ChamadosCategorias ca ON ca.idCategoria = c.idCategoria LEFT JOIN ChamadosProcessos pr ON pr.idProcesso = c.idProcesso LEFT JOIN ChamadosOrigens o ON o.idOrigem = c.idOrigem LEFT JOIN Itens i ON i.idItem = c.idItem
 GO
@@ -4271,8 +4289,8 @@ SELECT df.idEmitente, df.idDFiscal, df.ChaveNfe ChaveNFe, df.Numero, df.Modelo, 
 FROM DocumentosFiscais df
 GO
 CREATE VIEW RelatItensQtdManual AS
-SELECT q.idEmitente, q.idQtdManual, q.idItem, cb.Codigo CodBarras, cb.idMedida, i.Descricao, q.Cadastro, q.idPessoa, q.Nome, q.Quantidade, ie.Custo, ie.CustoMedio, q.Quantidade * ie.Custo CustoTotal, q.Quantidade * ie.CustoMedio CustoMedioTotal, q.Obs
-FROM ItensQtdManual q JOIN Itens i ON i.idItem = q.idItem LEFT JOIN ItensCodBarras cb ON cb.idItem = i.idItem AND cb.idCodBarras = i.idCodBarras LEFT JOIN ItensEmitente ie ON ie.idItem = q.idItem AND ie.idEmitente = q.idEmitente
+SELECT q.idEmitente, q.idQtdManual, q.idItem, cb.Codigo CodBarras, cb.idMedida, i.Descricao, i.Tipo, i.idGenero, gh.Codigo, q.Cadastro, q.idPessoa, q.Nome, q.Quantidade, ie.Custo, ie.CustoMedio, q.Quantidade * ie.Custo CustoTotal, q.Quantidade * ie.CustoMedio CustoMedioTotal, q.Obs
+FROM ItensQtdManual q JOIN Itens i ON i.idItem = q.idItem LEFT JOIN GruposH gh ON gh.idGrupo = i.idGrupo LEFT JOIN ItensCodBarras cb ON cb.idItem = i.idItem AND cb.idCodBarras = i.idCodBarras LEFT JOIN ItensEmitente ie ON ie.idItem = q.idItem AND ie.idEmitente = q.idEmitente
 GO
 CREATE VIEW RelatPedidosCompras AS
 SELECT pc.idEmitente, pc.idPedidoCompra, pc.DataAbertura, pc.DataFechamento, pc.DataCancelamento, pc.DataEntrega, pc.idPessoa, p.Nome Fornecedor, p.CPFCNPJ, pc.Contato, pc.FormaPagto, pc.Observacoes, pc.idUsuario, u.Nome Atendente, pc.idDFiscal, pc.Atualizacao,
@@ -4338,10 +4356,12 @@ SELECT c.idEmitente, c.idConta, c.Descricao descricao, CASE c.Tipo WHEN 'X' THEN
 FROM Contas c LEFT JOIN Bancos b ON b.idBanco = c.idBanco)
 GO
 CREATE FUNCTION RelatAtendTecnicos() RETURNS TABLE AS RETURN (
-SELECT a.idAtendimento, ai.idAtendimentoItem, a.Tipo, a.Abertura, a.Fechamento, a.DataFatura, a.Ocorrencia, ai.idTecnico, t.Nome NomeTecnico, a.Identificador1, a.Identificador2, a.Identificador3, a.Identificador4, a.Identificador5,
-a.Prisma, p.Nome NomeCliente, ai.Tipo TipoItem, ai.idItem, ai.Descricao, gh.Codigo, gh.DescFull, i.idGenero, g.Descricao DescGenero, ai.Quantidade, ai.ValorUnitario, ai.Quantidade * ai.ValorUnitario SubTotal,
+SELECT a.idAtendimento, ai.idAtendimentoItem, dbo.DescTipoAtendimento(a.Tipo) Tipo, a.Abertura, a.Fechamento, a.DataFatura, a.Ocorrencia, tt.idTecnico, t.Nome NomeTecnico, a.Identificador1, a.Identificador2, a.Identificador3, a.Identificador4, a.Identificador5,
+a.Prisma, p.Nome NomeCliente, CASE WHEN ai.Tipo = 9 THEN N'SERVIÇO' ELSE 'PRODUTO' END TipoItem, ai.idItem, ai.Descricao, gh.Codigo, gh.DescFull, i.idGenero, g.Descricao DescGenero, ai.Quantidade, ai.ValorUnitario, ai.Quantidade * ai.ValorUnitario SubTotal,
 ai.DescontoTotal, ai.AcrescimoTotal, ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) Total
-FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento JOIN Pessoas t ON t.idPessoa = ai.idTecnico LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa
+FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa
+JOIN (SELECT idAtendimento, idAtendimentoItem, idTecnico FROM AtendimentosItens WHERE idTecnico IS NOT NULL UNION SELECT idAtendimento, idAtendimentoItem, idPessoa FROM AtendimentosItensAtend) tt ON tt.idAtendimento = ai.idAtendimento AND tt.idAtendimentoItem = ai.idAtendimentoItem
+JOIN Pessoas t ON t.idPessoa = tt.idTecnico
 LEFT JOIN Itens i ON i.idItem = ai.idItem LEFT JOIN GruposH gh ON gh.idGrupo = i.idGrupo LEFT JOIN Generos g ON g.idGenero = i.idGenero
 WHERE a.DataCancelamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0)
 GO
@@ -4398,7 +4418,7 @@ LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idC
 WHERE ai.idAtendimento = @idAtendimento)
 GO
 CREATE FUNCTION RelatAtendimentos(@dataIni datetime, @dataFim datetime, @campoFiltroData varchar(50)) RETURNS TABLE AS RETURN (
-SELECT p.Pessoa, a.idAtendimento, a.DAV, a.DAVVinculado, a.Tipo, c.Descricao Classe, a.Abertura, a.Ocorrencia, a.CondicData, a.Fechamento, a.DataEntregaPrev, a.DataEntrega, dbo.difDatas(a.DataEntregaPrev, a.DataEntrega) DataEntregaDif,
+SELECT p.Pessoa, a.idAtendimento, a.DAV, a.DAVVinculado, dbo.DescTipoAtendimento(a.Tipo) Tipo, c.Descricao Classe, a.Abertura, a.Ocorrencia, a.CondicData, a.Fechamento, a.DataEntregaPrev, a.DataEntrega, dbo.difDatas(a.DataEntregaPrev, a.DataEntrega) DataEntregaDif,
 a.DataCancelamento, a.DataFatura, p.idAuxiliar, a.idPessoa, a.idEndereco, p.Nome, p.Fantasia, a.CPFCNPJ, ISNULL(e.Logradouro, '') + ISNULL(', ' + e.Numero, '') + ISNULL(' - ' + e.Bairro, '') Endereco,
 p.TelefoneRes, p.TelefoneCom, p.Celular, a.Observacoes, a.Identificador1, a.Identificador2, a.Identificador3, a.Identificador4, a.Identificador5, a.Frota, a.Cor, a.Renavam, a.Chassi, a.Prisma,
 ISNULL(a.TotalP, 0) TotalProdutos, ISNULL(a.TotalS, 0) TotalServicos, CASE WHEN a.Tipo = 'DV' THEN 0 ELSE ISNULL(a.Total, 0) END TotalVendido, CASE WHEN a.Tipo = 'DV' THEN ISNULL(a.Total, 0) ELSE 0 END TotalDevolvido,
@@ -4481,7 +4501,7 @@ FROM Lancamentos l LEFT JOIN Contas c ON c.idConta = l.idConta LEFT JOIN GFinanc
 LEFT JOIN Pessoas pi ON pi.idPessoa = l.xidPessoaIns LEFT JOIN Pessoas pu ON pu.idPessoa = l.xidPessoaUpd
 WHERE ISNULL(l.xDel, 0) = 0 AND (ISNULL(@idContas, '') = '' OR ',' + @idContas + ',' LIKE '%,' + CAST(l.idConta AS varchar(20)) + ',%')
 AND (ISNULL(@idCentros, '') = '' OR ',' + @idCentros + ',' LIKE '%,' + CAST(l.idCentro AS varchar(20)) + ',%')
-AND CAST(CASE @campoFiltroData WHEN 'DataCompensado' THEN l.DataCompensado WHEN 'DataEmissao' THEN l.DataEmissao WHEN 'DataOcorrencia' THEN l.DataOcorrencia WHEN 'DataVencimento' THEN l.DataVencimento ELSE l.DataEmissao END AS date) BETWEEN @dataInicial AND @dataFinal)
+AND CAST(CASE @campoFiltroData WHEN 'COMPENSADO' THEN l.DataCompensado WHEN 'OCORRENCIA' THEN l.DataOcorrencia WHEN 'VENCIMENTO' THEN l.DataVencimento WHEN 'CADASTRO' THEN l.Cadastro WHEN 'ATUALIZACAO' THEN l.Atualizacao ELSE l.DataEmissao END AS date) BETWEEN @dataInicial AND @dataFinal)
 GO
 CREATE FUNCTION RelatBalanceteAnual(@ano int, @mesIni int, @mesFim int, @CodigoGF varchar(100), @TipoGF varchar(10), @idContas varchar(max), @idCentros varchar(max), @CampoFiltro varchar(50)) RETURNS TABLE AS RETURN (
 SELECT g.Codigo, g.Descricao, g.DescFull, g.Movimentacao, g.Nivel,
@@ -4540,12 +4560,12 @@ WHERE (o.Recorrente = 1 OR v.idObjeto = 0) AND (ISNULL(@RP, '') = '' OR @RP = 'R
 AND NOT EXISTS (SELECT 1 FROM Titulos t WHERE t.idContrato = c.idContrato AND t.idObjeto = v.idObjeto AND t.Vencimento = v.VenctoAtual))
 GO
 CREATE FUNCTION FluxoCaixa(@dataInicial datetime, @dataFinal datetime, @contas varchar(max)) RETURNS TABLE AS RETURN (
-SELECT d.Vencimento, d.Valor,
-(SELECT COALESCE(SUM(CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN l.Valor ELSE -l.Valor END), 0) FROM Lancamentos l LEFT JOIN GFinanceiros g ON g.idGFinanceiro = l.idGFinanceiro WHERE ISNULL(l.xDel, 0) = 0 AND (ISNULL(@contas, '') = '' OR ',' + @contas + ',' LIKE '%,' + CAST(l.idConta AS varchar(20)) + ',%'))
-+ (SELECT COALESCE(SUM(CASE WHEN x.RP = 'R' THEN x.Total ELSE -x.Total END), 0) FROM Titulos x WHERE x.DataBaixa IS NULL AND ISNULL(x.Inativo, 0) = 0 AND CAST(x.Vencimento AS date) BETWEEN @dataInicial AND d.Vencimento) Saldo
-FROM (SELECT CAST(t.Vencimento AS date) Vencimento, SUM(CASE WHEN t.RP = 'R' THEN t.Total ELSE -t.Total END) Valor
-FROM Titulos t WHERE t.DataBaixa IS NULL AND ISNULL(t.Inativo, 0) = 0 AND CAST(t.Vencimento AS date) BETWEEN @dataInicial AND @dataFinal
-GROUP BY CAST(t.Vencimento AS date)) d)
+SELECT CAST(t.Vencimento AS date) Vencimento, t.Valor, t.idTitulo, t.Documento, p.Nome, g.DescFull, t.RP, t.Juros, t.Multa, t.Total,
+(SELECT COALESCE(SUM(CASE WHEN ISNULL(l.Tipo, gl.Movimentacao) = 'R' THEN l.Valor ELSE -l.Valor END), 0) FROM Lancamentos l LEFT JOIN GFinanceiros gl ON gl.idGFinanceiro = l.idGFinanceiro WHERE ISNULL(l.xDel, 0) = 0 AND (ISNULL(@contas, '') = '' OR ',' + REPLACE(@contas, ' ', '') + ',' LIKE '%,' + CAST(l.idConta AS varchar(20)) + ',%'))
++ (SELECT COALESCE(SUM(CASE WHEN x.RP = 'R' THEN x.Total ELSE -x.Total END), 0) FROM Titulos x WHERE x.DataBaixa IS NULL AND ISNULL(x.Inativo, 0) = 0 AND CAST(x.Vencimento AS date) BETWEEN @dataInicial AND CAST(t.Vencimento AS date)
+AND (CAST(x.Vencimento AS date) < CAST(t.Vencimento AS date) OR x.idTitulo <= t.idTitulo)) Saldo
+FROM Titulos t LEFT JOIN Pessoas p ON p.idPessoa = t.idPessoa LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro
+WHERE t.DataBaixa IS NULL AND ISNULL(t.Inativo, 0) = 0 AND CAST(t.Vencimento AS date) BETWEEN @dataInicial AND @dataFinal)
 GO
 CREATE FUNCTION ListaDetalhesArqRetorno(@idConta bigint, @idArquivo int, @Ano int, @Mes int) RETURNS TABLE AS RETURN (
 SELECT c.idBanco, d.idConta, d.idArquivo, a.NomeArquivo, a.Cadastro, t.idPessoa, p.idAuxiliar, p.Nome, t.idTitulo, t.Emissao, t.DataBaixa, t.Documento, t.Historico, d.NumSequencial, d.NossoNumero,
@@ -4597,18 +4617,28 @@ WHERE MONTH(t.Emissao) = @RefMes AND YEAR(t.Emissao) = @RefAno
 GROUP BY r.CNPJ, r.Nome)
 GO
 CREATE FUNCTION RelatComisAtendente(@idAtendente bigint, @DataIni datetime, @DataFim datetime) RETURNS TABLE AS RETURN (
-SELECT ai.idItem, ai.Descricao, SUM(ai.Quantidade) Quantidade, SUM(ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)) Total,
-MAX(ISNULL(ie.Comissao_a, 0)) Percentual, SUM((ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)) * ISNULL(ie.Comissao_a, 0) / 100) Comissao
+SELECT v.idItem, v.Tipo, v.Descricao, v.idGenero, v.Codigo, v.Percentual, v.QuantidadeVendida, v.QuantidadeDevolvida, v.TotalVendido / NULLIF(v.QuantidadeVendida, 0) MedioVendido, v.TotalDevolvido / NULLIF(v.QuantidadeDevolvida, 0) MedioDevolvido,
+v.TotalVendido, v.TotalDevolvido, v.TotalVendido * v.Percentual / 100 ComissaoVendida, v.TotalDevolvido * v.Percentual / 100 ComissaoDevolvida, (SELECT Nome FROM Pessoas WHERE idPessoa = @idAtendente) Atendente FROM (
+SELECT ai.idItem, ai.Tipo, ai.Descricao, i.idGenero, gh.Codigo, MAX(ISNULL(ie.Comissao_a, 0)) Percentual,
+SUM(CASE WHEN a.Tipo = 'DV' THEN 0 ELSE ai.Quantidade END) QuantidadeVendida, SUM(CASE WHEN a.Tipo = 'DV' THEN ai.Quantidade ELSE 0 END) QuantidadeDevolvida,
+SUM(CASE WHEN a.Tipo = 'DV' THEN 0 ELSE ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) END) TotalVendido,
+SUM(CASE WHEN a.Tipo = 'DV' THEN ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) ELSE 0 END) TotalDevolvido
 FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensEmitente ie ON ie.idItem = ai.idItem AND ie.idEmitente = a.idEmitente
+LEFT JOIN Itens i ON i.idItem = ai.idItem LEFT JOIN GruposH gh ON gh.idGrupo = i.idGrupo
 WHERE ai.idAtendente = @idAtendente AND a.DataCancelamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0 AND a.Fechamento IS NOT NULL AND CAST(a.Fechamento AS date) BETWEEN @DataIni AND @DataFim
-GROUP BY ai.idItem, ai.Descricao)
+GROUP BY ai.idItem, ai.Tipo, ai.Descricao, i.idGenero, gh.Codigo) v)
 GO
 CREATE FUNCTION RelatComisTecnico(@idTecnico bigint, @DataIni datetime, @DataFim datetime) RETURNS TABLE AS RETURN (
-SELECT ai.idItem, ai.Descricao, SUM(ai.Quantidade) Quantidade, SUM(ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)) Total,
-MAX(ISNULL(ie.Comissao_t, 0)) Percentual, SUM((ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)) * ISNULL(ie.Comissao_t, 0) / 100) Comissao
+SELECT v.idItem, v.Tipo, v.Descricao, v.idGenero, v.Codigo, v.Percentual, v.QuantidadeVendida, v.QuantidadeDevolvida, v.TotalVendido / NULLIF(v.QuantidadeVendida, 0) MedioVendido, v.TotalDevolvido / NULLIF(v.QuantidadeDevolvida, 0) MedioDevolvido,
+v.TotalVendido, v.TotalDevolvido, v.TotalVendido * v.Percentual / 100 ComissaoVendida, v.TotalDevolvido * v.Percentual / 100 ComissaoDevolvida, (SELECT Nome FROM Pessoas WHERE idPessoa = @idTecnico) Atendente FROM (
+SELECT ai.idItem, ai.Tipo, ai.Descricao, i.idGenero, gh.Codigo, MAX(ISNULL(ie.Comissao_t, 0)) Percentual,
+SUM(CASE WHEN a.Tipo = 'DV' THEN 0 ELSE ai.Quantidade END) QuantidadeVendida, SUM(CASE WHEN a.Tipo = 'DV' THEN ai.Quantidade ELSE 0 END) QuantidadeDevolvida,
+SUM(CASE WHEN a.Tipo = 'DV' THEN 0 ELSE ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) END) TotalVendido,
+SUM(CASE WHEN a.Tipo = 'DV' THEN ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) ELSE 0 END) TotalDevolvido
 FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensEmitente ie ON ie.idItem = ai.idItem AND ie.idEmitente = a.idEmitente
-WHERE ai.idTecnico = @idTecnico AND a.DataCancelamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0 AND a.Fechamento IS NOT NULL AND CAST(a.Fechamento AS date) BETWEEN @DataIni AND @DataFim
-GROUP BY ai.idItem, ai.Descricao)
+LEFT JOIN Itens i ON i.idItem = ai.idItem LEFT JOIN GruposH gh ON gh.idGrupo = i.idGrupo
+WHERE (ai.idTecnico = @idTecnico OR EXISTS(SELECT 1 FROM AtendimentosItensAtend x WHERE x.idAtendimento = ai.idAtendimento AND x.idAtendimentoItem = ai.idAtendimentoItem AND x.idPessoa = @idTecnico)) AND a.DataCancelamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0 AND a.Fechamento IS NOT NULL AND CAST(a.Fechamento AS date) BETWEEN @DataIni AND @DataFim
+GROUP BY ai.idItem, ai.Tipo, ai.Descricao, i.idGenero, gh.Codigo) v)
 GO
 CREATE FUNCTION RelatConfItens(@idAtendimento bigint, @confAlmoxarifado bit) RETURNS TABLE AS RETURN (
 SELECT ai.idItem, ai.idCodBarras, cb.Codigo, ai.Descricao, i.LocalItem, i.Referencia, SUM(ai.Quantidade) Quantidade, COALESCE((SELECT SUM(c.Quantidade) FROM AtendConfItens c WHERE c.idAtendimento = ai.idAtendimento AND c.idItem = ai.idItem AND c.idCodBarras = ai.idCodBarras), 0) QtdConferida
@@ -4646,29 +4676,31 @@ GO
 CREATE FUNCTION RelatDevolucoes(@dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
 SELECT * FROM ListaDevolucoes WHERE CAST(Abertura AS date) BETWEEN @dataIni AND @dataFim)
 GO
+CREATE FUNCTION CurvaABCItens(@dataIni datetime, @dataFim datetime, @idItens varchar(max), @grupo varchar(100), @caixa bit, @qtd bit) RETURNS TABLE AS RETURN (
+SELECT x.Numero, CASE WHEN x.Percentual - x.TotalPercentual < 0.8 THEN 'A' WHEN x.Percentual - x.TotalPercentual < 0.95 THEN 'B' ELSE 'C' END Curva, x.idItem, x.Descricao, x.Referencia,
+(SELECT ie.infAdic FROM ItensEmitente ie WHERE ie.idItem = x.idItem AND ie.idEmitente = (SELECT MAX(idEmitente) FROM EmitentePadrao)) infAdic, x.idGrupo, x.Codigo, x.DescFull,
+x.Quantidade, x.Total / NULLIF(x.Quantidade, 0) Unitario, x.Total, x.CustoMedioTotal, x.Total - x.CustoMedioTotal Lucro, x.TotalPercentual, x.Acumulado, x.Percentual FROM (
+SELECT ROW_NUMBER() OVER(ORDER BY v.Medida DESC, v.idItem) Numero, v.*, v.Medida / NULLIF(SUM(v.Medida) OVER(), 0) TotalPercentual, SUM(v.Medida) OVER(ORDER BY v.Medida DESC, v.idItem ROWS UNBOUNDED PRECEDING) Acumulado,
+SUM(v.Medida) OVER(ORDER BY v.Medida DESC, v.idItem ROWS UNBOUNDED PRECEDING) / NULLIF(SUM(v.Medida) OVER(), 0) Percentual FROM (
+SELECT ir.idItem, ir.Descricao, ir.Referencia, ir.idGrupo, ir.Codigo, ir.DescFull, SUM(ir.QtdeComercial) Quantidade, SUM(ir.TotalFinal) Total, SUM(ir.custoMedioTotal) CustoMedioTotal,
+CASE WHEN @qtd = 1 THEN SUM(ir.QtdeComercial) ELSE SUM(ir.TotalFinal) END Medida FROM (
+SELECT idItem, Descricao, Referencia, idGrupo, Codigo, DescFull, QtdeComercial, TotalFinal, custoMedioTotal, Cadastro Data FROM ItensRetirados WHERE @caixa = 0 AND Status = 'AU' AND ISNULL(Cancelado, 0) = 0
+UNION ALL SELECT idItem, Descricao, Referencia, idGrupo, Codigo, DescFull, QtdeComercial, TotalFinal, custoMedioTotal, Emissao FROM ItensRetiradosCaixa WHERE @caixa = 1 AND ISNULL(Cancelado, 0) = 0) ir
+WHERE CAST(ir.Data AS date) BETWEEN @dataIni AND @dataFim AND (ISNULL(@idItens, '') = '' OR ',' + REPLACE(@idItens, ' ', '') + ',' LIKE '%,' + CAST(ir.idItem AS varchar(20)) + ',%')
+AND (ISNULL(@grupo, '') = '' OR ir.Codigo LIKE @grupo + '%')
+GROUP BY ir.idItem, ir.Descricao, ir.Referencia, ir.idGrupo, ir.Codigo, ir.DescFull) v) x)
+GO
 CREATE FUNCTION RelatItensCurvaABC(@dataInicial datetime, @dataFinal datetime, @horaInicial varchar(8), @horaFinal varchar(8), @idItens varchar(max), @grupo varchar(100)) RETURNS TABLE AS RETURN (
-SELECT ir.idItem, ir.Descricao, ir.Referencia, ir.DescFull, SUM(ir.QtdeComercial) Quantidade, SUM(ir.TotalFinal) Total, SUM(ir.custoMedioTotal) CustoMedioTotal, SUM(ir.TotalFinal) - SUM(ir.custoMedioTotal) Lucro,
-CAST(SUM(ir.TotalFinal) * 100 / NULLIF((SELECT SUM(x.TotalFinal) FROM ItensRetirados x WHERE x.Status = 'AU' AND ISNULL(x.Cancelado, 0) = 0 AND CAST(x.Cadastro AS date) BETWEEN @dataInicial AND @dataFinal), 0) AS decimal(18,4)) Percentual
-FROM ItensRetirados ir
-WHERE ir.Status = 'AU' AND ISNULL(ir.Cancelado, 0) = 0 AND CAST(ir.Cadastro AS date) BETWEEN @dataInicial AND @dataFinal
-AND (ISNULL(@idItens, '') = '' OR ',' + @idItens + ',' LIKE '%,' + CAST(ir.idItem AS varchar(20)) + ',%') AND (ISNULL(@grupo, '') = '' OR ir.Codigo LIKE @grupo + '%')
-GROUP BY ir.idItem, ir.Descricao, ir.Referencia, ir.DescFull)
+SELECT * FROM CurvaABCItens(@dataInicial, @dataFinal, @idItens, @grupo, 0, 0))
 GO
 CREATE FUNCTION RelatItensCurvaABCQtd(@dataInicial datetime, @dataFinal datetime, @horaInicial varchar(8), @horaFinal varchar(8), @idItens varchar(max), @grupo varchar(100)) RETURNS TABLE AS RETURN (
-SELECT ir.idItem, ir.Descricao, ir.Referencia, ir.DescFull, SUM(ir.QtdeComercial) Quantidade, SUM(ir.TotalFinal) Total,
-CAST(SUM(ir.QtdeComercial) * 100 / NULLIF((SELECT SUM(x.QtdeComercial) FROM ItensRetirados x WHERE x.Status = 'AU' AND ISNULL(x.Cancelado, 0) = 0 AND CAST(x.Cadastro AS date) BETWEEN @dataInicial AND @dataFinal), 0) AS decimal(18,4)) Percentual
-FROM ItensRetirados ir
-WHERE ir.Status = 'AU' AND ISNULL(ir.Cancelado, 0) = 0 AND CAST(ir.Cadastro AS date) BETWEEN @dataInicial AND @dataFinal
-AND (ISNULL(@idItens, '') = '' OR ',' + @idItens + ',' LIKE '%,' + CAST(ir.idItem AS varchar(20)) + ',%') AND (ISNULL(@grupo, '') = '' OR ir.Codigo LIKE @grupo + '%')
-GROUP BY ir.idItem, ir.Descricao, ir.Referencia, ir.DescFull)
+SELECT * FROM CurvaABCItens(@dataInicial, @dataFinal, @idItens, @grupo, 0, 1))
 GO
 CREATE FUNCTION RelatItensCurvaABCCaixaVendas(@dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
-SELECT ir.idItem, ir.Descricao, ir.Referencia, ir.DescFull, SUM(ir.QtdeComercial) Quantidade, SUM(ir.TotalFinal) Total, SUM(ir.custoMedioTotal) CustoMedioTotal
-FROM ItensRetiradosCaixa ir WHERE ISNULL(ir.Cancelado, 0) = 0 AND CAST(ir.Emissao AS date) BETWEEN @dataIni AND @dataFim
-GROUP BY ir.idItem, ir.Descricao, ir.Referencia, ir.DescFull)
+SELECT * FROM CurvaABCItens(@dataIni, @dataFim, NULL, NULL, 1, 0))
 GO
 CREATE FUNCTION RelatItensCurvaABCCaixaQtd(@dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
-SELECT * FROM RelatItensCurvaABCCaixaVendas(@dataIni, @dataFim))
+SELECT * FROM CurvaABCItens(@dataIni, @dataFim, NULL, NULL, 1, 1))
 GO
 CREATE FUNCTION RelatItensPessoa(@idPessoa bigint, @dataIni datetime, @dataFim datetime, @tipo varchar(10)) RETURNS TABLE AS RETURN (
 SELECT ir.idItem, ir.Descricao, ir.DescFull, ir.QtdeComercial Quantidade, ir.TotalFinal Total, ir.Cadastro, ir.tipoItem Tipo
@@ -4693,9 +4725,9 @@ OR (@tipo = 'COLA' AND p.xColaborador = 1) OR (@tipo = 'TRAN' AND p.xTransportad
 GROUP BY ir.idPessoa) v) x)
 GO
 CREATE FUNCTION RelatRecebPorAtend(@idAtendente bigint, @dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
-SELECT pa.Nome Vendedor, t.idTitulo, t.idPessoa, p.Nome, t.Documento, t.Vencimento, t.DataBaixa, t.TotalPago Valor
+SELECT v.idVendedor, pa.Nome Vendedor, t.idTitulo, t.idTitulo id, t.RP Tipo, t.idPessoa, p.Nome, t.Documento, t.Historico, t.Vencimento, t.DataBaixa, t.TotalPago Valor, t.idDFiscal, t.idAtendimento
 FROM Titulos t JOIN Atendimentos a ON a.idAtendimento = t.idAtendimento LEFT JOIN Pessoas p ON p.idPessoa = t.idPessoa
-LEFT JOIN Pessoas pa ON pa.idPessoa = (SELECT MIN(ai.idAtendente) FROM AtendimentosItens ai WHERE ai.idAtendimento = a.idAtendimento)
+LEFT JOIN (SELECT ai.idAtendimento, MIN(ai.idAtendente) idVendedor FROM AtendimentosItens ai GROUP BY ai.idAtendimento) v ON v.idAtendimento = a.idAtendimento LEFT JOIN Pessoas pa ON pa.idPessoa = v.idVendedor
 WHERE t.RP = 'R' AND t.DataBaixa IS NOT NULL AND CAST(t.DataBaixa AS date) BETWEEN @dataIni AND @dataFim
 AND (@idAtendente IS NULL OR EXISTS(SELECT 1 FROM AtendimentosItens ai WHERE ai.idAtendimento = a.idAtendimento AND ai.idAtendente = @idAtendente)))
 GO

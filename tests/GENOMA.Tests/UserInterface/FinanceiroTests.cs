@@ -303,6 +303,92 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(new[] { ("LUZ ANUAL RAIZ", 1, 80m), ("LUZ ANUAL", 2, 80m) }, grupos.Select(g => (g.Descricao, g.Nivel, g.Julho)));
         }
 
+        /// <summary>
+        /// J57: the cash flow (ctrRelatFluxoCaixa) lists each open title with its document, person, group and
+        /// direction, the balance running from the accounts' balance; a payable takes it down.
+        /// </summary>
+        [Fact]
+        public void FluxoDeCaixa_UmaLinhaPorTituloComOSaldoCorrendo()
+        {
+            long idConta = Conta("BANCO FLUXO", "C");
+            new BLLLancamentos().Incluir(Lancamento(idConta, Grupo("RECEITAS FLUXO", "R"), "REC-FLUXO", 200m, DateTime.Today));
+            var pessoa = new DALPessoas().Incluir(new Pessoas { Pessoa = "J", Nome = "PESSOA FLUXO", CPFCNPJ = "11.444.777/0001-61", xCliente = true, xFornecedor = true });
+            DateTime dia = DateTime.Today.AddDays(500);
+            var titulos = new BLLTitulos();
+            foreach (var (rp, documento, valor) in new[] { ("R", "NF-FLUXO", 50m), ("P", "ALUGUEL-FLUXO", 120m) })
+                titulos.Incluir(new Titulos
+                {
+                    RP = rp, idPessoa = pessoa.idPessoa, idEmitente = 1, idGFinanceiro = Grupo("GRUPO " + documento, rp == "R" ? "R" : "D"), Documento = documento, Historico = documento,
+                    Emissao = DateTime.Today, Vencimento = dia, Valor = valor
+                }, valor, 1, 6);
+
+            var fluxo = new BLLContas().FluxoCaixa(dia, dia, new[] { idConta }, TipoSaldo.Geral).Rows.Cast<DataRow>().OrderBy(r => Convert.ToInt64(r["idTitulo"])).ToList();
+            Assert.Equal(new object[] { "NF-FLUXO", "PESSOA FLUXO", "R", 50m, 250m, "ALUGUEL-FLUXO", "P", 120m, 130m },
+                new object[] { fluxo[0]["Documento"], fluxo[0]["Nome"], fluxo[0]["RP"], Convert.ToDecimal(fluxo[0]["Total"]), Convert.ToDecimal(fluxo[0]["Saldo"]),
+                               fluxo[1]["Documento"], fluxo[1]["RP"], Convert.ToDecimal(fluxo[1]["Total"]), Convert.ToDecimal(fluxo[1]["Saldo"]) });
+            Assert.Equal("GRUPO ALUGUEL-FLUXO RAIZ / GRUPO ALUGUEL-FLUXO", fluxo[1]["DescFull"]);
+        }
+
+        /// <summary>
+        /// J55: a deleted entry lists in ctrRelatLancExcluidos with its group, direction and cost centre, by
+        /// the screen's group filter; J59: the trial balance's period reads the date field the screen chose.
+        /// </summary>
+        [Fact]
+        public void LancamentoExcluido_NaRelacaoEBalancetePelaDataEscolhida()
+        {
+            long idConta = Conta("BANCO EXCLUIDOS", "C");
+            long grupo = Grupo("TARIFA EXCLUIDA", "D");
+            var lancamentos = new BLLLancamentos();
+            var tarifa = Lancamento(idConta, grupo, "TARIFA-9", 9m, DateTime.Today);
+            tarifa.DataVencimento = new DateTime(2031, 3, 5);
+            lancamentos.Incluir(tarifa);
+            Assert.Single(lancamentos.RelatBalancete(new DateTime(2031, 3, 5), new DateTime(2031, 3, 5), new[] { idConta }, new long[0], string.Empty, "VENCIMENTO").Rows);
+
+            lancamentos.Excluir(tarifa.idLancamento);
+            string codigo = new BLLGFinanceiros().ListarGFinanceiro(true).Single(g => g.idGFinanceiro == grupo).Codigo;
+            DataRow excluido = lancamentos.RelatLancExcluidos($"AND Codigo like '{codigo}%' AND cast(DataEmissao as date) = '{DateTime.Today:yyyyMMdd}'").Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "TARIFA-9", "D", "TARIFA EXCLUIDA RAIZ / TARIFA EXCLUIDA", 1L }, new[] { excluido["Documento"], excluido["DC"], excluido["DescFull"], Convert.ToInt64(excluido["idCentro"]) });
+        }
+
+        /// <summary>
+        /// J64 and J65: a boleto put in an advance contract lists under it with its nosso número and history
+        /// (ctrRelatTitulosAntecipacao, frmTitulosAntecipacao); an order's receivable, once paid, lists among
+        /// the receipts of the order's attendant with its history and order (ctrRelatRecebPorAtend).
+        /// </summary>
+        [Fact]
+        public void BoletoAntecipadoERecebimentoDoAtendente_NasListas()
+        {
+            long idConta = Conta("BANCO ANTECIPACAO", "C");
+            var cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "J", Nome = "CLIENTE ANTECIPADO", CPFCNPJ = "11.444.777/0001-61", xCliente = true });
+            var vendedora = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "VENDEDORA RECEBE", xFuncionario = true });
+            Itens item = new DALItens().Incluir(new Itens { Descricao = "ESTANTE ANTECIPADA", Tipo = 0, Preco = 90m, NCM = 94036000,
+                ListaItensCodBarras = new System.Collections.Generic.List<ItensCodBarras> { new ItensCodBarras { Codigo = "7891000999907", idMedida = "UN", Fator = 1, Venda = true } } });
+            var atendimentos = new BLLAtendimentos();
+            Atendimentos pedido = atendimentos.Incluir(cliente.idPessoa, 0, "PE", false, string.Empty);
+            atendimentos.IncluirItem(new AtendimentosItens { idAtendimento = pedido.idAtendimento, idItem = item.idItem, idCodBarras = 1, Descricao = "ESTANTE ANTECIPADA", Quantidade = 1, ValorUnitario = 90m, idAtendente = vendedora.idPessoa }, false, false);
+
+            var titulos = new BLLTitulos();
+            long Titulo(string documento) => Convert.ToInt64(titulos.Incluir(new Titulos
+            {
+                RP = "R", idPessoa = cliente.idPessoa, idEmitente = 1, idGFinanceiro = Grupo("VENDAS " + documento, "R"), idAtendimento = pedido.idAtendimento, Documento = documento, Historico = "HIST " + documento,
+                Emissao = DateTime.Today, Vencimento = DateTime.Today.AddDays(30), Valor = 90m
+            }, 90m, 1, 6).Rows[0]["idTitulo"]);
+
+            long boleto = Titulo("PE-BOLETO");
+            titulos.AlterarNossoNumeroSeuNumero(boleto, "2043514977", "1", idConta);
+            titulos.Incluir(new TitulosAntecipacao { Numero = "ANT-77", DataContrato = DateTime.Today, Desconto = 5m, idGFinanceiro = Grupo("TAXA ANTECIPACAO", "D") });
+            long antecipacao = titulos.ExibirAntecipacao("ANT-77").idAntecipacao;
+            titulos.AntecipacaoIncluirBoletos(antecipacao, boleto.ToString());
+            DataRow antecipado = titulos.RelatAntecipacaoItens(antecipacao).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "2043514977", "HIST PE-BOLETO" }, new[] { antecipado["BoletoNossoNumero"].ToString(), antecipado["Historico"] });
+
+            long pago = Titulo("PE-DINHEIRO");
+            titulos.BaixarTitulo(new BaixaTitulo { idTitulo = pago, DataBaixa = DateTime.Today, Valor = 90m, Dinheiro = 90m, idConta = idConta }, string.Empty, null, false);
+            DataRow recebido = new BLLPessoas().RelatRecebPorAtend(vendedora.idPessoa, DateTime.Today, DateTime.Today, string.Empty).Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["id"]) == pago);
+            Assert.Equal(new object[] { "HIST PE-DINHEIRO", pedido.idAtendimento, vendedora.idPessoa, "VENDEDORA RECEBE", 90m },
+                new object[] { recebido["Historico"], Convert.ToInt64(recebido["idAtendimento"]), Convert.ToInt64(recebido["idVendedor"]), recebido["Vendedor"], Convert.ToDecimal(recebido["Valor"]) });
+        }
+
         [Fact]
         public void LancamentoContabil_ApareceNaRelacaoENoSaldoDasContas()
         {

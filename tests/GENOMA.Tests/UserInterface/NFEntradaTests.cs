@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -79,6 +80,24 @@ namespace GENOMA.Tests.UserInterface
                 Assert.Equal(fornecedor, fornecedorDaNota);
                 Assert.DoesNotContain("Faltam dados...", mensagens);
             }
+        }
+
+        /// <summary>
+        /// J39: a supplier's item matched to ours (frmNFEntradaItemDePara) lists in ctrRelatNFEntradaItemDePara
+        /// with the supplier's name, our unit and factor, genre, group and brand, by the screen's group filter.
+        /// </summary>
+        [Fact]
+        public void ItemDoFornecedorRelacionado_ListaComFornecedorUnidadeEGrupo()
+        {
+            new DALPessoas().Incluir(new Pessoas { Pessoa = "J", Nome = "FORNECEDOR DE PARA LTDA", CPFCNPJ = "33.444.555/0001-81", xFornecedor = true });
+            new BLLGrupos().Incluir(new Grupos { Descricao = "PECAS DE PARA" });
+            Grupos grupo = new BLLGrupos().Listar().Single(g => g.Descricao == "PECAS DE PARA");
+            Itens item = new GENOMA.DAL.DALItens().Incluir(new Itens { Descricao = "PASTILHA NOSSA", Tipo = 0, Preco = 80m, NCM = 87083090, idGrupo = grupo.idGrupo,
+                ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "7891000888808", idMedida = "JG", Fator = 1, Venda = true } } });
+            new BLLNFFornItensDePara().Gravar(new NFFornItensDePara { CPFCNPJ = "33.444.555/0001-81", idItem = item.idItem, idCodBarras = 1, codFornItem = "FR-9", desFornItem = "PASTILHA DELES" });
+
+            DataRow linha = new BLLNFFornItensDePara().ListaNFEntradaDePara($"WHERE codGrupo like '{grupo.Codigo}%' AND Tipo = 0").Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "FORNECEDOR DE PARA LTDA", "JG", 1m, "PECAS DE PARA", item.idItem }, new object[] { linha["Fornecedor"], linha["idMedida"], Convert.ToDecimal(linha["Fator"]), linha["descGrupo"], Convert.ToInt64(linha["idItem"]) });
         }
 
         const string NotaDoFornecedor = @"<?xml version=""1.0"" encoding=""UTF-8""?>

@@ -80,6 +80,8 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(new object[] { "55", "CONSUMIDOR SP", "AU" }, new[] { doc["Modelo"], doc["Nome"], doc["Status"] });
             // the list's totals add these up: a document paid by no means and with no service reads 0
             Assert.Equal(new[] { 0m, 0m, 0m }, new[] { doc["PIX"], doc["Dinheiro"], doc["CustoTotalServ"] }.Select(Convert.ToDecimal));
+            // the list's CFOP filter (ctrRelatDocFiscais.AplicarFiltroCFOP) finds it by its items' CFOP
+            Assert.Single(bll.Relatorio($"WHERE (CFOPs like '%6102%') AND idDFiscal = {nota.idDFiscal}").Rows);
 
             DataRow cfop = bll.ResumoCFOP(TipoCFOP.Saida, DestinoCFOP.Interestadual, DateTime.Today, DateTime.Today, "WHERE CFOP = 6102").Rows.Cast<DataRow>().Single();
             Assert.Equal(8m * vendas, Convert.ToDecimal(cfop["TotalFinal"]));
@@ -115,6 +117,24 @@ namespace GENOMA.Tests.UserInterface
 
             DataRow etiqueta = new BLLItens().ListaItensEtiquetas($"'{item.idItem}1'", string.Empty, "Descricao", 0, 0).Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "CANETA AZUL", item.ListaItensCodBarras[0].Codigo, 2m }, new object[] { etiqueta["Descricao"], etiqueta["CodBarras"], Convert.ToDecimal(etiqueta["Preco"]) });
+        }
+
+        /// <summary>
+        /// J69: the NF-e's item heads the ABC curve of the sales (ctrRelatItens' "Curva ABC"), by value and by
+        /// quantity, with its rank, curve, average price and accumulated share, filtered by the items chosen.
+        /// </summary>
+        [Fact]
+        public void ItemDaNFe_NaCurvaABC()
+        {
+            var (nota, item) = NFeDeVenda();
+            var bll = new BLLDocumentosFiscais();
+            foreach (DataTable curva in new[] { bll.RelatItensCurvaABC(DateTime.Today, DateTime.Today, null, null, new List<string> { "1", item.idItem.ToString() }, null),
+                                                bll.RelatItensCurvaABCQtd(DateTime.Today, DateTime.Today, null, null, new List<string> { "1", item.idItem.ToString() }, null) })
+            {
+                DataRow linha = curva.Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { 1L, "A", item.idItem, 4m, 2m, 1m }, new object[] { Convert.ToInt64(linha["Numero"]), linha["Curva"], Convert.ToInt64(linha["idItem"]),
+                    Convert.ToDecimal(linha["Quantidade"]), Convert.ToDecimal(linha["Unitario"]), Convert.ToDecimal(linha["Percentual"]) });
+            }
         }
 
         /// <summary>J47: a CFOP set apart from stock and financial movement lists so.</summary>
@@ -257,7 +277,7 @@ namespace GENOMA.Tests.UserInterface
                 long pedido = Pedido("CLIENTE RELACAO", "7891000100134");
                 var linha = Linhas(new GENOMA.UserInterface.ctrRelatOutrosDocumentos(false), "dgvRelatOutrosDocumentos")
                     .Single(r => Convert.ToInt64(r["colIDAtendimento"]) == pedido);
-                Assert.Equal(new object[] { "PE", "CLIENTE RELACAO", 20m }, new object[] { linha["colTipo"], linha["colNome"], Convert.ToDecimal(linha["colTotal"]) });
+                Assert.Equal(new object[] { "PEDIDO", "CLIENTE RELACAO", 20m }, new object[] { linha["colTipo"], linha["colNome"], Convert.ToDecimal(linha["colTotal"]) });
             }
         }
 

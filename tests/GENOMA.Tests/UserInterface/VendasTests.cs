@@ -150,6 +150,64 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal((atend.idAtendimento, DateTime.Today, 80m), (cancelado.idAtendimento, cancelado.DataCancelamento.Date, cancelado.Total));
         }
 
+        /// <summary>
+        /// J84 and J79: the service order lists by the type the screens filter on: per item with its
+        /// objects' columns (ctrRelatAtendObjetos), the service under its technician (ctrRelatAtendTecnicos)
+        /// and among the orders (ctrRelatOutrosDocumentos).
+        /// </summary>
+        [Fact]
+        public void OrdemDeServico_NosRelatoriosPeloTipo()
+        {
+            var bll = new BLLAtendimentos();
+            long id = OrdemDeServico(bll).idAtendimento;
+
+            DataTable objetos = bll.RelatAtendObjetos($"WHERE TipoAtend = 'ORDEM DE SERVIÇO' AND idAtendimento = {id} AND DAV IS NULL");
+            Assert.Equal(new[] { ("OLEO 5W30", 0, 80m), ("TROCA DE OLEO", 9, 20m) },
+                objetos.Rows.Cast<DataRow>().Select(r => (r["Descricao"].ToString(), Convert.ToInt32(r["TipoItem"]), Convert.ToDecimal(r["ValorTotal"]))).OrderBy(x => x.Item1));
+            DataRow servico = bll.RelatAtendTecnicos($"WHERE Tipo = 'ORDEM DE SERVIÇO' AND TipoItem = 'SERVIÇO' AND idAtendimento = {id}").Rows.Cast<DataRow>().Single();
+            Assert.Equal(("TECNICO", "TROCA DE OLEO"), (servico["NomeTecnico"].ToString(), servico["Descricao"].ToString()));
+            Assert.Single(bll.RelatAtendimentos(DateTime.Today, DateTime.Today, "Abertura", $"WHERE Tipo = 'ORDEM DE SERVIÇO' AND idAtendimento = {id}").Rows);
+        }
+
+        /// <summary>J80: a conditional sale due within the period lists among the conditional sales (ctrRelatCondicionais) as it opens.</summary>
+        [Fact]
+        public void VendaCondicional_ListaNasCondicionais()
+        {
+            var bll = new BLLAtendimentos();
+            Atendimentos condicional = bll.Incluir(Cliente, 1, "CD", false, "111.444.777-35");
+            bll.IncluirItem(new AtendimentosItens { idAtendimento = condicional.idAtendimento, idItem = Produto, idCodBarras = 1, Descricao = "OLEO 5W30", Quantidade = 1, ValorUnitario = 50m, Tipo = 0, idAtendente = Tecnico }, false, false);
+            b.Executar($"UPDATE Atendimentos SET CondicData = GETDATE() WHERE idAtendimento = {condicional.idAtendimento}");
+
+            using (var tela = new GENOMA.UserInterface.ctrRelatCondicionais(false))
+            {
+                var lista = (DataTable)((System.Windows.Forms.DataGridView)tela.Controls.Find("dgvRelat", true)[0]).DataSource;
+                Assert.Contains(lista.Rows.Cast<DataRow>(), r => Convert.ToInt64(r["idAtendimento"]) == condicional.idAtendimento && r["Tipo"].ToString() == "CONDICIONAL");
+            }
+        }
+
+        /// <summary>
+        /// J66 and J83: the closed order's product and service count as sold in the commissions of their
+        /// attendant and technician; a consumption item of the order lists with the order's type, customer
+        /// and the item's reference (ctrRelatAtendimentosItensConsumo).
+        /// </summary>
+        [Fact]
+        public void OrdemFechada_NasComissoesENosItensDeConsumo()
+        {
+            var bll = new BLLAtendimentos();
+            long id = OrdemDeServico(bll).idAtendimento;
+            b.Executar($"UPDATE Atendimentos SET Fechamento = GETDATE() WHERE idAtendimento = {id}; UPDATE Itens SET Referencia = 'REF-OLEO' WHERE idItem = {Produto}");
+
+            DataRow vendido = new BLLPessoas().RelatComissaoAtendente(Tecnico, DateTime.Today, DateTime.Today, string.Empty).Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["idItem"]) == Produto);
+            Assert.Equal((2m, 40m, 80m, 0m, "TECNICO"), (Convert.ToDecimal(vendido["QuantidadeVendida"]), Convert.ToDecimal(vendido["MedioVendido"]), Convert.ToDecimal(vendido["TotalVendido"]),
+                Convert.ToDecimal(vendido["QuantidadeDevolvida"]), vendido["Atendente"].ToString()));
+            DataRow servico = new BLLPessoas().RelatComissaoTecnico(Tecnico, DateTime.Today, DateTime.Today, string.Empty).Rows.Cast<DataRow>().Single();
+            Assert.Equal((Servico, 20m), (Convert.ToInt64(servico["idItem"]), Convert.ToDecimal(servico["TotalVendido"])));
+
+            bll.IncluirItemConsumo(new AtendimentosItensConsumo { idAtendimento = id, idItem = Produto, idCodBarras = 1, Descricao = "OLEO 5W30", Quantidade = 1, CustoMedio = 30m });
+            DataRow consumo = bll.RelatItensConsumo($"WHERE Tipo = 'ORDEM DE SERVIÇO' AND idAtendimento = {id} AND DataBaixa IS NULL").Rows.Cast<DataRow>().Single();
+            Assert.Equal(("CLIENTE VENDA", "REF-OLEO"), (consumo["Nome"].ToString(), consumo["Referencia"].ToString()));
+        }
+
         /// <summary>J87: a ticket opened as ABERTO is changed to a status registered in frmChamadosStatus and lists with it.</summary>
         [Fact]
         public void Chamado_MudaDeStatus()
@@ -179,7 +237,11 @@ namespace GENOMA.Tests.UserInterface
             chamados.Alterar(chamado);
 
             Assert.Equal("AGUARDANDO PECA", chamados.ExibirChamado(chamado.idChamado).Status.Descricao);
-            Assert.Equal(idAguardando, Convert.ToInt32(chamados.RelatChamados($"WHERE idChamado = {chamado.idChamado}").Rows[0]["idStatus"]));
+            DataRow linha = chamados.RelatChamados($"WHERE idChamado = {chamado.idChamado}").Rows.Cast<DataRow>().Single();
+            Assert.Equal(idAguardando, Convert.ToInt32(linha["idStatus"]));
+            // ctrRelatChamados' columns: the customer, the attendant, the status colour and the text its search reads
+            Assert.Equal(new object[] { "CLIENTE VENDA", "TECNICO", "240" }, new[] { linha["ClienteNome"], linha["AtendenteNome"], linha["CorR"] });
+            Assert.Contains("CLIENTE VENDA", linha["Busca"].ToString());
         }
 
         /// <summary>J34: the satisfaction results of a period count only that period's votes; the whole history counts them all.</summary>
