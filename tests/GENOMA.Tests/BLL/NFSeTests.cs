@@ -93,8 +93,7 @@ namespace GENOMA.Tests.BLL
             var atualizada = new ManualResetEventSlim();
             objNFSe.OnNotify += (s, e) => notificacao = e;
             objNFSe.OnRefresh += (s, e) => atualizada.Set();
-            objNFSe.EmitirNF(DF);
-            Assert.True(atualizada.Wait(TimeSpan.FromSeconds(20)), "a tela não recebeu o OnRefresh");
+            Assert.True(GENOMA.Tests.UserPrincipal.InicioTests.FilaDaJanela.Esperar(() => objNFSe.EmitirNF(DF), atualizada, TimeSpan.FromSeconds(20)), "a tela não recebeu o OnRefresh");
             return notificacao;
         }
 

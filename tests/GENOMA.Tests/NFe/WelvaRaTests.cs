@@ -78,9 +78,8 @@ namespace GENOMA.Tests.NFe
                     _base.Executar($"UPDATE DocumentosFiscais SET TotalProdutos = 8, TotalNota = 8 WHERE idDFiscal = {id}");
                     DocumentosFiscais DF = new BLLDocumentosFiscais().Exibir(id, true, true);
 
-                    new BriviliaNFeNFCe(DF).EmitirNF(false, false);
-
-                    Assert.True(respondeu.Wait(TimeSpan.FromSeconds(90)), "a tela não recebeu a resposta");
+                    Assert.True(GENOMA.Tests.UserPrincipal.InicioTests.FilaDaJanela.Esperar(() => new BriviliaNFeNFCe(DF).EmitirNF(false, false), respondeu, TimeSpan.FromSeconds(90)),
+                        "a tela não recebeu a resposta");
                     Assert.Equal(0, retorno.Codigo);
                     Assert.Equal("Sem conexão com a internet", retorno.Motivo);
                     var nota = _base.Consultar($"SELECT Status, ProtAutorizacao FROM DocumentosFiscais WHERE idDFiscal = {id}").Rows[0];

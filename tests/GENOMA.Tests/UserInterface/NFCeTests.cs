@@ -210,9 +210,8 @@ namespace GENOMA.Tests.UserInterface
                     Assert.Equal("65", df.Modelo);
                     Assert.Equal(new short[] { 5102, 5102 }, df.Itens.Select(i => i.CFOP));
 
-                    new BriviliaNFeNFCe(df).EmitirNF(false);
-
-                    Assert.True(respondeu.Wait(TimeSpan.FromSeconds(90)), "a tela não recebeu a resposta");
+                    Assert.True(GENOMA.Tests.UserPrincipal.InicioTests.FilaDaJanela.Esperar(() => new BriviliaNFeNFCe(df).EmitirNF(false), respondeu, TimeSpan.FromSeconds(90)),
+                        "a tela não recebeu a resposta");
                     Assert.Equal(0, retorno.Codigo);
                     Assert.Equal("Sem conexão com a internet", retorno.Motivo);
                     Assert.NotEqual("AU", b.Valor($"SELECT Status FROM DocumentosFiscais WHERE idDFiscal = {df.idDFiscal}").ToString().Trim());

@@ -31,6 +31,28 @@ namespace GENOMA.Tests.UserPrincipal
         {
             public readonly System.Collections.Concurrent.ConcurrentQueue<Action> Fila = new System.Collections.Concurrent.ConcurrentQueue<Action>();
             public override void Post(System.Threading.SendOrPostCallback d, object state) => Fila.Enqueue(() => d(state));
+
+            /// <summary>Runs acao with this queue as the thread's context and runs what it posts until evento is set or limite passes.</summary>
+            public static bool Esperar(Action acao, System.Threading.ManualResetEventSlim evento, TimeSpan limite)
+            {
+                var contexto = System.Threading.SynchronizationContext.Current;
+                bool instalar = WindowsFormsSynchronizationContext.AutoInstall;
+                var fila = new FilaDaJanela();
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                System.Threading.SynchronizationContext.SetSynchronizationContext(fila);
+                try
+                {
+                    acao();
+                    for (var fim = DateTime.Now + limite; !evento.IsSet && DateTime.Now < fim; System.Threading.Thread.Sleep(10))
+                        while (fila.Fila.TryDequeue(out var continuacao)) continuacao();
+                    return evento.IsSet;
+                }
+                finally
+                {
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(contexto);
+                    WindowsFormsSynchronizationContext.AutoInstall = instalar;
+                }
+            }
         }
 
         static T Campo<T>(object frm, string nome) => (T)frm.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
