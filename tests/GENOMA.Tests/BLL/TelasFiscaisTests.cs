@@ -181,6 +181,8 @@ namespace GENOMA.Tests.BLL
                             Assert.True(mensagens.SequenceEqual(new[] { "GENOMA Empresarial... MDF-e alterado com sucesso." }), string.Join("\n", mensagens));
                             idMDFe = Campo<GenomaMDFe>(tela, "MF").idMDFe;
                             Chamar(tela, "Enviar");
+                            // closed as the user closes it: the screen leaves the fiscal event hub (Dispose alone does not)
+                            tela.Close();
                         }
                     }
                     finally { vigia.Dispose(); }
