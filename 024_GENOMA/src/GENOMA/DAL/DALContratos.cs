@@ -174,7 +174,7 @@ namespace GENOMA.DAL
 
             DataTable dt = Consultar(
                 "SELECT c.*, p.Nome, g.DescFull AS GFDescFull, " +
-                "  (CASE WHEN c.xDocumentoUnico = 1 THEN (SELECT COALESCE(SUM(i.Valor), 0) FROM ContratosItens i WHERE i.idContrato = c.idContrato) ELSE (SELECT COALESCE(SUM(v.Valor), 0) FROM ContratosValores v WHERE v.idContrato = c.idContrato) END) AS ValorTotal " +
+                "  " + SqlValorContrato + " AS ValorTotal " +
                 "FROM Contratos c LEFT JOIN Pessoas p ON p.idPessoa = c.idPessoa LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = c.idGFinanceiro " +
                 $"WHERE c.idContrato IN ({string.Join(", ", ids)}) ORDER BY c.idContrato");
 
@@ -205,6 +205,10 @@ namespace GENOMA.DAL
             return lista;
         }
 
+        /// <summary>O valor do contrato c: os seus itens no de documento único, senão os seus valores por objeto.</summary>
+        private const string SqlValorContrato =
+            "(CASE WHEN c.xDocumentoUnico = 1 THEN (SELECT COALESCE(SUM(i.Valor), 0) FROM ContratosItens i WHERE i.idContrato = c.idContrato) ELSE (SELECT COALESCE(SUM(v.Valor), 0) FROM ContratosValores v WHERE v.idContrato = c.idContrato) END)";
+
         /// <summary>
         /// Os contratos da lista (ctrRelatContratos), com as colunas que a grade e os filtros da tela nomeiam; o filtro vem
         /// como a tela o monta (começa por WHERE) e vale sobre essas colunas. Valor é o total dos itens do contrato de documento
@@ -213,7 +217,7 @@ namespace GENOMA.DAL
         /// </summary>
         public DataTable Relatorio(String filtro)
             => Consultar("SELECT * FROM (SELECT c.idContrato, c.Numero, c.idPessoa, p.Nome, c.DataInicial, c.DataFinal, c.VenctoAtual, c.Periodicidade, c.xDocumentoUnico, c.DeducaoISS, " +
-                         "  (CASE WHEN c.xDocumentoUnico = 1 THEN (SELECT COALESCE(SUM(i.Valor), 0) FROM ContratosItens i WHERE i.idContrato = c.idContrato) ELSE (SELECT COALESCE(SUM(v.Valor), 0) FROM ContratosValores v WHERE v.idContrato = c.idContrato) END) AS Valor, " +
+                         "  " + SqlValorContrato + " AS Valor, " +
                          "  (CASE c.QtdMesesAjuste WHEN 1 THEN N'a cada mês' WHEN 2 THEN N'a cada dois meses' WHEN 3 THEN N'a cada três meses' WHEN 4 THEN N'a cada quatro meses' " +
                          "    WHEN 6 THEN N'a cada seis meses' WHEN 24 THEN N'a cada dois anos' WHEN 36 THEN N'a cada três anos' ELSE N'a cada ano' END) AS Reajuste, " +
                          "  (SELECT MAX(a.DataAjuste) FROM ContratosValoresAjuste a WHERE a.idContrato = c.idContrato) AS UltimoReajuste, " +
