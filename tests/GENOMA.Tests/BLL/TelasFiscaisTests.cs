@@ -181,8 +181,9 @@ namespace GENOMA.Tests.BLL
                             Assert.True(mensagens.SequenceEqual(new[] { "GENOMA Empresarial... MDF-e alterado com sucesso." }), string.Join("\n", mensagens));
                             idMDFe = Campo<GenomaMDFe>(tela, "MF").idMDFe;
                             Chamar(tela, "Enviar");
-                            // closed as the user closes it: the screen leaves the fiscal event hub (Dispose alone does not)
-                            tela.Close();
+                            // the screen leaves the fiscal event hub as it does once closed (Dispose alone does not; Close asks
+                            // whether to keep the unsent manifest, and the closed question keeps the screen open)
+                            Chamar(tela, "frmMDFe_FormClosed", null, null);
                         }
                     }
                     finally { vigia.Dispose(); }
