@@ -30,7 +30,7 @@ namespace GENOMA.UserInterface
                 chkDifTitulos.Checked = conf.xDifTitulos;
                 chkInativo.Checked = conf.Inativo;
                 lblUltimo.Text = conf.UltimoResumo > DateTime.MinValue ? "Último resumo: " + conf.UltimoResumo.ToString("g") : string.Empty;
-                Marcar(lstBancos, new BLLContas().ListarContasCaixa().Where(c => c.idConta > 0).Select(c => (c.idConta, c.Descricao)), conf.Bancos);
+                Marcar(lstBancos, new BLLContas().ListarContas().Where(c => c.idConta > 0).Select(c => (c.idConta, c.Descricao)), conf.Bancos);
                 Marcar(lstGFinanceiros, new BLLGFinanceiros().ListarGFinanceiro(false).Where(g => g.Analitico && g.Movimentacao == "D")
                     .Select(g => (g.idGFinanceiro, g.Descricao)), conf.GFinanceiros);
             }

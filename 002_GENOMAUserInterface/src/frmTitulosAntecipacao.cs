@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.Linq;
 
 using System.Windows.Forms;
 
@@ -69,6 +71,17 @@ namespace GENOMA.UserInterface
 
         private void NovaCotacao()
         {
+            // Dropping the current advance makes the next save include a new record.
+            at = null;
+            txtNumero.Text = txtDataContrato.Text = txtGFinanceiro.Text = string.Empty;
+            txtGFinanceiro.Tag = null;
+            txtDesconto.Text = "0,00";
+            lblDataProcessamento2.Text = "...";
+            pnDataProcessamento.Visible = false;
+
+            // An advance with no id has no items, so the grid gets the items' empty table.
+            dgvAntecipacao.DataSource = obj.RelatAntecipacaoItens(0);
+            txtNumero.Focus();
         }
 
         private void btFechar_Click(object sender, EventArgs e)
@@ -83,6 +96,54 @@ namespace GENOMA.UserInterface
 
         private void Gravar(bool exibirMensagem)
         {
+            try
+            {
+                // An empty items grid returns without any message.
+                if (dgvAntecipacao.Rows.Count <= 0) return;
+                if (string.IsNullOrEmpty(txtNumero.Text))
+                {
+                    MessageBox.Show("É necessário informar um número para gravar a Antecipação.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    txtNumero.Focus();
+                    return;
+                }
+                if (!Auxiliar.Verificar.isDate(txtDataContrato.Text))
+                {
+                    MessageBox.Show("É necessário informar a data para gravar a Antecipação.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    txtDataContrato.Focus();
+                    return;
+                }
+                if (txtGFinanceiro.Tag == null)
+                {
+                    MessageBox.Show("É necessário informar um grupo financeiro para gravar a Antecipação.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    txtGFinanceiro.Focus();
+                    return;
+                }
+
+                if (at == null) at = new TitulosAntecipacao();
+                at.Numero = txtNumero.Text;
+                at.DataContrato = txtDataContrato.Valor;
+                at.Desconto = txtDesconto.Valor;
+                at.idGFinanceiro = Convert.ToInt64(txtGFinanceiro.Tag);
+
+                // A positive idAntecipacao marks an advance that is already stored.
+                if (at.idAntecipacao > 0)
+                    obj.Alterar(at);
+                else
+                    obj.Incluir(at);
+
+                // The stored items are cleared and rebuilt from the grid, so rows removed from the
+                // grid leave the advance.
+                obj.ExcluirAntecipacaoItens(at.idAntecipacao);
+                obj.AntecipacaoIncluirBoletos(at.idAntecipacao, string.Join(",", dgvAntecipacao.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colAntecipacaoIdTitulo"].Value)));
+
+                if (exibirMensagem)
+                    MessageBox.Show("Antecipação gravada com sucesso.", "Antecipação de boletos...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                txtNumero.Focus();
+            }
         }
 
         private void btGravar_Click(object sender, EventArgs e)
@@ -92,10 +153,39 @@ namespace GENOMA.UserInterface
 
         private void btNovo_Click(object sender, EventArgs e)
         {
+            NovaCotacao();
         }
 
         private void BotaoNovo()
         {
+            var itens = (DataTable)dgvAntecipacao.DataSource;
+            var frm = new Form();
+            frm.Text = "Selecionar boletos";
+            frm.Size = this.Size;
+
+            frm.FormBorderStyle = FormBorderStyle.SizableToolWindow;
+            frm.StartPosition = FormStartPosition.CenterScreen;
+            var grade = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect };
+            var btAdicionar = new Button { Text = "&Adicionar boletos", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+            // The open receivables that carry a nosso número (boletos) and are not in the grid yet.
+            var boletos = obj.LocalizarTitulo("R");
+            foreach (DataRow r in boletos.Select())
+                if (string.IsNullOrEmpty(r["BoletoNossoNumero"].ToString()) || itens.Select("idTitulo = " + r["idTitulo"]).Length > 0) r.Delete();
+            grade.DataSource = boletos;
+            frm.Controls.Add(grade);
+            frm.Controls.Add(btAdicionar);
+            // Blocks until the picker closes; the rows selected are added when it closes through
+            // its button.
+            if (frm.ShowDialog() != DialogResult.OK) return;
+
+            foreach (DataGridViewRow row in grade.SelectedRows)
+            {
+                var boleto = ((DataRowView)row.DataBoundItem).Row;
+                var item = itens.NewRow();
+                foreach (DataColumn c in itens.Columns)
+                    if (boletos.Columns.Contains(c.ColumnName)) item[c] = boleto[c.ColumnName];
+                itens.Rows.Add(item);
+            }
         }
 
         private void btItemNovo_Click(object sender, EventArgs e)
@@ -105,6 +195,12 @@ namespace GENOMA.UserInterface
 
         private void BotaoExcluir()
         {
+            if (dgvAntecipacao.Rows.Count <= 0) return;
+            if (MessageBox.Show("Deseja realmente excluir os boletos selecionados da antecipação?", "Excluindo boleto da antecipação...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
+            // Several selected cells can belong to one row, so distinct rows are collected before
+            // their items are deleted.
+            foreach (var item in dgvAntecipacao.SelectedCells.Cast<DataGridViewCell>().Select(c => ((DataRowView)dgvAntecipacao.Rows[c.RowIndex].DataBoundItem).Row).Distinct().ToList())
+                item.Delete();
         }
 
         private void btItemExcluir_Click(object sender, EventArgs e)
@@ -114,9 +210,9 @@ namespace GENOMA.UserInterface
 
         private void botoesNavegacao()
         {
-            // The id is read from the caller's grid cell named colIDCotacao, so that grid must
-            // have this column and nRow must lie between 0 and Rows.Count - 1.
-            ExibirDados(Convert.ToInt64(dgv.Rows[nRow].Cells["colIDCotacao"].Value));
+            // The id is read from the caller's grid cell named xcolidAntecipacao (ctrRelatTitulosAntecipacao),
+            // and nRow must lie between 0 and Rows.Count - 1.
+            ExibirDados(Convert.ToInt64(dgv.Rows[nRow].Cells["xcolidAntecipacao"].Value));
 
             // With a single row all four buttons stay disabled.
             if (dgv.Rows.Count > 1)

@@ -4789,22 +4789,26 @@ WHERE p.xCliente = 1 AND EXISTS(SELECT 1 FROM Accera_Vendas(@cnpj) v WHERE v.idP
 GO
 CREATE PROCEDURE RegistrarResumoDiario AS
 BEGIN
-DECLARE @hoje datetime, @ant datetime, @idEmitente int
+DECLARE @hoje datetime, @ant datetime, @idEmitente int, @estoque nvarchar(255), @inativos bit, @negativos bit, @bancos nvarchar(255), @gfinanceiros nvarchar(255)
 SET @hoje = CAST(GETDATE() AS date)
 SELECT @idEmitente = MAX(idEmitente) FROM EmitentePadrao
+SELECT @estoque = Estoque, @inativos = IncluirInativos, @negativos = IncluirQtdNegativa, @bancos = ',' + Bancos + ',', @gfinanceiros = ',' + GFinanceiros + ',' FROM ResumoConfiguracao WHERE idEmitente = @idEmitente
 SELECT @ant = MAX(DataMovimento) FROM ResumoDiario WHERE DataMovimento < @hoje
 IF NOT EXISTS(SELECT 1 FROM ResumoDiario WHERE DataMovimento = @hoje)
 INSERT INTO ResumoDiario(idEmitente, DataRegistro, DataMovimento, EstoqueInicial, ReceberInicial, PagarInicial, BancosInicial, CapitalInicial)
 SELECT @idEmitente, GETDATE(), @hoje, ISNULL(r.EstoqueFinal, 0), ISNULL(r.ReceberFinal, 0), ISNULL(r.PagarFinal, 0), ISNULL(r.BancosFinal, 0), ISNULL(r.CapitalAtual, 0)
 FROM (SELECT 1 x) u LEFT JOIN ResumoDiario r ON r.DataMovimento = @ant
 UPDATE ResumoDiario SET DataRegistro = GETDATE(),
-EstoqueFinal = (SELECT COALESCE(SUM(ie.Quantidade * ie.CustoMedio), 0) FROM ItensEmitente ie WHERE ie.Quantidade > 0),
+EstoqueFinal = (SELECT COALESCE(SUM(ie.Quantidade * CASE @estoque WHEN 'C' THEN ie.Custo WHEN 'V' THEN ie.Preco ELSE ie.CustoMedio END), 0) FROM ItensEmitente ie
+WHERE (ie.Quantidade > 0 OR (ie.Quantidade < 0 AND @negativos = 1)) AND (ISNULL(ie.Inativo, 0) = 0 OR @inativos = 1)),
 ReceberFinal = (SELECT COALESCE(SUM(Total), 0) FROM Titulos WHERE RP = 'R' AND DataBaixa IS NULL AND ISNULL(Inativo, 0) = 0),
 PagarFinal = (SELECT COALESCE(SUM(Total), 0) FROM Titulos WHERE RP = 'P' AND DataBaixa IS NULL AND ISNULL(Inativo, 0) = 0),
-BancosFinal = (SELECT COALESCE(SUM(CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN l.Valor ELSE -l.Valor END), 0) FROM Lancamentos l LEFT JOIN GFinanceiros g ON g.idGFinanceiro = l.idGFinanceiro WHERE ISNULL(l.xDel, 0) = 0),
+BancosFinal = (SELECT COALESCE(SUM(CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN l.Valor ELSE -l.Valor END), 0) FROM Lancamentos l LEFT JOIN GFinanceiros g ON g.idGFinanceiro = l.idGFinanceiro WHERE ISNULL(l.xDel, 0) = 0
+AND (ISNULL(@bancos, ',,') = ',,' OR @bancos LIKE '%,' + CAST(l.idConta AS varchar(20)) + ',%')),
 JurosMulta = (SELECT COALESCE(SUM(ISNULL(Juros, 0) + ISNULL(Multa, 0)), 0) FROM Titulos WHERE RP = 'R' AND CAST(DataBaixa AS date) = @hoje),
 DescontosR = (SELECT COALESCE(SUM(Desconto), 0) FROM Titulos WHERE RP = 'R' AND CAST(DataBaixa AS date) = @hoje),
-Despesas = (SELECT COALESCE(SUM(TotalPago), 0) FROM Titulos WHERE RP = 'P' AND CAST(DataBaixa AS date) = @hoje),
+Despesas = (SELECT COALESCE(SUM(l.Valor), 0) FROM Lancamentos l LEFT JOIN GFinanceiros g ON g.idGFinanceiro = l.idGFinanceiro WHERE ISNULL(l.xDel, 0) = 0 AND ISNULL(l.Tipo, g.Movimentacao) <> 'R'
+AND CAST(l.DataEmissao AS date) = @hoje AND (ISNULL(@gfinanceiros, ',,') = ',,' OR @gfinanceiros LIKE '%,' + CAST(l.idGFinanceiro AS varchar(20)) + ',%')),
 LucroProdutos = (SELECT COALESCE(SUM(ai.Quantidade * (ai.ValorUnitario - ISNULL(ai.CustoMedio, 0)) - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)), 0) FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento WHERE ai.Tipo <> 9 AND ISNULL(ai.Cancelado, 0) = 0 AND a.DataCancelamento IS NULL AND CAST(COALESCE(a.DataFatura, a.Fechamento) AS date) = @hoje),
 LucroServicos = (SELECT COALESCE(SUM(ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)), 0) FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento WHERE ai.Tipo = 9 AND ISNULL(ai.Cancelado, 0) = 0 AND a.DataCancelamento IS NULL AND CAST(COALESCE(a.DataFatura, a.Fechamento) AS date) = @hoje)
 WHERE DataMovimento = @hoje
@@ -4883,6 +4887,7 @@ END
 GO
 CREATE PROCEDURE TitulosAntecipacaoProcessar @idAntecipacao bigint AS
 BEGIN
+UPDATE TitulosAntecipacao SET DataProcessamento = GETDATE() WHERE idAntecipacao = @idAntecipacao
 UPDATE Titulos SET idAntecipacao = @idAntecipacao, DataBaixa = (SELECT DataProcessamento FROM TitulosAntecipacao WHERE idAntecipacao = @idAntecipacao), TotalPago = Total, Atualizacao = GETDATE()
 WHERE idTitulo IN (SELECT idTitulo FROM TitulosAntecipacaoItens WHERE idAntecipacao = @idAntecipacao)
 END
@@ -4890,6 +4895,7 @@ GO
 CREATE PROCEDURE TitulosAntecipacaoDesfazProcessar @idAntecipacao bigint AS
 BEGIN
 UPDATE Titulos SET idAntecipacao = NULL, DataBaixa = NULL, TotalPago = 0, Atualizacao = GETDATE() WHERE idAntecipacao = @idAntecipacao
+UPDATE TitulosAntecipacao SET DataProcessamento = NULL WHERE idAntecipacao = @idAntecipacao
 END
 GO
 CREATE PROCEDURE TituloPagtoParcial @idTitulo bigint, @TotalInformado decimal(18,4), @Diferenca decimal(18,4) AS

@@ -426,6 +426,131 @@ namespace GENOMA.Tests.UserInterface
                 new object[] { recebido["Historico"], Convert.ToInt64(recebido["idAtendimento"]), Convert.ToInt64(recebido["idVendedor"]), recebido["Vendedor"], Convert.ToDecimal(recebido["Valor"]) });
         }
 
+        static T Campo<T>(object frm, string nome) => (T)frm.GetType().GetField(nome, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm);
+
+        static void Chamar(object frm, string metodo, params object[] args) => frm.GetType().GetMethod(metodo, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, args);
+
+        /// <summary>
+        /// J64: an advance of three boletos, picked in frmTitulosAntecipacao's boleto list, is saved, lists in
+        /// ctrRelatTitulosAntecipacao, reopens from that list with its items, loses one and is processed there:
+        /// the two boletos left in it are settled.
+        /// </summary>
+        [Fact]
+        public void AntecipacaoDeTresBoletos_GravadaListadaReabertaEProcessada()
+        {
+            long idConta = Conta("BANCO ANTECIPA TRES", "C");
+            var cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "J", Nome = "CLIENTE TRES BOLETOS", CPFCNPJ = "11.444.777/0001-61", xCliente = true });
+            var titulos = new BLLTitulos();
+            long vendas = Grupo("VENDAS ANTECIPADAS", "R");
+            var boletos = Enumerable.Range(1, 3).Select(i =>
+            {
+                long id = Convert.ToInt64(titulos.Incluir(new Titulos { RP = "R", idPessoa = cliente.idPessoa, idEmitente = 1, idGFinanceiro = vendas, Documento = "BOL-" + i, Historico = "BOLETO " + i,
+                    Emissao = DateTime.Today, Vencimento = DateTime.Today.AddDays(30 * i), Valor = 100m * i }, 100m * i, 1, 6).Rows[0]["idTitulo"]);
+                titulos.AlterarNossoNumeroSeuNumero(id, "204351760" + i, i.ToString(), idConta);
+                return id;
+            }).ToList();
+
+            using (var respostas = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                // the questions are answered "Yes"; in the boleto list the three are selected and added
+                respostas.Tick += (s, e) =>
+                {
+                    foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
+                        if (f.GetType().Name == "MessageBoxForm") f.DialogResult = System.Windows.Forms.DialogResult.Yes;
+                        else if (f.Text == "Selecionar boletos")
+                        {
+                            foreach (System.Windows.Forms.DataGridViewRow r in f.Controls.OfType<System.Windows.Forms.DataGridView>().Single().Rows)
+                                r.Selected = boletos.Contains(Convert.ToInt64(r.Cells["idTitulo"].Value));
+                            f.Controls.OfType<System.Windows.Forms.Button>().Single().PerformClick();
+                        }
+                };
+                respostas.Start();
+
+                using (var nova = new GENOMA.UserInterface.frmTitulosAntecipacao())
+                {
+                    nova.Show();
+                    Campo<System.Windows.Forms.TextBox>(nova, "txtNumero").Text = "ANT-TRES";
+                    Campo<global::zFerramentas.zCaixaDatas>(nova, "txtDataContrato").Valor = DateTime.Today;
+                    Campo<System.Windows.Forms.TextBox>(nova, "txtDesconto").Text = "12,00";
+                    Campo<System.Windows.Forms.TextBox>(nova, "txtGFinanceiro").Tag = Grupo("TAXA ANTECIPA TRES", "D");
+                    Chamar(nova, "btItemNovo_Click", null, EventArgs.Empty);
+                    Chamar(nova, "btGravar_Click", null, EventArgs.Empty);
+                }
+
+                using (var relatorio = new GENOMA.UserInterface.ctrRelatTitulosAntecipacao())
+                using (var janela = new System.Windows.Forms.Form { Controls = { relatorio } })
+                {
+                    void Aguardar()
+                    {
+                        for (var fim = DateTime.Now.AddSeconds(5); DateTime.Now < fim && Campo<System.Windows.Forms.Label>(relatorio, "lblQtdRegistros").Text == "Aguarde..."; System.Threading.Thread.Sleep(10))
+                            System.Windows.Forms.Application.DoEvents();
+                    }
+                    janela.Show();
+                    Aguardar();
+                    var lista = Campo<System.Windows.Forms.DataGridView>(relatorio, "dgvRelatAntecipacao");
+                    var linha = lista.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => r.Cells["colNumero"].Value.ToString() == "ANT-TRES");
+                    Assert.Equal(600m, Convert.ToDecimal(linha.Cells["colValorTotal"].Value));
+
+                    // "Alterar" opens the advance from the list's row
+                    using (var reaberta = new GENOMA.UserInterface.frmTitulosAntecipacao(0, lista, linha.Index))
+                    {
+                        reaberta.Show();
+                        var itens = Campo<System.Windows.Forms.DataGridView>(reaberta, "dgvAntecipacao");
+                        Assert.Equal(boletos, itens.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => Convert.ToInt64(r.Cells["colAntecipacaoIdTitulo"].Value)));
+                        itens.CurrentCell = itens.Rows[0].Cells["colAntecipacaoHistorico"];
+                        Chamar(reaberta, "btItemExcluir_Click", null, EventArgs.Empty);
+                        Chamar(reaberta, "btGravar_Click", null, EventArgs.Empty);
+                    }
+
+                    lista.ClearSelection();
+                    linha.Selected = true;
+                    Chamar(relatorio, "Processar");
+                    Aguardar();
+                }
+            }
+            Assert.Equal(new[] { false, true, true }, boletos.Select(id => titulos.Exibir(id, false).DataBaixa.HasValue));
+        }
+
+        /// <summary>
+        /// J85: the daily summary takes each figure as the issuer's configuration says (frmResumoConfiguracao,
+        /// which offers the current account under "Bancos"): stock at average cost of active positive
+        /// quantities, the ticked account, the ticked expense group; or stock at sale price of every
+        /// quantity, the other account, a group with no expense.
+        /// </summary>
+        [Fact]
+        public void ResumoDiario_TomaCadaValorComoAConfiguracaoDiz()
+        {
+            long banco = Conta("BANCO DO RESUMO", "C"), outro = Conta("OUTRO BANCO DO RESUMO", "C");
+            long aluguel = Grupo("ALUGUEL DO RESUMO", "D"), luz = Grupo("LUZ DO RESUMO", "D");
+            new BLLLancamentos().Incluir(Lancamento(banco, aluguel, "ALUGUEL-50", 50m, DateTime.Today));
+            new BLLLancamentos().Incluir(Lancamento(outro, Grupo("RECEITA DO RESUMO", "R"), "REC-900", 900m, DateTime.Today));
+            using (var frm = new GENOMA.UserInterface.frmResumoConfiguracao())
+                Assert.Contains(Campo<System.Windows.Forms.CheckedListBox>(frm, "lstBancos").Items.Cast<global::Auxiliar.InsereItens>(), i => i.Cod == banco);
+
+            ResumoDiario Resumo(string estoque, bool todos, long conta, long grupo)
+            {
+                BLLResumoDiario.GravarConfResumo(new ResumoConfiguracao { idEmitente = 1, Estoque = estoque, IncluirInativos = todos, IncluirQtdNegativa = todos, Bancos = conta.ToString(), GFinanceiros = grupo.ToString() });
+                Assert.True(BLLResumoDiario.ExecutarRegistro());
+                return BLLResumoDiario.ResumoDoDia();
+            }
+            try
+            {
+                decimal estoqueM = Resumo("M", false, banco, aluguel).EstoqueAtual, estoqueV = Resumo("V", true, outro, luz).EstoqueAtual;
+                foreach (var (quantidade, inativo) in new[] { (2m, false), (3m, true), (-1m, false) })
+                    new DALItens().Incluir(new Itens { Descricao = "ITEM DO RESUMO", Tipo = 0, NCM = 94036000, Quantidade = quantidade, Inativo = inativo, CustoMedio = 8m, Custo = 10m, Preco = 20m });
+
+                var m = Resumo("M", false, banco, aluguel);
+                var v = Resumo("V", true, outro, luz);
+                // the expenses are shown as a deduction
+                Assert.Equal((16m, -50m, -50m), (m.EstoqueAtual - estoqueM, m.BancosAtual, m.Despesas));
+                Assert.Equal((80m, 900m, 0m), (v.EstoqueAtual - estoqueV, v.BancosAtual, v.Despesas));
+            }
+            finally
+            {
+                _base.Valor("DELETE FROM ResumoConfiguracao");
+            }
+        }
+
         [Fact]
         public void LancamentoContabil_ApareceNaRelacaoENoSaldoDasContas()
         {
