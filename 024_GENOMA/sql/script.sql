@@ -4560,12 +4560,13 @@ WHERE (o.Recorrente = 1 OR v.idObjeto = 0) AND (ISNULL(@RP, '') = '' OR @RP = 'R
 AND NOT EXISTS (SELECT 1 FROM Titulos t WHERE t.idContrato = c.idContrato AND t.idObjeto = v.idObjeto AND t.Vencimento = v.VenctoAtual))
 GO
 CREATE FUNCTION FluxoCaixa(@dataInicial datetime, @dataFinal datetime, @contas varchar(max)) RETURNS TABLE AS RETURN (
-SELECT CAST(t.Vencimento AS date) Vencimento, t.Valor, t.idTitulo, t.Documento, p.Nome, g.DescFull, t.RP, t.Juros, t.Multa, t.Total,
+SELECT TOP (2147483647) CAST(t.Vencimento AS date) Vencimento, t.Valor, t.idTitulo, t.Documento, p.Nome, g.DescFull, t.RP, t.Juros, t.Multa, t.Total,
 (SELECT COALESCE(SUM(CASE WHEN ISNULL(l.Tipo, gl.Movimentacao) = 'R' THEN l.Valor ELSE -l.Valor END), 0) FROM Lancamentos l LEFT JOIN GFinanceiros gl ON gl.idGFinanceiro = l.idGFinanceiro WHERE ISNULL(l.xDel, 0) = 0 AND (ISNULL(@contas, '') = '' OR ',' + REPLACE(@contas, ' ', '') + ',' LIKE '%,' + CAST(l.idConta AS varchar(20)) + ',%'))
 + (SELECT COALESCE(SUM(CASE WHEN x.RP = 'R' THEN x.Total ELSE -x.Total END), 0) FROM Titulos x WHERE x.DataBaixa IS NULL AND ISNULL(x.Inativo, 0) = 0 AND CAST(x.Vencimento AS date) BETWEEN @dataInicial AND CAST(t.Vencimento AS date)
 AND (CAST(x.Vencimento AS date) < CAST(t.Vencimento AS date) OR x.idTitulo <= t.idTitulo)) Saldo
 FROM Titulos t LEFT JOIN Pessoas p ON p.idPessoa = t.idPessoa LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro
-WHERE t.DataBaixa IS NULL AND ISNULL(t.Inativo, 0) = 0 AND CAST(t.Vencimento AS date) BETWEEN @dataInicial AND @dataFinal)
+WHERE t.DataBaixa IS NULL AND ISNULL(t.Inativo, 0) = 0 AND CAST(t.Vencimento AS date) BETWEEN @dataInicial AND @dataFinal
+ORDER BY CAST(t.Vencimento AS date), t.idTitulo)
 GO
 CREATE FUNCTION ListaDetalhesArqRetorno(@idConta bigint, @idArquivo int, @Ano int, @Mes int) RETURNS TABLE AS RETURN (
 SELECT c.idBanco, d.idConta, d.idArquivo, a.NomeArquivo, a.Cadastro, t.idPessoa, p.idAuxiliar, p.Nome, t.idTitulo, t.Emissao, t.DataBaixa, t.Documento, t.Historico, d.NumSequencial, d.NossoNumero,
@@ -4732,12 +4733,16 @@ WHERE t.RP = 'R' AND t.DataBaixa IS NOT NULL AND CAST(t.DataBaixa AS date) BETWE
 AND (@idAtendente IS NULL OR EXISTS(SELECT 1 FROM AtendimentosItens ai WHERE ai.idAtendimento = a.idAtendimento AND ai.idAtendente = @idAtendente)))
 GO
 CREATE FUNCTION Resultado(@dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
-SELECT ir.tipoItem TIPO, SUM(ir.TotalFinal) TOTAL, SUM(ISNULL(dfi.ICMS, 0)) ICMS, SUM(ISNULL(dfi.ValorISS, 0)) ISSQN, SUM(ISNULL(dfi.PIS, 0)) PIS, SUM(ISNULL(dfi.COFINS, 0)) COFINS, SUM(ir.custoMedioTotal) CUSTOMEDIO,
-SUM(ir.TotalFinal * ISNULL(ie.Comissao_t, 0) / 100) COM_TECNICO, SUM(ir.TotalFinal * ISNULL(ie.Comissao_a, 0) / 100) COM_ATENDENTE,
-SUM(ir.TotalFinal) - SUM(ISNULL(dfi.ICMS, 0) + ISNULL(dfi.ValorISS, 0) + ISNULL(dfi.PIS, 0) + ISNULL(dfi.COFINS, 0)) - SUM(ir.custoMedioTotal) - SUM(ir.TotalFinal * (ISNULL(ie.Comissao_t, 0) + ISNULL(ie.Comissao_a, 0)) / 100) LIQUIDO
+SELECT TOP (3) t.TIPO, COALESCE(SUM(v.TOTAL), 0) TOTAL, COALESCE(SUM(v.ICMS), 0) ICMS, COALESCE(SUM(v.ISSQN), 0) ISSQN, COALESCE(SUM(v.PIS), 0) PIS, COALESCE(SUM(v.COFINS), 0) COFINS, COALESCE(SUM(v.CUSTOMEDIO), 0) CUSTOMEDIO,
+COALESCE(SUM(v.COM_TECNICO), 0) COM_TECNICO, COALESCE(SUM(v.COM_ATENDENTE), 0) COM_ATENDENTE, COALESCE(SUM(v.TOTAL - v.ICMS - v.ISSQN - v.PIS - v.COFINS - v.CUSTOMEDIO - v.COM_TECNICO - v.COM_ATENDENTE), 0) LIQUIDO
+FROM (SELECT 0 Ordem, 'CONSUMO' TIPO UNION ALL SELECT 1, 'PRODUTO' UNION ALL SELECT 2, N'SERVIÇO') t LEFT JOIN (
+SELECT CASE WHEN ir.tipoItem = 9 THEN N'SERVIÇO' ELSE 'PRODUTO' END TIPO, ir.TotalFinal TOTAL, ISNULL(dfi.ICMS, 0) ICMS, ISNULL(dfi.ValorISS, 0) ISSQN, ISNULL(dfi.PIS, 0) PIS, ISNULL(dfi.COFINS, 0) COFINS, ISNULL(ir.custoMedioTotal, 0) CUSTOMEDIO,
+ir.TotalFinal * ISNULL(ie.Comissao_t, 0) / 100 COM_TECNICO, ir.TotalFinal * ISNULL(ie.Comissao_a, 0) / 100 COM_ATENDENTE
 FROM ItensRetirados ir JOIN DocumentosFiscaisItens dfi ON dfi.idDFiscal = ir.idDFiscal AND dfi.idDFiscalItem = ir.idDFiscalItem LEFT JOIN ItensEmitente ie ON ie.idItem = ir.idItem AND ie.idEmitente = ir.idEmitente
 WHERE ir.Status = 'AU' AND ISNULL(ir.Cancelado, 0) = 0 AND CAST(ir.Cadastro AS date) BETWEEN @dataIni AND @dataFim
-GROUP BY ir.tipoItem)
+UNION ALL
+SELECT 'CONSUMO', 0, 0, 0, 0, 0, c.Quantidade * c.CustoMedio, 0, 0 FROM AtendimentosItensConsumo c WHERE CAST(c.DataBaixa AS date) BETWEEN @dataIni AND @dataFim) v ON v.TIPO = t.TIPO
+GROUP BY t.Ordem, t.TIPO ORDER BY t.Ordem)
 GO
 CREATE FUNCTION ResultadoVendas(@dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
 SELECT ir.Tipo TIPO, ir.tipoItem TIPOITEM, SUM(ir.TotalFinal) VALOR FROM ItensRetirados ir

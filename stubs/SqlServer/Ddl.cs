@@ -1,5 +1,5 @@
 // Stand-in for Microsoft SQL Server: CREATE/ALTER/DROP of databases, tables, indexes, views,
-// functions, procedures and triggers (kept, bodies not run; ENABLE/DISABLE TRIGGER), a foreign key's ON DELETE CASCADE; EXEC; BACKUP/RESTORE DATABASE as copies of the database file.
+// functions, procedures and triggers (kept, bodies not run; ENABLE/DISABLE TRIGGER), foreign keys (checked; ON DELETE CASCADE); EXEC; BACKUP/RESTORE DATABASE as copies of the database file.
 using Microsoft.Data.Sqlite;
 
 namespace SqlServerStandIn;
@@ -170,12 +170,12 @@ public partial class Motor
                             if (oque == "TABLE" && !temp)
                             {
                                 Escalar("DELETE FROM __tds_identidade WHERE tabela = @n", ("@n", nome));
-                                // its foreign keys' cascades go with it
+                                // its foreign keys' checks and cascades go with it
                                 var cascatas = new List<string>();
                                 using (var cmd = Con.CreateCommand())
                                 {
-                                    cmd.CommandText = "SELECT name FROM sqlite_master WHERE type = 'trigger' AND substr(name, 1, 5) = '__fk_' AND instr(lower(sql), lower(@d)) > 0";
-                                    cmd.Parameters.AddWithValue("@d", $"DELETE FROM \"{nome}\" WHERE");
+                                    cmd.CommandText = "SELECT name FROM sqlite_master WHERE type = 'trigger' AND substr(name, 1, 4) = '__fk' AND instr(lower(sql), lower(@d)) > 0";
+                                    cmd.Parameters.AddWithValue("@d", $"\"{nome}\"");
                                     using var r = cmd.ExecuteReader();
                                     while (r.Read()) cascatas.Add(r.GetString(0));
                                 }
@@ -381,13 +381,16 @@ public partial class Motor
              $"CREATE {(temporaria ? "TEMP " : "")}TRIGGER \"__data_upd_{q}\" AFTER UPDATE OF {lista} ON \"{q}\" BEGIN UPDATE \"{q}\" SET {sets} WHERE rowid = NEW.rowid; END;");
     }
 
-    /// <summary>FOREIGN KEY (cols) REFERENCES T (cols) ON DELETE CASCADE: a trigger on T deletes the referencing rows with
-    /// their parent row, as SQL Server's cascade does (the key itself is not checked).</summary>
+    /// <summary>FOREIGN KEY (cols) REFERENCES T (cols): triggers check the key as SQL Server does (a row whose key, all of it
+    /// given, has no parent row; a parent row deleted or its key changed while rows refer to it) and abort the statement with
+    /// error 547's text (the database is named by TraduzirErro); with ON DELETE CASCADE a trigger on T deletes the referencing
+    /// rows with their parent row instead.</summary>
     void ChaveEstrangeira(string tabela, string nome, List<Tok> fk)
     {
         int k = fk.FindIndex(t => t.Is("REFERENCES")) + 1;
         string pai = NomeObjeto(fk, ref k);
-        if (!Enumerable.Range(k, Math.Max(0, fk.Count - k - 2)).Any(x => fk[x].Is("ON") && fk[x + 1].Is("DELETE") && fk[x + 2].Is("CASCADE"))) return;
+        nome ??= "FK_" + tabela + "_" + pai;
+        bool cascata = Enumerable.Range(k, Math.Max(0, fk.Count - k - 2)).Any(x => fk[x].Is("ON") && fk[x + 1].Is("DELETE") && fk[x + 2].Is("CASCADE"));
         List<string> Colunas(int a) => DividirVirgulas(fk.GetRange(a + 1, Fecha(fk, a) - a - 1)).Select(x => x[0].S).ToList();
         var filhas = Colunas(fk.FindIndex(t => t.T == TT.LPar));
         var pais = new List<string>();
@@ -401,8 +404,20 @@ public partial class Motor
             using var r = cmd.ExecuteReader();
             while (r.Read()) pais.Add(r.GetString(0));
         }
-        string onde = string.Join(" AND ", filhas.Select((f, x) => $"\"{f}\" = OLD.\"{pais[x]}\""));
-        Exec2($"CREATE TRIGGER \"__fk_{nome ?? "FK_" + tabela + "_" + pai}\" AFTER DELETE ON \"{pai}\" BEGIN DELETE FROM \"{tabela}\" WHERE {onde}; END");
+        string Iguais(List<string> estas, string lado, List<string> aquelas) => string.Join(" AND ", estas.Select((c, x) => $"\"{c}\" = {lado}.\"{aquelas[x]}\""));
+        string Erro(string comando, string tipo, string t, List<string> cols) =>
+            $"SELECT RAISE(ABORT, 'The {comando} statement conflicted with the {tipo} constraint \"{nome}\". The conflict occurred in database \"\", table \"dbo.{t}\"{(cols.Count == 1 ? $", column ''{cols[0]}''" : "")}.')";
+        string semPai = $"NOT EXISTS (SELECT 1 FROM \"{pai}\" WHERE {Iguais(pais, "NEW", filhas)})";
+        string dados = string.Join(" AND ", filhas.Select(f => $"NEW.\"{f}\" IS NOT NULL"));
+        string filhos = $"EXISTS (SELECT 1 FROM \"{tabela}\" WHERE {Iguais(filhas, "OLD", pais)}) AND NOT EXISTS (SELECT 1 FROM \"{pai}\" WHERE {Iguais(pais, "OLD", pais)})";
+        string Lista(List<string> cols) => string.Join(", ", cols.Select(c => $"\"{c}\""));
+        Exec2($"CREATE TRIGGER \"__fki_{nome}\" AFTER INSERT ON \"{tabela}\" WHEN {dados} AND {semPai} BEGIN {Erro("INSERT", "FOREIGN KEY", pai, pais)}; END");
+        Exec2($"CREATE TRIGGER \"__fku_{nome}\" AFTER UPDATE OF {Lista(filhas)} ON \"{tabela}\" WHEN {dados} AND {semPai} BEGIN {Erro("UPDATE", "FOREIGN KEY", pai, pais)}; END");
+        Exec2($"CREATE TRIGGER \"__fkp_{nome}\" AFTER UPDATE OF {Lista(pais)} ON \"{pai}\" WHEN {filhos} BEGIN {Erro("UPDATE", "REFERENCE", tabela, filhas)}; END");
+        if (!cascata)
+            Exec2($"CREATE TRIGGER \"__fkd_{nome}\" AFTER DELETE ON \"{pai}\" WHEN {filhos} BEGIN {Erro("DELETE", "REFERENCE", tabela, filhas)}; END");
+        else
+            Exec2($"CREATE TRIGGER \"__fk_{nome}\" AFTER DELETE ON \"{pai}\" BEGIN DELETE FROM \"{tabela}\" WHERE {Iguais(filhas, "OLD", pais)}; END");
     }
 
     void AlterarTabela(List<Tok> c)
@@ -452,7 +467,7 @@ public partial class Motor
                 foreach (var it in DividirVirgulas(c.Skip(k + 1).ToList()))
                 {
                     Exec2($"DROP INDEX IF EXISTS \"{tab}_{it[^1].S}\"");
-                    Exec2($"DROP TRIGGER IF EXISTS \"__fk_{it[^1].S}\"");
+                    foreach (var g in new[] { "_", "i_", "u_", "p_", "d_" }) Exec2($"DROP TRIGGER IF EXISTS \"__fk{g}{it[^1].S}\"");
                 }
                 return;
             }

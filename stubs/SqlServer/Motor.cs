@@ -199,6 +199,8 @@ public partial class Motor
         var nc = Regex.Match(m, @"no such column: ([^\s']+)");
         if (nc.Success) return new SqlErro(207, $"Invalid column name '{nc.Groups[1].Value.Split('.').Last()}'.");
         if (m.Contains("already exists")) return new SqlErro(2714, "There is already an object named in the database. " + m);
+        var fk = Regex.Match(m, @"'(The \w+ statement conflicted with the (?:FOREIGN KEY|REFERENCE) constraint .*)'\.$", RegexOptions.Singleline);
+        if (fk.Success) return new SqlErro(547, fk.Groups[1].Value.Replace("database \"\"", $"database \"{(con == null ? "" : Path.GetFileNameWithoutExtension(con.DataSource))}\""));
         if (m.Contains("FOREIGN KEY")) return new SqlErro(547, "The statement conflicted with a FOREIGN KEY constraint. " + m);
         if (m.Contains("syntax error")) return new SqlErro(102, "Incorrect syntax. " + m, 15);
         return new SqlErro(50000, m);

@@ -195,5 +195,17 @@ namespace GENOMA.Tests.UserInterface
             bll.ExcluirRede(7);
             Assert.Null(bll.ExibirRede(7));
         }
+
+        /// <summary>J21: a brand a card uses is not deleted: the server refuses by FK_Cartoes_CartoesBandeiras and DALCartoes says why.</summary>
+        [Fact]
+        public void Bandeira_UsadaPorCartao_NaoExclui()
+        {
+            var bll = new BLLCartoes();
+            var cartao = new Cartoes { idBandeira = 7, Descricao = "HIPERCARD CREDITO", Operacao = "C", Dias1Vencto = 30 };
+            bll.Incluir(cartao);
+            Assert.Equal("Não FOI possível excluir a bandeira selecionada.\nExiste cartão vinculado a mesma.", Assert.Throws<Exception>(() => bll.ExcluirBandeira(7)).Message);
+            Assert.Equal("HIPERCARD", bll.ExibirBandeira(7).Descricao);
+            bll.Excluir(cartao.idCartao);
+        }
     }
 }

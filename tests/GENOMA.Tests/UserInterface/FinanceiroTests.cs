@@ -366,6 +366,20 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal("GRUPO ALUGUEL-FLUXO RAIZ / GRUPO ALUGUEL-FLUXO", fluxo[1]["DescFull"]);
         }
 
+        /// <summary>J57: the rows come in the order the balance runs down them: a title entered later but due earlier comes first.</summary>
+        [Fact]
+        public void FluxoDeCaixa_LinhasNaOrdemDoSaldo()
+        {
+            long idConta = Conta("BANCO ORDEM", "C"), grupo = Grupo("RECEITAS ORDEM", "R");
+            var pessoa = new DALPessoas().Incluir(new Pessoas { Pessoa = "J", Nome = "PESSOA ORDEM", CPFCNPJ = "11.444.777/0001-61", xCliente = true });
+            DateTime dia = DateTime.Today.AddDays(700);
+            foreach (var (documento, vencimento, valor) in new[] { ("ORDEM-2", dia.AddDays(1), 10m), ("ORDEM-1", dia, 20m) })
+                new BLLTitulos().Incluir(new Titulos { RP = "R", idPessoa = pessoa.idPessoa, idEmitente = 1, idGFinanceiro = grupo, Documento = documento, Historico = documento, Emissao = DateTime.Today, Vencimento = vencimento, Valor = valor }, valor, 1, 6);
+
+            var fluxo = new BLLContas().FluxoCaixa(dia, dia.AddDays(1), new[] { idConta }, TipoSaldo.Geral).Rows.Cast<DataRow>().ToList();
+            Assert.Equal(new object[] { "ORDEM-1", 20m, "ORDEM-2", 30m }, new object[] { fluxo[0]["Documento"], Convert.ToDecimal(fluxo[0]["Saldo"]), fluxo[1]["Documento"], Convert.ToDecimal(fluxo[1]["Saldo"]) });
+        }
+
         /// <summary>
         /// J55: a deleted entry lists in ctrRelatLancExcluidos with its group, direction and cost centre, by
         /// the screen's group filter; J59: the trial balance's period reads the date field the screen chose.
