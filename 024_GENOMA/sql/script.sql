@@ -4066,14 +4066,14 @@ GO
 CREATE VIEW ItensRetirados AS
 SELECT dfi.idDFiscal, dfi.idDFiscalItem, dfi.idItem, dfi.idCodBarras, gh.Codigo, gh.idGrupo, gh.DescFull, i.idGenero,
 CASE dfi.Tipo WHEN 'S' THEN 'SERVIÇO' ELSE 'PRODUTO' END tipoDescricao, dfi.Tipo tipoItem, dfi.NCM, dfi.Descricao, m.Descricao DescMarca,
-dfi.QtdeComercial, dfi.Frete, dfi.DescontoTotal, dfi.PercDesconto PercDesc, dfi.AcrescimoTotal, dfi.PercAcrescimo PercAcre, dfi.Outros, dfi.Seguro, dfi.IPI, dfi.ICMS_ST,
+dfi.QtdeComercial, dfi.Frete, dfi.DescontoTotal, dfi.PercDesconto / 100 PercDesc, dfi.AcrescimoTotal, dfi.PercAcrescimo / 100 PercAcre, dfi.Outros, dfi.Seguro, dfi.IPI, dfi.ICMS_ST,
 dfi.Custo, dfi.Custo * dfi.QtdeComercial custoTotal, dfi.CustoMedio, dfi.CustoMedio * dfi.QtdeComercial custoMedioTotal, dfi.VUnitComercial valUnitario, dfi.ValorTotal valTotal,
 CASE WHEN dfi.QtdeComercial = 0 THEN 0 ELSE (dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0)) / dfi.QtdeComercial END UnitarioFinal,
 dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0) TotalFinal,
 CASE WHEN dfi.Tipo = 'S' THEN 0 ELSE dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0) END TotalProduto,
 CASE WHEN dfi.Tipo = 'S' THEN dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0) ELSE 0 END TotalServico,
-CASE WHEN dfi.Custo * dfi.QtdeComercial = 0 THEN 0 ELSE (dfi.ValorTotal - dfi.Custo * dfi.QtdeComercial) * 100 / (dfi.Custo * dfi.QtdeComercial) END MargemCusto,
-CASE WHEN dfi.CustoMedio * dfi.QtdeComercial = 0 THEN 0 ELSE (dfi.ValorTotal - dfi.CustoMedio * dfi.QtdeComercial) * 100 / (dfi.CustoMedio * dfi.QtdeComercial) END MargemCustoMedio,
+CASE WHEN dfi.Custo * dfi.QtdeComercial = 0 THEN 0 ELSE (dfi.ValorTotal - dfi.Custo * dfi.QtdeComercial) / (dfi.Custo * dfi.QtdeComercial) END MargemCusto,
+CASE WHEN dfi.CustoMedio * dfi.QtdeComercial = 0 THEN 0 ELSE (dfi.ValorTotal - dfi.CustoMedio * dfi.QtdeComercial) / (dfi.CustoMedio * dfi.QtdeComercial) END MargemCustoMedio,
 dfi.PedidoCompra, dfi.NumItemPedidoCompra, df.Emissao, df.DataSaida, df.HoraSaida, df.DataEntrada, df.HoraEntrada, df.Cadastro, df.idResponsavel, df.Responsavel Nome,
 df.Numero, df.Modelo, df.Serie, df.ChaveNfe ChaveNFe, df.Status, df.Tipo, df.Nome nomeDestinatario, df.CPFCNPJ, df.IE, df.idPessoa, p.TelefoneRes, p.TelefoneCom, p.Celular,
 dfi.CFOP, c.Descricao descricaoCFOP, df.Natureza, dfi.SITTRIBPIS, dfi.SITTRIBCOFINS, dfi.SITTRIBIPI, dfi.Cancelado, pa.Nome Atendente, pt.Nome Tecnico,
@@ -4096,7 +4096,7 @@ WHERE df.TipoOperacao = 0
 GO
 CREATE VIEW ItensRetiradosCaixa AS
 SELECT cx.idCaixa, cx.idConta, cx.Abertura, cx.Fechamento, CASE ai.Tipo WHEN 'S' THEN 'SERVIÇO' ELSE 'PRODUTO' END tipoDescricao, ai.Tipo tipoItem, ai.idItem, i.NCM, ai.idCodBarras, ai.Descricao,
-m.Descricao DescMarca, ai.Quantidade QtdeComercial, ai.DescontoTotal, ai.percDesconto PercDesc, ai.AcrescimoTotal, ai.percAcrescimo PercAcre, ai.Custo, ai.Custo * ai.Quantidade custoTotal,
+m.Descricao DescMarca, ai.Quantidade QtdeComercial, ai.DescontoTotal, ai.percDesconto / 100 PercDesc, ai.AcrescimoTotal, ai.percAcrescimo / 100 PercAcre, ai.Custo, ai.Custo * ai.Quantidade custoTotal,
 ai.CustoMedio, ai.CustoMedio * ai.Quantidade custoMedioTotal, ai.ValorUnitario valUnitario, ai.ValorUnitario * ai.Quantidade valTotal,
 CASE WHEN ai.Quantidade = 0 THEN 0 ELSE (ai.ValorUnitario * ai.Quantidade - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)) / ai.Quantidade END UnitarioFinal,
 ai.ValorUnitario * ai.Quantidade - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) TotalFinal,
@@ -4595,8 +4595,9 @@ SELECT p.idPessoa, p.Nome, p.Cadastro, p.UltimoAtendimento,
 FROM Pessoas p WHERE p.idPessoa = @idPessoa)
 GO
 CREATE FUNCTION IndicadoresAtendimento(@idEmitente int, @dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
-SELECT COUNT(*) Quantidade, COALESCE(SUM(a.Total), 0) Total, CASE WHEN COUNT(*) = 0 THEN 0 ELSE COALESCE(SUM(a.Total), 0) / COUNT(*) END TicketMedio,
-SUM(CASE WHEN a.DataCancelamento IS NOT NULL THEN 1 ELSE 0 END) Cancelados, COALESCE(SUM(a.TotalP), 0) TotalProdutos, COALESCE(SUM(a.TotalS), 0) TotalServicos
+SELECT COUNT(*) Quantidade, COALESCE(SUM(CASE WHEN a.DataCancelamento IS NULL THEN a.Total END), 0) Total,
+CASE WHEN COUNT(*) = COUNT(a.DataCancelamento) THEN 0 ELSE COALESCE(SUM(CASE WHEN a.DataCancelamento IS NULL THEN a.Total END), 0) / (COUNT(*) - COUNT(a.DataCancelamento)) END TicketMedio,
+SUM(CASE WHEN a.DataCancelamento IS NOT NULL THEN 1 ELSE 0 END) Cancelados, COALESCE(SUM(CASE WHEN a.DataCancelamento IS NULL THEN a.TotalP END), 0) TotalProdutos, COALESCE(SUM(CASE WHEN a.DataCancelamento IS NULL THEN a.TotalS END), 0) TotalServicos
 FROM Atendimentos a WHERE a.idEmitente = @idEmitente AND CAST(a.Abertura AS date) BETWEEN @dataIni AND @dataFim)
 GO
 CREATE FUNCTION DadosFechamentoCaixa(@idCaixa bigint) RETURNS TABLE AS RETURN (
@@ -4617,7 +4618,7 @@ WHERE MONTH(t.Emissao) = @RefMes AND YEAR(t.Emissao) = @RefAno
 GROUP BY r.CNPJ, r.Nome)
 GO
 CREATE FUNCTION RelatComisAtendente(@idAtendente bigint, @DataIni datetime, @DataFim datetime) RETURNS TABLE AS RETURN (
-SELECT v.idItem, v.Tipo, v.Descricao, v.idGenero, v.Codigo, v.Percentual, v.QuantidadeVendida, v.QuantidadeDevolvida, v.TotalVendido / NULLIF(v.QuantidadeVendida, 0) MedioVendido, v.TotalDevolvido / NULLIF(v.QuantidadeDevolvida, 0) MedioDevolvido,
+SELECT v.idItem, v.Tipo, v.Descricao, v.idGenero, v.Codigo, v.Percentual / 100 Percentual, v.QuantidadeVendida, v.QuantidadeDevolvida, v.TotalVendido / NULLIF(v.QuantidadeVendida, 0) MedioVendido, v.TotalDevolvido / NULLIF(v.QuantidadeDevolvida, 0) MedioDevolvido,
 v.TotalVendido, v.TotalDevolvido, v.TotalVendido * v.Percentual / 100 ComissaoVendida, v.TotalDevolvido * v.Percentual / 100 ComissaoDevolvida, (SELECT Nome FROM Pessoas WHERE idPessoa = @idAtendente) Atendente FROM (
 SELECT ai.idItem, ai.Tipo, ai.Descricao, i.idGenero, gh.Codigo, MAX(ISNULL(ie.Comissao_a, 0)) Percentual,
 SUM(CASE WHEN a.Tipo = 'DV' THEN 0 ELSE ai.Quantidade END) QuantidadeVendida, SUM(CASE WHEN a.Tipo = 'DV' THEN ai.Quantidade ELSE 0 END) QuantidadeDevolvida,
@@ -4625,11 +4626,11 @@ SUM(CASE WHEN a.Tipo = 'DV' THEN 0 ELSE ai.Quantidade * ai.ValorUnitario - ISNUL
 SUM(CASE WHEN a.Tipo = 'DV' THEN ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) ELSE 0 END) TotalDevolvido
 FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensEmitente ie ON ie.idItem = ai.idItem AND ie.idEmitente = a.idEmitente
 LEFT JOIN Itens i ON i.idItem = ai.idItem LEFT JOIN GruposH gh ON gh.idGrupo = i.idGrupo
-WHERE ai.idAtendente = @idAtendente AND a.DataCancelamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0 AND a.Fechamento IS NOT NULL AND CAST(a.Fechamento AS date) BETWEEN @DataIni AND @DataFim
+WHERE ai.idAtendente = @idAtendente AND a.DataCancelamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0 AND COALESCE(a.DataFatura, a.Fechamento) IS NOT NULL AND CAST(COALESCE(a.DataFatura, a.Fechamento) AS date) BETWEEN @DataIni AND @DataFim
 GROUP BY ai.idItem, ai.Tipo, ai.Descricao, i.idGenero, gh.Codigo) v)
 GO
 CREATE FUNCTION RelatComisTecnico(@idTecnico bigint, @DataIni datetime, @DataFim datetime) RETURNS TABLE AS RETURN (
-SELECT v.idItem, v.Tipo, v.Descricao, v.idGenero, v.Codigo, v.Percentual, v.QuantidadeVendida, v.QuantidadeDevolvida, v.TotalVendido / NULLIF(v.QuantidadeVendida, 0) MedioVendido, v.TotalDevolvido / NULLIF(v.QuantidadeDevolvida, 0) MedioDevolvido,
+SELECT v.idItem, v.Tipo, v.Descricao, v.idGenero, v.Codigo, v.Percentual / 100 Percentual, v.QuantidadeVendida, v.QuantidadeDevolvida, v.TotalVendido / NULLIF(v.QuantidadeVendida, 0) MedioVendido, v.TotalDevolvido / NULLIF(v.QuantidadeDevolvida, 0) MedioDevolvido,
 v.TotalVendido, v.TotalDevolvido, v.TotalVendido * v.Percentual / 100 ComissaoVendida, v.TotalDevolvido * v.Percentual / 100 ComissaoDevolvida, (SELECT Nome FROM Pessoas WHERE idPessoa = @idTecnico) Atendente FROM (
 SELECT ai.idItem, ai.Tipo, ai.Descricao, i.idGenero, gh.Codigo, MAX(ISNULL(ie.Comissao_t, 0)) Percentual,
 SUM(CASE WHEN a.Tipo = 'DV' THEN 0 ELSE ai.Quantidade END) QuantidadeVendida, SUM(CASE WHEN a.Tipo = 'DV' THEN ai.Quantidade ELSE 0 END) QuantidadeDevolvida,
@@ -4637,7 +4638,7 @@ SUM(CASE WHEN a.Tipo = 'DV' THEN 0 ELSE ai.Quantidade * ai.ValorUnitario - ISNUL
 SUM(CASE WHEN a.Tipo = 'DV' THEN ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) ELSE 0 END) TotalDevolvido
 FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensEmitente ie ON ie.idItem = ai.idItem AND ie.idEmitente = a.idEmitente
 LEFT JOIN Itens i ON i.idItem = ai.idItem LEFT JOIN GruposH gh ON gh.idGrupo = i.idGrupo
-WHERE (ai.idTecnico = @idTecnico OR EXISTS(SELECT 1 FROM AtendimentosItensAtend x WHERE x.idAtendimento = ai.idAtendimento AND x.idAtendimentoItem = ai.idAtendimentoItem AND x.idPessoa = @idTecnico)) AND a.DataCancelamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0 AND a.Fechamento IS NOT NULL AND CAST(a.Fechamento AS date) BETWEEN @DataIni AND @DataFim
+WHERE (ai.idTecnico = @idTecnico OR EXISTS(SELECT 1 FROM AtendimentosItensAtend x WHERE x.idAtendimento = ai.idAtendimento AND x.idAtendimentoItem = ai.idAtendimentoItem AND x.idPessoa = @idTecnico)) AND a.DataCancelamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0 AND COALESCE(a.DataFatura, a.Fechamento) IS NOT NULL AND CAST(COALESCE(a.DataFatura, a.Fechamento) AS date) BETWEEN @DataIni AND @DataFim
 GROUP BY ai.idItem, ai.Tipo, ai.Descricao, i.idGenero, gh.Codigo) v)
 GO
 CREATE FUNCTION RelatConfItens(@idAtendimento bigint, @confAlmoxarifado bit) RETURNS TABLE AS RETURN (
@@ -4676,7 +4677,7 @@ GO
 CREATE FUNCTION RelatDevolucoes(@dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
 SELECT * FROM ListaDevolucoes WHERE CAST(Abertura AS date) BETWEEN @dataIni AND @dataFim)
 GO
-CREATE FUNCTION CurvaABCItens(@dataIni datetime, @dataFim datetime, @idItens varchar(max), @grupo varchar(100), @caixa bit, @qtd bit) RETURNS TABLE AS RETURN (
+CREATE FUNCTION CurvaABCItens(@dataIni datetime, @dataFim datetime, @horaIni varchar(8), @horaFim varchar(8), @idItens varchar(max), @grupo varchar(100), @caixa bit, @qtd bit) RETURNS TABLE AS RETURN (
 SELECT x.Numero, CASE WHEN x.Percentual - x.TotalPercentual < 0.8 THEN 'A' WHEN x.Percentual - x.TotalPercentual < 0.95 THEN 'B' ELSE 'C' END Curva, x.idItem, x.Descricao, x.Referencia,
 (SELECT ie.infAdic FROM ItensEmitente ie WHERE ie.idItem = x.idItem AND ie.idEmitente = (SELECT MAX(idEmitente) FROM EmitentePadrao)) infAdic, x.idGrupo, x.Codigo, x.DescFull,
 x.Quantidade, x.Total / NULLIF(x.Quantidade, 0) Unitario, x.Total, x.CustoMedioTotal, x.Total - x.CustoMedioTotal Lucro, x.TotalPercentual, x.Acumulado, x.Percentual FROM (
@@ -4686,21 +4687,21 @@ SELECT ir.idItem, ir.Descricao, ir.Referencia, ir.idGrupo, ir.Codigo, ir.DescFul
 CASE WHEN @qtd = 1 THEN SUM(ir.QtdeComercial) ELSE SUM(ir.TotalFinal) END Medida FROM (
 SELECT idItem, Descricao, Referencia, idGrupo, Codigo, DescFull, QtdeComercial, TotalFinal, custoMedioTotal, Cadastro Data FROM ItensRetirados WHERE @caixa = 0 AND Status = 'AU' AND ISNULL(Cancelado, 0) = 0
 UNION ALL SELECT idItem, Descricao, Referencia, idGrupo, Codigo, DescFull, QtdeComercial, TotalFinal, custoMedioTotal, Emissao FROM ItensRetiradosCaixa WHERE @caixa = 1 AND ISNULL(Cancelado, 0) = 0) ir
-WHERE CAST(ir.Data AS date) BETWEEN @dataIni AND @dataFim AND (ISNULL(@idItens, '') = '' OR ',' + REPLACE(@idItens, ' ', '') + ',' LIKE '%,' + CAST(ir.idItem AS varchar(20)) + ',%')
+WHERE CAST(ir.Data AS date) BETWEEN @dataIni AND @dataFim AND (@horaIni IS NULL OR CONVERT(varchar(8), ir.Data, 108) BETWEEN @horaIni AND @horaFim) AND (ISNULL(@idItens, '') = '' OR ',' + REPLACE(@idItens, ' ', '') + ',' LIKE '%,' + CAST(ir.idItem AS varchar(20)) + ',%')
 AND (ISNULL(@grupo, '') = '' OR ir.Codigo LIKE @grupo + '%')
 GROUP BY ir.idItem, ir.Descricao, ir.Referencia, ir.idGrupo, ir.Codigo, ir.DescFull) v) x)
 GO
 CREATE FUNCTION RelatItensCurvaABC(@dataInicial datetime, @dataFinal datetime, @horaInicial varchar(8), @horaFinal varchar(8), @idItens varchar(max), @grupo varchar(100)) RETURNS TABLE AS RETURN (
-SELECT * FROM CurvaABCItens(@dataInicial, @dataFinal, @idItens, @grupo, 0, 0))
+SELECT * FROM CurvaABCItens(@dataInicial, @dataFinal, @horaInicial, @horaFinal, @idItens, @grupo, 0, 0))
 GO
 CREATE FUNCTION RelatItensCurvaABCQtd(@dataInicial datetime, @dataFinal datetime, @horaInicial varchar(8), @horaFinal varchar(8), @idItens varchar(max), @grupo varchar(100)) RETURNS TABLE AS RETURN (
-SELECT * FROM CurvaABCItens(@dataInicial, @dataFinal, @idItens, @grupo, 0, 1))
+SELECT * FROM CurvaABCItens(@dataInicial, @dataFinal, @horaInicial, @horaFinal, @idItens, @grupo, 0, 1))
 GO
 CREATE FUNCTION RelatItensCurvaABCCaixaVendas(@dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
-SELECT * FROM CurvaABCItens(@dataIni, @dataFim, NULL, NULL, 1, 0))
+SELECT * FROM CurvaABCItens(@dataIni, @dataFim, NULL, NULL, NULL, NULL, 1, 0))
 GO
 CREATE FUNCTION RelatItensCurvaABCCaixaQtd(@dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
-SELECT * FROM CurvaABCItens(@dataIni, @dataFim, NULL, NULL, 1, 1))
+SELECT * FROM CurvaABCItens(@dataIni, @dataFim, NULL, NULL, NULL, NULL, 1, 1))
 GO
 CREATE FUNCTION RelatItensPessoa(@idPessoa bigint, @dataIni datetime, @dataFim datetime, @tipo varchar(10)) RETURNS TABLE AS RETURN (
 SELECT ir.idItem, ir.Descricao, ir.DescFull, ir.QtdeComercial Quantidade, ir.TotalFinal Total, ir.Cadastro, ir.tipoItem Tipo
@@ -4839,15 +4840,14 @@ BEGIN
 DECLARE @mes int, @ano int, @id int
 SET @mes = MONTH(GETDATE())
 SET @ano = YEAR(GETDATE())
-IF NOT EXISTS(SELECT 1 FROM Metas WHERE RefMes = @mes AND RefAno = @ano)
-BEGIN
+DELETE FROM Metas WHERE RefMes = @mes AND RefAno = @ano
 SELECT @id = COALESCE(MAX(idMeta), 0) FROM Metas
 INSERT INTO Metas(idMeta, idIndicador, idClasse, ValorMeta, ValorFinal, RefMes, RefAno)
 SELECT @id + ROW_NUMBER() OVER(ORDER BY x.idIndicador, x.idClasse), x.idIndicador, x.idClasse, x.ValorMeta, 0, @mes, @ano FROM
 (SELECT mi.idIndicador, NULL idClasse, mi.ValorMeta FROM MetasIndicadores mi WHERE ISNULL(mi.xUsaClasse, 0) = 0
 UNION ALL SELECT mc.idIndicador, mc.idClasse, mc.ValorMeta FROM MetasIndicadoresClasse mc JOIN MetasIndicadores mi ON mi.idIndicador = mc.idIndicador WHERE mi.xUsaClasse = 1) x
-END
-UPDATE Metas SET ValorFinal = (SELECT COALESCE(SUM(a.Total), 0) FROM Atendimentos a WHERE COALESCE(a.DataFatura, a.Fechamento) IS NOT NULL AND a.DataCancelamento IS NULL AND a.Tipo <> 'DV'
+UPDATE Metas SET ValorFinal = (SELECT CASE WHEN Metas.idIndicador <> 2 THEN COALESCE(SUM(a.Total), 0) WHEN SUM(a.Total) <> 0 THEN (SUM(a.Total) - SUM(ISNULL(c.Custo, 0))) * 100 / SUM(a.Total) ELSE 0 END
+FROM Atendimentos a LEFT JOIN (SELECT idAtendimento, SUM(Quantidade * CustoMedio) Custo FROM AtendimentosItens WHERE ISNULL(Cancelado, 0) = 0 GROUP BY idAtendimento) c ON c.idAtendimento = a.idAtendimento WHERE COALESCE(a.DataFatura, a.Fechamento) IS NOT NULL AND a.DataCancelamento IS NULL AND a.Tipo <> 'DV'
 AND MONTH(COALESCE(a.DataFatura, a.Fechamento)) = @mes AND YEAR(COALESCE(a.DataFatura, a.Fechamento)) = @ano AND (Metas.idClasse IS NULL OR a.idClasse = Metas.idClasse))
 WHERE RefMes = @mes AND RefAno = @ano
 END

@@ -137,6 +137,19 @@ namespace GENOMA.Tests.UserInterface
             }
         }
 
+        /// <summary>J69: the ABC curve of the sales counts a sale only within the hours chosen (ctrRelatItens' hour window), by value and by quantity.</summary>
+        [Fact]
+        public void ItemDaNFe_NaCurvaABCDasHorasEscolhidas()
+        {
+            var (nota, item) = NFeDeVenda();
+            b.Valor($"UPDATE DocumentosFiscais SET Cadastro = '{DateTime.Today:yyyy-MM-dd}T09:30:00' WHERE idDFiscal = {nota.idDFiscal}");
+            var bll = new BLLDocumentosFiscais();
+            var itens = new List<string> { item.idItem.ToString() };
+
+            Assert.Single(bll.RelatItensCurvaABC(DateTime.Today, DateTime.Today, new TimeSpan(8, 0, 0), new TimeSpan(12, 0, 0), itens, null).Rows);
+            Assert.Empty(bll.RelatItensCurvaABCQtd(DateTime.Today, DateTime.Today, new TimeSpan(13, 0, 0), new TimeSpan(18, 0, 0), itens, null).Rows);
+        }
+
         /// <summary>J47: a CFOP set apart from stock and financial movement lists so.</summary>
         [Fact]
         public void CFOP_ConfiguradoNaTela_ListaComOsAjustes()

@@ -136,6 +136,42 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// J33: the margin target set after the month's targets were written arrives on the next run,
+        /// and the margin achieved is the billed sale's share left over its average cost (100,00 less
+        /// 2 x 30,00 and 30,00), as a percentage.
+        /// </summary>
+        [Fact]
+        public void MetaDeMargem_AtualizadaNoMesEmPercentual()
+        {
+            b.Executar("DELETE FROM MetasIndicadores; INSERT INTO MetasIndicadores (idIndicador, Descricao, ValorMeta, xUsaClasse, xExibir) VALUES (2, N'MARGEM DE CONTRIBUIÇÃO (%)', 0, 0, 1)");
+            Assert.True(BLLGeral.Gravar_metas());
+            var metas = new BLLMetas();
+            MetasIndicadores margem = metas.ListaIndicadores().Single();
+            margem.ValorMeta = 35m;
+            metas.Alterar(margem);
+            var bll = new BLLAtendimentos();
+            Atendimentos atend = OrdemDeServico(bll);
+            bll.IncluirDetalhePagto(new DetalhesPagto { id = atend.idAtendimento, Documento = $"FT{atend.idAtendimento}", Vencimento = DateTime.Today, tPag = 1, vPag = 100m, GFinanceiro = new GFinanceiros() });
+            Assert.True(bll.Faturar(bll.Exibir(atend.idAtendimento, true, true)));
+
+            Assert.True(BLLGeral.Gravar_metas());
+            DataRow meta = metas.RelatMetas(DateTime.Today.Month, DateTime.Today.Year).Rows.Cast<DataRow>().Single();
+            Assert.Equal((35m, 10m), (Convert.ToDecimal(meta["ValorMeta"]), Convert.ToDecimal(meta["ValorFinal"])));
+        }
+
+        /// <summary>J86: of two orders of 100,00, the cancelled one stays out of the total, the ticket and the product and service totals, and counts as cancelled (frmIndicadores).</summary>
+        [Fact]
+        public void Indicadores_SemOsAtendimentosCancelados()
+        {
+            var bll = new BLLAtendimentos();
+            OrdemDeServico(bll);
+            bll.Cancelamento(OrdemDeServico(bll).idAtendimento, true);
+
+            DataRow ind = BLLIndicadores.Indicadores(DateTime.Today, DateTime.Today).Rows[0];
+            Assert.Equal(new[] { 100m, 100m, 80m, 20m, 1m }, new[] { ind["Total"], ind["TicketMedio"], ind["TotalProdutos"], ind["TotalServicos"], ind["Cancelados"] }.Select(Convert.ToDecimal));
+        }
+
+        /// <summary>
         /// J82: an item cancelled on an order still open lists among the cancelled items of the item
         /// (ctrRelatItensAtendCancelados' double click) with the day of its cancellation.
         /// </summary>
@@ -206,6 +242,39 @@ namespace GENOMA.Tests.UserInterface
             bll.IncluirItemConsumo(new AtendimentosItensConsumo { idAtendimento = id, idItem = Produto, idCodBarras = 1, Descricao = "OLEO 5W30", Quantidade = 1, CustoMedio = 30m });
             DataRow consumo = bll.RelatItensConsumo($"WHERE Tipo = 'ORDEM DE SERVIÇO' AND idAtendimento = {id} AND DataBaixa IS NULL").Rows.Cast<DataRow>().Single();
             Assert.Equal(("CLIENTE VENDA", "REF-OLEO"), (consumo["Nome"].ToString(), consumo["Referencia"].ToString()));
+        }
+
+        /// <summary>J66: an order billed by simple invoicing (DataFatura, no fiscal closing) counts as sold in its attendant's commissions.</summary>
+        [Fact]
+        public void OrdemFaturada_NasComissoes()
+        {
+            var bll = new BLLAtendimentos();
+            Atendimentos atend = OrdemDeServico(bll);
+            bll.IncluirDetalhePagto(new DetalhesPagto { id = atend.idAtendimento, Documento = $"FT{atend.idAtendimento}", Vencimento = DateTime.Today, tPag = 1, vPag = 100m, GFinanceiro = new GFinanceiros() });
+            Assert.True(bll.Faturar(bll.Exibir(atend.idAtendimento, true, true)));
+
+            DataRow vendido = new BLLPessoas().RelatComissaoAtendente(Tecnico, DateTime.Today, DateTime.Today, string.Empty).Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["idItem"]) == Produto);
+            Assert.Equal(80m, Convert.ToDecimal(vendido["TotalVendido"]));
+        }
+
+        /// <summary>
+        /// J66 and J70: percentages come as the fractions their grids show as P2/P4: the attendant's and
+        /// the technician's commission rates (5 % and 10 %), and an item out's margins over cost and
+        /// average cost and its discount share (ctrRelatItensRetirados).
+        /// </summary>
+        [Fact]
+        public void Percentuais_ComoFracoesDasGrades()
+        {
+            b.Executar($"UPDATE ItensEmitente SET Comissao_a = 5 WHERE idItem = {Produto}; UPDATE ItensEmitente SET Comissao_t = 10 WHERE idItem = {Servico}");
+            long id = OrdemDeServico(new BLLAtendimentos()).idAtendimento;
+            b.Executar($"UPDATE Atendimentos SET Fechamento = GETDATE() WHERE idAtendimento = {id}; INSERT INTO DocumentosFiscais (idEmitente, idDFiscal, TipoOperacao, Status) VALUES (1, 9990001, 1, 'AU'); " +
+                       $"INSERT INTO DocumentosFiscaisItens (idDFiscal, idDFiscalItem, Tipo, idItem, QtdeComercial, ValorTotal, Custo, CustoMedio, PercDesconto) VALUES (9990001, 1, 0, {Produto}, 1, 14, 10, 7, 5)");
+
+            DataRow atendente = new BLLPessoas().RelatComissaoAtendente(Tecnico, DateTime.Today, DateTime.Today, string.Empty).Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["idItem"]) == Produto);
+            DataRow tecnico = new BLLPessoas().RelatComissaoTecnico(Tecnico, DateTime.Today, DateTime.Today, string.Empty).Rows.Cast<DataRow>().Single();
+            Assert.Equal((0.05m, 4m, 0.1m), (Convert.ToDecimal(atendente["Percentual"]), Convert.ToDecimal(atendente["ComissaoVendida"]), Convert.ToDecimal(tecnico["Percentual"])));
+            DataRow saida = new GENOMA.DAL.DALDocumentosFiscais().RelatItensRetirados("WHERE ir.idDFiscal = 9990001").Rows.Cast<DataRow>().Single();
+            Assert.Equal(new[] { 0.4m, 1m, 0.05m }, new[] { saida["MargemCusto"], saida["MargemCustoMedio"], saida["PercDesc"] }.Select(Convert.ToDecimal));
         }
 
         /// <summary>J87: a ticket opened as ABERTO is changed to a status registered in frmChamadosStatus and lists with it.</summary>
