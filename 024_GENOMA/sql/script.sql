@@ -4065,13 +4065,13 @@ FROM PlanoContas p LEFT JOIN PlanoContas p1 ON p1.Codigo = p.CodigoSuperior AND 
 GO
 CREATE VIEW ItensRetirados AS
 SELECT dfi.idDFiscal, dfi.idDFiscalItem, dfi.idItem, dfi.idCodBarras, gh.Codigo, gh.idGrupo, gh.DescFull, i.idGenero,
-CASE dfi.Tipo WHEN 'S' THEN 'SERVIÇO' ELSE 'PRODUTO' END tipoDescricao, dfi.Tipo tipoItem, dfi.NCM, dfi.Descricao, m.Descricao DescMarca,
+CASE dfi.Tipo WHEN 9 THEN 'SERVIÇO' ELSE 'PRODUTO' END tipoDescricao, dfi.Tipo tipoItem, dfi.NCM, dfi.Descricao, m.Descricao DescMarca,
 dfi.QtdeComercial, dfi.Frete, dfi.DescontoTotal, dfi.PercDesconto / 100 PercDesc, dfi.AcrescimoTotal, dfi.PercAcrescimo / 100 PercAcre, dfi.Outros, dfi.Seguro, dfi.IPI, dfi.ICMS_ST,
 dfi.Custo, dfi.Custo * dfi.QtdeComercial custoTotal, dfi.CustoMedio, dfi.CustoMedio * dfi.QtdeComercial custoMedioTotal, dfi.VUnitComercial valUnitario, dfi.ValorTotal valTotal,
 CASE WHEN dfi.QtdeComercial = 0 THEN 0 ELSE (dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0)) / dfi.QtdeComercial END UnitarioFinal,
 dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0) TotalFinal,
-CASE WHEN dfi.Tipo = 'S' THEN 0 ELSE dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0) END TotalProduto,
-CASE WHEN dfi.Tipo = 'S' THEN dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0) ELSE 0 END TotalServico,
+CASE WHEN dfi.Tipo = 9 THEN 0 ELSE dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0) END TotalProduto,
+CASE WHEN dfi.Tipo = 9 THEN dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0) ELSE 0 END TotalServico,
 CASE WHEN dfi.Custo * dfi.QtdeComercial = 0 THEN 0 ELSE (dfi.ValorTotal - dfi.Custo * dfi.QtdeComercial) / (dfi.Custo * dfi.QtdeComercial) END MargemCusto,
 CASE WHEN dfi.CustoMedio * dfi.QtdeComercial = 0 THEN 0 ELSE (dfi.ValorTotal - dfi.CustoMedio * dfi.QtdeComercial) / (dfi.CustoMedio * dfi.QtdeComercial) END MargemCustoMedio,
 dfi.PedidoCompra, dfi.NumItemPedidoCompra, df.Emissao, df.DataSaida, df.HoraSaida, df.DataEntrada, df.HoraEntrada, df.Cadastro, df.idResponsavel, df.Responsavel Nome,
@@ -4085,7 +4085,7 @@ WHERE df.TipoOperacao = 1
 GO
 CREATE VIEW ItensInseridos AS
 SELECT dfi.idDFiscal, dfi.idDFiscalItem, dfi.idItem, dfi.idCodBarras, gh.Codigo, gh.idGrupo, gh.DescFull,
-CASE dfi.Tipo WHEN 'S' THEN 'SERVIÇO' ELSE 'PRODUTO' END tipoDescricao, dfi.Tipo tipoItem, dfi.NCM, dfi.Descricao, m.Descricao DescMarca,
+CASE dfi.Tipo WHEN 9 THEN 'SERVIÇO' ELSE 'PRODUTO' END tipoDescricao, dfi.Tipo tipoItem, dfi.NCM, dfi.Descricao, m.Descricao DescMarca,
 dfi.QtdeComercial, dfi.VUnitComercial, dfi.ValorTotal valTotal, dfi.Frete, dfi.DescontoTotal, dfi.Outros, dfi.Seguro, dfi.IPI, dfi.ICMS_ST, dfi.Custo, dfi.Custo * dfi.QtdeComercial custoTotal,
 dfi.PedidoCompra, dfi.NumItemPedidoCompra, df.Emissao, df.DataSaida, df.HoraSaida, df.DataEntrada, df.HoraEntrada, df.Cadastro, df.idResponsavel, df.Responsavel Nome,
 df.Numero, df.Modelo, df.Serie, df.Status, df.Tipo, df.Nome nomeFornec, df.CPFCNPJ, df.IE, df.idPessoa, dfi.CFOP, c.Descricao descricaoCFOP, dfi.SITTRIBPIS, dfi.SITTRIBCOFINS, dfi.SITTRIBIPI,
@@ -4095,13 +4095,13 @@ LEFT JOIN GruposH gh ON gh.idGrupo = i.idGrupo LEFT JOIN ItensMarca m ON m.idMar
 WHERE df.TipoOperacao = 0
 GO
 CREATE VIEW ItensRetiradosCaixa AS
-SELECT cx.idCaixa, cx.idConta, cx.Abertura, cx.Fechamento, CASE ai.Tipo WHEN 'S' THEN 'SERVIÇO' ELSE 'PRODUTO' END tipoDescricao, ai.Tipo tipoItem, ai.idItem, i.NCM, ai.idCodBarras, ai.Descricao,
+SELECT cx.idCaixa, cx.idConta, cx.Abertura, cx.Fechamento, CASE ai.Tipo WHEN 9 THEN 'SERVIÇO' ELSE 'PRODUTO' END tipoDescricao, ai.Tipo tipoItem, ai.idItem, i.NCM, ai.idCodBarras, ai.Descricao,
 m.Descricao DescMarca, ai.Quantidade QtdeComercial, ai.DescontoTotal, ai.percDesconto / 100 PercDesc, ai.AcrescimoTotal, ai.percAcrescimo / 100 PercAcre, ai.Custo, ai.Custo * ai.Quantidade custoTotal,
 ai.CustoMedio, ai.CustoMedio * ai.Quantidade custoMedioTotal, ai.ValorUnitario valUnitario, ai.ValorUnitario * ai.Quantidade valTotal,
 CASE WHEN ai.Quantidade = 0 THEN 0 ELSE (ai.ValorUnitario * ai.Quantidade - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)) / ai.Quantidade END UnitarioFinal,
 ai.ValorUnitario * ai.Quantidade - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) TotalFinal,
-CASE WHEN ai.Tipo = 'S' THEN 0 ELSE ai.ValorUnitario * ai.Quantidade - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) END TotalProduto,
-CASE WHEN ai.Tipo = 'S' THEN ai.ValorUnitario * ai.Quantidade - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) ELSE 0 END TotalServico,
+CASE WHEN ai.Tipo = 9 THEN 0 ELSE ai.ValorUnitario * ai.Quantidade - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) END TotalProduto,
+CASE WHEN ai.Tipo = 9 THEN ai.ValorUnitario * ai.Quantidade - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) ELSE 0 END TotalServico,
 ai.idDFiscal, ai.idAtendimentoItem idDFiscalItem, a.Abertura Emissao, a.Fechamento Cadastro, a.idAtendimento Numero, a.Tipo Status, p.Nome nomeDestinatario, p.CPFCNPJ, p.IE, a.idPessoa,
 p.TelefoneRes, p.TelefoneCom, p.Celular, ai.Cancelado, gh.idGrupo, i.idGenero, gh.Codigo, gh.DescFull, pa.Nome Atendente, pt.Nome Tecnico, ai.Referencia
 FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento JOIN Caixa cx ON cx.idCaixa = a.idCaixa LEFT JOIN Itens i ON i.idItem = ai.idItem
@@ -4172,9 +4172,9 @@ ISNULL(df.TotalServicos, 0) - ISNULL(dfi.CustoTotalServ, 0) LucroBrutoCustoServi
 ISNULL(df.PIX, 0) PIX, ISNULL(df.Dinheiro, 0) Dinheiro, ISNULL(df.Cheque, 0) Cheque, ISNULL(df.Cartao, 0) Cartao, ISNULL(df.Carteira, 0) Carteira, df.Status, df.idAtendimento Ref, df.ChaveNfe ChaveDFiscal, df.TipoEmissao, df.ProtAutorizacao, n.Protocolo ProtInutil,
 SUBSTRING((SELECT ', ', x.CFOP AS [data()] FROM DocumentosFiscaisItens x WHERE x.idDFiscal = df.idDFiscal FOR XML PATH('')), 3, 9000) CFOPs
 FROM DocumentosFiscais df
-LEFT JOIN (SELECT idDFiscal, MAX(DataDisponivel) DataDisponivel, SUM(CASE WHEN Tipo = 'S' THEN 0 ELSE Custo * QtdeComercial END) CustoTotalProd, SUM(CASE WHEN Tipo = 'S' THEN 0 ELSE CustoMedio * QtdeComercial END) CustoMedioTotalProd,
- SUM(CASE WHEN Tipo = 'S' THEN 0 ELSE DescontoTotal END) DescProduto, SUM(CASE WHEN Tipo = 'S' THEN 0 ELSE AcrescimoTotal END) AcreProduto, SUM(CASE WHEN Tipo = 'S' THEN Custo * QtdeComercial ELSE 0 END) CustoTotalServ,
- SUM(CASE WHEN Tipo = 'S' THEN DescontoTotal ELSE 0 END) DescServico, SUM(CASE WHEN Tipo = 'S' THEN AcrescimoTotal ELSE 0 END) AcreServico
+LEFT JOIN (SELECT idDFiscal, MAX(DataDisponivel) DataDisponivel, SUM(CASE WHEN Tipo = 9 THEN 0 ELSE Custo * QtdeComercial END) CustoTotalProd, SUM(CASE WHEN Tipo = 9 THEN 0 ELSE CustoMedio * QtdeComercial END) CustoMedioTotalProd,
+ SUM(CASE WHEN Tipo = 9 THEN 0 ELSE DescontoTotal END) DescProduto, SUM(CASE WHEN Tipo = 9 THEN 0 ELSE AcrescimoTotal END) AcreProduto, SUM(CASE WHEN Tipo = 9 THEN Custo * QtdeComercial ELSE 0 END) CustoTotalServ,
+ SUM(CASE WHEN Tipo = 9 THEN DescontoTotal ELSE 0 END) DescServico, SUM(CASE WHEN Tipo = 9 THEN AcrescimoTotal ELSE 0 END) AcreServico
  FROM DocumentosFiscaisItens GROUP BY idDFiscal) dfi ON dfi.idDFiscal = df.idDFiscal
 LEFT JOIN NFeInutilizacao n ON n.idEmitente = df.idEmitente AND n.Modelo = df.Modelo AND n.Serie = df.Serie AND df.Numero BETWEEN n.NumInicial AND n.NumFinal
 GO
@@ -4347,7 +4347,7 @@ SELECT i.idItem, i.Descricao, i.Referencia, i.LocalItem, ie.Quantidade QtdEstoqu
 FROM Itens i JOIN ItensEmitente ie ON ie.idItem = i.idItem
 LEFT JOIN (SELECT dfi.idItem, SUM(CASE WHEN df.TipoOperacao = 0 THEN dfi.QtdeComercial ELSE -dfi.QtdeComercial END) Qtd FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal
  WHERE df.DataCancelamento IS NULL AND ISNULL(dfi.Cancelado, 0) = 0 AND ISNULL(dfi.xEstoque, 1) = 1 GROUP BY dfi.idItem) m ON m.idItem = i.idItem
-WHERE i.Tipo <> 'S' AND ISNULL(m.Qtd, 0) <> ISNULL(ie.Quantidade, 0))
+WHERE i.Tipo <> 9 AND ISNULL(m.Qtd, 0) <> ISNULL(ie.Quantidade, 0))
 GO
 CREATE FUNCTION RelatContas() RETURNS TABLE AS RETURN (
 SELECT c.idEmitente, c.idConta, c.Descricao descricao, CASE c.Tipo WHEN 'X' THEN 'CAIXA' WHEN 'C' THEN 'CONTA CORRENTE' WHEN 'P' THEN N'POUPANÇA' ELSE 'OUTRO' END Tipo, c.idBanco, b.Descricao Banco, b.URL, c.Agencia, c.Conta, c.Contato, c.Telefone, c.UsaBoleto, c.DataEncerramento,
@@ -4432,18 +4432,18 @@ CREATE FUNCTION RelatAtendimentosCaixa(@idCaixa bigint) RETURNS TABLE AS RETURN 
 SELECT * FROM RelatAtendimentos('19000101', '99991231', 'Abertura') WHERE idCaixa = @idCaixa)
 GO
 CREATE FUNCTION RelatAtendAnaliseGrid(@ids varchar(max)) RETURNS TABLE AS RETURN (
-SELECT SUM(CASE WHEN ai.Tipo = 'S' THEN 0 ELSE ai.Quantidade * ai.ValorUnitario END) ProdutoBruto, SUM(CASE WHEN ai.Tipo = 'S' THEN ai.Quantidade * ai.ValorUnitario ELSE 0 END) ServicoBruto,
-SUM(CASE WHEN ai.Tipo = 'S' THEN 0 ELSE ISNULL(ai.DescontoTotal, 0) END) ProdutoDesconto, SUM(CASE WHEN ai.Tipo = 'S' THEN ISNULL(ai.DescontoTotal, 0) ELSE 0 END) ServicoDesconto,
-SUM(CASE WHEN ai.Tipo = 'S' THEN 0 ELSE ISNULL(ai.AcrescimoTotal, 0) END) ProdutoAcrescimo, SUM(CASE WHEN ai.Tipo = 'S' THEN ISNULL(ai.AcrescimoTotal, 0) ELSE 0 END) ServicoAcrescimo,
-SUM(CASE WHEN ai.Tipo = 'S' THEN 0 ELSE ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) END) ProdutoLiquido,
-SUM(CASE WHEN ai.Tipo = 'S' THEN ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) ELSE 0 END) ServicoLiquido,
-SUM(CASE WHEN ai.Tipo = 'S' THEN 0 ELSE ai.Quantidade * ISNULL(ai.CustoMedio, 0) END) ProdutoCusto, SUM(CASE WHEN ai.Tipo = 'S' THEN ai.Quantidade * ISNULL(ai.CustoMedio, 0) ELSE 0 END) ServicoCusto,
-SUM(CASE WHEN ai.Tipo = 'S' THEN 0 ELSE (ai.Quantidade * ai.ValorUnitario) * ISNULL(ie.Comissao_a, 0) / 100 END) ProdutoComissao, SUM(CASE WHEN ai.Tipo = 'S' THEN (ai.Quantidade * ai.ValorUnitario) * ISNULL(ie.Comissao_t, 0) / 100 ELSE 0 END) ServicoComissao,
+SELECT SUM(CASE WHEN ai.Tipo = 9 THEN 0 ELSE ai.Quantidade * ai.ValorUnitario END) ProdutoBruto, SUM(CASE WHEN ai.Tipo = 9 THEN ai.Quantidade * ai.ValorUnitario ELSE 0 END) ServicoBruto,
+SUM(CASE WHEN ai.Tipo = 9 THEN 0 ELSE ISNULL(ai.DescontoTotal, 0) END) ProdutoDesconto, SUM(CASE WHEN ai.Tipo = 9 THEN ISNULL(ai.DescontoTotal, 0) ELSE 0 END) ServicoDesconto,
+SUM(CASE WHEN ai.Tipo = 9 THEN 0 ELSE ISNULL(ai.AcrescimoTotal, 0) END) ProdutoAcrescimo, SUM(CASE WHEN ai.Tipo = 9 THEN ISNULL(ai.AcrescimoTotal, 0) ELSE 0 END) ServicoAcrescimo,
+SUM(CASE WHEN ai.Tipo = 9 THEN 0 ELSE ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) END) ProdutoLiquido,
+SUM(CASE WHEN ai.Tipo = 9 THEN ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) ELSE 0 END) ServicoLiquido,
+SUM(CASE WHEN ai.Tipo = 9 THEN 0 ELSE ai.Quantidade * ISNULL(ai.CustoMedio, 0) END) ProdutoCusto, SUM(CASE WHEN ai.Tipo = 9 THEN ai.Quantidade * ISNULL(ai.CustoMedio, 0) ELSE 0 END) ServicoCusto,
+SUM(CASE WHEN ai.Tipo = 9 THEN 0 ELSE (ai.Quantidade * ai.ValorUnitario) * ISNULL(ie.Comissao_a, 0) / 100 END) ProdutoComissao, SUM(CASE WHEN ai.Tipo = 9 THEN (ai.Quantidade * ai.ValorUnitario) * ISNULL(ie.Comissao_t, 0) / 100 ELSE 0 END) ServicoComissao,
 CAST(0 AS decimal(18,4)) ProdutoImposto, CAST(0 AS decimal(18,4)) ServicoImposto,
-SUM(CASE WHEN ai.Tipo = 'S' THEN 0 ELSE ai.Quantidade * ISNULL(ai.CustoMedio, 0) + (ai.Quantidade * ai.ValorUnitario) * ISNULL(ie.Comissao_a, 0) / 100 END) ProdutoCustoEfetivo,
-SUM(CASE WHEN ai.Tipo = 'S' THEN ai.Quantidade * ISNULL(ai.CustoMedio, 0) + (ai.Quantidade * ai.ValorUnitario) * ISNULL(ie.Comissao_t, 0) / 100 ELSE 0 END) ServicoCustoEfetivo,
-SUM(CASE WHEN ai.Tipo = 'S' THEN 0 ELSE ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) - ai.Quantidade * ISNULL(ai.CustoMedio, 0) END) LucroProduto,
-SUM(CASE WHEN ai.Tipo = 'S' THEN ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) - ai.Quantidade * ISNULL(ai.CustoMedio, 0) ELSE 0 END) LucroServico
+SUM(CASE WHEN ai.Tipo = 9 THEN 0 ELSE ai.Quantidade * ISNULL(ai.CustoMedio, 0) + (ai.Quantidade * ai.ValorUnitario) * ISNULL(ie.Comissao_a, 0) / 100 END) ProdutoCustoEfetivo,
+SUM(CASE WHEN ai.Tipo = 9 THEN ai.Quantidade * ISNULL(ai.CustoMedio, 0) + (ai.Quantidade * ai.ValorUnitario) * ISNULL(ie.Comissao_t, 0) / 100 ELSE 0 END) ServicoCustoEfetivo,
+SUM(CASE WHEN ai.Tipo = 9 THEN 0 ELSE ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) - ai.Quantidade * ISNULL(ai.CustoMedio, 0) END) LucroProduto,
+SUM(CASE WHEN ai.Tipo = 9 THEN ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) - ai.Quantidade * ISNULL(ai.CustoMedio, 0) ELSE 0 END) LucroServico
 FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensEmitente ie ON ie.idItem = ai.idItem AND ie.idEmitente = a.idEmitente
 WHERE ISNULL(ai.Cancelado, 0) = 0 AND ',' + @ids + ',' LIKE '%,' + CAST(ai.idAtendimento AS varchar(20)) + ',%')
 GO
@@ -4645,7 +4645,7 @@ GO
 CREATE FUNCTION RelatConfItens(@idAtendimento bigint, @confAlmoxarifado bit) RETURNS TABLE AS RETURN (
 SELECT ai.idItem, ai.idCodBarras, cb.Codigo, ai.Descricao, i.LocalItem, i.Referencia, SUM(ai.Quantidade) Quantidade, COALESCE((SELECT SUM(c.Quantidade) FROM AtendConfItens c WHERE c.idAtendimento = ai.idAtendimento AND c.idItem = ai.idItem AND c.idCodBarras = ai.idCodBarras), 0) QtdConferida
 FROM AtendimentosItens ai JOIN Itens i ON i.idItem = ai.idItem LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras
-WHERE ai.idAtendimento = @idAtendimento AND ISNULL(ai.Cancelado, 0) = 0 AND (ISNULL(@confAlmoxarifado, 0) = 0 OR i.Tipo <> 'S')
+WHERE ai.idAtendimento = @idAtendimento AND ISNULL(ai.Cancelado, 0) = 0 AND (ISNULL(@confAlmoxarifado, 0) = 0 OR i.Tipo <> 9)
 GROUP BY ai.idAtendimento, ai.idItem, ai.idCodBarras, cb.Codigo, ai.Descricao, i.LocalItem, i.Referencia)
 GO
 CREATE FUNCTION RelatConsOpniaoResultado(@idEmitente int, @dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
@@ -4831,7 +4831,7 @@ SET @ano = YEAR(GETDATE())
 IF NOT EXISTS(SELECT 1 FROM ItensInventario WHERE RefMes = @mes AND RefAno = @ano)
 INSERT INTO ItensInventario(Data, idItem, QRef, CustoMedio, Custo, Quantidade, Inativo, RefMes, RefAno)
 SELECT GETDATE(), i.idItem, NULL, ie.CustoMedio, ie.Custo, ie.Quantidade, i.Inativo, @mes, @ano
-FROM Itens i JOIN ItensEmitente ie ON ie.idItem = i.idItem WHERE i.Tipo <> 'S'
+FROM Itens i JOIN ItensEmitente ie ON ie.idItem = i.idItem WHERE i.Tipo <> 9
 END
 GO
 CREATE PROCEDURE SP_PrevFinanc AS
@@ -4957,13 +4957,13 @@ GO
 CREATE PROCEDURE SepararAtendProdServ @idAtendimento bigint AS
 BEGIN
 DECLARE @novo bigint, @idEmitente int
-IF EXISTS(SELECT 1 FROM AtendimentosItens WHERE idAtendimento = @idAtendimento AND Tipo = 'S') AND EXISTS(SELECT 1 FROM AtendimentosItens WHERE idAtendimento = @idAtendimento AND Tipo <> 'S')
+IF EXISTS(SELECT 1 FROM AtendimentosItens WHERE idAtendimento = @idAtendimento AND Tipo = 9) AND EXISTS(SELECT 1 FROM AtendimentosItens WHERE idAtendimento = @idAtendimento AND Tipo <> 9)
 BEGIN
 SELECT @idEmitente = idEmitente FROM Atendimentos WHERE idAtendimento = @idAtendimento
 SELECT @novo = (COALESCE(MAX(idAtendimento / 10000), 0) + 1) * 10000 + @idEmitente FROM Atendimentos
 INSERT INTO Atendimentos(idAtendimento, idEmitente, Tipo, Abertura, Fechamento, Atualizacao, idPessoa, CPFCNPJ, idEndereco, Observacoes, idAtendimentoOrigem, idClasse, idCaixa, idContaCaixa)
 SELECT @novo, idEmitente, Tipo, Abertura, Fechamento, GETDATE(), idPessoa, CPFCNPJ, idEndereco, Observacoes, @idAtendimento, idClasse, idCaixa, idContaCaixa FROM Atendimentos WHERE idAtendimento = @idAtendimento
-UPDATE AtendimentosItens SET idAtendimento = @novo WHERE idAtendimento = @idAtendimento AND Tipo = 'S'
+UPDATE AtendimentosItens SET idAtendimento = @novo WHERE idAtendimento = @idAtendimento AND Tipo = 9
 UPDATE Atendimentos SET TotalS = 0 WHERE idAtendimento = @idAtendimento
 UPDATE Atendimentos SET TotalP = 0, TotalS = (SELECT COALESCE(SUM(Quantidade * ValorUnitario - ISNULL(DescontoTotal, 0) + ISNULL(AcrescimoTotal, 0)), 0) FROM AtendimentosItens WHERE idAtendimento = @novo) WHERE idAtendimento = @novo
 END
@@ -4987,8 +4987,8 @@ SELECT @novo, (SELECT COALESCE(MAX(idAtendimentoItem), 0) FROM AtendimentosItens
 pi.DescontoTotal, pi.AcrescimoTotal, pi.percDesconto, pi.percAcrescimo, ie.Custo, ie.CustoMedio, GETDATE()
 FROM PreVendasItens pi JOIN PreVendas p ON p.idPreVenda = pi.idPreVenda LEFT JOIN Itens i ON i.idItem = pi.idItem LEFT JOIN ItensEmitente ie ON ie.idItem = pi.idItem AND ie.idEmitente = p.idEmitente
 WHERE pi.idPreVenda = @idPreVenda AND ISNULL(pi.Cancelado, 0) = 0
-UPDATE Atendimentos SET TotalP = (SELECT COALESCE(SUM(Quantidade * ValorUnitario - ISNULL(DescontoTotal, 0) + ISNULL(AcrescimoTotal, 0)), 0) FROM AtendimentosItens WHERE idAtendimento = @novo AND Tipo <> 'S' AND ISNULL(Cancelado, 0) = 0),
-TotalS = (SELECT COALESCE(SUM(Quantidade * ValorUnitario - ISNULL(DescontoTotal, 0) + ISNULL(AcrescimoTotal, 0)), 0) FROM AtendimentosItens WHERE idAtendimento = @novo AND Tipo = 'S' AND ISNULL(Cancelado, 0) = 0) WHERE idAtendimento = @novo
+UPDATE Atendimentos SET TotalP = (SELECT COALESCE(SUM(Quantidade * ValorUnitario - ISNULL(DescontoTotal, 0) + ISNULL(AcrescimoTotal, 0)), 0) FROM AtendimentosItens WHERE idAtendimento = @novo AND Tipo <> 9 AND ISNULL(Cancelado, 0) = 0),
+TotalS = (SELECT COALESCE(SUM(Quantidade * ValorUnitario - ISNULL(DescontoTotal, 0) + ISNULL(AcrescimoTotal, 0)), 0) FROM AtendimentosItens WHERE idAtendimento = @novo AND Tipo = 9 AND ISNULL(Cancelado, 0) = 0) WHERE idAtendimento = @novo
 UPDATE PreVendas SET idAtendimento = @novo, Atualizacao = GETDATE() WHERE idPreVenda = @idPreVenda
 SELECT @novo
 END

@@ -205,6 +205,15 @@ namespace GENOMA.Tests.UserInterface
             Assert.Single(bll.RelatAtendimentos(DateTime.Today, DateTime.Today, "Abertura", $"WHERE Tipo = 'ORDEM DE SERVIÇO' AND idAtendimento = {id}").Rows);
         }
 
+        /// <summary>The analysis of the listed orders (ctrRelatOutrosDocumentos) counts the service (Tipo 9) as a service, not as a product.</summary>
+        [Fact]
+        public void AnaliseDosAtendimentos_ServicoComoServico()
+        {
+            var bll = new BLLAtendimentos();
+            DadosAnalise analise = bll.RelacaoItensAnalise(OrdemDeServico(bll).idAtendimento.ToString());
+            Assert.Equal((80m, 20m), (analise.ProdutoLiquido, analise.ServicoLiquido));
+        }
+
         /// <summary>J80: a conditional sale due within the period lists among the conditional sales (ctrRelatCondicionais) as it opens.</summary>
         [Fact]
         public void VendaCondicional_ListaNasCondicionais()
