@@ -236,7 +236,8 @@ idConta bigint,
 NomeArquivo nvarchar(255),
 idArquivo int,
 DataArquivo datetime,
-Cadastro datetime DEFAULT GETDATE())
+Cadastro datetime DEFAULT GETDATE(),
+CONSTRAINT PK_ArquivoRetorno PRIMARY KEY (idConta, idArquivo))
 GO
 CREATE TABLE ArquivoRetornoDetalhes(
 NumSequencial int,
@@ -2783,7 +2784,8 @@ xGerencia bit)
 GO
 CREATE TABLE MenuFavoritos(
 idMenu int,
-idPessoa bigint)
+idPessoa bigint,
+CONSTRAINT PK_MenuFavoritos PRIMARY KEY (idMenu, idPessoa))
 GO
 CREATE TABLE Metas(
 idMeta int,
@@ -3670,7 +3672,7 @@ Api bit DEFAULT 0,
 BoletoAuxCode nvarchar(255),
 idAtendimentoVC bigint,
 DescFull nvarchar(255),
-BoletoNossoNumero int,
+BoletoNossoNumero nvarchar(255),
 idBoleto int,
 CONSTRAINT FK_Titulos_Cartoes FOREIGN KEY (idCartao) REFERENCES Cartoes(idCartao))
 GO
@@ -3717,7 +3719,7 @@ CrtAutorizacao nvarchar(255),
 Cadastro datetime DEFAULT GETDATE(),
 Atualizacao datetime DEFAULT GETDATE(),
 idBoleto int,
-BoletoNossoNumero int,
+BoletoNossoNumero nvarchar(255),
 BoletoNumeroDocumento nvarchar(255),
 ckNumConta nvarchar(255),
 ckAgencia nvarchar(255),
@@ -4021,7 +4023,7 @@ END
 GO
 CREATE FUNCTION CriarCNF(@Numero int) RETURNS varchar(8) AS
 BEGIN
-RETURN RIGHT('0000000' + CAST((CAST(@Numero AS bigint) * 7919 + 104729) % 99999989 + 1 AS varchar(8)), 8)
+RETURN RIGHT('0000000' + CAST((CAST(@Numero AS bigint) * 7919 + 104729) % 89999999 + 10000000 AS varchar(8)), 8)
 END
 GO
 CREATE FUNCTION CriarChaveDFe(@modelo varchar(2), @serie varchar(3), @Numero int, @cNF varchar(8), @tpEmis varchar(1)) RETURNS varchar(44) AS

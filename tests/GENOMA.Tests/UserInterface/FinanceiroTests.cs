@@ -1,12 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using BoletoNet;
 using GENOMA.BLL;
 using GENOMA.DAL;
 using GENOMA.Modelos;
 using GENOMA.Tests.SqlServer;
+using GENOMA.UserInterface.Formularios;
 using Xunit;
 
 namespace GENOMA.Tests.UserInterface
@@ -424,6 +427,102 @@ namespace GENOMA.Tests.UserInterface
             DataRow recebido = new BLLPessoas().RelatRecebPorAtend(vendedora.idPessoa, DateTime.Today, DateTime.Today, string.Empty).Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["id"]) == pago);
             Assert.Equal(new object[] { "HIST PE-DINHEIRO", pedido.idAtendimento, vendedora.idPessoa, "VENDEDORA RECEBE", 90m },
                 new object[] { recebido["Historico"], Convert.ToInt64(recebido["idAtendimento"]), Convert.ToInt64(recebido["idVendedor"]), recebido["Vendedor"], Convert.ToDecimal(recebido["Valor"]) });
+        }
+
+        /// <summary>A Banco do Brasil CNAB400 return file of 05/05/2024 with one settlement ("06") of the given nosso número, read as ctrRelatArquivoRetorno reads it.</summary>
+        static ArquivoRetorno RetornoBB(long idConta, int idArquivo, string nossoNumero, decimal valor)
+        {
+            string Linha(params (int pos, string valor)[] campos)
+            {
+                var linha = new System.Text.StringBuilder(new string('0', 400));
+                foreach (var (pos, valorCampo) in campos) linha.Remove(pos, valorCampo.Length).Insert(pos, valorCampo);
+                return linha.ToString();
+            }
+            string centavos = ((long)(valor * 100)).ToString("D13");
+            var ar = new ArquivoRetorno(Linha((76, "001"), (94, "050524"), (100, idArquivo.ToString("D7")))) { idConta = idConta, NomeArquivo = "RET" + idArquivo + ".RET" };
+            ar.Detalhes.Add(new ArquivoRetornoDetalhe(Linha((0, "7"), (63, nossoNumero), (108, "06"), (152, centavos), (253, centavos), (394, "000002")), ar) { idConta = idConta, idArquivo = ar.idArquivo });
+            return ar;
+        }
+
+        /// <summary>
+        /// J52/J63: two Banco do Brasil boletos (convênio of 7 digits, so a 17-digit nosso número) print on frmBoletosEmitir,
+        /// the first is reprinted (its PDF written again), a return file settles it and the return list shows it settled.
+        /// </summary>
+        [Fact]
+        public void BoletosBB_ImprimeReimprimeERetornoBaixa()
+        {
+            if (Convert.ToInt32(_base.Valor("SELECT COUNT(*) FROM Bancos WHERE idBanco = 1")) == 0)
+                new BLLBancos().Incluir(new Bancos { idBanco = 1, Descricao = "BANCO DO BRASIL", URL = string.Empty });
+            var conta = new Contas
+            {
+                idEmitente = 1, Descricao = "BB BOLETOS", Tipo = "C", idBanco = 1, Agencia = "1234", Agencia_dv = "5", Conta = "678901", Conta_dv = "2", UsaBoleto = true,
+                CodBoletoCedente = "2468135", BoletoCedenteNome = "EMPRESA TESTE LTDA", BoletoCedenteConvenio = "2468135", BoletoCedenteCarteira = "17", ProximoIdBoleto = 1,
+                pathBoleto = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "genoma-bb-" + Guid.NewGuid().ToString("N"))).FullName
+            };
+            new BLLContas().Incluir(conta);
+            var cliente = new DALPessoas().Incluir(new Pessoas
+            {
+                Pessoa = "J", Nome = "CLIENTE BB", CPFCNPJ = "11.444.777/0001-61", xCliente = true,
+                Enderecos = new List<Enderecos> { new Enderecos { idEndereco = 1, Tipo = "U", Cobranca = true, Logradouro = "RUA B", Numero = "2", Bairro = "CENTRO", CEP = "79002000", idCidade = 1 } }
+            });
+            var bll = new BLLTitulos();
+            long grupo = Grupo("VENDAS BB", "R");
+            long[] ids = new[] { 70m, 80m }.Select(valor => Convert.ToInt64(bll.Incluir(new Titulos
+            {
+                RP = "R", idPessoa = cliente.idPessoa, idEmitente = 1, idGFinanceiro = grupo, Documento = "NF-" + valor, Historico = "NF BB", Emissao = DateTime.Today, Vencimento = DateTime.Today.AddDays(15), Valor = valor
+            }, valor, 1, 6).Rows[0]["idTitulo"])).ToArray();
+            // the HTML-to-PDF program the boleto PDF is written with, beside the executable (here the test host)
+            string conversor = Path.Combine(System.Windows.Forms.Application.StartupPath, "wkhtmltopdfxp.exe");
+            if (!File.Exists(conversor)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wkhtmltopdfxp.exe"), conversor);
+
+            var avisos = new List<string>();
+            using (var fechar = new System.Windows.Forms.Timer { Interval = 200 })
+            using (var emitir = new frmBoletosEmitir(bll.Exibir(ids, false).ToList()))
+            {
+                // a message or error dialog of the screens is closed and kept
+                fechar.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList().ForEach(f => { avisos.Add(f.Text); f.Close(); });
+                fechar.Start();
+                emitir.Show();
+                var bancos = (System.Windows.Forms.TreeView)emitir.Controls.Find("tvBancos", true)[0];
+                bancos.SelectedNode = bancos.Nodes.Cast<System.Windows.Forms.TreeNode>().SelectMany(n => n.Nodes.Cast<System.Windows.Forms.TreeNode>()).First(n => ((Contas)n.Tag).idConta == conta.idConta);
+                typeof(frmBoletosEmitir).GetMethod("btEmitir_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(emitir, new object[] { null, EventArgs.Empty });
+                Assert.Equal(2, emitir.BoletosPDF.Count);
+                Assert.Equal("24681350000000001", bll.Exibir(ids[0], false).BoletoNossoNumero);
+                using (var reimprimir = new frmBoletosEmitir(new List<Titulos> { bll.Exibir(ids[0], false) }))
+                {
+                    reimprimir.Show();
+                    for (var fim = DateTime.Now.AddSeconds(3); reimprimir.BoletosPDF.Count == 0 && DateTime.Now < fim; System.Threading.Thread.Sleep(10)) System.Windows.Forms.Application.DoEvents();
+                    Assert.True(File.Exists(reimprimir.BoletosPDF.Single()));
+                }
+            }
+            Assert.Empty(avisos);
+
+            new BLLArquivoRetorno().Incluir(RetornoBB(conta.idConta, 31, "24681350000000001", 70m));
+            var retorno = new BLLArquivoRetorno().RelatArqRetornoDetalhe(conta.idConta, 31, 2024, 5, string.Empty).Single();
+            bll.BaixarTitulo(new List<BaixaTitulo> { new BaixaTitulo { idConta = conta.idConta, idTitulo = retorno.idTitulo, Valor = retorno.ValorTitulo, Dinheiro = retorno.ValorPago, DataBaixa = retorno.DataArquivo } });
+            retorno = new BLLArquivoRetorno().RelatArqRetornoDetalhe(conta.idConta, 31, 2024, 5, string.Empty).Single();
+            Assert.Equal((ids[0], false), (retorno.idTitulo, retorno.BaixaPendente));
+            Assert.NotNull(retorno.DataBaixa);
+            Directory.Delete(conta.pathBoleto, true);
+        }
+
+        /// <summary>
+        /// J63/J7: the same return file imported twice is refused by the key ctrRelatArquivoRetorno names in its message
+        /// (PK_ArquivoRetorno) and leaves one file with one detail; a screen added twice to the favourites (frmPrincipal)
+        /// is refused by PK_MenuFavoritos, which frmPrincipal passes over.
+        /// </summary>
+        [Fact]
+        public void RetornoEFavoritoEmDobro_RecusadosPelaChave()
+        {
+            long idConta = Conta("BANCO RETORNO DUPLO", "C");
+            var bll = new BLLArquivoRetorno();
+            bll.Incluir(RetornoBB(idConta, 32, "24681350000000099", 10m));
+            Assert.Contains("PK_ArquivoRetorno", Assert.ThrowsAny<Exception>(() => bll.Incluir(RetornoBB(idConta, 32, "24681350000000099", 10m))).Message);
+            Assert.Equal(1, Convert.ToInt32(_base.Valor($"SELECT (SELECT COUNT(*) FROM ArquivoRetorno WHERE idConta = {idConta}) * (SELECT COUNT(*) FROM ArquivoRetornoDetalhes WHERE idConta = {idConta})")));
+
+            int menu = Convert.ToInt32(_base.Valor("SELECT MIN(idMenu) FROM Menu WHERE xFormulario = 1"));
+            BLLGeral.MenuAddFavoritos(menu);
+            Assert.Contains("PK_MenuFavoritos", Assert.ThrowsAny<Exception>(() => BLLGeral.MenuAddFavoritos(menu)).Message);
         }
 
         [Fact]

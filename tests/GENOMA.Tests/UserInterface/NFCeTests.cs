@@ -427,7 +427,8 @@ namespace GENOMA.Tests.UserInterface
 
         /// <summary>
         /// N3: the NFC-e of an issuer in Rondônia (the base's first city) carries that state's QR-code
-        /// address, with the key's parameters, and its key-query address.
+        /// address, with the key's parameters, and its key-query address; its signed key has 44 digits and
+        /// is the key stored with the note (J35).
         /// </summary>
         [Fact]
         public void NFCeDeRondonia_EnderecosDoEstado()
@@ -446,6 +447,8 @@ namespace GENOMA.Tests.UserInterface
                     xml.LoadXml(envio.XmlAssinado);
                     string chaveNFe = xml.GetElementsByTagName("infNFe")[0].Attributes["Id"].Value.Substring(3);
                     Assert.StartsWith("11", chaveNFe);
+                    Assert.Matches("^[0-9]{44}$", chaveNFe);
+                    Assert.Equal(b.Valor($"SELECT ChaveNfe FROM DocumentosFiscais WHERE idDFiscal = {id}").ToString(), chaveNFe);
                     Assert.StartsWith($"http://www.nfce.sefin.ro.gov.br/consultanfce/consulta.jsp?p={chaveNFe}|2|", xml.GetElementsByTagName("qrCode")[0].InnerText);
                     Assert.Equal("www.sefin.ro.gov.br/nfce/consulta", xml.GetElementsByTagName("urlChave")[0].InnerText);
                 }

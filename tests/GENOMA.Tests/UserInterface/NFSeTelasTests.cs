@@ -14,7 +14,7 @@ namespace GENOMA.Tests.UserInterface
 {
     /// <summary>
     /// The service invoice and energy document screens on the splash state: an energy bill typed and
-    /// saved in frmNFEnergia (J43), an NFS-e typed and saved in frmNFSe (J37).
+    /// saved in frmNFEnergia and a telecom bill in frmNFTelefone (J43), an NFS-e typed and saved in frmNFSe (J37).
     /// </summary>
     [Collection("DAL")]
     public class NFSeTelasTests : IClassFixture<BaseGenoma>
@@ -105,6 +105,41 @@ namespace GENOMA.Tests.UserInterface
             var nota = new BLLDocumentosFiscaisEnergia().Exibir();
             Assert.Equal(new object[] { fornecedor, 4521, "06", 150m, "07", "06" }, new object[] { nota.idPessoa, nota.Numero, nota.Modelo, nota.ValorTotalDocumento, nota.Tensao, nota.Classe });
             Assert.Equal(150m, Convert.ToDecimal(_base.Valor($"SELECT SUM(Valor) FROM Titulos WHERE idDFiscalEnergia = {nota.idDFiscalEnergia} AND RP = 'P'")));
+        }
+
+        /// <summary>
+        /// J43: a telecom bill of 120.00 from a supplier of the issuer's state, typed on frmNFTelefone with two
+        /// instalments, is saved under the first communication-service CFOP of exit, with its two payables.
+        /// </summary>
+        [Fact]
+        public void NFTelefone_DuasParcelas_Gravada()
+        {
+            long fornecedor = new DALPessoas().Incluir(new Pessoas { Pessoa = "J", Nome = "OPERADORA DE TELEFONIA", CPFCNPJ = "11.444.777/0001-61", xFornecedor = true }).idPessoa;
+            _base.Valor($"INSERT INTO Enderecos (idPessoa, idEndereco, Tipo, xCobranca, Logradouro, Numero, CEP, idCidade, Bairro, idUF, idPais, NomeCF) VALUES ({fornecedor}, 1, 'C', 1, 'RUA C', '30', '76800000', 1, 'CENTRO', 'RO', 3001, 'OPERADORA DE TELEFONIA')");
+            long responsavel = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "FUNCIONARIO TELE", CPFCNPJ = "529.982.247-25", xFuncionario = true, xAcesso = true }).idPessoa;
+
+            using (var frm = new frmNFTelefone())
+            {
+                frm.Show();
+                Escolher(Campo<ComboBox>(frm, "cboFornecedor"), fornecedor);
+                Escolher(Campo<ComboBox>(frm, "cboEndereco"), 1);
+                Escolher(Campo<ComboBox>(frm, "cboResponsavel"), responsavel);
+                Campo<TextBox>(frm, "txtNumNF").Text = "3120";
+                Campo<TextBox>(frm, "txtSerie").Text = "1";
+                Campo<TextBox>(frm, "txtValorTotalServico").Text = "120";
+                Chamar(frm, "tabNotaFiscal_SelectedPageChanging", null, null);
+                Campo<CheckBox>(frm, "chkGerarFinanceiro").Checked = true;
+                Campo<TextBox>(frm, "txtFaturaNumero").Text = "3120";
+                Campo<TextBox>(frm, "txtQtdParcela").Text = "2";
+                Campo<TextBox>(frm, "txt1Vencto").Text = DateTime.Today.AddDays(10).ToShortDateString();
+                Chamar(frm, "btGerarDuplicata_Click", null, EventArgs.Empty);
+
+                Assert.Equal(new[] { "GENOMA Empresarial..." }, SemMensagens(() => Chamar(frm, "btGravar_Click", null, EventArgs.Empty)));
+            }
+
+            var nota = new BLLDocumentosFiscaisTele().Exibir();
+            Assert.Equal(new object[] { fornecedor, 3120, (short)5301, 120m }, new object[] { nota.idPessoa, nota.Numero, nota.CFOP, nota.ValorTotalDocumento });
+            Assert.Equal(2, Convert.ToInt32(_base.Valor($"SELECT COUNT(*) FROM Titulos WHERE idDFiscalTele = {nota.idDFiscalTele} AND RP = 'P'")));
         }
 
         /// <summary>J43: the transport document screen is titled as the menu names it.</summary>
