@@ -97,10 +97,10 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J70: the NF-e's item goes out of stock in the grouped list; a stand-alone entry of 5 (the
-        /// stock movement of the items list) shows in the item's movement after the balance before
-        /// the period; and the label screen opened from the items lists, given "idItem + idCodBarras"
-        /// as the lists send it, finds that barcode.
+        /// J70: the NF-e's item goes out of stock in the grouped list; its authorization's exit of 4 (the
+        /// orders it closes move nothing) and a stand-alone entry of 5 (the stock movement of the items
+        /// list) show in the item's movement after the balance before the period; and the label screen
+        /// opened from the items lists, given "idItem + idCodBarras" as the lists send it, finds that barcode.
         /// </summary>
         [Fact]
         public void ItemDaNFe_NosItensRetiradosENaEtiqueta()
@@ -110,10 +110,11 @@ namespace GENOMA.Tests.UserInterface
             DataRow saida = new BLLDocumentosFiscais().RelatItensRetiradosAgrupados($"WHERE idDFiscal = {nota.idDFiscal}").Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { item.idItem, 4m }, new object[] { Convert.ToInt64(saida["idItem"]), Convert.ToDecimal(saida["QtdeComercial"]) });
 
+            new GENOMA.BLL.NotasFiscais.BLLNfe(null).GerenciarEstoque(new BLLDocumentosFiscais().Exibir(nota.idDFiscal, true), false);   // as the authorization does
             new BLLItensQtdManual().IncluirAvulso(new ItensQtdManual { idEmitente = Util.EmitentePadrao.idEmitente, idItem = item.idItem, Nome = "SUPORTE GENOMA", Quantidade = 5m, xManual = true });
             DataRow[] mov = new BLLItens().RelatMovimentacao(item.idItem, DateTime.Today, DateTime.Today).Rows.Cast<DataRow>().ToArray();
-            Assert.Equal(new[] { "SALDO ANTERIOR", "AJUSTE" }, mov.Select(r => r["Tipo"].ToString()));
-            Assert.Equal(new[] { 0m, 5m }, mov.Select(r => Convert.ToDecimal(r["Saldo"])));
+            Assert.Equal(new[] { "SALDO ANTERIOR", "SAÍDA", "AJUSTE" }, mov.Select(r => r["Tipo"].ToString()));
+            Assert.Equal(new[] { 0m, -4m, 1m }, mov.Select(r => Convert.ToDecimal(r["Saldo"])));
 
             DataRow etiqueta = new BLLItens().ListaItensEtiquetas($"'{item.idItem}1'", string.Empty, "Descricao", 0, 0).Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "CANETA AZUL", item.ListaItensCodBarras[0].Codigo, 2m }, new object[] { etiqueta["Descricao"], etiqueta["CodBarras"], Convert.ToDecimal(etiqueta["Preco"]) });

@@ -169,6 +169,41 @@ namespace GENOMA.Tests.UserInterface
             Assert.Single(bll.RelatAtendimentos(DateTime.Today, DateTime.Today, "Abertura", $"WHERE Tipo = 'ORDEM DE SERVIÇO' AND idAtendimento = {id}").Rows);
         }
 
+        /// <summary>
+        /// J23, J27, J83, J84: the item list frmAtendimento2 and frmCotacao search (items for resale, services
+        /// shown) offers the service beside the product; a product not for resale stays out.
+        /// </summary>
+        [Fact]
+        public void BuscaDoAtendimento_OfereceProdutoEServico()
+        {
+            long insumo = new GENOMA.DAL.DALItens().Incluir(new Itens { Descricao = "GRAXA INSUMO", Tipo = 1, ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "GRAXA INSUMO", idMedida = "UN", Fator = 1, Venda = true } } }).idItem;
+            var ids = new BLLItens().ListarItens(new PreferenciasLocalizarItem { Exibir_Itens_Compostos = true, Somente_Itens_Para_Revenda = true, Exibir_Produtos = true, Exibir_Servicos = true, Somente_Venda = true })
+                .Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["idItem"])).ToList();
+            Assert.Equal((true, true, false), (ids.Contains(Produto), ids.Contains(Servico), ids.Contains(insumo)));
+        }
+
+        /// <summary>
+        /// J70: the product's movement counts each stock movement once: the billed order's 2 (its invoice, issued
+        /// after billing, moves nothing) and the 3 of an invoice (frmNF takes its items out of stock), after the
+        /// balance of 10 before the period.
+        /// </summary>
+        [Fact]
+        public void MovimentacaoDoItem_VendaFaturadaENotaDeSaida()
+        {
+            var bll = new BLLAtendimentos();
+            Atendimentos atend = OrdemDeServico(bll);
+            bll.IncluirDetalhePagto(new DetalhesPagto { id = atend.idAtendimento, Documento = $"FT{atend.idAtendimento}", Vencimento = DateTime.Today, tPag = 1, vPag = 100m, GFinanceiro = new GFinanceiros() });
+            Assert.True(bll.Faturar(bll.Exibir(atend.idAtendimento, true, true)));
+            foreach (var (idDFiscal, qtd) in new[] { (7700001L, 2m), (7700002L, 3m) })
+                b.Executar($"INSERT INTO DocumentosFiscais (idEmitente, idDFiscal, Tipo, TipoOperacao, Modelo, Serie, Numero, Status, Emissao, Nome) VALUES (1, {idDFiscal}, 'N', 1, '1', '1', {idDFiscal % 100}, 'AU', GETDATE(), 'CLIENTE VENDA'); " +
+                           $"INSERT INTO DocumentosFiscaisItens (idDFiscal, idDFiscalItem, idItem, idCodBarras, QtdeComercial, CFOP, xEstoque, Cancelado) VALUES ({idDFiscal}, 1, {Produto}, 1, {qtd}, 5102, 1, 0)");
+            b.Executar($"INSERT INTO AtendDocFiscal (idDFiscal, idAtendimento) VALUES (7700001, {atend.idAtendimento})");
+            new BLLItens().EstoqueRemove(new DocumentosFiscaisItens { idItem = Produto, idCodBarras = 1, QtdeComercial = 3 });
+
+            DataRow[] mov = new BLLItens().RelatMovimentacao(Produto, DateTime.Today, DateTime.Today).Rows.Cast<DataRow>().ToArray();
+            Assert.Equal(new[] { ("SALDO ANTERIOR", 10m), ("VENDA", 8m), ("SAÍDA", 5m) }, mov.Select(r => (r["Tipo"].ToString(), Convert.ToDecimal(r["Saldo"]))));
+        }
+
         /// <summary>J80: a conditional sale due within the period lists among the conditional sales (ctrRelatCondicionais) as it opens.</summary>
         [Fact]
         public void VendaCondicional_ListaNasCondicionais()

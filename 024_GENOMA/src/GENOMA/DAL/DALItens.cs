@@ -829,37 +829,71 @@ namespace GENOMA.DAL
                          "WHERE COALESCE(i.ControlaQtdMinima, 0) = 1 AND COALESCE(i.Inativo, 0) = 0 AND COALESCE(ie.Quantidade, 0) <= COALESCE(i.qtdMinima, 0) ORDER BY i.Descricao",
                 P("@idEmitente", idEmitentePadrao));
 
+        /// <summary>
+        /// Cada movimento de estoque como o programa o faz (idItem, idEmitente, Data, Tipo, Entrada,
+        /// Saida, Origem, Numero, Modelo, Serie, Chave), na unidade do fator 1: o atendimento faturado
+        /// sai (a carcaça entra) e a devolução fechada entra; o item de consumo sai na baixa; a nota de
+        /// fornecedor concluída entra; a nota emitida (frmNF, NF-e, NFC-e) entra ou sai pela operação
+        /// quando movimenta estoque e não é de atendimento já faturado (que já baixou); as quantidades
+        /// manuais entram ou saem pelo sinal; a produção fechada entra e baixa os insumos, o descarte sai.
+        /// </summary>
+        private const string SqlMovimentos =
+            "SELECT ai.idItem, a.idEmitente, (CASE a.Tipo WHEN 'DV' THEN a.Fechamento ELSE a.DataFatura END) AS Data, (CASE a.Tipo WHEN 'DV' THEN 'DEVOLUÇÃO' ELSE 'VENDA' END) AS Tipo, " +
+            "  (CASE a.Tipo WHEN 'DV' THEN ai.Quantidade * COALESCE(cb.Fator, 1) ELSE 0 END) AS Entrada, (CASE a.Tipo WHEN 'DV' THEN 0 ELSE ai.Quantidade * COALESCE(cb.Fator, 1) END) AS Saida, " +
+            "  p.Nome AS Origem, a.idAtendimento AS Numero, '' AS Modelo, '' AS Serie, '' AS Chave " +
+            "FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras " +
+            "WHERE (CASE a.Tipo WHEN 'DV' THEN a.Fechamento ELSE a.DataFatura END) IS NOT NULL AND a.DataCancelamento IS NULL AND COALESCE(ai.Cancelado, 0) = 0 " +
+            "UNION ALL SELECT ai.idCarcaca, a.idEmitente, a.DataFatura, 'CARCAÇA', ai.Quantidade, 0, p.Nome, a.idAtendimento, '', '', '' " +
+            "FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa " +
+            "WHERE ai.idCarcaca > 0 AND a.DataFatura IS NOT NULL AND a.DataCancelamento IS NULL AND COALESCE(ai.Cancelado, 0) = 0 " +
+            "UNION ALL SELECT aic.idItem, a.idEmitente, aic.DataBaixa, 'CONSUMO', 0, aic.Quantidade * COALESCE(cb.Fator, 1), p.Nome, a.idAtendimento, '', '', '' " +
+            "FROM AtendimentosItensConsumo aic JOIN Atendimentos a ON a.idAtendimento = aic.idAtendimento LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa LEFT JOIN ItensCodBarras cb ON cb.idItem = aic.idItem AND cb.idCodBarras = aic.idCodBarras " +
+            "WHERE aic.DataBaixa IS NOT NULL AND a.DataCancelamento IS NULL " +
+            "UNION ALL SELECT dfi.idItem, df.idEmitente, (CASE df.Tipo WHEN 'F' THEN COALESCE(df.DataEntrada, df.Emissao) ELSE df.Emissao END), (CASE WHEN df.Tipo = 'F' OR df.TipoOperacao = 0 THEN 'ENTRADA' ELSE 'SAÍDA' END), " +
+            "  (CASE WHEN df.Tipo = 'F' OR df.TipoOperacao = 0 THEN dfi.QtdeComercial * COALESCE(cb.Fator, 1) ELSE 0 END), (CASE WHEN df.Tipo = 'F' OR df.TipoOperacao = 0 THEN 0 ELSE dfi.QtdeComercial * COALESCE(cb.Fator, 1) END), " +
+            "  df.Nome, df.Numero, df.Modelo, df.Serie, df.ChaveNfe " +
+            "FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal LEFT JOIN ItensCodBarras cb ON cb.idItem = dfi.idItem AND cb.idCodBarras = dfi.idCodBarras " +
+            "WHERE df.Status = 'AU' AND dfi.xEstoque = 1 AND COALESCE(dfi.Cancelado, 0) = 0 AND (df.Tipo = 'F' OR (df.Tipo = 'N' AND COALESCE(df.NaoMovEstoque, 0) = 0 AND dfi.CFOP NOT IN (5929, 6929) " +
+            "  AND NOT EXISTS (SELECT 1 FROM AtendDocFiscal ad JOIN Atendimentos a ON a.idAtendimento = ad.idAtendimento WHERE ad.idDFiscal = df.idDFiscal AND a.DataFatura IS NOT NULL))) " +
+            "UNION ALL SELECT q.idItem, q.idEmitente, q.Cadastro, 'AJUSTE', (CASE WHEN q.Quantidade > 0 THEN q.Quantidade ELSE 0 END), (CASE WHEN q.Quantidade < 0 THEN -q.Quantidade ELSE 0 END), q.Nome, q.idQtdManual, '', '', '' FROM ItensQtdManual q " +
+            "UNION ALL SELECT pr.idItem, pr.idEmitente, pr.Fechamento, 'PRODUÇÃO', COALESCE(pr.QtdProduzida, 0) - COALESCE(pr.QtdPerdida, 0), 0, '', pr.idProducao, '', '', '' FROM Producoes pr WHERE pr.Fechamento IS NOT NULL " +
+            "UNION ALL SELECT pi.idItem, pr.idEmitente, pr.Fechamento, 'PRODUÇÃO', 0, pi.Quantidade, '', pr.idProducao, '', '', '' FROM ProducoesItens pi JOIN Producoes pr ON pr.idProducao = pi.idProducao WHERE pr.Fechamento IS NOT NULL " +
+            "UNION ALL SELECT pr.idItem, pr.idEmitente, pr.Descarte, 'DESCARTE', 0, COALESCE(pr.QtdProduzida, 0) - COALESCE(pr.QtdPerdida, 0), '', pr.idProducao, '', '', '' FROM Producoes pr WHERE pr.Descarte IS NOT NULL AND pr.Fechamento IS NOT NULL";
+
+        /// <summary>
+        /// Conferência do estoque no período, nas colunas de ctrRelatConfEstoque: a quantidade inicial
+        /// (estoque inicial do item e os movimentos antes do período), as inseridas e retiradas no
+        /// período, a prevista ao fim dele, a atual, a dos atendimentos em aberto, a pendente (notas de
+        /// fornecedor concluídas com itens não disponibilizados), a disponível e a diferença entre a
+        /// atual e a prevista. filtro: cláusula WHERE da tela sobre essas colunas, ou vazio.
+        /// </summary>
         public DataTable RelatConfereEstoque(DateTime dataInicial, DateTime dataFinal, string filtro)
-            => Consultar("SELECT i.idItem, i.Descricao, i.Referencia, ie.Quantidade AS Estoque, " +
-                         "  (SELECT COALESCE(SUM(dfi.QtdeComercial * COALESCE(cb.Fator, 1)), 0) FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal LEFT JOIN ItensCodBarras cb ON cb.idItem = dfi.idItem AND cb.idCodBarras = dfi.idCodBarras " +
-                         "     WHERE dfi.idItem = i.idItem AND df.Tipo = 'E' AND df.DataCancelamento IS NULL AND df.Emissao BETWEEN @ini AND @fim) AS Entradas, " +
+            => Consultar("SELECT * FROM (SELECT s.*, s.qtdinicial + s.qtdinseridos - s.qtdretirados AS qtdsaldo, s.qtdatual - s.qtdatend - s.QtdPendente AS QtdDisponivel, " +
+                         "  s.qtdatual - (s.qtdinicial + s.qtdinseridos - s.qtdretirados) AS qtddiferenca " +
+                         "FROM (SELECT i.idItem AS iditem, i.Descricao AS descricao, i.InformacaoAdicional AS InfAdic, i.LocalItem, i.Tipo AS tipo, gr.Codigo AS codgrupo, gr.DescFull AS descfull, i.idGenero, " +
+                         "  COALESCE(ie.EstoqueInicial, 0) + COALESCE(SUM(CASE WHEN m.Data < @ini THEN m.Entrada - m.Saida ELSE 0 END), 0) AS qtdinicial, " +
+                         "  COALESCE(SUM(CASE WHEN m.Data >= @ini THEN m.Entrada ELSE 0 END), 0) AS qtdinseridos, COALESCE(SUM(CASE WHEN m.Data >= @ini THEN m.Saida ELSE 0 END), 0) AS qtdretirados, " +
+                         "  COALESCE(ie.Quantidade, 0) AS qtdatual, " +
                          "  (SELECT COALESCE(SUM(ai.Quantidade * COALESCE(cb.Fator, 1)), 0) FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras " +
-                         "     WHERE ai.idItem = i.idItem AND a.DataFatura BETWEEN @ini AND @fim AND a.DataCancelamento IS NULL) AS Saidas " +
-                         $"FROM Itens i LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente WHERE i.Tipo NOT IN (9){Filtro(filtro)} ORDER BY i.Descricao",
+                         "     WHERE ai.idItem = i.idItem AND a.idEmitente = @idEmitente AND a.DataFatura IS NULL AND a.Fechamento IS NULL AND a.DataCancelamento IS NULL AND COALESCE(ai.Cancelado, 0) = 0 AND a.Tipo NOT IN ('DV', 'VC')) AS qtdatend, " +
+                         "  (SELECT COALESCE(SUM(dfi.QtdeComercial * COALESCE(cb.Fator, 1)), 0) FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal LEFT JOIN ItensCodBarras cb ON cb.idItem = dfi.idItem AND cb.idCodBarras = dfi.idCodBarras " +
+                         "     WHERE dfi.idItem = i.idItem AND df.idEmitente = @idEmitente AND df.Tipo = 'F' AND df.Status = 'AU' AND dfi.DataDisponivel IS NULL) AS QtdPendente " +
+                         "FROM Itens i LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente LEFT JOIN GruposH gr ON gr.idGrupo = i.idGrupo " +
+                         $"LEFT JOIN ({SqlMovimentos}) m ON m.idItem = i.idItem AND m.idEmitente = @idEmitente AND m.Data <= @fim " +
+                         "WHERE i.Tipo <> 9 GROUP BY i.idItem, i.Descricao, i.InformacaoAdicional, i.LocalItem, i.Tipo, gr.Codigo, gr.DescFull, i.idGenero, ie.EstoqueInicial, ie.Quantidade) s) r " +
+                         $"WHERE 1 = 1{Filtro(filtro)} ORDER BY r.descricao",
                 P("@ini", dataInicial.Date), P("@fim", dataFinal.Date.AddDays(1).AddSeconds(-1)), P("@idEmitente", idEmitentePadrao));
 
         /// <summary>
         /// Movimentação do item no período como as telas a leem (Data, Tipo, Entrada, Saida, Saldo,
         /// Origem, Numero, Modelo, Serie, Chave): a primeira linha é o saldo anterior, o estoque atual
-        /// menos o que se moveu do início do período até hoje; as vendas faturadas saem (a devolução
-        /// entra), as notas de fornecedor entram e as quantidades manuais entram ou saem pelo sinal.
+        /// menos o que se moveu do início do período até hoje; os movimentos são os de SqlMovimentos.
         /// </summary>
         public DataTable RelatMovimentacao(long idItem, DateTime dataInicial, DateTime dataFinal)
         {
             DataTable mov = Consultar(
-                "SELECT a.DataFatura AS Data, CASE a.Tipo WHEN 'DV' THEN 'DEVOLUÇÃO' ELSE 'VENDA' END AS Tipo, " +
-                "  CASE a.Tipo WHEN 'DV' THEN ai.Quantidade * COALESCE(cb.Fator, 1) ELSE 0 END AS Entrada, CASE a.Tipo WHEN 'DV' THEN 0 ELSE ai.Quantidade * COALESCE(cb.Fator, 1) END AS Saida, " +
-                "  p.Nome AS Origem, a.idAtendimento AS Numero, '' AS Modelo, '' AS Serie, '' AS Chave " +
-                "FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras " +
-                "WHERE ai.idItem = @idItem AND a.idEmitente = @idEmitente AND a.DataFatura >= @ini AND a.DataCancelamento IS NULL AND COALESCE(ai.Cancelado, 0) = 0 " +
-                "UNION ALL " +
-                "SELECT COALESCE(df.DataEntrada, df.Emissao), 'ENTRADA', dfi.QtdeComercial * COALESCE(cb.Fator, 1), 0, df.Nome, df.Numero, df.Modelo, df.Serie, df.ChaveNfe " +
-                "FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal LEFT JOIN ItensCodBarras cb ON cb.idItem = dfi.idItem AND cb.idCodBarras = dfi.idCodBarras " +
-                "WHERE dfi.idItem = @idItem AND df.idEmitente = @idEmitente AND df.Tipo = 'F' AND COALESCE(df.DataEntrada, df.Emissao) >= @ini AND df.DataCancelamento IS NULL " +
-                "UNION ALL " +
-                "SELECT q.Cadastro, 'AJUSTE', CASE WHEN q.Quantidade > 0 THEN q.Quantidade ELSE 0 END, CASE WHEN q.Quantidade < 0 THEN -q.Quantidade ELSE 0 END, q.Nome, q.idQtdManual, '', '', '' " +
-                "FROM ItensQtdManual q WHERE q.idItem = @idItem AND q.idEmitente = @idEmitente AND q.Cadastro >= @ini " +
-                "ORDER BY 1",
+                $"SELECT m.Data, m.Tipo, m.Entrada, m.Saida, m.Origem, m.Numero, m.Modelo, m.Serie, m.Chave FROM ({SqlMovimentos}) m " +
+                "WHERE m.idItem = @idItem AND m.idEmitente = @idEmitente AND m.Data >= @ini ORDER BY m.Data",
                 P("@idItem", idItem), P("@idEmitente", idEmitentePadrao), P("@ini", dataInicial.Date));
 
             decimal saldo = Convert.ToDecimal(Escalar("SELECT COALESCE(Quantidade, 0) FROM ItensEmitente WHERE idItem = @idItem AND idEmitente = @idEmitente",
@@ -936,7 +970,7 @@ namespace GENOMA.DAL
                 if (!preferencias.Exibir_Produtos) where.Add("r.Tipo = 9");
                 if (!preferencias.Exibir_Servicos) where.Add("r.Tipo <> 9");
                 if (!preferencias.Exibir_Itens_Compostos) where.Add("COALESCE(r.usaKit, 0) = 0");
-                if (preferencias.Somente_Itens_Para_Revenda) where.Add("r.Tipo = 0");
+                if (preferencias.Somente_Itens_Para_Revenda) where.Add("r.Tipo IN (0, 9)");   // "para revenda" restringe só os produtos
                 if (preferencias.Somente_Venda) where.Add("COALESCE(r.Venda, 1) = 1");
                 if (!string.IsNullOrWhiteSpace(preferencias.Campo) && !string.IsNullOrWhiteSpace(preferencias.Valor))
                 {
