@@ -679,11 +679,6 @@ namespace GENOMA.UserInterface
 
         private void cboTipoOperacao_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Entrada (0) tem data de entrada; saída (1) não, como em frmNF.
-            lblDEntrada.Enabled = txtDEntrada.Enabled = cboTipoOperacao.SelectedIndex == 0;
-            if (cboTipoOperacao.SelectedIndex == 1) txtDEntrada.Text = string.Empty;
-            else if (string.IsNullOrEmpty(txtDEntrada.Text)) txtDEntrada.Text = DateTime.Today.ToShortDateString();
-
             if (DF != null) DF.TipoOperacao = Convert.ToInt16(cboTipoOperacao.SelectedIndex);
         }
 

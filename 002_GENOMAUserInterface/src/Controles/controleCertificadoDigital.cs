@@ -316,7 +316,7 @@ namespace GENOMA.UserInterface.Controles
 
         private void btAbrirCertificadoInstalado_Click(object sender, EventArgs e)
         {
-            var lista = new X509Store("MY", StoreLocation.CurrentUser);
+            var lista = new X509Store(StoreName.My, StoreLocation.CurrentUser);
             lista.Open(OpenFlags.OpenExistingOnly);
 
             var certs = lista.Certificates;
@@ -362,8 +362,8 @@ namespace GENOMA.UserInterface.Controles
             try
             {
                 var x509Store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
-                // Add needs write access. MaxAllowed requests the highest access the user has.
-                x509Store.Open(OpenFlags.MaxAllowed);
+                // Add needs write access.
+                x509Store.Open(OpenFlags.ReadWrite);
                 x509Store.Add(certificado);
                 x509Store.Close();
 

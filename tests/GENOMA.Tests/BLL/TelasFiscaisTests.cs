@@ -72,6 +72,59 @@ namespace GENOMA.Tests.BLL
         }
 
         /// <summary>
+        /// J35: a customer saved as frmPessoas saves it, "Nome no documento" left blank (ControleEndereco), and an
+        /// order of two items for them made an NF-e by frmNFe's sale import: saved, signed and sent (BriviliaNFeNFCe.EmitirNF),
+        /// SEFAZ can't be reached, and the signed note names the customer as its recipient (xNome).
+        /// </summary>
+        [Fact]
+        public void NFe_ClienteSemNomeNoDocumento_AssinadaComONomeDaPessoa()
+        {
+            string principal = Util.Config.GetDFeFileDirectories.Principal;
+            string pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "genoma-nfe-" + Guid.NewGuid().ToString("N"));
+            var respondeu = new ManualResetEventSlim();
+            EventHandler<WelvaRa.DFeRetorno> aoResponder = (s, e) => respondeu.Set();
+            WelvaRa.DFeEventHub.OnRetDFe += aoResponder;
+            try
+            {
+                using (new EstadoUtil())
+                {
+                    _base.Valor("UPDATE Cidades SET SIAFI = 3 WHERE idCidade = 1");
+                    var cliente = new BLLPessoas().Incluir(new Pessoas { idEmitente = 1, idAuxiliar = -1, Pessoa = "F", Nome = "JOANA SEM NOME CF", CPFCNPJ = "390.533.447-05",
+                        xCliente = true, EnderecoCobranca = GENOMA.Tests.UserInterface.PessoasTests.Endereco("RUA DAS PALMEIRAS") });
+                    var atend = new BLLAtendimentos();
+                    Atendimentos venda = atend.Incluir(cliente.idPessoa, cliente.EnderecoCobranca.idEndereco, "PE", false, string.Empty);
+                    foreach (var (descricao, codigo) in new[] { ("CADERNO NFE", "7891000200119"), ("REGUA NFE", "7891000200126") })
+                    {
+                        var item = new DALItens().Incluir(new Itens { Descricao = descricao, Tipo = 0, idTabelaA = "0", idTabelaB = "102", Preco = 3m, NCM = 96081000, CFOP_DE = 5102,
+                            ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = codigo, idMedida = "UN", Fator = 1, Venda = true } } });
+                        atend.IncluirItem(new AtendimentosItens { idAtendimento = venda.idAtendimento, idItem = item.idItem, idCodBarras = new DALItens().ExibirItemCodBarraFator1(item.idItem).idCodBarras,
+                            Descricao = descricao, Quantidade = 2, ValorUnitario = 3m }, false, false);
+                    }
+                    // in production, where the recipient's name is written as xNome
+                    Util.EmitentePadrao = new DALEmitentes().EmitentePadrao();
+                    Util.EmitentePadrao.nfeConfig.tpAmb = 1;
+                    Util.EmitentePadrao.Certificado = NFSeTests.CertificadoDeTeste();
+                    Util.Config.GetDFeFileDirectories.Principal = pasta;
+
+                    DocumentosFiscais df = new BLLDocumentosFiscais().AtendimentoToDFiscal(atend.Exibir(new List<long> { venda.idAtendimento }).ToList(), true, "55", TipoFechamentoItens.Produtos, null);
+                    DocumentosFiscais nota = new BLLDocumentosFiscais().Exibir(df.idDFiscal, true, true);
+                    Assert.True(GENOMA.Tests.UserPrincipal.InicioTests.FilaDaJanela.Esperar(() => new WelvaRa.BriviliaNFeNFCe(nota).EmitirNF(false), respondeu, TimeSpan.FromSeconds(90)), "a tela não recebeu a resposta");
+
+                    var xml = new System.Xml.XmlDocument();
+                    xml.Load(System.IO.Directory.GetFiles(System.IO.Path.Combine(pasta, "Arquivos", "Assinados")).Single());
+                    Assert.Equal(2, xml.GetElementsByTagName("det").Count);
+                    Assert.Equal("JOANA SEM NOME CF", xml.GetElementsByTagName("dest")[0]["xNome"].InnerText);
+                    Assert.NotEmpty(xml.GetElementsByTagName("Signature"));
+                }
+            }
+            finally
+            {
+                WelvaRa.DFeEventHub.OnRetDFe -= aoResponder;
+                Util.Config.GetDFeFileDirectories.Principal = principal;
+            }
+        }
+
+        /// <summary>
         /// frmConfiguracao's save (BLLConfiguracoes.Alterar) read back as the splash reads it (Exibir),
         /// the NFS-e API among them; TEF without its manager is refused and nothing is written.
         /// </summary>

@@ -5,6 +5,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using System.Windows.Forms;
 using GENOMA.BLL;
@@ -225,6 +226,74 @@ namespace GENOMA.Tests.UserInterface
                 DFeEventHub.OnRetDFe -= aoResponder;
                 Util.Config.GetDFeFileDirectories.Principal = principal;
                 Thread.CurrentThread.CurrentCulture = cultura;
+            }
+        }
+
+        /// <summary>
+        /// J35/N3: a self-signed .pfx chosen on frmNFe's "Certificado Digital" screen with its password, installed there
+        /// ("Instalar", answered yes) and saved for the issuer ("Gravar"): the issuer's lookup finds it by its serial number
+        /// in the store it was installed in, the ERP signs an NF-e with it, and the point of sale, reading the issuer as its
+        /// splash does, signs an NFC-e.
+        /// </summary>
+        [Fact]
+        public void CertificadoInstaladoPelaTela_AssinaNFeENFCe()
+        {
+            const BindingFlags membros = BindingFlags.NonPublic | BindingFlags.Instance;
+            void Chamar(object o, string metodo) => o.GetType().GetMethod(metodo, membros).Invoke(o, new object[] { null, EventArgs.Empty });
+            X509Certificate2 certificado = NFSeTests.CertificadoDeTeste();
+            string pfx = Path.Combine(Path.GetTempPath(), "genoma-cert-" + Guid.NewGuid().ToString("N") + ".pfx");
+            File.WriteAllBytes(pfx, certificado.Export(X509ContentType.Pfx, "teste"));
+            var mensagens = new List<string>();
+            var vigia = new System.Windows.Forms.Timer { Interval = 200 };
+            vigia.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Tag == null).ToList())
+                {
+                    f.Tag = f;
+                    if (f.GetType().Name == "MessageBoxForm") { mensagens.Add(f.Text); if (f.Text == "Instalação...") f.DialogResult = DialogResult.Yes; else f.BeginInvoke((Action)f.Close); }
+                    else if (f is GENOMA.UserInterface.frmCertificadoDigital)
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            // the file picked with "Buscar Arquivo" and its password typed
+                            object Campo(object o, string nome) => o.GetType().GetField(nome, membros).GetValue(o);
+                            var controle = Campo(f, "ctrCertificado");
+                            controle.GetType().GetField("caminhoArquivoPFX", membros).SetValue(controle, pfx);
+                            ((Control)Campo(controle, "txtSenhaAbrirCertificado")).Text = "teste";
+                            Chamar(controle, "txtSenhaAbrirCertificado_Leave");
+                            Chamar(controle, "btnInstalarCertificado_Click");
+                            Chamar(f, "btGravar_Click");
+                        }));
+                }
+            };
+            try
+            {
+                using (new EstadoUtil())
+                {
+                    Util.EmitentePadrao = new DALEmitentes().EmitentePadrao();
+                    vigia.Start();
+                    using (var nfe = new GENOMA.UserInterface.frmNFe())
+                        Chamar(nfe, "mnuCertificadoDigital_Click");
+                    vigia.Stop();
+
+                    Assert.Equal(new[] { "Instalação..." }, mensagens);
+                    Assert.Equal(certificado.Thumbprint, new Emitentes { NoSerieCertificado = certificado.SerialNumber }.Certificado?.Thumbprint);
+                    var nota = new BLLDocumentosFiscais().AtendimentoToDFiscal(new BLLAtendimentos().Exibir(Vender("7891000055120")), true, "55", TipoFechamentoItens.Todos, DestinoDaOperacao.Interna);
+                    Assert.Contains("<Signature", new GENOMA.BLL.NotasFiscais.BLLNfe(Util.EmitentePadrao.Certificado).ObterXmlEnvio(new BLLDocumentosFiscais().Exibir(nota.idDFiscal, true, true)).XmlAssinado);
+
+                    Util.EmitentePadrao = new BLLEmitentes().EmitentePadrao();
+                    long id = new BLLDocumentosFiscais().AtendimentoToNFCe(new BLLAtendimentos().Exibir(Vender("7891000055120")), TipoFechamentoItens.Todos, DestinoDaOperacao.Interna, string.Empty, string.Empty).idDFiscal;
+                    Assert.Contains("<Signature", new GENOMA.BLL.NotasFiscais.BLLNfe(Util.EmitentePadrao.Certificado).ObterXmlEnvio(new BLLDocumentosFiscais().Exibir(id, true, true)).XmlAssinado);
+                }
+            }
+            finally
+            {
+                vigia.Dispose();
+                File.Delete(pfx);
+                b.Valor("UPDATE Emitentes SET NoSerieCertificado = NULL, Certificado = NULL");
+                var loja = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+                loja.Open(OpenFlags.ReadWrite);
+                loja.Remove(certificado);
+                loja.Close();
             }
         }
 

@@ -83,6 +83,53 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// J39: a note typed as "Saída" keeps its entry date, so adding its first item (btIncluirItem) saves its
+        /// header and opens the item (frmNFEntradaItem).
+        /// </summary>
+        [Fact]
+        public void NotaDigitadaDeSaida_GravadaComADataDeEntrada()
+        {
+            using (new EstadoUtil())
+            {
+                long fornecedor = new BLLPessoas().Incluir(new Pessoas { idEmitente = 1, idAuxiliar = -1, Pessoa = "J", Nome = "FORNECEDOR DE SAIDA LTDA", CPFCNPJ = "44.555.666/0001-81",
+                    IEIsento = true, IndIEDest = 9, xFornecedor = true, EnderecoCobranca = PessoasTests.Endereco("RUA DO FORNECEDOR") }).idPessoa;
+                long responsavel = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "RESPONSAVEL SAIDA", xFuncionario = true, xAcesso = true }).idPessoa;
+                var janelas = new List<string>();
+                var vigia = new System.Windows.Forms.Timer { Interval = 300 };
+                vigia.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Tag == null && !(x is frmNFEntrada)).ToList())
+                    {
+                        f.Tag = f;
+                        janelas.Add(f.GetType().Name == "MessageBoxForm" ? f.Text : f.GetType().Name);
+                        f.BeginInvoke((Action)f.Close);
+                    }
+                };
+                DocumentosFiscais df;
+                vigia.Start();
+                try
+                {
+                    using (var tela = new frmNFEntrada())
+                    {
+                        tela.Show();
+                        Esperar(500);
+                        Campo<ComboBox>(tela, "cboFornecedor").SelectedValue = fornecedor;
+                        Campo<ComboBox>(tela, "cboResponsavel").SelectedValue = responsavel;
+                        Campo<TextBox>(tela, "txtNumNF").Text = "4321";
+                        Campo<ComboBox>(tela, "cboTipoOperacao").SelectedIndex = 1;
+                        tela.GetType().GetMethod("btIncluirItem_Click", Membros).Invoke(tela, new object[] { null, EventArgs.Empty });
+                        df = (DocumentosFiscais)tela.GetType().GetProperty("DF", Membros).GetValue(tela);
+                    }
+                }
+                finally { vigia.Dispose(); }
+
+                Assert.Equal(new[] { "frmNFEntradaItem" }, janelas);
+                DocumentosFiscais nota = new BLLDocumentosFiscais().Exibir(df.idDFiscal);
+                Assert.Equal(new object[] { "F", (short)1, fornecedor, DateTime.Today }, new object[] { nota.Tipo.Trim(), nota.TipoOperacao, nota.idPessoa, nota.DataEntrada });
+            }
+        }
+
+        /// <summary>
         /// J39: a supplier's item matched to ours (frmNFEntradaItemDePara) lists in ctrRelatNFEntradaItemDePara
         /// with the supplier's name, our unit and factor, genre, group and brand, by the screen's group filter.
         /// </summary>

@@ -25,7 +25,7 @@ namespace GENOMA.Tests.UserInterface
             (T)o.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
 
         /// <summary>The first address of a new person as typed in the ControleEndereco frmPessoas shows.</summary>
-        static Enderecos Endereco(string logradouro)
+        internal static Enderecos Endereco(string logradouro)
         {
             using (var controle = new ControleEndereco())
             {

@@ -37,7 +37,7 @@ namespace GENOMA.Modelos
 
         // Looks in the current user's personal store by serial number; with no match the result is
         // null and, because null is not cached, the search is repeated on the next access.
-        var certStore = new X509Store("MY", StoreLocation.CurrentUser);
+        var certStore = new X509Store(StoreName.My, StoreLocation.CurrentUser);
         certStore.Open(OpenFlags.OpenExistingOnly);
 
         X509Certificate2Collection certCollection = certStore.Certificates.Find(

@@ -69,7 +69,7 @@ namespace GENOMA.DAL
                     "SELECT @idEndereco = COALESCE(MAX(idEndereco), 0) + 1 FROM Enderecos WHERE idPessoa = @idPessoa " +
                     "IF @xCobranca = 1 UPDATE Enderecos SET xCobranca = 0 WHERE idPessoa = @idPessoa " +
                     "INSERT INTO Enderecos (idEndereco, idPessoa, Tipo, xCobranca, Logradouro, Numero, CEP, Complemento, idCidade, Bairro, idUF, idPais, idRegiao, TipoRural, NomeRural, IE, NomeCF, Inativo) " +
-                    "VALUES (@idEndereco, @idPessoa, @Tipo, @xCobranca, @Logradouro, @Numero, @CEP, @Complemento, @idCidade, @Bairro, @idUF, @idPais, @idRegiao, @TipoRural, @NomeRural, @IE, @NomeCF, @Inativo) " +
+                    "VALUES (@idEndereco, @idPessoa, @Tipo, @xCobranca, @Logradouro, @Numero, @CEP, @Complemento, @idCidade, @Bairro, @idUF, @idPais, @idRegiao, @TipoRural, @NomeRural, @IE, COALESCE(@NomeCF, (SELECT Nome FROM Pessoas WHERE idPessoa = @idPessoa)), @Inativo) " +
                     "SELECT @idEndereco", cn, t);
                 Parametros(cmd, endereco);
                 endereco.idEndereco = Convert.ToInt32(cmd.ExecuteScalar());
@@ -101,7 +101,7 @@ namespace GENOMA.DAL
             cmd.Parameters.AddWithValue("@TipoRural", (object)e.TipoRural ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@NomeRural", (object)e.NomeRural ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@IE", (object)e.IE ?? DBNull.Value);
-            // A blank name means the person's own name (the lists read COALESCE(NomeCF, Nome)).
+            // A blank name is stored as the person's own name (the documents read NomeCF as their name).
             cmd.Parameters.AddWithValue("@NomeCF", string.IsNullOrWhiteSpace(e.NomeCF) ? DBNull.Value : (object)e.NomeCF);
             cmd.Parameters.AddWithValue("@Inativo", e.Inativo);
         }
@@ -114,7 +114,7 @@ namespace GENOMA.DAL
                 SqlCommand cmd = new SqlCommand(
                     "IF @xCobranca = 1 UPDATE Enderecos SET xCobranca = 0 WHERE idPessoa = @idPessoa AND idEndereco <> @idEndereco " +
                     "UPDATE Enderecos SET Tipo = @Tipo, xCobranca = @xCobranca, Logradouro = @Logradouro, Numero = @Numero, CEP = @CEP, Complemento = @Complemento, idCidade = @idCidade, " +
-                    "  Bairro = @Bairro, idUF = @idUF, idPais = @idPais, idRegiao = @idRegiao, TipoRural = @TipoRural, NomeRural = @NomeRural, IE = @IE, NomeCF = @NomeCF, Inativo = @Inativo " +
+                    "  Bairro = @Bairro, idUF = @idUF, idPais = @idPais, idRegiao = @idRegiao, TipoRural = @TipoRural, NomeRural = @NomeRural, IE = @IE, NomeCF = COALESCE(@NomeCF, (SELECT Nome FROM Pessoas WHERE idPessoa = @idPessoa)), Inativo = @Inativo " +
                     "WHERE idPessoa = @idPessoa AND idEndereco = @idEndereco", cn);
                 Parametros(cmd, endereco);
                 cmd.Parameters.AddWithValue("@idEndereco", endereco.idEndereco);
