@@ -171,5 +171,40 @@ namespace GENOMA.Tests.UserPrincipal
                 Assert.Equal(new[] { typeof(frmNFSe), typeof(frmNFSeACBrAPI), typeof(frmNFSeFocus) }, abertas);
             }
         }
+
+        /// <summary>
+        /// J7: a logged-in user's favourites, added from the side menu, stand under its "Favoritos"
+        /// folder (image 5), also in the next start's window, open from there and are removed there.
+        /// </summary>
+        [Fact]
+        public void Favoritos_PastaNoMenuLateral()
+        {
+            using (new GENOMA.Tests.BLL.EstadoUtil())
+            {
+                Util.UsuarioAtual = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "USUARIO FAVORITOS", CPFCNPJ = "390.533.447-05", xFuncionario = true });
+                TreeNode No(TreeNodeCollection nos, string texto) => nos.Cast<TreeNode>().Select(n => n.Text == texto ? n : No(n.Nodes, texto)).FirstOrDefault(n => n != null);
+                void Clicar(frmPrincipal f, string metodo, TreeNode no)
+                {
+                    Campo<TreeView>(f, "tvMenu").SelectedNode = no;
+                    typeof(frmPrincipal).GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, metodo == "ExecutarItemMenu" ? null : new object[] { null, EventArgs.Empty });
+                }
+                using (var principal = new frmPrincipal("1.0.0.0", new GENOMA.Licenca.Retorno_Consulta_Novo_Controle(), string.Empty))
+                {
+                    var tv = Campo<TreeView>(principal, "tvMenu");
+                    Clicar(principal, "mnuAdicionarFavoritos_Click", No(tv.Nodes, "Marca"));
+                    Clicar(principal, "mnuAdicionarFavoritos_Click", No(tv.Nodes, "Recebimentos por Atendente"));
+                }
+                using (var principal = new frmPrincipal("1.0.0.0", new GENOMA.Licenca.Retorno_Consulta_Novo_Controle(), string.Empty))
+                {
+                    TreeNode favoritos = Campo<TreeView>(principal, "tvMenu").Nodes[0];
+                    Assert.Equal(("Favoritos", 5, "Marca|Recebimentos por Atendente"), (favoritos.Text, favoritos.ImageIndex, string.Join("|", favoritos.Nodes.Cast<TreeNode>().Select(n => n.Text))));
+                    Clicar(principal, "ExecutarItemMenu", favoritos.Nodes[1]);
+                    Assert.IsType<ctrRelatRecebPorAtend>(Campo<Panel>(principal, "pnFormularios").Controls.Cast<Control>().Single());
+                    Clicar(principal, "mnuRemoverFavorito_Click", favoritos.Nodes[0]);
+                    Assert.Equal(new[] { "Recebimentos por Atendente" }, favoritos.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                    Assert.Equal("Recebimentos por Atendente", BLLGeral.MenuFavoritos(Util.UsuarioAtual.idPessoa).Single(m => m.idMenuSuperior == 0).Descricao);
+                }
+            }
+        }
     }
 }

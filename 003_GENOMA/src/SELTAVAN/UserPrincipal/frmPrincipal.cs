@@ -658,8 +658,8 @@ namespace GENOMA.UserPrincipal {
 
         }
         /// <summary>
-        /// Removes the selected favourite from the database and from the first root node. The same
-        /// folder test as for adding applies.
+        /// Removes the selected favourite from the database and from its folder, which may stand
+        /// below "Abertos". The same folder test as for adding applies.
         /// </summary>
         private void mnuRemoverFavorito_Click(object sender, EventArgs e)
         {
@@ -688,11 +688,12 @@ namespace GENOMA.UserPrincipal {
                 // Remove dos favoritos
                 bool apagado = BLLGeral.MenuRemoveFavoritos(tag.idMenu);
                 if (apagado) {
-                    tvMenu.Nodes[0].Nodes.Remove(node);
+                    TreeNode pasta = node.Parent;
+                    pasta.Nodes.Remove(node);
                     // An emptied Favoritos folder is removed from the tree. The next add then no
                     // longer finds it at index 0 and goes through the full rebuild.
-                    if (tvMenu.Nodes[0].Nodes.Count <= 0)
-                        tvMenu.Nodes.Remove(tvMenu.Nodes[0]);
+                    if (pasta.Nodes.Count <= 0)
+                        tvMenu.Nodes.Remove(pasta);
                 }
             }
             catch (Exception ex)

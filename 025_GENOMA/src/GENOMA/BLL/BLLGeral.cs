@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Auxiliar;
@@ -70,8 +71,8 @@ namespace GENOMA.BLL
 
         public static List<MenuLateral> Menu() => DALGeral.Menu();
 
-        /// <summary>Favoritos da pessoa, todos no primeiro nível.</summary>
-        public static List<MenuLateral> MenuFavoritos(long idPessoa) => DALGeral.Menu(idPessoa);
+        /// <summary>Favoritos da pessoa sob a sua pasta "Favoritos" (id 0, a única linha sem superior); null sem nenhum.</summary>
+        public static List<MenuLateral> MenuFavoritos(long idPessoa) => DALGeral.Menu(idPessoa)?.Prepend(new MenuLateral { Descricao = "Favoritos" }).ToList();
 
         public static bool MenuAddFavoritos(int idMenu) => DALGeral.MenuAddFavoritos(idMenu);
 
