@@ -181,6 +181,8 @@ namespace GENOMA.Tests.UserPrincipal
         {
             using (new GENOMA.Tests.BLL.EstadoUtil())
             {
+                // a user registered (by the support user, as with no user yet) and logged in
+                Util.UsuarioAtual = Util.UsuarioSuporte;
                 Util.UsuarioAtual = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "USUARIO FAVORITOS", CPFCNPJ = "390.533.447-05", xFuncionario = true });
                 TreeNode No(TreeNodeCollection nos, string texto) => nos.Cast<TreeNode>().Select(n => n.Text == texto ? n : No(n.Nodes, texto)).FirstOrDefault(n => n != null);
                 void Clicar(frmPrincipal f, string metodo, TreeNode no)
