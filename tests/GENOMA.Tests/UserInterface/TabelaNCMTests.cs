@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using GENOMA.DAL;
 using GENOMA.Modelos;
 using GENOMA.Tests.DAL;
@@ -55,6 +57,34 @@ namespace GENOMA.Tests.UserInterface
             });
             NCMCodigo ncm = new DALItens().Exibir(item.idItem).NCMCodigo;
             Assert.Equal(("24.1.A", 33.45m), (ncm.Versao, ncm.AliqNac));
+        }
+
+        /// <summary>
+        /// J11/J35: the "Localizar NCM" button of frmItens (as of frmNFeItem) shows the NCM table; the
+        /// row chosen there ("Selecionar") puts its code into the screen's NCM field.
+        /// </summary>
+        [Fact]
+        public void LocalizarNCM_PoeONCMEscolhidoNoCampoDaTela()
+        {
+            b.Executar("INSERT INTO TabelaNCM (NCM, Descricao, Capitulo, AliqNac, AliqImp, NBS) VALUES (84713012, 'MAQUINAS PORTATEIS TESTE', 84, 0, 0, 0)");
+            using (var frm = new frmItens())
+            using (var t = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Text == "Tabela NCM/NBS").ToList())
+                    {
+                        var grade = (DataGridView)f.Controls.Find("dgvRelatTabelaNCM", true)[0];
+                        DataGridViewRow linha = grade.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToInt32(r.Cells["colNCM"].Value) == 84713012);
+                        if (linha == null) continue;
+                        grade.CurrentCell = linha.Cells["colNCM"];
+                        if (f.Controls.OfType<Button>().SingleOrDefault() is Button selecionar) selecionar.PerformClick(); else f.Close();
+                    }
+                };
+                t.Start();
+                typeof(frmItens).GetMethod("btLocalizarNCM_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+                Assert.Equal("84713012", ((Control)typeof(frmItens).GetField("txtNCM", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).Text);
+            }
         }
     }
 }
