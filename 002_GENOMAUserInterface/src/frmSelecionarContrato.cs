@@ -45,43 +45,48 @@ namespace GENOMA.UserInterface
         }
 
         /// <summary>
-        /// Gera a nota do título da linha atual (o contrato, o valor do objeto do título e a
-        /// tributação do contrato) e devolve o id dela; com a nota já gerada devolve o id dela.
-        /// O título do contrato de documento único (objeto 0) não tem valor de objeto: a nota leva
-        /// o valor do contrato, o total dos seus itens.
+        /// Gera as notas do título da linha atual (o contrato, o valor do objeto do título e a
+        /// tributação do contrato) e devolve os ids delas; com a nota já gerada devolve o id dela.
+        /// O título do contrato de documento único (objeto 0) não tem valor de objeto: uma nota por
+        /// tributação do contrato (um código de serviço por NFS-e), cada uma com o valor dos seus itens.
         /// </summary>
-        private long GerarNota()
+        private List<long> GerarNotas()
         {
             DataGridViewRow linha = dgvContratos.CurrentRow;
             object idDF = linha.Cells["colidDFiscal"].Value;
-            if (idDF != null && idDF != DBNull.Value) return Convert.ToInt64(idDF);
+            if (idDF != null && idDF != DBNull.Value) return new List<long> { Convert.ToInt64(idDF) };
 
             Titulos titulo = new BLLTitulos().Exibir(Convert.ToInt64(linha.Cells["colidTitulo"].Value));
             Contratos contrato = objC.Exibir(new List<long> { titulo.idContrato }).First();
-            var contratoToDFiscal = new ContratosToDFiscal
+            var notas = new List<long>();
+            foreach (ContratosTributacoes trib in contrato.xDocumentoUnico ? contrato.Trib : new List<ContratosTributacoes> { null })
             {
-                Contrato = contrato,
-                ContratoValor = contrato.xDocumentoUnico ? new ContratosValores { idContrato = contrato.idContrato, Valor = contrato.ValorTotal }
-                    : objC.ExibirContratoValor(titulo.idContrato, titulo.idObjeto),
-                Titulo = titulo
-            };
-            DocumentosFiscais df = new BLLDocumentosFiscais().ContratoToDFiscal(contratoToDFiscal, contrato.Trib?.FirstOrDefault(), txtInfoContribuinte.Text.Trim());
-            if (df == null)
-            {
-                MessageBox.Show("O cliente do contrato não tem endereço cadastrado.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return 0;
+                var contratoToDFiscal = new ContratosToDFiscal
+                {
+                    Contrato = contrato,
+                    ContratoValor = contrato.xDocumentoUnico ? new ContratosValores { idContrato = contrato.idContrato, Valor = trib.valor }
+                        : objC.ExibirContratoValor(titulo.idContrato, titulo.idObjeto),
+                    Titulo = titulo
+                };
+                DocumentosFiscais df = new BLLDocumentosFiscais().ContratoToDFiscal(contratoToDFiscal, trib, txtInfoContribuinte.Text.Trim());
+                if (df == null)
+                {
+                    MessageBox.Show("O cliente do contrato não tem endereço cadastrado.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    break;
+                }
+                notas.Add(df.idDFiscal);
             }
-            return df.idDFiscal;
+            return notas;
         }
 
         private void Gerar()
         {
             if (dgvContratos.CurrentRow == null) return;
-            long idDFiscal;
+            List<long> notas;
             try
             {
                 Cursor = Cursors.WaitCursor;
-                idDFiscal = GerarNota();
+                notas = GerarNotas();
             }
             catch (Exception ex)
             {
@@ -92,11 +97,14 @@ namespace GENOMA.UserInterface
             {
                 Cursor = Cursors.Default;
             }
-            if (idDFiscal <= 0) return;
+            if (notas.Count == 0) return;
 
-            frmNFServico frm = new frmNFServico(idDFiscal, "PRESTAÇÃO DE SERVIÇOS");
-            frm.ShowInTaskbar = false;
-            frm.ShowDialog();
+            foreach (long idDFiscal in notas)
+            {
+                frmNFServico frm = new frmNFServico(idDFiscal, "PRESTAÇÃO DE SERVIÇOS");
+                frm.ShowInTaskbar = false;
+                frm.ShowDialog();
+            }
             Carregar();
         }
 

@@ -238,28 +238,36 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J32: a "documento único" contract with two items (as frmContratos saves them) bills one title
-        /// (object 0) a month; that title, chosen in frmSelecionarContrato, becomes the service note
-        /// carrying the contract's two items and their total.
+        /// J32: a "documento único" contract of three items (as frmContratos saves them), two of one
+        /// service and one of a service of another code, bills one title (object 0) a month; that title,
+        /// chosen in frmSelecionarContrato, becomes one service note per service code, each carrying its
+        /// items and their total; the objects list (frmContratosObjetos) shows each object's service.
         /// </summary>
         [Fact]
-        public void NotaDeContrato_DocumentoUnico_NotaComOsItensDoContrato()
+        public void NotaDeContrato_DocumentoUnico_UmaNotaPorServico()
         {
             var (cliente, servico, gf) = Contratante("MARIA CONTRATANTE", "111.444.777-35", "SERV02");
+            var licenca = new DALItens().Incluir(new Itens
+            {
+                Descricao = "LICENCA DE USO", Tipo = 9, idTabelaA = "0", idTabelaB = "00", Preco = 200m, CFOP_DE = 5933, ALIQT_ISS = 2, listaServico = 105,
+                ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "SERV03", idMedida = "UN", Fator = 1, Venda = true } }
+            });
             var bll = new BLLContratos();
-            var objetos = new[] { "SUPORTE", "HOSPEDAGEM" }.Select(d => new ContratosObjetos { Descricao = d, idItem = servico.idItem, Recorrente = true, GFinanceiro = new GFinanceirosH { idGFinanceiro = gf } }).ToList();
+            var objetos = new[] { ("SUPORTE", servico), ("HOSPEDAGEM", servico), ("LICENCA", licenca) }
+                .Select(o => new ContratosObjetos { Descricao = o.Item1, idItem = o.Item2.idItem, Recorrente = true, GFinanceiro = new GFinanceirosH { idGFinanceiro = gf } }).ToList();
             objetos.ForEach(bll.IncluirObjeto);
             // next month's title, apart from the other contract test's month
             DateTime inicio = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 10).AddMonths(1);
             var contrato = new Contratos
             {
                 Pessoa = new Pessoas { idPessoa = cliente.idPessoa }, Numero = "CT-003", DataInicial = inicio, Observacoes = "", xDocumentoUnico = true, Periodicidade = 6,
-                VenctoInicial = inicio, VenctoAtual = inicio, GFinanceiro = new GFinanceirosH { idGFinanceiro = gf }, ValorTotal = 500m, Objetos = new List<ContratosValores>()
+                VenctoInicial = inicio, VenctoAtual = inicio, GFinanceiro = new GFinanceirosH { idGFinanceiro = gf }, ValorTotal = 700m, Objetos = new List<ContratosValores>()
             };
             bll.Incluir(contrato);
             // frmContratos.CadastrarItens
             bll.IncluirItem(new ContratosItens { idContrato = contrato.idContrato, idObjeto = objetos[0].idObjeto, Valor = 200m });
             bll.IncluirItem(new ContratosItens { idContrato = contrato.idContrato, idObjeto = objetos[1].idObjeto, Valor = 300m });
+            bll.IncluirItem(new ContratosItens { idContrato = contrato.idContrato, idObjeto = objetos[2].idObjeto, Valor = 200m });
             bll.RegistrarTitulosRecorrentes(inicio, inicio.AddMonths(1).AddDays(-1));
 
             using (var frm = new frmSelecionarContrato())
@@ -271,21 +279,23 @@ namespace GENOMA.Tests.UserInterface
                 Chamar(frm, "btPesquisar_Click", null, EventArgs.Empty);
                 var dgv = Campo<DataGridView>(frm, "dgvContratos");
                 dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["colContrato"].Value.Equals("CT-003")).Cells["colContrato"];
-                DocumentosFiscais nota = null;
+                var notas = new List<DocumentosFiscais>();
                 t.Tick += (s, e) =>
                 {
                     foreach (frmNFServico f in Application.OpenForms.OfType<frmNFServico>().Where(f => f.Visible).ToList())
                     {
-                        nota = new BLLDocumentosFiscais().Exibir(f.IdDFiscal, true);
+                        notas.Add(new BLLDocumentosFiscais().Exibir(f.IdDFiscal, true));
                         f.Close();
                     }
                 };
                 t.Start();
                 Assert.Empty(SemMensagens(() => Chamar(frm, "btGerar_Click", null, EventArgs.Empty)));
 
-                Assert.Equal((cliente.idPessoa, 500m), (nota.idPessoa, nota.TotalNota));
-                Assert.Equal(new[] { ("SUPORTE", 200m), ("HOSPEDAGEM", 300m) }, nota.Itens.Select(i => (i.Descricao, i.ValorTotal)));
+                notas = notas.OrderBy(n => n.TotalNota).ToList();
+                Assert.Equal(new[] { (cliente.idPessoa, 200m), (cliente.idPessoa, 500m) }, notas.Select(n => (n.idPessoa, n.TotalNota)));
+                Assert.Equal(new[] { ("LICENCA", 200m), ("SUPORTE", 200m), ("HOSPEDAGEM", 300m) }, notas.SelectMany(n => n.Itens.Select(i => (i.Descricao, i.ValorTotal))));
             }
+            Assert.Equal("LICENCA DE USO", bll.RelatObjetos(false, false, false).Rows.Cast<System.Data.DataRow>().Single(r => r["Descricao"].Equals("LICENCA"))["DescItem"]);
         }
     }
 }

@@ -283,9 +283,10 @@ namespace GENOMA.DAL
         public DataTable RelatObjetos(Boolean linhaSelecione, Boolean linhaTodos, Boolean soRecorrentes)
         {
             string sql = "";
-            if (linhaSelecione) sql += "SELECT NULL AS idObjeto, '(Selecione)' AS Descricao, NULL AS idItem, NULL AS Recorrente, NULL AS idGFinanceiro, NULL AS GFinanceiro, 0 AS Ordem UNION ALL ";
-            if (linhaTodos) sql += "SELECT 0, '(Todos)', NULL, NULL, NULL, NULL, 1 UNION ALL ";
-            sql += "SELECT o.idObjeto, o.Descricao AS Descricao, o.idItem, o.Recorrente, o.idGFinanceiro, g.DescFull, 2 AS Ordem FROM ContratosObjetos o LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = o.idGFinanceiro " +
+            if (linhaSelecione) sql += "SELECT NULL AS idObjeto, '(Selecione)' AS Descricao, NULL AS idItem, NULL AS Recorrente, NULL AS idGFinanceiro, NULL AS GFinanceiro, NULL AS DescItem, 0 AS Ordem UNION ALL ";
+            if (linhaTodos) sql += "SELECT 0, '(Todos)', NULL, NULL, NULL, NULL, NULL, 1 UNION ALL ";
+            sql += "SELECT o.idObjeto, o.Descricao AS Descricao, o.idItem, o.Recorrente, o.idGFinanceiro, g.DescFull, i.Descricao AS DescItem, 2 AS Ordem FROM ContratosObjetos o LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = o.idGFinanceiro " +
+                   "LEFT JOIN Itens i ON i.idItem = o.idItem " +
                    (soRecorrentes ? "WHERE o.Recorrente = 1 " : string.Empty) + "ORDER BY Ordem, Descricao";
             return Consultar(sql);
         }
