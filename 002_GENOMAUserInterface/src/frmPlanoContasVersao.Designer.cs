@@ -10,7 +10,7 @@ namespace GENOMA.UserInterface
         private zFerramentas.zCaixaTexto txtDescricao, txtMascara;
         private CheckBox chkDataInicial, chkDataFinal;
         private DateTimePicker dtpDataInicial, dtpDataFinal;
-        private DevExpress.XtraEditors.SimpleButton btNovo, btGravar, btExcluir, btContas, btFechar;
+        private DevExpress.XtraEditors.SimpleButton btNovo, btGravar, btExcluir, btContas, btFechar, btUsar;
 
         protected override void Dispose(bool disposing)
         {
@@ -46,6 +46,8 @@ namespace GENOMA.UserInterface
             this.btGravar = Botao("Gravar", 224, this.btGravar_Click);
             this.btExcluir = Botao("Excluir", 308, this.btExcluir_Click);
             this.btFechar = Botao("Fechar", 392, this.btFechar_Click);
+            this.btUsar = Botao("Usar versão", 392, this.btUsar_Click);
+            this.btUsar.Location = new Point(392, 229);
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(484, 337);

@@ -9,7 +9,8 @@ namespace GENOMA.UserInterface
     /// <summary>
     /// Cadastro das versões do plano de contas (menu e ctrRelatLancamentosContabeis): descrição,
     /// máscara dos códigos e período de validade; lista, inclui, altera e exclui pelo
-    /// BLLPlanoContasVersoes, que valida a máscara. As contas de cada versão ficam em frmPlanoContas.
+    /// BLLPlanoContasVersoes, que valida a máscara; "Usar versão" a põe em uso na configuração.
+    /// As contas de cada versão ficam em frmPlanoContas.
     /// </summary>
     public partial class frmPlanoContasVersao : Form
     {
@@ -39,6 +40,7 @@ namespace GENOMA.UserInterface
             chkDataFinal.Checked = versao?.DataFinal != null;
             dtpDataFinal.Value = versao?.DataFinal ?? DateTime.Today;
             btExcluir.Enabled = versao != null;
+            btUsar.Enabled = versao != null && versao.idVersao != Util.Config?.idVersao;
         }
 
         private void dgvVersoes_SelectionChanged(object sender, EventArgs e)
@@ -80,6 +82,26 @@ namespace GENOMA.UserInterface
             {
                 bll.Excluir(atual.idVersao);
                 Carregar();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>A versão atual passa a ser a do sistema: gravada na configuração (Configuracoes.idVersao), que é recarregada.</summary>
+        private void btUsar_Click(object sender, EventArgs e)
+        {
+            if (atual == null) return;
+            try
+            {
+                var configuracoes = new BLLConfiguracoes();
+                Configuracoes config = configuracoes.Exibir();
+                config.idVersao = atual.idVersao;
+                configuracoes.Alterar(config);
+                Util.Config = configuracoes.Exibir();
+                Util.PlanoConta = atual;
+                btUsar.Enabled = false;
             }
             catch (Exception ex)
             {

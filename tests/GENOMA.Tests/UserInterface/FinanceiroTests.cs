@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using BoletoNet;
 using GENOMA.BLL;
 using GENOMA.DAL;
@@ -445,6 +447,35 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(new[] { -250m, 250m }, relacao.Rows.Cast<DataRow>().OrderBy(r => r["Codigo"]).Select(r => Convert.ToDecimal(r["Valor"])));
             DataTable arvore = new BLLPlanoContas().ListarParaFiltro(versao, 3, 2031);
             Assert.Equal(250m, Math.Abs(Convert.ToDecimal(arvore.Rows.Cast<DataRow>().Single(r => r["Codigo"].ToString() == "3")["Valor"])));
+        }
+
+        /// <summary>
+        /// J22/J59: the chart version chosen in frmPlanoContasVersao ("Usar versão") is stored as the
+        /// configuration's (Configuracoes.idVersao) and the loaded configuration follows, so a new
+        /// accounting entry (frmPCLancamentos) shows that chart.
+        /// </summary>
+        [Fact]
+        public void VersaoDoPlanoDeContas_EscolhidaParaOsLancamentosContabeis()
+        {
+            new BLLPlanoContasVersoes().Incluir(new PlanoContasVersoes { Descricao = "PLANO EM USO", Mascara = "9.99" });
+            int versao = Convert.ToInt32(_base.Valor("SELECT MAX(idVersao) FROM PlanoContasVersao"));
+            new BLLPlanoContas().Incluir(new PlanoContas { Codigo = "1", Descricao = "ATIVO EM USO", Natureza = "D", idVersao = versao });
+            using (new GENOMA.Tests.BLL.EstadoUtil())
+            using (var frm = new GENOMA.UserInterface.frmPlanoContasVersao())
+            {
+                frm.Show();
+                var dgv = (DataGridView)frm.Controls.Find("dgvVersoes", true)[0];
+                dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["idVersao"].Value) == versao).Cells["idVersao"];
+                frm.GetType().GetMethod("btUsar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+                Assert.Equal((versao, versao), (new DALConfiguracoes().Exibir().idVersao, Util.Config.idVersao));
+                _base.Valor("UPDATE Configuracoes SET idVersao = NULL");
+                using (var lancamento = new GENOMA.UserInterface.frmPCLancamentos())
+                {
+                    lancamento.Show();
+                    var arvore = (GENOMA.UserInterface.ControlePlanoContas)lancamento.Controls.Find("gpContas", true)[0].Controls[0];
+                    Assert.Contains(arvore.tvPlanoContas.Nodes.Cast<TreeNode>(), n => n.Text == "1  ATIVO EM USO");
+                }
+            }
         }
     }
 }
