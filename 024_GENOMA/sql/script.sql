@@ -2469,6 +2469,20 @@ cMod int DEFAULT 0,
 lota smallint DEFAULT 0,
 Obs nvarchar(max))
 GO
+CREATE TABLE ItensAlteracoes(
+Data datetime DEFAULT GETDATE(),
+idItem bigint,
+idEmitente int,
+PrecoOld decimal(18,4),
+PrecoNew decimal(18,4),
+PrecoAlteracao bit DEFAULT 0,
+CustoOld decimal(18,4),
+CustoNew decimal(18,4),
+CustoAlteracao bit DEFAULT 0,
+CustoMedioOld decimal(18,4),
+CustoMedioNew decimal(18,4),
+CustoMedioAlteracao bit DEFAULT 0)
+GO
 CREATE TABLE ItensCodBarras(
 Codigo nvarchar(255),
 idCodBarras int,

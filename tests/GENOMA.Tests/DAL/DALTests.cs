@@ -69,6 +69,29 @@ namespace GENOMA.Tests.DAL
         }
 
         /// <summary>
+        /// J73: a price changed on the item's save (24,90 to 25,90) and a cost changed by an entry with cost
+        /// are listed for ctrRelatItensAlteracoes, each with its old and new values, by the screen's filter.
+        /// </summary>
+        [Fact]
+        public void AlteracoesDePrecoECustoComValoresAntesEDepois()
+        {
+            var dal = new DALItens();
+            Itens novo = NovoItem("SERRA ALTERACOES");
+            novo.Preco = 24.9m;
+            long idItem = dal.Incluir(novo).idItem;
+            Itens item = dal.Exibir(idItem, 1, 0, 0, true, false, false);
+            item.Preco = 25.9m;
+            dal.Alterar(item);
+            dal.EstoqueAdd(idItem, dal.ExibirItemCodBarraFator1(idItem).idCodBarras, 1, 8m);
+
+            var linhas = dal.ListaAlteracoes(DateTime.Today, DateTime.Today, $"WHERE idItem = {idItem} AND Inativo = 0").Rows.Cast<System.Data.DataRow>().ToList();
+            var preco = linhas.Single(r => (bool)r["PrecoAlteracao"]);
+            var custo = linhas.Single(r => (bool)r["CustoAlteracao"]);
+            Assert.Equal((24.9m, 25.9m, false), (Convert.ToDecimal(preco["PrecoOld"]), Convert.ToDecimal(preco["PrecoNew"]), (bool)preco["CustoAlteracao"]));
+            Assert.Equal((0m, 8m, 25.9m), (Convert.ToDecimal(custo["CustoOld"]), Convert.ToDecimal(custo["CustoNew"]), Convert.ToDecimal(custo["PrecoNew"])));
+        }
+
+        /// <summary>
         /// Recurring titles: one per due date in the period, none twice when run again, and the
         /// contract's current due date moves past the period.
         /// </summary>

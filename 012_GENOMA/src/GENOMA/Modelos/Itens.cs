@@ -1005,16 +1005,14 @@ namespace GENOMA.Modelos
         {
             get
             {
-                // Each flag that is off contributes Simples. The result is the OR of the flags
-                // that are on, or Simples when none are set.
-                var tipoProduto = (usaKit ? TipoProduto.Composto : TipoProduto.Simples) |
-                                (xIndustrializado ? TipoProduto.Industrializado : TipoProduto.Simples) |
-                                (ProdutoManipulado ? TipoProduto.Manipulado : TipoProduto.Simples) |
-                                (xCombustivel ? TipoProduto.CombustivelLubrificante : TipoProduto.Simples);
+                // Each flag that is off adds nothing. The result is the OR of the flags that are
+                // on, or Simples when none are set.
+                var tipoProduto = (usaKit ? TipoProduto.Composto : 0) |
+                                (xIndustrializado ? TipoProduto.Industrializado : 0) |
+                                (ProdutoManipulado ? TipoProduto.Manipulado : 0) |
+                                (xCombustivel ? TipoProduto.CombustivelLubrificante : 0);
 
-                // Both branches return the same value. OR-ing Simples with itself never adds a
-                // bit, so a plain item stays Simples.
-                return tipoProduto == TipoProduto.Simples ? TipoProduto.Simples : tipoProduto;
+                return tipoProduto == 0 ? TipoProduto.Simples : tipoProduto;
             }
             // Writing the type rewrites all four bool flags together. Any bit not among Composto,
             // Industrializado, Manipulado or CombustivelLubrificante is dropped.

@@ -103,6 +103,23 @@ namespace GENOMA.DAL
             }
         }
 
+        /// <summary>Preço, custo e custo médio dos itens (idItem IN itens) no emitente padrão antes de uma alteração, para RegistrarAlteracoes.</summary>
+        private DataTable PrecosCustos(string itens, params SqlParameter[] parametros)
+            => Consultar($"SELECT idItem, Preco, Custo, CustoMedio FROM ItensEmitente WHERE idEmitente = @idEmitenteAlteracao AND idItem IN ({itens})",
+                parametros.Concat(new[] { P("@idEmitenteAlteracao", idEmitentePadrao) }).ToArray());
+
+        /// <summary>Grava em ItensAlteracoes, com os valores de antes e de depois, cada item cujo preço, custo ou custo médio mudou desde PrecosCustos.</summary>
+        private void RegistrarAlteracoes(DataTable antes)
+        {
+            string[] colunas = { "Preco", "Custo", "CustoMedio" };
+            Func<string, string> alterou = c => $"(CASE WHEN COALESCE({c}, 0) <> COALESCE(@{c}, 0) THEN 1 ELSE 0 END)";
+            foreach (DataRow dr in antes.Rows)
+                Executar("INSERT INTO ItensAlteracoes (Data, idItem, idEmitente, " + string.Join(", ", colunas.Select(c => $"{c}Old, {c}New, {c}Alteracao")) + ") " +
+                         "SELECT GETDATE(), idItem, idEmitente, " + string.Join(", ", colunas.Select(c => $"@{c}, {c}, {alterou(c)}")) + " FROM ItensEmitente " +
+                         "WHERE idItem = @idItem AND idEmitente = @idEmitente AND " + string.Join(" + ", colunas.Select(alterou)) + " > 0",
+                    P("@idItem", dr["idItem"]), P("@idEmitente", idEmitentePadrao), P("@Preco", dr["Preco"]), P("@Custo", dr["Custo"]), P("@CustoMedio", dr["CustoMedio"]));
+        }
+
         #endregion
 
         #region Cadastro
@@ -150,6 +167,7 @@ namespace GENOMA.DAL
 
         public void Alterar(Itens item)
         {
+            DataTable antes = PrecosCustos("@idItem", P("@idItem", item.idItem));
             SqlConnection cn = new SqlConnection(StringDeConexao);
             cn.Open();
             SqlTransaction t = cn.BeginTransaction();
@@ -180,6 +198,7 @@ namespace GENOMA.DAL
             }
             finally { cn.Close(); }
 
+            RegistrarAlteracoes(antes);
             GravarComposicao(item);
             GravarReformaTributaria(item);
             APIEstoque_AtualizaProduto(item.idItem);
@@ -233,7 +252,7 @@ namespace GENOMA.DAL
         {
             cmd.Parameters.AddWithValue("@idItem", cb.idItem);
             cmd.Parameters.AddWithValue("@idCodBarras", cb.idCodBarras);
-            cmd.Parameters.AddWithValue("@Codigo", (object)cb.Codigo ?? string.Empty);
+            cmd.Parameters.AddWithValue("@Codigo", string.IsNullOrWhiteSpace(cb.Codigo) ? DBNull.Value : (object)cb.Codigo);
             cmd.Parameters.AddWithValue("@idMedida", (object)cb.idMedida ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@Desconto", cb.Desconto);
             cmd.Parameters.AddWithValue("@Fator", cb.Fator);
@@ -382,11 +401,13 @@ namespace GENOMA.DAL
             AlterarLoteEmitente("MargemLucro = @m, MargemLucroRef = @r, MargemLucroManter = @k", filtro, P("@m", margem), P("@r", referencia), P("@k", manter));
             if (!aplicarTodos) return true;
 
+            DataTable antes = PrecosCustos($"SELECT idItem FROM Itens WHERE 1 = 1{Filtro(filtro)}");
             string novoPreco = $"ROUND({refCol} * (1 + @m / 100), 2)";
             string condicao = aplicarSeMaior ? $" AND {novoPreco} > COALESCE(Preco, 0)" : string.Empty;
             Executar($"UPDATE Itens SET Preco = {novoPreco}, Atualizacao = GETDATE() WHERE 1 = 1{Filtro(filtro)}{condicao}", P("@m", margem));
             Executar($"UPDATE ItensEmitente SET Preco = {novoPreco}, Atualizacao = GETDATE() WHERE idEmitente = @e AND idItem IN (SELECT idItem FROM Itens WHERE 1 = 1{Filtro(filtro)}){condicao}",
                 P("@m", margem), P("@e", idEmitentePadrao));
+            RegistrarAlteracoes(antes);
             return true;
         }
 
@@ -445,6 +466,7 @@ namespace GENOMA.DAL
             if (alterar == 0 || alterar == 2) cols.Add("CustoMedio");
             string atrib = string.Join(", ", cols.Select(c => $"{c} = ROUND({expr(c)}, 4)"));
 
+            DataTable antes = PrecosCustos($"SELECT idItem FROM Itens WHERE 1 = 1{Filtro(filtro)}");
             AlterarLote(atrib, filtro, P("@valor", valor));
             AlterarLoteEmitente(atrib, filtro, P("@valor", valor));
 
@@ -455,30 +477,37 @@ namespace GENOMA.DAL
                 Executar($"UPDATE ItensEmitente SET Preco = ROUND({baseCol} * (1 + COALESCE(MargemLucro, 0) / 100), 2) WHERE idEmitente = @e AND COALESCE(MargemLucro, 0) > 0 AND idItem IN (SELECT idItem FROM Itens WHERE 1 = 1{Filtro(filtro)})",
                     P("@e", idEmitentePadrao));
             }
+            RegistrarAlteracoes(antes);
             return true;
         }
 
         public void AlterarPreco(long idItem, decimal Preco)
         {
+            DataTable antes = PrecosCustos("@idItem", P("@idItem", idItem));
             Executar("UPDATE Itens SET Preco = @Preco, Atualizacao = GETDATE() WHERE idItem = @idItem; " +
                      "UPDATE ItensEmitente SET Preco = @Preco, Atualizacao = GETDATE() WHERE idItem = @idItem AND idEmitente = @idEmitente",
                 P("@Preco", Preco), P("@idItem", idItem), P("@idEmitente", idEmitentePadrao));
+            RegistrarAlteracoes(antes);
             APIEstoque_AtualizaProduto(idItem);
         }
 
         public void AlterarPrecoMargem(long idItem, decimal Preco, decimal Margem)
         {
+            DataTable antes = PrecosCustos("@idItem", P("@idItem", idItem));
             Executar("UPDATE Itens SET Preco = @Preco, MargemLucro = @Margem, Atualizacao = GETDATE() WHERE idItem = @idItem; " +
                      "UPDATE ItensEmitente SET Preco = @Preco, MargemLucro = @Margem, Atualizacao = GETDATE() WHERE idItem = @idItem AND idEmitente = @idEmitente",
                 P("@Preco", Preco), P("@Margem", Margem), P("@idItem", idItem), P("@idEmitente", idEmitentePadrao));
+            RegistrarAlteracoes(antes);
             APIEstoque_AtualizaProduto(idItem);
         }
 
         public void AlterarPrecoCusto(long idItem, decimal Preco, decimal Custo)
         {
+            DataTable antes = PrecosCustos("@idItem", P("@idItem", idItem));
             Executar("UPDATE Itens SET Preco = @Preco, Custo = @Custo, Atualizacao = GETDATE() WHERE idItem = @idItem; " +
                      "UPDATE ItensEmitente SET Preco = @Preco, Custo = @Custo, Atualizacao = GETDATE() WHERE idItem = @idItem AND idEmitente = @idEmitente",
                 P("@Preco", Preco), P("@Custo", Custo), P("@idItem", idItem), P("@idEmitente", idEmitentePadrao));
+            RegistrarAlteracoes(antes);
             APIEstoque_AtualizaProduto(idItem);
         }
 
@@ -532,9 +561,11 @@ namespace GENOMA.DAL
         private const string SqlCodBarras =
             "SELECT cb.*, m.Descricao AS DescMedida, m.Fracao AS FracaoMedida FROM ItensCodBarras cb LEFT JOIN Medidas m ON m.idMedida = cb.idMedida ";
 
+        /// <summary>Um código de barras em branco fica gravado sem código (NULL), que nenhuma busca por código encontra, e volta em branco.</summary>
         private static ItensCodBarras MontarCodBarras(DataRow dr)
         {
             ItensCodBarras cb = Preencher<ItensCodBarras>(dr);
+            cb.Codigo = cb.Codigo ?? string.Empty;
             cb.Medida = new Medidas
             {
                 idMedida = cb.idMedida,
@@ -768,6 +799,7 @@ namespace GENOMA.DAL
         /// <summary>Entrada com custo: além da quantidade, refaz o custo médio ponderado e grava o último custo (por unidade do fator 1).</summary>
         public bool EstoqueAdd(long idItem, int idCodBarras, decimal Quantidade, decimal Custo)
         {
+            DataTable antes = PrecosCustos("@idItem", P("@idItem", idItem));
             Executar("UPDATE ItensEmitente SET " +
                      "  CustoMedio = (CASE WHEN COALESCE(ItensEmitente.Quantidade, 0) + @Quantidade * COALESCE(cb.Fator, 1) > 0 AND COALESCE(ItensEmitente.Quantidade, 0) > 0 " +
                      "    THEN (COALESCE(ItensEmitente.Quantidade, 0) * COALESCE(ItensEmitente.CustoMedio, 0) + @Quantidade * @Custo) / (COALESCE(ItensEmitente.Quantidade, 0) + @Quantidade * COALESCE(cb.Fator, 1)) " +
@@ -777,6 +809,7 @@ namespace GENOMA.DAL
                      "FROM ItensEmitente LEFT JOIN ItensCodBarras cb ON cb.idItem = ItensEmitente.idItem AND cb.idCodBarras = @idCodBarras " +
                      "WHERE ItensEmitente.idItem = @idItem AND ItensEmitente.idEmitente = @idEmitente",
                 P("@Quantidade", Quantidade), P("@Custo", Custo), P("@idItem", idItem), P("@idCodBarras", idCodBarras), P("@idEmitente", idEmitentePadrao));
+            RegistrarAlteracoes(antes);
             APIEstoque_AtualizaProduto(idItem);
             return true;
         }
@@ -1043,10 +1076,13 @@ namespace GENOMA.DAL
                          "LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente WHERE COALESCE(i.SKU, '') <> '' ORDER BY i.SKU",
                 P("@idEmitente", idEmitentePadrao));
 
+        /// <summary>As alterações de preço, custo e custo médio gravadas em ItensAlteracoes no período (Cadastro é a data da alteração).</summary>
         public DataTable ListaAlteracoes(DateTime dataini, DateTime datafim, string filtro)
-            => Consultar("SELECT * FROM (SELECT i.idItem, i.Descricao, i.Referencia, i.Cadastro, i.Atualizacao, i.Tipo, i.idGenero, i.Inativo, g.Codigo, ie.Preco, ie.Custo, ie.CustoMedio, ie.Quantidade FROM Itens i " +
-                         "LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente LEFT JOIN GruposH g ON g.idGrupo = i.idGrupo) x " +
-                         $"WHERE Atualizacao BETWEEN @ini AND @fim{Filtro(filtro)} ORDER BY Atualizacao DESC",
+            => Consultar("SELECT * FROM (SELECT a.Data AS Cadastro, i.idItem, i.Descricao, i.Referencia, i.Tipo, i.idGenero, i.Inativo, g.Codigo, m.Descricao AS Marca, " +
+                         "  a.PrecoOld, a.PrecoNew, a.PrecoAlteracao, a.CustoOld, a.CustoNew, a.CustoAlteracao, a.CustoMedioOld, a.CustoMedioNew, a.CustoMedioAlteracao " +
+                         "FROM ItensAlteracoes a JOIN Itens i ON i.idItem = a.idItem LEFT JOIN GruposH g ON g.idGrupo = i.idGrupo LEFT JOIN ItensMarca m ON m.idMarca = i.idMarca " +
+                         "WHERE a.idEmitente = @idEmitente) x " +
+                         $"WHERE Cadastro BETWEEN @ini AND @fim{Filtro(filtro)} ORDER BY Cadastro DESC",
                 P("@idEmitente", idEmitentePadrao), P("@ini", dataini.Date), P("@fim", datafim.Date.AddDays(1).AddSeconds(-1)));
 
         /// <summary>
