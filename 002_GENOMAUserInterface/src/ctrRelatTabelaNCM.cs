@@ -27,6 +27,19 @@ namespace GENOMA.UserInterface
         {
             InitializeComponent();
         }
+
+        /// <summary>A tabela NCM/NBS numa janela: devolve o NCM da linha escolhida com "Selecionar", ou null.</summary>
+        public static string Localizar(IWin32Window dono)
+        {
+            using (Form f = new Form { Text = "Tabela NCM/NBS", Size = new System.Drawing.Size(900, 600), StartPosition = FormStartPosition.CenterParent, ShowInTaskbar = false })
+            {
+                var tabela = new ctrRelatTabelaNCM { Dock = DockStyle.Fill };
+                f.Controls.Add(tabela);
+                f.Controls.Add(new Button { Text = "Selecionar", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK });
+                if (f.ShowDialog(dono) != DialogResult.OK || tabela.dgvRelatTabelaNCM.CurrentRow == null) return null;
+                return Convert.ToInt32(tabela.dgvRelatTabelaNCM.CurrentRow.Cells["colNCM"].Value).ToString("00000000");
+            }
+        }
         
         #region Metodos Gerais       
         void ValidarOpcoes(Boolean ativar)

@@ -476,19 +476,13 @@ namespace GENOMA.UserInterface
             if (cest != null) cboCEST.SelectedValue = cest;
         }
 
-        /// <summary>A tabela NCM/NBS numa janela: "Selecionar" põe o NCM da linha escolhida no campo NCM.</summary>
+        /// <summary>"Localizar NCM": o NCM escolhido na tabela vai para o campo NCM.</summary>
         private void btLocalizarNCM_Click(object sender, EventArgs e)
         {
-            using (Form f = new Form { Text = "Tabela NCM/NBS", Size = new Size(900, 600), StartPosition = FormStartPosition.CenterParent, ShowInTaskbar = false })
-            {
-                var tabela = new ctrRelatTabelaNCM { Dock = DockStyle.Fill };
-                f.Controls.Add(tabela);
-                f.Controls.Add(new Button { Text = "Selecionar", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK });
-                var grade = (DataGridView)tabela.Controls.Find("dgvRelatTabelaNCM", true)[0];
-                if (f.ShowDialog(this) != DialogResult.OK || grade.CurrentRow == null) return;
-                txtNCM.Text = Convert.ToInt32(grade.CurrentRow.Cells["colNCM"].Value).ToString("00000000");
-                txtNCM.Focus();
-            }
+            string ncm = ctrRelatTabelaNCM.Localizar(this);
+            if (ncm == null) return;
+            txtNCM.Text = ncm;
+            txtNCM.Focus();
         }
 
         #endregion

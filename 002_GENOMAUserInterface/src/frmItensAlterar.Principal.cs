@@ -333,13 +333,13 @@ namespace GENOMA.UserInterface
 
         private void txtNCM_Leave(object sender, EventArgs e) => Vincular(cboCEST, new BLLTabelaCEST().ListaCESTxNCM(txtNCM.Valor32), "Descricao", "CEST");
 
+        /// <summary>"Localizar NCM": o NCM escolhido na tabela vai para o campo NCM.</summary>
         private void btLocalizarNCM_Click(object sender, EventArgs e)
         {
-            using (Form f = new Form { Text = "Tabela NCM/NBS", Size = new Size(900, 600), StartPosition = FormStartPosition.CenterParent, ShowInTaskbar = false })
-            {
-                f.Controls.Add(new ctrRelatTabelaNCM { Dock = DockStyle.Fill });
-                f.ShowDialog(this);
-            }
+            string ncm = ctrRelatTabelaNCM.Localizar(this);
+            if (ncm == null) return;
+            txtNCM.Text = ncm;
+            txtNCM.Focus();
         }
 
         private void tvListaServico_AfterExpand(object sender, TreeViewEventArgs e) => e.Node.ImageIndex = e.Node.SelectedImageIndex = 1;
