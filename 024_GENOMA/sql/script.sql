@@ -4037,7 +4037,7 @@ END
 GO
 CREATE FUNCTION CriarCNF(@Numero int) RETURNS varchar(8) AS
 BEGIN
-RETURN RIGHT('0000000' + CAST((CAST(@Numero AS bigint) * 7919 + 104729) % 89999999 + 10000000 AS varchar(8)), 8)
+RETURN CAST((CAST(@Numero AS bigint) * 7919 + 104729) % 89999999 + 10000000 AS varchar(8))
 END
 GO
 CREATE FUNCTION CriarChaveDFe(@modelo varchar(2), @serie varchar(3), @Numero int, @cNF varchar(8), @tpEmis varchar(1)) RETURNS varchar(44) AS
