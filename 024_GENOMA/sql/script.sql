@@ -4082,14 +4082,14 @@ GO
 CREATE VIEW ItensRetirados AS
 SELECT dfi.idDFiscal, dfi.idDFiscalItem, dfi.idItem, dfi.idCodBarras, gh.Codigo, gh.idGrupo, gh.DescFull, i.idGenero,
 CASE dfi.Tipo WHEN 9 THEN 'SERVIÇO' ELSE 'PRODUTO' END tipoDescricao, dfi.Tipo tipoItem, dfi.NCM, dfi.Descricao, m.Descricao DescMarca,
-dfi.QtdeComercial, dfi.Frete, dfi.DescontoTotal, dfi.PercDesconto / 100 PercDesc, dfi.AcrescimoTotal, dfi.PercAcrescimo / 100 PercAcre, dfi.Outros, dfi.Seguro, dfi.IPI, dfi.ICMS_ST,
+dfi.QtdeComercial, dfi.Frete, dfi.DescontoTotal, CASE WHEN ISNULL(dfi.PercDesconto, 0) = 0 AND dfi.ValorTotal <> 0 THEN ISNULL(dfi.DescontoTotal, 0) / dfi.ValorTotal ELSE dfi.PercDesconto / 100 END PercDesc, dfi.AcrescimoTotal, dfi.PercAcrescimo / 100 PercAcre, dfi.Outros, dfi.Seguro, dfi.IPI, dfi.ICMS_ST,
 dfi.Custo, dfi.Custo * dfi.QtdeComercial custoTotal, dfi.CustoMedio, dfi.CustoMedio * dfi.QtdeComercial custoMedioTotal, dfi.VUnitComercial valUnitario, dfi.ValorTotal valTotal,
 CASE WHEN dfi.QtdeComercial = 0 THEN 0 ELSE (dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0)) / dfi.QtdeComercial END UnitarioFinal,
 dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0) TotalFinal,
 CASE WHEN dfi.Tipo = 9 THEN 0 ELSE dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0) END TotalProduto,
 CASE WHEN dfi.Tipo = 9 THEN dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0) ELSE 0 END TotalServico,
-CASE WHEN dfi.Custo * dfi.QtdeComercial = 0 THEN 0 ELSE (dfi.ValorTotal - dfi.Custo * dfi.QtdeComercial) / (dfi.Custo * dfi.QtdeComercial) END MargemCusto,
-CASE WHEN dfi.CustoMedio * dfi.QtdeComercial = 0 THEN 0 ELSE (dfi.ValorTotal - dfi.CustoMedio * dfi.QtdeComercial) / (dfi.CustoMedio * dfi.QtdeComercial) END MargemCustoMedio,
+CASE WHEN dfi.Custo * dfi.QtdeComercial = 0 THEN 0 ELSE (dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0) - dfi.Custo * dfi.QtdeComercial) / (dfi.Custo * dfi.QtdeComercial) END MargemCusto,
+CASE WHEN dfi.CustoMedio * dfi.QtdeComercial = 0 THEN 0 ELSE (dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0) - dfi.CustoMedio * dfi.QtdeComercial) / (dfi.CustoMedio * dfi.QtdeComercial) END MargemCustoMedio,
 dfi.PedidoCompra, dfi.NumItemPedidoCompra, df.Emissao, df.DataSaida, df.HoraSaida, df.DataEntrada, df.HoraEntrada, df.Cadastro, df.idResponsavel, df.Responsavel Nome,
 df.Numero, df.Modelo, df.Serie, df.ChaveNfe ChaveNFe, df.Status, df.Tipo, df.Nome nomeDestinatario, df.CPFCNPJ, df.IE, df.idPessoa, p.TelefoneRes, p.TelefoneCom, p.Celular,
 dfi.CFOP, c.Descricao descricaoCFOP, df.Natureza, dfi.SITTRIBPIS, dfi.SITTRIBCOFINS, dfi.SITTRIBIPI, dfi.Cancelado, pa.Nome Atendente, pt.Nome Tecnico,
@@ -4461,7 +4461,7 @@ SUM(CASE WHEN ai.Tipo = 9 THEN ai.Quantidade * ISNULL(ai.CustoMedio, 0) + (ai.Qu
 SUM(CASE WHEN ai.Tipo = 9 THEN 0 ELSE ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) - ai.Quantidade * ISNULL(ai.CustoMedio, 0) END) LucroProduto,
 SUM(CASE WHEN ai.Tipo = 9 THEN ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) - ai.Quantidade * ISNULL(ai.CustoMedio, 0) ELSE 0 END) LucroServico
 FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensEmitente ie ON ie.idItem = ai.idItem AND ie.idEmitente = a.idEmitente
-WHERE ISNULL(ai.Cancelado, 0) = 0 AND ',' + @ids + ',' LIKE '%,' + CAST(ai.idAtendimento AS varchar(20)) + ',%')
+WHERE ISNULL(ai.Cancelado, 0) = 0 AND a.Tipo <> 'DV' AND ',' + @ids + ',' LIKE '%,' + CAST(ai.idAtendimento AS varchar(20)) + ',%')
 GO
 CREATE FUNCTION RelatAtendCanceladosPorItem(@idItem bigint, @dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
 SELECT a.idAtendimento, a.Abertura, COALESCE(a.DataCancelamento, a.Atualizacao) DataCancelamento, p.Nome, ai.Quantidade, ai.ValorUnitario Unitario, ai.Quantidade * ai.ValorUnitario Subtotal, ai.DescontoTotal Desconto, ai.AcrescimoTotal Acrescimo,
@@ -4643,7 +4643,7 @@ SUM(CASE WHEN a.Tipo = 'DV' THEN 0 ELSE ai.Quantidade * ai.ValorUnitario - ISNUL
 SUM(CASE WHEN a.Tipo = 'DV' THEN ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) ELSE 0 END) TotalDevolvido
 FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensEmitente ie ON ie.idItem = ai.idItem AND ie.idEmitente = a.idEmitente
 LEFT JOIN Itens i ON i.idItem = ai.idItem LEFT JOIN GruposH gh ON gh.idGrupo = i.idGrupo
-WHERE ai.idAtendente = @idAtendente AND a.DataCancelamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0 AND COALESCE(a.DataFatura, a.Fechamento) IS NOT NULL AND CAST(COALESCE(a.DataFatura, a.Fechamento) AS date) BETWEEN @DataIni AND @DataFim
+WHERE (ISNULL(@idAtendente, 0) = 0 OR ai.idAtendente = @idAtendente) AND a.DataCancelamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0 AND COALESCE(a.DataFatura, a.Fechamento) IS NOT NULL AND CAST(COALESCE(a.DataFatura, a.Fechamento) AS date) BETWEEN @DataIni AND @DataFim
 GROUP BY ai.idItem, ai.Tipo, ai.Descricao, i.idGenero, gh.Codigo) v)
 GO
 CREATE FUNCTION RelatComisTecnico(@idTecnico bigint, @DataIni datetime, @DataFim datetime) RETURNS TABLE AS RETURN (
@@ -4655,7 +4655,7 @@ SUM(CASE WHEN a.Tipo = 'DV' THEN 0 ELSE ai.Quantidade * ai.ValorUnitario - ISNUL
 SUM(CASE WHEN a.Tipo = 'DV' THEN ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) ELSE 0 END) TotalDevolvido
 FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensEmitente ie ON ie.idItem = ai.idItem AND ie.idEmitente = a.idEmitente
 LEFT JOIN Itens i ON i.idItem = ai.idItem LEFT JOIN GruposH gh ON gh.idGrupo = i.idGrupo
-WHERE (ai.idTecnico = @idTecnico OR EXISTS(SELECT 1 FROM AtendimentosItensAtend x WHERE x.idAtendimento = ai.idAtendimento AND x.idAtendimentoItem = ai.idAtendimentoItem AND x.idPessoa = @idTecnico)) AND a.DataCancelamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0 AND COALESCE(a.DataFatura, a.Fechamento) IS NOT NULL AND CAST(COALESCE(a.DataFatura, a.Fechamento) AS date) BETWEEN @DataIni AND @DataFim
+WHERE (ISNULL(@idTecnico, 0) IN (0, ai.idTecnico) AND ai.idTecnico IS NOT NULL OR EXISTS(SELECT 1 FROM AtendimentosItensAtend x WHERE x.idAtendimento = ai.idAtendimento AND x.idAtendimentoItem = ai.idAtendimentoItem AND ISNULL(@idTecnico, 0) IN (0, x.idPessoa))) AND a.DataCancelamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0 AND COALESCE(a.DataFatura, a.Fechamento) IS NOT NULL AND CAST(COALESCE(a.DataFatura, a.Fechamento) AS date) BETWEEN @DataIni AND @DataFim
 GROUP BY ai.idItem, ai.Tipo, ai.Descricao, i.idGenero, gh.Codigo) v)
 GO
 CREATE FUNCTION RelatConfItens(@idAtendimento bigint, @confAlmoxarifado bit) RETURNS TABLE AS RETURN (
@@ -4670,14 +4670,15 @@ AND (@dataIni IS NULL OR CAST(x.DataHora AS date) BETWEEN @dataIni AND @dataFim)
 FROM ConsultaOpniao c WHERE c.idEmitente = @idEmitente AND (@dataIni IS NULL OR CAST(c.DataHora AS date) BETWEEN @dataIni AND @dataFim) GROUP BY c.Nota)
 GO
 CREATE FUNCTION RelatDFiscalVendAtend(@idItem bigint, @idAtendente bigint, @dataInicial datetime, @dataFinal datetime) RETURNS TABLE AS RETURN (
-SELECT p.Nome, a.idAtendimento, a.Abertura, a.Fechamento, df.Tipo, df.Numero, df.Cadastro, dfi.QtdeComercial Quantidade
-FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal LEFT JOIN Atendimentos a ON a.idAtendimento = df.idAtendimento LEFT JOIN Pessoas p ON p.idPessoa = dfi.idPessoa
-WHERE dfi.idItem = @idItem AND (@idAtendente IS NULL OR @idAtendente = 0 OR dfi.idPessoa = @idAtendente) AND ISNULL(dfi.Cancelado, 0) = 0 AND CAST(df.Cadastro AS date) BETWEEN @dataInicial AND @dataFinal)
+SELECT p.Nome, a.idAtendimento, a.Abertura, a.Fechamento, a.Tipo, ISNULL(df.Numero, 0) Numero, COALESCE(a.DataFatura, a.Fechamento) Cadastro, ai.Quantidade
+FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN DocumentosFiscais df ON df.idDFiscal = ai.idDFiscal LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa
+WHERE ai.idItem = @idItem AND (ISNULL(@idAtendente, 0) = 0 OR ai.idAtendente = @idAtendente) AND a.DataCancelamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0 AND CAST(COALESCE(a.DataFatura, a.Fechamento) AS date) BETWEEN @dataInicial AND @dataFinal)
 GO
 CREATE FUNCTION RelatDFiscalVendTec(@idItem bigint, @idTecnico bigint, @dataInicial datetime, @dataFinal datetime) RETURNS TABLE AS RETURN (
-SELECT p.Nome, a.idAtendimento, a.Abertura, a.Fechamento, df.Tipo, df.Numero, df.Cadastro, dfi.QtdeComercial Quantidade
-FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal LEFT JOIN Atendimentos a ON a.idAtendimento = df.idAtendimento LEFT JOIN Pessoas p ON p.idPessoa = dfi.idTecnico
-WHERE dfi.idItem = @idItem AND (@idTecnico IS NULL OR @idTecnico = 0 OR dfi.idTecnico = @idTecnico) AND ISNULL(dfi.Cancelado, 0) = 0 AND CAST(df.Cadastro AS date) BETWEEN @dataInicial AND @dataFinal)
+SELECT p.Nome, a.idAtendimento, a.Abertura, a.Fechamento, a.Tipo, ISNULL(df.Numero, 0) Numero, COALESCE(a.DataFatura, a.Fechamento) Cadastro, ai.Quantidade
+FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN DocumentosFiscais df ON df.idDFiscal = ai.idDFiscal LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa
+WHERE ai.idItem = @idItem AND (ISNULL(@idTecnico, 0) IN (0, ai.idTecnico) AND ai.idTecnico IS NOT NULL OR EXISTS(SELECT 1 FROM AtendimentosItensAtend x WHERE x.idAtendimento = ai.idAtendimento AND x.idAtendimentoItem = ai.idAtendimentoItem AND ISNULL(@idTecnico, 0) IN (0, x.idPessoa)))
+AND a.DataCancelamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0 AND CAST(COALESCE(a.DataFatura, a.Fechamento) AS date) BETWEEN @dataInicial AND @dataFinal)
 GO
 CREATE FUNCTION CalculoDIFAL(@ano int, @origem varchar(2), @bc decimal(18,4), @fcp decimal(18,4), @ufo varchar(2), @ufd varchar(2)) RETURNS TABLE AS RETURN (
 SELECT @bc * ISNULL(@fcp, 0) / 100 ValorFCP, CASE WHEN @origem IN ('1', '2', '3', '8') THEN CAST(4 AS decimal(18,4)) WHEN @ufo IN ('MG', 'PR', 'RJ', 'RS', 'SC', 'SP') AND @ufd NOT IN ('MG', 'PR', 'RJ', 'RS', 'SC', 'SP') THEN CAST(7 AS decimal(18,4)) ELSE CAST(12 AS decimal(18,4)) END AliquotaOrigem,
@@ -4754,7 +4755,7 @@ SELECT TOP (3) t.TIPO, COALESCE(SUM(v.TOTAL), 0) TOTAL, COALESCE(SUM(v.ICMS), 0)
 COALESCE(SUM(v.COM_TECNICO), 0) COM_TECNICO, COALESCE(SUM(v.COM_ATENDENTE), 0) COM_ATENDENTE, COALESCE(SUM(v.TOTAL - v.ICMS - v.ISSQN - v.PIS - v.COFINS - v.CUSTOMEDIO - v.COM_TECNICO - v.COM_ATENDENTE), 0) LIQUIDO
 FROM (SELECT 0 Ordem, 'CONSUMO' TIPO UNION ALL SELECT 1, 'PRODUTO' UNION ALL SELECT 2, N'SERVIÇO') t LEFT JOIN (
 SELECT CASE WHEN ir.tipoItem = 9 THEN N'SERVIÇO' ELSE 'PRODUTO' END TIPO, ir.TotalFinal TOTAL, ISNULL(dfi.ICMS, 0) ICMS, ISNULL(dfi.ValorISS, 0) ISSQN, ISNULL(dfi.PIS, 0) PIS, ISNULL(dfi.COFINS, 0) COFINS, ISNULL(ir.custoMedioTotal, 0) CUSTOMEDIO,
-ir.TotalFinal * ISNULL(ie.Comissao_t, 0) / 100 COM_TECNICO, ir.TotalFinal * ISNULL(ie.Comissao_a, 0) / 100 COM_ATENDENTE
+CASE WHEN dfi.idTecnico IS NULL AND NOT EXISTS(SELECT 1 FROM DocumentosFiscaisItensAtend x WHERE x.idDFiscal = dfi.idDFiscal AND x.idDFiscalItem = dfi.idDFiscalItem) THEN 0 ELSE ir.TotalFinal * ISNULL(ie.Comissao_t, 0) / 100 END COM_TECNICO, ir.TotalFinal * ISNULL(ie.Comissao_a, 0) / 100 COM_ATENDENTE
 FROM ItensRetirados ir JOIN DocumentosFiscaisItens dfi ON dfi.idDFiscal = ir.idDFiscal AND dfi.idDFiscalItem = ir.idDFiscalItem LEFT JOIN ItensEmitente ie ON ie.idItem = ir.idItem AND ie.idEmitente = ir.idEmitente
 WHERE ir.Status = 'AU' AND ISNULL(ir.Cancelado, 0) = 0 AND CAST(ir.Cadastro AS date) BETWEEN @dataIni AND @dataFim
 UNION ALL
@@ -4762,8 +4763,12 @@ SELECT 'CONSUMO', 0, 0, 0, 0, 0, c.Quantidade * c.CustoMedio, 0, 0 FROM Atendime
 GROUP BY t.Ordem, t.TIPO ORDER BY t.Ordem)
 GO
 CREATE FUNCTION ResultadoVendas(@dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
-SELECT ir.Tipo TIPO, ir.tipoItem TIPOITEM, SUM(ir.TotalFinal) VALOR FROM ItensRetirados ir
-WHERE ir.Status = 'AU' AND ISNULL(ir.Cancelado, 0) = 0 AND CAST(ir.Cadastro AS date) BETWEEN @dataIni AND @dataFim GROUP BY ir.Tipo, ir.tipoItem)
+SELECT 'FT' TIPO, CASE WHEN ai.Tipo = 9 THEN N'SERVIÇO' ELSE 'PRODUTO' END TIPOITEM, SUM(ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)) VALOR
+FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento
+WHERE a.DataCancelamento IS NULL AND a.Fechamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0 AND CAST(a.DataFatura AS date) BETWEEN @dataIni AND @dataFim GROUP BY CASE WHEN ai.Tipo = 9 THEN N'SERVIÇO' ELSE 'PRODUTO' END
+UNION ALL
+SELECT 'DF', ir.tipoDescricao, SUM(ir.TotalFinal) FROM ItensRetirados ir
+WHERE ir.Status = 'AU' AND ISNULL(ir.Cancelado, 0) = 0 AND CAST(ir.Cadastro AS date) BETWEEN @dataIni AND @dataFim GROUP BY ir.tipoDescricao)
 GO
 CREATE FUNCTION ResumoCFOP(@tipo varchar(1), @destino varchar(2), @dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
 SELECT dfi.CFOP, c.Descricao, c.Tipo, c.Destino, SUM(dfi.ValorTotal) TotalBruto, SUM(ISNULL(dfi.DescontoTotal, 0)) Desconto, SUM(ISNULL(dfi.Frete, 0)) Frete, SUM(ISNULL(dfi.Seguro, 0)) Seguro, SUM(ISNULL(dfi.Outros, 0)) Outros,
@@ -4980,6 +4985,7 @@ SELECT @novo = (COALESCE(MAX(idAtendimento / 10000), 0) + 1) * 10000 + @idEmiten
 INSERT INTO Atendimentos(idAtendimento, idEmitente, Tipo, Abertura, Fechamento, Atualizacao, idPessoa, CPFCNPJ, idEndereco, Observacoes, idAtendimentoOrigem, idClasse, idCaixa, idContaCaixa)
 SELECT @novo, idEmitente, Tipo, Abertura, Fechamento, GETDATE(), idPessoa, CPFCNPJ, idEndereco, Observacoes, @idAtendimento, idClasse, idCaixa, idContaCaixa FROM Atendimentos WHERE idAtendimento = @idAtendimento
 UPDATE AtendimentosItens SET idAtendimento = @novo WHERE idAtendimento = @idAtendimento AND Tipo = 9
+UPDATE AtendimentosItensAtend SET idAtendimento = @novo WHERE idAtendimento = @idAtendimento AND idAtendimentoItem IN (SELECT idAtendimentoItem FROM AtendimentosItens WHERE idAtendimento = @novo)
 UPDATE Atendimentos SET TotalS = 0 WHERE idAtendimento = @idAtendimento
 UPDATE Atendimentos SET TotalP = 0, TotalS = (SELECT COALESCE(SUM(Quantidade * ValorUnitario - ISNULL(DescontoTotal, 0) + ISNULL(AcrescimoTotal, 0)), 0) FROM AtendimentosItens WHERE idAtendimento = @novo) WHERE idAtendimento = @novo
 END

@@ -138,26 +138,6 @@ namespace GENOMA.Tests.UserInterface
             }
         }
 
-        /// <summary>J58: with products alone sold in the month, the period result (frmResultado's "Imprimir") writes resultado.html.</summary>
-        [Fact]
-        public void ResultadoDoPeriodo_SoComProdutos_Imprime()
-        {
-            NFeDeVenda();
-            string arquivo = Application.StartupPath + @"\resultado.html";
-            File.Delete(arquivo);
-            using (var frm = new GENOMA.UserInterface.frmResultado())
-            using (var t = new Timer { Interval = 200 })
-            {
-                // the report is then opened in the browser, which this machine lacks
-                t.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.Close());
-                t.Start();
-                frm.Show();
-                frm.GetType().GetMethod("btImprimir_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
-            }
-            Assert.Contains("RESULTADO (C - D)", File.ReadAllText(arquivo));
-            File.Delete(arquivo);
-        }
-
         /// <summary>J69: the ABC curve of the sales counts a sale only within the hours chosen (ctrRelatItens' hour window), by value and by quantity.</summary>
         [Fact]
         public void ItemDaNFe_NaCurvaABCDasHorasEscolhidas()

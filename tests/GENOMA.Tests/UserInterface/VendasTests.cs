@@ -205,13 +205,32 @@ namespace GENOMA.Tests.UserInterface
             Assert.Single(bll.RelatAtendimentos(DateTime.Today, DateTime.Today, "Abertura", $"WHERE Tipo = 'ORDEM DE SERVIÇO' AND idAtendimento = {id}").Rows);
         }
 
-        /// <summary>The analysis of the listed orders (ctrRelatOutrosDocumentos) counts the service (Tipo 9) as a service, not as a product.</summary>
+        /// <summary>
+        /// J79: the analysis of the listed orders (ctrRelatOutrosDocumentos) counts the service (Tipo 9) as a
+        /// service, not as a product, and deducts a listed return of one oil as the Totais pane does.
+        /// </summary>
         [Fact]
-        public void AnaliseDosAtendimentos_ServicoComoServico()
+        public void AnaliseDosAtendimentos_ServicoComoServicoSemADevolucao()
         {
             var bll = new BLLAtendimentos();
-            DadosAnalise analise = bll.RelacaoItensAnalise(OrdemDeServico(bll).idAtendimento.ToString());
-            Assert.Equal((80m, 20m), (analise.ProdutoLiquido, analise.ServicoLiquido));
+            long id = OrdemDeServico(bll).idAtendimento;
+            long dv = bll.AtendimentoToDevolucao(id);
+            bll.IncluirItemDevolucao(new AtendimentosItens { idAtendimento = dv, idAtendimentoItem = 1, idItem = Produto, idCodBarras = 1, Descricao = "OLEO 5W30", Quantidade = 1, ValorUnitario = 40m, Tipo = 0, idAtendente = Tecnico }, id);
+            DadosAnalise analise = bll.RelacaoItensAnalise($"{id},{dv}");
+            Assert.Equal((80m, 80m, 20m), (analise.ProdutoBruto, analise.ProdutoLiquido, analise.ServicoLiquido));
+        }
+
+        /// <summary>J79, J84: "Separar" moves the service to a new order with its technician, whose commission still counts it.</summary>
+        [Fact]
+        public void SepararProdutosEServicos_OServicoLevaOTecnico()
+        {
+            var bll = new BLLAtendimentos();
+            long id = OrdemDeServico(bll).idAtendimento;
+            b.Executar($"UPDATE Atendimentos SET Fechamento = GETDATE() WHERE idAtendimento = {id}");
+            bll.Separar(id);
+
+            DataRow servico = new BLLPessoas().RelatComissaoTecnico(Tecnico, DateTime.Today, DateTime.Today, string.Empty).Rows.Cast<DataRow>().Single();
+            Assert.Equal((Servico, 20m), (Convert.ToInt64(servico["idItem"]), Convert.ToDecimal(servico["TotalVendido"])));
         }
 
         /// <summary>
@@ -288,7 +307,11 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(("CLIENTE VENDA", "REF-OLEO"), (consumo["Nome"].ToString(), consumo["Referencia"].ToString()));
         }
 
-        /// <summary>J66: an order billed by simple invoicing (DataFatura, no fiscal closing) counts as sold in its attendant's commissions.</summary>
+        /// <summary>
+        /// J66: an order billed by simple invoicing (DataFatura, no fiscal closing) counts as sold in its
+        /// attendant's commissions, also under "(Todos)" (0) of both screens, where the technicians' lists only
+        /// the line done by a technician; the pane of the selected item lists the order with its customer.
+        /// </summary>
         [Fact]
         public void OrdemFaturada_NasComissoes()
         {
@@ -297,14 +320,61 @@ namespace GENOMA.Tests.UserInterface
             bll.IncluirDetalhePagto(new DetalhesPagto { id = atend.idAtendimento, Documento = $"FT{atend.idAtendimento}", Vencimento = DateTime.Today, tPag = 1, vPag = 100m, GFinanceiro = new GFinanceiros() });
             Assert.True(bll.Faturar(bll.Exibir(atend.idAtendimento, true, true)));
 
-            DataRow vendido = new BLLPessoas().RelatComissaoAtendente(Tecnico, DateTime.Today, DateTime.Today, string.Empty).Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["idItem"]) == Produto);
-            Assert.Equal(80m, Convert.ToDecimal(vendido["TotalVendido"]));
+            foreach (long idAtendente in new[] { Tecnico, 0 })
+            {
+                DataRow vendido = new BLLPessoas().RelatComissaoAtendente(idAtendente, DateTime.Today, DateTime.Today, string.Empty).Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["idItem"]) == Produto);
+                Assert.Equal(80m, Convert.ToDecimal(vendido["TotalVendido"]));
+            }
+            Assert.Equal(Servico, Convert.ToInt64(new BLLPessoas().RelatComissaoTecnico(0, DateTime.Today, DateTime.Today, string.Empty).Rows.Cast<DataRow>().Single()["idItem"]));
+            var docs = new GENOMA.DAL.DALDocumentosFiscais();
+            foreach (var (idAtendimento, nome) in new[] { docs.RelatDFiscalVendAtend(Produto, 0, DateTime.Today, DateTime.Today).Select(x => (x.idAtendimento, x.Nome)).Single(),
+                                                        docs.RelatDFiscalVendTec(Servico, Tecnico, DateTime.Today, DateTime.Today).Select(x => (x.idAtendimento, x.Nome)).Single() })
+                Assert.Equal((atend.idAtendimento, "CLIENTE VENDA"), (idAtendimento.Value, nome));
+        }
+
+        /// <summary>
+        /// J58: the period result (frmResultado's "Imprimir") writes resultado.html with the simple billing of the
+        /// order (80.00 oil, 20.00 service) and an invoice of a 50.00 service done by no technician each under its
+        /// own line, and charges no technician's commission on that service.
+        /// </summary>
+        [Fact]
+        public void ResultadoDoPeriodo_FaturamentoSimplesENotaCadaUmNaSuaLinha()
+        {
+            var bll = new BLLAtendimentos();
+            Atendimentos atend = OrdemDeServico(bll);
+            bll.IncluirDetalhePagto(new DetalhesPagto { id = atend.idAtendimento, Documento = $"FT{atend.idAtendimento}", Vencimento = DateTime.Today, tPag = 1, vPag = 100m, GFinanceiro = new GFinanceiros() });
+            Assert.True(bll.Faturar(bll.Exibir(atend.idAtendimento, true, true)));
+            // a day of its own, away from the other tests' documents
+            var dia = new DateTime(2001, 2, 3);
+            b.Executar($"UPDATE ItensEmitente SET Comissao_t = 10 WHERE idItem = {Servico}; UPDATE Atendimentos SET DataFatura = '20010203' WHERE idAtendimento = {atend.idAtendimento}; " +
+                       "INSERT INTO DocumentosFiscais (idEmitente, idDFiscal, Tipo, TipoOperacao, Modelo, Status, Cadastro) VALUES (1, 9990058, 'N', 1, '1', 'AU', '20010203'); " +
+                       $"INSERT INTO DocumentosFiscaisItens (idDFiscal, idDFiscalItem, Tipo, idItem, QtdeComercial, ValorTotal) VALUES (9990058, 1, 9, {Servico}, 1, 50)");
+            string arquivo = System.Windows.Forms.Application.StartupPath + @"\resultado.html";
+            System.IO.File.Delete(arquivo);
+            using (var frm = new GENOMA.UserInterface.frmResultado())
+            using (var t = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                // the report is then opened in the browser, which this machine lacks
+                t.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.Close());
+                t.Start();
+                frm.Show();
+                Campo<global::zFerramentas.zCaixaDatas>(frm, "txtDataIni").Text = Campo<global::zFerramentas.zCaixaDatas>(frm, "txtDataFim").Text = dia.ToShortDateString();
+                Clicar(frm, "btImprimir_Click");
+            }
+
+            var textos = System.Text.RegularExpressions.Regex.Matches(System.IO.File.ReadAllText(arquivo), "<font face='Calibri'>([^<]*)</font>").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value).ToList();
+            // the lines of each kind are numbered in the order they come
+            string Valor(string linha) => textos[textos.FindIndex(t => System.Text.RegularExpressions.Regex.IsMatch(t, "^" + linha + "$")) + 1];
+            Assert.Equal(new[] { 100m, 80m, 20m, 50m, 50m, 0m }.Select(v => v.ToString("N2")),
+                new[] { @"1\.1\.1\. FATURAMENTOS SIMPLES", @"1\.1\.1\.\d\. PRODUTO", @"1\.1\.1\.\d\. SERVIÇO", @"1\.1\.2\. DOCUMENTOS FISCAIS", @"1\.1\.2\.1\. SERVIÇO", @"1\.2\.3\.2\. TÉCNICOS" }.Select(Valor));
+            System.IO.File.Delete(arquivo);
         }
 
         /// <summary>
         /// J66 and J70: percentages come as the fractions their grids show as P2/P4: the attendant's and
         /// the technician's commission rates (5 % and 10 %), and an item out's margins over cost and
-        /// average cost and its discount share (ctrRelatItensRetirados).
+        /// average cost on the value sold after its discount and its discount share, stored or, when none
+        /// is stored (a note made from an order), its discount's (ctrRelatItensRetirados).
         /// </summary>
         [Fact]
         public void Percentuais_ComoFracoesDasGrades()
@@ -312,13 +382,13 @@ namespace GENOMA.Tests.UserInterface
             b.Executar($"UPDATE ItensEmitente SET Comissao_a = 5 WHERE idItem = {Produto}; UPDATE ItensEmitente SET Comissao_t = 10 WHERE idItem = {Servico}");
             long id = OrdemDeServico(new BLLAtendimentos()).idAtendimento;
             b.Executar($"UPDATE Atendimentos SET Fechamento = GETDATE() WHERE idAtendimento = {id}; INSERT INTO DocumentosFiscais (idEmitente, idDFiscal, TipoOperacao, Status) VALUES (1, 9990001, 1, 'AU'); " +
-                       $"INSERT INTO DocumentosFiscaisItens (idDFiscal, idDFiscalItem, Tipo, idItem, QtdeComercial, ValorTotal, Custo, CustoMedio, PercDesconto) VALUES (9990001, 1, 0, {Produto}, 1, 14, 10, 7, 5)");
+                       $"INSERT INTO DocumentosFiscaisItens (idDFiscal, idDFiscalItem, Tipo, idItem, QtdeComercial, ValorTotal, DescontoTotal, Custo, CustoMedio, PercDesconto) VALUES (9990001, 1, 0, {Produto}, 1, 14, 0.7, 10, 7, 5), (9990001, 2, 0, {Produto}, 1, 20, 2, 10, 10, 0)");
 
             DataRow atendente = new BLLPessoas().RelatComissaoAtendente(Tecnico, DateTime.Today, DateTime.Today, string.Empty).Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["idItem"]) == Produto);
             DataRow tecnico = new BLLPessoas().RelatComissaoTecnico(Tecnico, DateTime.Today, DateTime.Today, string.Empty).Rows.Cast<DataRow>().Single();
             Assert.Equal((0.05m, 4m, 0.1m), (Convert.ToDecimal(atendente["Percentual"]), Convert.ToDecimal(atendente["ComissaoVendida"]), Convert.ToDecimal(tecnico["Percentual"])));
-            DataRow saida = new GENOMA.DAL.DALDocumentosFiscais().RelatItensRetirados("WHERE ir.idDFiscal = 9990001").Rows.Cast<DataRow>().Single();
-            Assert.Equal(new[] { 0.4m, 1m, 0.05m }, new[] { saida["MargemCusto"], saida["MargemCustoMedio"], saida["PercDesc"] }.Select(Convert.ToDecimal));
+            var saidas = new GENOMA.DAL.DALDocumentosFiscais().RelatItensRetirados("WHERE ir.idDFiscal = 9990001").Rows.Cast<DataRow>();
+            Assert.Equal(new[] { 0.33m, 0.9m, 0.05m, 0.8m, 0.8m, 0.1m }, saidas.SelectMany(r => new[] { r["MargemCusto"], r["MargemCustoMedio"], r["PercDesc"] }).Select(Convert.ToDecimal));
         }
 
         /// <summary>J87: a ticket opened as ABERTO is changed to a status registered in frmChamadosStatus and lists with it.</summary>
