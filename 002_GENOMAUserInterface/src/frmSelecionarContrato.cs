@@ -8,9 +8,10 @@ using GENOMA.Modelos;
 namespace GENOMA.UserInterface
 {
     /// <summary>
-    /// Nota de contrato: lista os títulos dos contratos com vencimento no período e a nota fiscal
-    /// de cada um (BLLContratos.RelatContratosNF); o título escolhido sem nota vira a nota de serviço
-    /// (BLLDocumentosFiscais.ContratoToDFiscal), que abre em frmNFServico; com nota, abre a nota.
+    /// Nota de contrato: lista os títulos dos contratos com vencimento no período e as notas fiscais
+    /// de cada um, uma linha por nota (BLLContratos.RelatContratosNF); o título escolhido sem nota vira a
+    /// nota de serviço (BLLDocumentosFiscais.ContratoToDFiscal), vinculada a ele e aberta em frmNFServico;
+    /// com nota, abre a nota.
     /// </summary>
     public partial class frmSelecionarContrato : Form
     {
@@ -74,6 +75,7 @@ namespace GENOMA.UserInterface
                     MessageBox.Show("O cliente do contrato não tem endereço cadastrado.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     break;
                 }
+                objC.VincularNota(titulo.idTitulo, df.idDFiscal);
                 notas.Add(df.idDFiscal);
             }
             return notas;

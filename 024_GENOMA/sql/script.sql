@@ -3834,6 +3834,10 @@ ChavePIX nvarchar(100),
 TipoChavePIX nvarchar(255),
 PRIMARY KEY (idTitulo, idTituloDetalhePagto))
 GO
+CREATE TABLE TitulosDocFiscal(
+idTitulo bigint,
+idDFiscal bigint)
+GO
 CREATE TABLE TitulosHistorico(
 idTitulo bigint,
 idHistorico int,

@@ -241,7 +241,8 @@ namespace GENOMA.Tests.UserInterface
         /// J32: a "documento único" contract of three items (as frmContratos saves them), two of one
         /// service and one of a service of another code, bills one title (object 0) a month; that title,
         /// chosen in frmSelecionarContrato, becomes one service note per service code, each carrying its
-        /// items and their total; the objects list (frmContratosObjetos) shows each object's service.
+        /// items and their total and linked to the title: the list shows the title with each note, and
+        /// "Gerar" on it bills nothing again; the objects list (frmContratosObjetos) shows each object's service.
         /// </summary>
         [Fact]
         public void NotaDeContrato_DocumentoUnico_UmaNotaPorServico()
@@ -280,10 +281,21 @@ namespace GENOMA.Tests.UserInterface
                 var dgv = Campo<DataGridView>(frm, "dgvContratos");
                 dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["colContrato"].Value.Equals("CT-003")).Cells["colContrato"];
                 var notas = new List<DocumentosFiscais>();
+                List<decimal> listadas = null;
+                List<long> novamente = null;
                 t.Tick += (s, e) =>
                 {
                     foreach (frmNFServico f in Application.OpenForms.OfType<frmNFServico>().Where(f => f.Visible).ToList())
                     {
+                        if (listadas == null)
+                        {
+                            // the first note open, both made: the title as the list shows it and "Gerar" on it
+                            Chamar(frm, "btPesquisar_Click", null, EventArgs.Empty);
+                            var linhas = dgv.Rows.Cast<DataGridViewRow>().Where(r => r.Cells["colContrato"].Value.Equals("CT-003")).ToList();
+                            listadas = linhas.Select(r => Convert.ToDecimal(r.Cells["colTotalNota"].Value)).OrderBy(v => v).ToList();
+                            dgv.CurrentCell = linhas[0].Cells["colContrato"];
+                            novamente = (List<long>)Chamar(frm, "GerarNotas");
+                        }
                         notas.Add(new BLLDocumentosFiscais().Exibir(f.IdDFiscal, true));
                         f.Close();
                     }
@@ -294,6 +306,8 @@ namespace GENOMA.Tests.UserInterface
                 notas = notas.OrderBy(n => n.TotalNota).ToList();
                 Assert.Equal(new[] { (cliente.idPessoa, 200m), (cliente.idPessoa, 500m) }, notas.Select(n => (n.idPessoa, n.TotalNota)));
                 Assert.Equal(new[] { ("LICENCA", 200m), ("SUPORTE", 200m), ("HOSPEDAGEM", 300m) }, notas.SelectMany(n => n.Itens.Select(i => (i.Descricao, i.ValorTotal))));
+                Assert.Equal(new[] { 200m, 500m }, listadas);
+                Assert.Contains(Assert.Single(novamente), notas.Select(n => n.idDFiscal));
             }
             Assert.Equal("LICENCA DE USO", bll.RelatObjetos(false, false, false).Rows.Cast<System.Data.DataRow>().Single(r => r["Descricao"].Equals("LICENCA"))["DescItem"]);
         }

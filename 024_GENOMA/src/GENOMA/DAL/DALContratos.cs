@@ -231,9 +231,13 @@ namespace GENOMA.DAL
         public DataTable RelatContratosNF(DateTime dataIni, DateTime dataFim)
             => Consultar("SELECT c.idContrato, c.Numero AS Contrato, p.Nome, t.idTitulo, t.Vencimento, t.Total, df.idDFiscal, df.Numero, df.Serie, df.Modelo, df.Emissao, df.TotalNota, df.Status " +
                          "FROM Titulos t JOIN Contratos c ON c.idContrato = t.idContrato LEFT JOIN Pessoas p ON p.idPessoa = c.idPessoa " +
-                         "LEFT JOIN DocumentosFiscais df ON df.idDFiscal = t.idDFiscal " +
+                         "LEFT JOIN TitulosDocFiscal n ON n.idTitulo = t.idTitulo LEFT JOIN DocumentosFiscais df ON df.idDFiscal = n.idDFiscal " +
                          "WHERE t.Vencimento BETWEEN @ini AND @fim ORDER BY p.Nome, c.Numero, t.Vencimento",
                 P("@ini", dataIni.Date), P("@fim", dataFim.Date.AddDays(1).AddSeconds(-1)));
+
+        /// <summary>Vincula ao título a nota gerada dele; o título de documento único tem uma nota por tributação.</summary>
+        public void VincularNota(long idTitulo, long idDFiscal)
+            => Executar("INSERT INTO TitulosDocFiscal (idTitulo, idDFiscal) VALUES (@idTitulo, @idDFiscal)", P("@idTitulo", idTitulo), P("@idDFiscal", idDFiscal));
 
         public bool ExisteTituloBaixado(long idContrato, int idObjeto)
             => Convert.ToInt32(Escalar("SELECT COUNT(1) FROM Titulos WHERE idContrato = @idContrato AND idObjeto = @idObjeto AND DataBaixa IS NOT NULL",

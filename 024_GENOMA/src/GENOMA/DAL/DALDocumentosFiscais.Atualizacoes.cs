@@ -98,6 +98,7 @@ namespace GENOMA.DAL
             AtualizarDF(
                 "DELETE FROM Lancamentos WHERE idDFiscal = @idDFiscal; " +
                 "UPDATE Titulos SET idDFiscal = NULL WHERE idDFiscal = @idDFiscal AND idContrato IS NOT NULL; " +
+                "DELETE FROM TitulosDocFiscal WHERE idDFiscal = @idDFiscal; " +
                 "DELETE FROM Titulos WHERE idDFiscal = @idDFiscal AND DataBaixa IS NULL; " +
                 "DELETE FROM DocumentosFiscaisDetalhesPagto WHERE idDFiscal = @idDFiscal; " +
                 "DELETE FROM DocumentosFiscaisItensGrade WHERE idDFiscal = @idDFiscal; " +

@@ -216,6 +216,16 @@ namespace GENOMA.BLL
             return objctContratoss.RelatContratosNF(dataIni, dataFim);
         }
         /// <summary>
+        /// BLLContratos - Vincula ao título a nota fiscal gerada dele
+        /// </summary>
+        /// <param name="idTitulo">Recebe o código do título</param>
+        /// <param name="idDFiscal">Recebe o código da nota fiscal</param>
+        public void VincularNota(long idTitulo, long idDFiscal)
+        {
+            DALContratos objctContratos = new DALContratos();
+            objctContratos.VincularNota(idTitulo, idDFiscal);
+        }
+        /// <summary>
         /// BLLContratos - Verifica se o titulo em questão está baixado.
         /// </summary>
         /// <param name="idContrato">Recebe o código do contrato</param>
