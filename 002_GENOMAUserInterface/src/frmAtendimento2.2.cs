@@ -104,6 +104,8 @@ namespace GENOMA.UserInterface
             CarregarAtendentes();
             CarregarTecnicos();
             ConfigurarTela();
+            // Selected again: without services ConfigurarTela removes an entry, which clears the selection.
+            AtualizarComboTipo(tipo);
             ConfGridAtendItens();
             Pessoa = null;
             

@@ -270,7 +270,8 @@ namespace GENOMA.Tests.BLL
         /// <summary>
         /// J23: an order typed on frmAtendimento2 (the customer, a seller, two items found by name in its
         /// item list) and closed through frmSelTipoFechamento2 as a receipt: cash for the whole
-        /// (frmPagtoDinheiro), then "Faturamento simples"; the order is billed with its 34.00 in cash.
+        /// (frmPagtoDinheiro), then "Faturamento simples"; the order is billed with its 34.00 in cash. With no
+        /// services configured the screen opened as "PE" shows that type (N9), the one its item window and Gravar save.
         /// </summary>
         [Fact]
         public void Pedido_DigitadoNaTelaEFaturadoNoFechamento()
@@ -316,6 +317,7 @@ namespace GENOMA.Tests.BLL
                     {
                         tela.Show();
                         Esperar(1000);
+                        Assert.Equal("PEDIDO", Campo<ComboBox>(tela, "cboTipoAtendimento").Text);
                         Chamar(tela, "SelecionarPessoa", cliente, 1);
                         Campo<ComboBox>(tela, "cboAtendente").SelectedValue = vendedor;
                         var descricao = Campo<TextBox>(tela, "txtDescricao");
