@@ -174,7 +174,8 @@ namespace GENOMA.Tests.UserPrincipal
 
         /// <summary>
         /// J7: a logged-in user's favourites, added from the side menu, stand under its "Favoritos"
-        /// folder (image 5), also in the next start's window, open from there and are removed there.
+        /// folder (image 5), also in the next start's window, open from there and are removed there; one
+        /// added while a screen is open goes into that folder and the open screens' folder stays.
         /// </summary>
         [Fact]
         public void Favoritos_PastaNoMenuLateral()
@@ -205,6 +206,10 @@ namespace GENOMA.Tests.UserPrincipal
                     Clicar(principal, "mnuRemoverFavorito_Click", favoritos.Nodes[0]);
                     Assert.Equal(new[] { "Recebimentos por Atendente" }, favoritos.Nodes.Cast<TreeNode>().Select(n => n.Text));
                     Assert.Equal("Recebimentos por Atendente", BLLGeral.MenuFavoritos(Util.UsuarioAtual.idPessoa).Single(m => m.idMenuSuperior == 0).Descricao);
+                    var tv = Campo<TreeView>(principal, "tvMenu");
+                    Clicar(principal, "mnuAdicionarFavoritos_Click", No(tv.Nodes, "Marca"));
+                    Assert.Equal(new[] { "Abertos", "Favoritos" }, tv.Nodes.Cast<TreeNode>().Take(2).Select(n => n.Text));
+                    Assert.Contains("Marca", favoritos.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 }
             }
         }

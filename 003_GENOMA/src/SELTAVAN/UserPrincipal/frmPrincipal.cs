@@ -604,16 +604,17 @@ namespace GENOMA.UserPrincipal {
 
 
                     // Recarrega os itens da pasta Favoritos já existente
-                    if (tvMenu.Nodes[0].Text == "Favoritos") {
+                    TreeNode pastaFavoritos = tvMenu.Nodes.OfType<TreeNode>().FirstOrDefault(n => n.Text == "Favoritos");
+                    if (pastaFavoritos != null) {
                         // The folder is emptied before re-adding, so its children mirror exactly
                         // the list just read from the database.
-                        while (tvMenu.Nodes[0].Nodes.Count > 0)
-                            tvMenu.Nodes[0].Nodes.Remove(tvMenu.Nodes[0].Nodes[0]);
+                        while (pastaFavoritos.Nodes.Count > 0)
+                            pastaFavoritos.Nodes.Remove(pastaFavoritos.Nodes[0]);
 
                         foreach (MenuLateral linha in itensFavoritos) {
                             // Favourites with no Comando are left out of the folder.
                             if (!String.IsNullOrEmpty(linha.Comando)) {
-                                TreeNode n = tvMenu.Nodes[0].Nodes.Add(linha.Descricao);
+                                TreeNode n = pastaFavoritos.Nodes.Add(linha.Descricao);
 
                                 // Image indexes: 0 form, 1 report, 2 management, 5 anything else.
                                 // These are the same kinds tested when the favourite was added.
@@ -691,7 +692,7 @@ namespace GENOMA.UserPrincipal {
                     TreeNode pasta = node.Parent;
                     pasta.Nodes.Remove(node);
                     // An emptied Favoritos folder is removed from the tree. The next add then no
-                    // longer finds it at index 0 and goes through the full rebuild.
+                    // longer finds it and goes through the full rebuild.
                     if (pasta.Nodes.Count <= 0)
                         tvMenu.Nodes.Remove(pasta);
                 }
