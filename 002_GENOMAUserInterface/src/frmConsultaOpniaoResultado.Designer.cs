@@ -14,10 +14,15 @@ namespace GENOMA.UserInterface
         private static System.Windows.Forms.Label Rotulo(string texto, int x, int y) =>
             new System.Windows.Forms.Label { Location = new System.Drawing.Point(x, y), AutoSize = true, Text = texto };
 
-        private static System.Windows.Forms.DataGridView Grade(string nome, int x) =>
+        private static System.Windows.Forms.DataGridViewTextBoxColumn Coluna(string nome, string propriedade, string titulo, string formato) =>
+            new System.Windows.Forms.DataGridViewTextBoxColumn { Name = nome, DataPropertyName = propriedade, HeaderText = titulo, DefaultCellStyle = { Format = formato } };
+
+        // The columns are named as the print (BLLConsultaOpiniao.Imprimir) reads them: colNotaP, colQtdVotosP, colPercentP (G for the whole history).
+        private static System.Windows.Forms.DataGridView Grade(string nome, int x, string sufixo) =>
             new System.Windows.Forms.DataGridView { Location = new System.Drawing.Point(x, 112), Size = new System.Drawing.Size(150, 140), Name = nome,
                 AllowUserToAddRows = false, ReadOnly = true, RowHeadersVisible = false, BackgroundColor = System.Drawing.Color.White,
-                AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill };
+                AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill, AutoGenerateColumns = false,
+                Columns = { Coluna("colNota" + sufixo, "Nota", "Nota", null), Coluna("colQtdVotos" + sufixo, "qtdVotos", "Votos", "N0"), Coluna("colPercent" + sufixo, "Percentual", "%", "N2") } };
 
         private static System.Windows.Forms.DataVisualization.Charting.Chart Grafico(string nome, int x, int y, int largura, bool pizza)
         {
@@ -38,9 +43,9 @@ namespace GENOMA.UserInterface
             this.btAtualizar = new DevExpress.XtraEditors.SimpleButton { Location = new System.Drawing.Point(276, 52), Size = new System.Drawing.Size(75, 25), Text = "&Atualizar", Name = "btAtualizar", TabIndex = 2 };
             this.btImprimir = new DevExpress.XtraEditors.SimpleButton { Location = new System.Drawing.Point(357, 52), Size = new System.Drawing.Size(75, 25), Text = "&Imprimir", Name = "btImprimir", TabIndex = 3 };
             this.btFechar = new DevExpress.XtraEditors.SimpleButton { Location = new System.Drawing.Point(438, 52), Size = new System.Drawing.Size(75, 25), Text = "&Fechar", Name = "btFechar", TabIndex = 4 };
-            this.dgvPeriodo = Grade("dgvPeriodo", 12);
+            this.dgvPeriodo = Grade("dgvPeriodo", 12, "P");
             this.graficoPeriodo = Grafico("graficoPeriodo", 166, 112, 200, true);
-            this.dgvGeral = Grade("dgvGeral", 380);
+            this.dgvGeral = Grade("dgvGeral", 380, "G");
             this.graficoGeral = Grafico("graficoGeral", 534, 112, 200, true);
             this.graficoDias = Grafico("graficoDias", 12, 282, 722, false);
             this.SuspendLayout();

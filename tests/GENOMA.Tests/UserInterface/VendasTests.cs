@@ -371,6 +371,61 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(new[] { 33.3333m, 66.6667m }, hoje.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["Percentual"])).OrderBy(x => x));
             Assert.Equal(4, consulta.RelatConsOpniaoResultado(null, null).Rows.Cast<DataRow>().Sum(r => Convert.ToInt32(r["qtdVotos"])));
         }
+        /// <summary>
+        /// J87 and J34 on their screens: a ticket saved in frmChamados with the product left at "(Selecione)" gets the
+        /// program's missing-product message; frmConsultaOpniaoResultado's "Imprimir" writes the whole opiniao.html.
+        /// </summary>
+        [Fact]
+        public void Chamado_SemProduto_EOpiniao_Impressa()
+        {
+            b.Executar("DELETE FROM ChamadosCategorias; DELETE FROM ChamadosProcessos; DELETE FROM ChamadosOrigens; DELETE FROM ConsultaOpniao; " +
+                       $"UPDATE Funcoes SET xAtendente = 1 WHERE idFuncao = 889; UPDATE Pessoas SET Inativo = 0 WHERE idPessoa = {Tecnico}");
+            var chamados = new BLLChamados();
+            var categoria = new ChamadosCategorias { Descricao = "SUPORTE" };
+            var processo = new ChamadosProcessos { Descricao = "ATENDIMENTO" };
+            var origem = new ChamadosOrigens { Descricao = "TELEFONE" };
+            chamados.Incluir(categoria); chamados.Incluir(processo); chamados.Incluir(origem);
+            new BLLConsultaOpiniao().Incluir(new Opiniao { Nota = 5 });
+            string arquivo = System.Windows.Forms.Application.StartupPath + @"\opiniao.html";
+            System.IO.File.Delete(arquivo);
+
+            var mensagens = new List<string>();
+            using (var t = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                t.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f =>
+                {
+                    mensagens.Add(string.Join(" ", f.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Where(c => c.FieldType == typeof(string)).Select(c => c.GetValue(f))));
+                    f.Close();
+                });
+                t.Start();
+                using (var frm = new GENOMA.UserInterface.frmChamados(null, string.Empty))
+                {
+                    frm.Show();
+                    var produto = Campo<System.Windows.Forms.ComboBox>(frm, "cboProduto");
+                    for (var fim = DateTime.Now.AddSeconds(5); produto.DataSource == null && DateTime.Now < fim; System.Threading.Thread.Sleep(10)) System.Windows.Forms.Application.DoEvents();
+                    frm.GetType().GetMethod("SelecionarPessoa", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { typeof(long) }, null).Invoke(frm, new object[] { Cliente });
+                    Campo<System.Windows.Forms.Control>(frm, "txtContato").Text = "CLIENTE";
+                    Campo<System.Windows.Forms.Control>(frm, "txtProblema").Text = "SEM ACESSO";
+                    Campo<System.Windows.Forms.Control>(frm, "txtSolucao").Text = "VERIFICAR";
+                    Campo<System.Windows.Forms.ComboBox>(frm, "cboCategoria").SelectedValue = categoria.idCategoria;
+                    Campo<System.Windows.Forms.ComboBox>(frm, "cboProcesso").SelectedValue = processo.idProcesso;
+                    Campo<System.Windows.Forms.ComboBox>(frm, "cboOrigem").SelectedValue = origem.idOrigem;
+                    Campo<System.Windows.Forms.ComboBox>(frm, "cboAtendente").SelectedValue = Tecnico;
+                    Assert.Equal("(Selecione)", produto.Text);
+                    Assert.False(((System.Threading.Tasks.Task<bool>)frm.GetType().GetMethod("Gravar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, null)).Result);
+                }
+                using (var frm = new GENOMA.UserInterface.frmConsultaOpniaoResultado())
+                {
+                    frm.Show();
+                    // the page is then opened in the browser, which this machine lacks
+                    Record.Exception(() => Clicar(frm, "btImprimir_Click"));
+                }
+            }
+            Assert.Contains("É necessário informar um Produto.", Assert.Single(mensagens));
+            Assert.EndsWith("</html>", System.IO.File.ReadAllText(arquivo).TrimEnd());
+            System.IO.File.Delete(arquivo);
+        }
+
         static T Campo<T>(object frm, string nome) => (T)frm.GetType().GetField(nome, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(frm);
         static void Clicar(object frm, string metodo) => frm.GetType().GetMethod(metodo, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
 

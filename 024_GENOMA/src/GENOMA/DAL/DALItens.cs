@@ -1027,6 +1027,7 @@ namespace GENOMA.DAL
         private static DataTable UnirSelecione(DataTable dt)
         {
             DataRow dr = dt.NewRow();
+            dr["idItem"] = -1;
             dr["Descricao"] = "(Selecione)";
             dt.Rows.InsertAt(dr, 0);
             return dt;
