@@ -31,9 +31,16 @@ namespace GENOMA.UserInterface
 
         private void btGravar_Click(object sender, EventArgs e)
         {
-            gravou = true;
-            OnSave(this, new CertificadoDigitalEventArgs(CertificadoAnterior, ctrCertificado.ObterCertificado()));
-            Close();
+            try
+            {
+                OnSave(this, new CertificadoDigitalEventArgs(CertificadoAnterior, ctrCertificado.ObterCertificado()));
+                gravou = true;
+                Close();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void btCancelar_Click(object sender, EventArgs e) => Close();

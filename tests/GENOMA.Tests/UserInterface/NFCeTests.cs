@@ -297,6 +297,48 @@ namespace GENOMA.Tests.UserInterface
             }
         }
 
+        /// <summary>J35: "Gravar" on frmNFe's "Certificado Digital" screen for an issuer without a phone shows the program's message, and the screen stays.</summary>
+        [Fact]
+        public void Certificado_EmitenteInvalido_MostraAMensagem()
+        {
+            const BindingFlags membros = BindingFlags.NonPublic | BindingFlags.Instance;
+            void Chamar(object o, string metodo) => o.GetType().GetMethod(metodo, membros).Invoke(o, new object[] { null, EventArgs.Empty });
+            var mensagens = new List<string>();
+            Exception erro = null;
+            bool ficou = false;
+            using (var vigia = new System.Windows.Forms.Timer { Interval = 200 })
+            using (new EstadoUtil())
+            {
+                vigia.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Tag == null).ToList())
+                    {
+                        f.Tag = f;
+                        if (f.GetType().Name == "MessageBoxForm")
+                        {
+                            mensagens.Add(string.Join(" ", f.GetType().GetFields(membros).Where(c => c.FieldType == typeof(string)).Select(c => c.GetValue(f))));
+                            f.BeginInvoke((Action)f.Close);
+                        }
+                        else if (f is GENOMA.UserInterface.frmCertificadoDigital)
+                            f.BeginInvoke((Action)(() =>
+                            {
+                                try { Chamar(f, "btGravar_Click"); } catch (Exception ex) { erro = ex; }
+                                ficou = f.Visible;
+                                f.Close();
+                            }));
+                    }
+                };
+                Util.EmitentePadrao = new DALEmitentes().EmitentePadrao();
+                Util.EmitentePadrao.Fone = string.Empty;
+                vigia.Start();
+                using (var nfe = new GENOMA.UserInterface.frmNFe())
+                    Chamar(nfe, "mnuCertificadoDigital_Click");
+            }
+            Assert.Null(erro);
+            Assert.True(ficou);
+            Assert.Contains("Telefone", Assert.Single(mensagens));
+        }
+
         /// <summary>N4: the price lookup lists the PDV items whose search text holds what was typed.</summary>
         [Fact]
         public void ConsultaDePreco_ListaOsItensDaBusca()
