@@ -239,7 +239,7 @@ namespace DevExpress.XtraTab
                 selecionada = null;
                 Selecionar(pagina);
             }
-            else if ((selecionada == null || !TabPages.Contains(selecionada)) && pagina.PageVisible)
+            else if (selecionada == null && pagina.PageVisible)
                 Selecionar(pagina);
             AtualizarCabecalho();
         }

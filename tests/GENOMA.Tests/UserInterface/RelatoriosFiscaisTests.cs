@@ -212,6 +212,21 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>J50: the month's Sintegra file opens with the issuer (record 10) and closes with the totals (record 90).</summary>
+        /// <summary>J44: frmArquivosXML opens on the tab its designer selects ("Envio manual"); "Recuperar" chosen shows its "Iniciar" button.</summary>
+        [Fact]
+        public void ArquivosXML_AbreNaAbaDoDesigner()
+        {
+            using (var frm = new GENOMA.UserInterface.frmArquivosXML())
+            {
+                object Campo(string nome) => frm.GetType().GetField(nome, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm);
+                var abas = (DevExpress.XtraTab.XtraTabControl)Campo("tabArquivosXml");
+                frm.Show();
+                Assert.Same(Campo("tabEnvioManual"), abas.SelectedTabPage);
+                abas.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)Campo("tpRecuperarArquivosXml");
+                Assert.True(((Control)Campo("btIniciar")).Visible);
+            }
+        }
+
         [Fact]
         public void Sintegra_ArquivoDoPeriodo()
         {
