@@ -102,7 +102,7 @@ namespace GENOMA.UserNFCe
                 MessageBox.Show("Esta NFC-e não tem venda vinculada.", "Devolução...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            new frmAtendimentoDevolucao(idAtendimento, Caixa) { ShowInTaskbar = false }.ShowDialog();
+            new frmAtendimentoDevolucao(new BLLAtendimentos().AtendimentoToDevolucao(idAtendimento), Caixa) { ShowInTaskbar = false }.ShowDialog();
             Carregar();
         }
 

@@ -6,11 +6,15 @@ using System.Linq;
 using System.Xml;
 using GENOMA.BLL;
 using GENOMA.BLL.NotasFiscais;
+using GENOMA.BLL.NotasFiscais.Classes;
+using GENOMA.BLL.NotasFiscais.Converters.Classes;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Events.Args;
+using GENOMA.Modelos.Base.Infraestructure.Extensions;
 using GENOMA.Modelos.ReformaTributaria;
 using static GENOMA.Modelos.Enums;
 using static GENOMA.Modelos.Util;
+using XmlSources.Classes.NFe.enviNFe_v4_00;
 
 namespace WelvaRa
 {
@@ -45,7 +49,8 @@ namespace WelvaRa
         /// <summary>
         /// Envia a nota: os itens e pagamentos vêm do banco quando a tela não os trouxe; o lote é
         /// montado, assinado e gravado em Arquivos/Assinados antes do envio. Em contingência a nota
-        /// sai com tpEmis 9.
+        /// sai com tpEmis 9, dhCont e xJust; a NFC-e emitida em contingência offline não vai à SEFAZ:
+        /// fica autorizada sem protocolo (a lista de reenvio) e a tela a recebe como emitida (100).
         /// </summary>
         public void EmitirNF(bool emContingencia = false, bool nfeDoCaixa = false)
         {
@@ -62,6 +67,16 @@ namespace WelvaRa
 
             var bll = NovoBLLNfe(TpEvento.Nenhum, false);
             var envio = bll.ObterXmlEnvio(DF);
+            if (DF.tpEmissaoNFe == TipoEmissaoNFe.NFCeOffLine)
+            {
+                // o QR Code leva o digest da nota assinada com dhCont e xJust
+                var nfe = ((TEnviNFe)envio).NFe[0];
+                nfe.infNFe.ide.dhCont = DF.dhCont.ToString(DateTimeExtensions.DateStringType.XmlLongFormat);
+                nfe.infNFe.ide.xJust = DF.JustContingencia;
+                nfe.SetCertificado(EmitentePadrao.Certificado);
+                DF.QRCode = ExtinfNFeSupl.ObterUrlQrCode(DF, Config.nfceConfig.vQRCode == "1" ? VersaoQrCode.VersaoQrCode100 : VersaoQrCode.VersaoQrCode2, nfe.DigestValue, DF.Emissao.ToString(DateTimeExtensions.DateStringType.XmlLongFormat));
+                nfe.infNFeSupl.qrCode = $"<![CDATA[{DF.QRCode}]]>";
+            }
             envio.SetCertificado(EmitentePadrao.Certificado);
             DF.ArquivoNFe = envio.XmlAssinado;
             string arquivo = Path.Combine(Config.GetDFeFileDirectories.Assinados, DF.ChaveNFe + ".xml");
@@ -69,6 +84,13 @@ namespace WelvaRa
             File.WriteAllText(arquivo, DF.ArquivoNFe);
             DFeEventHub.Log(this, $"{Modelo} assinada: {arquivo}");
 
+            if (DF.tpEmissaoNFe == TipoEmissaoNFe.NFCeOffLine && DF.StatusWrapper != StatusNotasFiscais.Autorizada)
+            {
+                DF.StatusWrapper = StatusNotasFiscais.Autorizada;
+                ObjDF.AtualizarStatus(DF);
+                DFeEventHub.Retornar(this, new DFeRetorno { Codigo = 100, Motivo = "Emitida em contingência offline", NF = DF });
+                return;
+            }
             bll.EmitirNF(DF);
         }
 
@@ -94,16 +116,26 @@ namespace WelvaRa
             DFeEventHub.Retornar(this, retorno);
         }
 
-        /// <summary>Cancela a nota autorizada com a justificativa que a tela pôs em JustCancelamento.</summary>
+        /// <summary>
+        /// Cancela a nota autorizada com a justificativa que a tela pôs em JustCancelamento; a
+        /// resposta (ou a falta dela) chega à tela por OnRetDFe antes de o método voltar.
+        /// </summary>
         public void Cancelar()
         {
             DF.Itens = DF.Itens?.Any() == true ? DF.Itens : ObjDF.ExibirItens(DF.idDFiscal);
             ObjDF.AtualizarJustCancelamento(DF.idDFiscal, DF.JustCancelamento);
-            NovoBLLNfe(TpEvento.Cancelamento, false).CancelarNF(DF);
+            var bll = NovoBLLNfe(TpEvento.Cancelamento, false);
+            var resposta = bll.CancelarNFeSync(DF);
+            if (resposta?.Sucesso == true)
+                bll.ProcessoCancelamento(DF, resposta);
+            else if (resposta?.NotaJaCancelada == true)
+                bll.ConsultarChave(DF);
+            DFeEventHub.Retornar(this, Retorno(new NotaEletronicaDetalhadaEventArgs(resposta?.EnvioXmlClass, resposta, DF, resposta == null ? MensagemSemResposta() : null), TpEvento.Cancelamento, false));
         }
 
         /// <summary>
         /// Inutiliza a faixa de números; a inutilização homologada (102) fica gravada com seu protocolo.
+        /// Outra resposta da SEFAZ, ou nenhuma, sai como exceção com o código e a mensagem.
         /// </summary>
         public DFeRetorno InutilizarNumeracao(DFeInutilizacao inutilizacao)
         {
@@ -123,6 +155,8 @@ namespace WelvaRa
                 });
             }
             DFeEventHub.Log(this, retorno.ToString());
+            if (retorno.Codigo != 102)
+                throw new ApplicationException(retorno.ToString());
             return retorno;
         }
 

@@ -393,6 +393,210 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal("DEVOLUÇÃO", notas.Single(n => n.idDFiscal == antiga).Status);
         }
 
+        const BindingFlags Membros = BindingFlags.NonPublic | BindingFlags.Instance;
+        static object Campo(object o, string nome) => o.GetType().GetField(nome, Membros).GetValue(o);
+        static void Chamar(object o, string metodo) => o.GetType().GetMethod(metodo, Membros).Invoke(o, o.GetType().GetMethod(metodo, Membros).GetParameters().Length == 0 ? null : new object[] { null, EventArgs.Empty });
+
+        /// <summary>
+        /// Runs acao while each window it opens is handed once to janela (on the window's own turn);
+        /// returns the caption and text of the message boxes seen.
+        /// </summary>
+        static List<string> Janelas(Action acao, Action<Form> janela)
+        {
+            var mensagens = new List<string>();
+            using (var vigia = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                vigia.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Tag == null).ToList())
+                    {
+                        f.Tag = f;
+                        if (f.GetType().Name == "MessageBoxForm")
+                            mensagens.Add(f.Text + " " + string.Join(" ", f.GetType().GetFields(Membros).Where(c => c.FieldType == typeof(string)).Select(c => c.GetValue(f))));
+                        f.BeginInvoke((Action)(() => janela(f)));
+                    }
+                };
+                vigia.Start();
+                acao();
+            }
+            return mensagens;
+        }
+
+        /// <summary>frmCancelarDevolver with the given note chosen in its list, as the operator picks it.</summary>
+        static GENOMA.UserNFCe.frmCancelarDevolver CancelarDevolver(Caixas caixa, long idDFiscal)
+        {
+            var frm = new GENOMA.UserNFCe.frmCancelarDevolver(caixa, caixa?.idConta ?? 0) { Tag = "teste" };
+            frm.Show();
+            var grade = (DataGridView)Campo(frm, "dgvNFCe");
+            grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single(r => ((GENOMA.Modelos.Dados.DadosReenviarNFCe)r.DataBoundItem).idDFiscal == idDFiscal).Cells[0];
+            return frm;
+        }
+
+        /// <summary>
+        /// N6: "Cancelar NFC-e" of an NFC-e authorised 5 minutes ago, with its justification and confirmed: SEFAZ
+        /// can't be reached and the screen says the note was not cancelled, with the program's message; the
+        /// justification is stored and the note stays authorised.
+        /// </summary>
+        [Fact]
+        public void CancelarNFCe_SemSefaz_ATelaDizQueNaoFoiCancelada()
+        {
+            long id = NFCeAutorizada(5);
+            using (new EstadoUtil())
+            {
+                Util.EmitentePadrao = new DALEmitentes().EmitentePadrao();
+                Util.EmitentePadrao.Certificado = NFSeTests.CertificadoDeTeste();
+                using (var frm = CancelarDevolver(null, id))
+                {
+                    ((TextBox)Campo(frm, "txtJustificativa")).Text = "CLIENTE DESISTIU DA COMPRA";
+                    var mensagens = Janelas(() => Chamar(frm, "btCancelarNFCe_Click"), f => { if (f.Text == "Cancelando...") f.DialogResult = DialogResult.Yes; else f.Close(); });
+
+                    Assert.Contains(mensagens, m => m.StartsWith("Cancelamento...") && m.Contains("A NFC-e não foi cancelada") && m.Contains("0 - Sem conexão com a internet"));
+                }
+            }
+            Assert.Equal("CLIENTE DESISTIU DA COMPRA", b.Valor($"SELECT JustCancelamento FROM DocumentosFiscais WHERE idDFiscal = {id}"));
+            Assert.Equal("AU", b.Valor($"SELECT Status FROM DocumentosFiscais WHERE idDFiscal = {id}").ToString().Trim());
+        }
+
+        /// <summary>
+        /// N6: "Devolver itens" of an NFC-e past its cancelling time makes the sale's return (a DV order whose origin
+        /// is the sale) and opens frmAtendimentoDevolucao on it, with the sale's item to return.
+        /// </summary>
+        [Fact]
+        public void DevolverItens_AbreADevolucaoDaVenda()
+        {
+            Caixas caixa = AbrirCaixa(0m);
+            long id = NFCeAutorizada(40);
+            long venda = new BLLDocumentosFiscais().Exibir(id).IdAtendDocFiscal.Single();
+            Atendimentos devolucao = null;
+            int itens = -1;
+            using (var frm = CancelarDevolver(caixa, id))
+                Janelas(() => Chamar(frm, "btDevolver_Click"), f =>
+                {
+                    if (f is GENOMA.UserInterface.frmAtendimentoDevolucao)
+                    {
+                        devolucao = (Atendimentos)Campo(f, "OutroDoc");
+                        itens = ((Control)Campo(f, "tpItens")).Controls.OfType<GENOMA.UserInterface.ctrAtendimentoDevolucaoItem>().Count();
+                    }
+                    f.Close();
+                });
+
+            Assert.Equal("DV", devolucao.Tipo);
+            Assert.Equal(venda, devolucao.idAtendimentoOrigem);
+            Assert.Equal(1, itens);
+        }
+
+        /// <summary>
+        /// N11: "Inutilizar numeração" of frmOutrasFuncoes, range entered and confirmed: SEFAZ can't be reached and
+        /// the operator sees the program's message; no voiding is recorded.
+        /// </summary>
+        [Fact]
+        public void InutilizarNumeracao_SemSefaz_OOperadorVeAFalha()
+        {
+            using (new EstadoUtil())
+            {
+                Util.EmitentePadrao = new DALEmitentes().EmitentePadrao();
+                Util.EmitentePadrao.Certificado = NFSeTests.CertificadoDeTeste();
+                using (var frm = new GENOMA.UserNFCe.frmOutrasFuncoes(null, 0))
+                {
+                    var mensagens = Janelas(() => Chamar(frm, "Inutilizar"), f =>
+                    {
+                        if (f is GENOMA.UserInterface.frmNFeInutilizarNumeros)
+                        {
+                            ((NumericUpDown)Campo(f, "nudNumeroInicial")).Value = 5;
+                            ((NumericUpDown)Campo(f, "nudNumeroFinal")).Value = 6;
+                            ((TextBox)Campo(f, "txtJustificativa")).Text = "NUMEROS PULADOS NO CAIXA";
+                            Chamar(f, "btOk_Click");
+                        }
+                        else if (f.Text == "Inutilizando...") f.DialogResult = DialogResult.Yes;
+                        else f.Close();
+                    });
+
+                    Assert.Contains(mensagens, m => m.StartsWith("Erro...") && m.Contains("0 - Sem conexão com a internet"));
+                }
+            }
+            Assert.Equal(0, Convert.ToInt32(b.Valor("SELECT COUNT(*) FROM NFeInutilizacao")));
+        }
+
+        /// <summary>
+        /// N3/N11: with frmConfigNFCe's offline contingency (NFCeConfig tpEmis 9 and its justification), the NFC-e of
+        /// each of two sales, made by frmEnviarNFCe, is signed with ide/dhCont and ide/xJust (after verProc, its QR code
+        /// carrying the signed digest), is not posted, prints as issued in contingency and is taken as issued, so the
+        /// sale is finished; "Reenviar" lists both and sends the chosen one to SEFAZ, which can't be reached.
+        /// </summary>
+        [Fact]
+        public void ContingenciaOffline_DuasVendasConcluidasEListadasNoReenvio()
+        {
+            var cultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+            string principal = Util.Config.GetDFeFileDirectories.Principal;
+            string pasta = Path.Combine(Path.GetTempPath(), "genoma-nfce-" + Guid.NewGuid().ToString("N"));
+            string porta = pasta + "-USB001";
+            NFCeConfig nfce = Util.Config.nfceConfig;
+            var impressao = (nfce.Impressao, nfce.ImpressoraBematech, nfce.ImpressoraPorta, nfce.ImprimirDireto);
+            b.Valor("UPDATE NFCeConfig SET tpEmis = 9, ContForcada = 1, JustCont = 'SEM CONEXAO COM A INTERNET NO CAIXA'");
+            DFeRetorno retorno = null;
+            var respondeu = new ManualResetEventSlim();
+            EventHandler<DFeRetorno> aoResponder = (s, e) => { retorno = e; respondeu.Set(); };
+            try
+            {
+                using (new EstadoUtil())
+                {
+                    Util.EmitentePadrao = new DALEmitentes().EmitentePadrao();
+                    Util.EmitentePadrao.Certificado = NFSeTests.CertificadoDeTeste();
+                    Util.Config.GetDFeFileDirectories.Principal = pasta;
+                    (nfce.Impressao, nfce.ImpressoraBematech, nfce.ImpressoraPorta, nfce.ImprimirDireto) = (6, 0, porta, true);
+                    var notas = new List<long>();
+                    foreach (string codigo in new[] { "7891000100103", "7891000055120" })
+                    {
+                        Atendimentos atend = new BLLAtendimentos().Exibir(Vender(codigo));
+                        atend.Pessoa = Util.Config.Consumidor;
+                        using (var frm = new GENOMA.UserNFCe.frmEnviarNFCe(atend, Conta("LIVRO CAIXA"), string.Empty, null, string.Empty))
+                        {
+                            // a screen left waiting (the note posted) is closed after a while, as the operator would
+                            Janelas(() => frm.ShowDialog(), f => { if (f == frm) System.Threading.Tasks.Task.Delay(30000).ContinueWith(_ => { if (!f.IsDisposed) f.BeginInvoke((Action)f.Close); }); else f.Close(); });
+                            Assert.True(frm.Autorizada);
+                            notas.Add(frm.IdDFiscal);
+                        }
+                    }
+
+                    foreach (string arquivo in Directory.GetFiles(Path.Combine(pasta, "Arquivos", "Assinados")))
+                    {
+                        var xml = new System.Xml.XmlDocument();
+                        xml.Load(arquivo);
+                        var ide = xml.GetElementsByTagName("ide")[0];
+                        Assert.Equal("9", ide["tpEmis"].InnerText);
+                        Assert.Equal(new[] { "verProc", "dhCont", "xJust" }, new[] { ide["verProc"], ide["verProc"].NextSibling, ide["verProc"].NextSibling.NextSibling }.Select(n => n.LocalName));
+                        Assert.Equal("SEM CONEXAO COM A INTERNET NO CAIXA", ide["xJust"].InnerText);
+                        string digest = xml.GetElementsByTagName("DigestValue")[0].InnerText;
+                        Assert.Contains(string.Concat(System.Text.Encoding.UTF8.GetBytes(digest).Select(c => c.ToString("x2"))), xml.GetElementsByTagName("qrCode")[0].InnerText);
+                    }
+                    Assert.Contains("EMITIDA EM CONTINGENCIA", File.ReadAllText(porta, System.Text.Encoding.GetEncoding(28591)));
+
+                    using (var reenviar = new GENOMA.UserNFCe.frmReenviarContingencia { Tag = "teste" })
+                    {
+                        reenviar.Show();
+                        var grade = (DataGridView)Campo(reenviar, "dgvNFCe");
+                        var listadas = ((IEnumerable<GENOMA.Modelos.Dados.DadosReenviarNFCe>)grade.DataSource).Where(n => notas.Contains(n.idDFiscal)).ToList();
+                        Assert.Equal(new[] { "CONTINGENCIA", "CONTINGENCIA" }, listadas.Select(n => n.Status));
+
+                        grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single(r => ((GENOMA.Modelos.Dados.DadosReenviarNFCe)r.DataBoundItem).idDFiscal == notas[0]).Cells[0];
+                        DFeEventHub.OnRetDFe += aoResponder;
+                        Assert.True(GENOMA.Tests.UserPrincipal.InicioTests.FilaDaJanela.Esperar(() => Chamar(reenviar, "btReenviar_Click"), respondeu, TimeSpan.FromSeconds(90)), "o reenvio não teve resposta");
+                        Assert.Equal(notas[0], retorno.NF.idDFiscal);
+                        Assert.Equal("0 - Sem conexão com a internet", retorno.ToString());
+                    }
+                }
+            }
+            finally
+            {
+                DFeEventHub.OnRetDFe -= aoResponder;
+                b.Valor("UPDATE NFCeConfig SET tpEmis = 1, ContForcada = 0, JustCont = NULL");
+                (nfce.Impressao, nfce.ImpressoraBematech, nfce.ImpressoraPorta, nfce.ImprimirDireto) = impressao;
+                Util.Config.GetDFeFileDirectories.Principal = principal;
+                Thread.CurrentThread.CurrentCulture = cultura;
+            }
+        }
+
         /// <summary>N11: the integrity check finds the authorised NFC-e with no financial entry, until it has one.</summary>
         [Fact]
         public void VerificacaoDeIntegridade_NFCeSemFinanceiro()

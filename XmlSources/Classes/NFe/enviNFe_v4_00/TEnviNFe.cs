@@ -105,6 +105,8 @@ namespace XmlSources.Classes.NFe.enviNFe_v4_00
         public TNFeInfNFeIdeIndPres indPres { get; set; }
         public TProcEmi procEmi { get; set; }
         public string verProc { get; set; }
+        public string dhCont { get; set; }
+        public string xJust { get; set; }
         [XmlElement("NFref")] public TNFeInfNFeIdeNFref[] NFref { get; set; }
 
         ITNFeInfNFeIdeNFref[] ITNFeInfNFeIde.NFref { get => NFref; set => NFref = value?.Cast<TNFeInfNFeIdeNFref>().ToArray(); }

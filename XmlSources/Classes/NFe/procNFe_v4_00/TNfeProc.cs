@@ -124,6 +124,8 @@ namespace XmlSources.Classes.NFe.procNFe_v4_00
         public TNFeInfNFeIdeIndPres indPres { get; set; }
         public TProcEmi procEmi { get; set; }
         public string verProc { get; set; }
+        public string dhCont { get; set; }
+        public string xJust { get; set; }
         [XmlElement("NFref")] public TNFeInfNFeIdeNFref[] NFref { get; set; }
 
         ITNFeInfNFeIdeNFref[] ITNFeInfNFeIde.NFref { get => NFref; set => NFref = value?.Cast<TNFeInfNFeIdeNFref>().ToArray(); }
