@@ -34,6 +34,7 @@ namespace GENOMA.UserNFCe
                 DateTime agora = BLLGeral.DataHoraServidor;
                 Lancamentos l = new Lancamentos
                 {
+                    idEmitente = EmitentePadrao.idEmitente,
                     idConta = caixa.idConta,
                     idCaixa = idCaixa,
                     idCentro = 1,
@@ -50,7 +51,7 @@ namespace GENOMA.UserNFCe
                 {
                     l.idContaTransferencia = Config.idContaTransfSangria;
                     l.Tipo = Enums.TipoTransacao.Despesa;
-                    objL.IncluirTransferencia(l);
+                    l.idLancamento = objL.IncluirTransferencia(l).Item1.idLancamento;
                 }
                 else
                     objL.Incluir(l);
