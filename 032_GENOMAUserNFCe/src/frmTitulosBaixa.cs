@@ -191,15 +191,15 @@ namespace GENOMA.UserNFCe
             (txtTotal as Control).Text = (txtJuros.Valor + txtMulta.Valor + txtTxCartorio.Valor + txtTxOutras.Valor - txtDesconto.Valor + txtValor.Valor).ToString();
         }
         /// <summary>
-        /// Writing txtInformado fires Totais_Changed, which stores a signed difference. The next
-        /// line must run after it so the box ends up showing the absolute amount. Example: total
-        /// 98,00 and 100,00 informed gives -2,00, shown as 2,00 under "Troco:".
+        /// The difference keeps its sign, as Totais_Changed stores it: what is still due is
+        /// positive, change is negative. Example: total 98,00 and 100,00 informed gives -2,00,
+        /// under "Troco:".
         /// </summary>
         private void AnalisarValores(decimal _valor)
         {
             (txtInformado as Control).Text = _valor.ToString("N2");
             decimal dif = txtTotal.Valor - _valor;
-            (txtDiferenca as Control).Text = dif < 0 ? (dif * -1).ToString("N2") : dif.ToString("N2");
+            (txtDiferenca as Control).Text = dif.ToString("N2");
             lblDiferenca.Text = dif <= 0 ? "Troco:" : "Diferença:";
             // Once the amount is covered, every payment button and the pending-credit tab are
             // disabled, so the user cannot take more than the total.
