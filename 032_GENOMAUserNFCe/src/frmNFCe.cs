@@ -2323,7 +2323,8 @@ namespace GENOMA.UserNFCe
                     return;
                 }
 
-                CarregarPorNumero(frm.NumeroSelecionado);
+                if (CarregarPorNumero(frm.NumeroSelecionado))
+                    CarregarItens(false, Atend.Itens);
                 funcaoEmExecucao = false;
                 return;
             }
@@ -2465,6 +2466,23 @@ namespace GENOMA.UserNFCe
                         funcaoEmExecucao = false;
                         return;
                     }
+                }
+            }
+            #endregion
+
+            #region Registrar Pré-venda
+            // The pre-sale screen with F11, which closes it with the pre-sale made; without one
+            // nothing is imported.
+            else if (frmSelTipo.seltipo == SelTipoAtend.TelaPreVenda)
+            {
+                GENOMA.UserPreVenda.frmPreVenda frm = new GENOMA.UserPreVenda.frmPreVenda(true);
+                frm.ShowInTaskbar = false;
+                frm.ShowDialog();
+
+                if (frm.PreVenda == null || CarregarPorNumero(frm.PreVenda.Numero) == false)
+                {
+                    funcaoEmExecucao = false;
+                    return;
                 }
             }
             #endregion
