@@ -73,6 +73,12 @@ namespace GENOMA.UserPreVenda
         private void Cancelar()
         {
             if (Selecionada == null || !Permissao.Permitir("LIM_CAR_PRE_VEN")) return;
+            // A pre-sale already at the till (linked to a sale) is not cancelled (DALPreVendas.Cancelar).
+            if (Selecionada.idAtendimento > 0)
+            {
+                MessageBox.Show($"Pré-venda no caixa para pagamento!\nNº {Selecionada.idAtendimento}", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             if (MessageBox.Show($"Confirma o cancelamento da pré-venda Nº {Selecionada.Numero}?", "Cancelando pré-venda...", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes) return;
             try
             {

@@ -3294,7 +3294,8 @@ Atualizacao datetime DEFAULT GETDATE(),
 idAtendimento bigint,
 Abertura datetime DEFAULT GETDATE(),
 idDFiscal bigint,
-idMesclado int)
+idMesclado int,
+CONSTRAINT FK_PreVendas_Atendimentos FOREIGN KEY (idAtendimento) REFERENCES Atendimentos(idAtendimento) ON DELETE SET NULL)
 GO
 CREATE TABLE PreVendasItens(
 Quantidade decimal(18,4),
