@@ -337,8 +337,8 @@ namespace GENOMA.BLL
                 throw new Exception("Não há itens.");
             }
             // Items without a registration (idItem of 0 or less) are tolerated only for the PADRAO
-            // order type.
-            if (atend.TipoAtendimento != Modelos.Enums.TipoAtendimento.Pedido && atend.Itens.Any(x => x.idItem <= 0))
+            // order type and the gift voucher (its one "VALE COMPRA" line).
+            if (atend.TipoAtendimento != Modelos.Enums.TipoAtendimento.Pedido && atend.TipoAtendimento != Modelos.Enums.TipoAtendimento.ValeCompras && atend.Itens.Any(x => x.idItem <= 0))
             {
                 throw new Exception("Há item sem cadastro.");
             }
