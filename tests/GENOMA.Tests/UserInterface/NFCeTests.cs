@@ -28,7 +28,7 @@ namespace GENOMA.Tests.UserInterface
     /// (frmOutrasFuncoes) and the contract query of the splash (InfoContratos).
     /// </summary>
     [Collection(nameof(BaseGenoma))]
-    public class NFCeTests
+    public partial class NFCeTests
     {
         readonly BaseGenoma b;
         static long cafe, acucar, vendedor;

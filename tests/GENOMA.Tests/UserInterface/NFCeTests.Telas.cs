@@ -1,0 +1,321 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GENOMA.BLL;
+using GENOMA.DAL;
+using GENOMA.Modelos;
+using GENOMA.Tests.BLL;
+using Xunit;
+
+namespace GENOMA.Tests.UserInterface
+{
+    /// <summary>
+    /// The point-of-sale screens themselves: the withdrawal in transfer mode (frmSangriaSuprimento), the
+    /// store-credit receipt (frmTitulosBaixa), the pre-sale choices of F12 (frmSelTipoAtend, frmPreVenda,
+    /// frmAbrirPreVenda), the pre-sale list (frmPreVendaListar) and the gift voucher (frmVendaValeCompra).
+    /// </summary>
+    public partial class NFCeTests
+    {
+        const BindingFlags Membros = BindingFlags.NonPublic | BindingFlags.Instance;
+        static T Campo<T>(object o, string nome) => (T)o.GetType().GetField(nome, Membros).GetValue(o);
+        /// <summary>A handler (sender, EventArgs) or a method without arguments of the screen.</summary>
+        static void Chamar(object o, string metodo)
+        {
+            MethodInfo m = o.GetType().GetMethod(metodo, Membros);
+            m.Invoke(o, m.GetParameters().Length == 0 ? null : new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>Each window opened, once visible, goes to <paramref name="tratar"/>; message boxes are noted (caption) and closed.</summary>
+        static System.Windows.Forms.Timer Vigiar(List<string> mensagens, Action<Form> tratar)
+        {
+            var t = new System.Windows.Forms.Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Tag == null).ToList())
+                {
+                    f.Tag = f;
+                    if (f.GetType().Name == "MessageBoxForm") { mensagens.Add(f.Text); f.BeginInvoke((Action)f.Close); }
+                    else f.BeginInvoke((Action)(() => tratar(f)));
+                }
+            };
+            t.Start();
+            return t;
+        }
+
+        /// <summary>The screens read and write numbers in pt-BR, as the program runs (LANG, README).</summary>
+        sealed class PtBR : IDisposable
+        {
+            readonly CultureInfo antes = CultureInfo.CurrentCulture;
+            public PtBR() => System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+            public void Dispose() => System.Threading.Thread.CurrentThread.CurrentCulture = antes;
+        }
+
+        static void PagarEmDinheiro(Form f, string valor)
+        {
+            ((Control)Campo<object>(f, "txtValor")).Text = valor;
+            Chamar(f, "btOk_Click");
+        }
+
+        PreVendas PreVenda(long idItem, string descricao, decimal quantidade, decimal preco)
+        {
+            var bll = new BLLPreVendas();
+            var pv = new PreVendas { idEmitente = 1, idPessoa = Util.Config.Consumidor.idPessoa, idEndereco = Util.Config.Consumidor.EnderecoCobranca.idEndereco };
+            bll.IncluirGerarNumero(pv);
+            bll.IncluirItem(new PreVendasItens { idPreVenda = pv.idPreVenda, idItem = idItem, idCodBarras = 1, Descricao = descricao, idMedida = "UNID", Quantidade = quantidade, ValorUnitario = preco, idAtendente = vendedor });
+            return pv;
+        }
+
+        /// <summary>frmNFCe on this terminal's till account (as frmConfigNFCe records it); <paramref name="tratar"/> answers the windows F12 opens.</summary>
+        static void NoPDV(Caixas caixa, Action<Form> tratar, Action<GENOMA.UserNFCe.frmNFCe> usar)
+        {
+            bool existia = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"GENOMA\NFCe") != null;
+            var chave = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"GENOMA\NFCe");
+            object conta = chave.GetValue("idConta");
+            chave.SetValue("idConta", caixa.idConta);
+            try
+            {
+                using (var pdv = new GENOMA.UserNFCe.frmNFCe(null, new BLLItens().ListarItensPDV(false)))
+                using (Vigiar(new List<string>(), tratar))
+                    usar(pdv);
+            }
+            finally
+            {
+                if (conta == null) chave.DeleteValue("idConta", false); else chave.SetValue("idConta", conta);
+                chave.Close();
+                if (!existia) Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"GENOMA\NFCe", false);
+            }
+        }
+
+        static Atendimentos Atend(GENOMA.UserNFCe.frmNFCe pdv) => (Atendimentos)typeof(GENOMA.UserNFCe.frmNFCe).GetProperty("Atend", Membros).GetValue(pdv);
+
+        /// <summary>
+        /// Issue 40/5 (N8): with the configuration's transfer mode, a withdrawal of 20,00 on frmSangriaSuprimento, between
+        /// two deposits, is stored as a transfer to the safe under the issuer and its receipt printed; the deposit typed
+        /// after it is stored and printed too (entries of issuer 0 made its number taken).
+        /// </summary>
+        [Fact]
+        public void SangriaEmTransferencia_ComprovanteEOutrosLancamentosDoCaixa()
+        {
+            using var cultura = new PtBR();
+            Caixas caixa = AbrirCaixa(0m);
+            var grupos = new BLLGFinanceiros().ListarGFinanceiro(false).Where(g => g.Analitico).ToList();
+            string impressora = Path.Combine(Path.GetTempPath(), $"sangria-{Guid.NewGuid():N}.prn");
+            var mensagens = new List<string>();
+            try
+            {
+                using (new EstadoUtil())
+                using (Vigiar(mensagens, f => { }))
+                {
+                    Util.Config = new DALConfiguracoes().Exibir();
+                    Util.Config.TransfSangria = true;
+                    Util.Config.idContaTransfSangria = Conta("COFRE");
+                    Util.Config.idGFinanceiroSangria = grupos.First(g => g.Movimentacao == "D").idGFinanceiro;
+                    Util.Config.idGFinanceiroSuprimento = grupos.First(g => g.Movimentacao == "R").idGFinanceiro;
+                    Util.Config.MiniImpressora = true;
+                    Util.Config.ModeloMiniImpressora = -1;
+                    Util.Config.CaminhoImpressoraAtendimento = impressora;
+                    foreach (bool sangria in new[] { false, true, false })
+                        using (var frm = new GENOMA.UserNFCe.frmSangriaSuprimento(caixa.idCaixa))
+                        {
+                            Campo<RadioButton>(frm, sangria ? "rbSangria" : "rbSuprimento").Checked = true;
+                            ((Control)Campo<object>(frm, "txtValor")).Text = "20,00";
+                            Campo<TextBox>(frm, "txtHistorico").Text = sangria ? "PARA O COFRE" : "TROCO";
+                            Chamar(frm, "btGravar_Click");
+                        }
+                }
+
+                Assert.Empty(mensagens);
+                Assert.Equal(3, Convert.ToInt32(b.Valor($"SELECT COUNT(*) FROM Lancamentos WHERE idCaixa = {caixa.idCaixa} AND Documento IN ('SANGRIA', 'SUPRIMENTO')")));
+                Assert.Equal(20m, Convert.ToDecimal(b.Valor($"SELECT Valor FROM Lancamentos WHERE idConta = {Conta("COFRE")} AND Documento = 'TRANSFERENCIA' AND Historico = 'PARA O COFRE'")));
+                string cupom = File.ReadAllText(impressora);
+                Assert.Contains("S A N G R I A", cupom);
+                Assert.Contains("S U P R I M E N T O", cupom);
+            }
+            finally { File.Delete(impressora); }
+        }
+
+        /// <summary>
+        /// Issue 40/6 (N11 "Recebimento de Crediário"): 10,00 in cash for a title of 8,07 leaves -1,93 as the
+        /// difference, so frmTitulosBaixa asks what to do with the excess (change) instead of offering a new title,
+        /// and the title is settled.
+        /// </summary>
+        [Fact]
+        public void RecebimentoDeCrediario_PagoAMais_ETroco()
+        {
+            using var cultura = new PtBR();
+            Caixas caixa = AbrirCaixa(0m);
+            var cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "CLIENTE CREDIARIO", xCliente = true });
+            long grupo = new BLLGFinanceiros().ListarGFinanceiro(false).First(g => g.Analitico && g.Movimentacao == "R").idGFinanceiro;
+            long idTitulo = Convert.ToInt64(new BLLTitulos().Incluir(new Titulos { RP = "R", idPessoa = cliente.idPessoa, idEmitente = 1, idGFinanceiro = grupo, Documento = "CRED-1",
+                Historico = "CREDIARIO", Emissao = DateTime.Today, Vencimento = DateTime.Today, Valor = 8.07m }, 8.07m, 1, 6).Rows[0]["idTitulo"]);
+            var mensagens = new List<string>();
+            var janelas = new List<string>();
+
+            using (var frm = new GENOMA.UserNFCe.frmTitulosBaixa(caixa.idConta, idTitulo, caixa))
+            using (Vigiar(mensagens, f =>
+            {
+                janelas.Add(f.GetType().Name);
+                if (f is GENOMA.UserInterface.frmPagtoDinheiro) PagarEmDinheiro(f, "10,00");
+                else Chamar(f, "btOk_Click");   // frmTitulosBaixaDiferenca: the excess given back as change
+            }))
+            {
+                Chamar(frm, "btDinheiro_Click");
+                Assert.Equal(-1.93m, Campo<global::zFerramentas.zCaixaValores>(frm, "txtDiferenca").Valor);
+                Chamar(frm, "btOk_Click");
+
+                Assert.Equal(new[] { "frmPagtoDinheiro", "frmTitulosBaixaDiferenca" }, janelas);
+                Assert.DoesNotContain("Saldo restante encontrado...", mensagens);
+                Assert.True(frm.Concluido);
+            }
+            Assert.Equal(1, Convert.ToInt32(b.Valor($"SELECT COUNT(*) FROM Titulos WHERE idPessoa = {cliente.idPessoa}")));
+        }
+
+        /// <summary>
+        /// Issue 40/7 (N9): F12's "[F10] - Registrar Pré-venda" opens the pre-sale screen with F11; left with Esc it
+        /// brings nothing and F12 still works; a card typed there and concluded with F11 is the sale on screen.
+        /// </summary>
+        [Fact]
+        public void F12_RegistrarPreVenda_ImportaAConcluida()
+        {
+            using var cultura = new PtBR();
+            Caixas caixa = AbrirCaixa(0m);
+            PreVendas pv = PreVenda(cafe, "CAFE TORRADO NFCE", 2, 18.90m);
+            int vez = 0;
+            NoPDV(caixa, f =>
+            {
+                if (f is GENOMA.UserVendaRapida.frmSelTipoAtend)
+                    f.GetType().GetMethod("Enter_KeyDown", Membros).Invoke(f, new object[] { null, new KeyEventArgs(Keys.F10) });
+                // once its Shown has built the items pane
+                else if (f is GENOMA.UserPreVenda.frmPreVenda && Campo<object>(f, "ControleListaItens") == null) f.Tag = null;
+                else if (f is GENOMA.UserPreVenda.frmPreVenda && vez++ == 0) Chamar(f, "Sair");
+                else if (f is GENOMA.UserPreVenda.frmPreVenda)
+                {
+                    ((Control)Campo<object>(f, "txtNumero")).Text = pv.Numero.ToString();
+                    Chamar(f, "txtNumero_Leave");
+                    Chamar(f, "Concluir");
+                }
+                else f.Close();   // the consumer has no CPF: the CPF question is left unanswered
+            }, pdv =>
+            {
+                Chamar(pdv, "Abrir");
+                Assert.Null(Atend(pdv));
+                Assert.False(Campo<bool>(pdv, "funcaoEmExecucao"));
+
+                Chamar(pdv, "Abrir");
+                Assert.Equal(2, vez);
+                Assert.Equal(Atend(pdv).idAtendimento, new BLLPreVendas().ExibirPorNumero(pv.Numero).idAtendimento);
+                Assert.Equal(37.80m, Campo<global::zFerramentas.zLabelValores>(pdv, "lblTotalFinal").Valor);
+            });
+        }
+
+        /// <summary>
+        /// Issue 40/8 (N9): with a pre-sale on screen, F12 merges the one picked in frmAbrirPreVenda (answered yes)
+        /// and the screen shows both pre-sales' lines and total.
+        /// </summary>
+        [Fact]
+        public void F12_SegundaPreVendaMesclada_NaTela()
+        {
+            using var cultura = new PtBR();
+            Caixas caixa = AbrirCaixa(0m);
+            PreVendas primeira = PreVenda(cafe, "CAFE TORRADO NFCE", 2, 18.90m), segunda = PreVenda(acucar, "ACUCAR REFINADO NFCE", 3, 5.49m);
+            NoPDV(caixa, f =>
+            {
+                if (f is GENOMA.UserVendaRapida.frmSelTipoAtend)
+                {
+                    ((Control)Campo<object>(f, "txtNumCartao")).Text = primeira.Numero.ToString();
+                    f.GetType().GetMethod("Enter_KeyDown", Membros).Invoke(f, new object[] { null, new KeyEventArgs(Keys.Return) });
+                }
+                else if (f is GENOMA.UserNFCe.frmAbrirPreVenda)
+                {
+                    var grade = Campo<DataGridView>(f, "dgvPreVendas");
+                    grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().First(r => ((GENOMA.Modelos.Dados.DadosPreVendas)r.DataBoundItem).idPreVenda == segunda.idPreVenda).Cells[0];
+                    Chamar(f, "btOk_Click");
+                }
+                else if (f is GENOMA.UserNFCe.frmMensagem) f.DialogResult = DialogResult.Yes;   // "Deseja mesclar a pré-venda em aberto?"
+                else f.Close();
+            }, pdv =>
+            {
+                Chamar(pdv, "Abrir");
+                Chamar(pdv, "Abrir");
+
+                Assert.Equal(54.27m, Campo<global::zFerramentas.zLabelValores>(pdv, "lblTotalFinal").Valor);
+                Assert.Equal(2, ((IEnumerable<AtendimentosItens>)typeof(GENOMA.UserNFCe.frmNFCe).GetProperty("ListItensVendaRapida", Membros).GetValue(pdv)).Count());
+            });
+        }
+
+        /// <summary>
+        /// Issue 40/9 (N9, J26): while a pre-sale is at the till, frmPreVendaListar says it can't be cancelled;
+        /// once the sale made from it is given up (frmNFCe.Limpar), the pre-sale is open again.
+        /// </summary>
+        [Fact]
+        public void PreVendaDeVendaDesistida_VoltaAAberta()
+        {
+            using var cultura = new PtBR();
+            Caixas caixa = AbrirCaixa(0m);
+            PreVendas pv = PreVenda(acucar, "ACUCAR REFINADO NFCE", 1, 5.49m);
+            var bll = new BLLPreVendas();
+            long idAtend = bll.PreVendaToAtendimento(pv.idPreVenda, 0, caixa.idConta, caixa.idCaixa, false);
+            var mensagens = new List<string>();
+            using (var lista = new GENOMA.UserPreVenda.frmPreVendaListar())
+            using (Vigiar(mensagens, f => { }))
+            {
+                lista.Show();
+                Application.DoEvents();
+                var grade = Campo<DataGridView>(lista, "dgvPreVendas");
+                grade.CurrentCell = grade.Rows[Campo<List<PreVendas>>(lista, "lista").FindIndex(p => p.idPreVenda == pv.idPreVenda)].Cells[0];
+                Chamar(lista, "btCancelar_Click");
+            }
+            Assert.Equal(new[] { "Atenção..." }, mensagens);
+
+            new BLLAtendimentos().ExcluirAtendNFCe(new BLLAtendimentos().Exibir(idAtend));
+
+            Assert.Contains(bll.ListaPreVendasAbertas(), p => p.idPreVenda == pv.idPreVenda);
+            Assert.Equal(0, bll.ExibirPorNumero(pv.Numero).idAtendimento);
+        }
+
+        /// <summary>
+        /// Issue 40/10 (UserVendaRapida): a gift voucher of 50,00 paid in cash on frmVendaValeCompra is billed on the
+        /// till, its cash entry made, and the voucher written (valecompra.html).
+        /// </summary>
+        [Fact]
+        public void ValeCompraPagoEmDinheiro_FaturadoEImpresso()
+        {
+            using var cultura = new PtBR();
+            Caixas caixa = AbrirCaixa(0m);
+            var funcao = new Funcoes { idEmitente = 1, Descricao = "ATENDENTE VALE", xAtendente = true };
+            new BLLFuncoes().Incluir(funcao);
+            long atendente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "ATENDENTE VALE", xFuncionario = true, idFuncao = (int)funcao.idFuncao }).idPessoa;
+            long cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "CLIENTE VALE", xCliente = true }).idPessoa;
+            string html = Application.StartupPath + @"\valecompra.html";
+            File.Delete(html);
+            var mensagens = new List<string>();
+            using (new EstadoUtil())
+            {
+                Util.Config = new DALConfiguracoes().Exibir();
+                Util.Config.MiniImpressora = false;
+                using (var frm = new GENOMA.UserVendaRapida.frmVendaValeCompra(caixa))
+                using (Vigiar(mensagens, f => { if (f is GENOMA.UserInterface.frmPagtoDinheiro) PagarEmDinheiro(f, "50,00"); else f.Close(); }))
+                {
+                    // the customer found by the search (btLocalizarPessoa), the attendant, the name on the voucher and its value
+                    frm.GetType().GetMethod("CarregarClientes", Membros).Invoke(frm, new object[] { cliente, 1 });
+                    Campo<ComboBox>(frm, "cboAtendente").SelectedValue = atendente;
+                    ((Control)Campo<object>(frm, "txtNominal")).Text = "CLIENTE VALE";
+                    ((Control)Campo<object>(frm, "txtValor")).Text = "50,00";
+                    Chamar(frm, "txtValor_Leave");
+                    Chamar(frm, "btDinheiro_Click");
+                    // the voucher is then opened in the browser, which this machine lacks
+                    Record.Exception(() => Chamar(frm, "btGravar_Click"));
+                }
+            }
+
+            Assert.Empty(mensagens);
+            Assert.Equal(50m, Convert.ToDecimal(b.Valor($"SELECT SUM(l.Valor) FROM Lancamentos l JOIN Atendimentos a ON a.idAtendimento = l.idAtendimento WHERE a.Tipo = 'VC' AND a.idCaixa = {caixa.idCaixa} AND l.idConta = {caixa.idConta}")));
+            Assert.Contains("VALE COMPRA", File.ReadAllText(html));
+            File.Delete(html);
+        }
+    }
+}
