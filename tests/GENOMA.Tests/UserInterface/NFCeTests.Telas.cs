@@ -20,14 +20,7 @@ namespace GENOMA.Tests.UserInterface
     /// </summary>
     public partial class NFCeTests
     {
-        const BindingFlags Membros = BindingFlags.NonPublic | BindingFlags.Instance;
         static T Campo<T>(object o, string nome) => (T)o.GetType().GetField(nome, Membros).GetValue(o);
-        /// <summary>A handler (sender, EventArgs) or a method without arguments of the screen.</summary>
-        static void Chamar(object o, string metodo)
-        {
-            MethodInfo m = o.GetType().GetMethod(metodo, Membros);
-            m.Invoke(o, m.GetParameters().Length == 0 ? null : new object[] { null, EventArgs.Empty });
-        }
 
         /// <summary>Each window opened, once visible, goes to <paramref name="tratar"/>; message boxes are noted (caption) and closed.</summary>
         static System.Windows.Forms.Timer Vigiar(List<string> mensagens, Action<Form> tratar)
