@@ -774,6 +774,17 @@ public partial class Motor
             else { int a = ts.FindLastIndex(t => t.Is("AS")); if (a > 0) tipo = Lexer.Texto(ts.GetRange(a + 1, ts.Count - a - 2)); }
             if (tipo != null) { var c = Coluna.DeTipo("", tipo.Replace(" ", "")); if (c != null) return c; }
         }
+        if (ts.Count > 0 && ts[0].Is("CASE"))
+        {
+            // a CASE takes the type of its results (THEN/ELSE), not of the columns its conditions read
+            bool resultado = false;
+            var r = new List<Tok>();
+            foreach (var t in ts)
+                if (t.IsAny("WHEN", "END")) resultado = false;
+                else if (t.IsAny("THEN", "ELSE")) resultado = true;
+                else if (resultado) r.Add(t);
+            ts = r;
+        }
         Esquema();
         Coluna melhor = null;
         foreach (var t in ts)
