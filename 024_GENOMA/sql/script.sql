@@ -4176,8 +4176,9 @@ FROM DocumentosFiscais df
 WHERE df.Modelo IN ('59', '65', '2D')
 GO
 CREATE VIEW ListaDocumentosFiscais AS
-SELECT df.idEmitente, df.idDFiscal, df.idPessoa, df.idEndereco, df.Emissao, df.DataEntrada, df.DataSaida, df.Cadastro, df.DataCancelamento, dfi.DataDisponivel, df.Tipo, df.NumSerie, df.COO, df.Homolog,
-df.Numero, df.Modelo, df.Serie, df.Natureza, df.Nome, df.CPFCNPJ, df.IE, df.Logradouro, df.Bairro, df.Cidade, df.UF, df.Telefone, df.TipoOperacao, df.Responsavel, df.InfoAdicionais, df.InfoContribuinte,
+SELECT df.idEmitente, df.idDFiscal, df.idPessoa, df.idEndereco, df.Emissao, df.DataEntrada, df.DataSaida, df.Cadastro, df.DataCancelamento, dfi.DataDisponivel,
+CASE WHEN df.Tipo = 'F' THEN 'RECEBIDO' WHEN df.Tipo = 'C' THEN 'CUPOM FISCAL' WHEN df.Modelo = '65' THEN 'NFC-e' ELSE 'EMITIDO' END Tipo, df.NumSerie, df.COO, df.Homolog,
+df.Numero, df.Modelo, df.Serie, df.Natureza, df.Nome, df.CPFCNPJ, df.IE, df.Logradouro, df.Bairro, df.Cidade, df.UF, df.Telefone, CASE df.TipoOperacao WHEN 0 THEN 'ENTRADA' WHEN 1 THEN N'SAÍDA' END TipoOperacao, df.Responsavel, df.InfoAdicionais, df.InfoContribuinte,
 ISNULL(df.TotalDesconto, 0) TotalDesconto, df.Acrescimo TotalAcrescimo, df.TotalFrete, df.TotalSeguro, df.OutrasDespesas,
 ISNULL(dfi.CustoTotalProd, 0) CustoTotalProd, ISNULL(dfi.CustoMedioTotalProd, 0) CustoMedioTotalProd, ISNULL(df.TotalProdutos, 0) TotalProdutos, ISNULL(dfi.DescProduto, 0) DescProduto, ISNULL(dfi.AcreProduto, 0) AcreProduto,
 ISNULL(df.TotalProdutos, 0) - ISNULL(dfi.DescProduto, 0) + ISNULL(dfi.AcreProduto, 0) TotalProdutoLiquido,
@@ -4509,9 +4510,11 @@ WHERE (@idConta IS NULL OR @idConta = 0 OR l.idConta = @idConta) AND ISNULL(l.xD
 AND CAST(CASE @campoFiltroData WHEN 'DataCompensado' THEN l.DataCompensado WHEN 'DataEmissao' THEN l.DataEmissao WHEN 'DataOcorrencia' THEN l.DataOcorrencia WHEN 'DataVencimento' THEN l.DataVencimento ELSE l.DataEmissao END AS date) BETWEEN @DataInicial AND @DataFinal)
 GO
 CREATE FUNCTION RelatBalancete(@dataInicial datetime, @dataFinal datetime, @idContas varchar(max), @idCentros varchar(max), @campoFiltroData varchar(50)) RETURNS TABLE AS RETURN (
-SELECT 'L' Titulo, 'C' C, l.idLancamento, l.DataEmissao DataLancamento, l.DataEmissao Emissao, l.DataOcorrencia Ocorrencia, l.Documento, l.DataVencimento Vencimento, l.idGFinanceiro, g.Codigo Codigo_Grupo, g.DescFull Descricao_Grupo,
+SELECT 'L' Titulo, CAST(CASE WHEN l.DataCompensado IS NULL THEN 0 ELSE 1 END AS bit) C, l.idLancamento, l.DataEmissao DataLancamento, l.DataEmissao Emissao, l.DataOcorrencia Ocorrencia, l.Documento, l.DataVencimento Vencimento, l.idGFinanceiro, g.Codigo Codigo_Grupo, g.DescFull Descricao_Grupo,
 l.idPessoa, p.Nome, l.Historico, l.Nominal, CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN 0 ELSE l.Valor END Debito, CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN l.Valor ELSE 0 END Credito, CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN l.Valor ELSE -l.Valor END Valor, CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN 'C' ELSE 'D' END DC,
-CAST(0 AS decimal(18,4)) Saldo, l.DataCompensado Compensado, CAST(l.DataCompensado AS date) CompensadoDia, l.U, l.NumControle, c.Descricao ContaBancaria, l.Obs Observacao, l.Tipo, l.Cadastro, pi.Nome UsuarioIns, l.Atualizacao, pu.Nome UsuarioUpd,
+(SELECT COALESCE(SUM(CASE WHEN ISNULL(x.Tipo, gx.Movimentacao) = 'R' THEN x.Valor ELSE -x.Valor END), 0) FROM Lancamentos x LEFT JOIN GFinanceiros gx ON gx.idGFinanceiro = x.idGFinanceiro WHERE x.idConta = l.idConta AND ISNULL(x.xDel, 0) = 0 AND (x.DataEmissao < l.DataEmissao OR x.DataEmissao = l.DataEmissao AND x.idLancamento <= l.idLancamento)) Saldo,
+(SELECT COALESCE(SUM(CASE WHEN ISNULL(x.Tipo, gx.Movimentacao) = 'R' THEN x.Valor ELSE -x.Valor END), 0) FROM Lancamentos x LEFT JOIN GFinanceiros gx ON gx.idGFinanceiro = x.idGFinanceiro WHERE x.idConta = l.idConta AND ISNULL(x.xDel, 0) = 0 AND (x.DataEmissao < l.DataEmissao OR x.DataEmissao = l.DataEmissao AND x.idLancamento <= l.idLancamento) AND x.DataCompensado IS NOT NULL) Compensado,
+CAST(l.DataCompensado AS date) CompensadoDia, l.U, l.NumControle, c.Descricao ContaBancaria, l.Obs Observacao, l.Tipo, l.Cadastro, pi.Nome UsuarioIns, l.Atualizacao, pu.Nome UsuarioUpd,
 g.Nivel, l.idTitulo, l.idCentro, ce.CodCentro, ce.Descricao Centro, l.idConta
 FROM Lancamentos l LEFT JOIN Contas c ON c.idConta = l.idConta LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = l.idGFinanceiro LEFT JOIN Pessoas p ON p.idPessoa = l.idPessoa LEFT JOIN Centros ce ON ce.idCentro = l.idCentro
 LEFT JOIN Pessoas pi ON pi.idPessoa = l.xidPessoaIns LEFT JOIN Pessoas pu ON pu.idPessoa = l.xidPessoaUpd
@@ -4586,7 +4589,7 @@ ORDER BY CAST(t.Vencimento AS date), t.idTitulo)
 GO
 CREATE FUNCTION ListaDetalhesArqRetorno(@idConta bigint, @idArquivo int, @Ano int, @Mes int) RETURNS TABLE AS RETURN (
 SELECT c.idBanco, d.idConta, d.idArquivo, a.NomeArquivo, a.Cadastro, t.idPessoa, p.idAuxiliar, p.Nome, t.idTitulo, t.Emissao, t.DataBaixa, t.Documento, t.Historico, d.NumSequencial, d.NossoNumero,
-d.Ocorrencia, d.Ocorrencia OcorrenciaDetalhe, d.DataOcorrencia, d.SeuNumero, d.Vencimento, t.Total ValorSistema, d.ValorTitulo, d.Especie, d.Especie EspecieDetalhe, d.DespesasCobranca, d.DespesasCustoProcesso,
+d.Ocorrencia, d.Ocorrencia OcorrenciaDetalhe, d.DataOcorrencia, d.SeuNumero, d.Vencimento, ISNULL(t.Total, 0) ValorSistema, d.ValorTitulo, d.Especie, d.Especie EspecieDetalhe, d.DespesasCobranca, d.DespesasCustoProcesso,
 d.AbatimentoConcedido, d.DescontoConcedido, d.ValorPago, d.Juros, d.Multa, d.Motivo1, d.Motivo1 Motivo1Detalhe, d.Motivo2, d.Motivo2 Motivo2Detalhe, d.Motivo3, d.Motivo3 Motivo3Detalhe,
 d.Motivo4, d.Motivo4 Motivo4Detalhe, d.Motivo5, d.Motivo5 Motivo5Detalhe, d.DataLancamento, a.DataArquivo
 FROM ArquivoRetornoDetalhes d JOIN ArquivoRetorno a ON a.idConta = d.idConta AND a.idArquivo = d.idArquivo LEFT JOIN Contas c ON c.idConta = d.idConta

@@ -714,7 +714,7 @@ INSERT INTO CotacoesStatus(idStatus, Descricao, Altera, Finaliza, PosVenda, Canc
 (4, N'NÃO VENDIDO', 0, 1, 0, 0),
 (5, N'CANCELADA', 0, 0, 0, 1)
 GO
-INSERT INTO ChamadosStatus(Descricao, CorR, CorG, CorB, Padrao) VALUES (N'ABERTO', 255, 255, 255, 1), (N'EM ANDAMENTO', 255, 255, 192, 0), (N'CONCLUÍDO', 192, 255, 192, 0)
+INSERT INTO ChamadosStatus(Descricao, CorR, CorG, CorB, Padrao) VALUES (N'ABERTO', 255, 255, 255, 1), (N'CONCLUÍDO', 192, 255, 192, 0), (N'EM ANDAMENTO', 255, 255, 192, 0)
 GO
 INSERT INTO AtendimentosClasse(idClasse, Descricao) VALUES (1, N'(ATENDIMENTO NÃO CLASSIFICADO)')
 GO
@@ -776,7 +776,61 @@ INSERT INTO NFeWebServices(UF, Ambiente, SERVICO, URL) VALUES
 ('AN', '1', 'NFeDistribuicaoDFe', 'https://www1.nfe.fazenda.gov.br/NFeDistribuicaoDFe/NFeDistribuicaoDFe.asmx'),
 ('AN', '2', 'NFeDistribuicaoDFe', 'https://hom1.nfe.fazenda.gov.br/NFeDistribuicaoDFe/NFeDistribuicaoDFe.asmx'),
 ('AN', '1', 'NFeRecepcaoEvento4', 'https://www.nfe.fazenda.gov.br/NFeRecepcaoEvento4/NFeRecepcaoEvento4.asmx'),
-('AN', '2', 'NFeRecepcaoEvento4', 'https://hom1.nfe.fazenda.gov.br/NFeRecepcaoEvento4/NFeRecepcaoEvento4.asmx')
+('AN', '2', 'NFeRecepcaoEvento4', 'https://hom1.nfe.fazenda.gov.br/NFeRecepcaoEvento4/NFeRecepcaoEvento4.asmx'),
+('AC', '1', 'NfeStatusServico4', 'https://nfe.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('AC', '2', 'NfeStatusServico4', 'https://nfe-homologacao.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('AL', '1', 'NfeStatusServico4', 'https://nfe.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('AL', '2', 'NfeStatusServico4', 'https://nfe-homologacao.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('AM', '1', 'NfeStatusServico4', 'https://nfe.sefaz.am.gov.br/services2/services/NfeStatusServico4'),
+('AM', '2', 'NfeStatusServico4', 'https://homnfe.sefaz.am.gov.br/services2/services/NfeStatusServico4'),
+('AP', '1', 'NfeStatusServico4', 'https://nfe.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('AP', '2', 'NfeStatusServico4', 'https://nfe-homologacao.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('BA', '1', 'NfeStatusServico4', 'https://nfe.sefaz.ba.gov.br/webservices/NFeStatusServico4/NFeStatusServico4.asmx'),
+('BA', '2', 'NfeStatusServico4', 'https://hnfe.sefaz.ba.gov.br/webservices/NFeStatusServico4/NFeStatusServico4.asmx'),
+('CE', '1', 'NfeStatusServico4', 'https://nfe.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('CE', '2', 'NfeStatusServico4', 'https://nfe-homologacao.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('DF', '1', 'NfeStatusServico4', 'https://nfe.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('DF', '2', 'NfeStatusServico4', 'https://nfe-homologacao.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('ES', '1', 'NfeStatusServico4', 'https://nfe.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('ES', '2', 'NfeStatusServico4', 'https://nfe-homologacao.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('GO', '1', 'NfeStatusServico4', 'https://nfe.sefaz.go.gov.br/nfe/services/NFeStatusServico4'),
+('GO', '2', 'NfeStatusServico4', 'https://homolog.sefaz.go.gov.br/nfe/services/NFeStatusServico4'),
+('MA', '1', 'NfeStatusServico4', 'https://www.sefazvirtual.fazenda.gov.br/NFeStatusServico4/NFeStatusServico4.asmx'),
+('MA', '2', 'NfeStatusServico4', 'https://hom.sefazvirtual.fazenda.gov.br/NFeStatusServico4/NFeStatusServico4.asmx'),
+('MG', '1', 'NfeStatusServico4', 'https://nfe.fazenda.mg.gov.br/nfe2/services/NFeStatusServico4'),
+('MG', '2', 'NfeStatusServico4', 'https://hnfe.fazenda.mg.gov.br/nfe2/services/NFeStatusServico4'),
+('MS', '1', 'NfeStatusServico4', 'https://nfe.sefaz.ms.gov.br/ws/NFeStatusServico4'),
+('MS', '2', 'NfeStatusServico4', 'https://hom.nfe.sefaz.ms.gov.br/ws/NFeStatusServico4'),
+('MT', '1', 'NfeStatusServico4', 'https://nfe.sefaz.mt.gov.br/nfews/v2/services/NfeStatusServico4'),
+('MT', '2', 'NfeStatusServico4', 'https://homologacao.sefaz.mt.gov.br/nfews/v2/services/NfeStatusServico4'),
+('PA', '1', 'NfeStatusServico4', 'https://nfe.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('PA', '2', 'NfeStatusServico4', 'https://nfe-homologacao.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('PB', '1', 'NfeStatusServico4', 'https://nfe.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('PB', '2', 'NfeStatusServico4', 'https://nfe-homologacao.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('PE', '1', 'NfeStatusServico4', 'https://nfe.sefaz.pe.gov.br/nfe-service/services/NFeStatusServico4'),
+('PE', '2', 'NfeStatusServico4', 'https://nfehomolog.sefaz.pe.gov.br/nfe-service/services/NFeStatusServico4'),
+('PI', '1', 'NfeStatusServico4', 'https://nfe.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('PI', '2', 'NfeStatusServico4', 'https://nfe-homologacao.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('PR', '1', 'NfeStatusServico4', 'https://nfe.sefa.pr.gov.br/nfe/NFeStatusServico4'),
+('PR', '2', 'NfeStatusServico4', 'https://homologacao.nfe.sefa.pr.gov.br/nfe/NFeStatusServico4'),
+('RJ', '1', 'NfeStatusServico4', 'https://nfe.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('RJ', '2', 'NfeStatusServico4', 'https://nfe-homologacao.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('RN', '1', 'NfeStatusServico4', 'https://nfe.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('RN', '2', 'NfeStatusServico4', 'https://nfe-homologacao.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('RO', '1', 'NfeStatusServico4', 'https://nfe.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('RO', '2', 'NfeStatusServico4', 'https://nfe-homologacao.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('RR', '1', 'NfeStatusServico4', 'https://nfe.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('RR', '2', 'NfeStatusServico4', 'https://nfe-homologacao.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('RS', '1', 'NfeStatusServico4', 'https://nfe.sefazrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('RS', '2', 'NfeStatusServico4', 'https://nfe-homologacao.sefazrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('SC', '1', 'NfeStatusServico4', 'https://nfe.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('SC', '2', 'NfeStatusServico4', 'https://nfe-homologacao.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('SE', '1', 'NfeStatusServico4', 'https://nfe.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('SE', '2', 'NfeStatusServico4', 'https://nfe-homologacao.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('SP', '1', 'NfeStatusServico4', 'https://nfe.fazenda.sp.gov.br/ws/nfestatusservico4.asmx'),
+('SP', '2', 'NfeStatusServico4', 'https://homologacao.nfe.fazenda.sp.gov.br/ws/nfestatusservico4.asmx'),
+('TO', '1', 'NfeStatusServico4', 'https://nfe.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx'),
+('TO', '2', 'NfeStatusServico4', 'https://nfe-homologacao.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx')
 GO
 INSERT INTO Pessoas(idEmitente, idPessoa, idAuxiliar, Pessoa, Nome, CPFCNPJ, Email, idDepartamento, idFuncao, idAcessoGrupo, xCliente, xFornecedor, xColaborador, xFuncionario, TipoProprietario, RNTRC, CIOT, IndIEDest, Inativo) VALUES
 (0, -100, 0, 'F', N'SUPORTE GENOMA', '000.000.000-00', 'suporte@helpdesk.example', -100, -100, -100, 1, 1, 1, 1, 0, 0, 0, 0, 1)

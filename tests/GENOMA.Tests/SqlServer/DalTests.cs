@@ -119,6 +119,19 @@ namespace GENOMA.Tests.SqlServer
             Assert.Equal(0, Convert.ToInt32(analise["QtdAtendimentos"]));
         }
 
+        /// <summary>
+        /// J35: the certificate screen's "Testar Conexão" (frmNFe) asks for the status service of the issuer's state (Rondônia,
+        /// authorised by SVRS) in the issuer's environment: production and homologation each have theirs; São Paulo its own.
+        /// </summary>
+        [Fact]
+        public void WebServiceDeStatus_DoEstadoDoEmitenteNosDoisAmbientes()
+        {
+            var bll = new GENOMA.BLL.BLLNFe();
+            Assert.Equal(new[] { "https://nfe.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx", "https://nfe-homologacao.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico4.asmx",
+                                 "https://homologacao.nfe.fazenda.sp.gov.br/ws/nfestatusservico4.asmx" },
+                new[] { (Util.EmitentePadrao.idEstado, 1), (Util.EmitentePadrao.idEstado, 2), ("SP", 2) }.Select(x => bll.WebService(x.Item1, x.Item2, "NfeStatusServico4", TipoEmissaoNFe.Normal)));
+        }
+
         /// <summary>A change onto a description already taken reaches DALRegioes as the server's UK_Regiao error (the insert is in EsquemaDALTests).</summary>
         [Fact]
         public void RegiaoAlteradaParaDescricaoExistenteEhRecusada()

@@ -306,6 +306,41 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// J59: the trial balance (ctrRelatBalancete) of two accounts with two entries each shows each account's
+        /// running balance and compensated balance (an entry not yet compensated leaves the latter) and prints them.
+        /// </summary>
+        [Fact]
+        public void Balancete_SaldoECompensadoDeCadaContaEImprime()
+        {
+            long contaA = Conta("BANCO BALANCETE A", "C"), contaB = Conta("BANCO BALANCETE B", "C");
+            long receita = Grupo("RECEITA BALANCETE", "R"), despesa = Grupo("DESPESA BALANCETE", "D");
+            var pendente = Lancamento(contaA, despesa, "BAL-A2", 30m, DateTime.Today);
+            pendente.DataCompensado = null;
+            foreach (var lancamento in new[] { Lancamento(contaA, receita, "BAL-A1", 100m, DateTime.Today), pendente,
+                                               Lancamento(contaB, receita, "BAL-B1", 50m, DateTime.Today), Lancamento(contaB, despesa, "BAL-B2", 20m, DateTime.Today) })
+                new BLLLancamentos().Incluir(lancamento);
+
+            string html = Path.Combine(System.Windows.Forms.Application.StartupPath, "html.html");
+            File.Delete(html);
+            using (var relatorio = new GENOMA.UserInterface.ctrRelatBalancete())
+            using (var janela = new Form { Controls = { relatorio } })
+            using (var fechar = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                // the printout is then opened in the browser, which this machine lacks
+                fechar.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                fechar.Start();
+                janela.Show();
+                var grade = (DataGridView)relatorio.Controls.Find("dgvRelatBalancete", true)[0];
+                for (var fim = DateTime.Now.AddSeconds(5); DateTime.Now < fim && grade.Rows.Count == 0; System.Threading.Thread.Sleep(10)) System.Windows.Forms.Application.DoEvents();
+                var nossas = grade.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["colDocumento"].Value).StartsWith("BAL-")).OrderBy(r => Convert.ToString(r.Cells["colDocumento"].Value));
+                Assert.Equal(new[] { 100m, 100m, 70m, 100m, 50m, 50m, 30m, 30m }, nossas.SelectMany(r => new[] { r.Cells["colSaldo"].Value, r.Cells["colCompensado"].Value }).Select(Convert.ToDecimal));
+                try { typeof(GENOMA.UserInterface.ctrRelatBalancete).GetMethod("Imprimir", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(relatorio, null); }
+                catch (TargetInvocationException e) when (e.InnerException is System.ComponentModel.Win32Exception) { }
+            }
+            Assert.Contains("BAL-B2", File.ReadAllText(html));
+        }
+
+        /// <summary>
         /// J55/J85: a water bill typed on frmLancamentos for a person, turned into a title (ctrRelatLancamentos'
         /// "Gerar título"), is a payable; the daily summary's bank total grows by a receipt less that bill.
         /// </summary>
@@ -569,8 +604,8 @@ namespace GENOMA.Tests.UserInterface
             }
         }
 
-        /// <summary>A Banco do Brasil CNAB400 return file of 05/05/2024 with one settlement ("06") of the given nosso número, read as ctrRelatArquivoRetorno reads it.</summary>
-        static ArquivoRetorno RetornoBB(long idConta, int idArquivo, string nossoNumero, decimal valor)
+        /// <summary>A Banco do Brasil CNAB400 return file of 05/05/2024 with one settlement ("06") of each given nosso número, read as ctrRelatArquivoRetorno reads it.</summary>
+        static ArquivoRetorno RetornoBB(long idConta, int idArquivo, string nossoNumero, decimal valor, params string[] outros)
         {
             string Linha(params (int pos, string valor)[] campos)
             {
@@ -580,7 +615,8 @@ namespace GENOMA.Tests.UserInterface
             }
             string centavos = ((long)(valor * 100)).ToString("D13");
             var ar = new ArquivoRetorno(Linha((76, "001"), (94, "050524"), (100, idArquivo.ToString("D7")))) { idConta = idConta, NomeArquivo = "RET" + idArquivo + ".RET" };
-            ar.Detalhes.Add(new ArquivoRetornoDetalhe(Linha((0, "7"), (63, nossoNumero), (108, "06"), (152, centavos), (253, centavos), (394, "000002")), ar) { idConta = idConta, idArquivo = ar.idArquivo });
+            foreach (var (numero, sequencial) in new[] { nossoNumero }.Concat(outros).Select((n, i) => (n, (i + 2).ToString("D6"))))
+                ar.Detalhes.Add(new ArquivoRetornoDetalhe(Linha((0, "7"), (63, numero), (108, "06"), (152, centavos), (253, centavos), (394, sequencial)), ar) { idConta = idConta, idArquivo = ar.idArquivo });
             return ar;
         }
 
@@ -644,6 +680,32 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal((ids[0], false), (retorno.idTitulo, retorno.BaixaPendente));
             Assert.NotNull(retorno.DataBaixa);
             Directory.Delete(conta.pathBoleto, true);
+        }
+
+        /// <summary>
+        /// J63: a return file that also settles a boleto the base doesn't know lists that line with value 0 beside the
+        /// known one (ctrRelatArquivoRetorno), and the known one is settled as the screen's "Baixar" settles it.
+        /// </summary>
+        [Fact]
+        public void RetornoComBoletoDesconhecido_ListaComValorZeroEBaixaOConhecido()
+        {
+            if (Convert.ToInt32(_base.Valor("SELECT COUNT(*) FROM Bancos WHERE idBanco = 1")) == 0)
+                new BLLBancos().Incluir(new Bancos { idBanco = 1, Descricao = "BANCO DO BRASIL", URL = string.Empty });
+            var conta = new Contas { idEmitente = 1, Descricao = "BB RETORNO DESCONHECIDO", Tipo = "C", idBanco = 1, ProximoIdBoleto = 1 };
+            new BLLContas().Incluir(conta);
+            long idConta = conta.idConta;
+            var cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "J", Nome = "CLIENTE RETORNO", CPFCNPJ = "11.444.777/0001-61", xCliente = true });
+            var bll = new BLLTitulos();
+            long id = Convert.ToInt64(bll.Incluir(new Titulos { RP = "R", idPessoa = cliente.idPessoa, idEmitente = 1, idGFinanceiro = Grupo("VENDAS RETORNO", "R"), Documento = "NF-40",
+                Historico = "NF-40", Emissao = DateTime.Today, Vencimento = DateTime.Today.AddDays(10), Valor = 40m }, 40m, 1, 6).Rows[0]["idTitulo"]);
+            // the boleto as frmBoletosEmitir numbers it
+            _base.Valor($"UPDATE Titulos SET BoletoIdConta = {idConta}, BoletoNossoNumero = '24681350000000040' WHERE idTitulo = {id}");
+            new BLLArquivoRetorno().Incluir(RetornoBB(idConta, 33, "24681350000000040", 40m, "24681350000000999"));
+
+            var linhas = new BLLArquivoRetorno().RelatArqRetornoDetalhe(idConta, 33, 2024, 5, string.Empty);
+            Assert.Equal(new object[] { id, 40m, true, 0L, 0m, false }, linhas.SelectMany(l => new object[] { l.idTitulo, l.ValorSistema, l.BaixaPendente }));
+            bll.BaixarTitulo(linhas.Where(l => l.BaixaPendente).Select(l => new BaixaTitulo { idConta = idConta, idTitulo = l.idTitulo, Valor = l.ValorTitulo, Dinheiro = l.ValorPago, DataBaixa = l.DataArquivo }).ToList());
+            Assert.NotNull(bll.Exibir(id, false).DataBaixa);
         }
 
         /// <summary>

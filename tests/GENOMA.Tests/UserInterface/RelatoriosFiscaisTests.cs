@@ -97,6 +97,62 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// J39/J45/J71: a supplier note of yesterday entered today and concluded without "Disponibilizar" lists among the received ones not yet made
+        /// available (ctrRelatDocFiscais), is made available from the list (frmNFFDisponibilizar) and opens the
+        /// margin and price check (frmNFEntradaConferePreco); the sales NF-e lists among the outgoing ones.
+        /// </summary>
+        [Fact]
+        public void NotaRecebida_DisponibilizadaEConferidaPelaLista()
+        {
+            long nfe = NFeDeVenda().nota.idDFiscal;
+            Itens item = new DALItens().Incluir(new Itens { Descricao = "PARAFUSO RECEBIDO", Tipo = 0, Preco = 1m, NCM = 73181500,
+                ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "7891000200001", idMedida = "UN", Fator = 1, Venda = true } } });
+            b.Valor("INSERT INTO DocumentosFiscais (idEmitente, idDFiscal, Tipo, TipoOperacao, Modelo, Serie, Numero, Status, Emissao, DataEntrada, Nome, Natureza) " +
+                    "VALUES (1, 7720001, 'F', 0, '55', '1', 321, 'AU', DATEADD(day, -1, GETDATE()), DATEADD(day, -1, GETDATE()), 'FORNECEDOR DA LISTA', 'COMPRA'); " +
+                    $"INSERT INTO DocumentosFiscaisItens (idDFiscal, idDFiscalItem, idItem, idCodBarras, Descricao, QtdeComercial, CFOP, xEstoque, Cancelado) VALUES (7720001, 1, {item.idItem}, 1, 'PARAFUSO RECEBIDO', 50, 1102, 1, 0)");
+
+            var janelas = new List<string>();
+            using (var relatorio = new GENOMA.UserInterface.ctrRelatDocFiscais())
+            using (var janela = new Form { Controls = { relatorio } })
+            using (var vigia = new Timer { Interval = 200 })
+            {
+                vigia.Tick += (s, e) =>
+                {
+                    // each dialog once: the release marks the note's item and saves, the rest are closed
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Tag == null).ToList())
+                    {
+                        f.Tag = f;
+                        janelas.Add(f.GetType().Name == "MessageBoxForm" ? f.Text : f.GetType().Name);
+                        f.BeginInvoke(f is GENOMA.UserInterface.frmNFFDisponibilizar ? () =>
+                        {
+                            ((DataGridView)f.Controls.Find("dgvItens", true)[0]).Rows[0].Cells[0].Value = true;
+                            f.GetType().GetMethod("btGravar_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                        } : (Action)f.Close);
+                    }
+                };
+                vigia.Start();
+                void Esperar() { for (var fim = DateTime.Now.AddSeconds(3); DateTime.Now < fim; System.Threading.Thread.Sleep(10)) Application.DoEvents(); }
+                janela.Show();
+                Esperar();
+                var grade = (DataGridView)relatorio.Controls.Find("dgvRelatDocFiscal", true)[0];
+                List<long> Filtrar(string menu)
+                {
+                    var mi = relatorio.GetType().GetField(menu, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(relatorio);
+                    relatorio.GetType().GetMethod("ClickTipos_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(relatorio, new[] { mi, EventArgs.Empty });
+                    Esperar();
+                    return grade.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt64(r.Cells["colidDFiscal"].Value)).ToList();
+                }
+                Assert.Contains(nfe, Filtrar("mnuTipoCupomNota"));
+                Assert.Equal(new[] { 7720001L }, Filtrar("mnuRecebidosNaoDisponiveis"));
+                grade.Rows[0].Selected = true;
+                foreach (string acao in new[] { "DisponibilizarEstoque", "ConfMargemPreco" })
+                    relatorio.GetType().GetMethod(acao, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(relatorio, null);
+            }
+            Assert.Equal(new[] { "frmNFFDisponibilizar", "Disponibilizando estoque...", "frmNFEntradaConferePreco" }, janelas);
+            Assert.NotEqual(DBNull.Value, b.Valor("SELECT DataDisponivel FROM DocumentosFiscaisItens WHERE idDFiscal = 7720001"));
+        }
+
+        /// <summary>
         /// J70: the NF-e's item goes out of stock in the grouped list; its authorization's exit of 4 (the
         /// orders it closes move nothing) and a stand-alone entry of 5 (the stock movement of the items
         /// list) show in the item's movement after the balance before the period; and the label screen

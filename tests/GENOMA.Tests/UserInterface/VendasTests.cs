@@ -357,6 +357,40 @@ namespace GENOMA.Tests.UserInterface
             Assert.Contains("CLIENTE VENDA", linha["Busca"].ToString());
         }
 
+        /// <summary>
+        /// J87: status 2 is the one the code takes as concluded: of two tickets opened days ago, ctrRelatChamados opens
+        /// listing the one in progress and hiding the concluded one.
+        /// </summary>
+        [Fact]
+        public void Chamados_ConcluidoForaDaListaInicial()
+        {
+            b.Executar("DELETE FROM Chamados");
+            var chamados = new BLLChamados();
+            var categoria = new ChamadosCategorias { Descricao = "SUPORTE LISTA" };
+            var processo = new ChamadosProcessos { Descricao = "ATENDIMENTO LISTA" };
+            var origem = new ChamadosOrigens { Descricao = "TELEFONE LISTA" };
+            chamados.Incluir(categoria); chamados.Incluir(processo); chamados.Incluir(origem);
+            var status = chamados.ListarStatus(false).Rows.Cast<DataRow>().ToDictionary(r => r["Descricao"].ToString(), r => Convert.ToInt32(r["idStatus"]));
+            int[] ids = new[] { "CONCLUÍDO", "EM ANDAMENTO" }.Select(descricao =>
+            {
+                var chamado = new Chamados { Pessoa = new Pessoas { idPessoa = Cliente }, Contato = "CLIENTE", Problema = descricao, Solucao = "VERIFICAR", Status = chamados.ExibirStatus(status[descricao]),
+                    Categoria = categoria, Processo = processo, Origem = origem, Atendente = new Pessoas { idPessoa = Tecnico }, Item = new Itens { idItem = Servico } };
+                chamados.Incluir(chamado);
+                return chamado.idChamado;
+            }).ToArray();
+            b.Executar("UPDATE Chamados SET Abertura = DATEADD(day, -10, GETDATE())");
+
+            using (var relatorio = new GENOMA.UserInterface.ctrRelatChamados())
+            using (var janela = new System.Windows.Forms.Form { Controls = { relatorio } })
+            {
+                janela.Show();
+                for (var fim = DateTime.Now.AddSeconds(3); DateTime.Now < fim; System.Threading.Thread.Sleep(10)) System.Windows.Forms.Application.DoEvents();
+                var lista = ((System.Windows.Forms.DataGridView)relatorio.Controls.Find("dgvRelatChamados", true)[0]).Rows.Cast<System.Windows.Forms.DataGridViewRow>()
+                    .Select(r => Convert.ToInt32(r.Cells["colidChamado"].Value));
+                Assert.Equal(new[] { ids[1] }, lista);
+            }
+        }
+
         /// <summary>J34: the satisfaction results of a period count only that period's votes; the whole history counts them all.</summary>
         [Fact]
         public void ConsultaOpiniao_ResultadoDoPeriodo()

@@ -173,6 +173,23 @@ namespace GENOMA.Tests.UserPrincipal
         }
 
         /// <summary>
+        /// J85: the issuer job gives the issuer its daily summary configuration, active with nothing ticked, so the main
+        /// window's menu offers the summary and its configuration on a new base.
+        /// </summary>
+        [Fact]
+        public void NovaBase_MenuOfereceOResumoDiario()
+        {
+            using (new GENOMA.Tests.BLL.EstadoUtil())
+            using (var principal = new frmPrincipal("1.0.0.0", new GENOMA.Licenca.Retorno_Consulta_Novo_Controle(), string.Empty))
+            {
+                ResumoConfiguracao conf = BLLResumoDiario.ExibirConfResumo(Util.EmitentePadrao.idEmitente);
+                Assert.Equal((false, "", ""), (conf.Inativo, conf.Bancos, conf.GFinanceiros));
+                IEnumerable<string> Nos(TreeNodeCollection nos) => nos.Cast<TreeNode>().SelectMany(n => Nos(n.Nodes).Prepend(n.Text));
+                Assert.Empty(new[] { "Resumo do Dia", "Resumo Diário", "Configurar Resumo Diário" }.Except(Nos(Campo<TreeView>(principal, "tvMenu").Nodes)));
+            }
+        }
+
+        /// <summary>
         /// J7: a logged-in user's favourites, added from the side menu, stand under its "Favoritos"
         /// folder (image 5), also in the next start's window, open from there and are removed there.
         /// </summary>

@@ -262,6 +262,23 @@ namespace GENOMA.DAL
                 throw new Exception(je.Message);
             }
 
+            //Resumo diário: ativo, sem contas nem grupos marcados (todos)
+            cDadosCommand = sqlConexao.CreateCommand();
+            cDadosCommand.Transaction = cDadosTransaction;
+            cDadosCommand.CommandText = "insert into ResumoConfiguracao(idEmitente) values(@idEmitente)";
+            cDadosCommand.Parameters.AddWithValue("@idEmitente", emitente.idEmitente);
+            try
+            {
+                cDadosCommand.ExecuteNonQuery();
+            }
+            catch (Exception je)
+            {
+                cDadosTransaction.Rollback();
+                sqlConexao.Close();
+                sqlConexao.Dispose();
+                throw new Exception(je.Message);
+            }
+
             //Contas - LIVRO CAIXA
             cDados.Clear();
             cDados.AppendLine("insert into Contas(idEmitente, idConta, Descricao, Tipo, UsaBoleto)");
