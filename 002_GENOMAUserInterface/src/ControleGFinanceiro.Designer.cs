@@ -6,11 +6,15 @@ namespace GENOMA.UserInterface
 
         protected override void Dispose(bool disposing)
         {
+            // Callers read tvGFinanceiro.SelectedNode after the control is disposed; Mono's TreeView
+            // without its handle returns only a node set while it has none, so the choice is set again.
+            System.Windows.Forms.TreeNode escolhido = tvGFinanceiro.SelectedNode;
             if (disposing && (components != null))
             {
                 components.Dispose();
             }
             base.Dispose(disposing);
+            tvGFinanceiro.SelectedNode = escolhido;
         }
 
         private void InitializeComponent()

@@ -37,5 +37,27 @@ namespace GENOMA.Tests.UserInterface
                 Assert.DoesNotContain(raizes, n => n.Text == "RECEITAS TESTE" || n.Text == "ALUGUEL TESTE");
             }
         }
+
+        /// <summary>
+        /// J64/J52: a group chosen by double-click (the picker disposes itself and its window
+        /// closes) stays the SelectedNode its callers (frmTitulosAntecipacao, frmConfiguracao...)
+        /// read afterwards.
+        /// </summary>
+        [Fact]
+        public void Escolha_PorDuploClique_SegueLegivelAposFechar()
+        {
+            new BLLGFinanceiros().Incluir(new GFinanceiros { Descricao = "TARIFAS ESCOLHA", Movimentacao = "D", Tipo = "F", idVersao = 1, Analitico = true });
+            var ctr = new ControleGFinanceiro(TagGFinanceiro.idGFinanceiro, true, "D", false, false);
+            using (var janela = new Form { Controls = { ctr } })
+            {
+                janela.ControlRemoved += (s, e) => janela.Close();
+                janela.Show();
+                TreeNode escolhido = ctr.tvGFinanceiro.Nodes.Cast<TreeNode>().Single(n => n.Text == "TARIFAS ESCOLHA");
+                ctr.tvGFinanceiro.SelectedNode = escolhido;
+                typeof(ControleGFinanceiro).GetMethod("tvGFinanceiro_DoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(ctr, new object[] { null, System.EventArgs.Empty });
+                Assert.True(ctr.IsDisposed);
+                Assert.Same(escolhido, ctr.tvGFinanceiro.SelectedNode);
+            }
+        }
     }
 }
