@@ -150,7 +150,14 @@ namespace GENOMA.UserInterface
                 case "mnuExcluir": Excluir(); break;
                 case "mnuBaixar": Baixar(); break;
                 case "mnuDesfazerBaixa": DesfazerBaixa(); break;
+                case "mnuUnificarTitulos": UnificarTitulos(); break;
+                case "mnuParcelarTitulo": ParcelarTitulo(); break;
                 case "mnuImprimir": Imprimir(); break;
+                case "mnuImprimeCobranca": ImprimirCobranca(); break;
+                case "mnuCartaCorrecaoEmail": EnviarEmailCartaCobranca(); break;
+                case "mnuImprimirDuplicatas": mnuImprimirDuplicatas_Click(sender, e); break;
+                case "mnuArqRemessa": GerarArquivoRemessa(); break;
+                case "mnuBoleto": GerarBoleto(); break;
                 case "mnuExportaExcel": ExportarExcel(); break;
                 case "mnuPeriodo": Periodo(); break;
                 case "mnuFiltrar": FiltrarDados(); break;

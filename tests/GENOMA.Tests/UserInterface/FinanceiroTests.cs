@@ -565,6 +565,52 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// J52/J53/J63: each toolbar button ctrRelatTitulos makes from its Opções menu does what the menu item does: with
+        /// a receivable listed and none selected, the same windows and messages open, or the same error (e.g. "Gerar
+        /// boleto" asks for a title). "Imprimir" (opens the browser) and "Fechar" (closes the list) are left out.
+        /// </summary>
+        [Fact]
+        public void ListaDeTitulos_BotoesFazemOQueOMenuFaz()
+        {
+            var cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "CLIENTE BOTOES", xCliente = true });
+            new BLLTitulos().Incluir(new Titulos { RP = "R", idPessoa = cliente.idPessoa, idEmitente = 1, idGFinanceiro = Grupo("VENDAS BOTOES", "R"), Documento = "BT-1",
+                Historico = "BT-1 CLIENTE BOTOES", Emissao = DateTime.Today, Vencimento = DateTime.Today, Valor = 10m }, 10m, 1, 6);
+
+            var janelas = new List<string>();
+            using (var relatorio = new GENOMA.UserInterface.ctrRelatTitulos("R"))
+            using (var janela = new Form { Controls = { relatorio } })
+            using (var vigia = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                // every window opened is noted (a message by its text) and closed
+                vigia.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != janela && f.Tag == null).ToList())
+                    {
+                        f.Tag = f;
+                        janelas.Add(f.GetType().Name != "MessageBoxForm" ? f.GetType().Name
+                            : string.Join(" ", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(c => c.FieldType == typeof(string)).Select(c => c.GetValue(f))));
+                        f.BeginInvoke((Action)f.Close);
+                    }
+                };
+                vigia.Start();
+                janela.Show();
+                var grade = Campo<DataGridView>(relatorio, "dgvRelatTitulos");
+                List<string> Abertas(Action clique)
+                {
+                    for (var fim = DateTime.Now.AddSeconds(5); DateTime.Now < fim && Campo<Label>(relatorio, "lblQtdRegistros").Text == "Aguarde..."; System.Threading.Thread.Sleep(10))
+                        Application.DoEvents();
+                    grade.ClearSelection();
+                    janelas.Clear();
+                    try { clique(); } catch (Exception ex) { janelas.Add(ex.Message); }
+                    return janelas.ToList();
+                }
+                var menu = Campo<ToolStripMenuItem>(relatorio, "mnuOpcoes");
+                foreach (var botao in Campo<Panel>(relatorio, "pnFerramentas").Controls.OfType<Button>().Where(b => b.Name != "mnuImprimir" && b.Name != "mnuFechar"))
+                    Assert.Equal(Abertas(menu.DropDownItems[botao.Name].PerformClick), Abertas(botao.PerformClick));
+            }
+        }
+
+        /// <summary>
         /// J85: the daily summary takes each figure as the issuer's configuration says (frmResumoConfiguracao,
         /// which offers the current account under "Bancos"): stock at average cost of active positive
         /// quantities, the ticked account, the ticked expense group; or stock at sale price of every
