@@ -4239,9 +4239,9 @@ p.Nome, t.idCentro, c.CodCentro, c.Descricao Centro, g.DescFull, t.TarifaCartao,
 p.idAuxiliar, p.CPFCNPJ, p.IE, ISNULL(p.TelefoneCom, ISNULL(p.TelefoneRes, p.Celular)) Telefone, p.Email, ISNULL(p.Nome, '') + ' ' + CAST(t.idPessoa AS varchar(20)) OrdemCobranca,
 g.Codigo, g.Descricao, g.DescFull ContaFinanceira, t.idPessoaAut, t.DataProtesto, t.NumRec, t.U, t.R, t.idDFiscalTransp, t.idDFiscalEnergia, t.idDFiscalTele, t.BoletoProtestar,
 t.Cadastro, t.Atualizacao, t.idContrato, t.idObjeto, cp.Descricao ContaPrevista, ISNULL(t.Api, 0) PossuiBoletoApi,
-(SELECT SUM(b.Dinheiro) FROM TitulosBaixa b WHERE b.idTitulo = t.idTitulo) PagDinheiro, (SELECT SUM(b.PIX) FROM TitulosBaixa b WHERE b.idTitulo = t.idTitulo) PagPIX,
-(SELECT SUM(b.Cheque) FROM TitulosBaixa b WHERE b.idTitulo = t.idTitulo) PagCheque, (SELECT SUM(b.CartaoCredito) FROM TitulosBaixa b WHERE b.idTitulo = t.idTitulo) PagCCredito,
-(SELECT SUM(b.CartaoDebito) FROM TitulosBaixa b WHERE b.idTitulo = t.idTitulo) PagCDebito,
+ISNULL((SELECT SUM(b.Dinheiro) FROM TitulosBaixa b WHERE b.idTitulo = t.idTitulo), 0) PagDinheiro, ISNULL((SELECT SUM(b.PIX) FROM TitulosBaixa b WHERE b.idTitulo = t.idTitulo), 0) PagPIX,
+ISNULL((SELECT SUM(b.Cheque) FROM TitulosBaixa b WHERE b.idTitulo = t.idTitulo), 0) PagCheque, ISNULL((SELECT SUM(b.CartaoCredito) FROM TitulosBaixa b WHERE b.idTitulo = t.idTitulo), 0) PagCCredito,
+ISNULL((SELECT SUM(b.CartaoDebito) FROM TitulosBaixa b WHERE b.idTitulo = t.idTitulo), 0) PagCDebito,
 (SELECT MIN(pa.Nome) FROM AtendimentosItens ai JOIN Pessoas pa ON pa.idPessoa = ai.idAtendente WHERE ai.idAtendimento = t.idAtendimento) Atendente,
 CASE WHEN t.idAtendimento IS NOT NULL THEN 'ATENDIMENTO' WHEN t.idDFiscal IS NOT NULL THEN 'DOCUMENTO FISCAL' WHEN t.idContrato IS NOT NULL THEN 'CONTRATO' ELSE 'TÍTULO' END Origem
 FROM Titulos t LEFT JOIN Pessoas p ON p.idPessoa = t.idPessoa LEFT JOIN Centros c ON c.idCentro = t.idCentro LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro
@@ -4573,7 +4573,7 @@ SELECT -(c.idContrato * 1000 + v.idObjeto) idTitulo, c.idEmitente, 'R' RP, c.idC
 g.idGFinanceiro, g.Codigo, g.Descricao, g.DescFull, g.DescFull ContaFinanceira, NULL NumControle, NULL Portador, 'Contrato ' + c.Numero + ' - ' + ISNULL(o.Descricao, N'Documento único') Historico,
 c.idPessoa, p.Nome, p.idAuxiliar, p.CPFCNPJ, p.IE, p.Email, NULL Nominal, ISNULL(p.TelefoneCom, ISNULL(p.TelefoneRes, p.Celular)) Telefone, ISNULL(p.Nome, '') + ' ' + CAST(c.idPessoa AS varchar(20)) OrdemCobranca,
 ROUND(v.Valor / CASE WHEN ISNULL(v.QtdParcelas, 0) < 1 THEN 1 ELSE v.QtdParcelas END, 2) Valor, ROUND(v.Valor / CASE WHEN ISNULL(v.QtdParcelas, 0) < 1 THEN 1 ELSE v.QtdParcelas END, 2) Total,
-0 Juros, 0 Multa, 0 TxCartorio, 0 TxOutras, NULL DataProtesto, 0 Desconto, 0 Deducao, 0 TotalPago, NULL PagDinheiro, NULL PagPIX, NULL PagCheque, NULL PagCCredito, NULL PagCDebito,
+0 Juros, 0 Multa, 0 TxCartorio, 0 TxOutras, NULL DataProtesto, 0 Desconto, 0 Deducao, 0 TotalPago, 0 PagDinheiro, 0 PagPIX, 0 PagCheque, 0 PagCCredito, 0 PagCDebito,
 NULL DataBaixa, NULL Atendente, NULL Obs, NULL idVinculado, NULL NumRec, 0 Inativo, 0 U, 0 R, NULL idTituloUniao, NULL idTituloRepar, NULL idDFiscal, NULL idDFiscalTransp, NULL idDFiscalEnergia, NULL idDFiscalTele,
 'CONTRATO' Origem, NULL idArquivo, NULL BoletoIdConta, NULL BoletoNossoNumero, NULL BoletoNumeroDocumento, v.ProtestoAutomatico BoletoProtestar, c.Cadastro, c.Atualizacao, NULL idCentro, NULL CodCentro, NULL Centro
 FROM Contratos c JOIN (SELECT idContrato, idObjeto, Valor, QtdParcelas, VenctoAtual, ProtestoAutomatico FROM ContratosValores UNION ALL

@@ -607,6 +607,8 @@ namespace GENOMA.Tests.UserInterface
                 var menu = Campo<ToolStripMenuItem>(relatorio, "mnuOpcoes");
                 foreach (var botao in Campo<Panel>(relatorio, "pnFerramentas").Controls.OfType<Button>().Where(b => b.Name != "mnuImprimir" && b.Name != "mnuFechar"))
                     Assert.Equal(Abertas(menu.DropDownItems[botao.Name].PerformClick), Abertas(botao.PerformClick));
+                // "Totais" sums the unpaid title too (RelatTitulos gives it payments of 0, not NULL)
+                Assert.Empty(Abertas(menu.DropDownItems["mnuTotais"].PerformClick));
             }
         }
 
