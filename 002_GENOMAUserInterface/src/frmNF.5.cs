@@ -20,7 +20,7 @@ namespace GENOMA.UserInterface
                 return;
             }
             frmPagtoDinheiro frm = new frmPagtoDinheiro(lblTroco.Valor,
-                cboTipoOperacao.SelectedIndex == 0 ? Modelos.Enums.TipoDetalhePagamento_DR.Receita : Modelos.Enums.TipoDetalhePagamento_DR.Despesa, 
+                cboTipoOperacao.SelectedIndex == 0 ? Modelos.Enums.TipoDetalhePagamento_DR.Despesa : Modelos.Enums.TipoDetalhePagamento_DR.Receita, 
                 cboFinalidade.SelectedIndex == 3);
             // The form can set Abort while being built, before it is shown, so the check comes
             // first.
@@ -55,7 +55,7 @@ namespace GENOMA.UserInterface
                 return;
             }
             // Operation index 0 disables the button and returns silently, so cheques are only
-            // accepted for the other operation type; the Emissao branch in the constructor call
+            // accepted for the other operation type; the Despesa branch in the constructor call
             // below cannot be reached.
             if (cboTipoOperacao.SelectedIndex == 0)
             {
@@ -70,7 +70,7 @@ namespace GENOMA.UserInterface
             }
             if (solSenhaCheque && !Permissao.Permitir("ACE_CHE_CLI_RES", true)) return;
             frmPagtoCheque frm = new frmPagtoCheque(lblTroco.Valor, DF.idDFiscal, TipoDoc.DocumentoFiscal, 
-                cboTipoOperacao.SelectedIndex == 0 ? Modelos.Enums.TipoDetalhePagamento_DR.Receita : Modelos.Enums.TipoDetalhePagamento_DR.Despesa);
+                cboTipoOperacao.SelectedIndex == 0 ? Modelos.Enums.TipoDetalhePagamento_DR.Despesa : Modelos.Enums.TipoDetalhePagamento_DR.Receita);
             frm.ShowInTaskbar = false;
             frm.ShowDialog();
             if (frm.DialogResult == DialogResult.Abort) return;
@@ -125,7 +125,7 @@ namespace GENOMA.UserInterface
                 return;
             }
             frmPagtoCartao frm = new frmPagtoCartao(lblTroco.Valor, DF.idDFiscal, TipoDoc.DocumentoFiscal, 
-                cboTipoOperacao.SelectedIndex == 0 ? Modelos.Enums.TipoDetalhePagamento_DR.Receita : Modelos.Enums.TipoDetalhePagamento_DR.Despesa, DF.Numero);
+                cboTipoOperacao.SelectedIndex == 0 ? Modelos.Enums.TipoDetalhePagamento_DR.Despesa : Modelos.Enums.TipoDetalhePagamento_DR.Receita, DF.Numero);
             frm.ShowInTaskbar = false;
             frm.ShowDialog();
             if (frm.DialogResult == DialogResult.Abort) return;
@@ -170,7 +170,7 @@ namespace GENOMA.UserInterface
             }
             if (solSenhaTitulo && !Permissao.Permitir("VEN_PRA_CLI_RES", true)) return;
             frmPagtoCarteira frm = new frmPagtoCarteira(lblTroco.Valor, DF.idDFiscal, TipoDoc.DocumentoFiscal, "NFe" + txtNumNF.Valor64.ToString(),
-                cboTipoOperacao.SelectedIndex == 0 ? Modelos.Enums.TipoDetalhePagamento_DR.Receita : Modelos.Enums.TipoDetalhePagamento_DR.Despesa, 
+                cboTipoOperacao.SelectedIndex == 0 ? Modelos.Enums.TipoDetalhePagamento_DR.Despesa : Modelos.Enums.TipoDetalhePagamento_DR.Receita, 
                 cboFinalidade.SelectedIndex == 3, DF.destinatario.QtdDias1Vencto, 
                 DF.ListaAtendimentosRelacionados?.FirstOrDefault()?.Autorizacao ?? string.Empty);
             // As with cash, the dialog may abort during construction, so the result is checked

@@ -26,6 +26,32 @@ namespace GENOMA.Tests.UserInterface
         const BindingFlags Membros = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
         static T Campo<T>(object tela, string nome) => (T)tela.GetType().GetField(nome, Membros).GetValue(tela);
         static void Esperar(int ms) { for (var fim = DateTime.Now.AddMilliseconds(ms); DateTime.Now < fim; Thread.Sleep(10)) Application.DoEvents(); }
+        static void Chamar(object tela, string metodo) => tela.GetType().GetMethod(metodo, Membros).Invoke(tela, new object[] { null, EventArgs.Empty });
+
+        /// <summary>
+        /// Each window opened (but the screen under test, its Tag set), once visible, goes to tratar and is then
+        /// closed; message boxes and what tratar throws are noted (caption, message) and closed.
+        /// </summary>
+        static System.Windows.Forms.Timer Vigiar(List<string> mensagens, Action<Form> tratar)
+        {
+            var vigia = new System.Windows.Forms.Timer { Interval = 300 };
+            vigia.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Tag == null).ToList())
+                {
+                    f.Tag = f;
+                    if (f.GetType().Name == "MessageBoxForm") { mensagens.Add(f.Text); f.BeginInvoke((Action)f.Close); }
+                    else f.BeginInvoke((Action)(() =>
+                    {
+                        try { tratar(f); }
+                        catch (Exception ex) { mensagens.Add((ex.InnerException ?? ex).Message); }
+                        finally { f.Close(); }
+                    }));
+                }
+            };
+            vigia.Start();
+            return vigia;
+        }
 
         /// <summary>
         /// Importing the file of a registered supplier selects the supplier by itself: the invoice's
@@ -145,6 +171,41 @@ namespace GENOMA.Tests.UserInterface
 
             DataRow linha = new BLLNFFornItensDePara().ListaNFEntradaDePara($"WHERE codGrupo like '{grupo.Codigo}%' AND Tipo = 0").Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "FORNECEDOR DE PARA LTDA", "JG", 1m, "PECAS DE PARA", item.idItem }, new object[] { linha["Fornecedor"], linha["idMedida"], Convert.ToDecimal(linha["Fator"]), linha["descGrupo"], Convert.ToInt64(linha["idItem"]) });
+        }
+
+        /// <summary>
+        /// J36, J58: "Dinheiro" on an outgoing model 01 invoice (frmNF, "1 - SAÍDA", as a billed order opens it)
+        /// offers the revenue groups, so the sale's cash is booked as revenue.
+        /// </summary>
+        [Fact]
+        public void NotaModelo01DeSaida_DinheiroComoReceita()
+        {
+            using (new EstadoUtil())
+            {
+                long cliente = new BLLPessoas().Incluir(new Pessoas { idEmitente = 1, idAuxiliar = -1, Pessoa = "F", Nome = "CLIENTE NOTA MODELO 1", CPFCNPJ = "529.982.247-25", xCliente = true,
+                    EnderecoCobranca = PessoasTests.Endereco("RUA DO CLIENTE") }).idPessoa;
+                Itens item = new DALItens().Incluir(new Itens { Descricao = "CABO DE MODELO 1", Tipo = 0, idTabelaA = "0", idTabelaB = "00", Preco = 50m, NCM = 96081000, CFOP_DE = 5102,
+                    ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "CABO DE MODELO 1", idMedida = "UN", Fator = 1, Venda = true } } });
+                // the order billed into a model 01 note, as frmAtendimento2 bills it
+                var bll = new BLLAtendimentos();
+                Atendimentos venda = bll.Incluir(cliente, 1, "PE", false, string.Empty);
+                bll.IncluirItem(new AtendimentosItens { idAtendimento = venda.idAtendimento, idItem = item.idItem, idCodBarras = 1, Descricao = item.Descricao, Quantidade = 2, ValorUnitario = 50m }, false, false);
+                long id = new BLLDocumentosFiscais().AtendimentoToDFiscal(bll.Exibir(venda.idAtendimento, true, true), false, "01", TipoFechamentoItens.Todos, DestinoDaOperacao.Interna).idDFiscal;
+                var mensagens = new List<string>();
+                using (Vigiar(mensagens, f =>
+                {
+                    if (f is frmPagtoDinheiro) { Campo<TextBox>(f, "txtValor").Text = "100"; Chamar(f, "btOk_Click"); }
+                }))
+                using (var tela = new frmNF(id, false, "VENDA") { Tag = "teste" })
+                {
+                    tela.Show();
+                    Esperar(500);
+                    Chamar(tela, "btDinheiro_Click");
+                }
+
+                DetalhesPagto pagto = new BLLDocumentosFiscais().RelatDFiscalDetalhesPagtos(id).Single();
+                Assert.Equal((100m, "R"), (pagto.vPag, new BLLGFinanceiros().Exibir(pagto.GFinanceiro.idGFinanceiro).Movimentacao));
+            }
         }
 
         const string NotaDoFornecedor = @"<?xml version=""1.0"" encoding=""UTF-8""?>
