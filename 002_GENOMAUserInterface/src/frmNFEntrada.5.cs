@@ -104,7 +104,6 @@ namespace GENOMA.UserInterface
                 CarregarResponsavel(DF.idResponsavel);
                 cboResponsavel.SelectedValue = DF.idResponsavel;
                 CarregarGFinanceiro("D");
-                CarregarNaturezaOperacao(DF.TipoOperacao == 1 ? TipoNatOpe.Saida : TipoNatOpe.Entrada, DF.Natureza);
 
                 txtNumNF.Text = DF.Numero.ToString();
                 txtModelo.Text = DF.Modelo;
@@ -114,6 +113,7 @@ namespace GENOMA.UserInterface
                 txtDEntrada.Text = DF.DataEntrada?.ToShortDateString() ?? string.Empty;
                 cboFinalidade.SelectedIndex = RetornarIndice(DF.Finalidade, "Finalidade");
                 cboTipoOperacao.SelectedIndex = RetornarIndice(DF.TipoOperacao, "TipoOperacao");
+                CarregarNaturezaOperacao(DF.TipoOperacao == 1 ? TipoNatOpe.Saida : TipoNatOpe.Entrada, DF.Natureza);
                 cboFormaPagto.SelectedIndex = RetornarIndice(DF.FormaPagamento, "FormaPagamento");
                 cboSituacao.SelectedIndex = DF.Situacao;
                 txtChaveNFe.Text = DF.ChaveNFe;
@@ -322,7 +322,8 @@ namespace GENOMA.UserInterface
 
         /// <summary>
         /// Entrada no estoque dos itens da nota, com o custo real de cada um (valor com frete,
-        /// seguro, outras despesas, IPI e ICMS ST, menos o desconto) refazendo o custo médio.
+        /// seguro, outras despesas, IPI e ICMS ST, menos o desconto) refazendo o custo médio; numa
+        /// nota de saída, a baixa dos itens.
         /// </summary>
         private void GerenciarEstoqueCusto()
         {
@@ -332,7 +333,8 @@ namespace GENOMA.UserInterface
                 foreach (ItemNFF item in ObjDF.ListarItensNFF(DF.idDFiscal))
                 {
                     if (item.idItem <= 0 || item.QtdeComercial == 0) continue;
-                    objItens.EstoqueAdd(item.idItem, item.idCodBarras, item.QtdeComercial, item.CustoRealTotal / item.QtdeComercial);
+                    if (DF.TipoOperacao == 1) objItens.EstoqueRemove(new DocumentosFiscaisItens { idItem = item.idItem, idCodBarras = item.idCodBarras, QtdeComercial = item.QtdeComercial });
+                    else objItens.EstoqueAdd(item.idItem, item.idCodBarras, item.QtdeComercial, item.CustoRealTotal / item.QtdeComercial);
                 }
             }
             catch (Exception erro)
@@ -680,6 +682,7 @@ namespace GENOMA.UserInterface
         private void cboTipoOperacao_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (DF != null) DF.TipoOperacao = Convert.ToInt16(cboTipoOperacao.SelectedIndex);
+            CarregarNaturezaOperacao(cboTipoOperacao.SelectedIndex == 1 ? TipoNatOpe.Saida : TipoNatOpe.Entrada, cboTipoOperacao.SelectedIndex == 1 ? "VENDA" : "COMPRA PARA COMERCIALIZACAO");
         }
 
         private void btAlterarNatOpe_Click(object sender, EventArgs e)

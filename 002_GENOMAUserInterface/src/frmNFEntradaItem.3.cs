@@ -69,7 +69,7 @@ namespace GENOMA.UserInterface
             DestinoCFOP destino = DFiscal.UF == "EX" ? DestinoCFOP.Exterior : DFiscal.UF == EmitentePadrao.idEstado || string.IsNullOrEmpty(DFiscal.UF) ? DestinoCFOP.Estadual : DestinoCFOP.Interestadual;
             cboCFOP.DisplayMember = "DescricaoDisplay";
             cboCFOP.ValueMember = "NumCFOP";
-            cboCFOP.DataSource = new BLLDocumentosFiscais().ListaCFOPs(TipoCFOP.Entrada, destino, Transferencia);
+            cboCFOP.DataSource = new BLLDocumentosFiscais().ListaCFOPs(DFiscal.TipoOperacao == 1 ? TipoCFOP.Saida : TipoCFOP.Entrada, destino, Transferencia);
             cboTabelaA.DisplayMember = "descricao1";
             cboTabelaA.ValueMember = "idtabelaA";
             cboTabelaA.DataSource = new BLLTabelaA().Relatorio();

@@ -109,49 +109,56 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J39: a note typed as "Saída" keeps its entry date, so adding its first item (btIncluirItem) saves its
-        /// header and opens the item (frmNFEntradaItem).
+        /// J39: a note typed as "Saída" keeps its entry date and offers the exit natures; its 2 items, added through
+        /// frmNFEntradaItem (btIncluirItem saves the header first), take an exit CFOP, and the note concluded
+        /// (btGravar) lowers their stock.
         /// </summary>
         [Fact]
-        public void NotaDigitadaDeSaida_GravadaComADataDeEntrada()
+        public void NotaDigitadaDeSaida_NaturezaECFOPDeSaidaEBaixaDoEstoque()
         {
             using (new EstadoUtil())
             {
                 long fornecedor = new BLLPessoas().Incluir(new Pessoas { idEmitente = 1, idAuxiliar = -1, Pessoa = "J", Nome = "FORNECEDOR DE SAIDA LTDA", CPFCNPJ = "44.555.666/0001-81",
                     IEIsento = true, IndIEDest = 9, xFornecedor = true, EnderecoCobranca = PessoasTests.Endereco("RUA DO FORNECEDOR") }).idPessoa;
                 long responsavel = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "RESPONSAVEL SAIDA", xFuncionario = true, xAcesso = true }).idPessoa;
-                var janelas = new List<string>();
-                var vigia = new System.Windows.Forms.Timer { Interval = 300 };
-                vigia.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Tag == null && !(x is frmNFEntrada)).ToList())
-                    {
-                        f.Tag = f;
-                        janelas.Add(f.GetType().Name == "MessageBoxForm" ? f.Text : f.GetType().Name);
-                        f.BeginInvoke((Action)f.Close);
-                    }
-                };
+                long[] itens = new[] { "PARAFUSO DE SAIDA", "PORCA DE SAIDA" }.Select(d => new DALItens().Incluir(new Itens { Descricao = d, Tipo = 0, idTabelaACompra = "0", idTabelaBCompra = "00", Preco = 8m, Custo = 5m, CustoMedio = 5m, Quantidade = 10m,
+                    ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = d, idMedida = "UN", Fator = 1, Venda = true } } }).idItem).ToArray();
+                var mensagens = new List<string>();
+                int n = 0;
                 DocumentosFiscais df;
-                vigia.Start();
-                try
+                string natureza;
+                using (Vigiar(mensagens, f =>
                 {
-                    using (var tela = new frmNFEntrada())
-                    {
-                        tela.Show();
-                        Esperar(500);
-                        Campo<ComboBox>(tela, "cboFornecedor").SelectedValue = fornecedor;
-                        Campo<ComboBox>(tela, "cboResponsavel").SelectedValue = responsavel;
-                        Campo<TextBox>(tela, "txtNumNF").Text = "4321";
-                        Campo<ComboBox>(tela, "cboTipoOperacao").SelectedIndex = 1;
-                        tela.GetType().GetMethod("btIncluirItem_Click", Membros).Invoke(tela, new object[] { null, EventArgs.Empty });
-                        df = (DocumentosFiscais)tela.GetType().GetProperty("DF", Membros).GetValue(tela);
-                    }
+                    var grade = Campo<DataGridView>(f, "dgvSelItensNFEntrada");
+                    for (int i = 0; i < 50 && grade.Rows.Count == 0; i++) Esperar(100);
+                    grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["ColidItem"].Value) == itens[n]).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Chamar(f, "dgvSelItensNFEntrada_DoubleClick");
+                    Campo<ComboBox>(f, "cboCFOP").SelectedValue = (short)5949;
+                    Campo<TextBox>(f, "txtQuantidade").Text = (++n + 1).ToString();
+                    Chamar(f, "btGravar_Click");
+                }))
+                using (var tela = new frmNFEntrada { Tag = "teste" })
+                {
+                    tela.Show();
+                    Esperar(500);
+                    Campo<ComboBox>(tela, "cboFornecedor").SelectedValue = fornecedor;
+                    Campo<ComboBox>(tela, "cboResponsavel").SelectedValue = responsavel;
+                    Campo<TextBox>(tela, "txtNumNF").Text = "4321";
+                    Campo<ComboBox>(tela, "cboTipoOperacao").SelectedIndex = 1;
+                    natureza = Campo<ComboBox>(tela, "cboNatureza").Text;
+                    Chamar(tela, "btIncluirItem_Click");
+                    Chamar(tela, "btIncluirItem_Click");
+                    Chamar(tela, "btCalcularNFe_Click");
+                    Campo<CheckBox>(tela, "chkConcluir").Checked = true;
+                    Chamar(tela, "btGravar_Click");
+                    df = (DocumentosFiscais)tela.GetType().GetProperty("DF", Membros).GetValue(tela);
                 }
-                finally { vigia.Dispose(); }
 
-                Assert.Equal(new[] { "frmNFEntradaItem" }, janelas);
+                Assert.Equal(Enumerable.Repeat("GENOMA Empresarial...", 3), mensagens);
                 DocumentosFiscais nota = new BLLDocumentosFiscais().Exibir(df.idDFiscal);
-                Assert.Equal(new object[] { "F", (short)1, fornecedor, DateTime.Today }, new object[] { nota.Tipo.Trim(), nota.TipoOperacao, nota.idPessoa, nota.DataEntrada });
+                Assert.Equal(new object[] { "F", (short)1, fornecedor, DateTime.Today, "AU", "VENDA", "VENDA" }, new object[] { nota.Tipo.Trim(), nota.TipoOperacao, nota.idPessoa, nota.DataEntrada, nota.Status.Trim(), natureza, nota.Natureza });
+                Assert.Equal(new[] { (short)5949, (short)5949 }, new BLLDocumentosFiscais().ExibirItens(df.idDFiscal).Select(i => i.CFOP));
+                Assert.Equal(new[] { 8m, 7m }, itens.Select(i => Convert.ToDecimal(b.Valor($"SELECT Quantidade FROM ItensEmitente WHERE idItem = {i}"))));
             }
         }
 
