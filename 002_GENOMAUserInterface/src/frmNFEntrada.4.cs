@@ -34,8 +34,8 @@ namespace GENOMA.UserInterface
             ListaMestreDetalhe.Vincular(cboUFTransportador, cboCidadeTransportador, ds, "Estados", "ExC", "idEstado", "idEstado", "Descricao", "idCidade");
         }
 
-        /// <summary>Valor do XML da NF-e (ponto decimal).</summary>
-        private decimal Parse(string valor) => decimal.Parse(valor, NUMBER_FORMAT);
+        /// <summary>Valor do XML da NF-e (ponto decimal); ausente, 0.</summary>
+        private decimal Parse(string valor) => string.IsNullOrEmpty(valor) ? 0 : decimal.Parse(valor, NUMBER_FORMAT);
 
         /// <summary>CFOP de saída do emitente (5xxx/6xxx) para o de entrada (1xxx/2xxx).</summary>
         private string TrocaCFOP(string campo) => (campo.Substring(0, 1) == "5" ? "1" : "2") + campo.Substring(1, 3);

@@ -55,7 +55,8 @@ namespace GENOMA.Tests.UserInterface
 
         /// <summary>
         /// Importing the file of a registered supplier selects the supplier by itself: the invoice's
-        /// header is saved with it and its items go to the item matching (frmNFEntradaItemDePara).
+        /// header is saved with it and its items go to the item matching (frmNFEntradaItemDePara). Its volumes
+        /// carry no weight, which reads as 0.
         /// </summary>
         [Fact]
         public void ImportarXmlDoFornecedor_SelecionaOFornecedor()
@@ -78,6 +79,7 @@ namespace GENOMA.Tests.UserInterface
 
                 var mensagens = new List<string>();
                 long? fornecedorDaNota = null;
+                decimal[] pesos = null;
                 var vigia = new System.Windows.Forms.Timer { Interval = 300 };
                 vigia.Tick += (s, e) =>
                 {
@@ -99,11 +101,13 @@ namespace GENOMA.Tests.UserInterface
                         Esperar(500);
                         Campo<ComboBox>(tela, "cboResponsavel").SelectedValue = comprador;
                         tela.GetType().GetMethod("ImportarXML", Membros).Invoke(tela, new object[] { arquivo });
+                        pesos = new[] { Campo<global::zFerramentas.zCaixaValores>(tela, "txtPesoLiquido").Valor, Campo<global::zFerramentas.zCaixaValores>(tela, "txtPesoBruto").Valor };
                     }
                 }
                 finally { vigia.Dispose(); File.Delete(arquivo); }
 
                 Assert.Equal(fornecedor, fornecedorDaNota);
+                Assert.Equal(new[] { 0m, 0m }, pesos);
                 Assert.DoesNotContain("Faltam dados...", mensagens);
             }
         }
@@ -223,7 +227,7 @@ namespace GENOMA.Tests.UserInterface
 <det nItem=""1""><prod><cProd>FR-2231</cProd><cEAN>SEM GTIN</cEAN><xProd>PASTILHA DE FREIO DIANTEIRA</xProd><NCM>87083090</NCM><CFOP>6102</CFOP><uCom>JG</uCom><qCom>4.0000</qCom><vUnCom>62.5000000000</vUnCom><vProd>250.00</vProd><cEANTrib>SEM GTIN</cEANTrib><uTrib>JG</uTrib><qTrib>4.0000</qTrib><vUnTrib>62.5000000000</vUnTrib><indTot>1</indTot></prod>
 <imposto><ICMS><ICMS00><orig>0</orig><CST>00</CST><modBC>3</modBC><vBC>250.00</vBC><pICMS>12.00</pICMS><vICMS>30.00</vICMS></ICMS00></ICMS><PIS><PISAliq><CST>01</CST><vBC>250.00</vBC><pPIS>1.65</pPIS><vPIS>4.13</vPIS></PISAliq></PIS><COFINS><COFINSAliq><CST>01</CST><vBC>250.00</vBC><pCOFINS>7.60</pCOFINS><vCOFINS>19.00</vCOFINS></COFINSAliq></COFINS></imposto></det>
 <total><ICMSTot><vBC>250.00</vBC><vICMS>30.00</vICMS><vICMSDeson>0.00</vICMSDeson><vFCP>0.00</vFCP><vBCST>0.00</vBCST><vST>0.00</vST><vFCPST>0.00</vFCPST><vFCPSTRet>0.00</vFCPSTRet><vProd>250.00</vProd><vFrete>0.00</vFrete><vSeg>0.00</vSeg><vDesc>0.00</vDesc><vII>0.00</vII><vIPI>0.00</vIPI><vIPIDevol>0.00</vIPIDevol><vPIS>4.13</vPIS><vCOFINS>19.00</vCOFINS><vOutro>0.00</vOutro><vNF>250.00</vNF></ICMSTot></total>
-<transp><modFrete>9</modFrete></transp>
+<transp><modFrete>9</modFrete><vol><qVol>2</qVol><esp>CAIXA</esp></vol></transp>
 <pag><detPag><tPag>15</tPag><vPag>250.00</vPag></detPag></pag>
 </infNFe>
 <Signature xmlns=""http://www.w3.org/2000/09/xmldsig#""><SignedInfo><CanonicalizationMethod Algorithm=""http://www.w3.org/TR/2001/REC-xml-c14n-20010315""/><SignatureMethod Algorithm=""http://www.w3.org/2000/09/xmldsig#rsa-sha1""/><Reference URI=""#NFe35261299888777000100550010000012351000012342""><Transforms><Transform Algorithm=""http://www.w3.org/2000/09/xmldsig#enveloped-signature""/><Transform Algorithm=""http://www.w3.org/TR/2001/REC-xml-c14n-20010315""/></Transforms><DigestMethod Algorithm=""http://www.w3.org/2000/09/xmldsig#sha1""/><DigestValue>q5Ao9xHc1Q3ZkqAZ3bqM4vXjz0o=</DigestValue></Reference></SignedInfo><SignatureValue>AAAA</SignatureValue><KeyInfo><X509Data><X509Certificate>AAAA</X509Certificate></X509Data></KeyInfo></Signature></NFe>
