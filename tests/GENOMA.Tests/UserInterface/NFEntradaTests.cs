@@ -26,10 +26,37 @@ namespace GENOMA.Tests.UserInterface
         const BindingFlags Membros = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
         static T Campo<T>(object tela, string nome) => (T)tela.GetType().GetField(nome, Membros).GetValue(tela);
         static void Esperar(int ms) { for (var fim = DateTime.Now.AddMilliseconds(ms); DateTime.Now < fim; Thread.Sleep(10)) Application.DoEvents(); }
+        static void Chamar(object tela, string metodo) => tela.GetType().GetMethod(metodo, Membros).Invoke(tela, new object[] { null, EventArgs.Empty });
+
+        /// <summary>
+        /// Each window opened (but the screen under test, its Tag set), once visible, goes to tratar and is then
+        /// closed; message boxes and what tratar throws are noted (caption, message) and closed.
+        /// </summary>
+        static System.Windows.Forms.Timer Vigiar(List<string> mensagens, Action<Form> tratar)
+        {
+            var vigia = new System.Windows.Forms.Timer { Interval = 300 };
+            vigia.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Tag == null).ToList())
+                {
+                    f.Tag = f;
+                    if (f.GetType().Name == "MessageBoxForm") { mensagens.Add(f.Text); f.BeginInvoke((Action)f.Close); }
+                    else f.BeginInvoke((Action)(() =>
+                    {
+                        try { tratar(f); }
+                        catch (Exception ex) { mensagens.Add((ex.InnerException ?? ex).Message); }
+                        finally { f.Close(); }
+                    }));
+                }
+            };
+            vigia.Start();
+            return vigia;
+        }
 
         /// <summary>
         /// Importing the file of a registered supplier selects the supplier by itself: the invoice's
-        /// header is saved with it and its items go to the item matching (frmNFEntradaItemDePara).
+        /// header is saved with it and its items go to the item matching (frmNFEntradaItemDePara). Its volumes
+        /// carry no weight, which reads as 0.
         /// </summary>
         [Fact]
         public void ImportarXmlDoFornecedor_SelecionaOFornecedor()
@@ -52,6 +79,7 @@ namespace GENOMA.Tests.UserInterface
 
                 var mensagens = new List<string>();
                 long? fornecedorDaNota = null;
+                decimal[] pesos = null;
                 var vigia = new System.Windows.Forms.Timer { Interval = 300 };
                 vigia.Tick += (s, e) =>
                 {
@@ -73,59 +101,68 @@ namespace GENOMA.Tests.UserInterface
                         Esperar(500);
                         Campo<ComboBox>(tela, "cboResponsavel").SelectedValue = comprador;
                         tela.GetType().GetMethod("ImportarXML", Membros).Invoke(tela, new object[] { arquivo });
+                        pesos = new[] { Campo<global::zFerramentas.zCaixaValores>(tela, "txtPesoLiquido").Valor, Campo<global::zFerramentas.zCaixaValores>(tela, "txtPesoBruto").Valor };
                     }
                 }
                 finally { vigia.Dispose(); File.Delete(arquivo); }
 
                 Assert.Equal(fornecedor, fornecedorDaNota);
+                Assert.Equal(new[] { 0m, 0m }, pesos);
                 Assert.DoesNotContain("Faltam dados...", mensagens);
             }
         }
 
         /// <summary>
-        /// J39: a note typed as "Saída" keeps its entry date, so adding its first item (btIncluirItem) saves its
-        /// header and opens the item (frmNFEntradaItem).
+        /// J39: a note typed as "Saída" keeps its entry date and offers the exit natures; its 2 items, added through
+        /// frmNFEntradaItem (btIncluirItem saves the header first), take an exit CFOP, and the note concluded
+        /// (btGravar) lowers their stock.
         /// </summary>
         [Fact]
-        public void NotaDigitadaDeSaida_GravadaComADataDeEntrada()
+        public void NotaDigitadaDeSaida_NaturezaECFOPDeSaidaEBaixaDoEstoque()
         {
             using (new EstadoUtil())
             {
                 long fornecedor = new BLLPessoas().Incluir(new Pessoas { idEmitente = 1, idAuxiliar = -1, Pessoa = "J", Nome = "FORNECEDOR DE SAIDA LTDA", CPFCNPJ = "44.555.666/0001-81",
                     IEIsento = true, IndIEDest = 9, xFornecedor = true, EnderecoCobranca = PessoasTests.Endereco("RUA DO FORNECEDOR") }).idPessoa;
                 long responsavel = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "RESPONSAVEL SAIDA", xFuncionario = true, xAcesso = true }).idPessoa;
-                var janelas = new List<string>();
-                var vigia = new System.Windows.Forms.Timer { Interval = 300 };
-                vigia.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Tag == null && !(x is frmNFEntrada)).ToList())
-                    {
-                        f.Tag = f;
-                        janelas.Add(f.GetType().Name == "MessageBoxForm" ? f.Text : f.GetType().Name);
-                        f.BeginInvoke((Action)f.Close);
-                    }
-                };
+                long[] itens = new[] { "PARAFUSO DE SAIDA", "PORCA DE SAIDA" }.Select(d => new DALItens().Incluir(new Itens { Descricao = d, Tipo = 0, idTabelaACompra = "0", idTabelaBCompra = "00", Preco = 8m, Custo = 5m, CustoMedio = 5m, Quantidade = 10m,
+                    ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = d, idMedida = "UN", Fator = 1, Venda = true } } }).idItem).ToArray();
+                var mensagens = new List<string>();
+                int n = 0;
                 DocumentosFiscais df;
-                vigia.Start();
-                try
+                string natureza;
+                using (Vigiar(mensagens, f =>
                 {
-                    using (var tela = new frmNFEntrada())
-                    {
-                        tela.Show();
-                        Esperar(500);
-                        Campo<ComboBox>(tela, "cboFornecedor").SelectedValue = fornecedor;
-                        Campo<ComboBox>(tela, "cboResponsavel").SelectedValue = responsavel;
-                        Campo<TextBox>(tela, "txtNumNF").Text = "4321";
-                        Campo<ComboBox>(tela, "cboTipoOperacao").SelectedIndex = 1;
-                        tela.GetType().GetMethod("btIncluirItem_Click", Membros).Invoke(tela, new object[] { null, EventArgs.Empty });
-                        df = (DocumentosFiscais)tela.GetType().GetProperty("DF", Membros).GetValue(tela);
-                    }
+                    var grade = Campo<DataGridView>(f, "dgvSelItensNFEntrada");
+                    for (int i = 0; i < 50 && grade.Rows.Count == 0; i++) Esperar(100);
+                    grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["ColidItem"].Value) == itens[n]).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Chamar(f, "dgvSelItensNFEntrada_DoubleClick");
+                    Campo<ComboBox>(f, "cboCFOP").SelectedValue = (short)5949;
+                    Campo<TextBox>(f, "txtQuantidade").Text = (++n + 1).ToString();
+                    Chamar(f, "btGravar_Click");
+                }))
+                using (var tela = new frmNFEntrada { Tag = "teste" })
+                {
+                    tela.Show();
+                    Esperar(500);
+                    Campo<ComboBox>(tela, "cboFornecedor").SelectedValue = fornecedor;
+                    Campo<ComboBox>(tela, "cboResponsavel").SelectedValue = responsavel;
+                    Campo<TextBox>(tela, "txtNumNF").Text = "4321";
+                    Campo<ComboBox>(tela, "cboTipoOperacao").SelectedIndex = 1;
+                    natureza = Campo<ComboBox>(tela, "cboNatureza").Text;
+                    Chamar(tela, "btIncluirItem_Click");
+                    Chamar(tela, "btIncluirItem_Click");
+                    Chamar(tela, "btCalcularNFe_Click");
+                    Campo<CheckBox>(tela, "chkConcluir").Checked = true;
+                    Chamar(tela, "btGravar_Click");
+                    df = (DocumentosFiscais)tela.GetType().GetProperty("DF", Membros).GetValue(tela);
                 }
-                finally { vigia.Dispose(); }
 
-                Assert.Equal(new[] { "frmNFEntradaItem" }, janelas);
+                Assert.Equal(Enumerable.Repeat("GENOMA Empresarial...", 3), mensagens);
                 DocumentosFiscais nota = new BLLDocumentosFiscais().Exibir(df.idDFiscal);
-                Assert.Equal(new object[] { "F", (short)1, fornecedor, DateTime.Today }, new object[] { nota.Tipo.Trim(), nota.TipoOperacao, nota.idPessoa, nota.DataEntrada });
+                Assert.Equal(new object[] { "F", (short)1, fornecedor, DateTime.Today, "AU", "VENDA", "VENDA" }, new object[] { nota.Tipo.Trim(), nota.TipoOperacao, nota.idPessoa, nota.DataEntrada, nota.Status.Trim(), natureza, nota.Natureza });
+                Assert.Equal(new[] { (short)5949, (short)5949 }, new BLLDocumentosFiscais().ExibirItens(df.idDFiscal).Select(i => i.CFOP));
+                Assert.Equal(new[] { 8m, 7m }, itens.Select(i => Convert.ToDecimal(b.Valor($"SELECT Quantidade FROM ItensEmitente WHERE idItem = {i}"))));
             }
         }
 
@@ -147,6 +184,41 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(new object[] { "FORNECEDOR DE PARA LTDA", "JG", 1m, "PECAS DE PARA", item.idItem }, new object[] { linha["Fornecedor"], linha["idMedida"], Convert.ToDecimal(linha["Fator"]), linha["descGrupo"], Convert.ToInt64(linha["idItem"]) });
         }
 
+        /// <summary>
+        /// J36, J58: "Dinheiro" on an outgoing model 01 invoice (frmNF, "1 - SAÍDA", as a billed order opens it)
+        /// offers the revenue groups, so the sale's cash is booked as revenue.
+        /// </summary>
+        [Fact]
+        public void NotaModelo01DeSaida_DinheiroComoReceita()
+        {
+            using (new EstadoUtil())
+            {
+                long cliente = new BLLPessoas().Incluir(new Pessoas { idEmitente = 1, idAuxiliar = -1, Pessoa = "F", Nome = "CLIENTE NOTA MODELO 1", CPFCNPJ = "529.982.247-25", xCliente = true,
+                    EnderecoCobranca = PessoasTests.Endereco("RUA DO CLIENTE") }).idPessoa;
+                Itens item = new DALItens().Incluir(new Itens { Descricao = "CABO DE MODELO 1", Tipo = 0, idTabelaA = "0", idTabelaB = "00", Preco = 50m, NCM = 96081000, CFOP_DE = 5102,
+                    ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "CABO DE MODELO 1", idMedida = "UN", Fator = 1, Venda = true } } });
+                // the order billed into a model 01 note, as frmAtendimento2 bills it
+                var bll = new BLLAtendimentos();
+                Atendimentos venda = bll.Incluir(cliente, 1, "PE", false, string.Empty);
+                bll.IncluirItem(new AtendimentosItens { idAtendimento = venda.idAtendimento, idItem = item.idItem, idCodBarras = 1, Descricao = item.Descricao, Quantidade = 2, ValorUnitario = 50m }, false, false);
+                long id = new BLLDocumentosFiscais().AtendimentoToDFiscal(bll.Exibir(venda.idAtendimento, true, true), false, "01", TipoFechamentoItens.Todos, DestinoDaOperacao.Interna).idDFiscal;
+                var mensagens = new List<string>();
+                using (Vigiar(mensagens, f =>
+                {
+                    if (f is frmPagtoDinheiro) { Campo<TextBox>(f, "txtValor").Text = "100"; Chamar(f, "btOk_Click"); }
+                }))
+                using (var tela = new frmNF(id, false, "VENDA") { Tag = "teste" })
+                {
+                    tela.Show();
+                    Esperar(500);
+                    Chamar(tela, "btDinheiro_Click");
+                }
+
+                DetalhesPagto pagto = new BLLDocumentosFiscais().RelatDFiscalDetalhesPagtos(id).Single();
+                Assert.Equal((100m, "R"), (pagto.vPag, new BLLGFinanceiros().Exibir(pagto.GFinanceiro.idGFinanceiro).Movimentacao));
+            }
+        }
+
         const string NotaDoFornecedor = @"<?xml version=""1.0"" encoding=""UTF-8""?>
 <nfeProc xmlns=""http://www.portalfiscal.inf.br/nfe"" versao=""4.00""><NFe><infNFe Id=""NFe35261299888777000100550010000012351000012342"" versao=""4.00"">
 <ide><cUF>35</cUF><cNF>00001234</cNF><natOp>VENDA DE MERCADORIA</natOp><mod>55</mod><serie>1</serie><nNF>1235</nNF><dhEmi>2026-12-10T09:00:00-03:00</dhEmi><dhSaiEnt>2026-12-10T10:00:00-03:00</dhSaiEnt><tpNF>1</tpNF><idDest>2</idDest><cMunFG>3550308</cMunFG><tpImp>1</tpImp><tpEmis>1</tpEmis><cDV>2</cDV><tpAmb>1</tpAmb><finNFe>1</finNFe><indFinal>0</indFinal><indPres>9</indPres><procEmi>0</procEmi><verProc>1.0</verProc></ide>
@@ -155,7 +227,7 @@ namespace GENOMA.Tests.UserInterface
 <det nItem=""1""><prod><cProd>FR-2231</cProd><cEAN>SEM GTIN</cEAN><xProd>PASTILHA DE FREIO DIANTEIRA</xProd><NCM>87083090</NCM><CFOP>6102</CFOP><uCom>JG</uCom><qCom>4.0000</qCom><vUnCom>62.5000000000</vUnCom><vProd>250.00</vProd><cEANTrib>SEM GTIN</cEANTrib><uTrib>JG</uTrib><qTrib>4.0000</qTrib><vUnTrib>62.5000000000</vUnTrib><indTot>1</indTot></prod>
 <imposto><ICMS><ICMS00><orig>0</orig><CST>00</CST><modBC>3</modBC><vBC>250.00</vBC><pICMS>12.00</pICMS><vICMS>30.00</vICMS></ICMS00></ICMS><PIS><PISAliq><CST>01</CST><vBC>250.00</vBC><pPIS>1.65</pPIS><vPIS>4.13</vPIS></PISAliq></PIS><COFINS><COFINSAliq><CST>01</CST><vBC>250.00</vBC><pCOFINS>7.60</pCOFINS><vCOFINS>19.00</vCOFINS></COFINSAliq></COFINS></imposto></det>
 <total><ICMSTot><vBC>250.00</vBC><vICMS>30.00</vICMS><vICMSDeson>0.00</vICMSDeson><vFCP>0.00</vFCP><vBCST>0.00</vBCST><vST>0.00</vST><vFCPST>0.00</vFCPST><vFCPSTRet>0.00</vFCPSTRet><vProd>250.00</vProd><vFrete>0.00</vFrete><vSeg>0.00</vSeg><vDesc>0.00</vDesc><vII>0.00</vII><vIPI>0.00</vIPI><vIPIDevol>0.00</vIPIDevol><vPIS>4.13</vPIS><vCOFINS>19.00</vCOFINS><vOutro>0.00</vOutro><vNF>250.00</vNF></ICMSTot></total>
-<transp><modFrete>9</modFrete></transp>
+<transp><modFrete>9</modFrete><vol><qVol>2</qVol><esp>CAIXA</esp></vol></transp>
 <pag><detPag><tPag>15</tPag><vPag>250.00</vPag></detPag></pag>
 </infNFe>
 <Signature xmlns=""http://www.w3.org/2000/09/xmldsig#""><SignedInfo><CanonicalizationMethod Algorithm=""http://www.w3.org/TR/2001/REC-xml-c14n-20010315""/><SignatureMethod Algorithm=""http://www.w3.org/2000/09/xmldsig#rsa-sha1""/><Reference URI=""#NFe35261299888777000100550010000012351000012342""><Transforms><Transform Algorithm=""http://www.w3.org/2000/09/xmldsig#enveloped-signature""/><Transform Algorithm=""http://www.w3.org/TR/2001/REC-xml-c14n-20010315""/></Transforms><DigestMethod Algorithm=""http://www.w3.org/2000/09/xmldsig#sha1""/><DigestValue>q5Ao9xHc1Q3ZkqAZ3bqM4vXjz0o=</DigestValue></Reference></SignedInfo><SignatureValue>AAAA</SignatureValue><KeyInfo><X509Data><X509Certificate>AAAA</X509Certificate></X509Data></KeyInfo></Signature></NFe>
