@@ -163,6 +163,7 @@ namespace GENOMA.Tests.UserInterface
                 Assert.Equal(new object[] { "F", (short)1, fornecedor, DateTime.Today, "AU", "VENDA", "VENDA" }, new object[] { nota.Tipo.Trim(), nota.TipoOperacao, nota.idPessoa, nota.DataEntrada, nota.Status.Trim(), natureza, nota.Natureza });
                 Assert.Equal(new[] { (short)5949, (short)5949 }, new BLLDocumentosFiscais().ExibirItens(df.idDFiscal).Select(i => i.CFOP));
                 Assert.Equal(new[] { 8m, 7m }, itens.Select(i => Convert.ToDecimal(b.Valor($"SELECT Quantidade FROM ItensEmitente WHERE idItem = {i}"))));
+                Assert.Equal("SAÍDA", new BLLItens().RelatMovimentacao(itens[0], DateTime.Today, DateTime.Today).Rows.Cast<DataRow>().Last()["Tipo"]);
             }
         }
 

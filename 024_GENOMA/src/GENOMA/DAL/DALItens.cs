@@ -882,8 +882,8 @@ namespace GENOMA.DAL
             "UNION ALL SELECT aic.idItem, a.idEmitente, aic.DataBaixa, 'CONSUMO', 0, aic.Quantidade * COALESCE(cb.Fator, 1), p.Nome, a.idAtendimento, '', '', '' " +
             "FROM AtendimentosItensConsumo aic JOIN Atendimentos a ON a.idAtendimento = aic.idAtendimento LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa LEFT JOIN ItensCodBarras cb ON cb.idItem = aic.idItem AND cb.idCodBarras = aic.idCodBarras " +
             "WHERE aic.DataBaixa IS NOT NULL AND a.DataCancelamento IS NULL " +
-            "UNION ALL SELECT dfi.idItem, df.idEmitente, DATEADD(day, DATEDIFF(day, df.Cadastro, (CASE df.Tipo WHEN 'F' THEN COALESCE(df.DataEntrada, df.Emissao) ELSE df.Emissao END)), df.Cadastro), (CASE WHEN df.Tipo = 'F' OR df.TipoOperacao = 0 THEN 'ENTRADA' ELSE 'SAÍDA' END), " +
-            "  (CASE WHEN df.Tipo = 'F' OR df.TipoOperacao = 0 THEN dfi.QtdeComercial * COALESCE(cb.Fator, 1) ELSE 0 END), (CASE WHEN df.Tipo = 'F' OR df.TipoOperacao = 0 THEN 0 ELSE dfi.QtdeComercial * COALESCE(cb.Fator, 1) END), " +
+            "UNION ALL SELECT dfi.idItem, df.idEmitente, DATEADD(day, DATEDIFF(day, df.Cadastro, (CASE df.Tipo WHEN 'F' THEN COALESCE(df.DataEntrada, df.Emissao) ELSE df.Emissao END)), df.Cadastro), (CASE WHEN df.TipoOperacao = 0 THEN 'ENTRADA' ELSE 'SAÍDA' END), " +
+            "  (CASE WHEN df.TipoOperacao = 0 THEN dfi.QtdeComercial * COALESCE(cb.Fator, 1) ELSE 0 END), (CASE WHEN df.TipoOperacao = 0 THEN 0 ELSE dfi.QtdeComercial * COALESCE(cb.Fator, 1) END), " +
             "  df.Nome, df.Numero, df.Modelo, df.Serie, df.ChaveNfe " +
             "FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal LEFT JOIN ItensCodBarras cb ON cb.idItem = dfi.idItem AND cb.idCodBarras = dfi.idCodBarras " +
             "WHERE df.Status = 'AU' AND dfi.xEstoque = 1 AND COALESCE(dfi.Cancelado, 0) = 0 AND (df.Tipo = 'F' OR (df.Tipo = 'N' AND COALESCE(df.NaoMovEstoque, 0) = 0 AND dfi.CFOP NOT IN (5929, 6929) " +
