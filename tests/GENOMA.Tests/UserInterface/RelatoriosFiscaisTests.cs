@@ -212,12 +212,12 @@ namespace GENOMA.Tests.UserInterface
         public void CFOP_ConfiguradoNaTela_ListaComOsAjustes()
         {
             var bll = new BLLDocumentosFiscais();
-            CFOP cfop = bll.ExibirCFOP(5949);
+            CFOP cfop = bll.ExibirCFOP(5927);
             cfop.xEstoque = false;
             cfop.xFinanceiro = true;
             bll.ConfigurarCFOP(cfop);
 
-            CFOPGridRow linha = bll.ListaCFOPs(" AND t.CFOP = 5949").Single();
+            CFOPGridRow linha = bll.ListaCFOPs(" AND t.CFOP = 5927").Single();
             Assert.Equal(new[] { false, true }, new[] { linha.xEstoque, linha.xFinanceiro });
         }
 
