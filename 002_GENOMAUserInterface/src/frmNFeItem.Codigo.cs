@@ -210,6 +210,7 @@ namespace GENOMA.UserInterface
             int idCodBarras = Convert.ToInt32(dgvRelatSelItensNFe.CurrentRow.Cells["xcolIdCodBarras"].Value);
             i = bll.Exibir(idItem, idCodBarras);
             iCB = bll.ExibirItemCodBarra(idItem, idCodBarras);
+            tipo = "I";
             DFiscalItem = null;
             DFiscalItemDI = null;
             dgvAdicoes.Rows.Clear();

@@ -14,7 +14,8 @@ namespace GENOMA.Tests.UserInterface
 {
     /// <summary>
     /// The service invoice and energy document screens on the splash state: an energy bill typed and
-    /// saved in frmNFEnergia and a telecom bill in frmNFTelefone (J43), an NFS-e typed and saved in frmNFSe (J37).
+    /// saved in frmNFEnergia and a telecom bill in frmNFTelefone (J43), an NFS-e typed and saved in frmNFSe (J37),
+    /// a note's items added in frmNFeItem (J35/J36).
     /// </summary>
     [Collection("DAL")]
     public class NFSeTelasTests : IClassFixture<BaseGenoma>
@@ -205,6 +206,40 @@ namespace GENOMA.Tests.UserInterface
             // read back by SQL: the program's own reading of a fiscal document (DALDocumentosFiscais.MontarObjetos) needs
             // the city's SIAFI code, which the base rows leave empty
             Assert.Equal("SE|77|001|NF|SERVICO DE MANUTENCAO", _base.Valor($"SELECT Modelo + '|' + CAST(Numero AS varchar) + '|' + Serie + '|' + Status + '|' + InfoContribuinte FROM DocumentosFiscais WHERE idPessoa = {cliente}"));
+        }
+
+        /// <summary>
+        /// J35/J36: in a note's item window (frmNFeItem), an item chosen in the list is saved; after
+        /// "Selecionar outro" another item chosen in the list is saved as the note's second item.
+        /// </summary>
+        [Fact]
+        public void NFeItem_OutroItemDaLista_GravadoComoSegundoItem()
+        {
+            long responsavel = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "FUNCIONARIO NFE", CPFCNPJ = "529.982.247-25", xFuncionario = true, xAcesso = true }).idPessoa;
+            _base.Valor($"INSERT INTO Funcoes (idEmitente, idFuncao, Descricao, xAtendente) VALUES (1, 886, 'VENDEDOR', 1); UPDATE Pessoas SET idFuncao = 886 WHERE idPessoa = {responsavel}; " +
+                        "INSERT INTO TabelaNCM (NCM, Descricao, Capitulo, AliqNac, AliqImp, NBS) VALUES (22030000, 'CERVEJAS', 22, 0, 0, 0); " +
+                        "INSERT INTO DocumentosFiscais (idEmitente, idDFiscal, Tipo, TipoOperacao, Modelo, Serie, Numero, Status, Emissao, Nome) VALUES (1, 7720001, 'N', 1, '55', '1', 321, 'DI', GETDATE(), 'CLIENTE')");
+            var itens = new[] { "CERVEJA UM", "CERVEJA DOIS" }.Select(d => new DALItens().Incluir(new Itens
+            {
+                Descricao = d, Tipo = 0, idTabelaA = "0", idTabelaB = "102", NCM = 22030000, CFOP_DE = 5102, Preco = 6.5m, Quantidade = 10,
+                ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "", idMedida = "UN", Fator = 1, Venda = true } }
+            }).idItem).ToList();
+
+            var nota = new DocumentosFiscais { idDFiscal = 7720001, Tipo = "N", TipoOperacao = 1, Modelo = "55", UF = Util.EmitentePadrao.idEstado };
+            using (var item = new frmNFeItem(nota, new DataGridView(), responsavel))
+            {
+                item.Show();
+                Chamar(item, "preencheDataGrid", new BLLItens().ListarItens(new PreferenciasLocalizarItem { Exibir_Produtos = true, Exibir_Itens_Compostos = true }));
+                var lista = Campo<DataGridView>(item, "dgvRelatSelItensNFe");
+                foreach (long id in itens)
+                {
+                    lista.CurrentCell = lista.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["colIdItem"].Value) == id).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Chamar(item, "SelecionarItem");
+                    SemMensagens(() => Chamar(item, "btGravar_Click", null, EventArgs.Empty));
+                    Chamar(item, "btOutro_Click", null, EventArgs.Empty);
+                }
+            }
+            Assert.Equal(itens[1], Convert.ToInt64(_base.Valor("SELECT idItem FROM DocumentosFiscaisItens WHERE idDFiscal = 7720001 AND idDFiscalItem = 2")));
         }
     }
 }
