@@ -542,6 +542,7 @@ namespace GENOMA.UserInterface
             idItem = 0;
             txtSKU.Text = SKU_inicial = string.Empty;
             CustoMedioInicial = 0;
+            txtQtdAtual.Text = "0";
             controleCodigoBarras.ClonarCodBarras();
             RefTribut?.ForEach(x => x.idItem = 0);
             dgvSimilar.DataSource = new List<ItensSimilares>();
