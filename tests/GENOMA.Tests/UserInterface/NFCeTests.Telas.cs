@@ -23,7 +23,7 @@ namespace GENOMA.Tests.UserInterface
         static T Campo<T>(object o, string nome) => (T)o.GetType().GetField(nome, Membros).GetValue(o);
 
         /// <summary>Each window opened, once visible, goes to <paramref name="tratar"/>; message boxes are noted (caption) and closed.</summary>
-        static System.Windows.Forms.Timer Vigiar(List<string> mensagens, Action<Form> tratar)
+        internal static System.Windows.Forms.Timer Vigiar(List<string> mensagens, Action<Form> tratar)
         {
             var t = new System.Windows.Forms.Timer { Interval = 200 };
             t.Tick += (s, e) =>

@@ -32,26 +32,12 @@ namespace GENOMA.Tests.UserInterface
         /// Each window opened (but the screen under test, its Tag set), once visible, goes to tratar and is then
         /// closed; message boxes and what tratar throws are noted (caption, message) and closed.
         /// </summary>
-        static System.Windows.Forms.Timer Vigiar(List<string> mensagens, Action<Form> tratar)
+        static System.Windows.Forms.Timer Vigiar(List<string> mensagens, Action<Form> tratar) => NFCeTests.Vigiar(mensagens, f =>
         {
-            var vigia = new System.Windows.Forms.Timer { Interval = 300 };
-            vigia.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Tag == null).ToList())
-                {
-                    f.Tag = f;
-                    if (f.GetType().Name == "MessageBoxForm") { mensagens.Add(f.Text); f.BeginInvoke((Action)f.Close); }
-                    else f.BeginInvoke((Action)(() =>
-                    {
-                        try { tratar(f); }
-                        catch (Exception ex) { mensagens.Add((ex.InnerException ?? ex).Message); }
-                        finally { f.Close(); }
-                    }));
-                }
-            };
-            vigia.Start();
-            return vigia;
-        }
+            try { tratar(f); }
+            catch (Exception ex) { mensagens.Add((ex.InnerException ?? ex).Message); }
+            finally { f.Close(); }
+        });
 
         /// <summary>
         /// Importing the file of a registered supplier selects the supplier by itself: the invoice's
