@@ -72,6 +72,8 @@ namespace GENOMA.UserNFCe
             this.CancelButton = this.btSair;
             this.Name = "frmReenviarContingencia";
             this.Text = "Reenviar NFC-e em Contingência";
+            this.Load += new System.EventHandler(this.frmReenviarContingencia_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmReenviarContingencia_FormClosed);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

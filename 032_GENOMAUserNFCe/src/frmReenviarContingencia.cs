@@ -2,7 +2,9 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using GENOMA.BLL;
+using GENOMA.Modelos;
 using GENOMA.Modelos.Dados;
+using static GENOMA.Modelos.Enums;
 using WelvaRa;
 
 namespace GENOMA.UserNFCe
@@ -32,8 +34,6 @@ namespace GENOMA.UserNFCe
         {
             if (!(dgvNFCe.CurrentRow?.DataBoundItem is DadosReenviarNFCe nota)) return;
             Cursor = Cursors.WaitCursor;
-            DFeEventHub.OnRetDFe += On_RetDFe;
-            DFeEventHub.OnLogDFe += On_Log;
             try
             {
                 new BriviliaNFeNFCe(objDF.Exibir(nota.idDFiscal, true, true)).EmitirNF(false);
@@ -44,14 +44,39 @@ namespace GENOMA.UserNFCe
             }
             finally
             {
-                DFeEventHub.OnRetDFe -= On_RetDFe;
-                DFeEventHub.OnLogDFe -= On_Log;
                 Cursor = Cursors.Default;
             }
             Carregar();
         }
 
-        private void On_RetDFe(object sender, DFeRetorno e) => lstLog.Items.Add(e?.ToString() ?? "Autorizada.");
+        // a resposta da SEFAZ (ou a falta dela) chega depois de EmitirNF voltar: a tela escuta enquanto está aberta
+        private void frmReenviarContingencia_Load(object sender, EventArgs e)
+        {
+            DFeEventHub.OnRetDFe += On_RetDFe;
+            DFeEventHub.OnLogDFe += On_Log;
+        }
+
+        private void frmReenviarContingencia_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            DFeEventHub.OnRetDFe -= On_RetDFe;
+            DFeEventHub.OnLogDFe -= On_Log;
+        }
+
+        /// <summary>
+        /// A nota em contingência já foi entregue ao consumidor: não autorizada, ela continua autorizada sem
+        /// protocolo (na lista, para outro reenvio) e a venda continua concluída.
+        /// </summary>
+        private void On_RetDFe(object sender, DFeRetorno e)
+        {
+            lstLog.Items.Add(e?.ToString() ?? "Autorizada.");
+            if (e?.NF?.tpEmissaoNFe == TipoEmissaoNFe.NFCeOffLine && e.NF.StatusWrapper != StatusNotasFiscais.Autorizada)
+            {
+                e.NF.StatusWrapper = StatusNotasFiscais.Autorizada;
+                objDF.AtualizarStatus(e.NF);
+            }
+            Carregar();
+        }
+
         private void On_Log(object sender, string e) => lstLog.Items.Add(e);
 
         private void btSair_Click(object sender, EventArgs e) => Close();

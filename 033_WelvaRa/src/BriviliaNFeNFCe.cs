@@ -50,7 +50,8 @@ namespace WelvaRa
         /// Envia a nota: os itens e pagamentos vêm do banco quando a tela não os trouxe; o lote é
         /// montado, assinado e gravado em Arquivos/Assinados antes do envio. Em contingência a nota
         /// sai com tpEmis 9, dhCont e xJust; a NFC-e emitida em contingência offline não vai à SEFAZ:
-        /// fica autorizada sem protocolo (a lista de reenvio) e a tela a recebe como emitida (100).
+        /// fica autorizada sem protocolo (a lista de reenvio), com o QR Code impresso gravado para a
+        /// reimpressão, e a tela a recebe como emitida (100).
         /// </summary>
         public void EmitirNF(bool emContingencia = false, bool nfeDoCaixa = false)
         {
@@ -88,6 +89,7 @@ namespace WelvaRa
             {
                 DF.StatusWrapper = StatusNotasFiscais.Autorizada;
                 ObjDF.AtualizarStatus(DF);
+                ObjDF.GravarQRCode(DF.idDFiscal, DF.QRCode);
                 DFeEventHub.Retornar(this, new DFeRetorno { Codigo = 100, Motivo = "Emitida em contingência offline", NF = DF });
                 return;
             }

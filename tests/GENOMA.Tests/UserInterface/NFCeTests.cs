@@ -563,7 +563,9 @@ namespace GENOMA.Tests.UserInterface
         /// N3/N11: with frmConfigNFCe's offline contingency (NFCeConfig tpEmis 9 and its justification), the NFC-e of
         /// each of two sales, made by frmEnviarNFCe, is signed with ide/dhCont and ide/xJust (after verProc, its QR code
         /// carrying the signed digest), is not posted, prints as issued in contingency and is taken as issued, so the
-        /// sale is finished; "Reenviar" lists both and sends the chosen one to SEFAZ, which can't be reached.
+        /// sale is finished; "Reenviar" lists both and sends the chosen one to SEFAZ, which can't be reached: the screen
+        /// shows the program's message, the note stays listed and its sale finished; the other one is reprinted
+        /// (frmReimprimir) with its QR code.
         /// </summary>
         [Fact]
         public void ContingenciaOffline_DuasVendasConcluidasEListadasNoReenvio()
@@ -588,9 +590,11 @@ namespace GENOMA.Tests.UserInterface
                     Util.Config.GetDFeFileDirectories.Principal = pasta;
                     (nfce.Impressao, nfce.ImpressoraBematech, nfce.ImpressoraPorta, nfce.ImprimirDireto) = (6, 0, porta, true);
                     var notas = new List<long>();
+                    var vendas = new List<long>();
                     foreach (string codigo in new[] { "7891000100103", "7891000055120" })
                     {
-                        Atendimentos atend = new BLLAtendimentos().Exibir(Vender(codigo));
+                        vendas.Add(Vender(codigo));
+                        Atendimentos atend = new BLLAtendimentos().Exibir(vendas.Last());
                         atend.Pessoa = Util.Config.Consumidor;
                         using (var frm = new GENOMA.UserNFCe.frmEnviarNFCe(atend, Conta("LIVRO CAIXA"), string.Empty, null, string.Empty))
                         {
@@ -625,8 +629,24 @@ namespace GENOMA.Tests.UserInterface
                         DFeEventHub.OnRetDFe += aoResponder;
                         Assert.True(GENOMA.Tests.UserPrincipal.InicioTests.FilaDaJanela.Esperar(() => Chamar(reenviar, "btReenviar_Click"), respondeu, TimeSpan.FromSeconds(90)), "o reenvio não teve resposta");
                         Assert.Equal(notas[0], retorno.NF.idDFiscal);
-                        Assert.Equal("0 - Sem conexão com a internet", retorno.ToString());
+                        Assert.Contains("0 - Sem conexão com a internet", ((ListBox)Campo(reenviar, "lstLog")).Items.Cast<object>().Select(i => i.ToString()));
+                        Assert.Contains((IEnumerable<GENOMA.Modelos.Dados.DadosReenviarNFCe>)grade.DataSource, n => n.idDFiscal == notas[0] && n.Status == "CONTINGENCIA");
+                        reenviar.Close();
                     }
+                    Assert.NotEqual(DBNull.Value, b.Valor($"SELECT Fechamento FROM Atendimentos WHERE idAtendimento = {vendas[0]}"));
+
+                    File.Delete(porta);
+                    string chave = b.Valor($"SELECT ChaveNFe FROM DocumentosFiscais WHERE idDFiscal = {notas[1]}").ToString();
+                    using (var reimprimir = new GENOMA.UserNFCe.frmReimprimir { Tag = "teste" })
+                    {
+                        reimprimir.Show();
+                        ((TextBox)Campo(reimprimir, "txtChave")).Text = chave;
+                        Chamar(reimprimir, "txtChave_Leave");
+                        Assert.Empty(Janelas(() => Chamar(reimprimir, "btOk_Click"), f => f.Close()));
+                    }
+                    string qrCode = b.Valor($"SELECT QRCode FROM DocumentosFiscais WHERE idDFiscal = {notas[1]}") as string;
+                    Assert.Contains(chave, qrCode);
+                    Assert.Contains(qrCode, File.ReadAllText(porta, System.Text.Encoding.GetEncoding(28591)));
                 }
             }
             finally
