@@ -4985,16 +4985,22 @@ END
 GO
 CREATE PROCEDURE SepararAtendProdServ @idAtendimento bigint AS
 BEGIN
-DECLARE @novo bigint, @idEmitente int
+DECLARE @novo bigint, @novoP bigint, @idEmitente int
 IF EXISTS(SELECT 1 FROM AtendimentosItens WHERE idAtendimento = @idAtendimento AND Tipo = 9) AND EXISTS(SELECT 1 FROM AtendimentosItens WHERE idAtendimento = @idAtendimento AND Tipo <> 9)
 BEGIN
 SELECT @idEmitente = idEmitente FROM Atendimentos WHERE idAtendimento = @idAtendimento
+SELECT @novoP = (COALESCE(MAX(idAtendimento / 10000), 0) + 1) * 10000 + @idEmitente FROM Atendimentos
+INSERT INTO Atendimentos(idAtendimento, idEmitente, Tipo, Abertura, Fechamento, Atualizacao, idPessoa, CPFCNPJ, idEndereco, Observacoes, idAtendimentoOrigem, idClasse, idCaixa, idContaCaixa, TotalP)
+SELECT @novoP, idEmitente, Tipo, Abertura, Fechamento, GETDATE(), idPessoa, CPFCNPJ, idEndereco, Observacoes, @idAtendimento, idClasse, idCaixa, idContaCaixa, TotalP FROM Atendimentos WHERE idAtendimento = @idAtendimento
 SELECT @novo = (COALESCE(MAX(idAtendimento / 10000), 0) + 1) * 10000 + @idEmitente FROM Atendimentos
 INSERT INTO Atendimentos(idAtendimento, idEmitente, Tipo, Abertura, Fechamento, Atualizacao, idPessoa, CPFCNPJ, idEndereco, Observacoes, idAtendimentoOrigem, idClasse, idCaixa, idContaCaixa)
 SELECT @novo, idEmitente, Tipo, Abertura, Fechamento, GETDATE(), idPessoa, CPFCNPJ, idEndereco, Observacoes, @idAtendimento, idClasse, idCaixa, idContaCaixa FROM Atendimentos WHERE idAtendimento = @idAtendimento
 UPDATE AtendimentosItens SET idAtendimento = @novo WHERE idAtendimento = @idAtendimento AND Tipo = 9
 UPDATE AtendimentosItensAtend SET idAtendimento = @novo WHERE idAtendimento = @idAtendimento AND idAtendimentoItem IN (SELECT idAtendimentoItem FROM AtendimentosItens WHERE idAtendimento = @novo)
-UPDATE Atendimentos SET TotalS = 0 WHERE idAtendimento = @idAtendimento
+UPDATE AtendimentosItensConsumo SET idAtendimento = @novo WHERE idAtendimento = @idAtendimento
+UPDATE AtendimentosItens SET idAtendimento = @novoP WHERE idAtendimento = @idAtendimento
+UPDATE AtendimentosItensAtend SET idAtendimento = @novoP WHERE idAtendimento = @idAtendimento
+UPDATE Atendimentos SET TotalP = 0, TotalS = 0, DataCancelamento = GETDATE(), Atualizacao = GETDATE() WHERE idAtendimento = @idAtendimento
 UPDATE Atendimentos SET TotalP = 0, TotalS = (SELECT COALESCE(SUM(Quantidade * ValorUnitario - ISNULL(DescontoTotal, 0) + ISNULL(AcrescimoTotal, 0)), 0) FROM AtendimentosItens WHERE idAtendimento = @novo) WHERE idAtendimento = @novo
 END
 END

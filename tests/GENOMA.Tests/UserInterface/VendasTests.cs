@@ -220,15 +220,23 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal((80m, 80m, 20m), (analise.ProdutoBruto, analise.ProdutoLiquido, analise.ServicoLiquido));
         }
 
-        /// <summary>J79, J84: "Separar" moves the service to a new order with its technician, whose commission still counts it.</summary>
+        /// <summary>
+        /// J79, J84: "Separar" cancels the order and makes two new ones, as its confirmation says: one with the product,
+        /// one with the service, its technician (whose commission still counts it) and its consumption item.
+        /// </summary>
         [Fact]
-        public void SepararProdutosEServicos_OServicoLevaOTecnico()
+        public void SepararProdutosEServicos_DoisNovosEOSelecionadoCancelado()
         {
             var bll = new BLLAtendimentos();
             long id = OrdemDeServico(bll).idAtendimento;
+            bll.IncluirItemConsumo(new AtendimentosItensConsumo { idAtendimento = id, idItem = Produto, idCodBarras = 1, Descricao = "OLEO 5W30", Quantidade = 1 });
             b.Executar($"UPDATE Atendimentos SET Fechamento = GETDATE() WHERE idAtendimento = {id}");
             bll.Separar(id);
 
+            Assert.NotNull(bll.Exibir(id).DataCancelamento);
+            var novos = b.Consultar($"SELECT idAtendimento FROM Atendimentos WHERE idAtendimentoOrigem = {id}").Rows.Cast<DataRow>().Select(r => bll.Exibir(Convert.ToInt64(r[0]), true)).OrderBy(a => a.TotalS).ToList();
+            Assert.Equal(new[] { (80m, 0m, "OLEO 5W30", 0), (0m, 20m, "TROCA DE OLEO", 1) },
+                novos.Select(a => (a.TotalP, a.TotalS, a.Itens.Single().Descricao, bll.ListaItensConsumo(a.idAtendimento)?.Count ?? 0)));
             DataRow servico = new BLLPessoas().RelatComissaoTecnico(Tecnico, DateTime.Today, DateTime.Today, string.Empty).Rows.Cast<DataRow>().Single();
             Assert.Equal((Servico, 20m), (Convert.ToInt64(servico["idItem"]), Convert.ToDecimal(servico["TotalVendido"])));
         }
