@@ -4515,7 +4515,7 @@ WHERE (@idConta IS NULL OR @idConta = 0 OR l.idConta = @idConta) AND ISNULL(l.xD
 AND CAST(CASE @campoFiltroData WHEN 'DataCompensado' THEN l.DataCompensado WHEN 'DataEmissao' THEN l.DataEmissao WHEN 'DataOcorrencia' THEN l.DataOcorrencia WHEN 'DataVencimento' THEN l.DataVencimento ELSE l.DataEmissao END AS date) BETWEEN @DataInicial AND @DataFinal)
 GO
 CREATE FUNCTION RelatBalancete(@dataInicial datetime, @dataFinal datetime, @idContas varchar(max), @idCentros varchar(max), @campoFiltroData varchar(50)) RETURNS TABLE AS RETURN (
-SELECT 'L' Titulo, CAST(CASE WHEN l.DataCompensado IS NULL THEN 0 ELSE 1 END AS bit) C, l.idLancamento, l.DataEmissao DataLancamento, l.DataEmissao Emissao, l.DataOcorrencia Ocorrencia, l.Documento, l.DataVencimento Vencimento, l.idGFinanceiro, g.Codigo Codigo_Grupo, g.DescFull Descricao_Grupo,
+SELECT TOP (2147483647) 'L' Titulo, CAST(CASE WHEN l.DataCompensado IS NULL THEN 0 ELSE 1 END AS bit) C, l.idLancamento, l.DataEmissao DataLancamento, l.DataEmissao Emissao, l.DataOcorrencia Ocorrencia, l.Documento, l.DataVencimento Vencimento, l.idGFinanceiro, g.Codigo Codigo_Grupo, g.DescFull Descricao_Grupo,
 l.idPessoa, p.Nome, l.Historico, l.Nominal, CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN 0 ELSE l.Valor END Debito, CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN l.Valor ELSE 0 END Credito, CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN l.Valor ELSE -l.Valor END Valor, CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN 'C' ELSE 'D' END DC,
 (SELECT COALESCE(SUM(CASE WHEN ISNULL(x.Tipo, gx.Movimentacao) = 'R' THEN x.Valor ELSE -x.Valor END), 0) FROM Lancamentos x LEFT JOIN GFinanceiros gx ON gx.idGFinanceiro = x.idGFinanceiro WHERE x.idConta = l.idConta AND ISNULL(x.xDel, 0) = 0 AND (x.DataEmissao < l.DataEmissao OR x.DataEmissao = l.DataEmissao AND x.idLancamento <= l.idLancamento)) Saldo,
 (SELECT COALESCE(SUM(CASE WHEN ISNULL(x.Tipo, gx.Movimentacao) = 'R' THEN x.Valor ELSE -x.Valor END), 0) FROM Lancamentos x LEFT JOIN GFinanceiros gx ON gx.idGFinanceiro = x.idGFinanceiro WHERE x.idConta = l.idConta AND ISNULL(x.xDel, 0) = 0 AND (x.DataEmissao < l.DataEmissao OR x.DataEmissao = l.DataEmissao AND x.idLancamento <= l.idLancamento) AND x.DataCompensado IS NOT NULL) Compensado,
@@ -4525,7 +4525,8 @@ FROM Lancamentos l LEFT JOIN Contas c ON c.idConta = l.idConta LEFT JOIN GFinanc
 LEFT JOIN Pessoas pi ON pi.idPessoa = l.xidPessoaIns LEFT JOIN Pessoas pu ON pu.idPessoa = l.xidPessoaUpd
 WHERE ISNULL(l.xDel, 0) = 0 AND (ISNULL(@idContas, '') = '' OR ',' + @idContas + ',' LIKE '%,' + CAST(l.idConta AS varchar(20)) + ',%')
 AND (ISNULL(@idCentros, '') = '' OR ',' + @idCentros + ',' LIKE '%,' + CAST(l.idCentro AS varchar(20)) + ',%')
-AND CAST(CASE @campoFiltroData WHEN 'COMPENSADO' THEN l.DataCompensado WHEN 'OCORRENCIA' THEN l.DataOcorrencia WHEN 'VENCIMENTO' THEN l.DataVencimento WHEN 'CADASTRO' THEN l.Cadastro WHEN 'ATUALIZACAO' THEN l.Atualizacao ELSE l.DataEmissao END AS date) BETWEEN @dataInicial AND @dataFinal)
+AND CAST(CASE @campoFiltroData WHEN 'COMPENSADO' THEN l.DataCompensado WHEN 'OCORRENCIA' THEN l.DataOcorrencia WHEN 'VENCIMENTO' THEN l.DataVencimento WHEN 'CADASTRO' THEN l.Cadastro WHEN 'ATUALIZACAO' THEN l.Atualizacao ELSE l.DataEmissao END AS date) BETWEEN @dataInicial AND @dataFinal
+ORDER BY l.DataEmissao, l.idLancamento)
 GO
 CREATE FUNCTION RelatBalanceteAnual(@ano int, @mesIni int, @mesFim int, @CodigoGF varchar(100), @TipoGF varchar(10), @idContas varchar(max), @idCentros varchar(max), @CampoFiltro varchar(50)) RETURNS TABLE AS RETURN (
 SELECT g.Codigo, g.Descricao, g.DescFull, g.Movimentacao, g.Nivel,

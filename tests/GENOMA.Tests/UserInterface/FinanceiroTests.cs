@@ -405,9 +405,12 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal("GRUPO ALUGUEL-FLUXO RAIZ / GRUPO ALUGUEL-FLUXO", fluxo[1]["DescFull"]);
         }
 
-        /// <summary>J57: the rows come in the order the balance runs down them: a title entered later but due earlier comes first.</summary>
+        /// <summary>
+        /// J57, J59: the rows come in the order the balance runs down them: a title entered later but due earlier comes
+        /// first, in the cash flow and, by their dates, the entries of the trial balance (ctrRelatBalancete).
+        /// </summary>
         [Fact]
-        public void FluxoDeCaixa_LinhasNaOrdemDoSaldo()
+        public void FluxoDeCaixaEBalancete_LinhasNaOrdemDoSaldo()
         {
             long idConta = Conta("BANCO ORDEM", "C"), grupo = Grupo("RECEITAS ORDEM", "R");
             var pessoa = new DALPessoas().Incluir(new Pessoas { Pessoa = "J", Nome = "PESSOA ORDEM", CPFCNPJ = "11.444.777/0001-61", xCliente = true });
@@ -417,6 +420,11 @@ namespace GENOMA.Tests.UserInterface
 
             var fluxo = new BLLContas().FluxoCaixa(dia, dia.AddDays(1), new[] { idConta }, TipoSaldo.Geral).Rows.Cast<DataRow>().ToList();
             Assert.Equal(new object[] { "ORDEM-1", 20m, "ORDEM-2", 30m }, new object[] { fluxo[0]["Documento"], Convert.ToDecimal(fluxo[0]["Saldo"]), fluxo[1]["Documento"], Convert.ToDecimal(fluxo[1]["Saldo"]) });
+
+            foreach (var (documento, data, valor) in new[] { ("ORDEM-16", dia.AddDays(1), 10m), ("ORDEM-15", dia, 20m) })
+                new BLLLancamentos().Incluir(Lancamento(idConta, grupo, documento, valor, data));
+            var balancete = new BLLLancamentos().RelatBalancete(dia, dia.AddDays(1), new[] { idConta }, new long[0], string.Empty, "DataEmissao").Rows.Cast<DataRow>().ToList();
+            Assert.Equal(new object[] { "ORDEM-15", 20m, "ORDEM-16", 30m }, balancete.SelectMany(r => new object[] { r["Documento"], Convert.ToDecimal(r["Saldo"]) }));
         }
 
         /// <summary>
