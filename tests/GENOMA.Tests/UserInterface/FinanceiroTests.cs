@@ -428,6 +428,33 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// J57, J52: a receivable of 95,00 reparcelled in two (frmTitulosParcelar) counts once: the cash flow and the
+        /// open titles of the list (ctrRelatTitulos "A baixar") take its two parcels of 47,50, not the original beside them.
+        /// </summary>
+        [Fact]
+        public void TituloReparcelado_ContaUmaVezNoFluxoENaListaEmAberto()
+        {
+            long idConta = Conta("BANCO REPARCELADO", "C");
+            var cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "CLIENTE REPARCELADO", xCliente = true });
+            DateTime dia = DateTime.Today.AddDays(1234);
+            var bll = new BLLTitulos();
+            long id = Convert.ToInt64(bll.Incluir(new Titulos { RP = "R", idPessoa = cliente.idPessoa, idEmitente = 1, idGFinanceiro = Grupo("VENDAS REPARCELADAS", "R"), Documento = "REP-95",
+                Historico = "REP-95", Emissao = DateTime.Today, Vencimento = dia, Valor = 95m }, 95m, 1, 6).Rows[0]["idTitulo"]);
+            using (var parcelar = new GENOMA.UserInterface.frmTitulosParcelar(bll.Exibir(id, false), 0))
+            using (var fechar = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                fechar.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                fechar.Start();
+                typeof(GENOMA.UserInterface.frmTitulosParcelar).GetMethod("btOk_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(parcelar, new object[] { null, EventArgs.Empty });
+                Assert.True(parcelar.Concluido);
+            }
+
+            var fluxo = new BLLContas().FluxoCaixa(dia, dia.AddMonths(2), new[] { idConta }, TipoSaldo.Geral).Rows.Cast<DataRow>().ToList();
+            Assert.Equal(new[] { 47.5m, 47.5m, 95m }, fluxo.Select(r => Convert.ToDecimal(r["Total"])).Append(Convert.ToDecimal(fluxo.Last()["Saldo"])));
+            Assert.Equal(95m, bll.Relatorio($" AND DataBaixa is null AND Inativo = 0 AND idPessoa = {cliente.idPessoa}", "R", null, null).Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["Total"])));
+        }
+
+        /// <summary>
         /// J55: a deleted entry lists in ctrRelatLancExcluidos with its group, direction and cost centre, by
         /// the screen's group filter; J59: the trial balance's period reads the date field the screen chose.
         /// </summary>
