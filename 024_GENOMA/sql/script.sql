@@ -4305,7 +4305,7 @@ c.idStatus, s.Descricao Status, s.Altera, s.Finaliza, s.Cancela, (SELECT COALESC
 FROM Cotacoes c LEFT JOIN CotacoesStatus s ON s.idStatus = c.idStatus
 GO
 CREATE VIEW RelatDFiscalNatOpe AS
-SELECT df.idEmitente, df.idDFiscal, df.Natureza, CASE df.TipoOperacao WHEN 0 THEN 'ENTRADA' ELSE 'SAÍDA' END Operacao, df.TotalNota Valor, df.Emissao, df.Status FROM DocumentosFiscais df WHERE df.Natureza IS NOT NULL
+SELECT df.idEmitente, df.idDFiscal, df.Natureza, CASE df.TipoOperacao WHEN 0 THEN 'ENTRADA' ELSE 'SAÍDA' END Operacao, df.TotalNota Valor, df.Emissao, df.Status FROM DocumentosFiscais df WHERE df.Natureza IS NOT NULL AND df.Status = 'AU'
 GO
 CREATE VIEW RelatDocFiscalMesmaNatOpe AS
 SELECT df.idEmitente, df.idDFiscal, df.ChaveNfe ChaveNFe, df.Numero, df.Modelo, df.Serie, df.Emissao, df.Nome, df.CPFCNPJ, df.TotalNota, df.Natureza, df.TipoOperacao, df.Status

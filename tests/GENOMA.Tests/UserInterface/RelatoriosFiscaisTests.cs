@@ -64,8 +64,8 @@ namespace GENOMA.Tests.UserInterface
 
         /// <summary>
         /// J45, J47, J48: the NF-e lists among the fiscal documents, its CFOP (interstate sale) and its
-        /// nature of operation add up its 8.00, and the DIFAL owed to São Paulo is 6% of it (18% there,
-        /// 12% from Rondônia).
+        /// nature of operation add up its 8.00 while it is authorised, and the DIFAL owed to São Paulo is 6%
+        /// of it (18% there, 12% from Rondônia).
         /// </summary>
         [Fact]
         public void NFeDeVenda_NosRelatoriosFiscais()
@@ -89,6 +89,12 @@ namespace GENOMA.Tests.UserInterface
             string periodo = $"WHERE idEmitente = @idEmitente AND cast(Emissao as date) between '{DateTime.Today:yyyyMMdd}' and '{DateTime.Today:yyyyMMdd}'";
             DataRow natureza = bll.RelatNatOperacao(periodo).Rows.Cast<DataRow>().Single(r => r["Natureza"].ToString() == nota.Natureza);
             Assert.Equal("SAÍDA", natureza["Operacao"]);
+            // a note never authorised stays out of the natures as it stays out of the CFOP summary
+            decimal Natureza() => bll.RelatNatOperacao(periodo).Rows.Cast<DataRow>().Where(r => r["Natureza"].ToString() == nota.Natureza).Sum(r => Convert.ToDecimal(r["Valor"]));
+            b.Valor($"UPDATE DocumentosFiscais SET Status = 'NF' WHERE idDFiscal = {nota.idDFiscal}");
+            decimal semEla = Natureza();
+            b.Valor($"UPDATE DocumentosFiscais SET Status = 'AU' WHERE idDFiscal = {nota.idDFiscal}");
+            Assert.Equal(Natureza() - 8m, semEla);
             Assert.Contains(bll.RelatDocFiscaisMesmaNatOp(nota.Natureza, string.Empty), d => d.idDFiscal == nota.idDFiscal);
 
             DataRow difal = bll.RelatDIFALResumido(DateTime.Today, DateTime.Today, $"WHERE idDFiscal = {nota.idDFiscal}").Rows.Cast<DataRow>().Single();
