@@ -4247,6 +4247,7 @@ CASE WHEN t.idAtendimento IS NOT NULL THEN 'ATENDIMENTO' WHEN t.idDFiscal IS NOT
 FROM Titulos t LEFT JOIN Pessoas p ON p.idPessoa = t.idPessoa LEFT JOIN Centros c ON c.idCentro = t.idCentro LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro
 LEFT JOIN Contas cp ON cp.idConta = t.idContaPrevista
 LEFT JOIN TitulosHistorico h ON h.idTitulo = t.idTitulo AND h.idHistorico = (SELECT MAX(x.idHistorico) FROM TitulosHistorico x WHERE x.idTitulo = t.idTitulo)
+WHERE t.idTituloRepar IS NULL OR t.idTituloRepar > 0
 GO
 CREATE VIEW RelatCartoes AS
 SELECT t.idEmitente, t.idTitulo, t.RP, t.Emissao, t.Documento, t.idGFinanceiro, g.Codigo, g.Descricao, g.DescFull, t.Vencimento, t.NumControle, t.Portador, t.Historico, t.idPessoa, p.Nome, p.idAuxiliar, p.CPFCNPJ, p.IE, p.Email,
@@ -4304,7 +4305,7 @@ c.idStatus, s.Descricao Status, s.Altera, s.Finaliza, s.Cancela, (SELECT COALESC
 FROM Cotacoes c LEFT JOIN CotacoesStatus s ON s.idStatus = c.idStatus
 GO
 CREATE VIEW RelatDFiscalNatOpe AS
-SELECT df.idEmitente, df.idDFiscal, df.Natureza, CASE df.TipoOperacao WHEN 0 THEN 'ENTRADA' ELSE 'SAÍDA' END Operacao, df.TotalNota Valor, df.Emissao, df.Status FROM DocumentosFiscais df WHERE df.Natureza IS NOT NULL
+SELECT df.idEmitente, df.idDFiscal, df.Natureza, CASE df.TipoOperacao WHEN 0 THEN 'ENTRADA' ELSE 'SAÍDA' END Operacao, df.TotalNota Valor, df.Emissao, df.Status FROM DocumentosFiscais df WHERE df.Natureza IS NOT NULL AND df.Status = 'AU'
 GO
 CREATE VIEW RelatDocFiscalMesmaNatOpe AS
 SELECT df.idEmitente, df.idDFiscal, df.ChaveNfe ChaveNFe, df.Numero, df.Modelo, df.Serie, df.Emissao, df.Nome, df.CPFCNPJ, df.TotalNota, df.Natureza, df.TipoOperacao, df.Status
@@ -4515,7 +4516,7 @@ WHERE (@idConta IS NULL OR @idConta = 0 OR l.idConta = @idConta) AND ISNULL(l.xD
 AND CAST(CASE @campoFiltroData WHEN 'DataCompensado' THEN l.DataCompensado WHEN 'DataEmissao' THEN l.DataEmissao WHEN 'DataOcorrencia' THEN l.DataOcorrencia WHEN 'DataVencimento' THEN l.DataVencimento ELSE l.DataEmissao END AS date) BETWEEN @DataInicial AND @DataFinal)
 GO
 CREATE FUNCTION RelatBalancete(@dataInicial datetime, @dataFinal datetime, @idContas varchar(max), @idCentros varchar(max), @campoFiltroData varchar(50)) RETURNS TABLE AS RETURN (
-SELECT 'L' Titulo, CAST(CASE WHEN l.DataCompensado IS NULL THEN 0 ELSE 1 END AS bit) C, l.idLancamento, l.DataEmissao DataLancamento, l.DataEmissao Emissao, l.DataOcorrencia Ocorrencia, l.Documento, l.DataVencimento Vencimento, l.idGFinanceiro, g.Codigo Codigo_Grupo, g.DescFull Descricao_Grupo,
+SELECT TOP (2147483647) 'L' Titulo, CAST(CASE WHEN l.DataCompensado IS NULL THEN 0 ELSE 1 END AS bit) C, l.idLancamento, l.DataEmissao DataLancamento, l.DataEmissao Emissao, l.DataOcorrencia Ocorrencia, l.Documento, l.DataVencimento Vencimento, l.idGFinanceiro, g.Codigo Codigo_Grupo, g.DescFull Descricao_Grupo,
 l.idPessoa, p.Nome, l.Historico, l.Nominal, CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN 0 ELSE l.Valor END Debito, CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN l.Valor ELSE 0 END Credito, CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN l.Valor ELSE -l.Valor END Valor, CASE WHEN ISNULL(l.Tipo, g.Movimentacao) = 'R' THEN 'C' ELSE 'D' END DC,
 (SELECT COALESCE(SUM(CASE WHEN ISNULL(x.Tipo, gx.Movimentacao) = 'R' THEN x.Valor ELSE -x.Valor END), 0) FROM Lancamentos x LEFT JOIN GFinanceiros gx ON gx.idGFinanceiro = x.idGFinanceiro WHERE x.idConta = l.idConta AND ISNULL(x.xDel, 0) = 0 AND (x.DataEmissao < l.DataEmissao OR x.DataEmissao = l.DataEmissao AND x.idLancamento <= l.idLancamento)) Saldo,
 (SELECT COALESCE(SUM(CASE WHEN ISNULL(x.Tipo, gx.Movimentacao) = 'R' THEN x.Valor ELSE -x.Valor END), 0) FROM Lancamentos x LEFT JOIN GFinanceiros gx ON gx.idGFinanceiro = x.idGFinanceiro WHERE x.idConta = l.idConta AND ISNULL(x.xDel, 0) = 0 AND (x.DataEmissao < l.DataEmissao OR x.DataEmissao = l.DataEmissao AND x.idLancamento <= l.idLancamento) AND x.DataCompensado IS NOT NULL) Compensado,
@@ -4525,7 +4526,8 @@ FROM Lancamentos l LEFT JOIN Contas c ON c.idConta = l.idConta LEFT JOIN GFinanc
 LEFT JOIN Pessoas pi ON pi.idPessoa = l.xidPessoaIns LEFT JOIN Pessoas pu ON pu.idPessoa = l.xidPessoaUpd
 WHERE ISNULL(l.xDel, 0) = 0 AND (ISNULL(@idContas, '') = '' OR ',' + @idContas + ',' LIKE '%,' + CAST(l.idConta AS varchar(20)) + ',%')
 AND (ISNULL(@idCentros, '') = '' OR ',' + @idCentros + ',' LIKE '%,' + CAST(l.idCentro AS varchar(20)) + ',%')
-AND CAST(CASE @campoFiltroData WHEN 'COMPENSADO' THEN l.DataCompensado WHEN 'OCORRENCIA' THEN l.DataOcorrencia WHEN 'VENCIMENTO' THEN l.DataVencimento WHEN 'CADASTRO' THEN l.Cadastro WHEN 'ATUALIZACAO' THEN l.Atualizacao ELSE l.DataEmissao END AS date) BETWEEN @dataInicial AND @dataFinal)
+AND CAST(CASE @campoFiltroData WHEN 'COMPENSADO' THEN l.DataCompensado WHEN 'OCORRENCIA' THEN l.DataOcorrencia WHEN 'VENCIMENTO' THEN l.DataVencimento WHEN 'CADASTRO' THEN l.Cadastro WHEN 'ATUALIZACAO' THEN l.Atualizacao ELSE l.DataEmissao END AS date) BETWEEN @dataInicial AND @dataFinal
+ORDER BY l.DataEmissao, l.idLancamento)
 GO
 CREATE FUNCTION RelatBalanceteAnual(@ano int, @mesIni int, @mesFim int, @CodigoGF varchar(100), @TipoGF varchar(10), @idContas varchar(max), @idCentros varchar(max), @CampoFiltro varchar(50)) RETURNS TABLE AS RETURN (
 SELECT g.Codigo, g.Descricao, g.DescFull, g.Movimentacao, g.Nivel,
@@ -4586,10 +4588,10 @@ GO
 CREATE FUNCTION FluxoCaixa(@dataInicial datetime, @dataFinal datetime, @contas varchar(max)) RETURNS TABLE AS RETURN (
 SELECT TOP (2147483647) CAST(t.Vencimento AS date) Vencimento, t.Valor, t.idTitulo, t.Documento, p.Nome, g.DescFull, t.RP, t.Juros, t.Multa, t.Total,
 (SELECT COALESCE(SUM(CASE WHEN ISNULL(l.Tipo, gl.Movimentacao) = 'R' THEN l.Valor ELSE -l.Valor END), 0) FROM Lancamentos l LEFT JOIN GFinanceiros gl ON gl.idGFinanceiro = l.idGFinanceiro WHERE ISNULL(l.xDel, 0) = 0 AND (ISNULL(@contas, '') = '' OR ',' + REPLACE(@contas, ' ', '') + ',' LIKE '%,' + CAST(l.idConta AS varchar(20)) + ',%'))
-+ (SELECT COALESCE(SUM(CASE WHEN x.RP = 'R' THEN x.Total ELSE -x.Total END), 0) FROM Titulos x WHERE x.DataBaixa IS NULL AND ISNULL(x.Inativo, 0) = 0 AND CAST(x.Vencimento AS date) BETWEEN @dataInicial AND CAST(t.Vencimento AS date)
++ (SELECT COALESCE(SUM(CASE WHEN x.RP = 'R' THEN x.Total ELSE -x.Total END), 0) FROM Titulos x WHERE x.DataBaixa IS NULL AND ISNULL(x.Inativo, 0) = 0 AND (x.idTituloRepar IS NULL OR x.idTituloRepar > 0) AND CAST(x.Vencimento AS date) BETWEEN @dataInicial AND CAST(t.Vencimento AS date)
 AND (CAST(x.Vencimento AS date) < CAST(t.Vencimento AS date) OR x.idTitulo <= t.idTitulo)) Saldo
 FROM Titulos t LEFT JOIN Pessoas p ON p.idPessoa = t.idPessoa LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro
-WHERE t.DataBaixa IS NULL AND ISNULL(t.Inativo, 0) = 0 AND CAST(t.Vencimento AS date) BETWEEN @dataInicial AND @dataFinal
+WHERE t.DataBaixa IS NULL AND ISNULL(t.Inativo, 0) = 0 AND (t.idTituloRepar IS NULL OR t.idTituloRepar > 0) AND CAST(t.Vencimento AS date) BETWEEN @dataInicial AND @dataFinal
 ORDER BY CAST(t.Vencimento AS date), t.idTitulo)
 GO
 CREATE FUNCTION ListaDetalhesArqRetorno(@idConta bigint, @idArquivo int, @Ano int, @Mes int) RETURNS TABLE AS RETURN (
@@ -4985,16 +4987,22 @@ END
 GO
 CREATE PROCEDURE SepararAtendProdServ @idAtendimento bigint AS
 BEGIN
-DECLARE @novo bigint, @idEmitente int
+DECLARE @novo bigint, @novoP bigint, @idEmitente int
 IF EXISTS(SELECT 1 FROM AtendimentosItens WHERE idAtendimento = @idAtendimento AND Tipo = 9) AND EXISTS(SELECT 1 FROM AtendimentosItens WHERE idAtendimento = @idAtendimento AND Tipo <> 9)
 BEGIN
 SELECT @idEmitente = idEmitente FROM Atendimentos WHERE idAtendimento = @idAtendimento
+SELECT @novoP = (COALESCE(MAX(idAtendimento / 10000), 0) + 1) * 10000 + @idEmitente FROM Atendimentos
+INSERT INTO Atendimentos(idAtendimento, idEmitente, Tipo, Abertura, Fechamento, Atualizacao, idPessoa, CPFCNPJ, idEndereco, Observacoes, idAtendimentoOrigem, idClasse, idCaixa, idContaCaixa, TotalP)
+SELECT @novoP, idEmitente, Tipo, Abertura, Fechamento, GETDATE(), idPessoa, CPFCNPJ, idEndereco, Observacoes, @idAtendimento, idClasse, idCaixa, idContaCaixa, TotalP FROM Atendimentos WHERE idAtendimento = @idAtendimento
 SELECT @novo = (COALESCE(MAX(idAtendimento / 10000), 0) + 1) * 10000 + @idEmitente FROM Atendimentos
 INSERT INTO Atendimentos(idAtendimento, idEmitente, Tipo, Abertura, Fechamento, Atualizacao, idPessoa, CPFCNPJ, idEndereco, Observacoes, idAtendimentoOrigem, idClasse, idCaixa, idContaCaixa)
 SELECT @novo, idEmitente, Tipo, Abertura, Fechamento, GETDATE(), idPessoa, CPFCNPJ, idEndereco, Observacoes, @idAtendimento, idClasse, idCaixa, idContaCaixa FROM Atendimentos WHERE idAtendimento = @idAtendimento
 UPDATE AtendimentosItens SET idAtendimento = @novo WHERE idAtendimento = @idAtendimento AND Tipo = 9
 UPDATE AtendimentosItensAtend SET idAtendimento = @novo WHERE idAtendimento = @idAtendimento AND idAtendimentoItem IN (SELECT idAtendimentoItem FROM AtendimentosItens WHERE idAtendimento = @novo)
-UPDATE Atendimentos SET TotalS = 0 WHERE idAtendimento = @idAtendimento
+UPDATE AtendimentosItensConsumo SET idAtendimento = @novo WHERE idAtendimento = @idAtendimento
+UPDATE AtendimentosItens SET idAtendimento = @novoP WHERE idAtendimento = @idAtendimento
+UPDATE AtendimentosItensAtend SET idAtendimento = @novoP WHERE idAtendimento = @idAtendimento
+UPDATE Atendimentos SET TotalP = 0, TotalS = 0, DataCancelamento = GETDATE(), Atualizacao = GETDATE() WHERE idAtendimento = @idAtendimento
 UPDATE Atendimentos SET TotalP = 0, TotalS = (SELECT COALESCE(SUM(Quantidade * ValorUnitario - ISNULL(DescontoTotal, 0) + ISNULL(AcrescimoTotal, 0)), 0) FROM AtendimentosItens WHERE idAtendimento = @novo) WHERE idAtendimento = @novo
 END
 END

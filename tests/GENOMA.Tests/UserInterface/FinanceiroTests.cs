@@ -405,9 +405,12 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal("GRUPO ALUGUEL-FLUXO RAIZ / GRUPO ALUGUEL-FLUXO", fluxo[1]["DescFull"]);
         }
 
-        /// <summary>J57: the rows come in the order the balance runs down them: a title entered later but due earlier comes first.</summary>
+        /// <summary>
+        /// J57, J59: the rows come in the order the balance runs down them: a title entered later but due earlier comes
+        /// first, in the cash flow and, by their dates, the entries of the trial balance (ctrRelatBalancete).
+        /// </summary>
         [Fact]
-        public void FluxoDeCaixa_LinhasNaOrdemDoSaldo()
+        public void FluxoDeCaixaEBalancete_LinhasNaOrdemDoSaldo()
         {
             long idConta = Conta("BANCO ORDEM", "C"), grupo = Grupo("RECEITAS ORDEM", "R");
             var pessoa = new DALPessoas().Incluir(new Pessoas { Pessoa = "J", Nome = "PESSOA ORDEM", CPFCNPJ = "11.444.777/0001-61", xCliente = true });
@@ -417,6 +420,38 @@ namespace GENOMA.Tests.UserInterface
 
             var fluxo = new BLLContas().FluxoCaixa(dia, dia.AddDays(1), new[] { idConta }, TipoSaldo.Geral).Rows.Cast<DataRow>().ToList();
             Assert.Equal(new object[] { "ORDEM-1", 20m, "ORDEM-2", 30m }, new object[] { fluxo[0]["Documento"], Convert.ToDecimal(fluxo[0]["Saldo"]), fluxo[1]["Documento"], Convert.ToDecimal(fluxo[1]["Saldo"]) });
+
+            foreach (var (documento, data, valor) in new[] { ("ORDEM-16", dia.AddDays(1), 10m), ("ORDEM-15", dia, 20m) })
+                new BLLLancamentos().Incluir(Lancamento(idConta, grupo, documento, valor, data));
+            var balancete = new BLLLancamentos().RelatBalancete(dia, dia.AddDays(1), new[] { idConta }, new long[0], string.Empty, "DataEmissao").Rows.Cast<DataRow>().ToList();
+            Assert.Equal(new object[] { "ORDEM-15", 20m, "ORDEM-16", 30m }, balancete.SelectMany(r => new object[] { r["Documento"], Convert.ToDecimal(r["Saldo"]) }));
+        }
+
+        /// <summary>
+        /// J57, J52: a receivable of 95,00 reparcelled in two (frmTitulosParcelar) counts once: the cash flow and the
+        /// open titles of the list (ctrRelatTitulos "A baixar") take its two parcels of 47,50, not the original beside them.
+        /// </summary>
+        [Fact]
+        public void TituloReparcelado_ContaUmaVezNoFluxoENaListaEmAberto()
+        {
+            long idConta = Conta("BANCO REPARCELADO", "C");
+            var cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "CLIENTE REPARCELADO", xCliente = true });
+            DateTime dia = DateTime.Today.AddDays(1234);
+            var bll = new BLLTitulos();
+            long id = Convert.ToInt64(bll.Incluir(new Titulos { RP = "R", idPessoa = cliente.idPessoa, idEmitente = 1, idGFinanceiro = Grupo("VENDAS REPARCELADAS", "R"), Documento = "REP-95",
+                Historico = "REP-95", Emissao = DateTime.Today, Vencimento = dia, Valor = 95m }, 95m, 1, 6).Rows[0]["idTitulo"]);
+            using (var parcelar = new GENOMA.UserInterface.frmTitulosParcelar(bll.Exibir(id, false), 0))
+            using (var fechar = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                fechar.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                fechar.Start();
+                typeof(GENOMA.UserInterface.frmTitulosParcelar).GetMethod("btOk_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(parcelar, new object[] { null, EventArgs.Empty });
+                Assert.True(parcelar.Concluido);
+            }
+
+            var fluxo = new BLLContas().FluxoCaixa(dia, dia.AddMonths(2), new[] { idConta }, TipoSaldo.Geral).Rows.Cast<DataRow>().ToList();
+            Assert.Equal(new[] { 47.5m, 47.5m, 95m }, fluxo.Select(r => Convert.ToDecimal(r["Total"])).Append(Convert.ToDecimal(fluxo.Last()["Saldo"])));
+            Assert.Equal(95m, bll.Relatorio($" AND DataBaixa is null AND Inativo = 0 AND idPessoa = {cliente.idPessoa}", "R", null, null).Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["Total"])));
         }
 
         /// <summary>
