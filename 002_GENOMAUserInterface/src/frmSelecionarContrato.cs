@@ -49,19 +49,29 @@ namespace GENOMA.UserInterface
         /// Gera as notas do título da linha atual (o contrato, o valor do objeto do título e a
         /// tributação do contrato) e devolve os ids delas; com a nota já gerada devolve o id dela.
         /// O título do contrato de documento único (objeto 0) não tem valor de objeto: uma nota por
-        /// tributação do contrato (um código de serviço por NFS-e), cada uma com o valor dos seus itens.
+        /// tributação do contrato (um código de serviço por NFS-e), cada uma com o valor dos seus itens;
+        /// a tributação que já tem nota vinculada ao título (as linhas do título na lista) devolve a dela.
         /// </summary>
         private List<long> GerarNotas()
         {
             DataGridViewRow linha = dgvContratos.CurrentRow;
             object idDF = linha.Cells["colidDFiscal"].Value;
-            if (idDF != null && idDF != DBNull.Value) return new List<long> { Convert.ToInt64(idDF) };
-
             Titulos titulo = new BLLTitulos().Exibir(Convert.ToInt64(linha.Cells["colidTitulo"].Value));
             Contratos contrato = objC.Exibir(new List<long> { titulo.idContrato }).First();
+            if (!contrato.xDocumentoUnico && idDF != null && idDF != DBNull.Value) return new List<long> { Convert.ToInt64(idDF) };
+
+            List<DocumentosFiscais> vinculadas = dgvContratos.Rows.Cast<DataGridViewRow>()
+                .Where(r => r.Cells["colidTitulo"].Value.Equals(linha.Cells["colidTitulo"].Value) && r.Cells["colidDFiscal"].Value != DBNull.Value)
+                .Select(r => new BLLDocumentosFiscais().Exibir(Convert.ToInt64(r.Cells["colidDFiscal"].Value), true)).ToList();
             var notas = new List<long>();
             foreach (ContratosTributacoes trib in contrato.xDocumentoUnico ? contrato.Trib : new List<ContratosTributacoes> { null })
             {
+                DocumentosFiscais vinculada = vinculadas.FirstOrDefault(n => n.Itens.Any(i => i.ListaServico == trib.listaServico && (i.cnaeServico ?? "") == trib.cnaeServico));
+                if (vinculada != null)
+                {
+                    notas.Add(vinculada.idDFiscal);
+                    continue;
+                }
                 var contratoToDFiscal = new ContratosToDFiscal
                 {
                     Contrato = contrato,

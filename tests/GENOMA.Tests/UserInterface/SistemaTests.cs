@@ -33,7 +33,7 @@ namespace GENOMA.Tests.UserInterface
         static object Chamar(object frm, string metodo, params object[] args) =>
             frm.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, args);
 
-        /// <summary>Runs a screen's handler, closing (and keeping the captions of) the message boxes it shows.</summary>
+        /// <summary>Runs a screen's handler, answering Yes to (and keeping the captions of) the message boxes it shows.</summary>
         static List<string> SemMensagens(Action acao)
         {
             var legendas = new List<string>();
@@ -44,7 +44,7 @@ namespace GENOMA.Tests.UserInterface
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                     {
                         legendas.Add(f.Text);
-                        f.Close();
+                        f.DialogResult = DialogResult.Yes;
                     }
                 };
                 t.Start();
@@ -129,6 +129,14 @@ namespace GENOMA.Tests.UserInterface
                 Assert.Equal("ALTERADO", _base.Valor("SELECT Descricao FROM Estados WHERE idEstado = 'SP'"));
                 // the restored base joins the connection list the splash offers
                 Assert.Contains(BLLGeral.DadosConexoesERP(), c => c.DataBase == "GENOMA_RESTAURADA" && c.Server == restaurada.Server);
+                // and "Excluir conexão" in the connection list (J90) takes it off, from under its server
+                using (var lista = new GENOMA.UserGeral.frmListaConexoes(false, null))
+                {
+                    var tv = Campo<TreeView>(lista, "tvConexoes");
+                    tv.SelectedNode = tv.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => ((Conexoes)n.Tag).DataBase == "GENOMA_RESTAURADA");
+                    Assert.Equal(2, SemMensagens(() => Chamar(lista, "btExcluir_Click", null, EventArgs.Empty)).Count);
+                }
+                Assert.DoesNotContain(BLLGeral.DadosConexoesERP(), c => c.DataBase == "GENOMA_RESTAURADA");
             }
             finally
             {
@@ -242,7 +250,9 @@ namespace GENOMA.Tests.UserInterface
         /// service and one of a service of another code, bills one title (object 0) a month; that title,
         /// chosen in frmSelecionarContrato, becomes one service note per service code, each carrying its
         /// items and their total and linked to the title: the list shows the title with each note, and
-        /// "Gerar" on it bills nothing again; the objects list (frmContratosObjetos) shows each object's service.
+        /// "Gerar" on it bills nothing again; with the 500,00 note saved and the 200,00 one closed unsent,
+        /// "Gerar" makes the 200,00 note again and opens the saved one; the objects list (frmContratosObjetos)
+        /// shows each object's service.
         /// </summary>
         [Fact]
         public void NotaDeContrato_DocumentoUnico_UmaNotaPorServico()
@@ -283,10 +293,12 @@ namespace GENOMA.Tests.UserInterface
                 var notas = new List<DocumentosFiscais>();
                 List<decimal> listadas = null;
                 List<long> novamente = null;
+                long salva = 0;
                 t.Tick += (s, e) =>
                 {
                     foreach (frmNFServico f in Application.OpenForms.OfType<frmNFServico>().Where(f => f.Visible).ToList())
                     {
+                        t.Stop();
                         if (listadas == null)
                         {
                             // the first note open, both made: the title as the list shows it and "Gerar" on it
@@ -297,17 +309,34 @@ namespace GENOMA.Tests.UserInterface
                             novamente = (List<long>)Chamar(frm, "GerarNotas");
                         }
                         notas.Add(new BLLDocumentosFiscais().Exibir(f.IdDFiscal, true));
+                        // the 500,00 note paid in cash (frmPagtoDinheiro offers what is left) and saved
+                        if (salva == 0 && notas.Last().TotalNota == 500m)
+                            using (var pagto = new Timer { Interval = 200 })
+                            {
+                                salva = f.IdDFiscal;
+                                pagto.Tick += (s2, e2) => Application.OpenForms.OfType<frmPagtoDinheiro>().Where(p => p.Visible).ToList().ForEach(p => Chamar(p, "btOk_Click", null, EventArgs.Empty));
+                                pagto.Start();
+                                Chamar(f, "btDinheiro_Click", null, EventArgs.Empty);
+                                Chamar(f, "mnuGravar_Click", null, EventArgs.Empty);
+                            }
                         f.Close();
+                        t.Start();
                     }
                 };
                 t.Start();
-                Assert.Empty(SemMensagens(() => Chamar(frm, "btGerar_Click", null, EventArgs.Empty)));
+                Assert.Equal(new[] { $"GENOMA {DateTime.Today.Year}..." }, SemMensagens(() => Chamar(frm, "btGerar_Click", null, EventArgs.Empty)));
 
                 notas = notas.OrderBy(n => n.TotalNota).ToList();
                 Assert.Equal(new[] { (cliente.idPessoa, 200m), (cliente.idPessoa, 500m) }, notas.Select(n => (n.idPessoa, n.TotalNota)));
                 Assert.Equal(new[] { ("LICENCA", 200m), ("SUPORTE", 200m), ("HOSPEDAGEM", 300m) }, notas.SelectMany(n => n.Itens.Select(i => (i.Descricao, i.ValorTotal))));
                 Assert.Equal(new[] { 200m, 500m }, listadas);
-                Assert.Contains(Assert.Single(novamente), notas.Select(n => n.idDFiscal));
+                Assert.Equal(notas.Select(n => n.idDFiscal).OrderBy(id => id), novamente.OrderBy(id => id));
+
+                notas.Clear();
+                dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["colContrato"].Value.Equals("CT-003")).Cells["colContrato"];
+                Assert.Empty(SemMensagens(() => Chamar(frm, "btGerar_Click", null, EventArgs.Empty)));
+                Assert.Equal(new[] { 200m, 500m }, notas.Select(n => n.TotalNota).OrderBy(v => v));
+                Assert.Contains(salva, notas.Select(n => n.idDFiscal));
             }
             Assert.Equal("LICENCA DE USO", bll.RelatObjetos(false, false, false).Rows.Cast<System.Data.DataRow>().Single(r => r["Descricao"].Equals("LICENCA"))["DescItem"]);
         }
