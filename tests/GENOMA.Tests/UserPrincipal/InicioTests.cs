@@ -192,7 +192,8 @@ namespace GENOMA.Tests.UserPrincipal
         /// <summary>
         /// J7: a logged-in user's favourites, added from the side menu, stand under its "Favoritos"
         /// folder (image 5), also in the next start's window, open from there and are removed there; one
-        /// added while a screen is open goes into that folder and the open screens' folder stays.
+        /// added while a screen is open goes into that folder and the open screens' folder stays, also
+        /// when it makes the folder anew; one removed from the menu search's results leaves the folder.
         /// </summary>
         [Fact]
         public void Favoritos_PastaNoMenuLateral()
@@ -227,6 +228,15 @@ namespace GENOMA.Tests.UserPrincipal
                     Clicar(principal, "mnuAdicionarFavoritos_Click", No(tv.Nodes, "Marca"));
                     Assert.Equal(new[] { "Abertos", "Favoritos" }, tv.Nodes.Cast<TreeNode>().Take(2).Select(n => n.Text));
                     Assert.Contains("Marca", favoritos.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                    Campo<TextBox>(principal, "txtPesquisarMenu").Text = "Marca";
+                    Clicar(principal, "btPesquisarMenu_Click", null);
+                    var remover = Campo<ContextMenuStrip>(principal, "mnuStripFavoritosRemove");
+                    Clicar(principal, "mnuRemoverFavorito_Click", No(tv.Nodes, "Resultado da pesquisa").Nodes.Cast<TreeNode>().Single(n => n.ContextMenuStrip == remover));
+                    Assert.Equal(new[] { "Recebimentos por Atendente" }, favoritos.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                    Clicar(principal, "mnuRemoverFavorito_Click", favoritos.Nodes[0]);
+                    Clicar(principal, "mnuAdicionarFavoritos_Click", No(tv.Nodes, "Marca"));
+                    Assert.Equal(new[] { "Abertos", "Favoritos" }, tv.Nodes.Cast<TreeNode>().Take(2).Select(n => n.Text));
+                    Assert.Single(tv.Nodes[0].Nodes);
                 }
             }
         }

@@ -638,11 +638,14 @@ namespace GENOMA.UserPrincipal {
 
                     // Recarrega do Zero
                     else {
-                        // Clears every root node, including "Abertos", and reloads the menu with
-                        // both CarregarMenuLateral calls in this order.
+                        // Clears every root node and reloads the menu with both CarregarMenuLateral
+                        // calls in this order; the "Abertos" folder of the open screens is put back on top.
+                        TreeNode abertos = tvMenu.Nodes.OfType<TreeNode>().FirstOrDefault(n => n.Text == "Abertos");
                         tvMenu.Nodes.Clear();
                         CarregarMenuLateral(true);
                         CarregarMenuLateral(false); 
+                        if (abertos != null)
+                            tvMenu.Nodes.Insert(0, abertos);
                     }
 
 
@@ -689,12 +692,16 @@ namespace GENOMA.UserPrincipal {
                 // Remove dos favoritos
                 bool apagado = BLLGeral.MenuRemoveFavoritos(tag.idMenu);
                 if (apagado) {
-                    TreeNode pasta = node.Parent;
-                    pasta.Nodes.Remove(node);
-                    // An emptied Favoritos folder is removed from the tree. The next add then no
-                    // longer finds it and goes through the full rebuild.
-                    if (pasta.Nodes.Count <= 0)
-                        tvMenu.Nodes.Remove(pasta);
+                    // Removed from the search's results, the favourite leaves the Favoritos folder too.
+                    TreeNode favorito = tvMenu.Nodes.OfType<TreeNode>().FirstOrDefault(n => n.Text == "Favoritos")?.Nodes.OfType<TreeNode>().FirstOrDefault(n => (n.Tag as MenuLateral)?.idMenu == tag.idMenu);
+                    foreach (TreeNode item in new[] { node, favorito }.Where(n => n != null).Distinct().ToList()) {
+                        TreeNode pasta = item.Parent;
+                        pasta.Nodes.Remove(item);
+                        // An emptied folder is removed from the tree. The next add then no longer
+                        // finds Favoritos and goes through the full rebuild.
+                        if (pasta.Nodes.Count <= 0)
+                            tvMenu.Nodes.Remove(pasta);
+                    }
                 }
             }
             catch (Exception ex)
