@@ -163,7 +163,7 @@ namespace GENOMA.UserGeral
                 // Only a leaf gets here, because RetornaSelecionada returns null for server nodes.
                 // The list saved next is rebuilt from the remaining leaves in tree order, and the
                 // reload drops any server left empty.
-                tvConexoes.Nodes.Remove(tvConexoes.SelectedNode);
+                tvConexoes.SelectedNode.Remove();
                 List<Conexoes> listaOpcoes = new List<Conexoes>();
                 foreach (TreeNode node in tvConexoes.Nodes)
                     foreach (TreeNode node2 in node.Nodes)
