@@ -4767,6 +4767,12 @@ CASE WHEN dfi.idTecnico IS NULL AND NOT EXISTS(SELECT 1 FROM DocumentosFiscaisIt
 FROM ItensRetirados ir JOIN DocumentosFiscaisItens dfi ON dfi.idDFiscal = ir.idDFiscal AND dfi.idDFiscalItem = ir.idDFiscalItem LEFT JOIN ItensEmitente ie ON ie.idItem = ir.idItem AND ie.idEmitente = ir.idEmitente
 WHERE ir.Status = 'AU' AND ISNULL(ir.Cancelado, 0) = 0 AND CAST(ir.Cadastro AS date) BETWEEN @dataIni AND @dataFim
 UNION ALL
+SELECT CASE WHEN ai.Tipo = 9 THEN N'SERVIÇO' ELSE 'PRODUTO' END, ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0), 0, 0, 0, 0, ai.Quantidade * ISNULL(ai.CustoMedio, 0),
+CASE WHEN ai.idTecnico IS NULL AND NOT EXISTS(SELECT 1 FROM AtendimentosItensAtend x WHERE x.idAtendimento = ai.idAtendimento AND x.idAtendimentoItem = ai.idAtendimentoItem) THEN 0 ELSE (ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)) * ISNULL(ie.Comissao_t, 0) / 100 END,
+(ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)) * ISNULL(ie.Comissao_a, 0) / 100
+FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensEmitente ie ON ie.idItem = ai.idItem AND ie.idEmitente = a.idEmitente
+WHERE a.DataCancelamento IS NULL AND a.Fechamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0 AND CAST(a.DataFatura AS date) BETWEEN @dataIni AND @dataFim
+UNION ALL
 SELECT 'CONSUMO', 0, 0, 0, 0, 0, c.Quantidade * c.CustoMedio, 0, 0 FROM AtendimentosItensConsumo c WHERE CAST(c.DataBaixa AS date) BETWEEN @dataIni AND @dataFim) v ON v.TIPO = t.TIPO
 GROUP BY t.Ordem, t.TIPO ORDER BY t.Ordem)
 GO
