@@ -207,17 +207,22 @@ namespace GENOMA.Tests.UserInterface
 
         /// <summary>
         /// J79: the analysis of the listed orders (ctrRelatOutrosDocumentos) counts the service (Tipo 9) as a
-        /// service, not as a product, and deducts a listed return of one oil as the Totais pane does.
+        /// service, not as a product, and leaves out a listed return of one oil and a cancelled order as the
+        /// Totais pane does; commissions (5 % attendant, 10 % technician) as the commission screens take them:
+        /// on the value after a 3.00 discount, and the technician's only on the service done by one.
         /// </summary>
         [Fact]
-        public void AnaliseDosAtendimentos_ServicoComoServicoSemADevolucao()
+        public void AnaliseDosAtendimentos_ServicoComoServicoSemADevolucaoNemCancelado()
         {
+            b.Executar($"UPDATE ItensEmitente SET Comissao_a = 5, Comissao_t = 10 WHERE idItem IN ({Produto}, {Servico})");
             var bll = new BLLAtendimentos();
-            long id = OrdemDeServico(bll).idAtendimento;
+            long id = OrdemDeServico(bll).idAtendimento, cancelado = OrdemDeServico(bll).idAtendimento;
+            bll.IncluirItem(new AtendimentosItens { idAtendimento = id, idItem = Servico, idCodBarras = 1, Descricao = "TROCA DE OLEO", Quantidade = 1, ValorUnitario = 30m, DescontoTotal = 3m, Tipo = 9, idAtendente = Tecnico }, false, false);
+            bll.Cancelamento(cancelado, true);
             long dv = bll.AtendimentoToDevolucao(id);
             bll.IncluirItemDevolucao(new AtendimentosItens { idAtendimento = dv, idAtendimentoItem = 1, idItem = Produto, idCodBarras = 1, Descricao = "OLEO 5W30", Quantidade = 1, ValorUnitario = 40m, Tipo = 0, idAtendente = Tecnico }, id);
-            DadosAnalise analise = bll.RelacaoItensAnalise($"{id},{dv}");
-            Assert.Equal((80m, 80m, 20m), (analise.ProdutoBruto, analise.ProdutoLiquido, analise.ServicoLiquido));
+            DadosAnalise analise = bll.RelacaoItensAnalise($"{id},{cancelado},{dv}");
+            Assert.Equal(new[] { 80m, 80m, 47m, 4m, 4.35m }, new[] { analise.ProdutoBruto, analise.ProdutoLiquido, analise.ServicoLiquido, analise.ProdutoComissao, analise.ServicoComissao });
         }
 
         /// <summary>J79, J84: "Separar" moves the service to a new order with its technician, whose commission still counts it.</summary>
