@@ -380,8 +380,9 @@ namespace GENOMA.Tests.UserInterface
         /// <summary>
         /// J66 and J70: percentages come as the fractions their grids show as P2/P4: the attendant's and
         /// the technician's commission rates (5 % and 10 %), and an item out's margins over cost and
-        /// average cost on the value sold after its discount and its discount share, stored or, when none
-        /// is stored (a note made from an order), its discount's (ctrRelatItensRetirados).
+        /// average cost on its final value (after its discount, with its freight, insurance and other
+        /// charges, as the CFOP summary totals it) and its discount share, stored or, when none is stored
+        /// (a note made from an order), its discount's (ctrRelatItensRetirados).
         /// </summary>
         [Fact]
         public void Percentuais_ComoFracoesDasGrades()
@@ -389,13 +390,13 @@ namespace GENOMA.Tests.UserInterface
             b.Executar($"UPDATE ItensEmitente SET Comissao_a = 5 WHERE idItem = {Produto}; UPDATE ItensEmitente SET Comissao_t = 10 WHERE idItem = {Servico}");
             long id = OrdemDeServico(new BLLAtendimentos()).idAtendimento;
             b.Executar($"UPDATE Atendimentos SET Fechamento = GETDATE() WHERE idAtendimento = {id}; INSERT INTO DocumentosFiscais (idEmitente, idDFiscal, TipoOperacao, Status) VALUES (1, 9990001, 1, 'AU'); " +
-                       $"INSERT INTO DocumentosFiscaisItens (idDFiscal, idDFiscalItem, Tipo, idItem, QtdeComercial, ValorTotal, DescontoTotal, Custo, CustoMedio, PercDesconto) VALUES (9990001, 1, 0, {Produto}, 1, 14, 0.7, 10, 7, 5), (9990001, 2, 0, {Produto}, 1, 20, 2, 10, 10, 0)");
+                       $"INSERT INTO DocumentosFiscaisItens (idDFiscal, idDFiscalItem, Tipo, idItem, QtdeComercial, ValorTotal, DescontoTotal, Custo, CustoMedio, PercDesconto, Frete, Seguro, Outros) VALUES (9990001, 1, 0, {Produto}, 1, 14, 0.7, 10, 7, 5, NULL, NULL, NULL), (9990001, 2, 0, {Produto}, 1, 20, 2, 10, 10, 0, 1, 1, 2)");
 
             DataRow atendente = new BLLPessoas().RelatComissaoAtendente(Tecnico, DateTime.Today, DateTime.Today, string.Empty).Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["idItem"]) == Produto);
             DataRow tecnico = new BLLPessoas().RelatComissaoTecnico(Tecnico, DateTime.Today, DateTime.Today, string.Empty).Rows.Cast<DataRow>().Single();
             Assert.Equal((0.05m, 4m, 0.1m), (Convert.ToDecimal(atendente["Percentual"]), Convert.ToDecimal(atendente["ComissaoVendida"]), Convert.ToDecimal(tecnico["Percentual"])));
             var saidas = new GENOMA.DAL.DALDocumentosFiscais().RelatItensRetirados("WHERE ir.idDFiscal = 9990001").Rows.Cast<DataRow>();
-            Assert.Equal(new[] { 0.33m, 0.9m, 0.05m, 0.8m, 0.8m, 0.1m }, saidas.SelectMany(r => new[] { r["MargemCusto"], r["MargemCustoMedio"], r["PercDesc"] }).Select(Convert.ToDecimal));
+            Assert.Equal(new[] { 13.3m, 0.33m, 0.9m, 0.05m, 22m, 1.2m, 1.2m, 0.1m }, saidas.SelectMany(r => new[] { r["TotalFinal"], r["MargemCusto"], r["MargemCustoMedio"], r["PercDesc"] }).Select(Convert.ToDecimal));
         }
 
         /// <summary>J87: a ticket opened as ABERTO is changed to a status registered in frmChamadosStatus and lists with it.</summary>
