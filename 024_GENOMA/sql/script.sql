@@ -4089,12 +4089,12 @@ SELECT dfi.idDFiscal, dfi.idDFiscalItem, dfi.idItem, dfi.idCodBarras, gh.Codigo,
 CASE dfi.Tipo WHEN 9 THEN 'SERVIÇO' ELSE 'PRODUTO' END tipoDescricao, dfi.Tipo tipoItem, dfi.NCM, dfi.Descricao, m.Descricao DescMarca,
 dfi.QtdeComercial, dfi.Frete, dfi.DescontoTotal, CASE WHEN ISNULL(dfi.PercDesconto, 0) = 0 AND dfi.ValorTotal <> 0 THEN ISNULL(dfi.DescontoTotal, 0) / dfi.ValorTotal ELSE dfi.PercDesconto / 100 END PercDesc, dfi.AcrescimoTotal, dfi.PercAcrescimo / 100 PercAcre, dfi.Outros, dfi.Seguro, dfi.IPI, dfi.ICMS_ST,
 dfi.Custo, dfi.Custo * dfi.QtdeComercial custoTotal, dfi.CustoMedio, dfi.CustoMedio * dfi.QtdeComercial custoMedioTotal, dfi.VUnitComercial valUnitario, dfi.ValorTotal valTotal,
-CASE WHEN dfi.QtdeComercial = 0 THEN 0 ELSE (dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0)) / dfi.QtdeComercial END UnitarioFinal,
-dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0) TotalFinal,
-CASE WHEN dfi.Tipo = 9 THEN 0 ELSE dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0) END TotalProduto,
-CASE WHEN dfi.Tipo = 9 THEN dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0) ELSE 0 END TotalServico,
-CASE WHEN dfi.Custo * dfi.QtdeComercial = 0 THEN 0 ELSE (dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0) - dfi.Custo * dfi.QtdeComercial) / (dfi.Custo * dfi.QtdeComercial) END MargemCusto,
-CASE WHEN dfi.CustoMedio * dfi.QtdeComercial = 0 THEN 0 ELSE (dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0) - dfi.CustoMedio * dfi.QtdeComercial) / (dfi.CustoMedio * dfi.QtdeComercial) END MargemCustoMedio,
+CASE WHEN dfi.QtdeComercial = 0 THEN 0 ELSE (dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0) + ISNULL(dfi.Frete, 0) + ISNULL(dfi.Seguro, 0) + ISNULL(dfi.Outros, 0)) / dfi.QtdeComercial END UnitarioFinal,
+dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0) + ISNULL(dfi.Frete, 0) + ISNULL(dfi.Seguro, 0) + ISNULL(dfi.Outros, 0) TotalFinal,
+CASE WHEN dfi.Tipo = 9 THEN 0 ELSE dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0) + ISNULL(dfi.Frete, 0) + ISNULL(dfi.Seguro, 0) + ISNULL(dfi.Outros, 0) END TotalProduto,
+CASE WHEN dfi.Tipo = 9 THEN dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0) + ISNULL(dfi.Frete, 0) + ISNULL(dfi.Seguro, 0) + ISNULL(dfi.Outros, 0) ELSE 0 END TotalServico,
+CASE WHEN dfi.Custo * dfi.QtdeComercial = 0 THEN 0 ELSE (dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0) + ISNULL(dfi.Frete, 0) + ISNULL(dfi.Seguro, 0) + ISNULL(dfi.Outros, 0) - dfi.Custo * dfi.QtdeComercial) / (dfi.Custo * dfi.QtdeComercial) END MargemCusto,
+CASE WHEN dfi.CustoMedio * dfi.QtdeComercial = 0 THEN 0 ELSE (dfi.ValorTotal - ISNULL(dfi.DescontoTotal, 0) + ISNULL(dfi.AcrescimoTotal, 0) + ISNULL(dfi.Frete, 0) + ISNULL(dfi.Seguro, 0) + ISNULL(dfi.Outros, 0) - dfi.CustoMedio * dfi.QtdeComercial) / (dfi.CustoMedio * dfi.QtdeComercial) END MargemCustoMedio,
 dfi.PedidoCompra, dfi.NumItemPedidoCompra, df.Emissao, df.DataSaida, df.HoraSaida, df.DataEntrada, df.HoraEntrada, df.Cadastro, df.idResponsavel, df.Responsavel Nome,
 df.Numero, df.Modelo, df.Serie, df.ChaveNfe ChaveNFe, df.Status, df.Tipo, df.Nome nomeDestinatario, df.CPFCNPJ, df.IE, df.idPessoa, p.TelefoneRes, p.TelefoneCom, p.Celular,
 dfi.CFOP, c.Descricao descricaoCFOP, df.Natureza, dfi.SITTRIBPIS, dfi.SITTRIBCOFINS, dfi.SITTRIBIPI, dfi.Cancelado, pa.Nome Atendente, pt.Nome Tecnico,
@@ -4461,14 +4461,15 @@ SUM(CASE WHEN ai.Tipo = 9 THEN 0 ELSE ISNULL(ai.AcrescimoTotal, 0) END) ProdutoA
 SUM(CASE WHEN ai.Tipo = 9 THEN 0 ELSE ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) END) ProdutoLiquido,
 SUM(CASE WHEN ai.Tipo = 9 THEN ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) ELSE 0 END) ServicoLiquido,
 SUM(CASE WHEN ai.Tipo = 9 THEN 0 ELSE ai.Quantidade * ISNULL(ai.CustoMedio, 0) END) ProdutoCusto, SUM(CASE WHEN ai.Tipo = 9 THEN ai.Quantidade * ISNULL(ai.CustoMedio, 0) ELSE 0 END) ServicoCusto,
-SUM(CASE WHEN ai.Tipo = 9 THEN 0 ELSE (ai.Quantidade * ai.ValorUnitario) * ISNULL(ie.Comissao_a, 0) / 100 END) ProdutoComissao, SUM(CASE WHEN ai.Tipo = 9 THEN (ai.Quantidade * ai.ValorUnitario) * ISNULL(ie.Comissao_t, 0) / 100 ELSE 0 END) ServicoComissao,
+SUM(CASE WHEN ai.Tipo = 9 THEN 0 ELSE (ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)) * (ISNULL(ie.Comissao_a, 0) + CASE WHEN ai.idTecnico IS NULL AND NOT EXISTS(SELECT 1 FROM AtendimentosItensAtend x WHERE x.idAtendimento = ai.idAtendimento AND x.idAtendimentoItem = ai.idAtendimentoItem) THEN 0 ELSE ISNULL(ie.Comissao_t, 0) END) / 100 END) ProdutoComissao,
+SUM(CASE WHEN ai.Tipo = 9 THEN (ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)) * (ISNULL(ie.Comissao_a, 0) + CASE WHEN ai.idTecnico IS NULL AND NOT EXISTS(SELECT 1 FROM AtendimentosItensAtend x WHERE x.idAtendimento = ai.idAtendimento AND x.idAtendimentoItem = ai.idAtendimentoItem) THEN 0 ELSE ISNULL(ie.Comissao_t, 0) END) / 100 ELSE 0 END) ServicoComissao,
 CAST(0 AS decimal(18,4)) ProdutoImposto, CAST(0 AS decimal(18,4)) ServicoImposto,
-SUM(CASE WHEN ai.Tipo = 9 THEN 0 ELSE ai.Quantidade * ISNULL(ai.CustoMedio, 0) + (ai.Quantidade * ai.ValorUnitario) * ISNULL(ie.Comissao_a, 0) / 100 END) ProdutoCustoEfetivo,
-SUM(CASE WHEN ai.Tipo = 9 THEN ai.Quantidade * ISNULL(ai.CustoMedio, 0) + (ai.Quantidade * ai.ValorUnitario) * ISNULL(ie.Comissao_t, 0) / 100 ELSE 0 END) ServicoCustoEfetivo,
+SUM(CASE WHEN ai.Tipo = 9 THEN 0 ELSE ai.Quantidade * ISNULL(ai.CustoMedio, 0) + (ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)) * (ISNULL(ie.Comissao_a, 0) + CASE WHEN ai.idTecnico IS NULL AND NOT EXISTS(SELECT 1 FROM AtendimentosItensAtend x WHERE x.idAtendimento = ai.idAtendimento AND x.idAtendimentoItem = ai.idAtendimentoItem) THEN 0 ELSE ISNULL(ie.Comissao_t, 0) END) / 100 END) ProdutoCustoEfetivo,
+SUM(CASE WHEN ai.Tipo = 9 THEN ai.Quantidade * ISNULL(ai.CustoMedio, 0) + (ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)) * (ISNULL(ie.Comissao_a, 0) + CASE WHEN ai.idTecnico IS NULL AND NOT EXISTS(SELECT 1 FROM AtendimentosItensAtend x WHERE x.idAtendimento = ai.idAtendimento AND x.idAtendimentoItem = ai.idAtendimentoItem) THEN 0 ELSE ISNULL(ie.Comissao_t, 0) END) / 100 ELSE 0 END) ServicoCustoEfetivo,
 SUM(CASE WHEN ai.Tipo = 9 THEN 0 ELSE ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) - ai.Quantidade * ISNULL(ai.CustoMedio, 0) END) LucroProduto,
 SUM(CASE WHEN ai.Tipo = 9 THEN ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) - ai.Quantidade * ISNULL(ai.CustoMedio, 0) ELSE 0 END) LucroServico
 FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensEmitente ie ON ie.idItem = ai.idItem AND ie.idEmitente = a.idEmitente
-WHERE ISNULL(ai.Cancelado, 0) = 0 AND a.Tipo <> 'DV' AND ',' + @ids + ',' LIKE '%,' + CAST(ai.idAtendimento AS varchar(20)) + ',%')
+WHERE ISNULL(ai.Cancelado, 0) = 0 AND a.Tipo <> 'DV' AND a.DataCancelamento IS NULL AND ',' + @ids + ',' LIKE '%,' + CAST(ai.idAtendimento AS varchar(20)) + ',%')
 GO
 CREATE FUNCTION RelatAtendCanceladosPorItem(@idItem bigint, @dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
 SELECT a.idAtendimento, a.Abertura, COALESCE(a.DataCancelamento, a.Atualizacao) DataCancelamento, p.Nome, ai.Quantidade, ai.ValorUnitario Unitario, ai.Quantidade * ai.ValorUnitario Subtotal, ai.DescontoTotal Desconto, ai.AcrescimoTotal Acrescimo,
@@ -4768,6 +4769,12 @@ SELECT CASE WHEN ir.tipoItem = 9 THEN N'SERVIÇO' ELSE 'PRODUTO' END TIPO, ir.To
 CASE WHEN dfi.idTecnico IS NULL AND NOT EXISTS(SELECT 1 FROM DocumentosFiscaisItensAtend x WHERE x.idDFiscal = dfi.idDFiscal AND x.idDFiscalItem = dfi.idDFiscalItem) THEN 0 ELSE ir.TotalFinal * ISNULL(ie.Comissao_t, 0) / 100 END COM_TECNICO, ir.TotalFinal * ISNULL(ie.Comissao_a, 0) / 100 COM_ATENDENTE
 FROM ItensRetirados ir JOIN DocumentosFiscaisItens dfi ON dfi.idDFiscal = ir.idDFiscal AND dfi.idDFiscalItem = ir.idDFiscalItem LEFT JOIN ItensEmitente ie ON ie.idItem = ir.idItem AND ie.idEmitente = ir.idEmitente
 WHERE ir.Status = 'AU' AND ISNULL(ir.Cancelado, 0) = 0 AND CAST(ir.Cadastro AS date) BETWEEN @dataIni AND @dataFim
+UNION ALL
+SELECT CASE WHEN ai.Tipo = 9 THEN N'SERVIÇO' ELSE 'PRODUTO' END, ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0), 0, 0, 0, 0, ai.Quantidade * ISNULL(ai.CustoMedio, 0),
+CASE WHEN ai.idTecnico IS NULL AND NOT EXISTS(SELECT 1 FROM AtendimentosItensAtend x WHERE x.idAtendimento = ai.idAtendimento AND x.idAtendimentoItem = ai.idAtendimentoItem) THEN 0 ELSE (ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)) * ISNULL(ie.Comissao_t, 0) / 100 END,
+(ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)) * ISNULL(ie.Comissao_a, 0) / 100
+FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensEmitente ie ON ie.idItem = ai.idItem AND ie.idEmitente = a.idEmitente
+WHERE a.DataCancelamento IS NULL AND a.Fechamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0 AND CAST(a.DataFatura AS date) BETWEEN @dataIni AND @dataFim
 UNION ALL
 SELECT 'CONSUMO', 0, 0, 0, 0, 0, c.Quantidade * c.CustoMedio, 0, 0 FROM AtendimentosItensConsumo c WHERE CAST(c.DataBaixa AS date) BETWEEN @dataIni AND @dataFim) v ON v.TIPO = t.TIPO
 GROUP BY t.Ordem, t.TIPO ORDER BY t.Ordem)

@@ -207,17 +207,22 @@ namespace GENOMA.Tests.UserInterface
 
         /// <summary>
         /// J79: the analysis of the listed orders (ctrRelatOutrosDocumentos) counts the service (Tipo 9) as a
-        /// service, not as a product, and deducts a listed return of one oil as the Totais pane does.
+        /// service, not as a product, and leaves out a listed return of one oil and a cancelled order as the
+        /// Totais pane does; commissions (5 % attendant, 10 % technician) as the commission screens take them:
+        /// on the value after a 3.00 discount, and the technician's only on the service done by one.
         /// </summary>
         [Fact]
-        public void AnaliseDosAtendimentos_ServicoComoServicoSemADevolucao()
+        public void AnaliseDosAtendimentos_ServicoComoServicoSemADevolucaoNemCancelado()
         {
+            b.Executar($"UPDATE ItensEmitente SET Comissao_a = 5, Comissao_t = 10 WHERE idItem IN ({Produto}, {Servico})");
             var bll = new BLLAtendimentos();
-            long id = OrdemDeServico(bll).idAtendimento;
+            long id = OrdemDeServico(bll).idAtendimento, cancelado = OrdemDeServico(bll).idAtendimento;
+            bll.IncluirItem(new AtendimentosItens { idAtendimento = id, idItem = Servico, idCodBarras = 1, Descricao = "TROCA DE OLEO", Quantidade = 1, ValorUnitario = 30m, DescontoTotal = 3m, Tipo = 9, idAtendente = Tecnico }, false, false);
+            bll.Cancelamento(cancelado, true);
             long dv = bll.AtendimentoToDevolucao(id);
             bll.IncluirItemDevolucao(new AtendimentosItens { idAtendimento = dv, idAtendimentoItem = 1, idItem = Produto, idCodBarras = 1, Descricao = "OLEO 5W30", Quantidade = 1, ValorUnitario = 40m, Tipo = 0, idAtendente = Tecnico }, id);
-            DadosAnalise analise = bll.RelacaoItensAnalise($"{id},{dv}");
-            Assert.Equal((80m, 80m, 20m), (analise.ProdutoBruto, analise.ProdutoLiquido, analise.ServicoLiquido));
+            DadosAnalise analise = bll.RelacaoItensAnalise($"{id},{cancelado},{dv}");
+            Assert.Equal(new[] { 80m, 80m, 47m, 4m, 4.35m }, new[] { analise.ProdutoBruto, analise.ProdutoLiquido, analise.ServicoLiquido, analise.ProdutoComissao, analise.ServicoComissao });
         }
 
         /// <summary>
@@ -343,7 +348,8 @@ namespace GENOMA.Tests.UserInterface
         /// <summary>
         /// J58: the period result (frmResultado's "Imprimir") writes resultado.html with the simple billing of the
         /// order (80.00 oil, 20.00 service) and an invoice of a 50.00 service done by no technician each under its
-        /// own line, and charges no technician's commission on that service.
+        /// own line; the billed order's cost and commissions count (5 % on the oil, 10 % on its technician's
+        /// service), and no technician's commission is charged on the invoiced service.
         /// </summary>
         [Fact]
         public void ResultadoDoPeriodo_FaturamentoSimplesENotaCadaUmNaSuaLinha()
@@ -354,7 +360,7 @@ namespace GENOMA.Tests.UserInterface
             Assert.True(bll.Faturar(bll.Exibir(atend.idAtendimento, true, true)));
             // a day of its own, away from the other tests' documents
             var dia = new DateTime(2001, 2, 3);
-            b.Executar($"UPDATE ItensEmitente SET Comissao_t = 10 WHERE idItem = {Servico}; UPDATE Atendimentos SET DataFatura = '20010203' WHERE idAtendimento = {atend.idAtendimento}; " +
+            b.Executar($"UPDATE ItensEmitente SET Comissao_a = 5 WHERE idItem = {Produto}; UPDATE ItensEmitente SET Comissao_t = 10 WHERE idItem = {Servico}; UPDATE Atendimentos SET DataFatura = '20010203' WHERE idAtendimento = {atend.idAtendimento}; " +
                        "INSERT INTO DocumentosFiscais (idEmitente, idDFiscal, Tipo, TipoOperacao, Modelo, Status, Cadastro) VALUES (1, 9990058, 'N', 1, '1', 'AU', '20010203'); " +
                        $"INSERT INTO DocumentosFiscaisItens (idDFiscal, idDFiscalItem, Tipo, idItem, QtdeComercial, ValorTotal) VALUES (9990058, 1, 9, {Servico}, 1, 50)");
             string arquivo = System.Windows.Forms.Application.StartupPath + @"\resultado.html";
@@ -373,16 +379,18 @@ namespace GENOMA.Tests.UserInterface
             var textos = System.Text.RegularExpressions.Regex.Matches(System.IO.File.ReadAllText(arquivo), "<font face='Calibri'>([^<]*)</font>").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value).ToList();
             // the lines of each kind are numbered in the order they come
             string Valor(string linha) => textos[textos.FindIndex(t => System.Text.RegularExpressions.Regex.IsMatch(t, "^" + linha + "$")) + 1];
-            Assert.Equal(new[] { 100m, 80m, 20m, 50m, 50m, 0m }.Select(v => v.ToString("N2")),
-                new[] { @"1\.1\.1\. FATURAMENTOS SIMPLES", @"1\.1\.1\.\d\. PRODUTO", @"1\.1\.1\.\d\. SERVIÇO", @"1\.1\.2\. DOCUMENTOS FISCAIS", @"1\.1\.2\.1\. SERVIÇO", @"1\.2\.3\.2\. TÉCNICOS" }.Select(Valor));
+            Assert.Equal(new[] { 100m, 80m, 20m, 50m, 50m, 90m, 4m, 2m }.Select(v => v.ToString("N2")),
+                new[] { @"1\.1\.1\. FATURAMENTOS SIMPLES", @"1\.1\.1\.\d\. PRODUTO", @"1\.1\.1\.\d\. SERVIÇO", @"1\.1\.2\. DOCUMENTOS FISCAIS", @"1\.1\.2\.1\. SERVIÇO",
+                        @"1\.2\.1\.1\. CUSTO DAS MERCADORIAS PARA REVENDA", @"1\.2\.3\.1\. ATENDENTES", @"1\.2\.3\.2\. TÉCNICOS" }.Select(Valor));
             System.IO.File.Delete(arquivo);
         }
 
         /// <summary>
         /// J66 and J70: percentages come as the fractions their grids show as P2/P4: the attendant's and
         /// the technician's commission rates (5 % and 10 %), and an item out's margins over cost and
-        /// average cost on the value sold after its discount and its discount share, stored or, when none
-        /// is stored (a note made from an order), its discount's (ctrRelatItensRetirados).
+        /// average cost on its final value (after its discount, with its freight, insurance and other
+        /// charges, as the CFOP summary totals it) and its discount share, stored or, when none is stored
+        /// (a note made from an order), its discount's (ctrRelatItensRetirados).
         /// </summary>
         [Fact]
         public void Percentuais_ComoFracoesDasGrades()
@@ -390,13 +398,13 @@ namespace GENOMA.Tests.UserInterface
             b.Executar($"UPDATE ItensEmitente SET Comissao_a = 5 WHERE idItem = {Produto}; UPDATE ItensEmitente SET Comissao_t = 10 WHERE idItem = {Servico}");
             long id = OrdemDeServico(new BLLAtendimentos()).idAtendimento;
             b.Executar($"UPDATE Atendimentos SET Fechamento = GETDATE() WHERE idAtendimento = {id}; INSERT INTO DocumentosFiscais (idEmitente, idDFiscal, TipoOperacao, Status) VALUES (1, 9990001, 1, 'AU'); " +
-                       $"INSERT INTO DocumentosFiscaisItens (idDFiscal, idDFiscalItem, Tipo, idItem, QtdeComercial, ValorTotal, DescontoTotal, Custo, CustoMedio, PercDesconto) VALUES (9990001, 1, 0, {Produto}, 1, 14, 0.7, 10, 7, 5), (9990001, 2, 0, {Produto}, 1, 20, 2, 10, 10, 0)");
+                       $"INSERT INTO DocumentosFiscaisItens (idDFiscal, idDFiscalItem, Tipo, idItem, QtdeComercial, ValorTotal, DescontoTotal, Custo, CustoMedio, PercDesconto, Frete, Seguro, Outros) VALUES (9990001, 1, 0, {Produto}, 1, 14, 0.7, 10, 7, 5, NULL, NULL, NULL), (9990001, 2, 0, {Produto}, 1, 20, 2, 10, 10, 0, 1, 1, 2)");
 
             DataRow atendente = new BLLPessoas().RelatComissaoAtendente(Tecnico, DateTime.Today, DateTime.Today, string.Empty).Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["idItem"]) == Produto);
             DataRow tecnico = new BLLPessoas().RelatComissaoTecnico(Tecnico, DateTime.Today, DateTime.Today, string.Empty).Rows.Cast<DataRow>().Single();
             Assert.Equal((0.05m, 4m, 0.1m), (Convert.ToDecimal(atendente["Percentual"]), Convert.ToDecimal(atendente["ComissaoVendida"]), Convert.ToDecimal(tecnico["Percentual"])));
             var saidas = new GENOMA.DAL.DALDocumentosFiscais().RelatItensRetirados("WHERE ir.idDFiscal = 9990001").Rows.Cast<DataRow>();
-            Assert.Equal(new[] { 0.33m, 0.9m, 0.05m, 0.8m, 0.8m, 0.1m }, saidas.SelectMany(r => new[] { r["MargemCusto"], r["MargemCustoMedio"], r["PercDesc"] }).Select(Convert.ToDecimal));
+            Assert.Equal(new[] { 13.3m, 0.33m, 0.9m, 0.05m, 22m, 1.2m, 1.2m, 0.1m }, saidas.SelectMany(r => new[] { r["TotalFinal"], r["MargemCusto"], r["MargemCustoMedio"], r["PercDesc"] }).Select(Convert.ToDecimal));
         }
 
         /// <summary>J87: a ticket opened as ABERTO is changed to a status registered in frmChamadosStatus and lists with it.</summary>
