@@ -465,7 +465,7 @@ idAtendimentoItem int,
 idPessoa bigint,
 Atualizacao datetime DEFAULT GETDATE(),
 MD5 nvarchar(255),
-CONSTRAINT FK_AtendimentosItensAtend_Atendimentos FOREIGN KEY (idAtendimento) REFERENCES Atendimentos(idAtendimento) ON DELETE CASCADE)
+CONSTRAINT FK_AtendimentosItensAtend_AtendimentosItens FOREIGN KEY (idAtendimento, idAtendimentoItem) REFERENCES AtendimentosItens(idAtendimento, idAtendimentoItem) ON DELETE CASCADE ON UPDATE CASCADE)
 GO
 CREATE TABLE AtendimentosItensConsumo(
 idAtendimentoItem int,

@@ -1,5 +1,5 @@
 // Stand-in for Microsoft SQL Server: CREATE/ALTER/DROP of databases, tables, indexes, views,
-// functions, procedures and triggers (kept, bodies not run; ENABLE/DISABLE TRIGGER), foreign keys (checked; ON DELETE CASCADE or SET NULL); EXEC; BACKUP/RESTORE DATABASE as copies of the database file.
+// functions, procedures and triggers (kept, bodies not run; ENABLE/DISABLE TRIGGER), foreign keys (checked; ON DELETE CASCADE or SET NULL, ON UPDATE CASCADE); EXEC; BACKUP/RESTORE DATABASE as copies of the database file.
 using Microsoft.Data.Sqlite;
 
 namespace SqlServerStandIn;
@@ -384,7 +384,8 @@ public partial class Motor
     /// <summary>FOREIGN KEY (cols) REFERENCES T (cols): triggers check the key as SQL Server does (a row whose key, all of it
     /// given, has no parent row; a parent row deleted or its key changed while rows refer to it) and abort the statement with
     /// error 547's text (the database is named by TraduzirErro); with ON DELETE CASCADE a trigger on T deletes the referencing
-    /// rows with their parent row instead, with ON DELETE SET NULL it sets their key columns to NULL.</summary>
+    /// rows with their parent row instead, with ON DELETE SET NULL it sets their key columns to NULL; with ON UPDATE CASCADE
+    /// a changed parent key is written into the referencing rows.</summary>
     void ChaveEstrangeira(string tabela, string nome, List<Tok> fk)
     {
         int k = fk.FindIndex(t => t.Is("REFERENCES")) + 1;
@@ -392,6 +393,7 @@ public partial class Motor
         nome ??= "FK_" + tabela + "_" + pai;
         bool cascata = Enumerable.Range(k, Math.Max(0, fk.Count - k - 2)).Any(x => fk[x].Is("ON") && fk[x + 1].Is("DELETE") && fk[x + 2].Is("CASCADE"));
         bool anular = Enumerable.Range(k, Math.Max(0, fk.Count - k - 3)).Any(x => fk[x].Is("ON") && fk[x + 1].Is("DELETE") && fk[x + 2].Is("SET") && fk[x + 3].Is("NULL"));
+        bool seguir = Enumerable.Range(k, Math.Max(0, fk.Count - k - 2)).Any(x => fk[x].Is("ON") && fk[x + 1].Is("UPDATE") && fk[x + 2].Is("CASCADE"));
         List<string> Colunas(int a) => DividirVirgulas(fk.GetRange(a + 1, Fecha(fk, a) - a - 1)).Select(x => x[0].S).ToList();
         var filhas = Colunas(fk.FindIndex(t => t.T == TT.LPar));
         var pais = new List<string>();
@@ -414,7 +416,10 @@ public partial class Motor
         string Lista(List<string> cols) => string.Join(", ", cols.Select(c => $"\"{c}\""));
         Exec2($"CREATE TRIGGER \"__fki_{nome}\" AFTER INSERT ON \"{tabela}\" WHEN {dados} AND {semPai} BEGIN {Erro("INSERT", "FOREIGN KEY", pai, pais)}; END");
         Exec2($"CREATE TRIGGER \"__fku_{nome}\" AFTER UPDATE OF {Lista(filhas)} ON \"{tabela}\" WHEN {dados} AND {semPai} BEGIN {Erro("UPDATE", "FOREIGN KEY", pai, pais)}; END");
-        Exec2($"CREATE TRIGGER \"__fkp_{nome}\" AFTER UPDATE OF {Lista(pais)} ON \"{pai}\" WHEN {filhos} BEGIN {Erro("UPDATE", "REFERENCE", tabela, filhas)}; END");
+        if (seguir)
+            Exec2($"CREATE TRIGGER \"__fkp_{nome}\" AFTER UPDATE OF {Lista(pais)} ON \"{pai}\" BEGIN UPDATE \"{tabela}\" SET {string.Join(", ", filhas.Select((f, x) => $"\"{f}\" = NEW.\"{pais[x]}\""))} WHERE {Iguais(filhas, "OLD", pais)}; END");
+        else
+            Exec2($"CREATE TRIGGER \"__fkp_{nome}\" AFTER UPDATE OF {Lista(pais)} ON \"{pai}\" WHEN {filhos} BEGIN {Erro("UPDATE", "REFERENCE", tabela, filhas)}; END");
         if (anular)
             Exec2($"CREATE TRIGGER \"__fk_{nome}\" AFTER DELETE ON \"{pai}\" BEGIN UPDATE \"{tabela}\" SET {string.Join(", ", filhas.Select(f => $"\"{f}\" = NULL"))} WHERE {Iguais(filhas, "OLD", pais)}; END");
         else if (!cascata)

@@ -286,14 +286,17 @@ namespace GENOMA.Tests.UserInterface
 
         /// <summary>
         /// J66 and J83: the closed order's product and service count as sold in the commissions of their
-        /// attendant and technician; a consumption item of the order lists with the order's type, customer
-        /// and the item's reference (ctrRelatAtendimentosItensConsumo).
+        /// attendant and technician, also after the product line was removed (frmAtendimento2's "Excluir"
+        /// renumbers the lines: the technician follows the service) and added again; a consumption item of the
+        /// order lists with the order's type, customer and the item's reference (ctrRelatAtendimentosItensConsumo).
         /// </summary>
         [Fact]
         public void OrdemFechada_NasComissoesENosItensDeConsumo()
         {
             var bll = new BLLAtendimentos();
             long id = OrdemDeServico(bll).idAtendimento;
+            bll.ExcluirItens(id, new List<int> { 1 });
+            bll.IncluirItem(new AtendimentosItens { idAtendimento = id, idItem = Produto, idCodBarras = 1, Descricao = "OLEO 5W30", Quantidade = 2, ValorUnitario = 40m, Tipo = 0, idAtendente = Tecnico }, false, false);
             b.Executar($"UPDATE Atendimentos SET Fechamento = GETDATE() WHERE idAtendimento = {id}; UPDATE Itens SET Referencia = 'REF-OLEO' WHERE idItem = {Produto}");
 
             DataRow vendido = new BLLPessoas().RelatComissaoAtendente(Tecnico, DateTime.Today, DateTime.Today, string.Empty).Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["idItem"]) == Produto);
