@@ -323,12 +323,14 @@ namespace GENOMA.UserInterface
         /// <summary>
         /// Entrada no estoque dos itens da nota, com o custo real de cada um (valor com frete,
         /// seguro, outras despesas, IPI e ICMS ST, menos o desconto) refazendo o custo médio; numa
-        /// nota de saída, a baixa dos itens.
+        /// nota de saída, a baixa dos itens. A hora em que o estoque se moveu vai com a conclusão
+        /// (AtualizarStatus grava DataAutorizacao), e por ela a movimentação do item lista a nota.
         /// </summary>
         private void GerenciarEstoqueCusto()
         {
             try
             {
+                DF.DataAutorizacao = BLLGeral.DataHoraServidor;
                 BLLItens objItens = new BLLItens();
                 foreach (ItemNFF item in ObjDF.ListarItensNFF(DF.idDFiscal))
                 {

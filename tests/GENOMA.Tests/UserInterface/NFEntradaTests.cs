@@ -101,7 +101,8 @@ namespace GENOMA.Tests.UserInterface
         /// <summary>
         /// J39: a note typed as "Saída" keeps its entry date and offers the exit natures; its 2 items, added through
         /// frmNFEntradaItem (btIncluirItem saves the header first), take an exit CFOP, and the note concluded
-        /// (btGravar) lowers their stock.
+        /// (btGravar) lowers their stock; J70: a manual quantity made between the first save and the conclusion
+        /// lists before the note, which is timed by its conclusion.
         /// </summary>
         [Fact]
         public void NotaDigitadaDeSaida_NaturezaECFOPDeSaidaEBaixaDoEstoque()
@@ -138,6 +139,8 @@ namespace GENOMA.Tests.UserInterface
                     natureza = Campo<ComboBox>(tela, "cboNatureza").Text;
                     Chamar(tela, "btIncluirItem_Click");
                     Chamar(tela, "btIncluirItem_Click");
+                    new BLLItensQtdManual().IncluirAvulso(new ItensQtdManual { idEmitente = 1, idItem = itens[0], Nome = "SUPORTE GENOMA", Quantidade = 1m, xManual = true });
+                    Esperar(50);
                     Chamar(tela, "btCalcularNFe_Click");
                     Campo<CheckBox>(tela, "chkConcluir").Checked = true;
                     Chamar(tela, "btGravar_Click");
@@ -148,7 +151,7 @@ namespace GENOMA.Tests.UserInterface
                 DocumentosFiscais nota = new BLLDocumentosFiscais().Exibir(df.idDFiscal);
                 Assert.Equal(new object[] { "F", (short)1, fornecedor, DateTime.Today, "AU", "VENDA", "VENDA" }, new object[] { nota.Tipo.Trim(), nota.TipoOperacao, nota.idPessoa, nota.DataEntrada, nota.Status.Trim(), natureza, nota.Natureza });
                 Assert.Equal(new[] { (short)5949, (short)5949 }, new BLLDocumentosFiscais().ExibirItens(df.idDFiscal).Select(i => i.CFOP));
-                Assert.Equal(new[] { 8m, 7m }, itens.Select(i => Convert.ToDecimal(b.Valor($"SELECT Quantidade FROM ItensEmitente WHERE idItem = {i}"))));
+                Assert.Equal(new[] { 9m, 7m }, itens.Select(i => Convert.ToDecimal(b.Valor($"SELECT Quantidade FROM ItensEmitente WHERE idItem = {i}"))));
                 Assert.Equal("SAÍDA", new BLLItens().RelatMovimentacao(itens[0], DateTime.Today, DateTime.Today).Rows.Cast<DataRow>().Last()["Tipo"]);
             }
         }

@@ -866,8 +866,9 @@ namespace GENOMA.DAL
         /// Cada movimento de estoque como o programa o faz (idItem, idEmitente, Data, Tipo, Entrada,
         /// Saida, Origem, Numero, Modelo, Serie, Chave), na unidade do fator 1: o atendimento faturado
         /// sai (a carcaça entra) e a devolução fechada entra; o item de consumo sai na baixa; a nota de
-        /// fornecedor concluída entra; a nota emitida (frmNF, NF-e, NFC-e) entra ou sai pela operação
-        /// quando movimenta estoque e não é de atendimento já faturado (que já baixou); as quantidades
+        /// fornecedor concluída entra ou sai pela operação; a nota emitida (frmNF, NF-e, NFC-e) entra ou sai pela operação
+        /// quando movimenta estoque e não é de atendimento já faturado (que já baixou), no dia da entrada/emissão e
+        /// na hora da conclusão (autorização; sem ela, a do cadastro); as quantidades
         /// manuais entram ou saem pelo sinal; a produção fechada entra e baixa os insumos, o descarte sai.
         /// </summary>
         private const string SqlMovimentos =
@@ -882,7 +883,7 @@ namespace GENOMA.DAL
             "UNION ALL SELECT aic.idItem, a.idEmitente, aic.DataBaixa, 'CONSUMO', 0, aic.Quantidade * COALESCE(cb.Fator, 1), p.Nome, a.idAtendimento, '', '', '' " +
             "FROM AtendimentosItensConsumo aic JOIN Atendimentos a ON a.idAtendimento = aic.idAtendimento LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa LEFT JOIN ItensCodBarras cb ON cb.idItem = aic.idItem AND cb.idCodBarras = aic.idCodBarras " +
             "WHERE aic.DataBaixa IS NOT NULL AND a.DataCancelamento IS NULL " +
-            "UNION ALL SELECT dfi.idItem, df.idEmitente, DATEADD(day, DATEDIFF(day, df.Cadastro, (CASE df.Tipo WHEN 'F' THEN COALESCE(df.DataEntrada, df.Emissao) ELSE df.Emissao END)), df.Cadastro), (CASE WHEN df.TipoOperacao = 0 THEN 'ENTRADA' ELSE 'SAÍDA' END), " +
+            "UNION ALL SELECT dfi.idItem, df.idEmitente, DATEADD(day, DATEDIFF(day, COALESCE(df.DataAutorizacao, df.Cadastro), (CASE df.Tipo WHEN 'F' THEN COALESCE(df.DataEntrada, df.Emissao) ELSE df.Emissao END)), COALESCE(df.DataAutorizacao, df.Cadastro)), (CASE WHEN df.TipoOperacao = 0 THEN 'ENTRADA' ELSE 'SAÍDA' END), " +
             "  (CASE WHEN df.TipoOperacao = 0 THEN dfi.QtdeComercial * COALESCE(cb.Fator, 1) ELSE 0 END), (CASE WHEN df.TipoOperacao = 0 THEN 0 ELSE dfi.QtdeComercial * COALESCE(cb.Fator, 1) END), " +
             "  df.Nome, df.Numero, df.Modelo, df.Serie, df.ChaveNfe " +
             "FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal LEFT JOIN ItensCodBarras cb ON cb.idItem = dfi.idItem AND cb.idCodBarras = dfi.idCodBarras " +
@@ -897,7 +898,7 @@ namespace GENOMA.DAL
         /// Conferência do estoque no período, nas colunas de ctrRelatConfEstoque: a quantidade inicial
         /// (estoque inicial do item e os movimentos antes do período), as inseridas e retiradas no
         /// período, a prevista ao fim dele, a atual, a dos atendimentos em aberto, a pendente (notas de
-        /// fornecedor concluídas com itens não disponibilizados), a disponível e a diferença entre a
+        /// entrada de fornecedor concluídas com itens não disponibilizados), a disponível e a diferença entre a
         /// atual e a prevista. filtro: cláusula WHERE da tela sobre essas colunas, ou vazio.
         /// </summary>
         public DataTable RelatConfereEstoque(DateTime dataInicial, DateTime dataFinal, string filtro)
@@ -910,7 +911,7 @@ namespace GENOMA.DAL
                          "  (SELECT COALESCE(SUM(ai.Quantidade * COALESCE(cb.Fator, 1)), 0) FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras " +
                          "     WHERE ai.idItem = i.idItem AND a.idEmitente = @idEmitente AND a.DataFatura IS NULL AND a.Fechamento IS NULL AND a.DataCancelamento IS NULL AND COALESCE(ai.Cancelado, 0) = 0 AND a.Tipo NOT IN ('DV', 'VC')) AS qtdatend, " +
                          "  (SELECT COALESCE(SUM(dfi.QtdeComercial * COALESCE(cb.Fator, 1)), 0) FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal LEFT JOIN ItensCodBarras cb ON cb.idItem = dfi.idItem AND cb.idCodBarras = dfi.idCodBarras " +
-                         "     WHERE dfi.idItem = i.idItem AND df.idEmitente = @idEmitente AND df.Tipo = 'F' AND df.Status = 'AU' AND dfi.DataDisponivel IS NULL) AS QtdPendente " +
+                         "     WHERE dfi.idItem = i.idItem AND df.idEmitente = @idEmitente AND df.Tipo = 'F' AND df.TipoOperacao = 0 AND df.Status = 'AU' AND dfi.DataDisponivel IS NULL) AS QtdPendente " +
                          "FROM Itens i LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente LEFT JOIN GruposH gr ON gr.idGrupo = i.idGrupo " +
                          $"LEFT JOIN ({SqlMovimentos}) m ON m.idItem = i.idItem AND m.idEmitente = @idEmitente AND m.Data <= @fim " +
                          "WHERE i.Tipo <> 9 GROUP BY i.idItem, i.Descricao, i.InformacaoAdicional, i.LocalItem, i.Tipo, gr.Codigo, gr.DescFull, i.idGenero, ie.EstoqueInicial, ie.Quantidade) s) r " +
