@@ -618,7 +618,7 @@ namespace GENOMA.Tests.UserInterface
         /// J32: a "documento único" contract as frmContratos saves it (the contract's own due dates,
         /// its values as items: 200.00 and 300.00) shows 500.00 in ctrRelatContratos, is foreseen in
         /// the receivables list, and its recurrence makes one title of 500.00 a month and moves the
-        /// contract's due date past the period.
+        /// contract's due date past the period; reopened in frmContratos, it shows its financial group.
         /// </summary>
         [Fact]
         public void ContratoDocumentoUnico_TotalDosItensEFaturamentoRecorrente()
@@ -659,6 +659,8 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(new[] { inicio, inicio.AddMonths(1), inicio.AddMonths(2) }, titulos.Rows.Cast<DataRow>().Select(r => Convert.ToDateTime(r["Vencimento"]).Date));
             Assert.All(titulos.Rows.Cast<DataRow>(), r => Assert.Equal((500m, 8802L), (Convert.ToDecimal(r["Valor"]), Convert.ToInt64(r["idGFinanceiro"]))));
             Assert.Equal(inicio.AddMonths(3), bll.Exibir(new List<long> { contrato.idContrato }).Single().VenctoAtual.Value.Date);
+            using (var tela = new GENOMA.UserInterface.frmContratos(contrato.idContrato))
+                Assert.Equal("CONTRATOS", tela.Controls.Find("txtGFObjeto", true)[0].Text);
         }
 
         /// <summary>

@@ -184,7 +184,7 @@ namespace GENOMA.DAL
                 c.Pessoa = dr["idPessoa"] == DBNull.Value ? null : new DALPessoas().Exibir(Convert.ToInt64(dr["idPessoa"]));
                 c.GFinanceiro = dr["idGFinanceiro"] == DBNull.Value ? null :
                     new GFinanceirosH { idGFinanceiro = Convert.ToInt64(dr["idGFinanceiro"]), DescFull = dr["GFDescFull"].ToString() };
-                c.DescFull = $"{c.Numero} - {dr["Nome"]}";
+                c.DescFull = dr["GFDescFull"].ToString();
 
                 c.Objetos = Consultar("SELECT idObjeto FROM ContratosValores WHERE idContrato = @idContrato ORDER BY idObjeto", P("@idContrato", c.idContrato))
                     .Rows.Cast<DataRow>().Select(r => ExibirContratoValor(c.idContrato, Convert.ToInt32(r["idObjeto"]))).ToList();
