@@ -299,14 +299,17 @@ namespace GENOMA.Tests.UserInterface
 
         /// <summary>
         /// J66 and J83: the closed order's product and service count as sold in the commissions of their
-        /// attendant and technician; a consumption item of the order lists with the order's type, customer
-        /// and the item's reference (ctrRelatAtendimentosItensConsumo).
+        /// attendant and technician, also after the product line was removed (frmAtendimento2's "Excluir"
+        /// renumbers the lines: the technician follows the service) and added again; a consumption item of the
+        /// order lists with the order's type, customer and the item's reference (ctrRelatAtendimentosItensConsumo).
         /// </summary>
         [Fact]
         public void OrdemFechada_NasComissoesENosItensDeConsumo()
         {
             var bll = new BLLAtendimentos();
             long id = OrdemDeServico(bll).idAtendimento;
+            bll.ExcluirItens(id, new List<int> { 1 });
+            bll.IncluirItem(new AtendimentosItens { idAtendimento = id, idItem = Produto, idCodBarras = 1, Descricao = "OLEO 5W30", Quantidade = 2, ValorUnitario = 40m, Tipo = 0, idAtendente = Tecnico }, false, false);
             b.Executar($"UPDATE Atendimentos SET Fechamento = GETDATE() WHERE idAtendimento = {id}; UPDATE Itens SET Referencia = 'REF-OLEO' WHERE idItem = {Produto}");
 
             DataRow vendido = new BLLPessoas().RelatComissaoAtendente(Tecnico, DateTime.Today, DateTime.Today, string.Empty).Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["idItem"]) == Produto);
@@ -631,7 +634,7 @@ namespace GENOMA.Tests.UserInterface
         /// J32: a "documento único" contract as frmContratos saves it (the contract's own due dates,
         /// its values as items: 200.00 and 300.00) shows 500.00 in ctrRelatContratos, is foreseen in
         /// the receivables list, and its recurrence makes one title of 500.00 a month and moves the
-        /// contract's due date past the period.
+        /// contract's due date past the period; reopened in frmContratos, it shows its financial group.
         /// </summary>
         [Fact]
         public void ContratoDocumentoUnico_TotalDosItensEFaturamentoRecorrente()
@@ -672,6 +675,8 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(new[] { inicio, inicio.AddMonths(1), inicio.AddMonths(2) }, titulos.Rows.Cast<DataRow>().Select(r => Convert.ToDateTime(r["Vencimento"]).Date));
             Assert.All(titulos.Rows.Cast<DataRow>(), r => Assert.Equal((500m, 8802L), (Convert.ToDecimal(r["Valor"]), Convert.ToInt64(r["idGFinanceiro"]))));
             Assert.Equal(inicio.AddMonths(3), bll.Exibir(new List<long> { contrato.idContrato }).Single().VenctoAtual.Value.Date);
+            using (var tela = new GENOMA.UserInterface.frmContratos(contrato.idContrato))
+                Assert.Equal("CONTRATOS", tela.Controls.Find("txtGFObjeto", true)[0].Text);
         }
 
         /// <summary>
