@@ -226,9 +226,9 @@ namespace GENOMA.UserInterface {
                         } else if (d.tPag == (int)Modelos.Enums.MeiosPagto.CreditoLoja) { // Nota Promissória por parcelas
                             Titulos objTitulos = new Titulos();
                             // Only promissory notes take their direction from the operation: "R"
-                            // for an entry operation, "P" otherwise. Every other title here is
-                            // always "R".
-                            objTitulos.RP = DF.TipoOperacao == (int)OperacaoNota.Entrada ? "R" : "P";
+                            // for an exit (sale) operation, "P" otherwise. Every other title here
+                            // is always "R".
+                            objTitulos.RP = DF.TipoOperacao == (int)OperacaoNota.Saida ? "R" : "P";
                             objTitulos.idCentro = 1;
                             objTitulos.idPessoa = DF.idPessoa;
                             objTitulos.idDFiscal = DF.idDFiscal;

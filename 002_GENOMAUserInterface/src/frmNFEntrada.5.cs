@@ -103,7 +103,7 @@ namespace GENOMA.UserInterface
                 cboFornecedorEndereco.SelectedValue = DF.idEndereco;
                 CarregarResponsavel(DF.idResponsavel);
                 cboResponsavel.SelectedValue = DF.idResponsavel;
-                CarregarGFinanceiro("D");
+                CarregarGFinanceiro(DF.TipoOperacao == 1 ? "R" : "D");
 
                 txtNumNF.Text = DF.Numero.ToString();
                 txtModelo.Text = DF.Modelo;
@@ -230,8 +230,9 @@ namespace GENOMA.UserInterface
         #region Estoque e financeiro
 
         /// <summary>
-        /// Cada parcela da grade vira um título a pagar da nota; sem parcelas, uma saída no Livro
-        /// Caixa pelo valor líquido da fatura (como em frmNFTransp).
+        /// Cada parcela da grade vira um título da nota (a receber numa nota de saída, a pagar na de
+        /// entrada); sem parcelas, um lançamento no Livro Caixa pelo valor líquido da fatura, no
+        /// grupo escolhido (como em frmNFTransp).
         /// </summary>
         private void GravarPagamento(bool ExibirMensagem)
         {
@@ -247,7 +248,7 @@ namespace GENOMA.UserInterface
                         if (row.Cells["colIDTitulo"].Value != null && row.Cells["colIDTitulo"].Value != DBNull.Value) continue;
 
                         Titulos l = new Titulos();
-                        l.RP = "P";
+                        l.RP = DF.TipoOperacao == 1 ? "R" : "P";
                         l.idPessoa = DF.idPessoa;
                         l.idDFiscal = DF.idDFiscal;
                         l.idCentro = Convert.ToInt64(cboCentroP.SelectedValue);
@@ -683,6 +684,7 @@ namespace GENOMA.UserInterface
         {
             if (DF != null) DF.TipoOperacao = Convert.ToInt16(cboTipoOperacao.SelectedIndex);
             CarregarNaturezaOperacao(cboTipoOperacao.SelectedIndex == 1 ? TipoNatOpe.Saida : TipoNatOpe.Entrada, cboTipoOperacao.SelectedIndex == 1 ? "VENDA" : "COMPRA PARA COMERCIALIZACAO");
+            CarregarGFinanceiro(cboTipoOperacao.SelectedIndex == 1 ? "R" : "D");
         }
 
         private void btAlterarNatOpe_Click(object sender, EventArgs e)

@@ -620,10 +620,9 @@ namespace GENOMA.UserInterface
             if (dgvRelatSelItensNFe.DataSource == null) CarregarItens();
         }
 
-        /// <summary>Troca o item escolhido por outro da lista, antes de gravar.</summary>
+        /// <summary>Troca o item escolhido por outro da lista, antes ou depois de gravar.</summary>
         private void btOutro_Click(object sender, EventArgs e)
         {
-            if (tipo == "A") return;
             MostrarLista();
             if (dgvRelatSelItensNFe.DataSource == null) CarregarItens();
         }

@@ -101,7 +101,7 @@ namespace GENOMA.Tests.UserInterface
         /// <summary>
         /// J39: a note typed as "Saída" keeps its entry date and offers the exit natures; its 2 items, added through
         /// frmNFEntradaItem (btIncluirItem saves the header first), take an exit CFOP, and the note concluded
-        /// (btGravar) lowers their stock.
+        /// (btGravar) lowers their stock; its 2 instalments are receivables in a revenue group.
         /// </summary>
         [Fact]
         public void NotaDigitadaDeSaida_NaturezaECFOPDeSaidaEBaixaDoEstoque()
@@ -123,7 +123,7 @@ namespace GENOMA.Tests.UserInterface
                     for (int i = 0; i < 50 && grade.Rows.Count == 0; i++) Esperar(100);
                     grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["ColidItem"].Value) == itens[n]).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                     Chamar(f, "dgvSelItensNFEntrada_DoubleClick");
-                    Campo<ComboBox>(f, "cboCFOP").SelectedValue = (short)5949;
+                    Campo<ComboBox>(f, "cboCFOP").SelectedValue = (short)5102;
                     Campo<TextBox>(f, "txtQuantidade").Text = (++n + 1).ToString();
                     Chamar(f, "btGravar_Click");
                 }))
@@ -139,6 +139,12 @@ namespace GENOMA.Tests.UserInterface
                     Chamar(tela, "btIncluirItem_Click");
                     Chamar(tela, "btIncluirItem_Click");
                     Chamar(tela, "btCalcularNFe_Click");
+                    Campo<Control>(tela, "txtQtdParcela").Text = "2";
+                    Campo<Control>(tela, "txt1Vencto").Text = DateTime.Today.AddMonths(1).ToShortDateString();
+                    Chamar(tela, "btGerarDuplicata_Click");
+                    // the first group the tree offers
+                    TreeView arvore = Campo<ControleGFinanceiro>(tela, "objCGF").tvGFinanceiro;
+                    for (arvore.SelectedNode = arvore.Nodes[0]; arvore.SelectedNode.Nodes.Count > 0; ) arvore.SelectedNode = arvore.SelectedNode.Nodes[0];
                     Campo<CheckBox>(tela, "chkConcluir").Checked = true;
                     Chamar(tela, "btGravar_Click");
                     df = (DocumentosFiscais)tela.GetType().GetProperty("DF", Membros).GetValue(tela);
@@ -147,9 +153,10 @@ namespace GENOMA.Tests.UserInterface
                 Assert.Equal(Enumerable.Repeat("GENOMA Empresarial...", 3), mensagens);
                 DocumentosFiscais nota = new BLLDocumentosFiscais().Exibir(df.idDFiscal);
                 Assert.Equal(new object[] { "F", (short)1, fornecedor, DateTime.Today, "AU", "VENDA", "VENDA" }, new object[] { nota.Tipo.Trim(), nota.TipoOperacao, nota.idPessoa, nota.DataEntrada, nota.Status.Trim(), natureza, nota.Natureza });
-                Assert.Equal(new[] { (short)5949, (short)5949 }, new BLLDocumentosFiscais().ExibirItens(df.idDFiscal).Select(i => i.CFOP));
+                Assert.Equal(new[] { (short)5102, (short)5102 }, new BLLDocumentosFiscais().ExibirItens(df.idDFiscal).Select(i => i.CFOP));
                 Assert.Equal(new[] { 8m, 7m }, itens.Select(i => Convert.ToDecimal(b.Valor($"SELECT Quantidade FROM ItensEmitente WHERE idItem = {i}"))));
                 Assert.Equal("SAÍDA", new BLLItens().RelatMovimentacao(itens[0], DateTime.Today, DateTime.Today).Rows.Cast<DataRow>().Last()["Tipo"]);
+                Assert.Equal(2, Convert.ToInt32(b.Valor($"SELECT COUNT(*) FROM Titulos t JOIN GFinanceiros g ON g.idGFinanceiro = t.idGFinanceiro WHERE t.idDFiscal = {df.idDFiscal} AND t.RP = 'R' AND g.Movimentacao = 'R'")));
             }
         }
 
@@ -173,7 +180,7 @@ namespace GENOMA.Tests.UserInterface
 
         /// <summary>
         /// J36, J58: "Dinheiro" on an outgoing model 01 invoice (frmNF, "1 - SAÍDA", as a billed order opens it)
-        /// offers the revenue groups, so the sale's cash is booked as revenue.
+        /// offers the revenue groups, so the sale's cash is booked as revenue; its rest in "Carteira" is saved as receivables.
         /// </summary>
         [Fact]
         public void NotaModelo01DeSaida_DinheiroComoReceita()
@@ -192,17 +199,21 @@ namespace GENOMA.Tests.UserInterface
                 var mensagens = new List<string>();
                 using (Vigiar(mensagens, f =>
                 {
-                    if (f is frmPagtoDinheiro) { Campo<TextBox>(f, "txtValor").Text = "100"; Chamar(f, "btOk_Click"); }
+                    if (f is frmPagtoDinheiro) { Campo<TextBox>(f, "txtValor").Text = "60"; Chamar(f, "btOk_Click"); }
+                    if (f is frmPagtoCarteira) { Campo<Control>(f, "txtParcelas").Text = "2"; Chamar(f, "btGerar_Click"); Chamar(f, "btOk_Click"); }
                 }))
                 using (var tela = new frmNF(id, false, "VENDA") { Tag = "teste" })
                 {
                     tela.Show();
                     Esperar(500);
                     Chamar(tela, "btDinheiro_Click");
+                    Chamar(tela, "btCarteira_Click");
+                    Chamar(tela, "btGravar_Click");
                 }
 
-                DetalhesPagto pagto = new BLLDocumentosFiscais().RelatDFiscalDetalhesPagtos(id).Single();
-                Assert.Equal((100m, "R"), (pagto.vPag, new BLLGFinanceiros().Exibir(pagto.GFinanceiro.idGFinanceiro).Movimentacao));
+                DetalhesPagto pagto = new BLLDocumentosFiscais().RelatDFiscalDetalhesPagtos(id).First();
+                Assert.Equal((60m, "R"), (pagto.vPag, new BLLGFinanceiros().Exibir(pagto.GFinanceiro.idGFinanceiro).Movimentacao));
+                Assert.Equal("R|R", b.Valor($"SELECT MIN(RP) + '|' + MAX(RP) FROM Titulos WHERE idDFiscal = {id}"));
             }
         }
 

@@ -209,8 +209,8 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J35/J36: in a note's item window (frmNFeItem), an item chosen in the list is saved; after
-        /// "Selecionar outro" another item chosen in the list is saved as the note's second item.
+        /// J35/J36: in a note's item window (frmNFeItem), an item chosen in the list is saved; "Selecionar outro"
+        /// then goes back to the list, and another item chosen there is saved as the note's second item.
         /// </summary>
         [Fact]
         public void NFeItem_OutroItemDaLista_GravadoComoSegundoItem()
@@ -237,6 +237,7 @@ namespace GENOMA.Tests.UserInterface
                     Chamar(item, "SelecionarItem");
                     SemMensagens(() => Chamar(item, "btGravar_Click", null, EventArgs.Empty));
                     Chamar(item, "btOutro_Click", null, EventArgs.Empty);
+                    Assert.Equal("tpLista", Campo<DevExpress.XtraTab.XtraTabControl>(item, "tabItem").SelectedTabPage.Name);
                 }
             }
             Assert.Equal(itens[1], Convert.ToInt64(_base.Valor("SELECT idItem FROM DocumentosFiscaisItens WHERE idDFiscal = 7720001 AND idDFiscalItem = 2")));
