@@ -272,7 +272,8 @@ namespace GENOMA.Tests.UserInterface
 
         /// <summary>
         /// Issue 40/10 (UserVendaRapida): a gift voucher of 50,00 paid in cash on frmVendaValeCompra is billed on the
-        /// till, its cash entry made, and the voucher written (valecompra.html).
+        /// till, its cash entry made, and the voucher written (valecompra.html); issue 45/3: after the order's print, whose
+        /// "VALE COMPRA" line has no item (no Tipo).
         /// </summary>
         [Fact]
         public void ValeCompraPagoEmDinheiro_FaturadoEImpresso()
@@ -290,8 +291,10 @@ namespace GENOMA.Tests.UserInterface
             {
                 Util.Config = new DALConfiguracoes().Exibir();
                 Util.Config.MiniImpressora = false;
+                // a printer path set, so the order's print (impressao.html) is not opened in the browser this machine lacks
+                Util.Config.CaminhoImpressoraAtendimento = Path.Combine(Path.GetTempPath(), "valecompra.prn");
                 using (var frm = new GENOMA.UserVendaRapida.frmVendaValeCompra(caixa))
-                using (Vigiar(mensagens, f => { if (f is GENOMA.UserInterface.frmPagtoDinheiro) PagarEmDinheiro(f, "50,00"); else f.Close(); }))
+                using (Vigiar(mensagens, f => { if (f is GENOMA.UserInterface.frmPagtoDinheiro) PagarEmDinheiro(f, "50,00"); else if (f is GENOMA.UserInterface.frmOutroDocumentoImprime) Chamar(f, "btOk_Click"); else f.Close(); }))
                 {
                     // the customer found by the search (btLocalizarPessoa), the attendant, the name on the voucher and its value
                     frm.GetType().GetMethod("CarregarClientes", Membros).Invoke(frm, new object[] { cliente, 1 });

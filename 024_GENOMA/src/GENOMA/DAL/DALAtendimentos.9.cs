@@ -155,7 +155,7 @@ namespace GENOMA.DAL
                     // A barcode with no auxiliary id is read as 0 instead of being left unset.
                     itAt.idAuxiliar = Resultado["idAuxiliar"] == DBNull.Value ? 0 : Convert.ToInt32(Resultado["idAuxiliar"]);
                     itAt.idMedida = Resultado["idMedida"].ToString();
-                    itAt.Tipo = Convert.ToInt16(Resultado["Tipo"]);
+                    if (Resultado["Tipo"] != DBNull.Value) itAt.Tipo = Convert.ToInt16(Resultado["Tipo"]);
                     itAt.Descricao = Resultado["Descricao"].ToString();
                     itAt.InfoAdicional = Resultado["InfoAdicional"].ToString();
                     itAt.Quantidade = Convert.ToDecimal(Resultado["Quantidade"]);
