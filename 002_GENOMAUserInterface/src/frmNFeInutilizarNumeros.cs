@@ -30,6 +30,17 @@ namespace GENOMA.UserInterface
             cboModelo.Enabled = cboAmbiente.Enabled = false;
         }
 
+        /// <summary>
+        /// Mostra a tela e a descarta em seguida (quem a abre só lê Ok e DFeInutil): deixada ao GC, os finalizadores
+        /// do Mono (da tela e da mensagem que ela mostrou) refazem o seu layout na thread do finalizador e encerram o programa.
+        /// </summary>
+        public new DialogResult ShowDialog()
+        {
+            var resultado = base.ShowDialog();
+            Dispose();
+            return resultado;
+        }
+
         private void btOk_Click(object sender, EventArgs e)
         {
             // a mesma regra da tela de inutilização: de 15 a 200 caracteres

@@ -529,21 +529,26 @@ namespace GENOMA.Tests.UserInterface
 
         /// <summary>
         /// N11: "Inutilizar numeração" of frmOutrasFuncoes, range entered and confirmed: SEFAZ can't be reached and
-        /// the operator sees the program's message; no voiding is recorded.
+        /// the operator sees the program's message; no voiding is recorded. Issue 45/4: the dialog, whose too short
+        /// justification was refused first and which is never disposed, is not laid out on the GC's finalizer thread.
         /// </summary>
         [Fact]
         public void InutilizarNumeracao_SemSefaz_OOperadorVeAFalha()
         {
+            bool foraDaJanela = false;
             using (new EstadoUtil())
             {
                 Util.EmitentePadrao = new DALEmitentes().EmitentePadrao();
                 Util.EmitentePadrao.Certificado = NFSeTests.CertificadoDeTeste();
+                var ui = System.Threading.Thread.CurrentThread;
                 using (var frm = new GENOMA.UserNFCe.frmOutrasFuncoes(null, 0))
                 {
                     var mensagens = Janelas(() => Chamar(frm, "Inutilizar"), f =>
                     {
                         if (f is GENOMA.UserInterface.frmNFeInutilizarNumeros)
                         {
+                            f.Layout += (o, e) => foraDaJanela |= System.Threading.Thread.CurrentThread != ui;
+                            Chamar(f, "btOk_Click");
                             ((NumericUpDown)Campo(f, "nudNumeroInicial")).Value = 5;
                             ((NumericUpDown)Campo(f, "nudNumeroFinal")).Value = 6;
                             ((TextBox)Campo(f, "txtJustificativa")).Text = "NUMEROS PULADOS NO CAIXA";
@@ -553,10 +558,14 @@ namespace GENOMA.Tests.UserInterface
                         else f.Close();
                     });
 
+                    Assert.Contains(mensagens, m => m.StartsWith("Atenção...") && m.Contains("menos de 15 caracteres"));
                     Assert.Contains(mensagens, m => m.StartsWith("Erro...") && m.Contains("0 - Sem conexão com a internet"));
                 }
             }
             Assert.Equal(0, Convert.ToInt32(b.Valor("SELECT COUNT(*) FROM NFeInutilizacao")));
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.False(foraDaJanela);
         }
 
         /// <summary>
