@@ -273,7 +273,7 @@ namespace GENOMA.Tests.UserInterface
         /// <summary>
         /// Issue 40/10 (UserVendaRapida): a gift voucher of 50,00 paid in cash on frmVendaValeCompra is billed on the
         /// till, its cash entry made, and the voucher written (valecompra.html); issue 45/3: after the order's print, whose
-        /// "VALE COMPRA" line has no item (no Tipo).
+        /// "VALE COMPRA" line has no item (no Tipo), and the form closed.
         /// </summary>
         [Fact]
         public void ValeCompraPagoEmDinheiro_FaturadoEImpresso()
@@ -284,8 +284,11 @@ namespace GENOMA.Tests.UserInterface
             new BLLFuncoes().Incluir(funcao);
             long atendente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "ATENDENTE VALE", xFuncionario = true, idFuncao = (int)funcao.idFuncao }).idPessoa;
             long cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "CLIENTE VALE", xCliente = true }).idPessoa;
-            string html = Application.StartupPath + @"\valecompra.html";
-            File.Delete(html);
+            string html = Path.Combine(Application.StartupPath, "valecompra.html");
+            // Mono opens a file only if it may run it: the voucher, rewritten in place, then "opens" as a browser would
+            File.WriteAllText(html, "");
+            System.Diagnostics.Process.Start("chmod", $"+x \"{html}\"").WaitForExit();
+            bool fechada;
             var mensagens = new List<string>();
             using (new EstadoUtil())
             {
@@ -303,14 +306,15 @@ namespace GENOMA.Tests.UserInterface
                     ((Control)Campo<object>(frm, "txtValor")).Text = "50,00";
                     Chamar(frm, "txtValor_Leave");
                     Chamar(frm, "btDinheiro_Click");
-                    // the voucher is then opened in the browser, which this machine lacks
-                    Record.Exception(() => Chamar(frm, "btGravar_Click"));
+                    Chamar(frm, "btGravar_Click");
+                    fechada = frm.IsDisposed;
                 }
             }
 
             Assert.Empty(mensagens);
             Assert.Equal(50m, Convert.ToDecimal(b.Valor($"SELECT SUM(l.Valor) FROM Lancamentos l JOIN Atendimentos a ON a.idAtendimento = l.idAtendimento WHERE a.Tipo = 'VC' AND a.idCaixa = {caixa.idCaixa} AND l.idConta = {caixa.idConta}")));
             Assert.Contains("VALE COMPRA", File.ReadAllText(html));
+            Assert.True(fechada);
             File.Delete(html);
         }
     }
