@@ -4455,21 +4455,20 @@ CREATE FUNCTION RelatAtendimentosCaixa(@idCaixa bigint) RETURNS TABLE AS RETURN 
 SELECT * FROM RelatAtendimentos('19000101', '99991231', 'Abertura') WHERE idCaixa = @idCaixa)
 GO
 CREATE FUNCTION RelatAtendAnaliseGrid(@ids varchar(max)) RETURNS TABLE AS RETURN (
-SELECT SUM(CASE WHEN ai.Tipo = 9 THEN 0 ELSE ai.Quantidade * ai.ValorUnitario END) ProdutoBruto, SUM(CASE WHEN ai.Tipo = 9 THEN ai.Quantidade * ai.ValorUnitario ELSE 0 END) ServicoBruto,
-SUM(CASE WHEN ai.Tipo = 9 THEN 0 ELSE ISNULL(ai.DescontoTotal, 0) END) ProdutoDesconto, SUM(CASE WHEN ai.Tipo = 9 THEN ISNULL(ai.DescontoTotal, 0) ELSE 0 END) ServicoDesconto,
-SUM(CASE WHEN ai.Tipo = 9 THEN 0 ELSE ISNULL(ai.AcrescimoTotal, 0) END) ProdutoAcrescimo, SUM(CASE WHEN ai.Tipo = 9 THEN ISNULL(ai.AcrescimoTotal, 0) ELSE 0 END) ServicoAcrescimo,
-SUM(CASE WHEN ai.Tipo = 9 THEN 0 ELSE ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) END) ProdutoLiquido,
-SUM(CASE WHEN ai.Tipo = 9 THEN ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) ELSE 0 END) ServicoLiquido,
-SUM(CASE WHEN ai.Tipo = 9 THEN 0 ELSE ai.Quantidade * ISNULL(ai.CustoMedio, 0) END) ProdutoCusto, SUM(CASE WHEN ai.Tipo = 9 THEN ai.Quantidade * ISNULL(ai.CustoMedio, 0) ELSE 0 END) ServicoCusto,
-SUM(CASE WHEN ai.Tipo = 9 THEN 0 ELSE (ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)) * (ISNULL(ie.Comissao_a, 0) + CASE WHEN ai.idTecnico IS NULL AND NOT EXISTS(SELECT 1 FROM AtendimentosItensAtend x WHERE x.idAtendimento = ai.idAtendimento AND x.idAtendimentoItem = ai.idAtendimentoItem) THEN 0 ELSE ISNULL(ie.Comissao_t, 0) END) / 100 END) ProdutoComissao,
-SUM(CASE WHEN ai.Tipo = 9 THEN (ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)) * (ISNULL(ie.Comissao_a, 0) + CASE WHEN ai.idTecnico IS NULL AND NOT EXISTS(SELECT 1 FROM AtendimentosItensAtend x WHERE x.idAtendimento = ai.idAtendimento AND x.idAtendimentoItem = ai.idAtendimentoItem) THEN 0 ELSE ISNULL(ie.Comissao_t, 0) END) / 100 ELSE 0 END) ServicoComissao,
+SELECT SUM(CASE WHEN l.Tipo = 9 THEN 0 ELSE l.Bruto END) ProdutoBruto, SUM(CASE WHEN l.Tipo = 9 THEN l.Bruto ELSE 0 END) ServicoBruto,
+SUM(CASE WHEN l.Tipo = 9 THEN 0 ELSE l.Desconto END) ProdutoDesconto, SUM(CASE WHEN l.Tipo = 9 THEN l.Desconto ELSE 0 END) ServicoDesconto,
+SUM(CASE WHEN l.Tipo = 9 THEN 0 ELSE l.Acrescimo END) ProdutoAcrescimo, SUM(CASE WHEN l.Tipo = 9 THEN l.Acrescimo ELSE 0 END) ServicoAcrescimo,
+SUM(CASE WHEN l.Tipo = 9 THEN 0 ELSE l.Liquido END) ProdutoLiquido, SUM(CASE WHEN l.Tipo = 9 THEN l.Liquido ELSE 0 END) ServicoLiquido,
+SUM(CASE WHEN l.Tipo = 9 THEN 0 ELSE l.Custo END) ProdutoCusto, SUM(CASE WHEN l.Tipo = 9 THEN l.Custo ELSE 0 END) ServicoCusto,
+SUM(CASE WHEN l.Tipo = 9 THEN 0 ELSE l.Liquido * l.Comissao / 100 END) ProdutoComissao, SUM(CASE WHEN l.Tipo = 9 THEN l.Liquido * l.Comissao / 100 ELSE 0 END) ServicoComissao,
 CAST(0 AS decimal(18,4)) ProdutoImposto, CAST(0 AS decimal(18,4)) ServicoImposto,
-SUM(CASE WHEN ai.Tipo = 9 THEN 0 ELSE ai.Quantidade * ISNULL(ai.CustoMedio, 0) + (ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)) * (ISNULL(ie.Comissao_a, 0) + CASE WHEN ai.idTecnico IS NULL AND NOT EXISTS(SELECT 1 FROM AtendimentosItensAtend x WHERE x.idAtendimento = ai.idAtendimento AND x.idAtendimentoItem = ai.idAtendimentoItem) THEN 0 ELSE ISNULL(ie.Comissao_t, 0) END) / 100 END) ProdutoCustoEfetivo,
-SUM(CASE WHEN ai.Tipo = 9 THEN ai.Quantidade * ISNULL(ai.CustoMedio, 0) + (ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0)) * (ISNULL(ie.Comissao_a, 0) + CASE WHEN ai.idTecnico IS NULL AND NOT EXISTS(SELECT 1 FROM AtendimentosItensAtend x WHERE x.idAtendimento = ai.idAtendimento AND x.idAtendimentoItem = ai.idAtendimentoItem) THEN 0 ELSE ISNULL(ie.Comissao_t, 0) END) / 100 ELSE 0 END) ServicoCustoEfetivo,
-SUM(CASE WHEN ai.Tipo = 9 THEN 0 ELSE ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) - ai.Quantidade * ISNULL(ai.CustoMedio, 0) END) LucroProduto,
-SUM(CASE WHEN ai.Tipo = 9 THEN ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) - ai.Quantidade * ISNULL(ai.CustoMedio, 0) ELSE 0 END) LucroServico
+SUM(CASE WHEN l.Tipo = 9 THEN 0 ELSE l.Custo + l.Liquido * l.Comissao / 100 END) ProdutoCustoEfetivo, SUM(CASE WHEN l.Tipo = 9 THEN l.Custo + l.Liquido * l.Comissao / 100 ELSE 0 END) ServicoCustoEfetivo,
+SUM(CASE WHEN l.Tipo = 9 THEN 0 ELSE l.Liquido - l.Custo END) LucroProduto, SUM(CASE WHEN l.Tipo = 9 THEN l.Liquido - l.Custo ELSE 0 END) LucroServico
+FROM (SELECT ai.Tipo, ai.Quantidade * ai.ValorUnitario Bruto, ISNULL(ai.DescontoTotal, 0) Desconto, ISNULL(ai.AcrescimoTotal, 0) Acrescimo,
+ai.Quantidade * ai.ValorUnitario - ISNULL(ai.DescontoTotal, 0) + ISNULL(ai.AcrescimoTotal, 0) Liquido, ai.Quantidade * ISNULL(ai.CustoMedio, 0) Custo,
+ISNULL(ie.Comissao_a, 0) + CASE WHEN ai.idTecnico IS NULL AND NOT EXISTS(SELECT 1 FROM AtendimentosItensAtend x WHERE x.idAtendimento = ai.idAtendimento AND x.idAtendimentoItem = ai.idAtendimentoItem) THEN 0 ELSE ISNULL(ie.Comissao_t, 0) END Comissao
 FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensEmitente ie ON ie.idItem = ai.idItem AND ie.idEmitente = a.idEmitente
-WHERE ISNULL(ai.Cancelado, 0) = 0 AND a.Tipo <> 'DV' AND a.DataCancelamento IS NULL AND ',' + @ids + ',' LIKE '%,' + CAST(ai.idAtendimento AS varchar(20)) + ',%')
+WHERE ISNULL(ai.Cancelado, 0) = 0 AND a.Tipo <> 'DV' AND a.DataCancelamento IS NULL AND ',' + @ids + ',' LIKE '%,' + CAST(ai.idAtendimento AS varchar(20)) + ',%') l)
 GO
 CREATE FUNCTION RelatAtendCanceladosPorItem(@idItem bigint, @dataIni datetime, @dataFim datetime) RETURNS TABLE AS RETURN (
 SELECT a.idAtendimento, a.Abertura, COALESCE(a.DataCancelamento, a.Atualizacao) DataCancelamento, p.Nome, ai.Quantidade, ai.ValorUnitario Unitario, ai.Quantidade * ai.ValorUnitario Subtotal, ai.DescontoTotal Desconto, ai.AcrescimoTotal Acrescimo,
@@ -5005,10 +5004,8 @@ SELECT @novo = (COALESCE(MAX(idAtendimento / 10000), 0) + 1) * 10000 + @idEmiten
 INSERT INTO Atendimentos(idAtendimento, idEmitente, Tipo, Abertura, Fechamento, Atualizacao, idPessoa, CPFCNPJ, idEndereco, Observacoes, idAtendimentoOrigem, idClasse, idCaixa, idContaCaixa)
 SELECT @novo, idEmitente, Tipo, Abertura, Fechamento, GETDATE(), idPessoa, CPFCNPJ, idEndereco, Observacoes, @idAtendimento, idClasse, idCaixa, idContaCaixa FROM Atendimentos WHERE idAtendimento = @idAtendimento
 UPDATE AtendimentosItens SET idAtendimento = @novo WHERE idAtendimento = @idAtendimento AND Tipo = 9
-UPDATE AtendimentosItensAtend SET idAtendimento = @novo WHERE idAtendimento = @idAtendimento AND idAtendimentoItem IN (SELECT idAtendimentoItem FROM AtendimentosItens WHERE idAtendimento = @novo)
 UPDATE AtendimentosItensConsumo SET idAtendimento = @novo WHERE idAtendimento = @idAtendimento
 UPDATE AtendimentosItens SET idAtendimento = @novoP WHERE idAtendimento = @idAtendimento
-UPDATE AtendimentosItensAtend SET idAtendimento = @novoP WHERE idAtendimento = @idAtendimento
 UPDATE Atendimentos SET TotalP = 0, TotalS = 0, DataCancelamento = GETDATE(), Atualizacao = GETDATE() WHERE idAtendimento = @idAtendimento
 UPDATE Atendimentos SET TotalP = 0, TotalS = (SELECT COALESCE(SUM(Quantidade * ValorUnitario - ISNULL(DescontoTotal, 0) + ISNULL(AcrescimoTotal, 0)), 0) FROM AtendimentosItens WHERE idAtendimento = @novo) WHERE idAtendimento = @novo
 END
