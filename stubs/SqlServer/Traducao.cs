@@ -311,7 +311,14 @@ public partial class Motor
             string tabela = alvo;
             for (int i = 0; i + 1 < resto.Count; i++)
                 if (resto[i].Nome && (resto[i].S.Equals(alvo, StringComparison.OrdinalIgnoreCase) || (resto[i + 1].Nome && resto[i + 1].S.Equals(alvo, StringComparison.OrdinalIgnoreCase)) || (resto[i + 1].Is("AS") && i + 2 < resto.Count && resto[i + 2].S.Equals(alvo, StringComparison.OrdinalIgnoreCase))))
-                { tabela = resto[i].S; break; }
+                {
+                    tabela = resto[i].S;
+                    // DELETE T FROM T a JOIN ...: the subquery reads the alias's rowid (T's there is the outer row's, which every row matches)
+                    int a = resto[i + 1].Is("AS") ? i + 2 : i + 1;
+                    if (tabela.Equals(alvo, StringComparison.OrdinalIgnoreCase) && a < resto.Count && resto[a].Nome && !resto[a].IsAny("WHERE", "JOIN", "INNER", "LEFT", "RIGHT", "FULL", "CROSS", "OUTER", "ON", "WITH"))
+                        alvo = resto[a].S;
+                    break;
+                }
             var novo = new List<Tok>(ts.Take(ini));
             novo.AddRange(Lexer.Ler($"DELETE FROM \"{tabela.Replace("\"", "\"\"")}\" WHERE rowid IN (SELECT \"{alvo.Replace("\"", "\"\"")}\".rowid FROM"));
             novo.AddRange(resto);

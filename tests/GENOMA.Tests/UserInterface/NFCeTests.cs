@@ -179,7 +179,8 @@ namespace GENOMA.Tests.UserInterface
         /// <summary>
         /// N3: paid with 50,00 in cash for 24,39, the change as frmConcluir works it out; frmEnviarNFCe
         /// makes the NFC-e (model 65, the items' CFOP from their tax setup), signs and saves it, and
-        /// SEFAZ cannot be reached: the program's message, the note not authorised.
+        /// SEFAZ cannot be reached: the program's message, the note not authorised. Answering "Não" to
+        /// "Deseja tentar novamente?" (frmNFCe) deletes this sale's payment lines only, not another sale's.
         /// </summary>
         [Fact]
         public void PagaEmDinheiroComTroco_NFCeAssinadaSemSefaz()
@@ -202,6 +203,9 @@ namespace GENOMA.Tests.UserInterface
                     bll.IncluirDetalhePagto(new DetalhesPagto { id = id, Documento = id.ToString(), Vencimento = DateTime.Today, tPag = 1, vPag = 50m, Troco = troco < 0 ? -troco : 0,
                         GFinanceiro = new GFinanceiros { idGFinanceiro = Util.Config.idGFinanceiroDinheiro } });
                     Assert.Equal(25.61m, bll.RelatAtendDetalhesPagtos(id).Single().Troco);
+                    long outra = Vender("7891000055120");
+                    bll.IncluirDetalhePagto(new DetalhesPagto { id = outra, Documento = outra.ToString(), Vencimento = DateTime.Today, tPag = 1, vPag = 5.49m,
+                        GFinanceiro = new GFinanceiros { idGFinanceiro = Util.Config.idGFinanceiroDinheiro } });
 
                     Util.EmitentePadrao = new DALEmitentes().EmitentePadrao();
                     Util.EmitentePadrao.Certificado = GENOMA.Tests.BLL.NFSeTests.CertificadoDeTeste();
@@ -219,6 +223,10 @@ namespace GENOMA.Tests.UserInterface
                     string assinado = File.ReadAllText(Directory.GetFiles(Path.Combine(pasta, "Arquivos", "Assinados")).Single());
                     Assert.Contains("<mod>65</mod>", assinado);
                     Assert.Contains("<vNF>24.39</vNF>", assinado);
+
+                    bll.ExcluirDetalhePagto(id);
+                    Assert.Empty(bll.RelatAtendDetalhesPagtos(id));
+                    Assert.Equal(5.49m, bll.RelatAtendDetalhesPagtos(outra).Single().vPag);
                 }
             }
             finally
