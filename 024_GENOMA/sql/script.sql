@@ -4356,10 +4356,14 @@ INSERT INTO Produtos (Acao, Sku, Descricao, Quantidade, Preco, Custo, Informacao
 SELECT 'Admin', c.SKU, c.Descricao, c.QtdDisponivel, c.Preco, c.CustoMedio, c.infAdic, c.idItem, 4, GETDATE() FROM ItensCloud() c WHERE c.idItem IN (SELECT idItem FROM AtendimentosItens WHERE idAtendimento IN (SELECT idAtendimento FROM inserted))
 GO
 CREATE FUNCTION RelatItensTP(@idTabelaPreco int) RETURNS TABLE AS RETURN (
-SELECT i.idItem, cb.idCodBarras, cb.Codigo, i.Descricao, i.Referencia, i.LocalItem, ISNULL(cb.Fator, 1) Fator, ie.Quantidade, ISNULL(i.QtdAtendimento, 0) QtdAtend, ISNULL(i.QtdPendente, 0) QtdPendente,
-ISNULL(ie.Quantidade, 0) - ISNULL(i.QtdAtendimento, 0) QtdDisponivel, COALESCE(tpi.Preco, ie.Preco) Preco, ie.Custo, ie.CustoMedio
+SELECT i.idItem, cb.idCodBarras, cb.Codigo, i.Descricao, i.Referencia, i.LocalItem, ISNULL(cb.Fator, 1) Fator, ie.Quantidade, ISNULL(qa.Qtd, 0) QtdAtend, ISNULL(qp.Qtd, 0) QtdPendente,
+ISNULL(ie.Quantidade, 0) - ISNULL(qa.Qtd, 0) - ISNULL(qp.Qtd, 0) QtdDisponivel, COALESCE(tpi.Preco, ie.Preco) Preco, ie.Custo, ie.CustoMedio
 FROM Itens i JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = (SELECT MAX(idEmitente) FROM EmitentePadrao)
 LEFT JOIN ItensCodBarras cb ON cb.idItem = i.idItem LEFT JOIN TabelaPrecoItens tpi ON tpi.idTabelaPreco = @idTabelaPreco AND tpi.idItem = i.idItem
+LEFT JOIN (SELECT ai.idItem, a.idEmitente, SUM(ai.Quantidade * ISNULL(c.Fator, 1)) Qtd FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensCodBarras c ON c.idItem = ai.idItem AND c.idCodBarras = ai.idCodBarras
+ WHERE a.DataFatura IS NULL AND a.Fechamento IS NULL AND a.DataCancelamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0 AND a.Tipo NOT IN ('DV', 'VC') GROUP BY ai.idItem, a.idEmitente) qa ON qa.idItem = i.idItem AND qa.idEmitente = ie.idEmitente
+LEFT JOIN (SELECT dfi.idItem, df.idEmitente, SUM(dfi.QtdeComercial * ISNULL(c.Fator, 1)) Qtd FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal LEFT JOIN ItensCodBarras c ON c.idItem = dfi.idItem AND c.idCodBarras = dfi.idCodBarras
+ WHERE df.Tipo = 'F' AND df.TipoOperacao = 0 AND df.Status = 'AU' AND dfi.DataDisponivel IS NULL GROUP BY dfi.idItem, df.idEmitente) qp ON qp.idItem = i.idItem AND qp.idEmitente = ie.idEmitente
 WHERE ISNULL(i.Inativo, 0) = 0)
 GO
 CREATE FUNCTION LotesVenc() RETURNS TABLE AS RETURN (

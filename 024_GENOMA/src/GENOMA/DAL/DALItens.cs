@@ -895,6 +895,18 @@ namespace GENOMA.DAL
             "UNION ALL SELECT pr.idItem, pr.idEmitente, pr.Descarte, 'DESCARTE', 0, COALESCE(pr.QtdProduzida, 0) - COALESCE(pr.QtdPerdida, 0), '', pr.idProducao, '', '', '' FROM Producoes pr WHERE pr.Descarte IS NOT NULL AND pr.Fechamento IS NOT NULL";
 
         /// <summary>
+        /// Quantidades do item i no emitente @idEmitente, na unidade do fator 1, que a conferência do estoque
+        /// desconta da atual: a dos atendimentos em aberto e a pendente (notas de entrada de fornecedor
+        /// concluídas com itens não disponibilizados).
+        /// </summary>
+        private const string SqlQtdAtend =
+            "(SELECT COALESCE(SUM(ai.Quantidade * COALESCE(cb.Fator, 1)), 0) FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras " +
+            "  WHERE ai.idItem = i.idItem AND a.idEmitente = @idEmitente AND a.DataFatura IS NULL AND a.Fechamento IS NULL AND a.DataCancelamento IS NULL AND COALESCE(ai.Cancelado, 0) = 0 AND a.Tipo NOT IN ('DV', 'VC'))";
+        private const string SqlQtdPendente =
+            "(SELECT COALESCE(SUM(dfi.QtdeComercial * COALESCE(cb.Fator, 1)), 0) FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal LEFT JOIN ItensCodBarras cb ON cb.idItem = dfi.idItem AND cb.idCodBarras = dfi.idCodBarras " +
+            "  WHERE dfi.idItem = i.idItem AND df.idEmitente = @idEmitente AND df.Tipo = 'F' AND df.TipoOperacao = 0 AND df.Status = 'AU' AND dfi.DataDisponivel IS NULL)";
+
+        /// <summary>
         /// Conferência do estoque no período, nas colunas de ctrRelatConfEstoque: a quantidade inicial
         /// (estoque inicial do item e os movimentos antes do período), as inseridas e retiradas no
         /// período, a prevista ao fim dele, a atual, a dos atendimentos em aberto, a pendente (notas de
@@ -907,11 +919,7 @@ namespace GENOMA.DAL
                          "FROM (SELECT i.idItem AS iditem, i.Descricao AS descricao, i.InformacaoAdicional AS InfAdic, i.LocalItem, i.Tipo AS tipo, gr.Codigo AS codgrupo, gr.DescFull AS descfull, i.idGenero, " +
                          "  COALESCE(ie.EstoqueInicial, 0) + COALESCE(SUM(CASE WHEN m.Data < @ini THEN m.Entrada - m.Saida ELSE 0 END), 0) AS qtdinicial, " +
                          "  COALESCE(SUM(CASE WHEN m.Data >= @ini THEN m.Entrada ELSE 0 END), 0) AS qtdinseridos, COALESCE(SUM(CASE WHEN m.Data >= @ini THEN m.Saida ELSE 0 END), 0) AS qtdretirados, " +
-                         "  COALESCE(ie.Quantidade, 0) AS qtdatual, " +
-                         "  (SELECT COALESCE(SUM(ai.Quantidade * COALESCE(cb.Fator, 1)), 0) FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras " +
-                         "     WHERE ai.idItem = i.idItem AND a.idEmitente = @idEmitente AND a.DataFatura IS NULL AND a.Fechamento IS NULL AND a.DataCancelamento IS NULL AND COALESCE(ai.Cancelado, 0) = 0 AND a.Tipo NOT IN ('DV', 'VC')) AS qtdatend, " +
-                         "  (SELECT COALESCE(SUM(dfi.QtdeComercial * COALESCE(cb.Fator, 1)), 0) FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal LEFT JOIN ItensCodBarras cb ON cb.idItem = dfi.idItem AND cb.idCodBarras = dfi.idCodBarras " +
-                         "     WHERE dfi.idItem = i.idItem AND df.idEmitente = @idEmitente AND df.Tipo = 'F' AND df.TipoOperacao = 0 AND df.Status = 'AU' AND dfi.DataDisponivel IS NULL) AS QtdPendente " +
+                         $"  COALESCE(ie.Quantidade, 0) AS qtdatual, {SqlQtdAtend} AS qtdatend, {SqlQtdPendente} AS QtdPendente " +
                          "FROM Itens i LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente LEFT JOIN GruposH gr ON gr.idGrupo = i.idGrupo " +
                          $"LEFT JOIN ({SqlMovimentos}) m ON m.idItem = i.idItem AND m.idEmitente = @idEmitente AND m.Data <= @fim " +
                          "WHERE i.Tipo <> 9 GROUP BY i.idItem, i.Descricao, i.InformacaoAdicional, i.LocalItem, i.Tipo, gr.Codigo, gr.DescFull, i.idGenero, ie.EstoqueInicial, ie.Quantidade) s) r " +
@@ -966,10 +974,8 @@ namespace GENOMA.DAL
             "  i.Observacoes AS obs, i.Perecivel, i.Validade, i.ValidadeDias, i.qtdMaxima, i.qtdMinima, i.ControlaQtdMinima, i.xDestacar, COALESCE(tpi.Preco, ie.Preco) AS PrecoUnitario, COALESCE(tpi.Preco, ie.Preco) * cb.Fator AS Preco, " +
             "  i.PrecoMinimo, i.ValPauta AS Pauta, ie.Custo AS CustoUnitario, ie.CustoMedio AS CustoMedioUnitario, ie.Custo * cb.Fator AS Custo, ie.CustoMedio * cb.Fator AS CustoMedio, " +
             "  cb.Desconto AS DescontoAutomatico, i.DescontoMaximo, i.MargemLucro, ie.Quantidade / cb.Fator AS Quantidade, " +
-            "  (SELECT COALESCE(SUM(ai.Quantidade * c2.Fator), 0) FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento " +
-            "     JOIN ItensCodBarras c2 ON c2.idItem = ai.idItem AND c2.idCodBarras = ai.idCodBarras " +
-            "   WHERE ai.idItem = i.idItem AND a.idEmitente = @idEmitente AND a.DataFatura IS NULL AND a.DataCancelamento IS NULL AND a.Tipo NOT IN ('DV', 'VC')) / cb.Fator AS QtdAtend, " +
-            "  0 AS QtdPendente, ie.Quantidade / cb.Fator AS QtdDisponivel, i.LocalItem, i.Referencia, m.Descricao AS Marca, " +
+            $"  {SqlQtdAtend} / cb.Fator AS QtdAtend, {SqlQtdPendente} / cb.Fator AS QtdPendente, (ie.Quantidade - {SqlQtdAtend} - {SqlQtdPendente}) / cb.Fator AS QtdDisponivel, " +
+            "  i.LocalItem, i.Referencia, m.Descricao AS Marca, " +
             "  (SELECT MAX(df.Nome) FROM DocumentosFiscais df WHERE df.idDFiscal = (SELECT MAX(dfi.idDFiscal) FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais d2 ON d2.idDFiscal = dfi.idDFiscal WHERE dfi.idItem = i.idItem AND d2.Tipo = 'F')) AS UltimoFornec, " +
             "  gr.DescFull AS Grupo, gr.Codigo, ie.Quantidade * ie.Custo AS CustoTotal, ie.Quantidade * ie.CustoMedio AS CustoMedioTotal, i.CFOP_DE, i.CFOP_FE, i.CFOP_EX, " +
             "  i.SITTRIBPIS, i.PAliquotaPIS, i.SITTRIBCOFINS, i.PAliquotaCOFINS, i.idTabelaA + i.idTabelaB AS csticms, i.ALIQT_ICMS AS aliqt_icms, i.ALIQT_ISS AS aliqt_iss, " +
