@@ -428,8 +428,9 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J57, J52: a receivable of 95,00 reparcelled in two (frmTitulosParcelar) counts once: the cash flow and the
-        /// open titles of the list (ctrRelatTitulos "A baixar") take its two parcels of 47,50, not the original beside them.
+        /// J57, J52: a receivable of 95,00 reparcelled in two (frmTitulosParcelar) counts once: the cash flow, the
+        /// open titles of the list (ctrRelatTitulos "A baixar") and the period's analysis by group take its two parcels
+        /// of 47,50, not the original beside them.
         /// </summary>
         [Fact]
         public void TituloReparcelado_ContaUmaVezNoFluxoENaListaEmAberto()
@@ -452,6 +453,16 @@ namespace GENOMA.Tests.UserInterface
             var fluxo = new BLLContas().FluxoCaixa(dia, dia.AddMonths(2), new[] { idConta }, TipoSaldo.Geral).Rows.Cast<DataRow>().ToList();
             Assert.Equal(new[] { 47.5m, 47.5m, 95m }, fluxo.Select(r => Convert.ToDecimal(r["Total"])).Append(Convert.ToDecimal(fluxo.Last()["Saldo"])));
             Assert.Equal(95m, bll.Relatorio($" AND DataBaixa is null AND Inativo = 0 AND idPessoa = {cliente.idPessoa}", "R", null, null).Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["Total"])));
+            // ctrRelatTitulos' "Análise do período...": the group's open total, read from its grid
+            decimal emAberto = 0;
+            using (var ler = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                ler.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => { emAberto = f.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
+                    .Where(r => r.Cells["Grupo"].Value.ToString().EndsWith("/ VENDAS REPARCELADAS")).Sum(r => Convert.ToDecimal(r.Cells["EmAberto"].Value)); f.Close(); });
+                ler.Start();
+                bll.AnaliseGrupoFinanceiro(dia, dia.AddMonths(2), "R");
+            }
+            Assert.Equal(95m, emAberto);
         }
 
         /// <summary>

@@ -122,7 +122,7 @@ namespace GENOMA.DAL
                 "SELECT COALESCE(g.Codigo, '') AS Codigo, COALESCE(g.DescFull, '(Sem grupo)') AS Grupo, COUNT(1) AS Titulos, " +
                 "  SUM(CASE WHEN t.DataBaixa IS NULL THEN t.Total ELSE 0 END) AS EmAberto, SUM(COALESCE(t.TotalPago, 0)) AS Pago, SUM(t.Total) AS Total " +
                 "FROM Titulos t LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro " +
-                "WHERE t.RP = @RP AND COALESCE(t.Inativo, 0) = 0 AND t.Vencimento BETWEEN @ini AND @fim " +
+                "WHERE t.RP = @RP AND COALESCE(t.Inativo, 0) = 0 AND (t.idTituloRepar IS NULL OR t.idTituloRepar > 0) AND t.Vencimento BETWEEN @ini AND @fim " +
                 "GROUP BY g.Codigo, g.DescFull ORDER BY g.Codigo",
                 PT("@RP", RP), PT("@ini", dataInicial.Date), PT("@fim", dataFinal.Date.AddDays(1).AddSeconds(-1)));
 
