@@ -634,7 +634,7 @@ namespace GENOMA.Tests.UserInterface
         /// J32: a "documento único" contract as frmContratos saves it (the contract's own due dates,
         /// its values as items: 200.00 and 300.00) shows 500.00 in ctrRelatContratos, is foreseen in
         /// the receivables list, and its recurrence makes one title of 500.00 a month and moves the
-        /// contract's due date past the period; reopened in frmContratos, it shows its financial group.
+        /// contract's due date past the period; reopened in frmContratos, it shows its financial group and its objects by name.
         /// </summary>
         [Fact]
         public void ContratoDocumentoUnico_TotalDosItensEFaturamentoRecorrente()
@@ -676,7 +676,10 @@ namespace GENOMA.Tests.UserInterface
             Assert.All(titulos.Rows.Cast<DataRow>(), r => Assert.Equal((500m, 8802L), (Convert.ToDecimal(r["Valor"]), Convert.ToInt64(r["idGFinanceiro"]))));
             Assert.Equal(inicio.AddMonths(3), bll.Exibir(new List<long> { contrato.idContrato }).Single().VenctoAtual.Value.Date);
             using (var tela = new GENOMA.UserInterface.frmContratos(contrato.idContrato))
+            {
                 Assert.Equal("CONTRATOS", tela.Controls.Find("txtGFObjeto", true)[0].Text);
+                Assert.Equal(new[] { "SUPORTE", "HOSPEDAGEM" }, ((System.Windows.Forms.ListView)tela.Controls.Find("listaObjetos", true)[0]).Items.Cast<System.Windows.Forms.ListViewItem>().Select(i => i.Text));
+            }
         }
 
         /// <summary>

@@ -188,7 +188,7 @@ namespace GENOMA.DAL
 
                 c.Objetos = Consultar("SELECT idObjeto FROM ContratosValores WHERE idContrato = @idContrato ORDER BY idObjeto", P("@idContrato", c.idContrato))
                     .Rows.Cast<DataRow>().Select(r => ExibirContratoValor(c.idContrato, Convert.ToInt32(r["idObjeto"]))).ToList();
-                c.Itens = Consultar("SELECT idContrato, idObjeto, Descricao, Valor FROM ContratosItens WHERE idContrato = @idContrato", P("@idContrato", c.idContrato))
+                c.Itens = Consultar("SELECT ci.idContrato, ci.idObjeto, o.Descricao, ci.Valor FROM ContratosItens ci LEFT JOIN ContratosObjetos o ON o.idObjeto = ci.idObjeto WHERE ci.idContrato = @idContrato", P("@idContrato", c.idContrato))
                     .Rows.Cast<DataRow>().Select(r =>
                     {
                         ContratosItens it = ComandosSql.Preencher<ContratosItens>(r);
