@@ -4765,7 +4765,7 @@ SELECT TOP (3) t.TIPO, COALESCE(SUM(v.TOTAL), 0) TOTAL, COALESCE(SUM(v.ICMS), 0)
 COALESCE(SUM(v.COM_TECNICO), 0) COM_TECNICO, COALESCE(SUM(v.COM_ATENDENTE), 0) COM_ATENDENTE, COALESCE(SUM(v.TOTAL - v.ICMS - v.ISSQN - v.PIS - v.COFINS - v.CUSTOMEDIO - v.COM_TECNICO - v.COM_ATENDENTE), 0) LIQUIDO
 FROM (SELECT 0 Ordem, 'CONSUMO' TIPO UNION ALL SELECT 1, 'PRODUTO' UNION ALL SELECT 2, N'SERVIÇO') t LEFT JOIN (
 SELECT CASE WHEN ir.tipoItem = 9 THEN N'SERVIÇO' ELSE 'PRODUTO' END TIPO, ir.TotalFinal TOTAL, ISNULL(dfi.ICMS, 0) ICMS, ISNULL(dfi.ValorISS, 0) ISSQN, ISNULL(dfi.PIS, 0) PIS, ISNULL(dfi.COFINS, 0) COFINS, ISNULL(ir.custoMedioTotal, 0) CUSTOMEDIO,
-CASE WHEN dfi.idTecnico IS NULL AND NOT EXISTS(SELECT 1 FROM DocumentosFiscaisItensAtend x WHERE x.idDFiscal = dfi.idDFiscal AND x.idDFiscalItem = dfi.idDFiscalItem) THEN 0 ELSE ir.TotalFinal * ISNULL(ie.Comissao_t, 0) / 100 END COM_TECNICO, ir.TotalFinal * ISNULL(ie.Comissao_a, 0) / 100 COM_ATENDENTE
+CASE WHEN dfi.idTecnico IS NULL AND NOT EXISTS(SELECT 1 FROM DocumentosFiscaisItensAtend x WHERE x.idDFiscal = dfi.idDFiscal AND x.idDFiscalItem = dfi.idDFiscalItem) THEN 0 ELSE (ir.valTotal - ISNULL(ir.DescontoTotal, 0) + ISNULL(ir.AcrescimoTotal, 0)) * ISNULL(ie.Comissao_t, 0) / 100 END COM_TECNICO, (ir.valTotal - ISNULL(ir.DescontoTotal, 0) + ISNULL(ir.AcrescimoTotal, 0)) * ISNULL(ie.Comissao_a, 0) / 100 COM_ATENDENTE
 FROM ItensRetirados ir JOIN DocumentosFiscaisItens dfi ON dfi.idDFiscal = ir.idDFiscal AND dfi.idDFiscalItem = ir.idDFiscalItem LEFT JOIN ItensEmitente ie ON ie.idItem = ir.idItem AND ie.idEmitente = ir.idEmitente
 WHERE ir.Status = 'AU' AND ISNULL(ir.Cancelado, 0) = 0 AND CAST(ir.Cadastro AS date) BETWEEN @dataIni AND @dataFim
 UNION ALL
