@@ -16,8 +16,8 @@ namespace GENOMA.UserNFCe
         private readonly BLLCaixas objCaixa = new BLLCaixas();
         private readonly Caixas Caixa;
 
-        /// <summary>Dinheiro esperado: vendas e baixas em dinheiro, saldo inicial e suprimentos, menos sangrias.</summary>
-        private decimal DinheiroEsperado => Caixa.detalhesVendas.Dinheiro + Caixa.SaldoInicial + Caixa.Suprimento + Caixa.baixaCrediario.Dinheiro - Caixa.Sangria;
+        /// <summary>Dinheiro esperado: vendas, vales-compra e baixas em dinheiro, saldo inicial e suprimentos, menos sangrias.</summary>
+        private decimal DinheiroEsperado => Caixa.detalhesVendas.Dinheiro + Caixa.detalhesVales.Dinheiro + Caixa.SaldoInicial + Caixa.Suprimento + Caixa.baixaCrediario.Dinheiro - Caixa.Sangria;
 
         public frmCaixaFechamento(Caixas caixa)
         {
@@ -50,7 +50,7 @@ namespace GENOMA.UserNFCe
             {
                 DetalhesVendas v = Caixa.detalhesVendas;
                 Caixa.idPessoaF = UsuarioAtual.idPessoa;
-                Caixa.Dinheiro = v.Dinheiro;
+                Caixa.Dinheiro = v.Dinheiro + Caixa.detalhesVales.Dinheiro;
                 Caixa.Cheque = v.Cheque;
                 Caixa.Cartao = v.Cartao;
                 Caixa.Carteira = v.Carteira;

@@ -273,7 +273,8 @@ namespace GENOMA.Tests.UserInterface
         /// <summary>
         /// Issue 40/10 (UserVendaRapida): a gift voucher of 50,00 paid in cash on frmVendaValeCompra is billed on the
         /// till, its cash entry made, and the voucher written (valecompra.html); issue 45/3: after the order's print, whose
-        /// "VALE COMPRA" line has no item (no Tipo), and the form closed.
+        /// "VALE COMPRA" line has no item (no Tipo), and the form closed; issue 50/1 (N5): the till then closed on
+        /// frmCaixaFechamento moves the voucher's cash with the sales' cash to the safe.
         /// </summary>
         [Fact]
         public void ValeCompraPagoEmDinheiro_FaturadoEImpresso()
@@ -309,12 +310,24 @@ namespace GENOMA.Tests.UserInterface
                     Chamar(frm, "btGravar_Click");
                     fechada = frm.IsDisposed;
                 }
+                // issue 50/1 (N5): the till closed on frmCaixaFechamento (confirmed, no receipt printed) moves the voucher's cash to the safe
+                Util.Config.MiniImpressora = true;
+                Util.Config.ModeloMiniImpressora = 0;
+                Util.Config.idContaCaixaPadrao = Conta("COFRE");
+                using (var frm = new GENOMA.UserNFCe.frmCaixaFechamento(caixa))
+                using (Vigiar(mensagens, f => { }))
+                {
+                    frm.Show();
+                    Chamar(frm, "btFechar_Click");
+                }
             }
 
-            Assert.Empty(mensagens);
+            Assert.Equal(new[] { "Fechando o caixa..." }, mensagens);
             Assert.Equal(50m, Convert.ToDecimal(b.Valor($"SELECT SUM(l.Valor) FROM Lancamentos l JOIN Atendimentos a ON a.idAtendimento = l.idAtendimento WHERE a.Tipo = 'VC' AND a.idCaixa = {caixa.idCaixa} AND l.idConta = {caixa.idConta}")));
             Assert.Contains("VALE COMPRA", File.ReadAllText(html));
             Assert.True(fechada);
+            Assert.Equal(new[] { 50m, 50m }, new[] { new BLLCaixas().Exibir(caixa.idCaixa).TotalTransferido,
+                Convert.ToDecimal(b.Valor($"SELECT Valor FROM Lancamentos WHERE Documento = 'FECHAMENTO.{caixa.idCaixa}' AND idConta = {Conta("COFRE")}")) });
             File.Delete(html);
         }
     }
