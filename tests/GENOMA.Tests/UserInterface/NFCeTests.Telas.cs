@@ -274,7 +274,8 @@ namespace GENOMA.Tests.UserInterface
         /// Issue 40/10 (UserVendaRapida): a gift voucher of 50,00 paid in cash on frmVendaValeCompra is billed on the
         /// till, its cash entry made, and the voucher written (valecompra.html); issue 45/3: after the order's print, whose
         /// "VALE COMPRA" line has no item (no Tipo), and the form closed; issue 50/1 (N5): the till then closed on
-        /// frmCaixaFechamento moves the voucher's cash with the sales' cash to the safe.
+        /// frmCaixaFechamento moves the voucher's cash with the sales' cash to the safe; issue 50/2 (J23, J79): the billed
+        /// voucher opens in the order screen with its item-less line.
         /// </summary>
         [Fact]
         public void ValeCompraPagoEmDinheiro_FaturadoEImpresso()
@@ -290,6 +291,7 @@ namespace GENOMA.Tests.UserInterface
             File.WriteAllText(html, "");
             System.Diagnostics.Process.Start("chmod", $"+x \"{html}\"").WaitForExit();
             bool fechada;
+            object linha;
             var mensagens = new List<string>();
             using (new EstadoUtil())
             {
@@ -310,6 +312,10 @@ namespace GENOMA.Tests.UserInterface
                     Chamar(frm, "btGravar_Click");
                     fechada = frm.IsDisposed;
                 }
+                // issue 50/2 (J23, J79): the billed voucher opens in the order screen, as the orders list's double-click opens it
+                using (Vigiar(mensagens, f => { }))
+                using (var tela = new GENOMA.UserInterface.frmAtendimento2(Convert.ToInt64(b.Valor($"SELECT idAtendimento FROM Atendimentos WHERE Tipo = 'VC' AND idCaixa = {caixa.idCaixa}"))))
+                    linha = Campo<DataGridView>(tela, "dgvItemPedCompra").Rows[0].Cells["colnItemPed_idAtendimentoItem"].Value;
                 // issue 50/1 (N5): the till closed on frmCaixaFechamento (confirmed, no receipt printed) moves the voucher's cash to the safe
                 Util.Config.MiniImpressora = true;
                 Util.Config.ModeloMiniImpressora = 0;
@@ -326,6 +332,7 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(50m, Convert.ToDecimal(b.Valor($"SELECT SUM(l.Valor) FROM Lancamentos l JOIN Atendimentos a ON a.idAtendimento = l.idAtendimento WHERE a.Tipo = 'VC' AND a.idCaixa = {caixa.idCaixa} AND l.idConta = {caixa.idConta}")));
             Assert.Contains("VALE COMPRA", File.ReadAllText(html));
             Assert.True(fechada);
+            Assert.Equal(1, Convert.ToInt32(linha));
             Assert.Equal(new[] { 50m, 50m }, new[] { new BLLCaixas().Exibir(caixa.idCaixa).TotalTransferido,
                 Convert.ToDecimal(b.Valor($"SELECT Valor FROM Lancamentos WHERE Documento = 'FECHAMENTO.{caixa.idCaixa}' AND idConta = {Conta("COFRE")}")) });
             File.Delete(html);

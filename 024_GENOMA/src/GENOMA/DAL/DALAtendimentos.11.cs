@@ -638,7 +638,7 @@ namespace GENOMA.DAL
                     atItem.idAtendimento = idAtendimento;
                     atItem.idAtendimentoItem = Convert.ToInt32(dr["idAtendimentoItem"]);
                     atItem.Descricao = dr["Descricao"].ToString();
-                    atItem.Tipo = Convert.ToInt16(dr["Tipo"]);
+                    if (dr["Tipo"] != DBNull.Value) atItem.Tipo = Convert.ToInt16(dr["Tipo"]);
 
                     if (dr["xPed"] != DBNull.Value)
                         atItem.xPed = dr["xPed"].ToString();
