@@ -121,6 +121,7 @@ namespace GENOMA.UserInterface
                 objAtend.ListaAtendItens(atend.idAtendimento)
                     .Select(g => g.ItensDataGrid)
                     .ToList();
+            CalcularGridItens();
             //----------------------------------------------------------
             lblAbertura2.Text = Convert.ToDateTime(atend.Abertura).ToString("G");
             lblAtualizacao2.Text = Convert.ToDateTime(atend.Atualizacao).ToString("G");
@@ -306,6 +307,7 @@ namespace GENOMA.UserInterface
                 objAtend.ListaAtendItens(atend.idAtendimento)
                     .Select(g => g.ItensDataGrid)
                     .ToList();
+            CalcularGridItens();
             //----------------------------------------------------------
             //CARREGA OS DADOS DO ATENDIMENTO
             lblNumero1.Text = "Número";
@@ -756,6 +758,7 @@ namespace GENOMA.UserInterface
                     objAtend.ListaAtendItens(atend.idAtendimento)
                         .Select(g => g.ItensDataGrid)
                         .ToList();
+                CalcularGridItens();
                 //LIMPA OS CAMPOS LANÇAMENTO DE ITENS
                 BotaoNovo();
                 // indiceItem > 0 restores the row edited through BotaoAlterar and is then cleared;
@@ -1423,6 +1426,7 @@ namespace GENOMA.UserInterface
                     objAtend.ListaAtendItens(atend.idAtendimento)
                         .Select(g => g.ItensDataGrid)
                         .ToList();
+                CalcularGridItens();
             }
             catch (Exception erro)
             {
@@ -1526,7 +1530,8 @@ namespace GENOMA.UserInterface
         }
 
         /// <summary>
-        /// Every rebinding of dgvItens adds rows, so the totals are recomputed after each refresh.
+        /// Rows added or removed recompute the totals. Mono raises no RowsAdded when dgvItens is
+        /// bound to a list, so each rebinding recomputes them itself.
         /// </summary>
         private void dgvItens_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {
@@ -1709,6 +1714,7 @@ namespace GENOMA.UserInterface
                         objAtend.ListaAtendItens(atend.idAtendimento)
                             .Select(g => g.ItensDataGrid)
                             .ToList();
+                    CalcularGridItens();
                 }
             }
         }

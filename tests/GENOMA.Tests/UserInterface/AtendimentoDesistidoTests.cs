@@ -11,7 +11,8 @@ namespace GENOMA.Tests.UserInterface
     /// <summary>
     /// A document given up before it is saved goes with its items, so the next document, which takes
     /// its number, shows only its own: the transfer abandoned on frmAtendimento for a new one (J28),
-    /// the sale given up at the till before an order typed on frmAtendimento2 (J23).
+    /// the sale given up at the till before an order typed on frmAtendimento2 (J23). A line added on
+    /// frmAtendimento counts in the document's total (J28).
     /// </summary>
     [Collection(nameof(BaseGenoma))]
     public class AtendimentoDesistidoTests
@@ -47,6 +48,38 @@ namespace GENOMA.Tests.UserInterface
 
             Assert.Equal(desistida.idAtendimento, nova.idAtendimento);
             Assert.Empty(bll.ListaAtendItens(nova.idAtendimento));
+        }
+
+        /// <summary>J28: the line added on frmAtendimento to a new transfer counts in the total Gravar requires above zero.</summary>
+        [Fact]
+        public void Transferencia_ItemLancadoEntraNoTotal()
+        {
+            var funcao = new Funcoes { idEmitente = 1, Descricao = "ATENDENTE TRANSFERENCIA", xAtendente = true };
+            new BLLFuncoes().Incluir(funcao);
+            long atendente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "ATENDENTE TRANSFERENCIA", xFuncionario = true, idFuncao = (int)funcao.idFuncao }).idPessoa;
+            // a message box would wait for an answer: it is answered "Yes" (closing gives the document up)
+            using (var respostas = new System.Windows.Forms.Timer { Interval = 200 })
+            using (var tela = new GENOMA.UserInterface.frmAtendimento("TR"))
+            {
+                respostas.Tick += (s, e) => { foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) f.DialogResult = System.Windows.Forms.DialogResult.Yes; };
+                respostas.Start();
+                tela.Show();
+                var campos = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                T Campo<T>(string nome) => (T)tela.GetType().GetField(nome, campos).GetValue(tela);
+                // the item list arrives from a thread of its own, through BeginInvoke
+                for (var fim = System.DateTime.Now.AddSeconds(10); Campo<System.Windows.Forms.ComboBox>("cboDescricao").Items.Count == 0 && System.DateTime.Now < fim; System.Threading.Thread.Sleep(10))
+                    System.Windows.Forms.Application.DoEvents();
+                // the attendant and the item as picked in their lists, 10 at 1,50
+                Campo<System.Windows.Forms.ComboBox>("cboAtendente").SelectedValue = atendente;
+                tela.GetType().GetField("itemSelecionado", campos).SetValue(tela, new BLLItens().Exibir(parafuso, 1, Campo<Atendimentos>("atend").idAtendimento));
+                tela.GetType().GetField("itemCodBarraSelecionado", campos).SetValue(tela, new BLLItens().ExibirItemCodBarra(parafuso, 1));
+                Campo<System.Windows.Forms.TextBox>("txtQuantidade").Text = 10m.ToString("N3");
+                Campo<System.Windows.Forms.TextBox>("txtValorUnitario").Text = 1.5m.ToString("N2");
+                Campo<System.Windows.Forms.TextBox>("txtTotal").Text = 15m.ToString("N2");
+                tela.GetType().GetMethod("btAdicionar_Click", campos).Invoke(tela, new object[] { null, System.EventArgs.Empty });
+
+                Assert.Equal(15m, System.Convert.ToDecimal(Campo<System.Windows.Forms.Label>("lblValorTotal").Text));
+            }
         }
 
         /// <summary>J23: after a sale given up at the till (frmNFCe.Limpar), the order typed on frmAtendimento2 under its number has only its own line.</summary>
