@@ -173,8 +173,10 @@ namespace GENOMA.UserInterface
                     dt.Rows.Add(row);
                 }
 
-                // Binding the table replaces any earlier grid; RowsAdded then enables printing.
+                // Binding the table replaces any earlier grid. Mono raises no RowsAdded for it, so
+                // printing follows the bound rows here.
                 dgv.DataSource = dt;
+                btImprimir.Enabled = dgv.Rows.Count > 0;
             }
         }
 

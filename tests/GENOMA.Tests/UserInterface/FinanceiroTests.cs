@@ -599,6 +599,33 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(new[] { false, true, true }, boletos.Select(id => titulos.Exibir(id, false).DataBaixa.HasValue));
         }
 
+        /// <summary>J54: the instalments "Gerar" lists on frmDuplicataAvulsa for a client can be printed.</summary>
+        [Fact]
+        public void DuplicataAvulsaGerada_PodeSerImpressa()
+        {
+            var cliente = new DALPessoas().Incluir(new Pessoas
+            {
+                Pessoa = "J", Nome = "CLIENTE DUPLICATA", CPFCNPJ = "11.444.777/0001-61", xCliente = true,
+                Enderecos = new List<Enderecos> { new Enderecos { idEndereco = 1, Tipo = "U", Cobranca = true, Logradouro = "RUA C", Numero = "3", Bairro = "CENTRO", CEP = "79002000", idCidade = 1 } }
+            });
+            // a message box would wait for an answer: it is closed
+            using (var respostas = new Timer { Interval = 200 })
+            using (var tela = new GENOMA.UserInterface.frmDuplicataAvulsa())
+            {
+                respostas.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) f.Close(); };
+                respostas.Start();
+                tela.Show();
+                Application.DoEvents();
+                Campo<ComboBox>(tela, "cboDestinatario").SelectedValue = cliente.idPessoa;
+                Campo<TextBox>(tela, "txtValor").Text = 300m.ToString("N2");
+                Campo<TextBox>(tela, "txtNumFatura").Text = "FAT-54";
+                Campo<TextBox>(tela, "txtQtdParcelas").Text = "3";
+                Chamar(tela, "btGerar_Click", null, EventArgs.Empty);
+
+                Assert.True(Campo<Control>(tela, "btImprimir").Enabled);
+            }
+        }
+
         /// <summary>
         /// J52/J53/J63: each toolbar button ctrRelatTitulos makes from its Opções menu does what the menu item does: with
         /// a receivable listed and none selected, the same windows and messages open, or the same error (e.g. "Gerar
