@@ -969,12 +969,12 @@ namespace GENOMA.DAL
         /// da tabela de preço, nas colunas da tela de itens (os filtros da tela usam esses nomes).
         /// </summary>
         private const string SqlRelatorio =
-            "SELECT * FROM (SELECT i.idItem, i.SKU, cb.Codigo AS CodBarras, cb.idCodBarras, cb.Fator, cb.Venda, cb.idMedida, i.Tipo, i.idGenero, g.Descricao AS DescGenero, " +
+            "SELECT * FROM (SELECT s.*, s.Quantidade - s.QtdAtend - s.QtdPendente AS QtdDisponivel FROM (SELECT i.idItem, i.SKU, cb.Codigo AS CodBarras, cb.idCodBarras, cb.Fator, cb.Venda, cb.idMedida, i.Tipo, i.idGenero, g.Descricao AS DescGenero, " +
             "  i.Descricao, i.InformacaoAdicional AS infAdic, i.NCM, (CASE WHEN i.Tipo <> 9 AND NOT EXISTS (SELECT 1 FROM TabelaNCM n WHERE n.NCM = i.NCM) THEN 1 ELSE 0 END) AS NCMErro, " +
             "  i.Observacoes AS obs, i.Perecivel, i.Validade, i.ValidadeDias, i.qtdMaxima, i.qtdMinima, i.ControlaQtdMinima, i.xDestacar, COALESCE(tpi.Preco, ie.Preco) AS PrecoUnitario, COALESCE(tpi.Preco, ie.Preco) * cb.Fator AS Preco, " +
             "  i.PrecoMinimo, i.ValPauta AS Pauta, ie.Custo AS CustoUnitario, ie.CustoMedio AS CustoMedioUnitario, ie.Custo * cb.Fator AS Custo, ie.CustoMedio * cb.Fator AS CustoMedio, " +
             "  cb.Desconto AS DescontoAutomatico, i.DescontoMaximo, i.MargemLucro, ie.Quantidade / cb.Fator AS Quantidade, " +
-            $"  {SqlQtdAtend} / cb.Fator AS QtdAtend, {SqlQtdPendente} / cb.Fator AS QtdPendente, (ie.Quantidade - {SqlQtdAtend} - {SqlQtdPendente}) / cb.Fator AS QtdDisponivel, " +
+            $"  {SqlQtdAtend} / cb.Fator AS QtdAtend, {SqlQtdPendente} / cb.Fator AS QtdPendente, " +
             "  i.LocalItem, i.Referencia, m.Descricao AS Marca, " +
             "  (SELECT MAX(df.Nome) FROM DocumentosFiscais df WHERE df.idDFiscal = (SELECT MAX(dfi.idDFiscal) FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais d2 ON d2.idDFiscal = dfi.idDFiscal WHERE dfi.idItem = i.idItem AND d2.Tipo = 'F')) AS UltimoFornec, " +
             "  gr.DescFull AS Grupo, gr.Codigo, ie.Quantidade * ie.Custo AS CustoTotal, ie.Quantidade * ie.CustoMedio AS CustoMedioTotal, i.CFOP_DE, i.CFOP_FE, i.CFOP_EX, " +
@@ -987,7 +987,7 @@ namespace GENOMA.DAL
             "LEFT JOIN TabelaPrecoItens tpi ON tpi.idItem = i.idItem AND tpi.idTabelaPreco = @idTabelaPreco " +
             "LEFT JOIN GruposH gr ON gr.idGrupo = i.idGrupo " +
             "LEFT JOIN Generos g ON g.idGenero = i.idGenero " +
-            "LEFT JOIN ItensMarca m ON m.idMarca = i.idMarca) r ";
+            "LEFT JOIN ItensMarca m ON m.idMarca = i.idMarca) s) r ";
 
         /// <summary>filtro: cláusula WHERE da tela (sobre as colunas do relatório), ou vazio.</summary>
         public DataTable Relatorio(string filtro, int idTabelaPreco)
