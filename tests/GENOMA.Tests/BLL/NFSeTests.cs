@@ -182,8 +182,21 @@ namespace GENOMA.Tests.BLL
             }
         }
 
-        /// <summary>Certificado A1 de teste (autoassinado, feito pelo openssl na pasta temporária).</summary>
+        /// <summary>
+        /// Certificado A1 de teste (autoassinado, feito pelo openssl na pasta temporária). Mono's PKCS#12
+        /// export writes a private exponent or CRT value shorter than its full width in a form Mono's own
+        /// reader drops (about one key in 25), so a key is made again until it survives that export, as
+        /// "Gravar" and the tests export it.
+        /// </summary>
         internal static X509Certificate2 CertificadoDeTeste()
+        {
+            X509Certificate2 certificado;
+            do certificado = GerarCertificado();
+            while (!new X509Certificate2(certificado.Export(X509ContentType.Pfx, "teste"), "teste").HasPrivateKey);
+            return certificado;
+        }
+
+        static X509Certificate2 GerarCertificado()
         {
             string pasta = Path.Combine(Path.GetTempPath(), "genoma-nfse-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(pasta);
