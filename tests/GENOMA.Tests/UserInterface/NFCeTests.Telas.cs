@@ -275,7 +275,8 @@ namespace GENOMA.Tests.UserInterface
         /// till, its cash entry made, and the voucher written (valecompra.html); issue 45/3: after the order's print, whose
         /// "VALE COMPRA" line has no item (no Tipo), and the form closed; issue 50/1 (N5): the till then closed on
         /// frmCaixaFechamento moves the voucher's cash with the sales' cash to the safe; issue 50/2 (J23, J79): the billed
-        /// voucher opens in the order screen with its item-less line.
+        /// voucher opens in the order screen with its item-less line; issue 53 (N5): the closing also counts the 10,20 of
+        /// crediário received in cash at the till (1), the voucher's other 40,00 by card (2) and the till's 5,49 Carteira sale once (3).
         /// </summary>
         [Fact]
         public void ValeCompraPagoEmDinheiro_FaturadoEImpresso()
@@ -286,12 +287,14 @@ namespace GENOMA.Tests.UserInterface
             new BLLFuncoes().Incluir(funcao);
             long atendente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "ATENDENTE VALE", xFuncionario = true, idFuncao = (int)funcao.idFuncao }).idPessoa;
             long cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "CLIENTE VALE", xCliente = true }).idPessoa;
+            long grupo = new BLLGFinanceiros().ListarGFinanceiro(false).First(g => g.Analitico && g.Movimentacao == "R").idGFinanceiro;
             string html = Path.Combine(Application.StartupPath, "valecompra.html");
             // Mono opens a file only if it may run it: the voucher, rewritten in place, then "opens" as a browser would
             File.WriteAllText(html, "");
             System.Diagnostics.Process.Start("chmod", $"+x \"{html}\"").WaitForExit();
             bool fechada;
             object linha;
+            string resumo;
             var mensagens = new List<string>();
             using (new EstadoUtil())
             {
@@ -306,9 +309,11 @@ namespace GENOMA.Tests.UserInterface
                     frm.GetType().GetMethod("CarregarClientes", Membros).Invoke(frm, new object[] { cliente, 1 });
                     Campo<ComboBox>(frm, "cboAtendente").SelectedValue = atendente;
                     ((Control)Campo<object>(frm, "txtNominal")).Text = "CLIENTE VALE";
-                    ((Control)Campo<object>(frm, "txtValor")).Text = "50,00";
+                    ((Control)Campo<object>(frm, "txtValor")).Text = "90,00";
                     Chamar(frm, "txtValor_Leave");
                     Chamar(frm, "btDinheiro_Click");
+                    // issue 53/2: the other 40,00 by credit card, as frmPagtoCartao gives it back
+                    frm.GetType().GetMethod("AddListaPagto", Membros).Invoke(frm, new object[] { new DetalhesPagto { tPag = 3, vPag = 40m, Vencimento = DateTime.Today, GFinanceiro = new GFinanceiros { idGFinanceiro = grupo }, idCCP = Conta("COFRE") } });
                     Chamar(frm, "btGravar_Click");
                     fechada = frm.IsDisposed;
                 }
@@ -316,6 +321,18 @@ namespace GENOMA.Tests.UserInterface
                 using (Vigiar(mensagens, f => { }))
                 using (var tela = new GENOMA.UserInterface.frmAtendimento2(Convert.ToInt64(b.Valor($"SELECT idAtendimento FROM Atendimentos WHERE Tipo = 'VC' AND idCaixa = {caixa.idCaixa}"))))
                     linha = Campo<DataGridView>(tela, "dgvItemPedCompra").Rows[0].Cells["colnItemPed_idAtendimentoItem"].Value;
+                // issue 53/1: an instalment of 10,20 received in cash at the till (F7 > F8); 53/3: a Carteira sale of 5,49 at the till
+                long idTitulo = Convert.ToInt64(new BLLTitulos().Incluir(new Titulos { RP = "R", idPessoa = cliente, idEmitente = 1, idGFinanceiro = grupo, Documento = "CRED-VC",
+                    Historico = "CREDIARIO", Emissao = DateTime.Today, Vencimento = DateTime.Today, Valor = 10.20m }, 10.20m, 1, 6).Rows[0]["idTitulo"]);
+                using (var frm = new GENOMA.UserNFCe.frmTitulosBaixa(caixa.idConta, idTitulo, caixa))
+                using (Vigiar(mensagens, f => PagarEmDinheiro(f, "10,20")))
+                {
+                    Chamar(frm, "btDinheiro_Click");
+                    Chamar(frm, "btOk_Click");
+                }
+                long venda = Vender("7891000055120");
+                new BLLAtendimentos().IncluirDetalhePagto(new DetalhesPagto { id = venda, Documento = venda.ToString(), Vencimento = DateTime.Today, tPag = 5, vPag = 5.49m, GFinanceiro = new GFinanceiros { idGFinanceiro = grupo } });
+                new BLLAtendimentos().RegistrarCaixa(venda, caixa.idConta, caixa.idCaixa);
                 // issue 50/1 (N5): the till closed on frmCaixaFechamento (confirmed, no receipt printed) moves the voucher's cash to the safe
                 Util.Config.MiniImpressora = true;
                 Util.Config.ModeloMiniImpressora = 0;
@@ -324,17 +341,20 @@ namespace GENOMA.Tests.UserInterface
                 using (Vigiar(mensagens, f => { }))
                 {
                     frm.Show();
+                    resumo = Campo<Label>(frm, "lblResumo").Text;
                     Chamar(frm, "btFechar_Click");
                 }
             }
 
-            Assert.Equal(new[] { "Fechando o caixa..." }, mensagens);
+            Assert.Equal(new[] { "GENOMA Empresarial...", "Fechando o caixa..." }, mensagens);
             Assert.Equal(50m, Convert.ToDecimal(b.Valor($"SELECT SUM(l.Valor) FROM Lancamentos l JOIN Atendimentos a ON a.idAtendimento = l.idAtendimento WHERE a.Tipo = 'VC' AND a.idCaixa = {caixa.idCaixa} AND l.idConta = {caixa.idConta}")));
             Assert.Contains("VALE COMPRA", File.ReadAllText(html));
             Assert.True(fechada);
             Assert.Equal(1, Convert.ToInt32(linha));
-            Assert.Equal(new[] { 50m, 50m }, new[] { new BLLCaixas().Exibir(caixa.idCaixa).TotalTransferido,
-                Convert.ToDecimal(b.Valor($"SELECT Valor FROM Lancamentos WHERE Documento = 'FECHAMENTO.{caixa.idCaixa}' AND idConta = {Conta("COFRE")}")) });
+            Caixas fechado = new BLLCaixas().Exibir(caixa.idCaixa);
+            Assert.Equal(new[] { 60.20m, 60.20m, 10.20m, 40m }, new[] { fechado.TotalTransferido,
+                Convert.ToDecimal(b.Valor($"SELECT Valor FROM Lancamentos WHERE Documento = 'FECHAMENTO.{caixa.idCaixa}' AND idConta = {Conta("COFRE")}")), fechado.baixaCrediario.Dinheiro, fechado.Cartao });
+            Assert.EndsWith("Vendas 95,49", resumo);
             File.Delete(html);
         }
     }

@@ -661,13 +661,13 @@ namespace GENOMA.DAL
                     Cheque = Convert.ToDecimal(dt.Rows[0]["CHEQUE"]),
                     CCredito = Convert.ToDecimal(dt.Rows[0]["CCREDITO"]),
                     CDebito = Convert.ToDecimal(dt.Rows[0]["CDEBITO"]),
-                    detalhesCarteira = detalhesCarteira(idCaixa),
+                    detalhesCarteira = detalhesCarteira(idCaixa, vales),
                     PIX = Convert.ToDecimal(dt.Rows[0]["PIX"]),
                     ValeCompra = Convert.ToDecimal(dt.Rows[0]["ValeCompra"])
                 };
         }
 
-        private List<DetalhesCarteira> detalhesCarteira(long idCaixa)
+        private List<DetalhesCarteira> detalhesCarteira(long idCaixa, bool vales)
         {
             StringBuilder sb = new StringBuilder();
 
@@ -681,7 +681,7 @@ namespace GENOMA.DAL
             sb.AppendLine("JOIN GFinanceiroH gfh ON gfh.idGFinanceiro = adp.idGFinanceiro");
             // Only payment type 5 is broken down here, grouped by financial group, matching the
             // CARTEIRA column of the pivot.
-            sb.AppendLine("WHERE adp.tPag = 5 AND a.idCaixa = @idCaixa AND a.DataCancelamento IS NULL");
+            sb.AppendLine("WHERE adp.tPag = 5 AND a.idCaixa = @idCaixa AND a.DataCancelamento IS NULL AND a.Tipo " + (vales ? "=" : "!=") + " 'VC'");
             sb.AppendLine("GROUP BY adp.idGFinanceiro, gfh.Descricao, gfh.DescFull");
 
             SqlDataAdapter da = new SqlDataAdapter(sb.ToString(), Dados.StringDeConexao);
@@ -699,6 +699,37 @@ namespace GENOMA.DAL
                     Valor = Convert.ToDecimal(item["Valor"])
                 });
             return lst;
+        }
+
+        /// <summary>
+        /// Recebimentos de crediário feitos no caixa (os pagamentos dos títulos baixados nele), por forma de pagamento.
+        /// </summary>
+        public BaixaCrediario BaixasCrediario(long idCaixa)
+        {
+            StringBuilder sb = new StringBuilder();
+
+            sb.AppendLine("SELECT");
+            sb.AppendLine("	COALESCE(SUM(CASE WHEN tPag = 1 THEN vPag - Troco END), 0) AS DINHEIRO,");
+            sb.AppendLine("	COALESCE(SUM(CASE WHEN tPag = 2 THEN vPag - Troco END), 0) AS CHEQUE,");
+            sb.AppendLine("	COALESCE(SUM(CASE WHEN tPag = 3 THEN vPag - Troco END), 0) AS CCREDITO,");
+            sb.AppendLine("	COALESCE(SUM(CASE WHEN tPag = 4 THEN vPag - Troco END), 0) AS CDEBITO,");
+            sb.AppendLine("	COALESCE(SUM(CASE WHEN tPag = 17 THEN vPag - Troco END), 0) AS PIX");
+            sb.AppendLine("FROM TitulosDetalhesPagto");
+            sb.AppendLine("WHERE idCaixa = @idCaixa");
+
+            SqlDataAdapter da = new SqlDataAdapter(sb.ToString(), Dados.StringDeConexao);
+            da.SelectCommand.Parameters.AddWithValue("@idCaixa", idCaixa);
+            DataTable dt = new DataTable();
+            da.Fill(dt);
+            da.Dispose();
+            return new BaixaCrediario()
+            {
+                PIX = Convert.ToDecimal(dt.Rows[0]["PIX"]),
+                Dinheiro = Convert.ToDecimal(dt.Rows[0]["DINHEIRO"]),
+                Cheque = Convert.ToDecimal(dt.Rows[0]["CHEQUE"]),
+                CCredito = Convert.ToDecimal(dt.Rows[0]["CCREDITO"]),
+                CDebito = Convert.ToDecimal(dt.Rows[0]["CDEBITO"])
+            };
         }
 
         public decimal SaldoAtual(long idCaixa)

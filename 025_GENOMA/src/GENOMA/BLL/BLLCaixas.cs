@@ -139,6 +139,12 @@ namespace GENOMA.BLL
             return dal.SaldoAtual(idCaixa);
         }
 
+        public GENOMA.Modelos.BaixaCrediario BaixasCrediario(long idCaixa)
+        {
+            DALCaixas dal = new DALCaixas();
+            return dal.BaixasCrediario(idCaixa);
+        }
+
         public GENOMA.Modelos.Caixas CaixaAberto(long idConta)
         {
             DALCaixas dal = new DALCaixas();
