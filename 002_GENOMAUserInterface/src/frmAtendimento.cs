@@ -105,11 +105,13 @@ namespace GENOMA.UserInterface
 
         /// <summary>
         /// The item list loads after the form is shown, on a worker thread, so the window appears
-        /// before the load finishes.
+        /// before the load finishes. The totals are worked out here, as Mono binds dgvItens again
+        /// when the form appears, raising RowsRemoved but no RowsAdded.
         /// </summary>
         private void FrmAtendimento_Shown(object sender, EventArgs e)
         {
             CarregarComboItens();
+            CalcularGridItens();
         }
 
         private void IncluirAtendimento(string tipo)
@@ -307,7 +309,6 @@ namespace GENOMA.UserInterface
                 objAtend.ListaAtendItens(atend.idAtendimento)
                     .Select(g => g.ItensDataGrid)
                     .ToList();
-            CalcularGridItens();
             //----------------------------------------------------------
             //CARREGA OS DADOS DO ATENDIMENTO
             lblNumero1.Text = "Número";
@@ -1531,7 +1532,7 @@ namespace GENOMA.UserInterface
 
         /// <summary>
         /// Rows added or removed recompute the totals. Mono raises no RowsAdded when dgvItens is
-        /// bound to a list, so each rebinding recomputes them itself.
+        /// bound to a list, so each rebinding, and the form once shown, recomputes them itself.
         /// </summary>
         private void dgvItens_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {

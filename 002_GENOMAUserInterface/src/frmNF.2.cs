@@ -364,11 +364,11 @@ namespace GENOMA.UserInterface
                 if (MessageBox.Show("Deseja realmente excluir o item:\n" + dgvItens.CurrentRow.Cells["ColDescricao"].Value, "Excluíndo item...",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
 
-                // The item is deleted in storage before the row leaves the grid. Totals are then
-                // recalculated from the remaining rows without reloading.
+                // The item is deleted in storage, then the items (with their totals) and the
+                // payments, which the delete clears, are listed again from it.
                 objDF.ExcluirItens(DF.idDFiscal, Convert.ToInt32(dgvItens.CurrentRow.Cells["colIDDFiscalItem"].Value));
-                dgvItens.Rows.Remove(dgvItens.CurrentRow);
-                CalcularItens();
+                ListarItens();
+                CarregarPagtos();
             }
         }
 

@@ -398,10 +398,9 @@ namespace GENOMA.UserInterface
                 if (MessageBox.Show("Deseja realmente excluir o item:\n" + this.dgvItens.CurrentRow.Cells["ColDescricao"].Value.ToString(), "Excluíndo item...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                     return;
 
-                // The row is removed in the database before the grid so both stay in step.
+                // The row is removed in the database, then the grid is listed again from it.
                 ObjDF.ExcluirItens(DF.idDFiscal, Convert.ToInt32(dgvItens.CurrentRow.Cells["colIDDFiscalItem"].Value));
-                dgvItens.Rows.Remove(dgvItens.CurrentRow);
-                CalcularItens();
+                ListarItens();
                 CalcularNFe(null);
             }
         }

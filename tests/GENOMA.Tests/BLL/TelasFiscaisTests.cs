@@ -74,7 +74,8 @@ namespace GENOMA.Tests.BLL
         /// <summary>
         /// J35: a customer saved as frmPessoas saves it, "Nome no documento" left blank (ControleEndereco), and an
         /// order of two items for them made an NF-e by frmNFe's sale import: saved, signed and sent (BriviliaNFeNFCe.EmitirNF),
-        /// SEFAZ can't be reached, and the signed note names the customer as its recipient (xNome).
+        /// SEFAZ can't be reached, and the signed note names the customer as its recipient (xNome). The order made an NF-e
+        /// again and opened on frmNFe, as the order screens open it: "Excluir item" on the first line leaves the second.
         /// </summary>
         [Fact]
         public void NFe_ClienteSemNomeNoDocumento_AssinadaComONomeDaPessoa()
@@ -115,6 +116,15 @@ namespace GENOMA.Tests.BLL
                     Assert.Equal(2, xml.GetElementsByTagName("det").Count);
                     Assert.Equal("JOANA SEM NOME CF", xml.GetElementsByTagName("dest")[0]["xNome"].InnerText);
                     Assert.NotEmpty(xml.GetElementsByTagName("Signature"));
+
+                    using (GENOMA.Tests.UserInterface.NFCeTests.Vigiar(new List<string>(), f => f.Close()))
+                    using (var tela = new frmNFe(new BLLDocumentosFiscais().AtendimentoToDFiscal(atend.Exibir(new List<long> { venda.idAtendimento }).ToList(), true, "55", TipoFechamentoItens.Produtos, null), false) { Tag = "teste" })
+                    {
+                        tela.Show();
+                        Esperar(500);
+                        Chamar(tela, "btExcluirItem_Click", null, EventArgs.Empty);
+                        Assert.Equal(new object[] { "REGUA NFE" }, Campo<DataGridView>(tela, "dgvItens").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colDescricao"].Value));
+                    }
                 }
             }
             finally

@@ -50,7 +50,10 @@ namespace GENOMA.Tests.UserInterface
             Assert.Empty(bll.ListaAtendItens(nova.idAtendimento));
         }
 
-        /// <summary>J28: the line added on frmAtendimento to a new transfer counts in the total Gravar requires above zero.</summary>
+        /// <summary>
+        /// J28: the line added on frmAtendimento to a new transfer counts in the total Gravar requires above zero; a saved
+        /// transfer of two lines reopened as ctrRelatAtendimentos opens it, shown, has its total and saves.
+        /// </summary>
         [Fact]
         public void Transferencia_ItemLancadoEntraNoTotal()
         {
@@ -80,6 +83,26 @@ namespace GENOMA.Tests.UserInterface
 
                 Assert.Equal(15m, System.Convert.ToDecimal(Campo<System.Windows.Forms.Label>("lblValorTotal").Text));
             }
+
+            var bll = new BLLAtendimentos();
+            Atendimentos salva = bll.Incluir(Util.Config.Consumidor.idPessoa, Util.Config.Consumidor.EnderecoCobranca.idEndereco, "TR", false, string.Empty);
+            bll.IncluirItem(Linha(salva.idAtendimento, 10), false, false);
+            bll.IncluirItem(Linha(salva.idAtendimento, 4), false, false);
+            using (var respostas = new System.Windows.Forms.Timer { Interval = 200 })
+            using (var tela = new GENOMA.UserInterface.frmAtendimento(salva.idAtendimento))
+            {
+                respostas.Tick += (s, e) => { foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) f.DialogResult = System.Windows.Forms.DialogResult.OK; };
+                respostas.Start();
+                tela.Show();
+                for (var fim = System.DateTime.Now.AddSeconds(1); System.DateTime.Now < fim; System.Threading.Thread.Sleep(10))
+                    System.Windows.Forms.Application.DoEvents();
+                var campos = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                T Campo<T>(string nome) => (T)tela.GetType().GetField(nome, campos).GetValue(tela);
+                Assert.Equal(21m, System.Convert.ToDecimal(Campo<System.Windows.Forms.Label>("lblValorTotal").Text));
+                Campo<System.Windows.Forms.TextBox>("txtObs").Text = "REABERTA";
+                tela.GetType().GetMethod("btGravar_Click", campos).Invoke(tela, new object[] { null, System.EventArgs.Empty });
+            }
+            Assert.Equal("REABERTA", bll.Exibir(salva.idAtendimento).Observacoes);
         }
 
         /// <summary>J23: after a sale given up at the till (frmNFCe.Limpar), the order typed on frmAtendimento2 under its number has only its own line.</summary>

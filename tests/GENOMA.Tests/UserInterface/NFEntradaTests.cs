@@ -184,6 +184,7 @@ namespace GENOMA.Tests.UserInterface
         /// <summary>
         /// J36, J58: "Dinheiro" on an outgoing model 01 invoice (frmNF, "1 - SAÍDA", as a billed order opens it)
         /// offers the revenue groups, so the sale's cash is booked as revenue; its rest in "Carteira" is saved as receivables.
+        /// "Excluir item" on the first of its two lines leaves the other on screen.
         /// </summary>
         [Fact]
         public void NotaModelo01DeSaida_DinheiroComoReceita()
@@ -197,6 +198,7 @@ namespace GENOMA.Tests.UserInterface
                 // the order billed into a model 01 note, as frmAtendimento2 bills it
                 var bll = new BLLAtendimentos();
                 Atendimentos venda = bll.Incluir(cliente, 1, "PE", false, string.Empty);
+                bll.IncluirItem(new AtendimentosItens { idAtendimento = venda.idAtendimento, idItem = item.idItem, idCodBarras = 1, Descricao = item.Descricao, Quantidade = 1, ValorUnitario = 50m }, false, false);
                 bll.IncluirItem(new AtendimentosItens { idAtendimento = venda.idAtendimento, idItem = item.idItem, idCodBarras = 1, Descricao = item.Descricao, Quantidade = 2, ValorUnitario = 50m }, false, false);
                 long id = new BLLDocumentosFiscais().AtendimentoToDFiscal(bll.Exibir(venda.idAtendimento, true, true), false, "01", TipoFechamentoItens.Todos, DestinoDaOperacao.Interna).idDFiscal;
                 var mensagens = new List<string>();
@@ -209,6 +211,8 @@ namespace GENOMA.Tests.UserInterface
                 {
                     tela.Show();
                     Esperar(500);
+                    Chamar(tela, "btExcluirItem_Click");
+                    Assert.Equal(new[] { 2m }, Campo<DataGridView>(tela, "dgvItens").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToDecimal(r.Cells["colQuantidade"].Value)));
                     Chamar(tela, "btDinheiro_Click");
                     Chamar(tela, "btCarteira_Click");
                     Chamar(tela, "btGravar_Click");
