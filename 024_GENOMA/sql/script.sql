@@ -4329,8 +4329,12 @@ CROSS JOIN (SELECT 0 d UNION ALL SELECT 1 UNION ALL SELECT 2 UNION ALL SELECT 3 
 WHERE n.n <= LEN(@lista) AND SUBSTRING(@sep + @lista, n.n, LEN(@sep)) = @sep)
 GO
 CREATE FUNCTION ItensCloud() RETURNS TABLE AS RETURN (
-SELECT i.idItem, i.SKU, ie.Quantidade - ISNULL(i.QtdAtendimento, 0) QtdDisponivel, i.Descricao, ie.infAdic, ie.Preco, ie.CustoMedio, REPLACE(REPLACE(REPLACE(e.CNPJ, '.', ''), '/', ''), '-', '') EmpresaCnpj
+SELECT i.idItem, i.SKU, ie.Quantidade - ISNULL(qa.Qtd, 0) - ISNULL(qp.Qtd, 0) QtdDisponivel, i.Descricao, ie.infAdic, ie.Preco, ie.CustoMedio, REPLACE(REPLACE(REPLACE(e.CNPJ, '.', ''), '/', ''), '-', '') EmpresaCnpj
 FROM Itens i JOIN ItensEmitente ie ON ie.idItem = i.idItem JOIN Emitentes e ON e.idEmitente = ie.idEmitente
+LEFT JOIN (SELECT ai.idItem, a.idEmitente, SUM(ai.Quantidade * ISNULL(c.Fator, 1)) Qtd FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensCodBarras c ON c.idItem = ai.idItem AND c.idCodBarras = ai.idCodBarras
+ WHERE a.DataFatura IS NULL AND a.Fechamento IS NULL AND a.DataCancelamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0 AND a.Tipo NOT IN ('DV', 'VC') GROUP BY ai.idItem, a.idEmitente) qa ON qa.idItem = i.idItem AND qa.idEmitente = ie.idEmitente
+LEFT JOIN (SELECT dfi.idItem, df.idEmitente, SUM(dfi.QtdeComercial * ISNULL(c.Fator, 1)) Qtd FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal LEFT JOIN ItensCodBarras c ON c.idItem = dfi.idItem AND c.idCodBarras = dfi.idCodBarras
+ WHERE df.Tipo = 'F' AND df.TipoOperacao = 0 AND df.Status = 'AU' AND dfi.DataDisponivel IS NULL GROUP BY dfi.idItem, df.idEmitente) qp ON qp.idItem = i.idItem AND qp.idEmitente = ie.idEmitente
 WHERE ISNULL(i.Inativo, 0) = 0 AND ISNULL(ie.Inativo, 0) = 0)
 GO
 CREATE TRIGGER TGR_Itens_Cloud ON Itens AFTER INSERT, UPDATE, DELETE AS
@@ -4436,12 +4440,16 @@ GO
 CREATE FUNCTION ListaAtendAbertosPorItem(@idItem bigint) RETURNS TABLE AS RETURN (
 SELECT ai.idAtendimentoItem, a.idAtendimento, a.DAV, a.Abertura, a.Tipo, ai.Quantidade, p.Nome, pa.Nome Atendente
 FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa LEFT JOIN Pessoas pa ON pa.idPessoa = ai.idAtendente
-WHERE ai.idItem = @idItem AND a.Fechamento IS NULL AND a.DataCancelamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0)
+WHERE ai.idItem = @idItem AND a.DataFatura IS NULL AND a.Fechamento IS NULL AND a.DataCancelamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0 AND a.Tipo NOT IN ('DV', 'VC'))
 GO
 CREATE FUNCTION ListarPrecoMinQuatDisp(@idAtendimento bigint) RETURNS TABLE AS RETURN (
-SELECT ai.idItem, ai.idCodBarras, i.Descricao, ISNULL(cb.Fator, 1) Fator, ISNULL(ie.Quantidade, 0) - ISNULL(i.QtdAtendimento, 0) QtdDisponivel, i.PrecoMinimo, cb.Fracao, i.Tipo
+SELECT ai.idItem, ai.idCodBarras, i.Descricao, ISNULL(cb.Fator, 1) Fator, (ISNULL(ie.Quantidade, 0) - ISNULL(qa.Qtd, 0) - ISNULL(qp.Qtd, 0)) / ISNULL(cb.Fator, 1) QtdDisponivel, i.PrecoMinimo, cb.Fracao, i.Tipo
 FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento JOIN Itens i ON i.idItem = ai.idItem LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = a.idEmitente
 LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras
+LEFT JOIN (SELECT ai.idItem, a.idEmitente, SUM(ai.Quantidade * ISNULL(c.Fator, 1)) Qtd FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensCodBarras c ON c.idItem = ai.idItem AND c.idCodBarras = ai.idCodBarras
+ WHERE a.DataFatura IS NULL AND a.Fechamento IS NULL AND a.DataCancelamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0 AND a.Tipo NOT IN ('DV', 'VC') AND a.idAtendimento <> @idAtendimento GROUP BY ai.idItem, a.idEmitente) qa ON qa.idItem = i.idItem AND qa.idEmitente = ie.idEmitente
+LEFT JOIN (SELECT dfi.idItem, df.idEmitente, SUM(dfi.QtdeComercial * ISNULL(c.Fator, 1)) Qtd FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal LEFT JOIN ItensCodBarras c ON c.idItem = dfi.idItem AND c.idCodBarras = dfi.idCodBarras
+ WHERE df.Tipo = 'F' AND df.TipoOperacao = 0 AND df.Status = 'AU' AND dfi.DataDisponivel IS NULL GROUP BY dfi.idItem, df.idEmitente) qp ON qp.idItem = i.idItem AND qp.idEmitente = ie.idEmitente
 WHERE ai.idAtendimento = @idAtendimento)
 GO
 CREATE FUNCTION RelatAtendimentos(@dataIni datetime, @dataFim datetime, @campoFiltroData varchar(50)) RETURNS TABLE AS RETURN (
@@ -4769,7 +4777,7 @@ SELECT TOP (3) t.TIPO, COALESCE(SUM(v.TOTAL), 0) TOTAL, COALESCE(SUM(v.ICMS), 0)
 COALESCE(SUM(v.COM_TECNICO), 0) COM_TECNICO, COALESCE(SUM(v.COM_ATENDENTE), 0) COM_ATENDENTE, COALESCE(SUM(v.TOTAL - v.ICMS - v.ISSQN - v.PIS - v.COFINS - v.CUSTOMEDIO - v.COM_TECNICO - v.COM_ATENDENTE), 0) LIQUIDO
 FROM (SELECT 0 Ordem, 'CONSUMO' TIPO UNION ALL SELECT 1, 'PRODUTO' UNION ALL SELECT 2, N'SERVIÇO') t LEFT JOIN (
 SELECT CASE WHEN ir.tipoItem = 9 THEN N'SERVIÇO' ELSE 'PRODUTO' END TIPO, ir.TotalFinal TOTAL, ISNULL(dfi.ICMS, 0) ICMS, ISNULL(dfi.ValorISS, 0) ISSQN, ISNULL(dfi.PIS, 0) PIS, ISNULL(dfi.COFINS, 0) COFINS, ISNULL(ir.custoMedioTotal, 0) CUSTOMEDIO,
-CASE WHEN dfi.idTecnico IS NULL AND NOT EXISTS(SELECT 1 FROM DocumentosFiscaisItensAtend x WHERE x.idDFiscal = dfi.idDFiscal AND x.idDFiscalItem = dfi.idDFiscalItem) THEN 0 ELSE (ir.valTotal - ISNULL(ir.DescontoTotal, 0) + ISNULL(ir.AcrescimoTotal, 0)) * ISNULL(ie.Comissao_t, 0) / 100 END COM_TECNICO, (ir.valTotal - ISNULL(ir.DescontoTotal, 0) + ISNULL(ir.AcrescimoTotal, 0)) * ISNULL(ie.Comissao_a, 0) / 100 COM_ATENDENTE
+CASE WHEN dfi.idTecnico IS NULL AND NOT EXISTS(SELECT 1 FROM DocumentosFiscaisItensAtend x WHERE x.idDFiscal = dfi.idDFiscal AND x.idDFiscalItem = dfi.idDFiscalItem) THEN 0 ELSE (ir.valTotal - ISNULL(ir.DescontoTotal, 0) + ISNULL(ir.AcrescimoTotal, 0) + ISNULL(ir.Outros, 0)) * ISNULL(ie.Comissao_t, 0) / 100 END COM_TECNICO, (ir.valTotal - ISNULL(ir.DescontoTotal, 0) + ISNULL(ir.AcrescimoTotal, 0) + ISNULL(ir.Outros, 0)) * ISNULL(ie.Comissao_a, 0) / 100 COM_ATENDENTE
 FROM ItensRetirados ir JOIN DocumentosFiscaisItens dfi ON dfi.idDFiscal = ir.idDFiscal AND dfi.idDFiscalItem = ir.idDFiscalItem LEFT JOIN ItensEmitente ie ON ie.idItem = ir.idItem AND ie.idEmitente = ir.idEmitente
 WHERE ir.Status = 'AU' AND ISNULL(ir.Cancelado, 0) = 0 AND CAST(ir.Cadastro AS date) BETWEEN @dataIni AND @dataFim
 UNION ALL

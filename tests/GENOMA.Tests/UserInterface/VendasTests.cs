@@ -350,10 +350,12 @@ namespace GENOMA.Tests.UserInterface
 
         /// <summary>
         /// J58: the period result (frmResultado's "Imprimir") writes resultado.html with the simple billing of the
-        /// order (80.00 oil, 20.00 service) and an invoice of a 50.00 service with 10.00 freight and 5.00 insurance
-        /// done by no technician each under its own line; the billed order's cost and commissions count (attendants'
-        /// 5 % on the oil and the service, 10 % on its technician's service), the invoice's attendant's 5 % on the
-        /// service's 50.00 without its freight and insurance, and no technician's commission is charged on it.
+        /// order (80.00 oil, 20.00 service) and an invoice of a 50.00 service with 10.00 freight, 5.00 insurance and
+        /// 4.00 other charges (an order line's surcharge, as the order-to-invoice code puts it) done by no technician and
+        /// a 10.00 service with 2.00 other charges done by the technician, each under its own line; the billed order's
+        /// cost and commissions count (attendants' 5 % on the oil and the service, 10 % on its technician's service),
+        /// the invoice's attendant's 5 % on each service with its other charges but without its freight and insurance,
+        /// the technician's 10 % on the second only.
         /// </summary>
         [Fact]
         public void ResultadoDoPeriodo_FaturamentoSimplesENotaCadaUmNaSuaLinha()
@@ -366,7 +368,7 @@ namespace GENOMA.Tests.UserInterface
             var dia = new DateTime(2001, 2, 3);
             b.Executar($"UPDATE ItensEmitente SET Comissao_a = 5 WHERE idItem IN ({Produto}, {Servico}); UPDATE ItensEmitente SET Comissao_t = 10 WHERE idItem = {Servico}; UPDATE Atendimentos SET DataFatura = '20010203' WHERE idAtendimento = {atend.idAtendimento}; " +
                        "INSERT INTO DocumentosFiscais (idEmitente, idDFiscal, Tipo, TipoOperacao, Modelo, Status, Cadastro) VALUES (1, 9990058, 'N', 1, '1', 'AU', '20010203'); " +
-                       $"INSERT INTO DocumentosFiscaisItens (idDFiscal, idDFiscalItem, Tipo, idItem, QtdeComercial, ValorTotal, Frete, Seguro) VALUES (9990058, 1, 9, {Servico}, 1, 50, 10, 5)");
+                       $"INSERT INTO DocumentosFiscaisItens (idDFiscal, idDFiscalItem, Tipo, idItem, QtdeComercial, ValorTotal, Frete, Seguro, Outros, idTecnico) VALUES (9990058, 1, 9, {Servico}, 1, 50, 10, 5, 4, NULL), (9990058, 2, 9, {Servico}, 1, 10, 0, 0, 2, {Tecnico})");
             string arquivo = System.Windows.Forms.Application.StartupPath + @"\resultado.html";
             System.IO.File.Delete(arquivo);
             using (var frm = new GENOMA.UserInterface.frmResultado())
@@ -383,7 +385,7 @@ namespace GENOMA.Tests.UserInterface
             var textos = System.Text.RegularExpressions.Regex.Matches(System.IO.File.ReadAllText(arquivo), "<font face='Calibri'>([^<]*)</font>").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value).ToList();
             // the lines of each kind are numbered in the order they come
             string Valor(string linha) => textos[textos.FindIndex(t => System.Text.RegularExpressions.Regex.IsMatch(t, "^" + linha + "$")) + 1];
-            Assert.Equal(new[] { 100m, 80m, 20m, 65m, 65m, 90m, 7.5m, 2m }.Select(v => v.ToString("N2")),
+            Assert.Equal(new[] { 100m, 80m, 20m, 81m, 81m, 90m, 8.3m, 3.2m }.Select(v => v.ToString("N2")),
                 new[] { @"1\.1\.1\. FATURAMENTOS SIMPLES", @"1\.1\.1\.\d\. PRODUTO", @"1\.1\.1\.\d\. SERVIÇO", @"1\.1\.2\. DOCUMENTOS FISCAIS", @"1\.1\.2\.1\. SERVIÇO",
                         @"1\.2\.1\.1\. CUSTO DAS MERCADORIAS PARA REVENDA", @"1\.2\.3\.1\. ATENDENTES", @"1\.2\.3\.2\. TÉCNICOS" }.Select(Valor));
             System.IO.File.Delete(arquivo);

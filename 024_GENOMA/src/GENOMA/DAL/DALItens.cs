@@ -976,7 +976,7 @@ namespace GENOMA.DAL
             "  cb.Desconto AS DescontoAutomatico, i.DescontoMaximo, i.MargemLucro, ie.Quantidade / cb.Fator AS Quantidade, " +
             $"  {SqlQtdAtend} / cb.Fator AS QtdAtend, {SqlQtdPendente} / cb.Fator AS QtdPendente, " +
             "  i.LocalItem, i.Referencia, m.Descricao AS Marca, " +
-            "  (SELECT MAX(df.Nome) FROM DocumentosFiscais df WHERE df.idDFiscal = (SELECT MAX(dfi.idDFiscal) FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais d2 ON d2.idDFiscal = dfi.idDFiscal WHERE dfi.idItem = i.idItem AND d2.Tipo = 'F')) AS UltimoFornec, " +
+            "  (SELECT MAX(df.Nome) FROM DocumentosFiscais df WHERE df.idDFiscal = (SELECT MAX(dfi.idDFiscal) FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais d2 ON d2.idDFiscal = dfi.idDFiscal WHERE dfi.idItem = i.idItem AND d2.Tipo = 'F' AND d2.TipoOperacao = 0)) AS UltimoFornec, " +
             "  gr.DescFull AS Grupo, gr.Codigo, ie.Quantidade * ie.Custo AS CustoTotal, ie.Quantidade * ie.CustoMedio AS CustoMedioTotal, i.CFOP_DE, i.CFOP_FE, i.CFOP_EX, " +
             "  i.SITTRIBPIS, i.PAliquotaPIS, i.SITTRIBCOFINS, i.PAliquotaCOFINS, i.idTabelaA + i.idTabelaB AS csticms, i.ALIQT_ICMS AS aliqt_icms, i.ALIQT_ISS AS aliqt_iss, " +
             "  i.Inativo, i.usaKit, i.CFOP_DE_Entrada, i.CFOP_FE_Entrada, i.CFOP_EX_Entrada, i.idTabelaACompra + i.idTabelaBCompra AS CSTICMSCompra, i.AliquotaICMSCompra, i.CSTIPICompra, " +
@@ -1146,7 +1146,7 @@ namespace GENOMA.DAL
                 "    LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras " +
                 "    WHERE a.DataFatura >= DATEADD(day, -90, GETDATE()) AND a.DataCancelamento IS NULL GROUP BY ai.idItem) v ON v.idItem = i.idItem " +
                 "WHERE COALESCE(i.Inativo, 0) = 0 AND i.Tipo <> 9 " +
-                "AND (@idFornecedor = 0 OR EXISTS (SELECT 1 FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal WHERE dfi.idItem = i.idItem AND df.Tipo = 'F' AND df.idPessoa = @idFornecedor)) " +
+                "AND (@idFornecedor = 0 OR EXISTS (SELECT 1 FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal WHERE dfi.idItem = i.idItem AND df.Tipo = 'F' AND df.TipoOperacao = 0 AND df.idPessoa = @idFornecedor)) " +
                 "AND (COALESCE(@codGrupo, '') = '' OR g.Codigo LIKE @codGrupo + '%') " +
                 "ORDER BY i.Descricao",
                 P("@idEmitente", idEmitentePadrao), P("@dias", dias), P("@idFornecedor", idFornecedor), P("@codGrupo", codGrupo ?? string.Empty));
