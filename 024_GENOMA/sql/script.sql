@@ -4951,7 +4951,7 @@ SELECT @novo = (COALESCE(MAX(idTitulo / 10000), 0) + 1) * 10000 + (SELECT idEmit
 INSERT INTO Titulos(idTitulo, idEmitente, RP, idPessoa, idCentro, idGFinanceiro, idContaPrevista, Emissao, Documento, Vencimento, VencimentoOriginal, Historico, Valor, Total, TotalPago, idTituloRepar, idAtendimento, idDFiscal, Inativo, Cadastro, Atualizacao)
 SELECT @novo, idEmitente, RP, idPessoa, idCentro, idGFinanceiro, idContaPrevista, Emissao, Documento, Vencimento, VencimentoOriginal, Historico, @TotalInformado, @TotalInformado, 0, @idTitulo, idAtendimento, idDFiscal, 0, GETDATE(), GETDATE()
 FROM Titulos WHERE idTitulo = @idTitulo
-UPDATE Titulos SET Valor = @Diferenca, Total = @Diferenca, Juros = 0, Multa = 0, TxCartorio = 0, TxOutras = 0, Desconto = 0, Deducao = 0, Atualizacao = GETDATE() WHERE idTitulo = @idTitulo
+UPDATE Titulos SET Valor = @Diferenca, Total = @Diferenca, Juros = 0, Multa = 0, TxCartorio = 0, TxOutras = 0, Desconto = 0, Deducao = 0, Vencimento = CASE WHEN EXISTS(SELECT 1 FROM Configuracoes c WHERE c.idEmitente = Titulos.idEmitente AND c.ManterVenctoOriginal = 1) THEN Vencimento ELSE CAST(GETDATE() AS date) END, Atualizacao = GETDATE() WHERE idTitulo = @idTitulo
 SELECT @novo
 END
 GO

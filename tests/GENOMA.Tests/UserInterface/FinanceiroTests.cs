@@ -71,7 +71,10 @@ namespace GENOMA.Tests.UserInterface
             alterado.Total = 298m;
             bll.Alterar(alterado);
 
+            // frmConfiguracao's "manter a data de vencimento do título original" set: the remainder keeps its due date
+            _base.Valor("UPDATE Configuracoes SET ManterVenctoOriginal = 1");
             bll.BaixarTitulo(new BaixaTitulo { idTitulo = id, DataBaixa = DateTime.Today, Valor = 300m, Desconto = 2m, Dinheiro = 100m, idConta = idConta }, string.Empty, null, false);
+            _base.Valor("UPDATE Configuracoes SET ManterVenctoOriginal = 0");
 
             var aberto = bll.Exibir(id, false);
             Assert.Null(aberto.DataBaixa);
@@ -82,6 +85,11 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(100m, Saldo(idConta));
             DataTable fluxo = new BLLContas().FluxoCaixa(DateTime.Today, DateTime.Today.AddMonths(3), new[] { idConta }, TipoSaldo.Geral);
             Assert.Contains(fluxo.Rows.Cast<DataRow>(), r => Convert.ToDateTime(r[0]).Date == DateTime.Today.AddDays(30) && Convert.ToDecimal(r[1]) == 198m);
+
+            // unset, the remainder of a further partial payment falls due today, as frmTitulosBaixa says
+            bll.BaixarTitulo(new BaixaTitulo { idTitulo = id, DataBaixa = DateTime.Today, Valor = 198m, Dinheiro = 50m, idConta = idConta }, string.Empty, null, false);
+            var restante = bll.Exibir(id, false);
+            Assert.Equal((148m, DateTime.Today), (restante.Valor, restante.Vencimento.Date));
         }
 
         [Fact]

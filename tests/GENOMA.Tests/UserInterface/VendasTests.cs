@@ -635,7 +635,7 @@ namespace GENOMA.Tests.UserInterface
         /// J32: a "documento único" contract as frmContratos saves it (the contract's own due dates,
         /// its values as items: 200.00 and 300.00) shows 500.00 in ctrRelatContratos, is foreseen in
         /// the receivables list, and its recurrence makes one title of 500.00 a month and moves the
-        /// contract's due date past the period; reopened in frmContratos, it shows its financial group and its objects by name.
+        /// contract's due date past the period; its objects cannot be deleted; reopened in frmContratos, it shows its financial group and its objects by name.
         /// </summary>
         [Fact]
         public void ContratoDocumentoUnico_TotalDosItensEFaturamentoRecorrente()
@@ -676,6 +676,8 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(new[] { inicio, inicio.AddMonths(1), inicio.AddMonths(2) }, titulos.Rows.Cast<DataRow>().Select(r => Convert.ToDateTime(r["Vencimento"]).Date));
             Assert.All(titulos.Rows.Cast<DataRow>(), r => Assert.Equal((500m, 8802L), (Convert.ToDecimal(r["Valor"]), Convert.ToInt64(r["idGFinanceiro"]))));
             Assert.Equal(inicio.AddMonths(3), bll.Exibir(new List<long> { contrato.idContrato }).Single().VenctoAtual.Value.Date);
+            // frmContratosObjetos refuses to delete an object the contract uses
+            Assert.Contains("vinculado", Assert.Throws<Exception>(() => bll.ExcluirObjeto(objetos[0].idObjeto)).Message);
             using (var tela = new GENOMA.UserInterface.frmContratos(contrato.idContrato))
             {
                 Assert.Equal("CONTRATOS", tela.Controls.Find("txtGFObjeto", true)[0].Text);
@@ -687,7 +689,7 @@ namespace GENOMA.Tests.UserInterface
         /// J32: ctrRelatContratos filtered through its own menus and period panel: the active
         /// contracts, those started in a period and those whose adjustment falls due this month (a
         /// yearly contract adjusted a year ago), each row with its adjustment period, objects, last
-        /// and next adjustment.
+        /// and next adjustment, and the objects pane with each object's financial group.
         /// </summary>
         [Fact]
         public void ListaDeContratos_FiltradaPorStatusPeriodoEReajuste()
@@ -735,6 +737,7 @@ namespace GENOMA.Tests.UserInterface
                 var linha = grade.Rows[0];
                 Assert.Equal(("a cada ano", "SUPORTE", hoje.AddMonths(-12), $"{hoje:MM/yyyy}"), (linha.Cells["colQtdMesesAjuste"].Value.ToString(), linha.Cells["colDescObjetos"].Value.ToString(),
                     Convert.ToDateTime(linha.Cells["colUltimoReajuste"].Value).Date, linha.Cells["colProximoReajuste"].Value.ToString()));
+                Assert.Equal(new[] { ("SUPORTE", "CONTRATOS") }, Campo<System.Windows.Forms.ListView>(relatorio, "lvObjetos").Items.Cast<System.Windows.Forms.ListViewItem>().Select(i => (i.Text, i.SubItems[1].Text)));
 
                 // the period panel: "Data inicial" from 41 to 39 months ago
                 Menu("ClickStatus_Click", "mnuStatusTodos");

@@ -279,7 +279,7 @@ namespace GENOMA.DAL
 
         public void ExcluirObjeto(int idObjeto)
         {
-            if (Convert.ToInt32(Escalar("SELECT COUNT(1) FROM ContratosValores WHERE idObjeto = @idObjeto", P("@idObjeto", idObjeto)) ?? 0) > 0)
+            if (Convert.ToInt32(Escalar("SELECT (SELECT COUNT(1) FROM ContratosValores WHERE idObjeto = @idObjeto) + (SELECT COUNT(1) FROM ContratosItens WHERE idObjeto = @idObjeto)", P("@idObjeto", idObjeto)) ?? 0) > 0)
                 throw new Exception("Este objeto está vinculado a um ou mais contratos e não pode ser excluído.");
             Executar("DELETE FROM ContratosObjetos WHERE idObjeto = @idObjeto", P("@idObjeto", idObjeto));
         }
@@ -317,8 +317,8 @@ namespace GENOMA.DAL
 
         public DataTable RelacaoContratosValores(long idContrato)
             => Consultar("SELECT v.idContrato, v.idObjeto, o.Descricao, v.Valor, v.QtdParcelas, (CASE WHEN v.QtdParcelas > 1 THEN v.Valor / v.QtdParcelas ELSE v.Valor END) AS ValParcela, " +
-                         "  v.VenctoInicial, v.VenctoAtual, v.Periodicidade, v.DeducaoISS, v.DestacarISS, v.ProtestoAutomatico, o.Recorrente " +
-                         "FROM ContratosValores v JOIN ContratosObjetos o ON o.idObjeto = v.idObjeto WHERE v.idContrato = @idContrato ORDER BY o.Descricao",
+                         "  v.VenctoInicial, v.VenctoAtual, v.Periodicidade, v.DeducaoISS, v.DestacarISS, v.ProtestoAutomatico, o.Recorrente, g.DescFull " +
+                         "FROM ContratosValores v JOIN ContratosObjetos o ON o.idObjeto = v.idObjeto LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = o.idGFinanceiro WHERE v.idContrato = @idContrato ORDER BY o.Descricao",
                 P("@idContrato", idContrato));
 
         #endregion
