@@ -124,6 +124,8 @@ namespace GENOMA.Tests.BLL
                         Esperar(500);
                         Chamar(tela, "btExcluirItem_Click", null, EventArgs.Empty);
                         Assert.Equal(new object[] { "REGUA NFE" }, Campo<DataGridView>(tela, "dgvItens").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colDescricao"].Value));
+                        // the screen leaves the fiscal event hub as it does once closed (Dispose alone does not)
+                        Chamar(tela, "frmNFe_FormClosed", null, null);
                     }
                 }
             }
