@@ -4328,13 +4328,17 @@ CROSS JOIN (SELECT 0 d UNION ALL SELECT 1 UNION ALL SELECT 2 UNION ALL SELECT 3 
 CROSS JOIN (SELECT 0 d UNION ALL SELECT 1 UNION ALL SELECT 2 UNION ALL SELECT 3 UNION ALL SELECT 4 UNION ALL SELECT 5 UNION ALL SELECT 6 UNION ALL SELECT 7 UNION ALL SELECT 8 UNION ALL SELECT 9) e) n
 WHERE n.n <= LEN(@lista) AND SUBSTRING(@sep + @lista, n.n, LEN(@sep)) = @sep)
 GO
-CREATE FUNCTION ItensCloud() RETURNS TABLE AS RETURN (
-SELECT i.idItem, i.SKU, ie.Quantidade - ISNULL(qa.Qtd, 0) - ISNULL(qp.Qtd, 0) QtdDisponivel, i.Descricao, ie.infAdic, ie.Preco, ie.CustoMedio, REPLACE(REPLACE(REPLACE(e.CNPJ, '.', ''), '/', ''), '-', '') EmpresaCnpj
-FROM Itens i JOIN ItensEmitente ie ON ie.idItem = i.idItem JOIN Emitentes e ON e.idEmitente = ie.idEmitente
+CREATE FUNCTION QtdReservada(@idAtendimento bigint) RETURNS TABLE AS RETURN (
+SELECT ie.idItem, ie.idEmitente, ISNULL(qa.Qtd, 0) QtdAtend, ISNULL(qp.Qtd, 0) QtdPendente FROM ItensEmitente ie
 LEFT JOIN (SELECT ai.idItem, a.idEmitente, SUM(ai.Quantidade * ISNULL(c.Fator, 1)) Qtd FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensCodBarras c ON c.idItem = ai.idItem AND c.idCodBarras = ai.idCodBarras
- WHERE a.DataFatura IS NULL AND a.Fechamento IS NULL AND a.DataCancelamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0 AND a.Tipo NOT IN ('DV', 'VC') GROUP BY ai.idItem, a.idEmitente) qa ON qa.idItem = i.idItem AND qa.idEmitente = ie.idEmitente
+ WHERE a.DataFatura IS NULL AND a.Fechamento IS NULL AND a.DataCancelamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0 AND a.Tipo NOT IN ('DV', 'VC') AND a.idAtendimento <> @idAtendimento GROUP BY ai.idItem, a.idEmitente) qa ON qa.idItem = ie.idItem AND qa.idEmitente = ie.idEmitente
 LEFT JOIN (SELECT dfi.idItem, df.idEmitente, SUM(dfi.QtdeComercial * ISNULL(c.Fator, 1)) Qtd FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal LEFT JOIN ItensCodBarras c ON c.idItem = dfi.idItem AND c.idCodBarras = dfi.idCodBarras
- WHERE df.Tipo = 'F' AND df.TipoOperacao = 0 AND df.Status = 'AU' AND dfi.DataDisponivel IS NULL GROUP BY dfi.idItem, df.idEmitente) qp ON qp.idItem = i.idItem AND qp.idEmitente = ie.idEmitente
+ WHERE df.Tipo = 'F' AND df.TipoOperacao = 0 AND df.Status = 'AU' AND dfi.DataDisponivel IS NULL GROUP BY dfi.idItem, df.idEmitente) qp ON qp.idItem = ie.idItem AND qp.idEmitente = ie.idEmitente)
+GO
+CREATE FUNCTION ItensCloud() RETURNS TABLE AS RETURN (
+SELECT i.idItem, i.SKU, ie.Quantidade - ISNULL(q.QtdAtend, 0) - ISNULL(q.QtdPendente, 0) QtdDisponivel, i.Descricao, ie.infAdic, ie.Preco, ie.CustoMedio, REPLACE(REPLACE(REPLACE(e.CNPJ, '.', ''), '/', ''), '-', '') EmpresaCnpj
+FROM Itens i JOIN ItensEmitente ie ON ie.idItem = i.idItem JOIN Emitentes e ON e.idEmitente = ie.idEmitente
+LEFT JOIN QtdReservada(0) q ON q.idItem = i.idItem AND q.idEmitente = ie.idEmitente
 WHERE ISNULL(i.Inativo, 0) = 0 AND ISNULL(ie.Inativo, 0) = 0)
 GO
 CREATE TRIGGER TGR_Itens_Cloud ON Itens AFTER INSERT, UPDATE, DELETE AS
@@ -4360,14 +4364,11 @@ INSERT INTO Produtos (Acao, Sku, Descricao, Quantidade, Preco, Custo, Informacao
 SELECT 'Admin', c.SKU, c.Descricao, c.QtdDisponivel, c.Preco, c.CustoMedio, c.infAdic, c.idItem, 4, GETDATE() FROM ItensCloud() c WHERE c.idItem IN (SELECT idItem FROM AtendimentosItens WHERE idAtendimento IN (SELECT idAtendimento FROM inserted))
 GO
 CREATE FUNCTION RelatItensTP(@idTabelaPreco int) RETURNS TABLE AS RETURN (
-SELECT i.idItem, cb.idCodBarras, cb.Codigo, i.Descricao, i.Referencia, i.LocalItem, ISNULL(cb.Fator, 1) Fator, ie.Quantidade, ISNULL(qa.Qtd, 0) QtdAtend, ISNULL(qp.Qtd, 0) QtdPendente,
-ISNULL(ie.Quantidade, 0) - ISNULL(qa.Qtd, 0) - ISNULL(qp.Qtd, 0) QtdDisponivel, COALESCE(tpi.Preco, ie.Preco) Preco, ie.Custo, ie.CustoMedio
+SELECT i.idItem, cb.idCodBarras, cb.Codigo, i.Descricao, i.Referencia, i.LocalItem, ISNULL(cb.Fator, 1) Fator, ie.Quantidade, ISNULL(q.QtdAtend, 0) QtdAtend, ISNULL(q.QtdPendente, 0) QtdPendente,
+ISNULL(ie.Quantidade, 0) - ISNULL(q.QtdAtend, 0) - ISNULL(q.QtdPendente, 0) QtdDisponivel, COALESCE(tpi.Preco, ie.Preco) Preco, ie.Custo, ie.CustoMedio
 FROM Itens i JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = (SELECT MAX(idEmitente) FROM EmitentePadrao)
 LEFT JOIN ItensCodBarras cb ON cb.idItem = i.idItem LEFT JOIN TabelaPrecoItens tpi ON tpi.idTabelaPreco = @idTabelaPreco AND tpi.idItem = i.idItem
-LEFT JOIN (SELECT ai.idItem, a.idEmitente, SUM(ai.Quantidade * ISNULL(c.Fator, 1)) Qtd FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensCodBarras c ON c.idItem = ai.idItem AND c.idCodBarras = ai.idCodBarras
- WHERE a.DataFatura IS NULL AND a.Fechamento IS NULL AND a.DataCancelamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0 AND a.Tipo NOT IN ('DV', 'VC') GROUP BY ai.idItem, a.idEmitente) qa ON qa.idItem = i.idItem AND qa.idEmitente = ie.idEmitente
-LEFT JOIN (SELECT dfi.idItem, df.idEmitente, SUM(dfi.QtdeComercial * ISNULL(c.Fator, 1)) Qtd FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal LEFT JOIN ItensCodBarras c ON c.idItem = dfi.idItem AND c.idCodBarras = dfi.idCodBarras
- WHERE df.Tipo = 'F' AND df.TipoOperacao = 0 AND df.Status = 'AU' AND dfi.DataDisponivel IS NULL GROUP BY dfi.idItem, df.idEmitente) qp ON qp.idItem = i.idItem AND qp.idEmitente = ie.idEmitente
+LEFT JOIN QtdReservada(0) q ON q.idItem = i.idItem AND q.idEmitente = ie.idEmitente
 WHERE ISNULL(i.Inativo, 0) = 0)
 GO
 CREATE FUNCTION LotesVenc() RETURNS TABLE AS RETURN (
@@ -4443,13 +4444,10 @@ FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendime
 WHERE ai.idItem = @idItem AND a.DataFatura IS NULL AND a.Fechamento IS NULL AND a.DataCancelamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0 AND a.Tipo NOT IN ('DV', 'VC'))
 GO
 CREATE FUNCTION ListarPrecoMinQuatDisp(@idAtendimento bigint) RETURNS TABLE AS RETURN (
-SELECT ai.idItem, ai.idCodBarras, i.Descricao, ISNULL(cb.Fator, 1) Fator, (ISNULL(ie.Quantidade, 0) - ISNULL(qa.Qtd, 0) - ISNULL(qp.Qtd, 0)) / ISNULL(cb.Fator, 1) QtdDisponivel, i.PrecoMinimo, cb.Fracao, i.Tipo
+SELECT ai.idItem, ai.idCodBarras, i.Descricao, ISNULL(cb.Fator, 1) Fator, (ISNULL(ie.Quantidade, 0) - ISNULL(q.QtdAtend, 0) - ISNULL(q.QtdPendente, 0)) / ISNULL(cb.Fator, 1) QtdDisponivel, i.PrecoMinimo, cb.Fracao, i.Tipo
 FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento JOIN Itens i ON i.idItem = ai.idItem LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = a.idEmitente
 LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras
-LEFT JOIN (SELECT ai.idItem, a.idEmitente, SUM(ai.Quantidade * ISNULL(c.Fator, 1)) Qtd FROM AtendimentosItens ai JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento LEFT JOIN ItensCodBarras c ON c.idItem = ai.idItem AND c.idCodBarras = ai.idCodBarras
- WHERE a.DataFatura IS NULL AND a.Fechamento IS NULL AND a.DataCancelamento IS NULL AND ISNULL(ai.Cancelado, 0) = 0 AND a.Tipo NOT IN ('DV', 'VC') AND a.idAtendimento <> @idAtendimento GROUP BY ai.idItem, a.idEmitente) qa ON qa.idItem = i.idItem AND qa.idEmitente = ie.idEmitente
-LEFT JOIN (SELECT dfi.idItem, df.idEmitente, SUM(dfi.QtdeComercial * ISNULL(c.Fator, 1)) Qtd FROM DocumentosFiscaisItens dfi JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal LEFT JOIN ItensCodBarras c ON c.idItem = dfi.idItem AND c.idCodBarras = dfi.idCodBarras
- WHERE df.Tipo = 'F' AND df.TipoOperacao = 0 AND df.Status = 'AU' AND dfi.DataDisponivel IS NULL GROUP BY dfi.idItem, df.idEmitente) qp ON qp.idItem = i.idItem AND qp.idEmitente = ie.idEmitente
+LEFT JOIN QtdReservada(@idAtendimento) q ON q.idItem = i.idItem AND q.idEmitente = ie.idEmitente
 WHERE ai.idAtendimento = @idAtendimento)
 GO
 CREATE FUNCTION RelatAtendimentos(@dataIni datetime, @dataFim datetime, @campoFiltroData varchar(50)) RETURNS TABLE AS RETURN (
