@@ -692,10 +692,7 @@ namespace GENOMA.UserInterface
 
             obj.Excluir(Convert.ToInt64(dgvRelatCartoes.CurrentRow.Cells["colIDTitulo"].Value), AutorizadoExcluirTituloVinculado);
 
-            // Either reloads the whole list or just drops the current row from the grid, which
-            // avoids a new query.
-            if (v.U) Carregar();
-            else dgvRelatCartoes.Rows.Remove(dgvRelatCartoes.CurrentRow);
+            Carregar();
             MessageBox.Show("Título excluído com sucesso.", "GENOMA Empresarial...", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 

@@ -483,7 +483,7 @@ namespace GENOMA.UserInterface
 
         /// <summary>
         /// A cleared cheque or one linked to a title (idvinculado &gt; 0) cannot be deleted. On
-        /// success the row is removed from the grid without a reload.
+        /// success the list is loaded again.
         /// </summary>
         private void ExcluirUmTitulo()
         {
@@ -512,7 +512,7 @@ namespace GENOMA.UserInterface
 
             BLLTitulos t = new BLLTitulos();
             t.Excluir(Convert.ToInt64(dgvRelatCheques.CurrentRow.Cells["colIDTitulo"].Value), false);
-            dgvRelatCheques.Rows.Remove(dgvRelatCheques.CurrentRow);
+            Carregar();
             MessageBox.Show("Cheque excluído com sucesso.", "GENOMA Empresarial...", MessageBoxButtons.OK, MessageBoxIcon.Information);        
         }
 

@@ -399,8 +399,7 @@ namespace GENOMA.UserInterface {
 
                 meuCliente.Excluir(Convert.ToInt64(dgvRelatContas.SelectedRows[0].Cells[@"colidConta"].Value));
 
-                // The row is removed from the grid directly, without a new query.
-                dgvRelatContas.Rows.Remove(dgvRelatContas.SelectedRows[0]);
+                Carregar();
                 MessageBox.Show(@"Conta excluída com sucesso!", @"Excluindo...", MessageBoxButtons.OK, MessageBoxIcon.Information);
             } catch (Exception ex) {
                 MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -135,11 +135,9 @@ namespace GENOMA.UserInterface
                 try
                 {
                     obj.Excluir(Convert.ToInt64(dgvRelatContratos.CurrentRow.Cells["colidContrato"].Value));
-                    // The row is removed locally instead of reloading, so the other rows keep
-                    // their order and local filter.
-                    dgvRelatContratos.Rows.Remove(dgvRelatContratos.CurrentRow);
-                    ValidarOpcoes(dgvRelatContratos.Rows.Count > 0);
-                    lblQtdRegistros.Text = dgvRelatContratos.Rows.Count.ToString() + " registro(s) encontrado(s).";
+                    // The list is loaded again with the current filters; preencheDataGrid sets the
+                    // count, the options and the totals from the new rows.
+                    Carregar();
                 }
                 catch (Exception e)
                 {

@@ -351,10 +351,10 @@ namespace GENOMA.UserInterface
                     "Excluindo...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
 
                 BLLContas bll = new BLLContas();
-                // The row is removed from the grid only after the delete call returns, so a failed
-                // delete leaves the row in place. The list is not reloaded.
+                // The list is loaded again only after the delete call returns, so a failed delete
+                // leaves the list as it was.
                 bll.Excluir(Convert.ToInt64(this.dgvRelatMetas.SelectedRows[0].Cells["colidConta"].Value));
-                this.dgvRelatMetas.Rows.Remove(this.dgvRelatMetas.SelectedRows[0]);
+                this.Carregar();
                 MessageBox.Show("Conta excluída com sucesso!", "Excluindo...", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)

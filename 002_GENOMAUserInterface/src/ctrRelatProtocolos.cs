@@ -350,8 +350,7 @@ namespace GENOMA.UserInterface
                 BLLProtocolos bll = new BLLProtocolos();
                 bll.Excluir(Convert.ToInt64(dgvRelatProtocolos.SelectedRows[0].Cells["xcolidProtocolo"].Value));
 
-                // Removes the row locally instead of querying again.
-                dgvRelatProtocolos.Rows.Remove(dgvRelatProtocolos.SelectedRows[0]);
+                Carregar();
 
                 MessageBox.Show("Protocolo excluído com sucesso!", "Excluindo...", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }

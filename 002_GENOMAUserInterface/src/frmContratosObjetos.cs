@@ -181,8 +181,8 @@ namespace GENOMA.UserInterface
                     {
                         if (MessageBox.Show("Deseja realmente excluir o objeto selecionado?", "Atenção...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
                         obj.ExcluirObjeto(Convert.ToInt32(dgvListaObjetos.SelectedRows[0].Cells["xcolidObjeto"].Value));
-                        // The deleted row is removed from the grid instead of reloading the list.
-                        dgvListaObjetos.Rows.Remove(dgvListaObjetos.SelectedRows[0]);
+                        // The list is loaded again from the base.
+                        CarregarObjetos();
                         // OUTROS
                         btAlterar.Enabled = btExcluir.Enabled = dgvListaObjetos.Rows.Count > 0;
                         MessageBox.Show("Objeto de Contrato excluído com sucesso!", "GENOMA Empresarial...", MessageBoxButtons.OK, MessageBoxIcon.Information);

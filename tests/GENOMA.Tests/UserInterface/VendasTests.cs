@@ -637,7 +637,8 @@ namespace GENOMA.Tests.UserInterface
         /// J32: a "documento único" contract as frmContratos saves it (the contract's own due dates,
         /// its values as items: 200.00 and 300.00) shows 500.00 in ctrRelatContratos, is foreseen in
         /// the receivables list, and its recurrence makes one title of 500.00 a month and moves the
-        /// contract's due date past the period; its objects cannot be deleted; reopened in frmContratos, it shows its financial group and its objects by name.
+        /// contract's due date past the period; its objects cannot be deleted, while frmContratosObjetos deletes an unused one and lists
+        /// the others; reopened in frmContratos, it shows its financial group and its objects by name.
         /// </summary>
         [Fact]
         public void ContratoDocumentoUnico_TotalDosItensEFaturamentoRecorrente()
@@ -680,6 +681,20 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(inicio.AddMonths(3), bll.Exibir(new List<long> { contrato.idContrato }).Single().VenctoAtual.Value.Date);
             // frmContratosObjetos refuses to delete an object the contract uses
             Assert.Contains("vinculado", Assert.Throws<Exception>(() => bll.ExcluirObjeto(objetos[0].idObjeto)).Message);
+            // ...and deletes the unused BACKUP, the first listed, leaving the others on screen
+            bll.IncluirObjeto(new ContratosObjetos { Descricao = "BACKUP", idItem = Servico, Recorrente = true, GFinanceiro = new GFinanceirosH { idGFinanceiro = 8802 } });
+            using (var tela = new GENOMA.UserInterface.frmContratosObjetos())
+            using (var sim = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                sim.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()
+                    .ForEach(f => f.DialogResult = System.Windows.Forms.DialogResult.Yes);
+                sim.Start();
+                tela.Show();
+                var grade = Campo<System.Windows.Forms.DataGridView>(tela, "dgvListaObjetos");
+                grade.CurrentCell = grade.Rows[0].Cells["colDescricao"];
+                Clicar(tela, "btExcluir_Click");
+                Assert.Equal(new[] { "HOSPEDAGEM", "SUPORTE" }, grade.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => r.Cells["colDescricao"].Value));
+            }
             using (var tela = new GENOMA.UserInterface.frmContratos(contrato.idContrato))
             {
                 Assert.Equal("CONTRATOS", tela.Controls.Find("txtGFObjeto", true)[0].Text);
