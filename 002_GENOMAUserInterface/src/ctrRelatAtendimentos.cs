@@ -235,15 +235,11 @@ namespace GENOMA.UserInterface
 				try
 				{
 					objA.Excluir(atend.idAtendimento, false);
-                    // Removes the row locally instead of reloading, so the remaining rows, the
-                    // search and the position stay as they were.
-                    this.dgvRelatOutrosAtendimentos.Rows.Remove(this.dgvRelatOutrosAtendimentos.CurrentRow);
-					ValidarOpcoes(this.dgvRelatOutrosAtendimentos.Rows.Count > 0);
+					// The list is loaded again with the current filters and search.
+					Carregar();
 
 					lvMesclados.Items.Clear();
 					lvItens.Items.Clear();
-
-					lblQtdRegistros.Text = this.dgvRelatOutrosAtendimentos.Rows.Count.ToString() + " registro(s) encontrado(s).";
 				}
 				catch (Exception ex)
 				{

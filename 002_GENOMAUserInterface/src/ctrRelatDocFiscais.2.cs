@@ -347,11 +347,9 @@ namespace GENOMA.UserInterface
                         else
                             ObjDF.ExcluirNFF(idDFiscal);
 
-                        // The grid row is removed only after the delete call returns without an
+                        // The list is loaded again only after the delete call returns without an
                         // exception, so a failed delete leaves the list as it was.
-                        dgvRelatDocFiscal.Rows.Remove(dgvRelatDocFiscal.CurrentRow);
-                        ValidarOpcoes(dgvRelatDocFiscal.Rows.Count > 0);
-                        lblQtdRegistros.Text = dgvRelatDocFiscal.Rows.Count.ToString() + " registro(s) encontrado(s).";
+                        Carregar();
                     }
                     catch (Exception e)
                     {
@@ -378,9 +376,7 @@ namespace GENOMA.UserInterface
                     if (!Permissao.Permitir("EXC_NOT_FIS_ENT")) return;
                     objBLL.Excluir(idDFiscal);
 
-                    dgvRelatDocFiscal.Rows.Remove(dgvRelatDocFiscal.CurrentRow);
-                    ValidarOpcoes(dgvRelatDocFiscal.Rows.Count > 0);
-                    lblQtdRegistros.Text = dgvRelatDocFiscal.Rows.Count.ToString() + " registro(s) encontrado(s).";
+                    Carregar();
                 }
                 catch (Exception e)
                 {
@@ -406,9 +402,7 @@ namespace GENOMA.UserInterface
                     if (!Permissao.Permitir("EXC_NOT_FIS_ENT")) return;
                     objBLL.Excluir(idDFiscal);
 
-                    dgvRelatDocFiscal.Rows.Remove(dgvRelatDocFiscal.CurrentRow);
-                    ValidarOpcoes(dgvRelatDocFiscal.Rows.Count > 0);
-                    lblQtdRegistros.Text = dgvRelatDocFiscal.Rows.Count.ToString() + " registro(s) encontrado(s).";
+                    Carregar();
                 }
                 catch (Exception e)
                 {
@@ -436,13 +430,7 @@ namespace GENOMA.UserInterface
                     if (!Permissao.Permitir("EXC_NOT_FIS_ENT")) return;
                     objBLL.Excluir(idDFiscal);
 
-                    dgvRelatDocFiscal.Rows.Remove(dgvRelatDocFiscal.CurrentRow);
-                    int qtd = dgvRelatDocFiscal.Rows.Count;
-                    // Plural suffix example: 1 row gives "1 registro encontrado." and 0 rows give
-                    // "0 registros encontrados."
-                    string s = qtd != 1 ? "s" : "";
-                    ValidarOpcoes(qtd > 0);
-                    lblQtdRegistros.Text = string.Format("{0} registro{1} encontrado{2}.", qtd, s, s);
+                    Carregar();
                 }
                 catch (Exception e)
                 {

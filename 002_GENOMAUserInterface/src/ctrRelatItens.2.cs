@@ -306,11 +306,8 @@ namespace GENOMA.UserInterface
                     try
                     {
                         Obj.Excluir(Convert.ToInt64(this.dgvRelatItens.CurrentRow.Cells["colIDItem"].Value));
-                        // On success the row is removed locally instead of reloading, so active
-                        // filters and position are kept.
-                        this.dgvRelatItens.Rows.Remove(this.dgvRelatItens.CurrentRow);
-                        ValidarOpcoes(dgvRelatItens.Rows.Count > 0);
-                        lblQtdRegistros.Text = this.dgvRelatItens.Rows.Count.ToString() + " registro(s) encontrado(s).";
+                        // On success the list is loaded again with the active filters.
+                        Carregar();
                     }
                     catch (Exception e)
                     {
@@ -325,7 +322,10 @@ namespace GENOMA.UserInterface
                     try
                     {
                         Obj.Excluir(Convert.ToInt64(dgvRelatItensCurvaABC.CurrentRow.Cells["colCodigoABC"].Value));
-                        dgvRelatItensCurvaABC.Rows.Remove(dgvRelatItensCurvaABC.CurrentRow);
+                        // The ranking is worked out from the listing's rows, so its row is taken
+                        // out of the bound table instead of loading it again.
+                        DataRow linha = ((DataRowView)dgvRelatItensCurvaABC.CurrentRow.DataBoundItem).Row;
+                        linha.Table.Rows.Remove(linha);
                         ValidarOpcoes(dgvRelatItensCurvaABC.Rows.Count > 0);
                         lblQtdRegistros.Text = dgvRelatItensCurvaABC.Rows.Count.ToString() + " registro(s) encontrado(s).";
                     }

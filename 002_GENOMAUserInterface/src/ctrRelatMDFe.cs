@@ -349,8 +349,8 @@ namespace GENOMA.UserInterface
         }
 
         /// <summary>
-        /// On success, the row is removed locally instead of reloading the whole list. If
-        /// Obj.Excluir throws, the row stays and the error is shown.
+        /// On success, the list is loaded again with the current filters. If Obj.Excluir throws,
+        /// the row stays and the error is shown.
         /// </summary>
         private void Excluir()
         {
@@ -364,9 +364,7 @@ namespace GENOMA.UserInterface
                 try
                 {
                     Obj.Excluir(Convert.ToInt64(dgvRelatMDFe.CurrentRow.Cells["colidMDFe"].Value));
-                    dgvRelatMDFe.Rows.Remove(dgvRelatMDFe.CurrentRow);
-                    ValidarOpcoes(dgvRelatMDFe.Rows.Count > 0);
-                    lblQtdRegistros.Text = dgvRelatMDFe.Rows.Count.ToString() + " registro(s) encontrado(s).";
+                    Carregar();
                 }
                 catch (Exception ex)
                 {

@@ -258,9 +258,8 @@ namespace GENOMA.UserInterface
         }
 
         /// <summary>
-        /// The permission is checked before the confirmation. After deleting, the row is removed
-        /// locally instead of reloading, so the count text is updated here by hand. RowsRemoved
-        /// clears the item list when no rows remain.
+        /// The permission is checked before the confirmation. After deleting, the list is loaded
+        /// again with the current filters. RowsRemoved clears the item list when no rows remain.
         /// </summary>
         private void Excluir()
         {
@@ -269,9 +268,7 @@ namespace GENOMA.UserInterface
             if (MessageBox.Show($"Confirma a exclusão do seguinte pedido de compra:\n\n{this.dgvRelatPedidosCompras.CurrentRow.Cells["colidPedidoCompra"].Value.ToString()} - {this.dgvRelatPedidosCompras.CurrentRow.Cells["colFornecedor"].Value.ToString()}.", "Excluindo...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
                 try {
                     ObjPedido.Excluir(Convert.ToInt64(this.dgvRelatPedidosCompras.CurrentRow.Cells["colidPedidoCompra"].Value));
-                    this.dgvRelatPedidosCompras.Rows.Remove(this.dgvRelatPedidosCompras.CurrentRow);
-                    ValidarOpcoes(this.dgvRelatPedidosCompras.Rows.Count > 0);
-                    this.lblQtdRegistros.Text = $"{this.dgvRelatPedidosCompras.Rows.Count.ToString()} registro(s) encontrado(s).";
+                    Carregar();
                 } catch (Exception ex) {
                     MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 }

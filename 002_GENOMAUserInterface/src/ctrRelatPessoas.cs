@@ -450,23 +450,18 @@ namespace GENOMA.UserInterface
             {
                 try
                 {
-                    // The row is removed from the grid only after the delete succeeds; if it
-                    // fails, the grid keeps the row and the error text is shown.
+                    // The list is loaded again only after the delete succeeds; if it fails, the
+                    // grid keeps the row and the error text is shown.
                     obj.Excluir(id);
 
                     if (tabPrincipal.SelectedTabPage == tpPessoas)
                     {
-                        dgvRelatPessoas.Rows.Remove(dgvRelatPessoas.CurrentRow);
-                        ValidarOpcoes((dgvRelatPessoas.Rows.Count > 0));
-                        // Uses a neutral "registro(s)" wording instead of the singular/plural
-                        // split used when loading.
-                        lblQtdRegistros.Text = dgvRelatPessoas.Rows.Count.ToString() + " registro(s) encontrado(s).";
+                        Carregar();
                     }
                     else
                     {
-                        // On the ABC tab only the row is removed; counts, menus and the chart are
-                        // left as they were until the next refresh.
-                        dgvRelatPessoasCurvaABC.Rows.Remove(dgvRelatPessoasCurvaABC.CurrentRow);
+                        // On the ABC tab only the ranking is loaded again, with its chart.
+                        CarregarABC();
                     }
                 }
                 catch (Exception ex)

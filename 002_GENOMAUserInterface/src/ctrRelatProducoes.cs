@@ -258,11 +258,9 @@ namespace GENOMA.UserInterface
                     {
                         if (!Permissao.Permitir("EXC_ORD_PRO")) return;
                         objP.Excluir(Convert.ToInt64(dgvRelatProducoes.CurrentRow.Cells["colidProducao"].Value));
-                        // The row is removed locally instead of reloading. When the last row goes,
-                        // RowsRemoved clears the ingredient list.
-                        dgvRelatProducoes.Rows.Remove(dgvRelatProducoes.CurrentRow);
-                        ValidarOpcoes((dgvRelatProducoes.Rows.Count > 0));
-                        lblQtdRegistros.Text = dgvRelatProducoes.Rows.Count.ToString() + " registro(s) encontrado(s).";
+                        // The list is loaded again. When no row is left, RowsRemoved clears the
+                        // ingredient list.
+                        Carregar();
                     }
                     catch (System.Exception ex)
                     {

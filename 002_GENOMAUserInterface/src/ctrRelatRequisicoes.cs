@@ -181,11 +181,8 @@ namespace GENOMA.UserInterface
                 {
                     ObjReq.Excluir(Convert.ToInt64(dgvRelatRequisicao.CurrentRow.Cells["colidRequisicao"].Value));
 
-                    // The row is removed locally instead of reloading, so the option states and
-                    // the count label are updated by hand.
-                    dgvRelatRequisicao.Rows.Remove(dgvRelatRequisicao.CurrentRow);
-                    ValidarOpcoes(dgvRelatRequisicao.Rows.Count > 0);
-                    lblQtdRegistros.Text = dgvRelatRequisicao.Rows.Count.ToString() + " registro(s) encontrado(s).";
+                    // The list is loaded again, which sets the option states and the count label.
+                    Carregar();
                 }
                 catch (Exception ex)
                 {
