@@ -196,7 +196,7 @@ namespace GENOMA.UserInterface
                 if (dgv.Rows.Count > 0)
                 {
                     e.Handled = true;
-                    dgv.Rows.Remove(dgv.CurrentRow);
+                    ((DataRowView)dgv.CurrentRow.DataBoundItem).Delete();
                 }
             }
         }

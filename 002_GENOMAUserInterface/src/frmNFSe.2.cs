@@ -598,12 +598,11 @@ namespace GENOMA.UserInterface
             {
                 if (MessageBox.Show("Deseja realmente excluir o item:" + "\n" + dgvItens.CurrentRow.Cells["ColDescricao"].Value.ToString(), "Excluíndo item...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
 
-                // The row is deleted in the database first, then removed from the grid. Totals are
-                // recomputed from the grid rows that remain.
+                // The row is deleted in the database first, then the items (with their totals) are
+                // listed again from it.
                 ObjDF.ExcluirItens(DF.idDFiscal, Convert.ToInt32(dgvItens.CurrentRow.Cells["colIDDFiscalItem"].Value));
-                dgvItens.Rows.Remove(dgvItens.CurrentRow);
+                ListarItens();
 
-                CalcularItens();
                 CalcularNF();
             }
         }

@@ -568,11 +568,10 @@ namespace GENOMA.UserInterface
             {
                 if (MessageBox.Show("Deseja realmente excluir o item:\n" + dgvItens.CurrentRow.Cells["ColDescricao"].Value.ToString(), "Excluíndo item...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                     return;
-                // The item is deleted in the database first and then removed from the grid, so the
-                // totals are worked out again from the remaining rows.
+                // The item is deleted in the database first, then the items (with their totals) are
+                // listed again from it.
                 ObjDF.ExcluirItens(DF.idDFiscal, Convert.ToInt32(dgvItens.CurrentRow.Cells["colIDDFiscalItem"].Value));
-                dgvItens.Rows.Remove(dgvItens.CurrentRow);
-                CalcularItens();
+                ListarItens();
                 CalcularNF();
 
             }

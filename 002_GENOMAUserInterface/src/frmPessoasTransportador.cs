@@ -100,10 +100,10 @@ namespace GENOMA.UserInterface
 
             try
             {
-                // The vehicle is deleted in storage first, then its row is removed locally without
-                // a reload. If Excluir throws, the row stays.
+                // The vehicle is deleted in storage first, then the vehicles are listed again from
+                // it. If Excluir throws, the row stays.
                 ObjPV.Excluir(Convert.ToInt32(dgvVeiculos.SelectedRows[0].Cells["colidVeiculo"].Value));
-                dgvVeiculos.Rows.Remove(dgvVeiculos.SelectedRows[0]);
+                CarregarVeiculos();
                 MessageBox.Show("Veículo excluído com sucesso!", "GENOMA Empresarial...", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception erro)

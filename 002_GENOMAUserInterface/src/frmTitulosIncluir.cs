@@ -702,10 +702,10 @@ namespace GENOMA.UserInterface
                     }
 
                     BLLTitulos bllTitulo = new BLLTitulos();
-                    // The title is deleted in the database before its row leaves the grid.
+                    // The title is deleted in the database before its row leaves the grid's table.
                     // ValorTotal is later summed from the rows that remain.
                     bllTitulo.Excluir(Convert.ToInt64(dgvParcelas.CurrentRow.Cells["colIDTitulo"].Value), false);
-                    dgvParcelas.Rows.Remove(dgvParcelas.CurrentRow);
+                    ((DataRowView)dgvParcelas.CurrentRow.DataBoundItem).Delete();
 
                     MessageBox.Show("Título excluído com sucesso.", "GENOMA Empresarial...", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
