@@ -34,10 +34,10 @@ namespace GENOMA.UserNFCe
             lblCaixa.Text = $"Caixa nº {Caixa.idCaixa} - aberto em {Caixa.Abertura:g}";
             DetalhesVendas v = Caixa.detalhesVendas;
             lblDinheiro.Text = DinheiroEsperado.ToString("N2");
-            lblCheque.Text = (v.Cheque + Caixa.detalhesVales.Cheque).ToString("N2");
-            lblCartao.Text = (v.Cartao + Caixa.detalhesVales.Cartao).ToString("N2");
+            lblCheque.Text = (v.Cheque + Caixa.detalhesVales.Cheque + Caixa.baixaCrediario.Cheque).ToString("N2");
+            lblCartao.Text = (v.Cartao + Caixa.detalhesVales.Cartao + Caixa.baixaCrediario.Cartao).ToString("N2");
             lblCarteira.Text = v.Carteira.ToString("N2");
-            lblPIX.Text = (v.PIX + Caixa.detalhesVales.PIX).ToString("N2");
+            lblPIX.Text = (v.PIX + Caixa.detalhesVales.PIX + Caixa.baixaCrediario.PIX).ToString("N2");
             lblValeCompra.Text = v.ValeCompra.ToString("N2");
             lblResumo.Text = $"Saldo inicial {Caixa.SaldoInicial:N2}   Suprimentos {Caixa.Suprimento:N2}   Sangrias {Caixa.Sangria:N2}   Vendas {Caixa.TotalVendasGeral:N2}";
             foreach (var t in new[] { txtDinheiro, txtCheque, txtCartao, txtCarteira, txtPIX, txtValeCompra }) t.Text = "0,00";

@@ -276,7 +276,9 @@ namespace GENOMA.Tests.UserInterface
         /// "VALE COMPRA" line has no item (no Tipo), and the form closed; issue 50/1 (N5): the till then closed on
         /// frmCaixaFechamento moves the voucher's cash with the sales' cash to the safe; issue 50/2 (J23, J79): the billed
         /// voucher opens in the order screen with its item-less line; issue 53 (N5): the closing also counts the 10,20 of
-        /// crediário received in cash at the till (1), the voucher's other 40,00 by card (2) and the till's 5,49 Carteira sale once (3).
+        /// crediário received in cash at the till (1), the voucher's other 40,00 by card (2) and the till's 5,49 Carteira sale once (3);
+        /// issue 58 (N5): not a receipt of 11,35 left with Esc after its cash was entered (1), and the 15,12 of crediário taken by
+        /// credit card shows in the screen's "Apurado Cartão" with the voucher's card (2).
         /// </summary>
         [Fact]
         public void ValeCompraPagoEmDinheiro_FaturadoEImpresso()
@@ -294,7 +296,7 @@ namespace GENOMA.Tests.UserInterface
             System.Diagnostics.Process.Start("chmod", $"+x \"{html}\"").WaitForExit();
             bool fechada;
             object linha;
-            string resumo;
+            string resumo, apuradoCartao;
             var mensagens = new List<string>();
             using (new EstadoUtil())
             {
@@ -322,12 +324,36 @@ namespace GENOMA.Tests.UserInterface
                 using (var tela = new GENOMA.UserInterface.frmAtendimento2(Convert.ToInt64(b.Valor($"SELECT idAtendimento FROM Atendimentos WHERE Tipo = 'VC' AND idCaixa = {caixa.idCaixa}"))))
                     linha = Campo<DataGridView>(tela, "dgvItemPedCompra").Rows[0].Cells["colnItemPed_idAtendimentoItem"].Value;
                 // issue 53/1: an instalment of 10,20 received in cash at the till (F7 > F8); 53/3: a Carteira sale of 5,49 at the till
-                long idTitulo = Convert.ToInt64(new BLLTitulos().Incluir(new Titulos { RP = "R", idPessoa = cliente, idEmitente = 1, idGFinanceiro = grupo, Documento = "CRED-VC",
-                    Historico = "CREDIARIO", Emissao = DateTime.Today, Vencimento = DateTime.Today, Valor = 10.20m }, 10.20m, 1, 6).Rows[0]["idTitulo"]);
-                using (var frm = new GENOMA.UserNFCe.frmTitulosBaixa(caixa.idConta, idTitulo, caixa))
+                long Crediario(string documento, decimal valor) => Convert.ToInt64(new BLLTitulos().Incluir(new Titulos { RP = "R", idPessoa = cliente, idEmitente = 1, idGFinanceiro = grupo,
+                    Documento = documento, Historico = "CREDIARIO", Emissao = DateTime.Today, Vencimento = DateTime.Today, Valor = valor }, valor, 1, 6).Rows[0]["idTitulo"]);
+                using (var frm = new GENOMA.UserNFCe.frmTitulosBaixa(caixa.idConta, Crediario("CRED-VC", 10.20m), caixa))
                 using (Vigiar(mensagens, f => PagarEmDinheiro(f, "10,20")))
                 {
                     Chamar(frm, "btDinheiro_Click");
+                    Chamar(frm, "btOk_Click");
+                }
+                // issue 58/1: 11,35 entered in cash (F5), then the screen left with Esc: nothing received
+                using (var frm = new GENOMA.UserNFCe.frmTitulosBaixa(caixa.idConta, Crediario("CRED-ESC", 11.35m), caixa))
+                using (Vigiar(mensagens, f => PagarEmDinheiro(f, "11,35")))
+                {
+                    Chamar(frm, "btDinheiro_Click");
+                    frm.GetType().GetMethod("frmTitulosBaixa_KeyDown", Membros).Invoke(frm, new object[] { frm, new KeyEventArgs(Keys.Escape) });
+                }
+                // issue 58/2: 15,12 received by credit card (F6, frmPagtoCartao), posted to the till's account (cCredito 3)
+                var visa = new Cartoes { idBandeira = 1, Descricao = "VISA CREDIARIO", Operacao = "C", Dias1Vencto = 30, idGFinanceiro = grupo };
+                new BLLCartoes().Incluir(visa);
+                Util.Config.cCredito = 3;
+                using (var frm = new GENOMA.UserNFCe.frmTitulosBaixa(caixa.idConta, Crediario("CRED-CC", 15.12m), caixa))
+                using (Vigiar(mensagens, f =>
+                {
+                    Campo<ComboBox>(f, "cboCartao").SelectedValue = visa.idCartao;
+                    ((Control)Campo<object>(f, "txtValor")).Text = "15,12";
+                    ((Control)Campo<object>(f, "txtAutorizacao")).Text = "123456";
+                    Chamar(f, "btAdicionar_Click");
+                    Chamar(f, "btOk_Click");
+                }))
+                {
+                    Chamar(frm, "btCartao_Click");
                     Chamar(frm, "btOk_Click");
                 }
                 long venda = Vender("7891000055120");
@@ -342,11 +368,12 @@ namespace GENOMA.Tests.UserInterface
                 {
                     frm.Show();
                     resumo = Campo<Label>(frm, "lblResumo").Text;
+                    apuradoCartao = Campo<Label>(frm, "lblCartao").Text;
                     Chamar(frm, "btFechar_Click");
                 }
             }
 
-            Assert.Equal(new[] { "GENOMA Empresarial...", "Fechando o caixa..." }, mensagens);
+            Assert.Equal(new[] { "GENOMA Empresarial...", "GENOMA Empresarial...", "Fechando o caixa..." }, mensagens);
             Assert.Equal(50m, Convert.ToDecimal(b.Valor($"SELECT SUM(l.Valor) FROM Lancamentos l JOIN Atendimentos a ON a.idAtendimento = l.idAtendimento WHERE a.Tipo = 'VC' AND a.idCaixa = {caixa.idCaixa} AND l.idConta = {caixa.idConta}")));
             Assert.Contains("VALE COMPRA", File.ReadAllText(html));
             Assert.True(fechada);
@@ -355,6 +382,7 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(new[] { 60.20m, 60.20m, 10.20m, 40m }, new[] { fechado.TotalTransferido,
                 Convert.ToDecimal(b.Valor($"SELECT Valor FROM Lancamentos WHERE Documento = 'FECHAMENTO.{caixa.idCaixa}' AND idConta = {Conta("COFRE")}")), fechado.baixaCrediario.Dinheiro, fechado.Cartao });
             Assert.EndsWith("Vendas 95,49", resumo);
+            Assert.Equal("55,12", apuradoCartao);
             File.Delete(html);
         }
     }

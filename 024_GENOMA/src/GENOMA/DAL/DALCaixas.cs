@@ -716,6 +716,7 @@ namespace GENOMA.DAL
             sb.AppendLine("	COALESCE(SUM(CASE WHEN tPag = 17 THEN vPag - Troco END), 0) AS PIX");
             sb.AppendLine("FROM TitulosDetalhesPagto");
             sb.AppendLine("WHERE idCaixa = @idCaixa");
+            sb.AppendLine("AND idTitulo IN (SELECT idTitulo FROM TitulosBaixa)");
 
             SqlDataAdapter da = new SqlDataAdapter(sb.ToString(), Dados.StringDeConexao);
             da.SelectCommand.Parameters.AddWithValue("@idCaixa", idCaixa);
