@@ -349,6 +349,7 @@ namespace GENOMA.UserInterface
                     { ShowInTaskbar = false };
                 ofrm.ShowDialog();
                 ListarItens();
+                CalcularNF();
             }
         }
 
@@ -364,10 +365,11 @@ namespace GENOMA.UserInterface
                 if (MessageBox.Show("Deseja realmente excluir o item:\n" + dgvItens.CurrentRow.Cells["ColDescricao"].Value, "Excluíndo item...",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
 
-                // The item is deleted in storage, then the items (with their totals) and the
-                // payments, which the delete clears, are listed again from it.
+                // The item is deleted in storage, then the items (with their totals), the note's
+                // totals and the payments, which the delete clears, are listed again from it.
                 objDF.ExcluirItens(DF.idDFiscal, Convert.ToInt32(dgvItens.CurrentRow.Cells["colIDDFiscalItem"].Value));
                 ListarItens();
+                CalcularNF();
                 CarregarPagtos();
             }
         }

@@ -184,7 +184,8 @@ namespace GENOMA.Tests.UserInterface
         /// <summary>
         /// J36, J58: "Dinheiro" on an outgoing model 01 invoice (frmNF, "1 - SAÍDA", as a billed order opens it)
         /// offers the revenue groups, so the sale's cash is booked as revenue; its rest in "Carteira" is saved as receivables.
-        /// "Excluir item" on the first of its two lines leaves the other on screen.
+        /// "Excluir item" on the first of its two lines leaves the other on screen, the note's total and payment summary following it;
+        /// "Alterar" on its quantity makes the total the note is stored with.
         /// </summary>
         [Fact]
         public void NotaModelo01DeSaida_DinheiroComoReceita()
@@ -195,6 +196,11 @@ namespace GENOMA.Tests.UserInterface
                     EnderecoCobranca = PessoasTests.Endereco("RUA DO CLIENTE") }).idPessoa;
                 Itens item = new DALItens().Incluir(new Itens { Descricao = "CABO DE MODELO 1", Tipo = 0, idTabelaA = "0", idTabelaB = "00", Preco = 50m, NCM = 96081000, CFOP_DE = 5102,
                     ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "CABO DE MODELO 1", idMedida = "UN", Fator = 1, Venda = true } } });
+                // the item's NCM in the NCM table and a seller, as "Alterar" (frmNFeItem) asks them of the line
+                b.Valor("IF NOT EXISTS (SELECT 1 FROM TabelaNCM WHERE NCM = 96081000) INSERT INTO TabelaNCM (NCM, Descricao, Capitulo, AliqNac, AliqImp, NBS, Vencimento) VALUES (96081000, 'CANETAS', 96, 0, 0, 0, DATEADD(YEAR, 1, GETDATE()))");
+                var funcao = new Funcoes { idEmitente = 1, Descricao = "ATENDENTE NOTA MODELO 1", xAtendente = true };
+                new BLLFuncoes().Incluir(funcao);
+                long atendente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "ATENDENTE NOTA MODELO 1", xFuncionario = true, idFuncao = (int)funcao.idFuncao }).idPessoa;
                 // the order billed into a model 01 note, as frmAtendimento2 bills it
                 var bll = new BLLAtendimentos();
                 Atendimentos venda = bll.Incluir(cliente, 1, "PE", false, string.Empty);
@@ -206,6 +212,7 @@ namespace GENOMA.Tests.UserInterface
                 {
                     if (f is frmPagtoDinheiro) { Campo<TextBox>(f, "txtValor").Text = "60"; Chamar(f, "btOk_Click"); }
                     if (f is frmPagtoCarteira) { Campo<Control>(f, "txtParcelas").Text = "2"; Chamar(f, "btGerar_Click"); Chamar(f, "btOk_Click"); }
+                    if (f is frmNFeItem) { Campo<ComboBox>(f, "cboAtendente").SelectedValue = atendente; Campo<Control>(f, "txtQtdeCom").Focus(); Campo<Control>(f, "txtQtdeCom").Text = "4"; Chamar(f, "btGravar_Click"); }
                 }))
                 using (var tela = new frmNF(id, false, "VENDA") { Tag = "teste" })
                 {
@@ -213,6 +220,9 @@ namespace GENOMA.Tests.UserInterface
                     Esperar(500);
                     Chamar(tela, "btExcluirItem_Click");
                     Assert.Equal(new[] { 2m }, Campo<DataGridView>(tela, "dgvItens").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToDecimal(r.Cells["colQuantidade"].Value)));
+                    // the note's total and the payment summary's "Diferença" follow the line left (2 x 50,00)
+                    Assert.Equal((100m, 100m), (Campo<global::zFerramentas.zLabelValores>(tela, "lblTotalNFe").Valor, Campo<global::zFerramentas.zLabelValores>(tela, "lblTroco").Valor));
+                    Chamar(tela, "btAlterarItem_Click");
                     Chamar(tela, "btDinheiro_Click");
                     Chamar(tela, "btCarteira_Click");
                     Chamar(tela, "btGravar_Click");
@@ -221,6 +231,8 @@ namespace GENOMA.Tests.UserInterface
                 DetalhesPagto pagto = new BLLDocumentosFiscais().RelatDFiscalDetalhesPagtos(id).First();
                 Assert.Equal((60m, "R"), (pagto.vPag, new BLLGFinanceiros().Exibir(pagto.GFinanceiro.idGFinanceiro).Movimentacao));
                 Assert.Equal("R|R", b.Valor($"SELECT MIN(RP) + '|' + MAX(RP) FROM Titulos WHERE idDFiscal = {id}"));
+                // "Alterar" took the line to 4 x 50,00: the note is stored at 200,00, its rest of 140,00 in receivables
+                Assert.Equal((200m, 140m), (Convert.ToDecimal(b.Valor($"SELECT TotalNota FROM DocumentosFiscais WHERE idDFiscal = {id}")), Convert.ToDecimal(b.Valor($"SELECT SUM(Valor) FROM Titulos WHERE idDFiscal = {id}"))));
             }
         }
 

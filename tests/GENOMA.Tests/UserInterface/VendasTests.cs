@@ -635,7 +635,7 @@ namespace GENOMA.Tests.UserInterface
 
         /// <summary>
         /// J32: a "documento único" contract as frmContratos saves it (the contract's own due dates,
-        /// its values as items: 200.00 and 300.00) shows 500.00 in ctrRelatContratos, is foreseen in
+        /// its values as items: 200.00 and 300.00) shows 500.00 in ctrRelatContratos, its items in the objects pane, is foreseen in
         /// the receivables list, and its recurrence makes one title of 500.00 a month and moves the
         /// contract's due date past the period; its objects cannot be deleted; reopened in frmContratos, it shows its financial group and its objects by name.
         /// </summary>
@@ -666,6 +666,8 @@ namespace GENOMA.Tests.UserInterface
                 for (var espera = DateTime.Now.AddSeconds(3); DateTime.Now < espera; System.Threading.Thread.Sleep(10)) System.Windows.Forms.Application.DoEvents();
                 var linha = ((System.Windows.Forms.DataGridView)relatorio.Controls.Find("dgvRelatContratos", true)[0]).Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single();
                 Assert.Equal(500m, Convert.ToDecimal(linha.Cells["colValor"].Value));
+                Assert.Equal(new[] { ("HOSPEDAGEM", "CONTRATOS", 300m.ToString("N2")), ("SUPORTE", "CONTRATOS", 200m.ToString("N2")) },
+                    Campo<System.Windows.Forms.ListView>(relatorio, "lvObjetos").Items.Cast<System.Windows.Forms.ListViewItem>().Select(i => (i.Text, i.SubItems[1].Text, i.SubItems[2].Text)));
             }
             DateTime fim = inicio.AddMonths(3).AddDays(-1);
             DataRow previsto = new BLLTitulos().Relatorio(string.Empty, "R", inicio, fim).Rows.Cast<DataRow>().Single(r => r["Origem"].ToString() == "CONTRATO");

@@ -318,7 +318,10 @@ namespace GENOMA.DAL
         public DataTable RelacaoContratosValores(long idContrato)
             => Consultar("SELECT v.idContrato, v.idObjeto, o.Descricao, v.Valor, v.QtdParcelas, (CASE WHEN v.QtdParcelas > 1 THEN v.Valor / v.QtdParcelas ELSE v.Valor END) AS ValParcela, " +
                          "  v.VenctoInicial, v.VenctoAtual, v.Periodicidade, v.DeducaoISS, v.DestacarISS, v.ProtestoAutomatico, o.Recorrente, g.DescFull " +
-                         "FROM ContratosValores v JOIN ContratosObjetos o ON o.idObjeto = v.idObjeto LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = o.idGFinanceiro WHERE v.idContrato = @idContrato ORDER BY o.Descricao",
+                         "FROM ContratosValores v JOIN ContratosObjetos o ON o.idObjeto = v.idObjeto LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = o.idGFinanceiro WHERE v.idContrato = @idContrato " +
+                         "UNION ALL SELECT i.idContrato, i.idObjeto, o.Descricao, i.Valor, 1, i.Valor, c.VenctoInicial, c.VenctoAtual, c.Periodicidade, c.DeducaoISS, c.DestacarISS, c.ProtestoAutomatico, o.Recorrente, g.DescFull " +
+                         "FROM ContratosItens i JOIN Contratos c ON c.idContrato = i.idContrato JOIN ContratosObjetos o ON o.idObjeto = i.idObjeto LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = o.idGFinanceiro " +
+                         "WHERE i.idContrato = @idContrato AND c.xDocumentoUnico = 1 ORDER BY Descricao",
                 P("@idContrato", idContrato));
 
         #endregion
