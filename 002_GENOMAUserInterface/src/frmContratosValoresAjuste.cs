@@ -53,6 +53,8 @@ namespace GENOMA.UserInterface
                 Cursor = Cursors.WaitCursor;
                 foreach (Contratos contrato in bll.Exibir(ids.ToList()))
                 {
+                    // A documento único contract's values are its ContratosItens lines, which this adjustment doesn't change.
+                    if (contrato.xDocumentoUnico) continue;
                     DateTime proximo = txtData.Valor.AddMonths(contrato.QtdMesesAjuste > 0 ? contrato.QtdMesesAjuste : 12);
                     foreach (DataRow objeto in bll.RelacaoContratosValores(contrato.idContrato).Rows)
                     {
