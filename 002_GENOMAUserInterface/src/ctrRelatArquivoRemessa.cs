@@ -249,7 +249,8 @@ namespace GENOMA.UserInterface
             // DataPropertyName and value type. The defaults match colDescConta.
             coluna_Busca = dgvRelatArquivoRemessa.Columns[e.ColumnIndex].HeaderText.ToString();
             campo_busca = dgvRelatArquivoRemessa.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatArquivoRemessa.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatArquivoRemessa.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatArquivoRemessa.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void Excluir()

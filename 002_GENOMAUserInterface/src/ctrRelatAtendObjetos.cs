@@ -701,7 +701,8 @@ namespace GENOMA.UserInterface
         private void dgvRelatAtendObjetos_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             campo_busca = dgvRelatAtendObjetos.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatAtendObjetos.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatAtendObjetos.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatAtendObjetos.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void FiltrarLocalizar()

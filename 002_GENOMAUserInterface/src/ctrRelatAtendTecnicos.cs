@@ -508,7 +508,8 @@ namespace GENOMA.UserInterface
         private void dgvRelatAtendTecnicos_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             campo_busca = dgvRelatAtendTecnicos.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatAtendTecnicos.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatAtendTecnicos.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatAtendTecnicos.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void FiltrarLocalizar()

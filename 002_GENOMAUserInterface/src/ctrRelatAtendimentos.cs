@@ -669,7 +669,8 @@ namespace GENOMA.UserInterface
 		private void dgvRelatAtendimentos_CellClick(object sender, DataGridViewCellEventArgs e)
 		{
             campo_busca = this.dgvRelatOutrosAtendimentos.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = this.dgvRelatOutrosAtendimentos.Columns[e.ColumnIndex].ValueType.ToString();
+            if (this.dgvRelatOutrosAtendimentos.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = this.dgvRelatOutrosAtendimentos.Columns[e.ColumnIndex].ValueType.ToString();
 		}
 		private void txtLocalizar_TextChanged(object sender, EventArgs e) { FiltrarLocalizar(); }
 		private void ClickTipos_Click(object sender, EventArgs e)

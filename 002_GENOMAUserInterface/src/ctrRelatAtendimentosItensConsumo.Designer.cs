@@ -2087,7 +2087,8 @@ namespace GENOMA.UserInterface
         private void dgvRelatOutrosDocumentos_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             campo_busca = this.dgvRelatAtendimentosItensConsumo.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = this.dgvRelatAtendimentosItensConsumo.Columns[e.ColumnIndex].ValueType.ToString();
+            if (this.dgvRelatAtendimentosItensConsumo.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = this.dgvRelatAtendimentosItensConsumo.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         //Filtrar dados na tabela onde a Tecla foi precionada

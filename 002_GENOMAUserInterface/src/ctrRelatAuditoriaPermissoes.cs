@@ -216,7 +216,8 @@ namespace GENOMA.UserInterface
             // clicked, the initial field values apply.
             coluna_Busca = dgvRelatAuditoriaPermissoes.Columns[e.ColumnIndex].HeaderText.ToString();
             campo_busca = dgvRelatAuditoriaPermissoes.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatAuditoriaPermissoes.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatAuditoriaPermissoes.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatAuditoriaPermissoes.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void mnuImprimir_Click(object sender, EventArgs e)

@@ -321,7 +321,8 @@ namespace GENOMA.UserInterface
             // The quick search uses the last clicked column and its value type. Before any click
             // it searches the Historico text.
             campo_busca = dgvRelatBalancete.Columns[e.ColumnIndex].DataPropertyName;
-            tipo_Busca = dgvRelatBalancete.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatBalancete.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatBalancete.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void mnuImprimir_Click(object sender, EventArgs e)

@@ -250,7 +250,8 @@ namespace GENOMA.UserInterface
         private void dgvRelatCFOP_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             campo_busca = dgvRelatCFOP.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatCFOP.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatCFOP.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatCFOP.Columns[e.ColumnIndex].ValueType.ToString();
         }
         private void mnuImprimir_Click(object sender, EventArgs e)
         {

@@ -595,7 +595,8 @@ namespace GENOMA.UserInterface
         {
             // The next quick search uses this column's data field and value type.
             this.campo_busca = dgvRelatCartoes.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            this.tipo_Busca = dgvRelatCartoes.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatCartoes.Columns[e.ColumnIndex].ValueType != null)
+                this.tipo_Busca = dgvRelatCartoes.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         void Alterar()

@@ -425,7 +425,8 @@ namespace GENOMA.UserInterface
         {
             coluna_Busca = dgvRelatCheques.Columns[e.ColumnIndex].HeaderText.ToString();
             campo_busca = dgvRelatCheques.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatCheques.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatCheques.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatCheques.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         #region [ EXECUÇÕES DE TELAS ]    

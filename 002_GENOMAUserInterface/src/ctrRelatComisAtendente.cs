@@ -345,7 +345,8 @@ namespace GENOMA.UserInterface
             // The clicked column becomes the search field and its value type drives the
             // comparison.
             campo_busca = dgvRelatItensVendAtend.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatItensVendAtend.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatItensVendAtend.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatItensVendAtend.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void gpPeriodo_VisibleChanged(object sender, EventArgs e)

@@ -366,7 +366,8 @@ namespace GENOMA.UserInterface
             // Clicking a cell makes that column's data property and value type the target of the
             // search box.
             campo_busca = dgvRelatItensVendTec.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatItensVendTec.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatItensVendTec.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatItensVendTec.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void gpPeriodo_VisibleChanged(object sender, EventArgs e)

@@ -377,7 +377,8 @@ namespace GENOMA.UserInterface
             // Clicking a column makes it the field and type the find box searches. Until the first
             // click the search uses descricao as System.String.
             campo_busca = dgvRelatConfEstoque.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatConfEstoque.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatConfEstoque.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatConfEstoque.Columns[e.ColumnIndex].ValueType.ToString();
         }
         private void ClickTipos_Click(object sender, EventArgs e)
         {

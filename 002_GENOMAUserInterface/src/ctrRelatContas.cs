@@ -248,7 +248,8 @@ namespace GENOMA.UserInterface {
         private void dgvRelatContas_CellClick(object sender, DataGridViewCellEventArgs e) {
             // Clicking a cell picks the column and value type that the search box filters on.
             campo_busca = dgvRelatContas.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatContas.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatContas.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatContas.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void mnuImprimir_Click(object sender, EventArgs e) {

@@ -347,7 +347,8 @@ namespace GENOMA.UserInterface
             // it is Nome as a string.
             coluna_Busca = dgvRelatContratos.Columns[e.ColumnIndex].HeaderText.ToString();
             campo_busca = dgvRelatContratos.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatContratos.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatContratos.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatContratos.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void FiltrarLocalizar()

@@ -344,7 +344,8 @@ namespace GENOMA.UserInterface
             //Valores para buscar
             coluna_Busca = dgvRelatDIFAL.Columns[e.ColumnIndex].HeaderText.ToString();
             campo_busca = dgvRelatDIFAL.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatDIFAL.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatDIFAL.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatDIFAL.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void gpPeriodo_VisibleChanged(object sender, EventArgs e)

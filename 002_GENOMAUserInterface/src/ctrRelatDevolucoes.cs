@@ -567,7 +567,8 @@ namespace GENOMA.UserInterface
         private void dgvRelatDevolucoes_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             this.campo_busca = dgvRelatDevolucoes.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            this.tipo_Busca = dgvRelatDevolucoes.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatDevolucoes.Columns[e.ColumnIndex].ValueType != null)
+                this.tipo_Busca = dgvRelatDevolucoes.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void FiltrarLocalizar()

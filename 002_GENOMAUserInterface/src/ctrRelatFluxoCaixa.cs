@@ -318,7 +318,8 @@ namespace GENOMA.UserInterface
             //Captura o nome do campo.
             coluna_Busca = dgvRelatFluxoCaixa.Columns[e.ColumnIndex].HeaderText.ToString();
             campo_busca = dgvRelatFluxoCaixa.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatFluxoCaixa.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatFluxoCaixa.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatFluxoCaixa.Columns[e.ColumnIndex].ValueType.ToString();
         }
         #endregion
 

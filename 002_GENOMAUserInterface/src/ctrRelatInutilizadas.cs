@@ -239,7 +239,8 @@ namespace GENOMA.UserInterface
             // cell is clicked, the search uses "detalhe" as a string.
             coluna_Busca = dgvRelatInutilizadas.Columns[e.ColumnIndex].HeaderText.ToString();
             campo_busca = dgvRelatInutilizadas.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatInutilizadas.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatInutilizadas.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatInutilizadas.Columns[e.ColumnIndex].ValueType.ToString();
             coluna_Indice = e.ColumnIndex;
         }
 

@@ -716,7 +716,8 @@ namespace GENOMA.UserInterface
         private void dgvRelatInventarios_CellClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
             campo_busca = dgvRelatInventarios.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatInventarios.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatInventarios.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatInventarios.Columns[e.ColumnIndex].ValueType.ToString();
             coluna_Indice = e.ColumnIndex;
         }
 

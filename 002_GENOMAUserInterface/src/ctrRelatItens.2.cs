@@ -653,7 +653,8 @@ namespace GENOMA.UserInterface
         {
             // Clicking a cell picks the column and value type that the search box will filter on.
             campo_busca = dgvRelatItens.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatItens.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatItens.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatItens.Columns[e.ColumnIndex].ValueType.ToString();
             coluna_Indice = e.ColumnIndex;
         }
 

@@ -83,7 +83,8 @@ namespace GENOMA.UserInterface
         {
             // The clicked column sets the field and value type that the search box filters on.
             campo_buscaABC = dgvRelatItensCurvaABC.Columns[e.ColumnIndex].DataPropertyName;
-            tipo_BuscaABC = dgvRelatItensCurvaABC.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatItensCurvaABC.Columns[e.ColumnIndex].ValueType != null)
+                tipo_BuscaABC = dgvRelatItensCurvaABC.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void dgvRelatItensCurvaABC_DoubleClick(object sender, EventArgs e)

@@ -451,7 +451,8 @@ namespace GENOMA.UserInterface
             // Clicking a cell makes its column the target of the Localizar search, using its bound
             // field name and value type. The default is "descricao" as a string.
             campo_busca = dgvRelatItensAlteracoes.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatItensAlteracoes.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatItensAlteracoes.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatItensAlteracoes.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void ClickTipos_Click(object sender, EventArgs e)

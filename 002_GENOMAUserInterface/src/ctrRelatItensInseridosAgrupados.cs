@@ -510,7 +510,8 @@ namespace GENOMA.UserInterface
         {
             // The clicked column becomes the field and type used by the quick search box.
             campo_busca = dgvRelatItensInseridosAgrupados.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatItensInseridosAgrupados.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatItensInseridosAgrupados.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatItensInseridosAgrupados.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void ClickTipos_Click(object sender, EventArgs e)

@@ -218,7 +218,8 @@ namespace GENOMA.UserInterface
         private void dgvRelatItensRetirados_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             campo_busca = dgvRelatItensRetirados.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatItensRetirados.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatItensRetirados.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatItensRetirados.Columns[e.ColumnIndex].ValueType.ToString();
         }
         private void ClickTipos_Click(object sender, EventArgs e)
         {

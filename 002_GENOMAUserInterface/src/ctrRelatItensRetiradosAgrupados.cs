@@ -559,7 +559,8 @@ namespace GENOMA.UserInterface
             // Clicking a column makes it the target of the text search; the default is "descricao"
             // as a string.
             campo_busca = dgvRelatItensRetiradosAgrupados.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatItensRetiradosAgrupados.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatItensRetiradosAgrupados.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatItensRetiradosAgrupados.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void ClickTipos_Click(object sender, EventArgs e)

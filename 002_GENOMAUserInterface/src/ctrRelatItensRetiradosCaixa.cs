@@ -522,7 +522,8 @@ namespace GENOMA.UserInterface
             // The last clicked column becomes the search field and type for txtLocalizar. The
             // defaults are the "descricao" string column.
             campo_busca = dgvRelatItensRetiradosCaixa.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatItensRetiradosCaixa.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatItensRetiradosCaixa.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatItensRetiradosCaixa.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void ClickTipos_Click(object sender, EventArgs e)

@@ -257,7 +257,8 @@ namespace GENOMA.UserInterface
         {
             coluna_Busca = dgvRelatLancExcluidos.Columns[e.ColumnIndex].HeaderText.ToString();
             campo_busca = dgvRelatLancExcluidos.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatLancExcluidos.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatLancExcluidos.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatLancExcluidos.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void mnuImprimir_Click(object sender, EventArgs e)

@@ -335,7 +335,8 @@ namespace GENOMA.UserInterface
             // along.
             coluna_Busca = dgvRelatLancamentosContabeis.Columns[e.ColumnIndex].HeaderText.ToString();
             campo_busca = dgvRelatLancamentosContabeis.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatLancamentosContabeis.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatLancamentosContabeis.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatLancamentosContabeis.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void FiltrarLocalizar()

@@ -587,7 +587,8 @@ namespace GENOMA.UserInterface
         private void dgvRelatMDFe_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             campo_busca = dgvRelatMDFe.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatMDFe.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatMDFe.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatMDFe.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void FiltrarLocalizar() => Filtrar.DataGrid(dgvRelatMDFe, txtLocalizar.Text, campo_busca, tipo_Busca, lblQtdRegistros, null, false);

@@ -261,7 +261,8 @@ namespace GENOMA.UserInterface
             // another cell is clicked.
             this.coluna_Busca = this.dgvRelatMetas.Columns[e.ColumnIndex].HeaderText.ToString();
             this.campo_busca = this.dgvRelatMetas.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            this.tipo_Busca = this.dgvRelatMetas.Columns[e.ColumnIndex].ValueType.ToString();
+            if (this.dgvRelatMetas.Columns[e.ColumnIndex].ValueType != null)
+                this.tipo_Busca = this.dgvRelatMetas.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void mnuImprimir_Click(object sender, EventArgs e)

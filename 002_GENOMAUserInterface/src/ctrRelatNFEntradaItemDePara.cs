@@ -600,7 +600,8 @@ namespace GENOMA.UserInterface
         private void dgvRelatNFEntradaItemDePara_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             campo_busca = dgvRelatNFEntradaItemDePara.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatNFEntradaItemDePara.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatNFEntradaItemDePara.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatNFEntradaItemDePara.Columns[e.ColumnIndex].ValueType.ToString();
             coluna_Indice = e.ColumnIndex;
         }
 

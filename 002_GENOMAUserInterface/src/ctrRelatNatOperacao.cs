@@ -238,7 +238,8 @@ namespace GENOMA.UserInterface
         {
             if (e.ColumnIndex < 0) return;
             campo_busca = dgvRelatNatOperacao.Columns[e.ColumnIndex].DataPropertyName;
-            tipo_Busca = dgvRelatNatOperacao.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatNatOperacao.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatNatOperacao.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void txtLocalizar_TextChanged(object sender, EventArgs e) => FiltrarLocalizar();

@@ -917,7 +917,8 @@ namespace GENOMA.UserInterface
             // The clicked column becomes the field and type used by the text search in
             // FiltrarLocalizar.
             campo_busca = dgvRelatOutrosDocumentos.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatOutrosDocumentos.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatOutrosDocumentos.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatOutrosDocumentos.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         /// <summary>

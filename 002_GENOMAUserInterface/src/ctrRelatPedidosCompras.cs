@@ -438,7 +438,8 @@ namespace GENOMA.UserInterface
         private void dgvRelatPedidosCompras_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             campo_busca = dgvRelatPedidosCompras.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatPedidosCompras.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatPedidosCompras.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatPedidosCompras.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void FiltrarLocalizar() => Auxiliar.Filtrar.DataGrid(dgvRelatPedidosCompras, this.txtLocalizar.Text, campo_busca, tipo_Busca, lblQtdRegistros,

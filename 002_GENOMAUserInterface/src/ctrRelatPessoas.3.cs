@@ -155,7 +155,8 @@ namespace GENOMA.UserInterface
         {
             // The clicked column becomes the field and value type that txtLocalizarABC filters on.
             campo_busca_abc = dgvRelatPessoasCurvaABC.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca_abc = dgvRelatPessoasCurvaABC.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatPessoasCurvaABC.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca_abc = dgvRelatPessoasCurvaABC.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void chkExibirGrafico_CheckedChanged(object sender, EventArgs e)

@@ -494,7 +494,8 @@ namespace GENOMA.UserInterface
             // The clicked column becomes the Localizar search field; until a cell is clicked, the
             // search uses Descricao as text.
             campo_busca = dgvRelatProducoes.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatProducoes.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatProducoes.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatProducoes.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void FiltrarLocalizar() {

@@ -273,7 +273,8 @@ namespace GENOMA.UserInterface
             // value type are taken together so they stay consistent.
             coluna_Busca = dgvRelatProtocolos.Columns[e.ColumnIndex].HeaderText.ToString();
             campo_busca = dgvRelatProtocolos.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatProtocolos.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatProtocolos.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatProtocolos.Columns[e.ColumnIndex].ValueType.ToString();
 
         }
 

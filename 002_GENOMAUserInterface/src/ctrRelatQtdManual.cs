@@ -443,7 +443,8 @@ namespace GENOMA.UserInterface
         {
             // Clicking a cell picks the column and value type that the search box filters on.
             campo_busca = dgvRelatItensQtdManual.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatItensQtdManual.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatItensQtdManual.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatItensQtdManual.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void ClickTipos_Click(object sender, EventArgs e)

@@ -335,7 +335,8 @@ namespace GENOMA.UserInterface
             // uses the seller name.
             coluna_Busca = dgvRelatRecebAtend.Columns[e.ColumnIndex].HeaderText.ToString();
             campo_busca = dgvRelatRecebAtend.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatRecebAtend.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatRecebAtend.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatRecebAtend.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void gpPeriodo_VisibleChanged(object sender, EventArgs e)

@@ -418,7 +418,8 @@ namespace GENOMA.UserInterface
         {
             // The find box searches the column last clicked, using that column's value type.
             campo_busca = dgvRelatRequisicao.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatRequisicao.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatRequisicao.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatRequisicao.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void FiltrarLocalizar()

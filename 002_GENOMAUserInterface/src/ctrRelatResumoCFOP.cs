@@ -277,7 +277,8 @@ namespace GENOMA.UserInterface
         {
             coluna_Busca = dgvRelatResumoCFOP.Columns[e.ColumnIndex].HeaderText.ToString();
             campo_busca = dgvRelatResumoCFOP.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatResumoCFOP.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatResumoCFOP.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatResumoCFOP.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void mnuImprimir_Click(object sender, EventArgs e)

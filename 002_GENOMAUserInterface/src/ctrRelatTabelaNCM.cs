@@ -237,7 +237,8 @@ namespace GENOMA.UserInterface
             // Clicking a cell makes the search box look in that column, using that column's value
             // type. Until a cell is clicked, it searches "descricao" as a string.
             campo_busca = dgvRelatTabelaNCM.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatTabelaNCM.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatTabelaNCM.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatTabelaNCM.Columns[e.ColumnIndex].ValueType.ToString();
 
         }
 

@@ -441,7 +441,8 @@ namespace GENOMA.UserInterface
         {
             if (e.ColumnIndex < 0) return;
             campo_busca = dgvRelatTitulos.Columns[e.ColumnIndex].DataPropertyName;
-            tipo_Busca = dgvRelatTitulos.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatTitulos.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatTitulos.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void mnuImprimir_Click(object sender, EventArgs e) => Imprimir();

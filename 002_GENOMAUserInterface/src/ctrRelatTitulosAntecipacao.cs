@@ -251,7 +251,8 @@ namespace GENOMA.UserInterface
         {
             coluna_Busca = dgvRelatAntecipacao.Columns[e.ColumnIndex].HeaderText.ToString();
             campo_busca = dgvRelatAntecipacao.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatAntecipacao.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatAntecipacao.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatAntecipacao.Columns[e.ColumnIndex].ValueType.ToString();
         }
         private void mnuImprimir_Click(object sender, EventArgs e)
         {

@@ -844,7 +844,8 @@ namespace GENOMA.UserInterface
         private void dgvRelatSelItensOutroDocumento_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             campo_busca = dgvRelatSelItensOutroDocumento.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatSelItensOutroDocumento.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatSelItensOutroDocumento.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatSelItensOutroDocumento.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void mnuAtualizar_Click(object sender, EventArgs e)

@@ -828,7 +828,8 @@ namespace GENOMA.UserInterface
             // The last clicked column decides which field and value type the search box filters
             // on.
             campo_busca = dgvRelatSelItensOutroDocumento.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatSelItensOutroDocumento.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatSelItensOutroDocumento.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatSelItensOutroDocumento.Columns[e.ColumnIndex].ValueType.ToString();
         }
         #endregion
 

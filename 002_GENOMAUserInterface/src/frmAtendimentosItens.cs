@@ -597,7 +597,8 @@ namespace GENOMA.UserInterface
             // chosen.
             coluna_Busca = dgvRelatSelItensAtend.Columns[e.ColumnIndex].HeaderText.ToString();
             campo_busca = dgvRelatSelItensAtend.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatSelItensAtend.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatSelItensAtend.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatSelItensAtend.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         /// <summary>

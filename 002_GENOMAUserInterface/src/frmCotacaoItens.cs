@@ -242,7 +242,8 @@ namespace GENOMA.UserInterface
         {
             coluna_Busca = dgvRelatSelItensCotacao.Columns[e.ColumnIndex].HeaderText.ToString();
             campo_busca = dgvRelatSelItensCotacao.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatSelItensCotacao.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatSelItensCotacao.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatSelItensCotacao.Columns[e.ColumnIndex].ValueType.ToString();
         }
         #endregion
         private void AjustarColunas()

@@ -408,7 +408,8 @@ namespace GENOMA.UserInterface
             // Clicking a cell makes that column's bound field and value type the filter used by
             // txtLocalizar.
             campo_busca = this.dgvRelatSelItensPedidoCompra.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = this.dgvRelatSelItensPedidoCompra.Columns[e.ColumnIndex].ValueType.ToString();
+            if (this.dgvRelatSelItensPedidoCompra.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = this.dgvRelatSelItensPedidoCompra.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void txtQuantidade_KeyDown(object sender, KeyEventArgs e)

@@ -315,7 +315,8 @@ namespace GENOMA.UserInterface
         {
             coluna_Busca = dgvRelatSelItensRequisicao.Columns[e.ColumnIndex].HeaderText.ToString();
             campo_busca = dgvRelatSelItensRequisicao.Columns[e.ColumnIndex].DataPropertyName.ToString();
-            tipo_Busca = dgvRelatSelItensRequisicao.Columns[e.ColumnIndex].ValueType.ToString();
+            if (dgvRelatSelItensRequisicao.Columns[e.ColumnIndex].ValueType != null)
+                tipo_Busca = dgvRelatSelItensRequisicao.Columns[e.ColumnIndex].ValueType.ToString();
         }
 
         private void txtQuantidade_KeyDown(object sender, KeyEventArgs e)

@@ -292,7 +292,8 @@ namespace GENOMA.Tests.UserInterface
 
         /// <summary>
         /// J56: ctrRelatContas shows the account's bank number and site and the account's contact and
-        /// phone, as frmContas saved them.
+        /// phone, as frmContas saved them. Issue 66: a mouse click on the row's description (a column bound
+        /// through DataPropertyName) selects the row without an exception.
         /// </summary>
         [Fact]
         public void Contas_ListamBancoSiteContatoETelefone()
@@ -310,6 +311,14 @@ namespace GENOMA.Tests.UserInterface
                     .Single(r => Convert.ToInt64(r.Cells["colidConta"].Value) == conta.idConta);
                 Assert.Equal(new object[] { 756, "www.sicoob.com.br", "GERENTE JOANA", "6932221100" },
                     new[] { Convert.ToInt32(linha.Cells["colidBanco"].Value), linha.Cells["colURL"].Value, linha.Cells["colContato"].Value, linha.Cells["colTelefone"].Value });
+
+                var grade = linha.DataGridView;
+                grade.FirstDisplayedScrollingRowIndex = linha.Index;
+                grade.ClearSelection();
+                var celula = grade.GetCellDisplayRectangle(grade.Columns["colDescricao"].Index, linha.Index, false);
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(grade, new object[] { new MouseEventArgs(MouseButtons.Left, 1, celula.X + 5, celula.Y + celula.Height / 2, 0) });
+                Assert.True(linha.Selected);
             }
         }
 
