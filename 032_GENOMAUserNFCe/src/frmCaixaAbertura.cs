@@ -40,6 +40,11 @@ namespace GENOMA.UserNFCe
                 MessageBox.Show("É necessário selecionar a conta do caixa.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
+            if (txtSaldoInicial.Valor > 0 && Convert.ToInt64(cboContaOrigem.SelectedValue ?? 0) <= 0)
+            {
+                MessageBox.Show("É necessário selecionar a conta de origem do saldo inicial.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
             try
             {
                 Caixas caixa = new Caixas

@@ -1188,6 +1188,7 @@ namespace GENOMA.UserNFCe
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Baixa de Título";
             this.HelpButtonClicked += new System.ComponentModel.CancelEventHandler(this.frmTitulosBaixa_HelpButtonClicked);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmTitulosBaixa_FormClosing);
             this.Shown += new System.EventHandler(this.frmTituloBaixa_Shown);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmTitulosBaixa_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();

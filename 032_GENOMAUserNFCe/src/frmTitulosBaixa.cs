@@ -168,9 +168,13 @@ namespace GENOMA.UserNFCe
         // Cancelar
         private void btCancelar_Click(object sender, EventArgs e)
         {
-            // Payments entered in this form are already stored, so cancelling must delete them.
-            objT.ExcluirDetalhePagto(titulo.idTitulo);
             this.Close();
+        }
+        private void frmTitulosBaixa_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Payments entered in this form are already stored, so leaving it without a settlement
+            // (Cancelar, Esc, the close box) must delete them.
+            if (!Concluiu) objT.ExcluirDetalhePagto(titulo.idTitulo);
         }
 
         #region Totais
@@ -981,7 +985,7 @@ namespace GENOMA.UserNFCe
             {
                 case Keys.Escape:
                     e.Handled = true;
-                    this.Close();
+                    btCancelar_Click(btCancelar, new EventArgs());
                     break;
                 case Keys.F5:
                     e.Handled = true;

@@ -278,7 +278,8 @@ namespace GENOMA.Tests.UserInterface
         /// voucher opens in the order screen with its item-less line; issue 53 (N5): the closing also counts the 10,20 of
         /// crediário received in cash at the till (1), the voucher's other 40,00 by card (2) and the till's 5,49 Carteira sale once (3);
         /// issue 58 (N5): not a receipt of 11,35 left with Esc after its cash was entered (1), and the 15,12 of crediário taken by
-        /// credit card shows in the screen's "Apurado Cartão" with the voucher's card (2).
+        /// credit card shows in the screen's "Apurado Cartão" with the voucher's card (2); issue 63/1 (N5): that title then paid
+        /// 11,35 in cash at the till counts once, the row left with Esc not paid again.
         /// </summary>
         [Fact]
         public void ValeCompraPagoEmDinheiro_FaturadoEImpresso()
@@ -332,13 +333,22 @@ namespace GENOMA.Tests.UserInterface
                     Chamar(frm, "btDinheiro_Click");
                     Chamar(frm, "btOk_Click");
                 }
-                // issue 58/1: 11,35 entered in cash (F5), then the screen left with Esc: nothing received
-                using (var frm = new GENOMA.UserNFCe.frmTitulosBaixa(caixa.idConta, Crediario("CRED-ESC", 11.35m), caixa))
-                using (Vigiar(mensagens, f => PagarEmDinheiro(f, "11,35")))
-                {
-                    Chamar(frm, "btDinheiro_Click");
-                    frm.GetType().GetMethod("frmTitulosBaixa_KeyDown", Membros).Invoke(frm, new object[] { frm, new KeyEventArgs(Keys.Escape) });
-                }
+                // issue 58/1: 11,35 entered in cash (F5), then the screen left with Esc: nothing received; issue 63/1: the same
+                // title then paid 11,35 in cash (F5, F11) at the till, both screens opened as frmBaixaCrediario opens them
+                long esc = Crediario("CRED-ESC", 11.35m);
+                foreach (Keys tecla in new[] { Keys.Escape, Keys.F11 })
+                    using (var frm = new GENOMA.UserNFCe.frmTitulosBaixa(caixa.idConta, esc, caixa))
+                    using (Vigiar(mensagens, f =>
+                    {
+                        if (f is GENOMA.UserInterface.frmTitulosBaixaDiferenca) Chamar(f, "btOk_Click");
+                        else if (f != frm) PagarEmDinheiro(f, "11,35");
+                        else
+                        {
+                            Chamar(frm, "btDinheiro_Click");
+                            frm.GetType().GetMethod("frmTitulosBaixa_KeyDown", Membros).Invoke(frm, new object[] { frm, new KeyEventArgs(tecla) });
+                        }
+                    }))
+                        frm.ShowDialog();
                 // issue 58/2: 15,12 received by credit card (F6, frmPagtoCartao), posted to the till's account (cCredito 3)
                 var visa = new Cartoes { idBandeira = 1, Descricao = "VISA CREDIARIO", Operacao = "C", Dias1Vencto = 30, idGFinanceiro = grupo };
                 new BLLCartoes().Incluir(visa);
@@ -373,13 +383,13 @@ namespace GENOMA.Tests.UserInterface
                 }
             }
 
-            Assert.Equal(new[] { "GENOMA Empresarial...", "GENOMA Empresarial...", "Fechando o caixa..." }, mensagens);
+            Assert.Equal(new[] { "GENOMA Empresarial...", "GENOMA Empresarial...", "GENOMA Empresarial...", "Fechando o caixa..." }, mensagens);
             Assert.Equal(50m, Convert.ToDecimal(b.Valor($"SELECT SUM(l.Valor) FROM Lancamentos l JOIN Atendimentos a ON a.idAtendimento = l.idAtendimento WHERE a.Tipo = 'VC' AND a.idCaixa = {caixa.idCaixa} AND l.idConta = {caixa.idConta}")));
             Assert.Contains("VALE COMPRA", File.ReadAllText(html));
             Assert.True(fechada);
             Assert.Equal(1, Convert.ToInt32(linha));
             Caixas fechado = new BLLCaixas().Exibir(caixa.idCaixa);
-            Assert.Equal(new[] { 60.20m, 60.20m, 10.20m, 40m }, new[] { fechado.TotalTransferido,
+            Assert.Equal(new[] { 71.55m, 71.55m, 21.55m, 40m }, new[] { fechado.TotalTransferido,
                 Convert.ToDecimal(b.Valor($"SELECT Valor FROM Lancamentos WHERE Documento = 'FECHAMENTO.{caixa.idCaixa}' AND idConta = {Conta("COFRE")}")), fechado.baixaCrediario.Dinheiro, fechado.Cartao });
             Assert.EndsWith("Vendas 95,49", resumo);
             Assert.Equal("55,12", apuradoCartao);

@@ -98,11 +98,22 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal("ATENDENTE DE CAIXA", usuario.DescricaoFuncao);
         }
 
-        /// <summary>N1: the till of the terminal's account opened with a balance brought from the safe; an unknown account asks for another (idConta -1).</summary>
+        /// <summary>
+        /// N1: the till of the terminal's account opened with a balance brought from the safe; an unknown account asks for another (idConta -1);
+        /// issue 63/2: frmCaixaAbertura refuses a balance of 60,00 with the source account left at "(SELECIONE)".
+        /// </summary>
         [Fact]
         public void AberturaDoCaixa_SaldoVemDaContaDeOrigem()
         {
             Assert.Equal(-1, new BLLCaixas().CaixaAberto(999999).idConta);
+            using (new PtBR())
+            using (var frm = new GENOMA.UserNFCe.frmCaixaAbertura())
+            {
+                ((ComboBox)Campo(frm, "cboConta")).SelectedValue = Conta("LIVRO CAIXA");
+                ((ComboBox)Campo(frm, "cboContaOrigem")).SelectedValue = 0L;
+                ((Control)Campo(frm, "txtSaldoInicial")).Text = "60,00";
+                Assert.Contains(Janelas(() => Chamar(frm, "btAbrir_Click"), f => f.Close()), m => m.StartsWith("Faltam dados...") && m.Contains("conta de origem"));
+            }
             Assert.Null(new BLLCaixas().CaixaAberto(Conta("LIVRO CAIXA")));
 
             Caixas caixa = AbrirCaixa(50m);
