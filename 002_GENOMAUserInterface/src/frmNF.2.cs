@@ -300,10 +300,11 @@ namespace GENOMA.UserInterface
         private void btIncluirItem_Click(object sender, EventArgs e)
         {
             IncluirItem();
-            // The list and invoice totals are refreshed even when the item dialog was cancelled or
-            // never opened.
+            // The list, invoice totals and payments are refreshed even when the item dialog was
+            // cancelled or never opened; a new note whose first save was refused has no payments.
             ListarItens();
             CalcularNF();
+            if (DF != null) CarregarPagtos();
         }
 
         private void ListarItens(bool calcularItens = true)
@@ -350,6 +351,7 @@ namespace GENOMA.UserInterface
                 ofrm.ShowDialog();
                 ListarItens();
                 CalcularNF();
+                CarregarPagtos();
             }
         }
 

@@ -2697,8 +2697,8 @@ CREATE TABLE MDFe(
 idMDFe bigint NOT NULL PRIMARY KEY,
 Homolog bit DEFAULT 0,
 tpEmis smallint,
-Numero nvarchar(255),
-Serie nvarchar(255),
+Numero int,
+Serie smallint,
 Emissao datetime,
 UFCarreg nvarchar(255),
 idCidadeCarreg int,
@@ -4199,6 +4199,17 @@ LEFT JOIN (SELECT idDFiscal, MAX(DataDisponivel) DataDisponivel, SUM(CASE WHEN T
  SUM(CASE WHEN Tipo = 9 THEN DescontoTotal ELSE 0 END) DescServico, SUM(CASE WHEN Tipo = 9 THEN AcrescimoTotal ELSE 0 END) AcreServico
  FROM DocumentosFiscaisItens GROUP BY idDFiscal) dfi ON dfi.idDFiscal = df.idDFiscal
 LEFT JOIN NFeInutilizacao n ON n.idEmitente = df.idEmitente AND n.Modelo = df.Modelo AND n.Serie = df.Serie AND df.Numero BETWEEN n.NumInicial AND n.NumFinal
+UNION ALL
+SELECT x.idEmitente, x.idDFiscal, x.idPessoa, x.idEndereco, x.Emissao, x.DataEntrada, NULL, x.Cadastro, NULL, NULL, x.Tipo, NULL, NULL, CAST(0 AS bit),
+x.Numero, x.Modelo, x.Serie, NULL, x.Nome, x.CPFCNPJ, NULL, NULL, NULL, NULL, NULL, NULL, 'ENTRADA', NULL, NULL, NULL,
+ISNULL(x.DescontoTotal, 0), 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, ISNULL(x.BC_ICMS, 0), ISNULL(x.ICMS, 0), 0, 0, ISNULL(x.TotalNota, 0),
+0, 0, 0, 0, 0, NULL, 0, x.Chave, 1, NULL, NULL, CAST(x.CFOP AS varchar(10))
+FROM (SELECT idEmitente, idDFiscalTransp idDFiscal, 'FRETE' Tipo, idPessoa, idEndereco, DataEmissao Emissao, DataAquisicao DataEntrada, Cadastro, Numero, Modelo, Serie, Nome, CPFCNPJ,
+ DescontoTotal, BC_ICMS, ICMS, ValorTotal TotalNota, ChaveCTe Chave, CFOP FROM DocumentosFiscaisTransp
+ UNION ALL SELECT idEmitente, idDFiscalEnergia, 'ENERGIA', idPessoa, idEndereco, DataEmissao, DataEntrada, Cadastro, Numero, Modelo, Serie, Nome, CPFCNPJ,
+ DescontoTotal, BC_ICMS, ICMS, ValorTotalDocumento, CHV_DOCe, CFOP FROM DocumentosFiscaisEnergia
+ UNION ALL SELECT idEmitente, idDFiscalTele, 'TELECOM', idPessoa, idEndereco, DataEmissao, DataEntrada, Cadastro, Numero, Modelo, Serie, Nome, CPFCNPJ,
+ DescontoTotal, BC_ICMS, ICMS, ValorTotalDocumento, NULL, CFOP FROM DocumentosFiscaisTele) x
 GO
 CREATE VIEW ListaMDe AS
 SELECT m.idMDe, m.ChaveNFe, m.Sequencia, m.Protocolo, m.dhRegEvento, m.Emissao, m.Evento, m.Justificativa, m.idDFiscal,

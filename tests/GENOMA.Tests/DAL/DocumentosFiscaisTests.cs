@@ -105,7 +105,8 @@ namespace GENOMA.Tests.DAL
 
         /// <summary>
         /// MDF-e gerado da NF-e pelo menu da tela da nota (BLLMDFe.GerarMDFeIdDFiscal): numerado, com o
-        /// condutor escolhido e a nota como documento do manifesto, descarregada na cidade do cliente.
+        /// condutor escolhido e a nota como documento do manifesto, descarregada na cidade do cliente;
+        /// o seguinte recebe o número seguinte.
         /// </summary>
         [Fact]
         public void MDFeGeradoDaNFe()
@@ -117,7 +118,7 @@ namespace GENOMA.Tests.DAL
                 string chave = "35261211222333000181550010000000011000000010";
                 _base.Executar($"UPDATE DocumentosFiscais SET ChaveNFe = '{chave}', TotalNota = 8, PesoBruto = 1.5 WHERE idDFiscal = {df.idDFiscal}");
                 _base.Executar("INSERT INTO Veiculos (idVeiculo, Placa) VALUES (7001, 'ABC1D23')");
-                var dados = new GenomaMDFe(Util.EmitentePadrao)
+                GenomaMDFe Dados() => new GenomaMDFe(Util.EmitentePadrao)
                 {
                     TpAmb = AmbienteMDFe.Homologacao,
                     CidadeCarreg = new Cidades { idCidade = 20 },
@@ -127,7 +128,7 @@ namespace GENOMA.Tests.DAL
                 };
 
                 var bll = new GENOMA.BLL.BLLMDFe();
-                long idMDFe = bll.GerarMDFeIdDFiscal(new List<long> { df.idDFiscal }, dados);
+                long idMDFe = bll.GerarMDFeIdDFiscal(new List<long> { df.idDFiscal }, Dados());
 
                 Assert.True(idMDFe > 0);
                 var relatorio = bll.Relatorio($"WHERE m.idMDFe = {idMDFe}").Rows[0];
@@ -135,6 +136,8 @@ namespace GENOMA.Tests.DAL
                 Assert.Equal("MOTORISTA", bll.ExibirCondutores(idMDFe).Single().Nome);
                 MDFeItens nota = bll.ExibirItens(idMDFe).Single();
                 Assert.Equal(new object[] { chave, 20, 8m, 1.5m }, new object[] { nota.ChaveNFe, nota.Cidade.idCidade, nota.ValorCarga, nota.PesoBruto });
+                long seguinte = bll.GerarMDFeIdDFiscal(new List<long> { df.idDFiscal }, Dados());
+                Assert.Equal(2, Convert.ToInt32(bll.Relatorio($"WHERE m.idMDFe = {seguinte}").Rows[0]["Numero"]));
             }
         }
 

@@ -185,7 +185,8 @@ namespace GENOMA.Tests.UserInterface
         /// J36, J58: "Dinheiro" on an outgoing model 01 invoice (frmNF, "1 - SAÍDA", as a billed order opens it)
         /// offers the revenue groups, so the sale's cash is booked as revenue; its rest in "Carteira" is saved as receivables.
         /// "Excluir item" on the first of its two lines leaves the other on screen, the note's total and payment summary following it;
-        /// "Alterar" on its quantity makes the total the note is stored with.
+        /// "Alterar" on its quantity, once the note is paid, makes the total the note is stored with and shows the rest still owed
+        /// ("Diferença", payment buttons on), which a second "Carteira" takes.
         /// </summary>
         [Fact]
         public void NotaModelo01DeSaida_DinheiroComoReceita()
@@ -222,8 +223,10 @@ namespace GENOMA.Tests.UserInterface
                     Assert.Equal(new[] { 2m }, Campo<DataGridView>(tela, "dgvItens").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToDecimal(r.Cells["colQuantidade"].Value)));
                     // the note's total and the payment summary's "Diferença" follow the line left (2 x 50,00)
                     Assert.Equal((100m, 100m), (Campo<global::zFerramentas.zLabelValores>(tela, "lblTotalNFe").Valor, Campo<global::zFerramentas.zLabelValores>(tela, "lblTroco").Valor));
-                    Chamar(tela, "btAlterarItem_Click");
                     Chamar(tela, "btDinheiro_Click");
+                    Chamar(tela, "btCarteira_Click");
+                    Chamar(tela, "btAlterarItem_Click");
+                    Assert.Equal(("Diferença:", 100m, true), (Campo<Label>(tela, "lblInfoTroco").Text, Campo<global::zFerramentas.zLabelValores>(tela, "lblTroco").Valor, Campo<Control>(tela, "btCarteira").Enabled));
                     Chamar(tela, "btCarteira_Click");
                     Chamar(tela, "btGravar_Click");
                 }
@@ -231,7 +234,7 @@ namespace GENOMA.Tests.UserInterface
                 DetalhesPagto pagto = new BLLDocumentosFiscais().RelatDFiscalDetalhesPagtos(id).First();
                 Assert.Equal((60m, "R"), (pagto.vPag, new BLLGFinanceiros().Exibir(pagto.GFinanceiro.idGFinanceiro).Movimentacao));
                 Assert.Equal("R|R", b.Valor($"SELECT MIN(RP) + '|' + MAX(RP) FROM Titulos WHERE idDFiscal = {id}"));
-                // "Alterar" took the line to 4 x 50,00: the note is stored at 200,00, its rest of 140,00 in receivables
+                // "Alterar" took the line to 4 x 50,00: the note is stored at 200,00, its rest of 140,00 (40,00 and 100,00) in receivables
                 Assert.Equal((200m, 140m), (Convert.ToDecimal(b.Valor($"SELECT TotalNota FROM DocumentosFiscais WHERE idDFiscal = {id}")), Convert.ToDecimal(b.Valor($"SELECT SUM(Valor) FROM Titulos WHERE idDFiscal = {id}"))));
             }
         }

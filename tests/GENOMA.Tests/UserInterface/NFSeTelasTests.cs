@@ -156,7 +156,8 @@ namespace GENOMA.Tests.UserInterface
         /// J37: an NFS-e for a client, typed on the screen and saved, is stored as a service note (model
         /// "SE") of its number and series, not yet sent; with a service item (added through frmNFeItem)
         /// it is sent: the request is built and the call to the outside host fails with the screen's own
-        /// message, and the note stays unsent.
+        /// message, and the note stays unsent. Paid in cash, its line deleted takes the payment with it, on screen
+        /// as in the base.
         /// </summary>
         [Fact]
         public void NFSe_DigitadaNaTela_Gravada()
@@ -201,6 +202,16 @@ namespace GENOMA.Tests.UserInterface
 
                 Assert.Equal(new[] { "Erro..." }, SemMensagens(() => Chamar(frm, "mnuEnviar_Click", null, EventArgs.Empty), 60));
                 Assert.Equal("» Enviando dados para a prefeitura. Aguarde!", Campo<ListBox>(frm, "lbLog").Items[1]);
+
+                frm.Tag = frm;
+                var pagtos = Campo<DataGridView>(frm, "dgvPagtos");
+                using (NFCeTests.Vigiar(new List<string>(), f => { if (f is frmPagtoDinheiro) { ((Control)Campo<object>(f, "txtValor")).Text = "100"; Chamar(f, "btOk_Click", null, EventArgs.Empty); } }))
+                {
+                    Chamar(frm, "btDinheiro_Click", null, EventArgs.Empty);
+                    int pagos = pagtos.Rows.Count;
+                    Chamar(frm, "btExcluirItem_Click", null, EventArgs.Empty);
+                    Assert.Equal((1, 0), (pagos, pagtos.Rows.Count));
+                }
             }
 
             // read back by SQL: the program's own reading of a fiscal document (DALDocumentosFiscais.MontarObjetos) needs

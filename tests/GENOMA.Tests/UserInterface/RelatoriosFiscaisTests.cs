@@ -105,7 +105,8 @@ namespace GENOMA.Tests.UserInterface
         /// <summary>
         /// J39/J45/J71: a supplier note of yesterday entered today and concluded without "Disponibilizar" lists among the received ones not yet made
         /// available (ctrRelatDocFiscais), is made available from the list (frmNFFDisponibilizar) and opens the
-        /// margin and price check (frmNFEntradaConferePreco); the sales NF-e lists among the outgoing ones.
+        /// margin and price check (frmNFEntradaConferePreco); the sales NF-e lists among the outgoing ones; J43: a transport, an
+        /// energy and a telecom note, each in its own table, list among all documents under the Tipo the list acts on.
         /// </summary>
         [Fact]
         public void NotaRecebida_DisponibilizadaEConferidaPelaLista()
@@ -116,6 +117,10 @@ namespace GENOMA.Tests.UserInterface
             b.Valor("INSERT INTO DocumentosFiscais (idEmitente, idDFiscal, Tipo, TipoOperacao, Modelo, Serie, Numero, Status, Emissao, DataEntrada, Nome, Natureza) " +
                     "VALUES (1, 7720001, 'F', 0, '55', '1', 321, 'AU', DATEADD(day, -1, GETDATE()), DATEADD(day, -1, GETDATE()), 'FORNECEDOR DA LISTA', 'COMPRA'); " +
                     $"INSERT INTO DocumentosFiscaisItens (idDFiscal, idDFiscalItem, idItem, idCodBarras, Descricao, QtdeComercial, CFOP, xEstoque, Cancelado) VALUES (7720001, 1, {item.idItem}, 1, 'PARAFUSO RECEBIDO', 50, 1102, 1, 0)");
+            // as frmNFTransp, frmNFEnergia and frmNFTelefone store them
+            b.Valor("INSERT INTO DocumentosFiscaisTransp (idDFiscalTransp, idEmitente, Nome, Modelo, Serie, Numero, DataEmissao, DataAquisicao, ValorTotal, DescontoTotal, BC_ICMS, ICMS, CFOP) VALUES (7730001, 1, 'TRANSPORTADORA DA LISTA', '57', '1', 41, GETDATE(), GETDATE(), 90, 0, 90, 10.8, 1353); " +
+                    "INSERT INTO DocumentosFiscaisEnergia (idDFiscalEnergia, idEmitente, Nome, Modelo, Serie, Numero, DataEmissao, DataEntrada, ValorTotalDocumento, DescontoTotal, BC_ICMS, ICMS, CFOP) VALUES (7730002, 1, 'ENERGIA DA LISTA', '06', '1', 42, GETDATE(), GETDATE(), 150, 0, 150, 25.5, 1253); " +
+                    "INSERT INTO DocumentosFiscaisTele (idDFiscalTele, idEmitente, Nome, Modelo, Serie, Numero, DataEmissao, DataEntrada, ValorTotalDocumento, DescontoTotal, BC_ICMS, ICMS, CFOP) VALUES (7730003, 1, 'TELEFONIA DA LISTA', '22', '1', 43, GETDATE(), GETDATE(), 120, 0, 120, 30, 1303)");
 
             var janelas = new List<string>();
             using (var relatorio = new GENOMA.UserInterface.ctrRelatDocFiscais())
@@ -149,6 +154,9 @@ namespace GENOMA.Tests.UserInterface
                     return grade.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt64(r.Cells["colidDFiscal"].Value)).ToList();
                 }
                 Assert.Contains(nfe, Filtrar("mnuTipoCupomNota"));
+                Filtrar("mnuTipoEmitidosRecebidos");
+                Assert.Equal(new[] { "FRETE 7730001 90", "ENERGIA 7730002 150", "TELECOM 7730003 120" }, grade.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToInt64(r.Cells["colidDFiscal"].Value) / 10 == 773000)
+                    .Select(r => $"{r.Cells["colTipo"].Value} {r.Cells["colidDFiscal"].Value} {Convert.ToDecimal(r.Cells["colTotalNota"].Value):0.##}"));
                 Assert.Equal(new[] { 7720001L }, Filtrar("mnuRecebidosNaoDisponiveis"));
                 grade.Rows[0].Selected = true;
                 foreach (string acao in new[] { "DisponibilizarEstoque", "ConfMargemPreco" })
