@@ -87,7 +87,7 @@ namespace GENOMA.UserInterface
                     lblTitulo.Text = "Relação de Documentos Fiscais - [Recebidos]";
                     mnuTipoRecebidos.Checked = true;
                     mnuRecebidosTodos.Checked = true;
-                    sqlFiltroTipo = "Tipo in ('RECEBIDO', 'FRETE', 'ENERGIA')";
+                    sqlFiltroTipo = "Tipo in ('RECEBIDO', 'FRETE', 'ENERGIA', 'TELECOM')";
                 } else if (MI.Name == "mnuRecebidosDisponiveis") {
                     lblTitulo.Text = "Relação de Documentos Fiscais - [Recebidos e disponibilizados]";
                     mnuTipoRecebidos.Checked = true;
@@ -138,7 +138,7 @@ namespace GENOMA.UserInterface
                     lblTitulo.Text = "Relação de Documentos Fiscais - [Recebidos de Transporte, Energia e Telecom]";
                     mnuTipoRecebidos.Checked = true;
                     mnuRecebidosTransporteEnergia.Checked = true;
-                    sqlFiltroTipo = "Tipo in ('FRETE', 'ENERGIA')";
+                    sqlFiltroTipo = "Tipo in ('FRETE', 'ENERGIA', 'TELECOM')";
                 } else if (MI.Name == "mnuRecebidosNaoTransporteNaoEnergia") {
                     lblTitulo.Text = "Relação de Documentos Fiscais - [Recebidos não de Transporte, Energia e Telecom]";
                     mnuTipoRecebidos.Checked = true;

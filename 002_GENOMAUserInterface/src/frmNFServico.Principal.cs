@@ -315,6 +315,7 @@ namespace GENOMA.UserInterface
             objDF.ExcluirItens(DF.idDFiscal, Convert.ToInt32(dgvItens.CurrentRow.Cells["colIDDFiscalItem"].Value));
             ListarItens();
             CalcularNF();
+            CarregarPagtos();
         }
 
         /// <summary>The printed note (PDF) by e-mail to the addresses chosen in frmEmails.</summary>

@@ -106,7 +106,7 @@ namespace GENOMA.Tests.UserInterface
         /// J39/J45/J71: a supplier note of yesterday entered today and concluded without "Disponibilizar" lists among the received ones not yet made
         /// available (ctrRelatDocFiscais), is made available from the list (frmNFFDisponibilizar) and opens the
         /// margin and price check (frmNFEntradaConferePreco); the sales NF-e lists among the outgoing ones; J43: a transport, an
-        /// energy and a telecom note, each in its own table, list among all documents under the Tipo the list acts on.
+        /// energy and a telecom note, each in its own table, list under "Transporte, Energia e Telecom" with the Tipo the list acts on.
         /// </summary>
         [Fact]
         public void NotaRecebida_DisponibilizadaEConferidaPelaLista()
@@ -154,7 +154,7 @@ namespace GENOMA.Tests.UserInterface
                     return grade.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt64(r.Cells["colidDFiscal"].Value)).ToList();
                 }
                 Assert.Contains(nfe, Filtrar("mnuTipoCupomNota"));
-                Filtrar("mnuTipoEmitidosRecebidos");
+                Filtrar("mnuRecebidosTransporteEnergia");
                 Assert.Equal(new[] { "FRETE 7730001 90", "ENERGIA 7730002 150", "TELECOM 7730003 120" }, grade.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToInt64(r.Cells["colidDFiscal"].Value) / 10 == 773000)
                     .Select(r => $"{r.Cells["colTipo"].Value} {r.Cells["colidDFiscal"].Value} {Convert.ToDecimal(r.Cells["colTotalNota"].Value):0.##}"));
                 Assert.Equal(new[] { 7720001L }, Filtrar("mnuRecebidosNaoDisponiveis"));
