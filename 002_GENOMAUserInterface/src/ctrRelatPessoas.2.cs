@@ -215,7 +215,7 @@ namespace GENOMA.UserInterface
 
         private void dgvRelatPessoas_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e) {
             try {
-                if (Convert.ToInt64(dgvRelatPessoas.Rows[e.RowIndex].Cells["colIDPessoa"].Value) == 1) {
+                if (Convert.ToInt64(dgvRelatPessoas.Rows[e.RowIndex].Cells["colIDPessoa"].Value) == Util.Config.idConsumidor) {
                     e.CellStyle.ForeColor = Color.Blue;
                 }
                 if (Convert.ToBoolean(dgvRelatPessoas.Rows[e.RowIndex].Cells["colInativo"].Value)) {

@@ -321,9 +321,9 @@ namespace GENOMA.UserInterface
         {
             if (lvEnderecos.Items.Count > 0 && lvEnderecos.SelectedItems.Count == 1 && dgvRelatPessoas.SelectedRows.Count == 1)
             {
-                // Person 1 is the Consumidor, which can never be edited. This check runs before
+                // The Consumidor (Config.idConsumidor) can never be edited. This check runs before
                 // the permission check, so no permission prompt appears for it.
-                if (Convert.ToInt64(dgvRelatPessoas.CurrentRow.Cells["colIDPessoa"].Value) == 1)
+                if (Convert.ToInt64(dgvRelatPessoas.CurrentRow.Cells["colIDPessoa"].Value) == Config.idConsumidor)
                 {
                     MessageBox.Show("O Consumidor não poderá ser alterado, excluído ou inativado.\n" +
                                     "Também não será possível emitir Nota Fiscal para o mesmo.",

@@ -401,9 +401,9 @@ namespace GENOMA.UserInterface
                 return;
             }
 
-            // Person id 1 is the consumer record and is blocked from editing, deleting or
+            // The consumer (Config.idConsumidor) is blocked from editing, deleting or
             // inactivation here, before any dialog opens.
-            if (id == 1)
+            if (id == Config.idConsumidor)
             {
                 MessageBox.Show("O Consumidor não poderá ser alterado, excluído ou inativado.\nTambém não será possível emitir Nota Fiscal para o mesmo.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
@@ -439,7 +439,7 @@ namespace GENOMA.UserInterface
 
             // The consumer check precedes the permission check, so the warning appears even for
             // users without delete rights.
-            if (id == 1)
+            if (id == Config.idConsumidor)
             {
                 MessageBox.Show("O Consumidor não poderá ser alterado, excluído ou inativado.\nTambém não será possível emitir Nota Fiscal para o mesmo.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;

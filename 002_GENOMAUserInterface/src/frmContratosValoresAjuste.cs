@@ -67,7 +67,7 @@ namespace GENOMA.UserInterface
                             Descricao = txtDescricao.Text.Trim(),
                             ValorInicial = valor,
                             Operacao = operacao,
-                            Percentual = txtPercentual.Valor,
+                            Percentual = txtPercentual.Valor / 100,
                             ValorAtualizado = Math.Round(valor * fator, 2)
                         }, (short)proximo.Month, (short)proximo.Year);
                     }

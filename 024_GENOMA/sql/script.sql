@@ -2470,6 +2470,10 @@ cMod int DEFAULT 0,
 lota smallint DEFAULT 0,
 Obs nvarchar(max))
 GO
+ALTER TABLE AtendimentosItens ADD CONSTRAINT FK_AtendimentosItens_Itens FOREIGN KEY (idItem) REFERENCES Itens(idItem)
+GO
+ALTER TABLE DocumentosFiscaisItens ADD CONSTRAINT FK_DocumentosFiscaisItens_Itens FOREIGN KEY (idItem) REFERENCES Itens(idItem)
+GO
 CREATE TABLE ItensAlteracoes(
 Data datetime DEFAULT GETDATE(),
 idItem bigint,
@@ -2740,7 +2744,8 @@ CPF nvarchar(255),
 Nome nvarchar(255),
 Cadastro datetime DEFAULT GETDATE(),
 Protocolo nvarchar(255),
-ProtData datetime)
+ProtData datetime,
+CONSTRAINT FK_MDFeCondutores_MDFe FOREIGN KEY (idMDFe) REFERENCES MDFe(idMDFe) ON DELETE CASCADE)
 GO
 CREATE TABLE MDFeConfig(
 idEmitente int,
@@ -2761,12 +2766,14 @@ PesoBruto decimal(18,4),
 Cadastro datetime DEFAULT GETDATE(),
 Atualizacao datetime DEFAULT GETDATE(),
 idCidade int,
-PRIMARY KEY (idMDFe, idMDFeItem))
+PRIMARY KEY (idMDFe, idMDFeItem),
+CONSTRAINT FK_MDFeItens_MDFe FOREIGN KEY (idMDFe) REFERENCES MDFe(idMDFe) ON DELETE CASCADE)
 GO
 CREATE TABLE MDFePercursos(
 idMDFe bigint,
 Indice int,
-idEstado nvarchar(255))
+idEstado nvarchar(255),
+CONSTRAINT FK_MDFePercursos_MDFe FOREIGN KEY (idMDFe) REFERENCES MDFe(idMDFe) ON DELETE CASCADE)
 GO
 CREATE TABLE MDFeSeguros(
 idMDFeSeg int IDENTITY(1,1) PRIMARY KEY,
@@ -2775,11 +2782,13 @@ RespSeg int,
 CNPJResp nvarchar(255),
 XSeg nvarchar(255),
 CNPJXSeg nvarchar(255),
-NApol nvarchar(255))
+NApol nvarchar(255),
+CONSTRAINT FK_MDFeSeguros_MDFe FOREIGN KEY (idMDFe) REFERENCES MDFe(idMDFe) ON DELETE CASCADE)
 GO
 CREATE TABLE MDFeSegurosAverbacoes(
 idMDFeSeg int,
-NAver nvarchar(255))
+NAver nvarchar(255),
+CONSTRAINT FK_MDFeSegurosAverbacoes_MDFeSeguros FOREIGN KEY (idMDFeSeg) REFERENCES MDFeSeguros(idMDFeSeg) ON DELETE CASCADE)
 GO
 CREATE TABLE Medidas(
 idMedida nvarchar(255) NOT NULL PRIMARY KEY,
@@ -3066,7 +3075,9 @@ Referencia nvarchar(255),
 Quantidade decimal(18,4),
 CustoUnitario decimal(18,4),
 CustoTotal decimal(18,4),
-PRIMARY KEY (idPedidoCompra, idPedidoCompraItem))
+PRIMARY KEY (idPedidoCompra, idPedidoCompraItem),
+CONSTRAINT FK_PedidosComprasItens_PedidosCompras FOREIGN KEY (idPedidoCompra) REFERENCES PedidosCompras(idPedidoCompra) ON DELETE CASCADE,
+CONSTRAINT FK_PedidosComprasItens_Itens FOREIGN KEY (idItem) REFERENCES Itens(idItem))
 GO
 CREATE TABLE PerfilUsuario(
 idPessoa bigint,
@@ -3188,6 +3199,22 @@ idOperador int,
 NomeOperador nvarchar(255),
 SenhaOperador nvarchar(255),
 RegimeTributario nvarchar(255))
+GO
+ALTER TABLE Atendimentos ADD CONSTRAINT FK_Atendimentos_Pessoas FOREIGN KEY (idPessoa) REFERENCES Pessoas(idPessoa)
+GO
+ALTER TABLE Contratos ADD CONSTRAINT FK_Contratos_Pessoas FOREIGN KEY (idPessoa) REFERENCES Pessoas(idPessoa)
+GO
+ALTER TABLE DocumentosFiscais ADD CONSTRAINT FK_DocumentosFiscais_Pessoas FOREIGN KEY (idPessoa) REFERENCES Pessoas(idPessoa)
+GO
+ALTER TABLE DocumentosFiscais ADD CONSTRAINT FK_DocumentosFiscais_Transportador FOREIGN KEY (idTransportador) REFERENCES Pessoas(idPessoa)
+GO
+ALTER TABLE DocumentosFiscaisEnergia ADD CONSTRAINT FK_DocumentosFiscaisEnergia_Pessoas FOREIGN KEY (idPessoa) REFERENCES Pessoas(idPessoa)
+GO
+ALTER TABLE DocumentosFiscaisTele ADD CONSTRAINT FK_DocumentosFiscaisTele_Pessoas FOREIGN KEY (idPessoa) REFERENCES Pessoas(idPessoa)
+GO
+ALTER TABLE DocumentosFiscaisTransp ADD CONSTRAINT FK_DocumentosFiscaisTransp_Pessoas FOREIGN KEY (idPessoa) REFERENCES Pessoas(idPessoa)
+GO
+ALTER TABLE PedidosCompras ADD CONSTRAINT FK_PedidosCompras_Pessoas FOREIGN KEY (idPessoa) REFERENCES Pessoas(idPessoa)
 GO
 CREATE TABLE PessoasComplementos(
 idPessoa bigint,
@@ -3689,7 +3716,8 @@ idAtendimentoVC bigint,
 DescFull nvarchar(255),
 BoletoNossoNumero nvarchar(255),
 idBoleto int,
-CONSTRAINT FK_Titulos_Cartoes FOREIGN KEY (idCartao) REFERENCES Cartoes(idCartao))
+CONSTRAINT FK_Titulos_Cartoes FOREIGN KEY (idCartao) REFERENCES Cartoes(idCartao),
+CONSTRAINT FK_Titulos_Pessoas FOREIGN KEY (idPessoa) REFERENCES Pessoas(idPessoa))
 GO
 CREATE TABLE Titulos_xDel(
 IdDel int IDENTITY(1,1) PRIMARY KEY,

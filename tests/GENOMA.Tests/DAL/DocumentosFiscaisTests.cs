@@ -123,7 +123,9 @@ namespace GENOMA.Tests.DAL
                     CidadeCarreg = new Cidades { idCidade = 20 },
                     EstadoCarreg = new Estados { idEstado = "SP" },
                     Veiculo = new VeiculosMDFe { idVeiculo = 7001 },
-                    Condutores = new List<MDFeCondutores> { new MDFeCondutores { xInicial = true, CPF = "529.982.247-25", Nome = "MOTORISTA" } }
+                    Condutores = new List<MDFeCondutores> { new MDFeCondutores { xInicial = true, CPF = "529.982.247-25", Nome = "MOTORISTA" } },
+                    // the insurance as frmMDFe makes it before the manifest's first save (no id yet), with one averbação
+                    Seguro = new MDFeSeguros { RespSeg = 1, CNPJResp = "11.222.333/0001-81", XSeg = "SEGURADORA", CNPJXSeg = "11.444.777/0001-61", NApol = "AP-1", Averbacoes = new List<string> { "AV-1" } }
                 };
 
                 var bll = new GENOMA.BLL.BLLMDFe();
@@ -135,6 +137,13 @@ namespace GENOMA.Tests.DAL
                 Assert.Equal("MOTORISTA", bll.ExibirCondutores(idMDFe).Single().Nome);
                 MDFeItens nota = bll.ExibirItens(idMDFe).Single();
                 Assert.Equal(new object[] { chave, 20, 8m, 1.5m }, new object[] { nota.ChaveNFe, nota.Cidade.idCidade, nota.ValorCarga, nota.PesoBruto });
+                MDFeSeguros seguro = bll.ExibirSeguro(idMDFe);
+                Assert.Equal("AV-1", seguro.Averbacoes.Single());
+
+                // ctrRelatMDFe's "Excluir" (BLLMDFe.Excluir) takes the manifest's NF-e, driver, insurance and averbação with it
+                bll.Excluir(idMDFe);
+                Assert.Equal(0, Convert.ToInt32(_base.Escalar($"SELECT (SELECT COUNT(*) FROM MDFeItens WHERE idMDFe = {idMDFe}) + (SELECT COUNT(*) FROM MDFeCondutores WHERE idMDFe = {idMDFe}) + " +
+                    $"(SELECT COUNT(*) FROM MDFeSeguros WHERE idMDFe = {idMDFe}) + (SELECT COUNT(*) FROM MDFeSegurosAverbacoes WHERE idMDFeSeg = {seguro.idMDFeSeg})")));
             }
         }
 

@@ -125,5 +125,57 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal("usuario@exemplo.com.br", lido.MeuEmail.Remetente);
             Assert.Equal("segredo", lido.Senha);
         }
+
+        /// <summary>
+        /// J78: "Excluir" on the people list (ctrRelatPessoas): the consumer (10000 + issuer, Config.idConsumidor) is refused
+        /// with the consumer warning; a person with a contract is refused by the database, whose error the list's own
+        /// message shows; a person with only her address and reference is deleted.
+        /// </summary>
+        [Fact]
+        public void ListaDePessoas_ExcluirRecusaOConsumidorEAPessoaEmUso()
+        {
+            var livre = NovaPessoa("PESSOA SEM USO TESTE", "987.654.320-29");
+            var referencia = new controleRefPessoal();
+            Campo<TextBox>(referencia, "txtNome").Text = "JOAO REFERENCIA";
+            Assert.True(referencia.Gravar(livre.idPessoa));
+            var ana = NovaPessoa("ANA COM CONTRATO TESTE", "123.456.780-62");
+            b.Valor($"INSERT INTO Contratos (idContrato, idEmitente, idPessoa, Numero) VALUES (7780001, 1, {ana.idPessoa}, 'CT-ANA')");
+
+            var mensagens = new System.Collections.Generic.List<string>();
+            using (var relatorio = new ctrRelatPessoas(false))
+            using (var janela = new Form { Controls = { relatorio } })
+            using (var sim = new Timer { Interval = 200 })
+            {
+                sim.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.DialogResult == DialogResult.None).ToList().ForEach(f =>
+                {
+                    mensagens.Add(string.Join(" ", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(c => c.FieldType == typeof(string)).Select(c => c.GetValue(f))));
+                    f.DialogResult = DialogResult.Yes;
+                });
+                sim.Start();
+                janela.Show();
+                var grade = Campo<DataGridView>(relatorio, "dgvRelatPessoas");
+                void Excluir(long id)
+                {
+                    for (var fim = DateTime.Now.AddSeconds(5); DateTime.Now < fim && !grade.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToInt64(r.Cells["colIDPessoa"].Value) == id); System.Threading.Thread.Sleep(10))
+                        Application.DoEvents();
+                    grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["colIDPessoa"].Value) == id).Cells["colNome"];
+                    mensagens.Clear();
+                    relatorio.GetType().GetMethod("Excluir", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(relatorio, null);
+                }
+
+                Excluir(Util.Config.idConsumidor);
+                Assert.Contains(mensagens, m => m.Contains("O Consumidor não poderá ser alterado, excluído ou inativado."));
+                Excluir(ana.idPessoa);
+                Assert.Contains(mensagens, m => m.Contains("Provavelmente a pessoa selecionada está vinculada a outro(s) cadastro(s)")
+                    && m.Contains("The DELETE statement conflicted with the REFERENCE constraint \"FK_Contratos_Pessoas\""));
+                Excluir(livre.idPessoa);
+                // the list loads again without her
+                for (var fim = DateTime.Now.AddSeconds(5); DateTime.Now < fim && grade.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToInt64(r.Cells["colIDPessoa"].Value) == livre.idPessoa); System.Threading.Thread.Sleep(10))
+                    Application.DoEvents();
+            }
+            // the consumer and ANA stay; the unused person is gone
+            Assert.Equal((2, 0), (Convert.ToInt32(b.Valor($"SELECT COUNT(*) FROM Pessoas WHERE idPessoa IN ({Util.Config.idConsumidor}, {ana.idPessoa})")),
+                Convert.ToInt32(b.Valor($"SELECT COUNT(*) FROM Pessoas WHERE idPessoa = {livre.idPessoa}"))));
+        }
     }
 }

@@ -732,9 +732,18 @@ namespace GENOMA.Tests.UserInterface
             }
             var ativo = Contrato("CT-ATIVO", hoje.AddMonths(-24), null);
             Contrato("CT-ENCERRADO", hoje.AddMonths(-40), hoje.AddMonths(-1));
-            // frmContratosValoresAjuste: the adjustment a year ago marks the next one a year on
-            bll.IncluirAjuste(new ContratosValoresAjuste { idContrato = ativo.idContrato, idObjeto = objeto.idObjeto, DataAjuste = hoje.AddMonths(-12), Descricao = "IGPM",
-                ValorInicial = 100m, Operacao = "A", Percentual = 10m, ValorAtualizado = 110m }, (short)hoje.Month, (short)hoje.Year);
+            // frmContratosValoresAjuste: 10 % a year ago on the selected contract marks the next adjustment a year on
+            using (var ajuste = new GENOMA.UserInterface.frmContratosValoresAjuste(new[] { ativo.idContrato }, new[] { ativo.idContrato }))
+            using (var sim = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                sim.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()
+                    .ForEach(f => f.DialogResult = System.Windows.Forms.DialogResult.Yes);
+                sim.Start();
+                Campo<global::zFerramentas.zCaixaTexto>(ajuste, "txtDescricao").Text = "IGPM";
+                Campo<global::zFerramentas.zCaixaValores>(ajuste, "txtPercentual").Text = "10";
+                Campo<global::zFerramentas.zCaixaDatas>(ajuste, "txtData").Valor = hoje.AddMonths(-12);
+                Clicar(ajuste, "btAjustar_Click");
+            }
 
             using (var relatorio = new GENOMA.UserInterface.ctrRelatContratos())
             using (var janela = new System.Windows.Forms.Form { Controls = { relatorio } })
@@ -757,6 +766,9 @@ namespace GENOMA.Tests.UserInterface
                 Assert.Equal(("a cada ano", "SUPORTE", hoje.AddMonths(-12), $"{hoje:MM/yyyy}"), (linha.Cells["colQtdMesesAjuste"].Value.ToString(), linha.Cells["colDescObjetos"].Value.ToString(),
                     Convert.ToDateTime(linha.Cells["colUltimoReajuste"].Value).Date, linha.Cells["colProximoReajuste"].Value.ToString()));
                 Assert.Equal(new[] { ("SUPORTE", "CONTRATOS") }, Campo<System.Windows.Forms.ListView>(relatorio, "lvObjetos").Items.Cast<System.Windows.Forms.ListViewItem>().Select(i => (i.Text, i.SubItems[1].Text)));
+                // the adjustments pane: 100,00 raised by 10 % to 110,00
+                Assert.Equal(new[] { ("IGPM", 100m.ToString("N2"), 0.1m.ToString("P2"), 110m.ToString("N2")) }, Campo<System.Windows.Forms.ListView>(relatorio, "lvAjustes").Items
+                    .Cast<System.Windows.Forms.ListViewItem>().Select(i => (i.SubItems[1].Text, i.SubItems[3].Text, i.SubItems[4].Text, i.SubItems[5].Text)));
 
                 // the period panel: "Data inicial" from 41 to 39 months ago
                 Menu("ClickStatus_Click", "mnuStatusTodos");

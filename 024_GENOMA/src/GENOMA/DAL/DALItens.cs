@@ -280,11 +280,25 @@ namespace GENOMA.DAL
 
         public void Excluir(long idItem)
         {
-            Executar("DELETE FROM ItensComposicao WHERE idPrincipal = @idItem OR idItem = @idItem; " +
-                     "DELETE FROM ItensCodBarrasRelacionados WHERE idItem = @idItem; " +
-                     "DELETE FROM ItensCodBarras WHERE idItem = @idItem; " +
-                     "DELETE FROM ItensEmitente WHERE idItem = @idItem; " +
-                     "DELETE FROM Itens WHERE idItem = @idItem;", P("@idItem", idItem));
+            // One transaction: an item the database refuses to delete (in use) keeps its units, prices and stock.
+            SqlConnection cn = new SqlConnection(StringDeConexao);
+            cn.Open();
+            SqlTransaction t = cn.BeginTransaction();
+            try
+            {
+                new SqlCommand("DELETE FROM ItensComposicao WHERE idPrincipal = @idItem OR idItem = @idItem; " +
+                               "DELETE FROM ItensCodBarrasRelacionados WHERE idItem = @idItem; " +
+                               "DELETE FROM ItensCodBarras WHERE idItem = @idItem; " +
+                               "DELETE FROM ItensEmitente WHERE idItem = @idItem; " +
+                               "DELETE FROM Itens WHERE idItem = @idItem;", cn, t) { Parameters = { P("@idItem", idItem) } }.ExecuteNonQuery();
+                t.Commit();
+            }
+            catch (Exception ex)
+            {
+                t.Rollback();
+                throw new Exception(ex.Message);
+            }
+            finally { cn.Close(); }
         }
 
         public void AlterarReferencia(long idItem, string Referencia)

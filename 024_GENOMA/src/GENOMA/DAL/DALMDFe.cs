@@ -168,6 +168,8 @@ namespace GENOMA.DAL
                 conn.Dispose();
             }
 
+            // Insurance typed before the manifest's first save (frmMDFe) takes the id just given.
+            if (mdfe.Seguro != null) mdfe.Seguro.idMDFe = mdfe.idMDFe;
             if (mdfe.Seguro?.idMDFeSeg > 0)
                 Alterar(mdfe.Seguro);
             else
