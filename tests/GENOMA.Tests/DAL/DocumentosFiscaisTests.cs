@@ -106,7 +106,7 @@ namespace GENOMA.Tests.DAL
         /// <summary>
         /// MDF-e gerado da NF-e pelo menu da tela da nota (BLLMDFe.GerarMDFeIdDFiscal): numerado, com o
         /// condutor escolhido e a nota como documento do manifesto, descarregada na cidade do cliente;
-        /// o seguinte recebe o número seguinte.
+        /// o seguinte recebe o número seguinte; excluído, leva consigo notas, condutor, seguro e averbação.
         /// </summary>
         [Fact]
         public void MDFeGeradoDaNFe()
@@ -124,7 +124,9 @@ namespace GENOMA.Tests.DAL
                     CidadeCarreg = new Cidades { idCidade = 20 },
                     EstadoCarreg = new Estados { idEstado = "SP" },
                     Veiculo = new VeiculosMDFe { idVeiculo = 7001 },
-                    Condutores = new List<MDFeCondutores> { new MDFeCondutores { xInicial = true, CPF = "529.982.247-25", Nome = "MOTORISTA" } }
+                    Condutores = new List<MDFeCondutores> { new MDFeCondutores { xInicial = true, CPF = "529.982.247-25", Nome = "MOTORISTA" } },
+                    // the insurance as frmMDFe makes it before the manifest's first save (no id yet), with one averbação
+                    Seguro = new MDFeSeguros { RespSeg = 1, CNPJResp = "11.222.333/0001-81", XSeg = "SEGURADORA", CNPJXSeg = "11.444.777/0001-61", NApol = "AP-1", Averbacoes = new List<string> { "AV-1" } }
                 };
 
                 var bll = new GENOMA.BLL.BLLMDFe();
@@ -138,6 +140,13 @@ namespace GENOMA.Tests.DAL
                 Assert.Equal(new object[] { chave, 20, 8m, 1.5m }, new object[] { nota.ChaveNFe, nota.Cidade.idCidade, nota.ValorCarga, nota.PesoBruto });
                 long seguinte = bll.GerarMDFeIdDFiscal(new List<long> { df.idDFiscal }, Dados());
                 Assert.Equal(2, Convert.ToInt32(bll.Relatorio($"WHERE m.idMDFe = {seguinte}").Rows[0]["Numero"]));
+                MDFeSeguros seguro = bll.ExibirSeguro(idMDFe);
+                Assert.Equal("AV-1", seguro.Averbacoes.Single());
+
+                // ctrRelatMDFe's "Excluir" (BLLMDFe.Excluir) takes the manifest's NF-e, driver, insurance and averbação with it
+                bll.Excluir(idMDFe);
+                Assert.Equal(0, Convert.ToInt32(_base.Escalar($"SELECT (SELECT COUNT(*) FROM MDFeItens WHERE idMDFe = {idMDFe}) + (SELECT COUNT(*) FROM MDFeCondutores WHERE idMDFe = {idMDFe}) + " +
+                    $"(SELECT COUNT(*) FROM MDFeSeguros WHERE idMDFe = {idMDFe}) + (SELECT COUNT(*) FROM MDFeSegurosAverbacoes WHERE idMDFeSeg = {seguro.idMDFeSeg})")));
             }
         }
 
