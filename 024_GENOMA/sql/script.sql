@@ -3716,8 +3716,7 @@ idAtendimentoVC bigint,
 DescFull nvarchar(255),
 BoletoNossoNumero nvarchar(255),
 idBoleto int,
-CONSTRAINT FK_Titulos_Cartoes FOREIGN KEY (idCartao) REFERENCES Cartoes(idCartao),
-CONSTRAINT FK_Titulos_Pessoas FOREIGN KEY (idPessoa) REFERENCES Pessoas(idPessoa))
+CONSTRAINT FK_Titulos_Cartoes FOREIGN KEY (idCartao) REFERENCES Cartoes(idCartao))
 GO
 CREATE TABLE Titulos_xDel(
 IdDel int IDENTITY(1,1) PRIMARY KEY,
