@@ -3216,6 +3216,10 @@ ALTER TABLE DocumentosFiscaisTransp ADD CONSTRAINT FK_DocumentosFiscaisTransp_Pe
 GO
 ALTER TABLE PedidosCompras ADD CONSTRAINT FK_PedidosCompras_Pessoas FOREIGN KEY (idPessoa) REFERENCES Pessoas(idPessoa)
 GO
+ALTER TABLE Enderecos ADD CONSTRAINT FK_Enderecos_Pessoas FOREIGN KEY (idPessoa) REFERENCES Pessoas(idPessoa) ON DELETE CASCADE
+GO
+ALTER TABLE PerfilUsuario ADD CONSTRAINT FK_PerfilUsuario_Pessoas FOREIGN KEY (idPessoa) REFERENCES Pessoas(idPessoa) ON DELETE CASCADE
+GO
 CREATE TABLE PessoasComplementos(
 idPessoa bigint,
 LocalTrabalho nvarchar(255),
@@ -3223,7 +3227,8 @@ Endereco nvarchar(255),
 Telefones nvarchar(255),
 Profissao nvarchar(255),
 RendaMensal decimal(18,4) DEFAULT 0,
-Admissao datetime)
+Admissao datetime,
+CONSTRAINT FK_PessoasComplementos_Pessoas FOREIGN KEY (idPessoa) REFERENCES Pessoas(idPessoa) ON DELETE CASCADE)
 GO
 CREATE TABLE PessoasContas(
 idPessoa bigint,
@@ -3232,7 +3237,8 @@ Tipo nvarchar(10),
 idBanco int,
 Agencia nvarchar(255),
 Conta nvarchar(255),
-Obs nvarchar(max))
+Obs nvarchar(max),
+CONSTRAINT FK_PessoasContas_Pessoas FOREIGN KEY (idPessoa) REFERENCES Pessoas(idPessoa) ON DELETE CASCADE)
 GO
 CREATE TABLE PessoasItens(
 idPessoa bigint,
@@ -3240,7 +3246,8 @@ idCodBarras int,
 idItem bigint,
 Valor decimal(18,4),
 Atualizacao datetime DEFAULT GETDATE(),
-Cadastro datetime DEFAULT GETDATE())
+Cadastro datetime DEFAULT GETDATE(),
+CONSTRAINT FK_PessoasItens_Pessoas FOREIGN KEY (idPessoa) REFERENCES Pessoas(idPessoa) ON DELETE CASCADE)
 GO
 CREATE TABLE PessoasReferencias(
 idPessoa bigint,
@@ -3252,7 +3259,8 @@ Telefones nvarchar(255),
 Email nvarchar(255),
 NomeEmpresa nvarchar(255),
 Profissao nvarchar(255),
-Obs nvarchar(max))
+Obs nvarchar(max),
+CONSTRAINT FK_PessoasReferencias_Pessoas FOREIGN KEY (idPessoa) REFERENCES Pessoas(idPessoa) ON DELETE CASCADE)
 GO
 CREATE TABLE PessoasRetemTributos(
 idPessoa bigint,
@@ -3271,7 +3279,8 @@ InfComplementarNFSe nvarchar(255),
 IND_NAT_RET nvarchar(255),
 IND_NAT_REC nvarchar(255),
 IND_DEC nvarchar(255),
-COD_REC nvarchar(255))
+COD_REC nvarchar(255),
+CONSTRAINT FK_PessoasRetemTributos_Pessoas FOREIGN KEY (idPessoa) REFERENCES Pessoas(idPessoa) ON DELETE CASCADE)
 GO
 CREATE TABLE PessoasSocios(
 idPessoa bigint,
@@ -3282,7 +3291,8 @@ CPF nvarchar(255),
 Nascimento datetime,
 Telefones nvarchar(255),
 Percentual decimal(18,4),
-Adm bit DEFAULT 0)
+Adm bit DEFAULT 0,
+CONSTRAINT FK_PessoasSocios_Pessoas FOREIGN KEY (idPessoa) REFERENCES Pessoas(idPessoa) ON DELETE CASCADE)
 GO
 CREATE TABLE PIX(
 idPIX int IDENTITY(1,1) PRIMARY KEY,
@@ -3716,7 +3726,8 @@ idAtendimentoVC bigint,
 DescFull nvarchar(255),
 BoletoNossoNumero nvarchar(255),
 idBoleto int,
-CONSTRAINT FK_Titulos_Cartoes FOREIGN KEY (idCartao) REFERENCES Cartoes(idCartao))
+CONSTRAINT FK_Titulos_Cartoes FOREIGN KEY (idCartao) REFERENCES Cartoes(idCartao),
+CONSTRAINT FK_Titulos_Pessoas FOREIGN KEY (idPessoa) REFERENCES Pessoas(idPessoa))
 GO
 CREATE TABLE Titulos_xDel(
 IdDel int IDENTITY(1,1) PRIMARY KEY,

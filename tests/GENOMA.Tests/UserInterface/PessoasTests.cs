@@ -128,18 +128,21 @@ namespace GENOMA.Tests.UserInterface
 
         /// <summary>
         /// J78: "Excluir" on the people list (ctrRelatPessoas): the consumer (10000 + issuer, Config.idConsumidor) is refused
-        /// with the consumer warning; a person with a contract is refused by the database, whose error the list's own
-        /// message shows; a person with only her address and reference is deleted.
+        /// with the consumer warning; a person with a contract, or with only a title, is refused by the database, whose error
+        /// the list's own message shows; the newest person, with only her address and reference, is deleted, and the next
+        /// new person, who gets her id (MAX + 10000), has none of her records.
         /// </summary>
         [Fact]
         public void ListaDePessoas_ExcluirRecusaOConsumidorEAPessoaEmUso()
         {
+            var ana = NovaPessoa("ANA COM CONTRATO TESTE", "123.456.780-62");
+            b.Valor($"INSERT INTO Contratos (idContrato, idEmitente, idPessoa, Numero) VALUES (7780001, 1, {ana.idPessoa}, 'CT-ANA')");
+            var julia = NovaPessoa("JULIA COM TITULO TESTE", "246.813.579-28");
+            b.Valor($"INSERT INTO Titulos (idEmitente, idTitulo, idPessoa, RP, Emissao, Documento, Vencimento, Valor, Total, Inativo) VALUES (1, 7780002, {julia.idPessoa}, 'R', '2030-01-01', 'TIT-JULIA', '2030-02-01', 95, 95, 0)");
             var livre = NovaPessoa("PESSOA SEM USO TESTE", "987.654.320-29");
             var referencia = new controleRefPessoal();
             Campo<TextBox>(referencia, "txtNome").Text = "JOAO REFERENCIA";
             Assert.True(referencia.Gravar(livre.idPessoa));
-            var ana = NovaPessoa("ANA COM CONTRATO TESTE", "123.456.780-62");
-            b.Valor($"INSERT INTO Contratos (idContrato, idEmitente, idPessoa, Numero) VALUES (7780001, 1, {ana.idPessoa}, 'CT-ANA')");
 
             var mensagens = new System.Collections.Generic.List<string>();
             using (var relatorio = new ctrRelatPessoas(false))
@@ -168,14 +171,21 @@ namespace GENOMA.Tests.UserInterface
                 Excluir(ana.idPessoa);
                 Assert.Contains(mensagens, m => m.Contains("Provavelmente a pessoa selecionada está vinculada a outro(s) cadastro(s)")
                     && m.Contains("The DELETE statement conflicted with the REFERENCE constraint \"FK_Contratos_Pessoas\""));
+                Excluir(julia.idPessoa);
+                Assert.Contains(mensagens, m => m.Contains("Provavelmente a pessoa selecionada está vinculada a outro(s) cadastro(s)")
+                    && m.Contains("The DELETE statement conflicted with the REFERENCE constraint \"FK_Titulos_Pessoas\""));
                 Excluir(livre.idPessoa);
                 // the list loads again without her
                 for (var fim = DateTime.Now.AddSeconds(5); DateTime.Now < fim && grade.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToInt64(r.Cells["colIDPessoa"].Value) == livre.idPessoa); System.Threading.Thread.Sleep(10))
                     Application.DoEvents();
             }
-            // the consumer and ANA stay; the unused person is gone
-            Assert.Equal((2, 0), (Convert.ToInt32(b.Valor($"SELECT COUNT(*) FROM Pessoas WHERE idPessoa IN ({Util.Config.idConsumidor}, {ana.idPessoa})")),
+            // the consumer, ANA and JULIA stay; the unused person is gone
+            Assert.Equal((3, 0), (Convert.ToInt32(b.Valor($"SELECT COUNT(*) FROM Pessoas WHERE idPessoa IN ({Util.Config.idConsumidor}, {ana.idPessoa}, {julia.idPessoa})")),
                 Convert.ToInt32(b.Valor($"SELECT COUNT(*) FROM Pessoas WHERE idPessoa = {livre.idPessoa}"))));
+            // the next new person gets her id and only his own address, no reference
+            var igor = NovaPessoa("IGOR NOVO TESTE", "135.792.468-28");
+            Assert.Equal(livre.idPessoa, igor.idPessoa);
+            Assert.Equal((1, 0), (new BLLEnderecos().ListaEnderecos(igor.idPessoa).Count, new BLLPessoas().ExibirPessoasReferencias(igor.idPessoa)?.Count ?? 0));
         }
     }
 }
