@@ -453,6 +453,11 @@ namespace GENOMA.UserInterface
         {
             if (!Permissao.Permitir(TipoAcao == Acao.Alterar ? "ALT_CAD_PES" : "INC_PES"))
                 return;
+            if (TipoAcao == Acao.Alterar && Pessoa.idPessoa == Config.idConsumidor)
+            {
+                MessageBox.Show("O Consumidor não poderá ser alterado, excluído ou inativado.\nTambém não será possível emitir Nota Fiscal para o mesmo.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
 
             try
             {
@@ -484,6 +489,11 @@ namespace GENOMA.UserInterface
         {
             if (Pessoa == null || Pessoa.idPessoa <= 0)
                 return;
+            if (Pessoa.idPessoa == Config.idConsumidor)
+            {
+                MessageBox.Show("O Consumidor não poderá ser alterado, excluído ou inativado.\nTambém não será possível emitir Nota Fiscal para o mesmo.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             if (!Permissao.Permitir("EXC_PES_CAD"))
                 return;
             if (MessageBox.Show("Deseja realmente excluir o cadastro de:\n" + Pessoa.Nome + "?", "Excluindo...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)

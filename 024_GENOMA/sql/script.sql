@@ -189,7 +189,7 @@ Id int IDENTITY(1,1) PRIMARY KEY,
 Descricao nvarchar(255))
 GO
 CREATE TABLE AjustEstoq(
-idAjust int,
+idAjust int NOT NULL PRIMARY KEY,
 Cadastro datetime DEFAULT GETDATE(),
 DataAjust datetime,
 Justificativa nvarchar(max),
@@ -208,7 +208,8 @@ QtdAtend decimal(18,4),
 QtdPendente decimal(18,4),
 QtdDisponivel decimal(18,4),
 QtdAjustada decimal(18,4) DEFAULT 0,
-Observacao nvarchar(max))
+Observacao nvarchar(max),
+CONSTRAINT FK_AjustEstoqItens_AjustEstoq FOREIGN KEY (idAjust) REFERENCES AjustEstoq(idAjust) ON DELETE CASCADE)
 GO
 CREATE TABLE AnexoArquivo(
 IdAnexoArquivo int IDENTITY(1,1) PRIMARY KEY,
@@ -2474,6 +2475,8 @@ ALTER TABLE AtendimentosItens ADD CONSTRAINT FK_AtendimentosItens_Itens FOREIGN 
 GO
 ALTER TABLE DocumentosFiscaisItens ADD CONSTRAINT FK_DocumentosFiscaisItens_Itens FOREIGN KEY (idItem) REFERENCES Itens(idItem)
 GO
+ALTER TABLE AjustEstoqItens ADD CONSTRAINT FK_AjustEstoqItens_Itens FOREIGN KEY (idItem) REFERENCES Itens(idItem)
+GO
 CREATE TABLE ItensAlteracoes(
 Data datetime DEFAULT GETDATE(),
 idItem bigint,
@@ -2512,7 +2515,8 @@ CREATE TABLE ItensComposicao(
 idPrincipal bigint,
 idItem bigint,
 Quantidade decimal(18,4),
-Ordem smallint)
+Ordem smallint,
+CONSTRAINT FK_ItensComposicao_Itens FOREIGN KEY (idItem) REFERENCES Itens(idItem))
 GO
 CREATE TABLE ItensEmitente(
 idItem bigint,
@@ -3371,7 +3375,8 @@ idRespFechamento bigint,
 idRespCancelamento bigint,
 idRespDescarte bigint,
 Observacoes nvarchar(max),
-Atualizacao datetime DEFAULT GETDATE())
+Atualizacao datetime DEFAULT GETDATE(),
+CONSTRAINT FK_Producoes_Itens FOREIGN KEY (idItem) REFERENCES Itens(idItem))
 GO
 CREATE TABLE ProducoesAtendimentos(
 idProducao bigint,
@@ -3382,7 +3387,8 @@ idProducao bigint,
 idItem bigint,
 Quantidade decimal(18,4),
 Custo decimal(18,4),
-CustoMedio decimal(18,4))
+CustoMedio decimal(18,4),
+CONSTRAINT FK_ProducoesItens_Itens FOREIGN KEY (idItem) REFERENCES Itens(idItem))
 GO
 CREATE TABLE Produtos(
 Acao nvarchar(255),

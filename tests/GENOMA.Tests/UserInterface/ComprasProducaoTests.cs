@@ -35,7 +35,7 @@ namespace GENOMA.Tests.UserInterface
 
         void Itens()
         {
-            b.Executar("DELETE FROM PedidosCompras; DELETE FROM DocumentosFiscaisItens; DELETE FROM AtendimentosItens; DELETE FROM PedidosComprasItens; DELETE FROM Itens; DELETE FROM ItensEmitente; DELETE FROM ItensCodBarras; DELETE FROM Pessoas WHERE idPessoa = 50001; " +
+            b.Executar("DELETE FROM PedidosCompras; DELETE FROM DocumentosFiscaisItens; DELETE FROM AtendimentosItens; DELETE FROM PedidosComprasItens; DELETE FROM Producoes; DELETE FROM Itens; DELETE FROM ItensEmitente; DELETE FROM ItensCodBarras; DELETE FROM Pessoas WHERE idPessoa = 50001; " +
                        "INSERT INTO Pessoas (idEmitente, idPessoa, Pessoa, Nome, CPFCNPJ, xFornecedor, Inativo) VALUES (1, 50001, 'J', 'DISTRIBUIDORA SUL', '22.333.444/0001-05', 1, 0); " +
                        "INSERT INTO Itens (idItem, Descricao, Referencia, Inativo, ValidadeDias) VALUES (60001, 'ROLO DE LA', 'RL23', 0, 0), (70001, 'LIXA 120', 'LF120', 0, 0), (80001, 'MASSA CORRIDA', 'MC25', 0, 180); " +
                        "INSERT INTO ItensEmitente (idItem, idEmitente, Preco, Quantidade) VALUES (60001, 1, 29.9, 4), (70001, 1, 2.5, 40), (80001, 1, 89.9, 0); " +

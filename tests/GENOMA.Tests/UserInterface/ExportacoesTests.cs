@@ -27,7 +27,7 @@ namespace GENOMA.Tests.UserInterface
         [Fact]
         public void ExportarBalanca_GravaUmaLinhaPorItemDeBalanca()
         {
-            b.Executar("DELETE FROM DocumentosFiscaisItens; DELETE FROM AtendimentosItens; DELETE FROM PedidosComprasItens; DELETE FROM Itens; DELETE FROM ItensEmitente; DELETE FROM ItensCodBarras; " +
+            b.Executar("DELETE FROM DocumentosFiscaisItens; DELETE FROM AtendimentosItens; DELETE FROM PedidosComprasItens; DELETE FROM Producoes; DELETE FROM Itens; DELETE FROM ItensEmitente; DELETE FROM ItensCodBarras; " +
                        "INSERT INTO Itens (idItem, Descricao, ValidadeDias, Inativo) VALUES (10001, 'QUEIJO MINAS', 10, 0), (20001, 'PARAFUSO', 0, 0); " +
                        "INSERT INTO ItensCodBarras (idItem, idCodBarras, Codigo, idMedida, Fator) VALUES (10001, 1, '2000045', 'KG', 1), (20001, 1, '7891234567895', 'UN', 1); " +
                        "INSERT INTO ItensEmitente (idItem, idEmitente, Preco) VALUES (10001, 1, 39.9), (20001, 1, 1.5)");
@@ -42,7 +42,7 @@ namespace GENOMA.Tests.UserInterface
         [Fact]
         public void APIEstoque_EnvioFalhaComAMensagemDoPrograma()
         {
-            b.Executar("DELETE FROM DocumentosFiscaisItens; DELETE FROM AtendimentosItens; DELETE FROM PedidosComprasItens; DELETE FROM Itens; DELETE FROM ItensEmitente; " +
+            b.Executar("DELETE FROM DocumentosFiscaisItens; DELETE FROM AtendimentosItens; DELETE FROM PedidosComprasItens; DELETE FROM Producoes; DELETE FROM Itens; DELETE FROM ItensEmitente; " +
                        "INSERT INTO Itens (idItem, Descricao, SKU, Inativo) VALUES (10001, 'TINTA AZUL', 'TA-01', 0); " +
                        "INSERT INTO ItensEmitente (idItem, idEmitente, Preco, Quantidade) VALUES (10001, 1, 80, 3)");
             var bll = new BLLItens();
@@ -65,7 +65,7 @@ namespace GENOMA.Tests.UserInterface
         [Fact]
         public void Jaltevia_CatalogoImportadoEArquivosDoDistribuidor()
         {
-            b.Executar("DELETE FROM DocumentosFiscaisItens; DELETE FROM AtendimentosItens; DELETE FROM PedidosComprasItens; DELETE FROM Itens; DELETE FROM ItensEmitente; DELETE FROM Requisicao; DELETE FROM RequisicaoItens; " +
+            b.Executar("DELETE FROM DocumentosFiscaisItens; DELETE FROM AtendimentosItens; DELETE FROM PedidosComprasItens; DELETE FROM Producoes; DELETE FROM Itens; DELETE FROM ItensEmitente; DELETE FROM Requisicao; DELETE FROM RequisicaoItens; " +
                        "INSERT INTO Itens (idItem, Descricao, Referencia, Inativo) VALUES (10001, 'PNEU 175/70 R13', 'IP123', 0); " +
                        "INSERT INTO ItensEmitente (idItem, idEmitente, Custo, CustoMedio, Quantidade) VALUES (10001, 1, 200, 200, 1); " +
                        "INSERT INTO Requisicao (idRequisicao, idResponsavel) VALUES (10001, -100); " +

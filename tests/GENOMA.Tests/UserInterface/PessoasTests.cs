@@ -165,6 +165,17 @@ namespace GENOMA.Tests.UserInterface
 
                 Excluir(Util.Config.idConsumidor);
                 Assert.Contains(mensagens, m => m.Contains("O Consumidor não poderá ser alterado, excluído ou inativado."));
+                // J9: the person screen (frmPessoas, as the sale order's "alterar cliente" opens it) refuses to save or delete it too
+                using (var tela = new frmPessoas(Util.Config.idConsumidor, null, 0))
+                {
+                    tela.Show();
+                    Assert.Equal(new[] { true, true }, new[] { "gravar", "Excluir" }.Select(acao =>
+                    {
+                        mensagens.Clear();
+                        tela.GetType().GetMethod(acao, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tela, null);
+                        return mensagens.Any(m => m.Contains("O Consumidor não poderá ser alterado, excluído ou inativado."));
+                    }).ToArray());
+                }
                 Excluir(ana.idPessoa);
                 Assert.Contains(mensagens, m => m.Contains("Provavelmente a pessoa selecionada está vinculada a outro(s) cadastro(s)")
                     && m.Contains("The DELETE statement conflicted with the REFERENCE constraint \"FK_Contratos_Pessoas\""));

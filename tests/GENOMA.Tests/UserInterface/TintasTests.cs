@@ -34,7 +34,7 @@ namespace GENOMA.Tests.UserInterface
         [Fact]
         public void ImportarFormulas_GravaCoresCorantesEBasesViramItens()
         {
-            b.Executar("DELETE FROM TintaCor; DELETE FROM TintaCorante; DELETE FROM DocumentosFiscaisItens; DELETE FROM AtendimentosItens; DELETE FROM PedidosComprasItens; DELETE FROM Itens; DELETE FROM ItensEmitente; DELETE FROM ItensCodBarras; DELETE FROM Configuracoes; DELETE FROM NFeConfig");
+            b.Executar("DELETE FROM TintaCor; DELETE FROM TintaCorante; DELETE FROM DocumentosFiscaisItens; DELETE FROM AtendimentosItens; DELETE FROM PedidosComprasItens; DELETE FROM Producoes; DELETE FROM Itens; DELETE FROM ItensEmitente; DELETE FROM ItensCodBarras; DELETE FROM Configuracoes; DELETE FROM NFeConfig");
             // the configuration screen's row: the colourant items take its default CFOPs
             b.Executar("INSERT INTO NFeConfig (idEmitente, PathPrincipal, tpAmb, AvisoExpiraCertificado, tpImp, EmissaoPaP, xDesistir, AutoModFrete, xRemoverAcentosAssuntoEmail) VALUES (1, '', 2, 30, 1, 0, 0, 9, 0)");
             new DALConfiguracoes().Incluir(new Configuracoes { idEmitente = 1, CFOP_DE_Padrao = 5102, CFOP_FE_Padrao = 6102 });

@@ -286,7 +286,7 @@ namespace GENOMA.DAL
             SqlTransaction t = cn.BeginTransaction();
             try
             {
-                new SqlCommand("DELETE FROM ItensComposicao WHERE idPrincipal = @idItem OR idItem = @idItem; " +
+                new SqlCommand("DELETE FROM ItensComposicao WHERE idPrincipal = @idItem; " +
                                "DELETE FROM ItensCodBarrasRelacionados WHERE idItem = @idItem; " +
                                "DELETE FROM ItensCodBarras WHERE idItem = @idItem; " +
                                "DELETE FROM ItensEmitente WHERE idItem = @idItem; " +
