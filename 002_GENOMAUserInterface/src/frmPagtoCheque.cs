@@ -63,9 +63,10 @@ namespace GENOMA.UserInterface
 
         private void btAdicionar_Click(object sender, EventArgs e)
         {
-            if (cboBanco.SelectedValue == null || string.IsNullOrWhiteSpace(txtNumCheque.Text) || txtValor.Valor <= 0)
+            if (Convert.ToInt32(cboBanco.SelectedValue ?? -1) <= 0 || string.IsNullOrWhiteSpace(txtNumCheque.Text) || string.IsNullOrWhiteSpace(txtTitular.Text)
+                || string.IsNullOrWhiteSpace(txtCPFCNPJ.Text) || txtValor.Valor <= 0)
             {
-                MessageBox.Show("Informe o banco, o número e o valor do cheque.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Informe o banco, o número, o titular, o CPF/CNPJ e o valor do cheque.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             dgvParc.Rows.Add(cboBanco.SelectedValue, txtAgencia.Text, txtConta.Text, txtNumCheque.Text, txtCMC7.Text, txtCPFCNPJ.Text,

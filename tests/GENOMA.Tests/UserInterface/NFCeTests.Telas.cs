@@ -279,7 +279,9 @@ namespace GENOMA.Tests.UserInterface
         /// crediário received in cash at the till (1), the voucher's other 40,00 by card (2) and the till's 5,49 Carteira sale once (3);
         /// issue 58 (N5): not a receipt of 11,35 left with Esc after its cash was entered (1), and the 15,12 of crediário taken by
         /// credit card shows in the screen's "Apurado Cartão" with the voucher's card (2); issue 63/1 (N5): that title then paid
-        /// 11,35 in cash at the till counts once, the row left with Esc not paid again.
+        /// 11,35 in cash at the till counts once, the row left with Esc not paid again; issue 71/1 (N5): a cheque lacking bank,
+        /// holder and CPF/CNPJ is refused by frmPagtoCheque on frmTitulosBaixa and on the sale's frmConcluir, and 8,90 in cash
+        /// with a complete cheque settles a title of 18,90, its cash counted once in the closing.
         /// </summary>
         [Fact]
         public void ValeCompraPagoEmDinheiro_FaturadoEImpresso()
@@ -366,6 +368,40 @@ namespace GENOMA.Tests.UserInterface
                     Chamar(frm, "btCartao_Click");
                     Chamar(frm, "btOk_Click");
                 }
+                // issue 71/1 (N5): 18,90 received as 8,90 in cash (F5) and a cheque of 10,00 (F7), which frmPagtoCheque refuses
+                // without bank, holder and CPF/CNPJ (its message, no row) and takes complete: F11 settles the title, the cash
+                // counted once; the sale's frmConcluir (frmNFCe's F3) opens the same dialog and it refuses there too
+                Util.Config.Cheque = 2;
+                Util.Config.idGFinanceiroCheque = grupo;
+                new BLLBancos().Incluir(new Bancos { idBanco = 104, Descricao = "CAIXA ECONOMICA", URL = string.Empty });
+                var linhas = new List<int>();
+                void Cheque(Form f)
+                {
+                    ((Control)Campo<object>(f, "txtNumCheque")).Text = "000101";
+                    Chamar(f, "btAdicionar_Click");
+                    linhas.Add(((GENOMA.UserInterface.frmPagtoCheque)f).dgvParc.Rows.Count);
+                    Campo<ComboBox>(f, "cboBanco").SelectedValue = 104;
+                    ((Control)Campo<object>(f, "txtTitular")).Text = "CLIENTE VALE";
+                    ((Control)Campo<object>(f, "txtCPFCNPJ")).Text = "529.982.247-25";
+                    Chamar(f, "btAdicionar_Click");
+                    Chamar(f, "btOk_Click");
+                }
+                using (var frm = new GENOMA.UserNFCe.frmTitulosBaixa(caixa.idConta, Crediario("CRED-CK", 18.90m), caixa))
+                using (Vigiar(mensagens, f => { if (f is GENOMA.UserInterface.frmPagtoCheque) Cheque(f); else PagarEmDinheiro(f, "8,90"); }))
+                {
+                    Chamar(frm, "btDinheiro_Click");
+                    Chamar(frm, "btCheque_Click");
+                    Chamar(frm, "btOk_Click");
+                    Assert.True(frm.Concluido);
+                }
+                using (var frm = new GENOMA.UserNFCe.frmConcluir(new BLLAtendimentos().Exibir(Vender("7891000100103")), 18.90m))
+                using (Vigiar(mensagens, Cheque))
+                {
+                    frm.GetType().GetMethod("CarregarClientes", Membros).Invoke(frm, new object[] { cliente, 1 });
+                    Campo<ComboBox>(frm, "cboAtendente").SelectedValue = atendente;
+                    Chamar(frm, "btCheque_Click");
+                }
+                Assert.Equal(new[] { 0, 0 }, linhas);
                 long venda = Vender("7891000055120");
                 new BLLAtendimentos().IncluirDetalhePagto(new DetalhesPagto { id = venda, Documento = venda.ToString(), Vencimento = DateTime.Today, tPag = 5, vPag = 5.49m, GFinanceiro = new GFinanceiros { idGFinanceiro = grupo } });
                 new BLLAtendimentos().RegistrarCaixa(venda, caixa.idConta, caixa.idCaixa);
@@ -383,13 +419,13 @@ namespace GENOMA.Tests.UserInterface
                 }
             }
 
-            Assert.Equal(new[] { "GENOMA Empresarial...", "GENOMA Empresarial...", "GENOMA Empresarial...", "Fechando o caixa..." }, mensagens);
+            Assert.Equal(new[] { "GENOMA Empresarial...", "GENOMA Empresarial...", "GENOMA Empresarial...", "Faltam dados...", "GENOMA Empresarial...", "Faltam dados...", "Fechando o caixa..." }, mensagens);
             Assert.Equal(50m, Convert.ToDecimal(b.Valor($"SELECT SUM(l.Valor) FROM Lancamentos l JOIN Atendimentos a ON a.idAtendimento = l.idAtendimento WHERE a.Tipo = 'VC' AND a.idCaixa = {caixa.idCaixa} AND l.idConta = {caixa.idConta}")));
             Assert.Contains("VALE COMPRA", File.ReadAllText(html));
             Assert.True(fechada);
             Assert.Equal(1, Convert.ToInt32(linha));
             Caixas fechado = new BLLCaixas().Exibir(caixa.idCaixa);
-            Assert.Equal(new[] { 71.55m, 71.55m, 21.55m, 40m }, new[] { fechado.TotalTransferido,
+            Assert.Equal(new[] { 80.45m, 80.45m, 30.45m, 40m }, new[] { fechado.TotalTransferido,
                 Convert.ToDecimal(b.Valor($"SELECT Valor FROM Lancamentos WHERE Documento = 'FECHAMENTO.{caixa.idCaixa}' AND idConta = {Conta("COFRE")}")), fechado.baixaCrediario.Dinheiro, fechado.Cartao });
             Assert.EndsWith("Vendas 95,49", resumo);
             Assert.Equal("55,12", apuradoCartao);

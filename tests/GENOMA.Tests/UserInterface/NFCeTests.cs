@@ -448,7 +448,9 @@ namespace GENOMA.Tests.UserInterface
         {
             long recente = NFCeAutorizada(5), antiga = NFCeAutorizada(40);
 
-            var notas = new BLLDocumentosFiscais().ListarNFCeCancDevolv(DateTime.Today, DateTime.Today);
+            // listed from the notes' own dates: just after midnight the older one is yesterday's
+            var bll = new BLLDocumentosFiscais();
+            var notas = bll.ListarNFCeCancDevolv(bll.Exibir(antiga).Emissao.Date, bll.Exibir(recente).Emissao.Date);
 
             Assert.Equal("CANCELAMENTO OU DEVOLUÇÃO", notas.Single(n => n.idDFiscal == recente).Status);
             Assert.Equal("DEVOLUÇÃO", notas.Single(n => n.idDFiscal == antiga).Status);
@@ -483,11 +485,13 @@ namespace GENOMA.Tests.UserInterface
             return mensagens;
         }
 
-        /// <summary>frmCancelarDevolver with the given note chosen in its list, as the operator picks it.</summary>
+        /// <summary>frmCancelarDevolver listed from the given note's date and the note chosen in its list, as the operator picks it.</summary>
         static GENOMA.UserNFCe.frmCancelarDevolver CancelarDevolver(Caixas caixa, long idDFiscal)
         {
             var frm = new GENOMA.UserNFCe.frmCancelarDevolver(caixa, caixa?.idConta ?? 0) { Tag = "teste" };
             frm.Show();
+            ((DateTimePicker)Campo(frm, "dtpInicial")).Value = new BLLDocumentosFiscais().Exibir(idDFiscal).Emissao.Date;
+            Chamar(frm, "btListar_Click");
             var grade = (DataGridView)Campo(frm, "dgvNFCe");
             grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single(r => ((GENOMA.Modelos.Dados.DadosReenviarNFCe)r.DataBoundItem).idDFiscal == idDFiscal).Cells[0];
             return frm;

@@ -571,7 +571,9 @@ namespace GENOMA.Tests.UserInterface
             using (var cheque = new GENOMA.UserInterface.frmPagtoCheque(100m))
             {
                 IntPtr janela = cheque.Handle;   // the bank list binds once the window exists
-                Campo<System.Windows.Forms.ComboBox>(cheque, "cboBanco").SelectedIndex = 0;
+                Campo<System.Windows.Forms.ComboBox>(cheque, "cboBanco").SelectedValue = 1;
+                Campo<System.Windows.Forms.TextBox>(cheque, "txtTitular").Text = "CLIENTE CHEQUE";
+                Campo<System.Windows.Forms.TextBox>(cheque, "txtCPFCNPJ").Text = "529.982.247-25";
                 foreach (var (numero, valor) in new[] { ("000101", 60m), ("000102", 50m) })
                 {
                     Campo<System.Windows.Forms.TextBox>(cheque, "txtNumCheque").Text = numero;
