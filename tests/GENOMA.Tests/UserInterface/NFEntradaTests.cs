@@ -186,7 +186,8 @@ namespace GENOMA.Tests.UserInterface
         /// offers the revenue groups, so the sale's cash is booked as revenue; its rest in "Carteira" is saved as receivables.
         /// "Excluir item" on the first of its two lines leaves the other on screen, the note's total and payment summary following it;
         /// "Alterar" on its quantity, once the note is paid, makes the total the note is stored with and shows the rest still owed
-        /// ("Diferença", payment buttons on), which a second "Carteira" takes.
+        /// ("Diferença", payment buttons on), which a second "Carteira" takes. The saved note reopened, "Alterar" and "Gravar" with
+        /// nothing changed post its cash, receivables and stock once; with its line at 5 and the rest in cash, the new total and quantity once.
         /// </summary>
         [Fact]
         public void NotaModelo01DeSaida_DinheiroComoReceita()
@@ -209,12 +210,14 @@ namespace GENOMA.Tests.UserInterface
                 bll.IncluirItem(new AtendimentosItens { idAtendimento = venda.idAtendimento, idItem = item.idItem, idCodBarras = 1, Descricao = item.Descricao, Quantidade = 2, ValorUnitario = 50m }, false, false);
                 long id = new BLLDocumentosFiscais().AtendimentoToDFiscal(bll.Exibir(venda.idAtendimento, true, true), false, "01", TipoFechamentoItens.Todos, DestinoDaOperacao.Interna).idDFiscal;
                 var mensagens = new List<string>();
-                using (Vigiar(mensagens, f =>
+                string dinheiro = "60", quantidade = "4";
+                Action<Form> tratar = f =>
                 {
-                    if (f is frmPagtoDinheiro) { Campo<TextBox>(f, "txtValor").Text = "60"; Chamar(f, "btOk_Click"); }
+                    if (f is frmPagtoDinheiro) { Campo<TextBox>(f, "txtValor").Text = dinheiro; Chamar(f, "btOk_Click"); }
                     if (f is frmPagtoCarteira) { Campo<Control>(f, "txtParcelas").Text = "2"; Chamar(f, "btGerar_Click"); Chamar(f, "btOk_Click"); }
-                    if (f is frmNFeItem) { Campo<ComboBox>(f, "cboAtendente").SelectedValue = atendente; Campo<Control>(f, "txtQtdeCom").Focus(); Campo<Control>(f, "txtQtdeCom").Text = "4"; Chamar(f, "btGravar_Click"); }
-                }))
+                    if (f is frmNFeItem) { Campo<ComboBox>(f, "cboAtendente").SelectedValue = atendente; Campo<Control>(f, "txtQtdeCom").Focus(); Campo<Control>(f, "txtQtdeCom").Text = quantidade; Chamar(f, "btGravar_Click"); }
+                };
+                using (Vigiar(mensagens, tratar))
                 using (var tela = new frmNF(id, false, "VENDA") { Tag = "teste" })
                 {
                     tela.Show();
@@ -236,6 +239,26 @@ namespace GENOMA.Tests.UserInterface
                 Assert.Equal("R|R", b.Valor($"SELECT MIN(RP) + '|' + MAX(RP) FROM Titulos WHERE idDFiscal = {id}"));
                 // "Alterar" took the line to 4 x 50,00: the note is stored at 200,00, its rest of 140,00 (40,00 and 100,00) in receivables
                 Assert.Equal((200m, 140m), (Convert.ToDecimal(b.Valor($"SELECT TotalNota FROM DocumentosFiscais WHERE idDFiscal = {id}")), Convert.ToDecimal(b.Valor($"SELECT SUM(Valor) FROM Titulos WHERE idDFiscal = {id}"))));
+
+                // cash, receivables and stock as posted
+                Func<(decimal, decimal, decimal)> lancado = () => (Convert.ToDecimal(b.Valor($"SELECT SUM(Valor) FROM Lancamentos WHERE idDFiscal = {id} AND xDel = 0")),
+                    Convert.ToDecimal(b.Valor($"SELECT SUM(Valor) FROM Titulos WHERE idDFiscal = {id}")), Convert.ToDecimal(b.Valor($"SELECT Quantidade FROM ItensEmitente WHERE idItem = {item.idItem}")));
+                var antes = lancado();
+                using (Vigiar(mensagens, tratar))
+                using (var tela = new frmNF(id, false, "VENDA") { Tag = "teste" })
+                {
+                    tela.Show();
+                    Esperar(500);
+                    Chamar(tela, "btAlterar_Click");
+                    Chamar(tela, "btGravar_Click");
+                    Assert.Equal(antes, lancado());
+                    (dinheiro, quantidade) = ("50", "5");
+                    Chamar(tela, "btAlterar_Click");
+                    Chamar(tela, "btAlterarItem_Click");
+                    Chamar(tela, "btDinheiro_Click");
+                    Chamar(tela, "btGravar_Click");
+                }
+                Assert.Equal((110m, 140m, antes.Item3 - 1), lancado());
             }
         }
 

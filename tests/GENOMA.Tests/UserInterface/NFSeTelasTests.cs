@@ -14,7 +14,7 @@ namespace GENOMA.Tests.UserInterface
 {
     /// <summary>
     /// The service invoice and energy document screens on the splash state: an energy bill typed and
-    /// saved in frmNFEnergia and a telecom bill in frmNFTelefone (J43), an NFS-e typed and saved in frmNFSe (J37),
+    /// saved in frmNFEnergia and a telecom bill in frmNFTelefone (J43), an NFS-e typed and saved in frmNFSe and a service note reopened in frmNFServico (J37),
     /// a note's items added in frmNFeItem (J35/J36).
     /// </summary>
     [Collection("DAL")]
@@ -217,6 +217,65 @@ namespace GENOMA.Tests.UserInterface
             // read back by SQL: the program's own reading of a fiscal document (DALDocumentosFiscais.MontarObjetos) needs
             // the city's SIAFI code, which the base rows leave empty
             Assert.Equal("SE|77|001|NF|SERVICO DE MANUTENCAO", _base.Valor($"SELECT Modelo + '|' + CAST(Numero AS varchar) + '|' + Serie + '|' + Status + '|' + InfoContribuinte FROM DocumentosFiscais WHERE idPessoa = {cliente}"));
+        }
+
+        /// <summary>
+        /// J37: a service note (frmNFServico, NFS-e off, as the main menu opens it) of two services, paid in cash and saved;
+        /// reopened with "Alterar", its line deleted lists the payments again (none left, "Dinheiro" on), the new payment is
+        /// taken and, saved, the note's cash equals its total.
+        /// </summary>
+        [Fact]
+        public void NFServico_AlteradaSemUmaLinha_CaixaIgualANota()
+        {
+            long cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "CLIENTE NOTA DE SERVICO", CPFCNPJ = "153.509.460-56", IEIsento = true, xCliente = true }).idPessoa;
+            _base.Valor($"INSERT INTO Enderecos (idPessoa, idEndereco, Tipo, xCobranca, Logradouro, Numero, CEP, idCidade, Bairro, idUF, idPais, NomeCF) VALUES ({cliente}, 1, 'C', 1, 'RUA S', '40', '76800000', 1, 'CENTRO', 'RO', 3001, 'CLIENTE NOTA DE SERVICO'); " +
+                        "INSERT INTO TabelaNCM (NCM, Descricao, Capitulo, AliqNac, AliqImp, NBS) VALUES (99000001, 'SERVICOS DE REDE', 99, 0, 0, 0)");
+            var funcao = new Funcoes { idEmitente = 1, Descricao = "ATENDENTE NOTA DE SERVICO", xAtendente = true };
+            new BLLFuncoes().Incluir(funcao);
+            long responsavel = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "FUNCIONARIO NOTA DE SERVICO", xFuncionario = true, xAcesso = true, idFuncao = (int)funcao.idFuncao }).idPessoa;
+            long[] servicos = new[] { ("INSTALACAO DE REDE", 350m), ("CONFIGURACAO DE REDE", 240m) }.Select(s => new DALItens().Incluir(new Itens
+            {
+                Descricao = s.Item1, Tipo = 9, idTabelaA = "0", idTabelaB = "00", Preco = s.Item2, NCM = 99000001, CFOP_DE = 5933, listaServico = 107, ALIQT_ISS = 2m,
+                ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = s.Item1, idMedida = "UN", Fator = 1, Venda = true } }
+            }).idItem).ToArray();
+            int n = 0;
+            long id;
+            using (new GENOMA.Tests.BLL.EstadoUtil())
+            {
+                // the base's configuration: NFS-e off, so saving the note concludes it and books its payments
+                Util.Config = new DALConfiguracoes().Exibir();
+                using (NFCeTests.Vigiar(new List<string>(), f =>
+                {
+                    if (f is frmPagtoDinheiro) Chamar(f, "btOk_Click", null, EventArgs.Empty);
+                    if (!(f is frmNFeItem)) return;
+                    Chamar(f, "preencheDataGrid", new BLLItens().ListarItens(new PreferenciasLocalizarItem { Exibir_Servicos = true, Exibir_Itens_Compostos = true }));
+                    var lista = Campo<DataGridView>(f, "dgvRelatSelItensNFe");
+                    lista.CurrentCell = lista.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["colIdItem"].Value) == servicos[n]).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Chamar(f, "SelecionarItem");
+                    Chamar(f, "btGravar_Click", null, EventArgs.Empty);
+                    n++;
+                    f.Close();
+                }))
+                using (var frm = new frmNFServico { Tag = "teste" })
+                {
+                    frm.Show();
+                    Chamar(frm, "SelecionarPessoa", cliente, 1);
+                    Escolher(Campo<ComboBox>(frm, "cboResponsavel"), responsavel);
+                    Campo<TextBox>(frm, "txtNumNF").Text = "88";
+                    Chamar(frm, "btIncluirItem_Click", null, EventArgs.Empty);
+                    Chamar(frm, "btIncluirItem_Click", null, EventArgs.Empty);
+                    Chamar(frm, "btDinheiro_Click", null, EventArgs.Empty);
+                    Chamar(frm, "mnuGravar_Click", null, EventArgs.Empty);
+                    Chamar(frm, "mnuAlterar_Click", null, EventArgs.Empty);
+                    Chamar(frm, "btExcluirItem_Click", null, EventArgs.Empty);
+                    Assert.Equal((0, true), (Campo<DataGridView>(frm, "dgvPagtos").Rows.Count, Campo<Control>(frm, "btDinheiro").Enabled));
+                    Chamar(frm, "btDinheiro_Click", null, EventArgs.Empty);
+                    Chamar(frm, "mnuGravar_Click", null, EventArgs.Empty);
+                    id = ((DocumentosFiscais)frm.GetType().GetProperty("DF", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).idDFiscal;
+                }
+            }
+            Assert.Equal((240m, 240m), (Convert.ToDecimal(_base.Valor($"SELECT TotalNota FROM DocumentosFiscais WHERE idDFiscal = {id}")),
+                Convert.ToDecimal(_base.Valor($"SELECT SUM(Valor) FROM Lancamentos WHERE idDFiscal = {id} AND xDel = 0"))));
         }
 
         /// <summary>

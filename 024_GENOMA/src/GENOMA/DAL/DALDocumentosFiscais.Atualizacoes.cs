@@ -16,6 +16,14 @@ namespace GENOMA.DAL
 
         private static SqlParameter Param(string nome, object valor) => ComandosSql.P(nome, valor);
 
+        /// <summary>
+        /// Antes da atualização do status de uma nota sem atendimento (AtualizarStatus): a nota que volta à
+        /// edição (NF, como fazem os Alterar) sai de AU, se nem a SEFAZ nem a prefeitura a autorizou
+        /// (protocolo ou data de autorização).
+        /// </summary>
+        private const string SqlVoltarEdicao = "UPDATE DocumentosFiscais SET Status = @status WHERE idDFiscal = @idDFiscal AND Status = 'AU' " +
+            "AND COALESCE(ProtAutorizacao, '') = '' AND COALESCE(ProtAutorizacaoNFSe, '') = '' AND DataAutorizacao IS NULL; ";
+
         public void Alterar(long idDFiscal, string ChaveAcesso)
             => AtualizarDF("UPDATE DocumentosFiscais SET ChaveNfe = @ChaveNfe, Atualizacao = GETDATE() WHERE idDFiscal = @idDFiscal",
                 Param("@ChaveNfe", ChaveAcesso), Param("@idDFiscal", idDFiscal));
@@ -141,17 +149,39 @@ namespace GENOMA.DAL
         }
 
         /// <summary>
-        /// Desfaz a movimentação de estoque da nota de entrada no emitente (itens com DataDisponivel)
-        /// e marca os itens como não disponibilizados.
+        /// Desfaz o que a gravação da nota lançou, para que a gravação seguinte (Alterar) o lance de novo:
+        /// o estoque da nota de entrada no emitente (itens com DataDisponivel, marcados como não
+        /// disponibilizados); o estoque que o laço da frmNF moveu numa nota emitida concluída (AU; as de
+        /// serviço, SV e SE, não movem), pelo tipo do CFOP, nos itens com xEstoque, fora dos CFOP 5929 e 6929,
+        /// sem NaoMovEstoque, cupom importado nem atendimento faturado; os lançamentos de caixa da nota
+        /// (GerirFinanceiro: sem título nem atendimento) e os títulos em aberto dela (sem atendimento nem
+        /// contrato). Com título baixado nada é desfeito, como na exclusão.
         /// </summary>
         public void ExcluirMovimetacao(long idDFiscal, int idEmitente)
-            => AtualizarDF(
+        {
+            if (Convert.ToInt32(ComandosSql.Escalar(Dados.StringDeConexao, "SELECT COUNT(1) FROM Titulos WHERE idDFiscal = @idDFiscal AND DataBaixa IS NOT NULL", Param("@idDFiscal", idDFiscal)) ?? 0) > 0)
+                throw new Exception("Documento fiscal possui títulos baixados e sua movimentação não pode ser desfeita.");
+
+            AtualizarDF(
                 "UPDATE ItensEmitente SET Quantidade = COALESCE(ItensEmitente.Quantidade, 0) - m.Qtd, Atualizacao = GETDATE() " +
                 "FROM ItensEmitente JOIN (SELECT dfi.idItem, SUM(dfi.QtdeComercial * COALESCE(cb.Fator, 1)) AS Qtd FROM DocumentosFiscaisItens dfi " +
                 "  LEFT JOIN ItensCodBarras cb ON cb.idItem = dfi.idItem AND cb.idCodBarras = dfi.idCodBarras " +
                 "  WHERE dfi.idDFiscal = @idDFiscal AND dfi.DataDisponivel IS NOT NULL AND COALESCE(dfi.Cancelado, 0) = 0 GROUP BY dfi.idItem) m ON m.idItem = ItensEmitente.idItem " +
                 "WHERE ItensEmitente.idEmitente = @idEmitente; " +
-                "UPDATE DocumentosFiscaisItens SET DataDisponivel = NULL WHERE idDFiscal = @idDFiscal;",
-                Param("@idDFiscal", idDFiscal), Param("@idEmitente", idEmitente));
+                "UPDATE DocumentosFiscaisItens SET DataDisponivel = NULL WHERE idDFiscal = @idDFiscal; " +
+                "UPDATE ItensEmitente SET Quantidade = COALESCE(ItensEmitente.Quantidade, 0) + m.Qtd, Atualizacao = GETDATE() " +
+                "FROM ItensEmitente JOIN (SELECT dfi.idItem, SUM((CASE WHEN c.Tipo = 'E' THEN -1 ELSE 1 END) * dfi.QtdeComercial * COALESCE(cb.Fator, 1)) AS Qtd FROM DocumentosFiscaisItens dfi " +
+                "  JOIN DocumentosFiscais df ON df.idDFiscal = dfi.idDFiscal LEFT JOIN TabelaCFOP c ON c.CFOP = dfi.CFOP " +
+                "  LEFT JOIN ItensCodBarras cb ON cb.idItem = dfi.idItem AND cb.idCodBarras = dfi.idCodBarras " +
+                "  WHERE dfi.idDFiscal = @idDFiscal AND df.Tipo = 'N' AND df.Modelo NOT IN ('SV', 'SE') AND df.Status = 'AU' AND COALESCE(df.NaoMovEstoque, 0) = 0 " +
+                "  AND dfi.xEstoque = 1 AND COALESCE(dfi.Cancelado, 0) = 0 AND dfi.CFOP NOT IN (5929, 6929) " +
+                "  AND NOT (df.TipoOperacao = 1 AND EXISTS (SELECT 1 FROM DocumentosFiscaisRefECF r WHERE r.idDFiscal = df.idDFiscal)) " +
+                "  AND NOT EXISTS (SELECT 1 FROM AtendDocFiscal ad JOIN Atendimentos a ON a.idAtendimento = ad.idAtendimento WHERE ad.idDFiscal = df.idDFiscal AND a.DataFatura IS NOT NULL) " +
+                "  GROUP BY dfi.idItem) m ON m.idItem = ItensEmitente.idItem " +
+                "WHERE ItensEmitente.idEmitente = @idEmitente; " +
+                "UPDATE Lancamentos SET xDel = 1, xidPessoaDel = @xidPessoaDel, Atualizacao = GETDATE() WHERE idDFiscal = @idDFiscal AND idTitulo IS NULL AND idAtendimento IS NULL AND COALESCE(xDel, 0) = 0; " +
+                "DELETE FROM Titulos WHERE idDFiscal = @idDFiscal AND DataBaixa IS NULL AND idAtendimento IS NULL AND idContrato IS NULL;",
+                Param("@idDFiscal", idDFiscal), Param("@idEmitente", idEmitente), Param("@xidPessoaDel", Util.UsuarioAtual?.idPessoa > 0 ? (object)Util.UsuarioAtual.idPessoa : DBNull.Value));
+        }
     }
 }

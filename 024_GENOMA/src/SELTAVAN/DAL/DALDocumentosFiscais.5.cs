@@ -348,7 +348,8 @@ namespace GENOMA.DAL
                 // authorisation date is treated as missing and stored as NULL.
                 command = connection.CreateCommand();
                 command.Transaction = transaction;
-                command.CommandText = queryAtualizarValoresDFNV;
+                // A note put back in editing (NF, as Alterar does) leaves AU first (SqlVoltarEdicao).
+                command.CommandText = (documentosFiscais.StatusWrapper == StatusNotasFiscais.NF ? SqlVoltarEdicao : string.Empty) + queryAtualizarValoresDFNV;
                 command.Parameters.AddWithValue("@status", documentosFiscais.Status);
                 command.Parameters.AddWithValue("@dataCancelamento",
                     documentosFiscais.StatusWrapper == StatusNotasFiscais.Cancelada
