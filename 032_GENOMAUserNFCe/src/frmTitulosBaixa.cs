@@ -985,7 +985,7 @@ namespace GENOMA.UserNFCe
             {
                 case Keys.Escape:
                     e.Handled = true;
-                    btCancelar_Click(btCancelar, new EventArgs());
+                    this.Close();
                     break;
                 case Keys.F5:
                     e.Handled = true;

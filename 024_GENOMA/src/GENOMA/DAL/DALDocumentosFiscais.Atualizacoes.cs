@@ -100,7 +100,7 @@ namespace GENOMA.DAL
                 if (status != null && new[] { "AU", "CA", "DN" }.Contains(status.ToString().Trim()))
                     throw new Exception("Documento fiscal autorizado, cancelado ou denegado não pode ser excluído.");
             }
-            if (Convert.ToInt32(ComandosSql.Escalar(Dados.StringDeConexao, "SELECT COUNT(1) FROM Titulos WHERE idDFiscal = @idDFiscal AND DataBaixa IS NOT NULL", Param("@idDFiscal", idDFiscal)) ?? 0) > 0)
+            if (TemTitulosBaixados(idDFiscal))
                 throw new Exception("Documento fiscal possui títulos baixados e não pode ser excluído.");
 
             AtualizarDF(
@@ -148,6 +148,9 @@ namespace GENOMA.DAL
             Excluir(idDFiscal, true);
         }
 
+        private static bool TemTitulosBaixados(long idDFiscal)
+            => Convert.ToInt32(ComandosSql.Escalar(Dados.StringDeConexao, "SELECT COUNT(1) FROM Titulos WHERE idDFiscal = @idDFiscal AND DataBaixa IS NOT NULL", Param("@idDFiscal", idDFiscal)) ?? 0) > 0;
+
         /// <summary>
         /// Desfaz o que a gravação da nota lançou, para que a gravação seguinte (Alterar) o lance de novo:
         /// o estoque da nota de entrada no emitente (itens com DataDisponivel, marcados como não
@@ -159,7 +162,7 @@ namespace GENOMA.DAL
         /// </summary>
         public void ExcluirMovimetacao(long idDFiscal, int idEmitente)
         {
-            if (Convert.ToInt32(ComandosSql.Escalar(Dados.StringDeConexao, "SELECT COUNT(1) FROM Titulos WHERE idDFiscal = @idDFiscal AND DataBaixa IS NOT NULL", Param("@idDFiscal", idDFiscal)) ?? 0) > 0)
+            if (TemTitulosBaixados(idDFiscal))
                 throw new Exception("Documento fiscal possui títulos baixados e sua movimentação não pode ser desfeita.");
 
             AtualizarDF(
