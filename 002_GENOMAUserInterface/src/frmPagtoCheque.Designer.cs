@@ -78,6 +78,7 @@ namespace GENOMA.UserInterface
             this.Name = "frmPagtoCheque";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Pagamento em cheque";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmPagtoCheque_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.dgvParc)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -101,5 +101,11 @@ namespace GENOMA.UserInterface
             totalInformado = 0;
             Close();
         }
+
+        private void frmPagtoCheque_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (DialogResult != DialogResult.OK)
+                totalInformado = 0;
+        }
     }
 }

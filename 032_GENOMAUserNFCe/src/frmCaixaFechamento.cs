@@ -45,6 +45,11 @@ namespace GENOMA.UserNFCe
 
         private void btFechar_Click(object sender, EventArgs e)
         {
+            if (DinheiroEsperado > 0 && Convert.ToInt64(cboContaDestino.SelectedValue ?? 0) <= 0)
+            {
+                MessageBox.Show("É necessário selecionar a conta de destino do dinheiro do caixa.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
             if (MessageBox.Show("Confirma o fechamento do caixa?", "Fechando o caixa...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
             try

@@ -281,7 +281,9 @@ namespace GENOMA.Tests.UserInterface
         /// credit card shows in the screen's "Apurado Cartão" with the voucher's card (2); issue 63/1 (N5): that title then paid
         /// 11,35 in cash at the till counts once, the row left with Esc not paid again; issue 71/1 (N5): a cheque lacking bank,
         /// holder and CPF/CNPJ is refused by frmPagtoCheque on frmTitulosBaixa and on the sale's frmConcluir, and 8,90 in cash
-        /// with a complete cheque settles a title of 18,90, its cash counted once in the closing.
+        /// with a complete cheque settles a title of 18,90, its cash counted once in the closing; issue 75: the cheque dialog
+        /// left with its close box adds no cheque on either screen (2), and the closing with "(SELECIONE)" as the cash's
+        /// destination is refused, posting nothing (1).
         /// </summary>
         [Fact]
         public void ValeCompraPagoEmDinheiro_FaturadoEImpresso()
@@ -375,6 +377,7 @@ namespace GENOMA.Tests.UserInterface
                 Util.Config.idGFinanceiroCheque = grupo;
                 new BLLBancos().Incluir(new Bancos { idBanco = 104, Descricao = "CAIXA ECONOMICA", URL = string.Empty });
                 var linhas = new List<int>();
+                bool noX = false;
                 void Cheque(Form f)
                 {
                     ((Control)Campo<object>(f, "txtNumCheque")).Text = "000101";
@@ -384,24 +387,38 @@ namespace GENOMA.Tests.UserInterface
                     ((Control)Campo<object>(f, "txtTitular")).Text = "CLIENTE VALE";
                     ((Control)Campo<object>(f, "txtCPFCNPJ")).Text = "529.982.247-25";
                     Chamar(f, "btAdicionar_Click");
-                    Chamar(f, "btOk_Click");
+                    if (noX) f.Close(); else Chamar(f, "btOk_Click");
                 }
-                using (var frm = new GENOMA.UserNFCe.frmTitulosBaixa(caixa.idConta, Crediario("CRED-CK", 18.90m), caixa))
+                // issue 75/2: the dialog left with its close box (the cheque added) stores no cheque, on either screen
+                int ChequesNoX(Form frm, string pagtos)
+                {
+                    noX = true;
+                    Chamar(frm, "btCheque_Click");
+                    noX = false;
+                    return Convert.ToInt32(b.Valor($"SELECT COUNT(*) FROM {pagtos} AND tPag = 2"));
+                }
+                long ck = Crediario("CRED-CK", 18.90m);
+                var cheques = new List<int>();
+                using (var frm = new GENOMA.UserNFCe.frmTitulosBaixa(caixa.idConta, ck, caixa))
                 using (Vigiar(mensagens, f => { if (f is GENOMA.UserInterface.frmPagtoCheque) Cheque(f); else PagarEmDinheiro(f, "8,90"); }))
                 {
                     Chamar(frm, "btDinheiro_Click");
+                    cheques.Add(ChequesNoX(frm, $"TitulosDetalhesPagto WHERE idTitulo = {ck}"));
                     Chamar(frm, "btCheque_Click");
                     Chamar(frm, "btOk_Click");
                     Assert.True(frm.Concluido);
                 }
-                using (var frm = new GENOMA.UserNFCe.frmConcluir(new BLLAtendimentos().Exibir(Vender("7891000100103")), 18.90m))
+                long vendaCk = Vender("7891000100103");
+                using (var frm = new GENOMA.UserNFCe.frmConcluir(new BLLAtendimentos().Exibir(vendaCk), 18.90m))
                 using (Vigiar(mensagens, Cheque))
                 {
                     frm.GetType().GetMethod("CarregarClientes", Membros).Invoke(frm, new object[] { cliente, 1 });
                     Campo<ComboBox>(frm, "cboAtendente").SelectedValue = atendente;
+                    cheques.Add(ChequesNoX(frm, $"AtendimentosDetalhesPagto WHERE idAtendimento = {vendaCk}"));
                     Chamar(frm, "btCheque_Click");
                 }
-                Assert.Equal(new[] { 0, 0 }, linhas);
+                Assert.Equal(new[] { 0, 0, 0, 0 }, linhas);
+                Assert.Equal(new[] { 0, 0 }, cheques);
                 long venda = Vender("7891000055120");
                 new BLLAtendimentos().IncluirDetalhePagto(new DetalhesPagto { id = venda, Documento = venda.ToString(), Vencimento = DateTime.Today, tPag = 5, vPag = 5.49m, GFinanceiro = new GFinanceiros { idGFinanceiro = grupo } });
                 new BLLAtendimentos().RegistrarCaixa(venda, caixa.idConta, caixa.idCaixa);
@@ -415,11 +432,17 @@ namespace GENOMA.Tests.UserInterface
                     frm.Show();
                     resumo = Campo<Label>(frm, "lblResumo").Text;
                     apuradoCartao = Campo<Label>(frm, "lblCartao").Text;
+                    // issue 75/1: "(SELECIONE)" as the destination of the cash is refused; nothing posted, the till still open
+                    Campo<ComboBox>(frm, "cboContaDestino").SelectedValue = 0L;
+                    Chamar(frm, "btFechar_Click");
+                    Assert.Equal(0, Convert.ToInt32(b.Valor($"SELECT COUNT(*) FROM Lancamentos WHERE Documento = 'FECHAMENTO.{caixa.idCaixa}'")));
+                    Assert.NotNull(new BLLCaixas().CaixaAberto(caixa.idConta));
+                    Campo<ComboBox>(frm, "cboContaDestino").SelectedValue = Conta("COFRE");
                     Chamar(frm, "btFechar_Click");
                 }
             }
 
-            Assert.Equal(new[] { "GENOMA Empresarial...", "GENOMA Empresarial...", "GENOMA Empresarial...", "Faltam dados...", "GENOMA Empresarial...", "Faltam dados...", "Fechando o caixa..." }, mensagens);
+            Assert.Equal(new[] { "GENOMA Empresarial...", "GENOMA Empresarial...", "GENOMA Empresarial...", "Faltam dados...", "Faltam dados...", "GENOMA Empresarial...", "Faltam dados...", "Faltam dados...", "Faltam dados...", "Fechando o caixa..." }, mensagens);
             Assert.Equal(50m, Convert.ToDecimal(b.Valor($"SELECT SUM(l.Valor) FROM Lancamentos l JOIN Atendimentos a ON a.idAtendimento = l.idAtendimento WHERE a.Tipo = 'VC' AND a.idCaixa = {caixa.idCaixa} AND l.idConta = {caixa.idConta}")));
             Assert.Contains("VALE COMPRA", File.ReadAllText(html));
             Assert.True(fechada);
