@@ -130,7 +130,7 @@ namespace GENOMA.Tests.UserInterface
         /// J78: "Excluir" on the people list (ctrRelatPessoas): the consumer (10000 + issuer, Config.idConsumidor) is refused
         /// with the consumer warning; a person with a contract, or with only a title, is refused by the database, whose error
         /// the list's own message shows; the newest person, with only her address and reference, is deleted, and the next
-        /// new person, who gets her id (MAX + 10000), has none of her records.
+        /// new person, who gets her id (MAX + 10000), has none of her records (nor her vehicle); JULIA keeps hers.
         /// </summary>
         [Fact]
         public void ListaDePessoas_ExcluirRecusaOConsumidorEAPessoaEmUso()
@@ -143,6 +143,13 @@ namespace GENOMA.Tests.UserInterface
             var referencia = new controleRefPessoal();
             Campo<TextBox>(referencia, "txtNome").Text = "JOAO REFERENCIA";
             Assert.True(referencia.Gravar(livre.idPessoa));
+            // a vehicle of each, as the Transportador tab's "Incluir" (frmPessoasTransportador) stores it under the person
+            foreach (var (id, placa) in new[] { (julia.idPessoa, "JUL1A23"), (livre.idPessoa, "NBX1A23") })
+                using (var veiculo = new frmPessoasVeiculos(id))
+                {
+                    Campo<TextBox>(veiculo, "txtPlaca").Text = placa;
+                    veiculo.GetType().GetMethod("btGravar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(veiculo, new object[] { null, EventArgs.Empty });
+                }
 
             var mensagens = new System.Collections.Generic.List<string>();
             using (var relatorio = new ctrRelatPessoas(false))
@@ -193,10 +200,12 @@ namespace GENOMA.Tests.UserInterface
             // the consumer, ANA and JULIA stay; the unused person is gone
             Assert.Equal((3, 0), (Convert.ToInt32(b.Valor($"SELECT COUNT(*) FROM Pessoas WHERE idPessoa IN ({Util.Config.idConsumidor}, {ana.idPessoa}, {julia.idPessoa})")),
                 Convert.ToInt32(b.Valor($"SELECT COUNT(*) FROM Pessoas WHERE idPessoa = {livre.idPessoa}"))));
-            // the next new person gets her id and only his own address, no reference
+            // the next new person gets her id and only his own address, no reference and no vehicle (his Transportador tab's list);
+            // JULIA, whose delete was refused, keeps hers
             var igor = NovaPessoa("IGOR NOVO TESTE", "135.792.468-28");
             Assert.Equal(livre.idPessoa, igor.idPessoa);
-            Assert.Equal((1, 0), (new BLLEnderecos().ListaEnderecos(igor.idPessoa).Count, new BLLPessoas().ExibirPessoasReferencias(igor.idPessoa)?.Count ?? 0));
+            Assert.Equal((1, 0, 0, 1), (new BLLEnderecos().ListaEnderecos(igor.idPessoa).Count, new BLLPessoas().ExibirPessoasReferencias(igor.idPessoa)?.Count ?? 0,
+                new BLLPessoasVeiculos().Relatorio(igor.idPessoa).Rows.Count, new BLLPessoasVeiculos().Relatorio(julia.idPessoa).Rows.Count));
         }
     }
 }

@@ -226,6 +226,8 @@ namespace GENOMA.DAL
                 cmd.Parameters.AddWithValue("@idPessoa", idPessoa);
                 conn.Open();
                 cmd.ExecuteNonQuery();
+                cmd.CommandText = "delete from Veiculos where idPessoa = @idPessoa";
+                cmd.ExecuteNonQuery();
             }
             catch (Exception erro)
             {
