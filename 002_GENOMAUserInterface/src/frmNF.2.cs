@@ -399,6 +399,8 @@ namespace GENOMA.UserInterface
 
         private void NovaNota()
         {
+            if (NotaReabertaNaoGravada()) return;
+            reaberta = false;
             Cursor = Cursors.WaitCursor;
             tipo = "I";
 

@@ -462,7 +462,7 @@ namespace GENOMA.UserInterface
             // again through GerenciarFinanceiro and the stock loop.
             objDF.ExcluirMovimetacao(DF.idDFiscal, DF.idEmitente);
             DF.Status = "NF"; // Status referente edição de NF
-            alterado = true;
+            alterado = reaberta = true;
             objDF.AtualizarStatus(DF);
             AtivarEdicao(true);
             btAlterar.Enabled = false;

@@ -179,9 +179,11 @@ namespace GENOMA.UserInterface
         private void frmNF_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Statuses AU, CA and PR mean the invoice is finished; any other status on close is an
-            // unsaved draft that gets deleted. With a linked service record the user is asked
-            // first and may cancel closing.
-            if (DF != null && DF.TemAtendimentoRelacionado && DF.Status != "AU" && DF.Status != "CA" && DF.Status != "PR")
+            // unsaved draft that gets deleted, but a saved note reopened with Alterar is held until
+            // Gravar. With a linked service record the user is asked first and may cancel closing.
+            if (NotaReabertaNaoGravada())
+                e.Cancel = true;
+            else if (DF != null && DF.TemAtendimentoRelacionado && DF.Status != "AU" && DF.Status != "CA" && DF.Status != "PR")
             {
                 if (MessageBox.Show(string.Format(
                     "A NF ainda NÃO foi gravada.\n\nDeseja realmente desistir da emissão desta nota fiscal e manter o atendimento número {0} aberto?",
@@ -203,6 +205,18 @@ namespace GENOMA.UserInterface
             objDF.Excluir(DF.idDFiscal, false);
             // Clearing the id marks the form as holding no invoice after the draft is deleted.
             idDFiscal = 0;
+        }
+
+        /// <summary>
+        /// A saved note reopened with Alterar, whose stock, cash and titles ExcluirMovimetacao took back,
+        /// is not left (close, Novo) before Gravar posts them again.
+        /// </summary>
+        private bool NotaReabertaNaoGravada()
+        {
+            if (!reaberta || DF == null || DF.Status != "NF") return false;
+            MessageBox.Show("A NF foi reaberta para alteração e ainda NÃO foi gravada.\n\nGrave a nota fiscal antes de continuar.", "Atenção...",
+                MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            return true;
         }
 
         private void btNumeroNF_Click(object sender, EventArgs e)

@@ -27,6 +27,8 @@ namespace GENOMA.UserInterface
         BLLTitulos objT = new BLLTitulos();
         bool CFImportado = false;
         bool Transferencia = false;
+        /// <summary>A saved note reopened with Alterar (its movement taken back until Gravar).</summary>
+        bool reaberta = false;
         /// <summary>
         /// Default type and status for a new document. Status "NF" is the value that keeps the
         /// screen editable.

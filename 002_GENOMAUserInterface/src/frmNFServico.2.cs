@@ -75,6 +75,8 @@ namespace GENOMA.UserInterface
 
         private void NovaNota()
         {
+            if (NotaReabertaNaoGravada()) return;
+            reaberta = false;
             Cursor = Cursors.WaitCursor;
             tipo = "I";
             AtivarEdicao(true);
@@ -499,7 +501,7 @@ namespace GENOMA.UserInterface
             // EmDigitacao, so a save through Alterar rebuilds them instead of doubling them.
             objDF.ExcluirMovimetacao(DF.idDFiscal, DF.idEmitente);
             DF.StatusWrapper = GENOMA.Modelos.Enums.StatusNotasFiscais.NF;
-            Alterado = true;
+            Alterado = reaberta = true;
             objDF.AtualizarStatus(DF);
 
             AtivarEdicao(true);

@@ -29,6 +29,8 @@ namespace GENOMA.UserInterface
         private BLLNfse objNFSe;
         private string statusAtual = string.Empty;
         private bool excluido = false;
+        /// <summary>A saved note reopened with Alterar (its movement taken back until Gravar).</summary>
+        private bool reaberta = false;
         private bool UsaNFSe = false;
 
         private string previa_numNFS = string.Empty;

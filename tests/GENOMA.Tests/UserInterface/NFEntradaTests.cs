@@ -188,6 +188,7 @@ namespace GENOMA.Tests.UserInterface
         /// "Alterar" on its quantity, once the note is paid, makes the total the note is stored with and shows the rest still owed
         /// ("Diferença", payment buttons on), which a second "Carteira" takes. The saved note reopened, "Alterar" and "Gravar" with
         /// nothing changed post its cash, receivables and stock once; with its line at 5 and the rest in cash, the new total and quantity once.
+        /// Reopened and left (Sair, Novo) before "Gravar", it is held on screen; with a SEFAZ protocol, "Alterar" keeps its cash and stock.
         /// </summary>
         [Fact]
         public void NotaModelo01DeSaida_DinheiroComoReceita()
@@ -256,9 +257,23 @@ namespace GENOMA.Tests.UserInterface
                     Chamar(tela, "btAlterar_Click");
                     Chamar(tela, "btAlterarItem_Click");
                     Chamar(tela, "btDinheiro_Click");
+                    // left without "Gravar" (Sair, Novo), the reopened note is held on screen until saved
+                    Chamar(tela, "btSair_Click");
+                    Chamar(tela, "btNovo_Click");
+                    Assert.Equal((true, Convert.ToInt32(b.Valor($"SELECT Numero FROM DocumentosFiscais WHERE idDFiscal = {id}"))), (tela.Visible, Campo<global::zFerramentas.zCaixaCodigoNumerico>(tela, "txtNumNF").Valor32));
                     Chamar(tela, "btGravar_Click");
                 }
                 Assert.Equal((110m, 140m, antes.Item3 - 1), lancado());
+                // a note SEFAZ authorised (its protocol) keeps its cash and stock through "Alterar"
+                b.Valor($"UPDATE DocumentosFiscais SET ProtAutorizacao = '135260000123457' WHERE idDFiscal = {id}");
+                using (Vigiar(mensagens, tratar))
+                using (var tela = new frmNF(id, false, "VENDA") { Tag = "teste" })
+                {
+                    tela.Show();
+                    Esperar(500);
+                    Chamar(tela, "btAlterar_Click");
+                    Assert.Equal((110m, 140m, antes.Item3 - 1), lancado());
+                }
             }
         }
 

@@ -222,7 +222,7 @@ namespace GENOMA.Tests.UserInterface
         /// <summary>
         /// J37: a service note (frmNFServico, NFS-e off, as the main menu opens it) of two services, paid in cash and saved;
         /// reopened with "Alterar", its line deleted lists the payments again (none left, "Dinheiro" on), the new payment is
-        /// taken and, saved, the note's cash equals its total.
+        /// taken and, left (Fechar, Novo) before saving, the note is held on screen; saved, the note's cash equals its total.
         /// </summary>
         [Fact]
         public void NFServico_AlteradaSemUmaLinha_CaixaIgualANota()
@@ -270,6 +270,10 @@ namespace GENOMA.Tests.UserInterface
                     Chamar(frm, "btExcluirItem_Click", null, EventArgs.Empty);
                     Assert.Equal((0, true), (Campo<DataGridView>(frm, "dgvPagtos").Rows.Count, Campo<Control>(frm, "btDinheiro").Enabled));
                     Chamar(frm, "btDinheiro_Click", null, EventArgs.Empty);
+                    // left without "Gravar" (Fechar, Novo), the reopened note is held on screen until saved
+                    Chamar(frm, "mnuFechar_Click", null, EventArgs.Empty);
+                    Chamar(frm, "mnuNovo_Click", null, EventArgs.Empty);
+                    Assert.Equal((true, 88), (frm.Visible, Campo<global::zFerramentas.zCaixaCodigoNumerico>(frm, "txtNumNF").Valor32));
                     Chamar(frm, "mnuGravar_Click", null, EventArgs.Empty);
                     id = ((DocumentosFiscais)frm.GetType().GetProperty("DF", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).idDFiscal;
                 }

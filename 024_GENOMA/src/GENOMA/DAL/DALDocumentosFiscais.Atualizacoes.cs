@@ -16,13 +16,14 @@ namespace GENOMA.DAL
 
         private static SqlParameter Param(string nome, object valor) => ComandosSql.P(nome, valor);
 
+        /// <summary>Nem a SEFAZ nem a prefeitura autorizou a nota (protocolo ou data de autorização).</summary>
+        private const string SqlNaoAutorizada = "COALESCE(ProtAutorizacao, '') = '' AND COALESCE(ProtAutorizacaoNFSe, '') = '' AND DataAutorizacao IS NULL";
+
         /// <summary>
         /// Antes da atualização do status de uma nota sem atendimento (AtualizarStatus): a nota que volta à
-        /// edição (NF, como fazem os Alterar) sai de AU, se nem a SEFAZ nem a prefeitura a autorizou
-        /// (protocolo ou data de autorização).
+        /// edição (NF, como fazem os Alterar) sai de AU, se nem a SEFAZ nem a prefeitura a autorizou.
         /// </summary>
-        private const string SqlVoltarEdicao = "UPDATE DocumentosFiscais SET Status = @status WHERE idDFiscal = @idDFiscal AND Status = 'AU' " +
-            "AND COALESCE(ProtAutorizacao, '') = '' AND COALESCE(ProtAutorizacaoNFSe, '') = '' AND DataAutorizacao IS NULL; ";
+        private const string SqlVoltarEdicao = "UPDATE DocumentosFiscais SET Status = @status WHERE idDFiscal = @idDFiscal AND Status = 'AU' AND " + SqlNaoAutorizada + "; ";
 
         public void Alterar(long idDFiscal, string ChaveAcesso)
             => AtualizarDF("UPDATE DocumentosFiscais SET ChaveNfe = @ChaveNfe, Atualizacao = GETDATE() WHERE idDFiscal = @idDFiscal",
@@ -158,12 +159,16 @@ namespace GENOMA.DAL
         /// serviço, SV e SE, não movem), pelo tipo do CFOP, nos itens com xEstoque, fora dos CFOP 5929 e 6929,
         /// sem NaoMovEstoque, cupom importado nem atendimento faturado; os lançamentos de caixa da nota
         /// (GerirFinanceiro: sem título nem atendimento) e os títulos em aberto dela (sem atendimento nem
-        /// contrato). Com título baixado nada é desfeito, como na exclusão.
+        /// contrato). Com título baixado nada é desfeito, como na exclusão; numa nota emitida que a SEFAZ
+        /// ou a prefeitura autorizou (fica AU, SqlVoltarEdicao) também não.
         /// </summary>
         public void ExcluirMovimetacao(long idDFiscal, int idEmitente)
         {
             if (TemTitulosBaixados(idDFiscal))
                 throw new Exception("Documento fiscal possui títulos baixados e sua movimentação não pode ser desfeita.");
+            if (Convert.ToInt32(ComandosSql.Escalar(Dados.StringDeConexao, "SELECT COUNT(1) FROM DocumentosFiscais WHERE idDFiscal = @idDFiscal AND Tipo = 'N' AND NOT (" + SqlNaoAutorizada + ")",
+                Param("@idDFiscal", idDFiscal)) ?? 0) > 0)
+                return;
 
             AtualizarDF(
                 "UPDATE ItensEmitente SET Quantidade = COALESCE(ItensEmitente.Quantidade, 0) - m.Qtd, Atualizacao = GETDATE() " +
