@@ -460,9 +460,9 @@ namespace GENOMA.UserInterface
             }
             // The movements linked to the invoice are deleted before editing; saving creates them
             // again through GerenciarFinanceiro and the stock loop.
-            objDF.ExcluirMovimetacao(DF.idDFiscal, DF.idEmitente);
+            reaberta = objDF.ExcluirMovimetacao(DF.idDFiscal, DF.idEmitente);
             DF.Status = "NF"; // Status referente edição de NF
-            alterado = reaberta = true;
+            alterado = true;
             objDF.AtualizarStatus(DF);
             AtivarEdicao(true);
             btAlterar.Enabled = false;

@@ -179,8 +179,9 @@ namespace GENOMA.UserInterface
         private void frmNF_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Statuses AU, CA and PR mean the invoice is finished; any other status on close is an
-            // unsaved draft that gets deleted, but a saved note reopened with Alterar is held until
-            // Gravar. With a linked service record the user is asked first and may cancel closing.
+            // unsaved draft that gets deleted, but a saved note reopened with Alterar is saved as it
+            // stands, or held if that save fails. With a linked service record the user is asked first
+            // and may cancel closing.
             if (NotaReabertaNaoGravada())
                 e.Cancel = true;
             else if (DF != null && DF.TemAtendimentoRelacionado && DF.Status != "AU" && DF.Status != "CA" && DF.Status != "PR")
@@ -209,14 +210,13 @@ namespace GENOMA.UserInterface
 
         /// <summary>
         /// A saved note reopened with Alterar, whose stock, cash and titles ExcluirMovimetacao took back,
-        /// is not left (close, Novo) before Gravar posts them again.
+        /// is saved as it stands (Gravar posts them again) when it is left (close, Novo); true if it was not saved.
         /// </summary>
         private bool NotaReabertaNaoGravada()
         {
             if (!reaberta || DF == null || DF.Status != "NF") return false;
-            MessageBox.Show("A NF foi reaberta para alteração e ainda NÃO foi gravada.\n\nGrave a nota fiscal antes de continuar.", "Atenção...",
-                MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            return true;
+            Gravar();
+            return !alterado;
         }
 
         private void btNumeroNF_Click(object sender, EventArgs e)

@@ -27,7 +27,7 @@ namespace GENOMA.UserInterface
         BLLTitulos objT = new BLLTitulos();
         bool CFImportado = false;
         bool Transferencia = false;
-        /// <summary>A saved note reopened with Alterar (its movement taken back until Gravar).</summary>
+        /// <summary>A saved note reopened with Alterar whose movement ExcluirMovimetacao took back until Gravar.</summary>
         bool reaberta = false;
         /// <summary>
         /// Default type and status for a new document. Status "NF" is the value that keeps the

@@ -75,7 +75,7 @@ namespace GENOMA.UserInterface
 
         private void NovaNota()
         {
-            if (NotaReabertaNaoGravada()) return;
+            if (reaberta && DF != null && DF.Status == "NF" && !Gravar()) return;
             reaberta = false;
             Cursor = Cursors.WaitCursor;
             tipo = "I";
@@ -499,9 +499,9 @@ namespace GENOMA.UserInterface
 
             // The stock/financial movements are removed before the status goes back to
             // EmDigitacao, so a save through Alterar rebuilds them instead of doubling them.
-            objDF.ExcluirMovimetacao(DF.idDFiscal, DF.idEmitente);
+            reaberta = objDF.ExcluirMovimetacao(DF.idDFiscal, DF.idEmitente);
             DF.StatusWrapper = GENOMA.Modelos.Enums.StatusNotasFiscais.NF;
-            Alterado = reaberta = true;
+            Alterado = true;
             objDF.AtualizarStatus(DF);
 
             AtivarEdicao(true);

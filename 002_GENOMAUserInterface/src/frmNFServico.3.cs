@@ -186,11 +186,11 @@ namespace GENOMA.UserInterface
 			if (!excluido)
 			{
 				// Invoices that are authorized (AU), cancelled (CA) or in processing (PR) are
-				// never removed on close, nor is a saved note reopened with Alterar: it is held until
-				// Gravar. Only when service orders are linked is the user asked first, and answering
-				// No keeps the form open.
-				if (NotaReabertaNaoGravada())
-					e.Cancel = true;
+				// never removed on close, nor is a saved note reopened with Alterar: it is saved as it
+				// stands (with NFS-e it stays NF), or held if that save fails. Only when service orders
+				// are linked is the user asked first, and answering No keeps the form open.
+				if (reaberta && DF != null && DF.Status == "NF")
+					e.Cancel = !Gravar();
 				else if (DF != null && DF.TemAtendimentoRelacionado && DF.Status != "AU" && DF.Status != "CA" && DF.Status != "PR")
 				{
 					string sPlu = DF.IdAtendDocFiscal.Count > 1 ? "s" : string.Empty;
@@ -237,18 +237,6 @@ namespace GENOMA.UserInterface
 				objDF.Excluir(DF.idDFiscal, false);
 
 			Id = 0;
-		}
-
-		/// <summary>
-		/// A saved note reopened with Alterar, whose stock, cash and titles ExcluirMovimetacao took back,
-		/// is not left (close, Novo) before Gravar posts them again.
-		/// </summary>
-		private bool NotaReabertaNaoGravada()
-		{
-			if (!reaberta || DF == null || DF.Status != "NF") return false;
-			MessageBox.Show("A NF foi reaberta para alteração e ainda NÃO foi gravada." + Environment.NewLine + Environment.NewLine +
-							"Grave a nota fiscal antes de continuar.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-			return true;
 		}
 
 		private void btNumeroNF_Click(object sender, EventArgs e)

@@ -29,7 +29,7 @@ namespace GENOMA.UserInterface
         private BLLNfse objNFSe;
         private string statusAtual = string.Empty;
         private bool excluido = false;
-        /// <summary>A saved note reopened with Alterar (its movement taken back until Gravar).</summary>
+        /// <summary>A saved note reopened with Alterar whose movement ExcluirMovimetacao took back until Gravar.</summary>
         private bool reaberta = false;
         private bool UsaNFSe = false;
 

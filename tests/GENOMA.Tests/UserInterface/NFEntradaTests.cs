@@ -188,7 +188,8 @@ namespace GENOMA.Tests.UserInterface
         /// "Alterar" on its quantity, once the note is paid, makes the total the note is stored with and shows the rest still owed
         /// ("Diferença", payment buttons on), which a second "Carteira" takes. The saved note reopened, "Alterar" and "Gravar" with
         /// nothing changed post its cash, receivables and stock once; with its line at 5 and the rest in cash, the new total and quantity once.
-        /// Reopened and left (Sair, Novo) before "Gravar", it is held on screen; with a SEFAZ protocol, "Alterar" keeps its cash and stock.
+        /// Reopened and left with "Sair" before "Gravar", the window closes with the note saved as it stands; with a SEFAZ protocol,
+        /// "Alterar" and "Novo" keep its cash and stock as they were.
         /// </summary>
         [Fact]
         public void NotaModelo01DeSaida_DinheiroComoReceita()
@@ -245,6 +246,7 @@ namespace GENOMA.Tests.UserInterface
                 Func<(decimal, decimal, decimal)> lancado = () => (Convert.ToDecimal(b.Valor($"SELECT SUM(Valor) FROM Lancamentos WHERE idDFiscal = {id} AND xDel = 0")),
                     Convert.ToDecimal(b.Valor($"SELECT SUM(Valor) FROM Titulos WHERE idDFiscal = {id}")), Convert.ToDecimal(b.Valor($"SELECT Quantidade FROM ItensEmitente WHERE idItem = {item.idItem}")));
                 var antes = lancado();
+                object numero = b.Valor($"SELECT Numero FROM DocumentosFiscais WHERE idDFiscal = {id}");
                 using (Vigiar(mensagens, tratar))
                 using (var tela = new frmNF(id, false, "VENDA") { Tag = "teste" })
                 {
@@ -257,14 +259,13 @@ namespace GENOMA.Tests.UserInterface
                     Chamar(tela, "btAlterar_Click");
                     Chamar(tela, "btAlterarItem_Click");
                     Chamar(tela, "btDinheiro_Click");
-                    // left without "Gravar" (Sair, Novo), the reopened note is held on screen until saved
+                    // left with "Sair" without "Gravar": the window closes and the note is saved as it stands (its number, line at 5, 250,00 paid)
                     Chamar(tela, "btSair_Click");
-                    Chamar(tela, "btNovo_Click");
-                    Assert.Equal((true, Convert.ToInt32(b.Valor($"SELECT Numero FROM DocumentosFiscais WHERE idDFiscal = {id}"))), (tela.Visible, Campo<global::zFerramentas.zCaixaCodigoNumerico>(tela, "txtNumNF").Valor32));
-                    Chamar(tela, "btGravar_Click");
+                    Assert.Equal((true, numero, 5m, 250m), (tela.IsDisposed, b.Valor($"SELECT Numero FROM DocumentosFiscais WHERE idDFiscal = {id}"),
+                        Convert.ToDecimal(b.Valor($"SELECT SUM(QtdeComercial) FROM DocumentosFiscaisItens WHERE idDFiscal = {id}")), new BLLDocumentosFiscais().RelatDFiscalDetalhesPagtos(id).Sum(p => p.vPag)));
                 }
                 Assert.Equal((110m, 140m, antes.Item3 - 1), lancado());
-                // a note SEFAZ authorised (its protocol) keeps its cash and stock through "Alterar"
+                // a note SEFAZ authorised (its protocol) keeps its cash and stock through "Alterar" and "Novo"
                 b.Valor($"UPDATE DocumentosFiscais SET ProtAutorizacao = '135260000123457' WHERE idDFiscal = {id}");
                 using (Vigiar(mensagens, tratar))
                 using (var tela = new frmNF(id, false, "VENDA") { Tag = "teste" })
@@ -273,7 +274,9 @@ namespace GENOMA.Tests.UserInterface
                     Esperar(500);
                     Chamar(tela, "btAlterar_Click");
                     Assert.Equal((110m, 140m, antes.Item3 - 1), lancado());
+                    Chamar(tela, "btNovo_Click");
                 }
+                Assert.Equal((110m, 140m, antes.Item3 - 1), lancado());
             }
         }
 

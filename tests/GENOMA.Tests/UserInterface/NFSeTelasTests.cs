@@ -222,7 +222,8 @@ namespace GENOMA.Tests.UserInterface
         /// <summary>
         /// J37: a service note (frmNFServico, NFS-e off, as the main menu opens it) of two services, paid in cash and saved;
         /// reopened with "Alterar", its line deleted lists the payments again (none left, "Dinheiro" on), the new payment is
-        /// taken and, left (Fechar, Novo) before saving, the note is held on screen; saved, the note's cash equals its total.
+        /// taken and, left with "Fechar" before saving, the window closes with the note saved as it stands (its number, the line
+        /// left, the payment) and its cash equal to its total.
         /// </summary>
         [Fact]
         public void NFServico_AlteradaSemUmaLinha_CaixaIgualANota()
@@ -270,16 +271,14 @@ namespace GENOMA.Tests.UserInterface
                     Chamar(frm, "btExcluirItem_Click", null, EventArgs.Empty);
                     Assert.Equal((0, true), (Campo<DataGridView>(frm, "dgvPagtos").Rows.Count, Campo<Control>(frm, "btDinheiro").Enabled));
                     Chamar(frm, "btDinheiro_Click", null, EventArgs.Empty);
-                    // left without "Gravar" (Fechar, Novo), the reopened note is held on screen until saved
-                    Chamar(frm, "mnuFechar_Click", null, EventArgs.Empty);
-                    Chamar(frm, "mnuNovo_Click", null, EventArgs.Empty);
-                    Assert.Equal((true, 88), (frm.Visible, Campo<global::zFerramentas.zCaixaCodigoNumerico>(frm, "txtNumNF").Valor32));
-                    Chamar(frm, "mnuGravar_Click", null, EventArgs.Empty);
                     id = ((DocumentosFiscais)frm.GetType().GetProperty("DF", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).idDFiscal;
+                    Chamar(frm, "mnuFechar_Click", null, EventArgs.Empty);
+                    Assert.True(frm.IsDisposed);
                 }
             }
-            Assert.Equal((240m, 240m), (Convert.ToDecimal(_base.Valor($"SELECT TotalNota FROM DocumentosFiscais WHERE idDFiscal = {id}")),
-                Convert.ToDecimal(_base.Valor($"SELECT SUM(Valor) FROM Lancamentos WHERE idDFiscal = {id} AND xDel = 0"))));
+            Assert.Equal((88, 1, 240m, 240m, 240m), (Convert.ToInt32(_base.Valor($"SELECT Numero FROM DocumentosFiscais WHERE idDFiscal = {id}")),
+                Convert.ToInt32(_base.Valor($"SELECT COUNT(1) FROM DocumentosFiscaisItens WHERE idDFiscal = {id}")), Convert.ToDecimal(_base.Valor($"SELECT TotalNota FROM DocumentosFiscais WHERE idDFiscal = {id}")),
+                new BLLDocumentosFiscais().RelatDFiscalDetalhesPagtos(id).Sum(p => p.vPag), Convert.ToDecimal(_base.Valor($"SELECT SUM(Valor) FROM Lancamentos WHERE idDFiscal = {id} AND xDel = 0"))));
         }
 
         /// <summary>

@@ -160,15 +160,15 @@ namespace GENOMA.DAL
         /// sem NaoMovEstoque, cupom importado nem atendimento faturado; os lançamentos de caixa da nota
         /// (GerirFinanceiro: sem título nem atendimento) e os títulos em aberto dela (sem atendimento nem
         /// contrato). Com título baixado nada é desfeito, como na exclusão; numa nota emitida que a SEFAZ
-        /// ou a prefeitura autorizou (fica AU, SqlVoltarEdicao) também não.
+        /// ou a prefeitura autorizou (fica AU, SqlVoltarEdicao) também não, e o retorno é false.
         /// </summary>
-        public void ExcluirMovimetacao(long idDFiscal, int idEmitente)
+        public bool ExcluirMovimetacao(long idDFiscal, int idEmitente)
         {
             if (TemTitulosBaixados(idDFiscal))
                 throw new Exception("Documento fiscal possui títulos baixados e sua movimentação não pode ser desfeita.");
             if (Convert.ToInt32(ComandosSql.Escalar(Dados.StringDeConexao, "SELECT COUNT(1) FROM DocumentosFiscais WHERE idDFiscal = @idDFiscal AND Tipo = 'N' AND NOT (" + SqlNaoAutorizada + ")",
                 Param("@idDFiscal", idDFiscal)) ?? 0) > 0)
-                return;
+                return false;
 
             AtualizarDF(
                 "UPDATE ItensEmitente SET Quantidade = COALESCE(ItensEmitente.Quantidade, 0) - m.Qtd, Atualizacao = GETDATE() " +
@@ -190,6 +190,7 @@ namespace GENOMA.DAL
                 "UPDATE Lancamentos SET xDel = 1, xidPessoaDel = @xidPessoaDel, Atualizacao = GETDATE() WHERE idDFiscal = @idDFiscal AND idTitulo IS NULL AND idAtendimento IS NULL AND COALESCE(xDel, 0) = 0; " +
                 "DELETE FROM Titulos WHERE idDFiscal = @idDFiscal AND DataBaixa IS NULL AND idAtendimento IS NULL AND idContrato IS NULL;",
                 Param("@idDFiscal", idDFiscal), Param("@idEmitente", idEmitente), Param("@xidPessoaDel", Util.UsuarioAtual?.idPessoa > 0 ? (object)Util.UsuarioAtual.idPessoa : DBNull.Value));
+            return true;
         }
     }
 }
