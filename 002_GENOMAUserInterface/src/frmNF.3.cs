@@ -460,7 +460,7 @@ namespace GENOMA.UserInterface
             }
             // The movements linked to the invoice are deleted before editing; saving creates them
             // again through GerenciarFinanceiro and the stock loop.
-            objDF.ExcluirMovimetacao(DF.idDFiscal, DF.idEmitente);
+            reaberta = objDF.ExcluirMovimetacao(DF.idDFiscal, DF.idEmitente);
             DF.Status = "NF"; // Status referente edição de NF
             alterado = true;
             objDF.AtualizarStatus(DF);

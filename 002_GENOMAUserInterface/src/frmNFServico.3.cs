@@ -186,9 +186,12 @@ namespace GENOMA.UserInterface
 			if (!excluido)
 			{
 				// Invoices that are authorized (AU), cancelled (CA) or in processing (PR) are
-				// never removed on close. Only when service orders are linked is the user asked
-				// first, and answering No keeps the form open.
-				if (DF != null && DF.TemAtendimentoRelacionado && DF.Status != "AU" && DF.Status != "CA" && DF.Status != "PR")
+				// never removed on close, nor is a saved note reopened with Alterar: it is saved as it
+				// stands (with NFS-e it stays NF), or held if that save fails. Only when service orders
+				// are linked is the user asked first, and answering No keeps the form open.
+				if (reaberta && DF != null && DF.Status == "NF")
+					e.Cancel = !Gravar();
+				else if (DF != null && DF.TemAtendimentoRelacionado && DF.Status != "AU" && DF.Status != "CA" && DF.Status != "PR")
 				{
 					string sPlu = DF.IdAtendDocFiscal.Count > 1 ? "s" : string.Empty;
 					string numeros = string.Join(", ", DF.IdAtendDocFiscal.Distinct());
