@@ -96,7 +96,7 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(6m, Convert.ToDecimal(b.Escalar("SELECT Quantidade FROM ItensEmitente WHERE idItem = 80001")));
             // J74: the production orders list (ctrRelatProducoes' load: opened on the day) shows it closed
             DataRow listada = new BLLProducoes().Relatorio("ABERTURA", new DateTime(2026, 12, 14), new DateTime(2026, 12, 14)).Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["idProducao"]) == 90001);
-            Assert.Equal("Fechada", listada["Situacao"]);
+            Assert.IsType<DateTime>(listada["Fechamento"]);
 
             foreach (var f in Directory.Exists(RawPrinterHelper.PastaSpool) ? Directory.GetFiles(RawPrinterHelper.PastaSpool, "ELGIN L42Pro_*") : new string[0])
                 File.Delete(f);

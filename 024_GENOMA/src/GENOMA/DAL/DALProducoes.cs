@@ -179,20 +179,29 @@ namespace GENOMA.DAL
                          "FROM ItensComposicao c JOIN Itens i ON i.idItem = c.idItem LEFT JOIN ItensEmitente ie ON ie.idItem = c.idItem AND ie.idEmitente = @idEmitente " +
                          "WHERE c.idPrincipal = @idPrincipal ORDER BY c.Ordem, i.Descricao", P("@idPrincipal", idPrincipal), P("@quantidade", quantidade), P("@idEmitente", idEmitente));
 
+        /// <summary>
+        /// As colunas da lista (ctrRelatProducoes) com os nomes que ela liga, sobre os quais vão os filtros da tela;
+        /// QtdAtend: o item nos atendimentos vinculados; Estoque: o item no emitente.
+        /// </summary>
         private const string SqlRelatorio =
-            "SELECT p.idProducao, p.Lote, p.idItem, i.Descricao, p.Abertura, p.Fechamento, p.Cancelamento, p.Descarte, p.Fabricacao, p.Validade, p.Quantidade, p.QtdProduzida, p.QtdPerdida, " +
-            "  COALESCE(p.QtdProduzida, 0) - COALESCE(p.QtdPerdida, 0) AS QtdFinal, p.CustoTotal, p.CustoMedioTotal, p.MotivoPerda, p.Observacoes, " +
-            "  (CASE WHEN p.Cancelamento IS NOT NULL THEN 'Cancelada' WHEN p.Descarte IS NOT NULL THEN 'Descartada' WHEN p.Fechamento IS NOT NULL THEN 'Fechada' ELSE 'Aberta' END) AS Situacao " +
-            "FROM Producoes p LEFT JOIN Itens i ON i.idItem = p.idItem ";
+            "SELECT * FROM (SELECT p.idProducao, p.Lote, p.Abertura, p.idItem, i.Descricao, i.Referencia, p.Fechamento, p.Fabricacao, p.Validade, p.Cancelamento, p.Descarte, " +
+            "  p.Quantidade AS QtdProduzir, p.QtdProduzida, p.QtdPerdida, COALESCE(p.QtdProduzida, 0) - COALESCE(p.QtdPerdida, 0) AS QtdFinal, " +
+            "  (SELECT COALESCE(SUM(ai.Quantidade * COALESCE(cb.Fator, 1)), 0) FROM ProducoesAtendimentos pa JOIN AtendimentosItens ai ON ai.idAtendimento = pa.idAtendimento " +
+            "    LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras WHERE pa.idProducao = p.idProducao AND ai.idItem = p.idItem AND COALESCE(ai.Cancelado, 0) = 0) AS QtdAtend, " +
+            "  ie.Quantidade AS Estoque, p.MotivoPerda, p.CustoTotal, p.CustoMedioTotal, ra.Nome AS RespAbertura, rf.Nome AS RespFechamento, rc.Nome AS RespCancelamento, rd.Nome AS RespDescarte, " +
+            "  p.Observacoes, p.Atualizacao " +
+            "FROM Producoes p LEFT JOIN Itens i ON i.idItem = p.idItem LEFT JOIN ItensEmitente ie ON ie.idItem = p.idItem AND ie.idEmitente = @idEmitente " +
+            "LEFT JOIN Pessoas ra ON ra.idPessoa = p.idRespAbertura LEFT JOIN Pessoas rf ON rf.idPessoa = p.idRespFechamento " +
+            "LEFT JOIN Pessoas rc ON rc.idPessoa = p.idRespCancelamento LEFT JOIN Pessoas rd ON rd.idPessoa = p.idRespDescarte) p ";
 
-        public DataTable Relatorio(string filtro) => Consultar(SqlRelatorio + $"WHERE 1 = 1 {filtro} ORDER BY p.Abertura DESC");
+        public DataTable Relatorio(string filtro) => Consultar(SqlRelatorio + $"WHERE 1 = 1 {filtro} ORDER BY p.Abertura DESC", P("@idEmitente", idEmitente));
 
         public DataTable Relatorio(string campoFiltroData, DateTime dataIni, DateTime dataFim, string sqlFiltro = "")
         {
             string campo = new[] { "Abertura", "Fechamento", "Cancelamento", "Descarte", "Fabricacao", "Validade" }
                 .FirstOrDefault(c => c.Equals(campoFiltroData, StringComparison.OrdinalIgnoreCase)) ?? "Abertura";
             return Consultar(SqlRelatorio + $"WHERE p.{campo} BETWEEN @ini AND @fim {sqlFiltro} ORDER BY p.{campo} DESC",
-                P("@ini", dataIni.Date), P("@fim", dataFim.Date.AddDays(1).AddSeconds(-1)));
+                P("@ini", dataIni.Date), P("@fim", dataFim.Date.AddDays(1).AddSeconds(-1)), P("@idEmitente", idEmitente));
         }
 
         /// <summary>Descrições (uma por linha) dos itens da lista que não têm ficha técnica; vazio se todos têm.</summary>
