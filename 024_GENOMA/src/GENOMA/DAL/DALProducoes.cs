@@ -181,7 +181,8 @@ namespace GENOMA.DAL
 
         /// <summary>
         /// As colunas da lista (ctrRelatProducoes) com os nomes que ela liga, sobre os quais vão os filtros da tela;
-        /// QtdAtend: o item nos atendimentos vinculados; Estoque: o item no emitente.
+        /// QtdAtend: o item nos atendimentos vinculados; Estoque: o item no emitente. A subconsulta fica aberta: Relatorio a fecha
+        /// (depois do período) com ") p" e põe depois dela a cláusula da tela.
         /// </summary>
         private const string SqlRelatorio =
             "SELECT * FROM (SELECT p.idProducao, p.Lote, p.Abertura, p.idItem, i.Descricao, i.Referencia, p.Fechamento, p.Fabricacao, p.Validade, p.Cancelamento, p.Descarte, " +
@@ -192,15 +193,17 @@ namespace GENOMA.DAL
             "  p.Observacoes, p.Atualizacao " +
             "FROM Producoes p LEFT JOIN Itens i ON i.idItem = p.idItem LEFT JOIN ItensEmitente ie ON ie.idItem = p.idItem AND ie.idEmitente = @idEmitente " +
             "LEFT JOIN Pessoas ra ON ra.idPessoa = p.idRespAbertura LEFT JOIN Pessoas rf ON rf.idPessoa = p.idRespFechamento " +
-            "LEFT JOIN Pessoas rc ON rc.idPessoa = p.idRespCancelamento LEFT JOIN Pessoas rd ON rd.idPessoa = p.idRespDescarte) p ";
+            "LEFT JOIN Pessoas rc ON rc.idPessoa = p.idRespCancelamento LEFT JOIN Pessoas rd ON rd.idPessoa = p.idRespDescarte ";
 
-        public DataTable Relatorio(string filtro) => Consultar(SqlRelatorio + $"WHERE 1 = 1 {filtro} ORDER BY p.Abertura DESC", P("@idEmitente", idEmitente));
+        public DataTable Relatorio(string filtro) => Consultar(SqlRelatorio + $") p WHERE 1 = 1 {filtro} ORDER BY p.Abertura DESC", P("@idEmitente", idEmitente));
 
         public DataTable Relatorio(string campoFiltroData, DateTime dataIni, DateTime dataFim, string sqlFiltro = "")
         {
-            string campo = new[] { "Abertura", "Fechamento", "Cancelamento", "Descarte", "Fabricacao", "Validade" }
+            string campo = new[] { "Abertura", "Fechamento", "Cancelamento", "Descarte", "Fabricacao", "Validade", "Atualizacao" }
                 .FirstOrDefault(c => c.Equals(campoFiltroData, StringComparison.OrdinalIgnoreCase)) ?? "Abertura";
-            return Consultar(SqlRelatorio + $"WHERE p.{campo} BETWEEN @ini AND @fim {sqlFiltro} ORDER BY p.{campo} DESC",
+            if (dataIni == DateTime.MinValue) // sem datas (os lotes vencidos da tela): sem período
+                return Consultar(SqlRelatorio + $") p {sqlFiltro} ORDER BY p.{campo} DESC", P("@idEmitente", idEmitente));
+            return Consultar(SqlRelatorio + $"WHERE p.{campo} BETWEEN @ini AND @fim) p {sqlFiltro} ORDER BY p.{campo} DESC",
                 P("@ini", dataIni.Date), P("@fim", dataFim.Date.AddDays(1).AddSeconds(-1)), P("@idEmitente", idEmitente));
         }
 
@@ -239,7 +242,10 @@ namespace GENOMA.DAL
         }
 
         public DataTable ListaAtendVinculado(long idProducao)
-            => Consultar("SELECT a.idAtendimento, a.Abertura, p.Nome, a.Total FROM ProducoesAtendimentos pa JOIN Atendimentos a ON a.idAtendimento = pa.idAtendimento LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa WHERE pa.idProducao = @idProducao ORDER BY a.idAtendimento",
+            => Consultar("SELECT ROW_NUMBER() OVER (ORDER BY a.idAtendimento) AS Numero, a.idAtendimento, dbo.DescTipoAtendimento(a.Tipo) AS Tipo, a.Abertura, p.Nome, p.Fantasia, " +
+                         "  (SELECT COALESCE(SUM(ai.Quantidade * COALESCE(cb.Fator, 1)), 0) FROM AtendimentosItens ai LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras " +
+                         "    WHERE ai.idAtendimento = a.idAtendimento AND ai.idItem = pr.idItem AND COALESCE(ai.Cancelado, 0) = 0) AS Quantidade " +
+                         "FROM ProducoesAtendimentos pa JOIN Producoes pr ON pr.idProducao = pa.idProducao JOIN Atendimentos a ON a.idAtendimento = pa.idAtendimento LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa WHERE pa.idProducao = @idProducao ORDER BY a.idAtendimento",
                 P("@idProducao", idProducao));
 
         /// <summary>Saldo por lote do item: o produzido nos lotes fechados e não descartados.</summary>
