@@ -98,7 +98,6 @@ namespace GENOMA.UserInterface
 
         private void btCancelar_Click(object sender, EventArgs e)
         {
-            totalInformado = 0;
             Close();
         }
 
