@@ -189,7 +189,7 @@ namespace GENOMA.Tests.UserInterface
         /// ("Diferença", payment buttons on), which a second "Carteira" takes. The saved note reopened, "Alterar" and "Gravar" with
         /// nothing changed post its cash, receivables and stock once; with its line at 5 and the rest in cash, the new total and quantity once.
         /// Reopened and left with "Sair" before "Gravar", the window closes with the note saved as it stands; with a SEFAZ protocol,
-        /// "Alterar" and "Novo" keep its cash and stock as they were.
+        /// "Alterar" and then "Gravar", or "Novo" and "Sair", leave its cash and stock posted once.
         /// </summary>
         [Fact]
         public void NotaModelo01DeSaida_DinheiroComoReceita()
@@ -265,7 +265,8 @@ namespace GENOMA.Tests.UserInterface
                         Convert.ToDecimal(b.Valor($"SELECT SUM(QtdeComercial) FROM DocumentosFiscaisItens WHERE idDFiscal = {id}")), new BLLDocumentosFiscais().RelatDFiscalDetalhesPagtos(id).Sum(p => p.vPag)));
                 }
                 Assert.Equal((110m, 140m, antes.Item3 - 1), lancado());
-                // a note SEFAZ authorised (its protocol) keeps its cash and stock through "Alterar" and "Novo"
+                // a note SEFAZ authorised (its protocol), reopened with "Alterar", posts its cash and stock once when saved with "Gravar"
+                // and when left with "Novo" (then "Sair" on the new empty note), the window closing
                 b.Valor($"UPDATE DocumentosFiscais SET ProtAutorizacao = '135260000123457' WHERE idDFiscal = {id}");
                 using (Vigiar(mensagens, tratar))
                 using (var tela = new frmNF(id, false, "VENDA") { Tag = "teste" })
@@ -273,8 +274,12 @@ namespace GENOMA.Tests.UserInterface
                     tela.Show();
                     Esperar(500);
                     Chamar(tela, "btAlterar_Click");
+                    Chamar(tela, "btGravar_Click");
                     Assert.Equal((110m, 140m, antes.Item3 - 1), lancado());
+                    Chamar(tela, "btAlterar_Click");
                     Chamar(tela, "btNovo_Click");
+                    Chamar(tela, "btSair_Click");
+                    Assert.True(tela.IsDisposed);
                 }
                 Assert.Equal((110m, 140m, antes.Item3 - 1), lancado());
             }

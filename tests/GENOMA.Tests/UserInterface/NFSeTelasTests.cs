@@ -223,7 +223,8 @@ namespace GENOMA.Tests.UserInterface
         /// J37: a service note (frmNFServico, NFS-e off, as the main menu opens it) of two services, paid in cash and saved;
         /// reopened with "Alterar", its line deleted lists the payments again (none left, "Dinheiro" on), the new payment is
         /// taken and, left with "Fechar" before saving, the window closes with the note saved as it stands (its number, the line
-        /// left, the payment) and its cash equal to its total.
+        /// left, the payment) and its cash equal to its total; with the city's protocol, "Alterar" and then "Gravar", or "Fechar", leave
+        /// its cash posted once, the window closing.
         /// </summary>
         [Fact]
         public void NFServico_AlteradaSemUmaLinha_CaixaIgualANota()
@@ -272,6 +273,19 @@ namespace GENOMA.Tests.UserInterface
                     Assert.Equal((0, true), (Campo<DataGridView>(frm, "dgvPagtos").Rows.Count, Campo<Control>(frm, "btDinheiro").Enabled));
                     Chamar(frm, "btDinheiro_Click", null, EventArgs.Empty);
                     id = ((DocumentosFiscais)frm.GetType().GetProperty("DF", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).idDFiscal;
+                    Chamar(frm, "mnuFechar_Click", null, EventArgs.Empty);
+                    Assert.True(frm.IsDisposed);
+                }
+                // with the city's protocol, opened as the fiscal documents list opens it: "Alterar" and "Gravar", then "Alterar" and "Fechar"
+                _base.Valor($"UPDATE DocumentosFiscais SET ProtAutorizacaoNFSe = '3526000000123' WHERE idDFiscal = {id}");
+                using (NFCeTests.Vigiar(new List<string>(), f => { }))
+                using (var frm = new frmNFServico(id, "PRESTAÇÃO DE SERVIÇOS") { Tag = "teste" })
+                {
+                    frm.Show();
+                    Chamar(frm, "mnuAlterar_Click", null, EventArgs.Empty);
+                    Chamar(frm, "mnuGravar_Click", null, EventArgs.Empty);
+                    Assert.Equal(240m, Convert.ToDecimal(_base.Valor($"SELECT SUM(Valor) FROM Lancamentos WHERE idDFiscal = {id} AND xDel = 0")));
+                    Chamar(frm, "mnuAlterar_Click", null, EventArgs.Empty);
                     Chamar(frm, "mnuFechar_Click", null, EventArgs.Empty);
                     Assert.True(frm.IsDisposed);
                 }

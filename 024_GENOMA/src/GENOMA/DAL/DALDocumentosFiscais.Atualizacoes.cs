@@ -159,16 +159,12 @@ namespace GENOMA.DAL
         /// serviço, SV e SE, não movem), pelo tipo do CFOP, nos itens com xEstoque, fora dos CFOP 5929 e 6929,
         /// sem NaoMovEstoque, cupom importado nem atendimento faturado; os lançamentos de caixa da nota
         /// (GerirFinanceiro: sem título nem atendimento) e os títulos em aberto dela (sem atendimento nem
-        /// contrato). Com título baixado nada é desfeito, como na exclusão; numa nota emitida que a SEFAZ
-        /// ou a prefeitura autorizou (fica AU, SqlVoltarEdicao) também não, e o retorno é false.
+        /// contrato). Com título baixado nada é desfeito, como na exclusão.
         /// </summary>
         public bool ExcluirMovimetacao(long idDFiscal, int idEmitente)
         {
             if (TemTitulosBaixados(idDFiscal))
                 throw new Exception("Documento fiscal possui títulos baixados e sua movimentação não pode ser desfeita.");
-            if (Convert.ToInt32(ComandosSql.Escalar(Dados.StringDeConexao, "SELECT COUNT(1) FROM DocumentosFiscais WHERE idDFiscal = @idDFiscal AND Tipo = 'N' AND NOT (" + SqlNaoAutorizada + ")",
-                Param("@idDFiscal", idDFiscal)) ?? 0) > 0)
-                return false;
 
             AtualizarDF(
                 "UPDATE ItensEmitente SET Quantidade = COALESCE(ItensEmitente.Quantidade, 0) - m.Qtd, Atualizacao = GETDATE() " +
