@@ -338,6 +338,10 @@ namespace GENOMA.UserInterface
                     if (!Permissao.Permitir(DF.TipoOperacao == 1 ? "CAN_NOT_FIS_SAI" : "CAN_NOT_FIS_ENT", true))
                         return;
 
+                    // A note reopened with Alterar and not saved again had its stock taken back
+                    // by ExcluirMovimetacao.
+                    bool devolvida = reaberta && DF.Status == "NF";
+
                     // The status is saved before the financial and stock reversal, so a failure
                     // below leaves a cancelled invoice with its titles or stock not reversed.
                     DF.StatusWrapper = StatusNotasFiscais.Cancelada;
@@ -348,9 +352,10 @@ namespace GENOMA.UserInterface
                     {
                         GerenciarFinanceiro(true);
 
-                        // Stock is left alone when the invoice did not move stock or when its
-                        // service record was already billed, since that record moved the stock.
-                        if (!DF.NaoMovEstoque && !DF.TemAtendimentoFaturado)
+                        // Stock is left alone when the invoice did not move stock, when its
+                        // service record was already billed, since that record moved the stock, or
+                        // when Alterar already took it back.
+                        if (!DF.NaoMovEstoque && !DF.TemAtendimentoFaturado && !devolvida)
                         {
                             BLLItens objItens = new BLLItens();
 
@@ -460,6 +465,9 @@ namespace GENOMA.UserInterface
                     if (!Permissao.Permitir("EXC_NOT_FIS_EMI", true))
                         return;
 
+                    // A note reopened with Alterar and not saved again had the stock it moved
+                    // taken back by ExcluirMovimetacao.
+                    bool devolvida = reaberta && DF.Status == "NF";
                     DF.StatusWrapper = StatusNotasFiscais.Cancelada;
                     objDF.AtualizarStatus(DF);
 
@@ -468,8 +476,8 @@ namespace GENOMA.UserInterface
                         GerenciarFinanceiro(true);
 
                         // Unlike cancellation, deletion also reverses stock for invoices whose
-                        // service record was already billed.
-                        if (!DF.NaoMovEstoque)
+                        // service record was already billed (the invoice itself moved none).
+                        if (!DF.NaoMovEstoque && (!devolvida || DF.TemAtendimentoFaturado))
                         {
                             BLLItens objItens = new BLLItens();
 

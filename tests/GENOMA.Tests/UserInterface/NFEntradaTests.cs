@@ -188,6 +188,7 @@ namespace GENOMA.Tests.UserInterface
         /// "Alterar" on its quantity, once the note is paid, makes the total the note is stored with and shows the rest still owed
         /// ("Diferença", payment buttons on), which a second "Carteira" takes. The saved note reopened, "Alterar" and "Gravar" with
         /// nothing changed post its cash, receivables and stock once; with its line at 5 and the rest in cash, the new total and quantity once.
+        /// A saved note reopened with "Alterar" and then deleted ("Excluir") or cancelled ("Cancelar", status CA) has its stock and cash back once.
         /// Reopened and left with "Sair" before "Gravar", the window closes with the note saved as it stands; with a SEFAZ protocol,
         /// "Alterar" and "Novo" keep its cash and stock as they were.
         /// </summary>
@@ -265,6 +266,37 @@ namespace GENOMA.Tests.UserInterface
                         Convert.ToDecimal(b.Valor($"SELECT SUM(QtdeComercial) FROM DocumentosFiscaisItens WHERE idDFiscal = {id}")), new BLLDocumentosFiscais().RelatDFiscalDetalhesPagtos(id).Sum(p => p.vPag)));
                 }
                 Assert.Equal((110m, 140m, antes.Item3 - 1), lancado());
+                // another note of 2 x 50,00 saved in cash, reopened with "Alterar" and deleted or cancelled (its questions answered "Sim")
+                Func<(decimal, decimal)> caixaEEstoque = () => (Convert.ToDecimal(b.Valor("SELECT COALESCE(SUM(Valor), 0) FROM Lancamentos WHERE xDel = 0")),
+                    Convert.ToDecimal(b.Valor($"SELECT Quantidade FROM ItensEmitente WHERE idItem = {item.idItem}")));
+                foreach (string botao in new[] { "btExcluir_Click", "btCancelar_Click" })
+                {
+                    Atendimentos outra = bll.Incluir(cliente, 1, "PE", false, string.Empty);
+                    bll.IncluirItem(new AtendimentosItens { idAtendimento = outra.idAtendimento, idItem = item.idItem, idCodBarras = 1, Descricao = item.Descricao, Quantidade = 2, ValorUnitario = 50m }, false, false);
+                    long nota = new BLLDocumentosFiscais().AtendimentoToDFiscal(bll.Exibir(outra.idAtendimento, true, true), false, "01", TipoFechamentoItens.Todos, DestinoDaOperacao.Interna).idDFiscal;
+                    var inicio = caixaEEstoque();
+                    dinheiro = "100";
+                    using (Vigiar(mensagens, tratar))
+                    using (var tela = new frmNF(nota, false, "VENDA") { Tag = "teste" })
+                    {
+                        tela.Show();
+                        Esperar(500);
+                        Chamar(tela, "btDinheiro_Click");
+                        Chamar(tela, "btGravar_Click");
+                    }
+                    Assert.Equal((inicio.Item1 + 100m, inicio.Item2 - 2), caixaEEstoque());
+                    using (var sim = new System.Windows.Forms.Timer { Interval = 200 })
+                    using (var tela = new frmNF(nota, false, "VENDA") { Tag = "teste" })
+                    {
+                        sim.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
+                        sim.Start();
+                        tela.Show();
+                        Esperar(500);
+                        Chamar(tela, "btAlterar_Click");
+                        Chamar(tela, botao);
+                    }
+                    Assert.Equal((inicio, botao == "btExcluir_Click" ? "" : "CA"), (caixaEEstoque(), Convert.ToString(b.Valor($"SELECT MAX(Status) FROM DocumentosFiscais WHERE idDFiscal = {nota}")).Trim()));
+                }
                 // a note SEFAZ authorised (its protocol) keeps its cash and stock through "Alterar" and "Novo"
                 b.Valor($"UPDATE DocumentosFiscais SET ProtAutorizacao = '135260000123457' WHERE idDFiscal = {id}");
                 using (Vigiar(mensagens, tratar))
