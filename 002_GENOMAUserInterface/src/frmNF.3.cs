@@ -460,7 +460,8 @@ namespace GENOMA.UserInterface
             }
             // The movements linked to the invoice are deleted before editing; saving creates them
             // again through GerenciarFinanceiro and the stock loop.
-            reaberta = objDF.ExcluirMovimetacao(DF.idDFiscal, DF.idEmitente);
+            objDF.ExcluirMovimetacao(DF.idDFiscal, DF.idEmitente);
+            reaberta = true;
             DF.Status = "NF"; // Status referente edição de NF
             alterado = true;
             objDF.AtualizarStatus(DF);

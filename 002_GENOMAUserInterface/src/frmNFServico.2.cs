@@ -499,7 +499,8 @@ namespace GENOMA.UserInterface
 
             // The stock/financial movements are removed before the status goes back to
             // EmDigitacao, so a save through Alterar rebuilds them instead of doubling them.
-            reaberta = objDF.ExcluirMovimetacao(DF.idDFiscal, DF.idEmitente);
+            objDF.ExcluirMovimetacao(DF.idDFiscal, DF.idEmitente);
+            reaberta = true;
             DF.StatusWrapper = GENOMA.Modelos.Enums.StatusNotasFiscais.NF;
             Alterado = true;
             objDF.AtualizarStatus(DF);

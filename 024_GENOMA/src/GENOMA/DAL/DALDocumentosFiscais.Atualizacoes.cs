@@ -161,7 +161,7 @@ namespace GENOMA.DAL
         /// (GerirFinanceiro: sem título nem atendimento) e os títulos em aberto dela (sem atendimento nem
         /// contrato). Com título baixado nada é desfeito, como na exclusão.
         /// </summary>
-        public bool ExcluirMovimetacao(long idDFiscal, int idEmitente)
+        public void ExcluirMovimetacao(long idDFiscal, int idEmitente)
         {
             if (TemTitulosBaixados(idDFiscal))
                 throw new Exception("Documento fiscal possui títulos baixados e sua movimentação não pode ser desfeita.");
@@ -186,7 +186,6 @@ namespace GENOMA.DAL
                 "UPDATE Lancamentos SET xDel = 1, xidPessoaDel = @xidPessoaDel, Atualizacao = GETDATE() WHERE idDFiscal = @idDFiscal AND idTitulo IS NULL AND idAtendimento IS NULL AND COALESCE(xDel, 0) = 0; " +
                 "DELETE FROM Titulos WHERE idDFiscal = @idDFiscal AND DataBaixa IS NULL AND idAtendimento IS NULL AND idContrato IS NULL;",
                 Param("@idDFiscal", idDFiscal), Param("@idEmitente", idEmitente), Param("@xidPessoaDel", Util.UsuarioAtual?.idPessoa > 0 ? (object)Util.UsuarioAtual.idPessoa : DBNull.Value));
-            return true;
         }
     }
 }

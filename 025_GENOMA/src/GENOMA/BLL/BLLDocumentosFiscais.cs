@@ -299,9 +299,9 @@ namespace GENOMA.BLL
             ObjDFiscal.ExcluirNFF(idDFiscal);
         }
 
-        public bool ExcluirMovimetacao(long idDFiscal, int idEmitente)
+        public void ExcluirMovimetacao(long idDFiscal, int idEmitente)
         {
-            return ObjDFiscal.ExcluirMovimetacao(idDFiscal, idEmitente);
+            ObjDFiscal.ExcluirMovimetacao(idDFiscal, idEmitente);
         }
 
         public long ExisteNFe(int Numero, string Modelo, string Serie, AmbienteNFe tpAmb, long idPessoa = 0)
