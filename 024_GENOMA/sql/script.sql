@@ -4052,6 +4052,10 @@ IEUF nvarchar(255),
 tpProp smallint,
 idVeiculo int NOT NULL PRIMARY KEY)
 GO
+ALTER TABLE MDFe ADD CONSTRAINT FK_MDFe_Veiculos FOREIGN KEY (idVeiculo) REFERENCES Veiculos(idVeiculo)
+GO
+ALTER TABLE MDFe ADD CONSTRAINT FK_MDFe_Reboque FOREIGN KEY (idReboque) REFERENCES Veiculos(idVeiculo)
+GO
 CREATE UNIQUE INDEX UK_AjustEstoq_Titulo ON AjustEstoq(Titulo) WHERE Titulo IS NOT NULL
 GO
 CREATE TYPE SmallIntList AS TABLE(Value smallint)

@@ -130,7 +130,8 @@ namespace GENOMA.Tests.UserInterface
         /// J78: "Excluir" on the people list (ctrRelatPessoas): the consumer (10000 + issuer, Config.idConsumidor) is refused
         /// with the consumer warning; a person with a contract, or with only a title, is refused by the database, whose error
         /// the list's own message shows; the newest person, with only her address and reference, is deleted, and the next
-        /// new person, who gets her id (MAX + 10000), has none of her records (nor her vehicle); JULIA keeps hers.
+        /// new person, who gets her id (MAX + 10000), has none of her records (nor her vehicle); JULIA keeps hers. A transporter
+        /// whose vehicle and trailer a stored MDF-e uses is refused, on the list and on her Transportador tab, and keeps both.
         /// </summary>
         [Fact]
         public void ListaDePessoas_ExcluirRecusaOConsumidorEAPessoaEmUso()
@@ -139,17 +140,24 @@ namespace GENOMA.Tests.UserInterface
             b.Valor($"INSERT INTO Contratos (idContrato, idEmitente, idPessoa, Numero) VALUES (7780001, 1, {ana.idPessoa}, 'CT-ANA')");
             var julia = NovaPessoa("JULIA COM TITULO TESTE", "246.813.579-28");
             b.Valor($"INSERT INTO Titulos (idEmitente, idTitulo, idPessoa, RP, Emissao, Documento, Vencimento, Valor, Total, Inativo) VALUES (1, 7780002, {julia.idPessoa}, 'R', '2030-01-01', 'TIT-JULIA', '2030-02-01', 95, 95, 0)");
+            var transportador = NovaPessoa("TRANSPORTADOR MDFE TESTE", "321.654.987-91");
             var livre = NovaPessoa("PESSOA SEM USO TESTE", "987.654.320-29");
             var referencia = new controleRefPessoal();
             Campo<TextBox>(referencia, "txtNome").Text = "JOAO REFERENCIA";
             Assert.True(referencia.Gravar(livre.idPessoa));
-            // a vehicle of each, as the Transportador tab's "Incluir" (frmPessoasTransportador) stores it under the person
-            foreach (var (id, placa) in new[] { (julia.idPessoa, "JUL1A23"), (livre.idPessoa, "NBX1A23") })
+            // a vehicle of each, as the Transportador tab's "Incluir" (frmPessoasTransportador) stores it under the person;
+            // the transporter's vehicle and trailer go into a stored MDF-e (frmMDFe's Gravar)
+            foreach (var (id, placa) in new[] { (julia.idPessoa, "JUL1A23"), (livre.idPessoa, "NBX1A23"), (transportador.idPessoa, "MDF1E23"), (transportador.idPessoa, "MDF2E34") })
                 using (var veiculo = new frmPessoasVeiculos(id))
                 {
                     Campo<TextBox>(veiculo, "txtPlaca").Text = placa;
+                    Campo<CheckBox>(veiculo, "chkReboque").Checked = placa == "MDF2E34";
                     veiculo.GetType().GetMethod("btGravar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(veiculo, new object[] { null, EventArgs.Empty });
                 }
+            var frota = new BLLPessoasVeiculos().ListarVeiculos(transportador.idPessoa);
+            var mdfe = new GenomaMDFe(Util.EmitentePadrao) { Numero = 1, Serie = 1, Emissao = DateTime.Now, EstadoCarreg = new Estados { idEstado = "SP" },
+                CidadeCarreg = new Cidades { idCidade = Util.EmitentePadrao.idCidade }, Veiculo = frota.Single(v => v.Placa == "MDF1E23"), Reboque = frota.Single(v => v.Placa == "MDF2E34") };
+            new BLLMDFe().Incluir(mdfe);
 
             var mensagens = new System.Collections.Generic.List<string>();
             using (var relatorio = new ctrRelatPessoas(false))
@@ -192,13 +200,25 @@ namespace GENOMA.Tests.UserInterface
                 Excluir(julia.idPessoa);
                 Assert.Contains(mensagens, m => m.Contains("Provavelmente a pessoa selecionada está vinculada a outro(s) cadastro(s)")
                     && m.Contains("The DELETE statement conflicted with the REFERENCE constraint \"FK_Titulos_Pessoas\""));
+                Excluir(transportador.idPessoa);
+                Assert.Contains(mensagens, m => m.Contains("Provavelmente a pessoa selecionada está vinculada a outro(s) cadastro(s)") && m.Contains("REFERENCE constraint \"FK_MDFe_"));
+                // her Transportador tab's "Excluir" on the trailer
+                using (var tela = new frmPessoas(transportador.idPessoa, null, 0))
+                {
+                    tela.Show();
+                    var veiculos = Campo<DataGridView>(tela, "dgvVeiculos");
+                    veiculos.CurrentCell = veiculos.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["colPlaca"].Value.ToString() == "MDF2E34").Cells["colPlaca"];
+                    mensagens.Clear();
+                    tela.GetType().GetMethod("btVeiculoExcluir_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tela, new object[] { null, EventArgs.Empty });
+                    Assert.Contains(mensagens, m => m.Contains("The DELETE statement conflicted with the REFERENCE constraint \"FK_MDFe_Reboque\""));
+                }
                 Excluir(livre.idPessoa);
                 // the list loads again without her
                 for (var fim = DateTime.Now.AddSeconds(5); DateTime.Now < fim && grade.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToInt64(r.Cells["colIDPessoa"].Value) == livre.idPessoa); System.Threading.Thread.Sleep(10))
                     Application.DoEvents();
             }
-            // the consumer, ANA and JULIA stay; the unused person is gone
-            Assert.Equal((3, 0), (Convert.ToInt32(b.Valor($"SELECT COUNT(*) FROM Pessoas WHERE idPessoa IN ({Util.Config.idConsumidor}, {ana.idPessoa}, {julia.idPessoa})")),
+            // the consumer, ANA, JULIA and the transporter stay; the unused person is gone; the MDF-e is listed with its vehicle and trailer
+            Assert.Equal((4, 0), (Convert.ToInt32(b.Valor($"SELECT COUNT(*) FROM Pessoas WHERE idPessoa IN ({Util.Config.idConsumidor}, {ana.idPessoa}, {julia.idPessoa}, {transportador.idPessoa})")),
                 Convert.ToInt32(b.Valor($"SELECT COUNT(*) FROM Pessoas WHERE idPessoa = {livre.idPessoa}"))));
             // the next new person gets her id and only his own address, no reference and no vehicle (his Transportador tab's list);
             // JULIA, whose delete was refused, keeps hers
@@ -206,6 +226,8 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(livre.idPessoa, igor.idPessoa);
             Assert.Equal((1, 0, 0, 1), (new BLLEnderecos().ListaEnderecos(igor.idPessoa).Count, new BLLPessoas().ExibirPessoasReferencias(igor.idPessoa)?.Count ?? 0,
                 new BLLPessoasVeiculos().Relatorio(igor.idPessoa).Rows.Count, new BLLPessoasVeiculos().Relatorio(julia.idPessoa).Rows.Count));
+            Assert.Equal(new object[] { 2, "MDF1E23", "MDF2E34" }, new object[] { new BLLPessoasVeiculos().Relatorio(transportador.idPessoa).Rows.Count }
+                .Concat(new BLLMDFe().Relatorio($"WHERE m.idMDFe = {mdfe.idMDFe}").Rows.Cast<System.Data.DataRow>().SelectMany(r => new[] { r["Veiculo"], r["Reboque"] })));
         }
     }
 }

@@ -219,18 +219,22 @@ namespace GENOMA.DAL
         public void Excluir(long idPessoa)
         {
             var conn = new SqlConnection(StringDeConexao);
+            SqlTransaction transaction = null;
 
             try
             {
                 SqlCommand cmd = new SqlCommand("delete from Pessoas where idPessoa = @idPessoa", conn);
                 cmd.Parameters.AddWithValue("@idPessoa", idPessoa);
                 conn.Open();
+                cmd.Transaction = transaction = conn.BeginTransaction();
                 cmd.ExecuteNonQuery();
                 cmd.CommandText = "delete from Veiculos where idPessoa = @idPessoa";
                 cmd.ExecuteNonQuery();
+                transaction.Commit();
             }
             catch (Exception erro)
             {
+                transaction?.Rollback();
                 throw new Exception(erro.Message);
             }
             finally
