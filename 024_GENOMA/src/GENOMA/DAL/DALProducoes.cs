@@ -20,6 +20,12 @@ namespace GENOMA.DAL
         private static SqlParameter P(string nome, object valor) => ComandosSql.P(nome, valor);
         private static int idEmitente => Util.EmitentePadrao?.idEmitente ?? 0;
 
+        /// <summary>Custos e insumos da ficha técnica do item (@idItem) para a quantidade (@Quantidade) da produção (@idProducao): na abertura e na alteração da aberta.</summary>
+        private const string SqlCustoTotal = "(SELECT COALESCE(SUM(c.Quantidade * ie.Custo), 0) * @Quantidade FROM ItensComposicao c LEFT JOIN ItensEmitente ie ON ie.idItem = c.idItem AND ie.idEmitente = @idEmitente WHERE c.idPrincipal = @idItem)";
+        private const string SqlCustoMedioTotal = "(SELECT COALESCE(SUM(c.Quantidade * ie.CustoMedio), 0) * @Quantidade FROM ItensComposicao c LEFT JOIN ItensEmitente ie ON ie.idItem = c.idItem AND ie.idEmitente = @idEmitente WHERE c.idPrincipal = @idItem)";
+        private const string SqlInsumos = "INSERT INTO ProducoesItens (idProducao, idItem, Quantidade, Custo, CustoMedio) " +
+            "SELECT @idProducao, c.idItem, c.Quantidade * @Quantidade, ie.Custo, ie.CustoMedio FROM ItensComposicao c LEFT JOIN ItensEmitente ie ON ie.idItem = c.idItem AND ie.idEmitente = @idEmitente WHERE c.idPrincipal = @idItem ";
+
         public void Incluir(Producoes producao)
         {
             SqlConnection cn = new SqlConnection(Dados.StringDeConexao);
@@ -32,11 +38,8 @@ namespace GENOMA.DAL
                     "SELECT @idProducao = (COALESCE(MAX(idProducao / 10000), 0) + 1) * 10000 + @idEmitente FROM Producoes " +
                     "INSERT INTO Producoes (idProducao, idEmitente, idItem, idCodBarras, Lote, Abertura, Fabricacao, Validade, Quantidade, QtdProduzida, QtdPerdida, CustoTotal, CustoMedioTotal, idRespAbertura, Observacoes, Atualizacao) " +
                     "VALUES (@idProducao, @idEmitente, @idItem, @idCodBarras, @Lote, GETDATE(), @Fabricacao, @Validade, @Quantidade, 0, 0, " +
-                    "  (SELECT COALESCE(SUM(c.Quantidade * ie.Custo), 0) * @Quantidade FROM ItensComposicao c LEFT JOIN ItensEmitente ie ON ie.idItem = c.idItem AND ie.idEmitente = @idEmitente WHERE c.idPrincipal = @idItem), " +
-                    "  (SELECT COALESCE(SUM(c.Quantidade * ie.CustoMedio), 0) * @Quantidade FROM ItensComposicao c LEFT JOIN ItensEmitente ie ON ie.idItem = c.idItem AND ie.idEmitente = @idEmitente WHERE c.idPrincipal = @idItem), " +
-                    "  @idRespAbertura, @Observacoes, GETDATE()) " +
-                    "INSERT INTO ProducoesItens (idProducao, idItem, Quantidade, Custo, CustoMedio) " +
-                    "SELECT @idProducao, c.idItem, c.Quantidade * @Quantidade, ie.Custo, ie.CustoMedio FROM ItensComposicao c LEFT JOIN ItensEmitente ie ON ie.idItem = c.idItem AND ie.idEmitente = @idEmitente WHERE c.idPrincipal = @idItem " +
+                    SqlCustoTotal + ", " + SqlCustoMedioTotal + ", @idRespAbertura, @Observacoes, GETDATE()) " +
+                    SqlInsumos +
                     "SELECT @idProducao", cn, t);
                 cmd.Parameters.AddWithValue("@idEmitente", idEmitente);
                 cmd.Parameters.AddWithValue("@idItem", producao.Item?.idItem ?? 0);
@@ -58,9 +61,17 @@ namespace GENOMA.DAL
             finally { cn.Close(); }
         }
 
+        /// <summary>A aberta leva também o item, a quantidade, os custos, o responsável e os insumos, como Incluir; a fechada ou cancelada, só o lote, as datas e as observações.</summary>
         public void Alterar(Producoes producao)
-            => Executar("UPDATE Producoes SET Lote = @Lote, Fabricacao = @Fabricacao, Validade = @Validade, Observacoes = @Observacoes, Atualizacao = GETDATE() WHERE idProducao = @idProducao",
-                P("@Lote", producao.Lote), P("@Fabricacao", producao.Fabricacao), P("@Validade", producao.Validade), P("@Observacoes", producao.Observacoes), P("@idProducao", producao.idProducao));
+        {
+            bool aberta = Escalar("SELECT idProducao FROM Producoes WHERE idProducao = @idProducao AND Fechamento IS NULL AND Cancelamento IS NULL", P("@idProducao", producao.idProducao)) != null;
+            Executar("UPDATE Producoes SET Lote = @Lote, Fabricacao = @Fabricacao, Validade = @Validade, Observacoes = @Observacoes, Atualizacao = GETDATE()" +
+                     (aberta ? ", idItem = @idItem, idCodBarras = @idCodBarras, Quantidade = @Quantidade, CustoTotal = " + SqlCustoTotal + ", CustoMedioTotal = " + SqlCustoMedioTotal + ", idRespAbertura = @idRespAbertura" : "") +
+                     " WHERE idProducao = @idProducao" + (aberta ? "; DELETE FROM ProducoesItens WHERE idProducao = @idProducao; " + SqlInsumos : ""),
+                P("@Lote", producao.Lote), P("@Fabricacao", producao.Fabricacao), P("@Validade", producao.Validade), P("@Observacoes", producao.Observacoes), P("@idProducao", producao.idProducao),
+                P("@idItem", producao.Item?.idItem ?? 0), P("@idCodBarras", producao.Item?.idCodBarras > 0 ? producao.Item.idCodBarras : 1), P("@Quantidade", producao.Quantidade),
+                P("@idRespAbertura", producao.idRespAbertura), P("@idEmitente", idEmitente));
+        }
 
         public void Excluir(long idProducao)
         {
@@ -181,14 +192,14 @@ namespace GENOMA.DAL
 
         /// <summary>
         /// As colunas da lista (ctrRelatProducoes) com os nomes que ela liga, sobre os quais vão os filtros da tela;
-        /// QtdAtend: o item nos atendimentos vinculados; Estoque: o item no emitente. A subconsulta fica aberta: Relatorio a fecha
+        /// QtdAtend: o item nos atendimentos vinculados não cancelados; Estoque: o item no emitente. A subconsulta fica aberta: Relatorio a fecha
         /// (depois do período) com ") p" e põe depois dela a cláusula da tela.
         /// </summary>
         private const string SqlRelatorio =
             "SELECT * FROM (SELECT p.idProducao, p.Lote, p.Abertura, p.idItem, i.Descricao, i.Referencia, p.Fechamento, p.Fabricacao, p.Validade, p.Cancelamento, p.Descarte, " +
             "  p.Quantidade AS QtdProduzir, p.QtdProduzida, p.QtdPerdida, COALESCE(p.QtdProduzida, 0) - COALESCE(p.QtdPerdida, 0) AS QtdFinal, " +
-            "  (SELECT COALESCE(SUM(ai.Quantidade * COALESCE(cb.Fator, 1)), 0) FROM ProducoesAtendimentos pa JOIN AtendimentosItens ai ON ai.idAtendimento = pa.idAtendimento " +
-            "    LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras WHERE pa.idProducao = p.idProducao AND ai.idItem = p.idItem AND COALESCE(ai.Cancelado, 0) = 0) AS QtdAtend, " +
+            "  (SELECT COALESCE(SUM(ai.Quantidade * COALESCE(cb.Fator, 1)), 0) FROM ProducoesAtendimentos pa JOIN Atendimentos a ON a.idAtendimento = pa.idAtendimento JOIN AtendimentosItens ai ON ai.idAtendimento = pa.idAtendimento " +
+            "    LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras WHERE pa.idProducao = p.idProducao AND ai.idItem = p.idItem AND COALESCE(ai.Cancelado, 0) = 0 AND a.DataCancelamento IS NULL) AS QtdAtend, " +
             "  ie.Quantidade AS Estoque, p.MotivoPerda, p.CustoTotal, p.CustoMedioTotal, ra.Nome AS RespAbertura, rf.Nome AS RespFechamento, rc.Nome AS RespCancelamento, rd.Nome AS RespDescarte, " +
             "  p.Observacoes, p.Atualizacao " +
             "FROM Producoes p LEFT JOIN Itens i ON i.idItem = p.idItem LEFT JOIN ItensEmitente ie ON ie.idItem = p.idItem AND ie.idEmitente = @idEmitente " +
@@ -244,7 +255,7 @@ namespace GENOMA.DAL
         public DataTable ListaAtendVinculado(long idProducao)
             => Consultar("SELECT ROW_NUMBER() OVER (ORDER BY a.idAtendimento) AS Numero, a.idAtendimento, dbo.DescTipoAtendimento(a.Tipo) AS Tipo, a.Abertura, p.Nome, p.Fantasia, " +
                          "  (SELECT COALESCE(SUM(ai.Quantidade * COALESCE(cb.Fator, 1)), 0) FROM AtendimentosItens ai LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras " +
-                         "    WHERE ai.idAtendimento = a.idAtendimento AND ai.idItem = pr.idItem AND COALESCE(ai.Cancelado, 0) = 0) AS Quantidade " +
+                         "    WHERE ai.idAtendimento = a.idAtendimento AND ai.idItem = pr.idItem AND COALESCE(ai.Cancelado, 0) = 0 AND a.DataCancelamento IS NULL) AS Quantidade " +
                          "FROM ProducoesAtendimentos pa JOIN Producoes pr ON pr.idProducao = pa.idProducao JOIN Atendimentos a ON a.idAtendimento = pa.idAtendimento LEFT JOIN Pessoas p ON p.idPessoa = a.idPessoa WHERE pa.idProducao = @idProducao ORDER BY a.idAtendimento",
                 P("@idProducao", idProducao));
 
