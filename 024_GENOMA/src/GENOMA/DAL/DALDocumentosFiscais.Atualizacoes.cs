@@ -16,14 +16,13 @@ namespace GENOMA.DAL
 
         private static SqlParameter Param(string nome, object valor) => ComandosSql.P(nome, valor);
 
-        /// <summary>Nem a SEFAZ nem a prefeitura autorizou a nota (protocolo ou data de autorização).</summary>
-        private const string SqlNaoAutorizada = "COALESCE(ProtAutorizacao, '') = '' AND COALESCE(ProtAutorizacaoNFSe, '') = '' AND DataAutorizacao IS NULL";
-
         /// <summary>
         /// Antes da atualização do status de uma nota sem atendimento (AtualizarStatus): a nota que volta à
-        /// edição (NF, como fazem os Alterar) sai de AU, se nem a SEFAZ nem a prefeitura a autorizou.
+        /// edição (NF, como fazem os Alterar) sai de AU, se nem a SEFAZ nem a prefeitura a autorizou
+        /// (protocolo ou data de autorização).
         /// </summary>
-        private const string SqlVoltarEdicao = "UPDATE DocumentosFiscais SET Status = @status WHERE idDFiscal = @idDFiscal AND Status = 'AU' AND " + SqlNaoAutorizada + "; ";
+        private const string SqlVoltarEdicao = "UPDATE DocumentosFiscais SET Status = @status WHERE idDFiscal = @idDFiscal AND Status = 'AU' " +
+            "AND COALESCE(ProtAutorizacao, '') = '' AND COALESCE(ProtAutorizacaoNFSe, '') = '' AND DataAutorizacao IS NULL; ";
 
         public void Alterar(long idDFiscal, string ChaveAcesso)
             => AtualizarDF("UPDATE DocumentosFiscais SET ChaveNfe = @ChaveNfe, Atualizacao = GETDATE() WHERE idDFiscal = @idDFiscal",
