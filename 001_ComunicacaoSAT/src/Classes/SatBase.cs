@@ -154,8 +154,8 @@ namespace ComunicacaoSAT.Classes
             // An empty SEFAZ code field leaves the code at 0 instead of failing.
             var codigoRetornoSefaz = 0;
             if (
-                 !string.IsNullOrEmpty(msgRetorno[2]) &&
-                 !int.TryParse(msgRetorno[2], out codigoRetornoSefaz)
+                 !string.IsNullOrEmpty(msgRetorno[1]) &&
+                 !int.TryParse(msgRetorno[1], out codigoRetornoSefaz)
                )
                 throw new ApplicationException(MSG_FORMATO_INCORRETO_DE_RETORNO);
 
@@ -258,8 +258,8 @@ namespace ComunicacaoSAT.Classes
             dadosSatResultado.ArquivoCFeBase64 = msgRetorno[6];
             dadosSatResultado.DataHora = ConvertToDateTime(msgRetorno[7]);
             dadosSatResultado.ChaveConsulta = msgRetorno[8];
-            // Parsed with the current culture, so the device's decimal separator must match it.
-            dadosSatResultado.ValorTotalCFe = decimal.Parse(msgRetorno[9]);
+            // Parsed with the invariant culture, as the device uses a period as decimal separator.
+            dadosSatResultado.ValorTotalCFe = decimal.Parse(msgRetorno[9], CultureInfo.InvariantCulture);
             dadosSatResultado.CpfCnpjAdquirinte = msgRetorno[10];
             dadosSatResultado.AssinaturaQrCode = msgRetorno[11];
 
@@ -283,7 +283,7 @@ namespace ComunicacaoSAT.Classes
             dadosSatResultado.ArquivoCFeBase64 = msgRetorno[6];
             dadosSatResultado.DataHora = ConvertToDateTime(msgRetorno[7]);
             dadosSatResultado.ChaveConsulta = msgRetorno[8];
-            dadosSatResultado.ValorTotalCFe = decimal.Parse(msgRetorno[9]);
+            dadosSatResultado.ValorTotalCFe = decimal.Parse(msgRetorno[9], CultureInfo.InvariantCulture);
             dadosSatResultado.CpfCnpjAdquirinte = msgRetorno[10];
             dadosSatResultado.AssinaturaQrCode = msgRetorno[11];
 
