@@ -80,7 +80,7 @@ namespace GENOMA.UserInterface
             // Current due date and instalment value share one spot (see the Load handler), so
             // exactly one of them is shown.
             lblVenctoAtual.Visible = txtVenctoAtual.Visible = !lblValParcela.Visible;
-            if (!txtQtdParcelas.Enabled)
+            if (Convert.ToBoolean(dtObjetos.Rows[cboObjeto.SelectedIndex]["Recorrente"]))
             {
                 txtQtdParcelas.Text = "0";
                 txtValParcela.Text = "0,00";
@@ -106,9 +106,10 @@ namespace GENOMA.UserInterface
                 throw new Exception("É necessário informar o valor do Objeto.");
             // Frequency may be left blank only for a non-recurring item with exactly one
             // instalment.
-            if ((cboFrequencia.SelectedIndex < 0 && !txtQtdParcelas.Enabled) || (cboFrequencia.SelectedIndex < 0 && txtQtdParcelas.Enabled && txtQtdParcelas.Valor32 != 1))
+            bool parcelado = !Convert.ToBoolean(dtObjetos.Rows[cboObjeto.SelectedIndex]["Recorrente"]);
+            if ((cboFrequencia.SelectedIndex < 0 && !parcelado) || (cboFrequencia.SelectedIndex < 0 && parcelado && txtQtdParcelas.Valor32 != 1))
                 throw new Exception("É necessário informar a periodicidade da cobrança.");
-            if (txtQtdParcelas.Enabled && txtQtdParcelas.Valor32 <= 0)
+            if (parcelado && txtQtdParcelas.Valor32 <= 0)
                 throw new Exception("É necessário informar a quantidade de parcelas.");
             if (!Auxiliar.Verificar.isDate(txt1Vencto.Valor.ToShortDateString()))
                 throw new Exception("É necessário informar uma data válida para o primeiro vencimento.");
@@ -144,7 +145,7 @@ namespace GENOMA.UserInterface
                 // Stored values are deleted only for a saved contract; otherwise the panel is just
                 // dropped.
                 if (idContrato > 0)
-                    objC.ExcluirValores(idContrato, ContratoValor.Objeto.idObjeto);
+                    objC.ExcluirValores(idContrato, (contratoValor ?? ContratoValor).Objeto.idObjeto);
                 this.Hide();
                 base.Dispose();
             }
