@@ -566,6 +566,7 @@ namespace GENOMA.UserInterface
         public void Limpar()
         {
             idP = idE = -1;
+            inativo = false;
             cboRegiao.SelectedIndex = 0;
             cboTipoEndereco.SelectedIndex = 1;
             chkCobranca.Checked = true;
