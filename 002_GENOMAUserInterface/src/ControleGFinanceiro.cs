@@ -13,7 +13,7 @@ namespace GENOMA.UserInterface
     public partial class ControleGFinanceiro : UserControl
     {
         /// <summary>
-        /// Decides what each group node's Tag holds: the id as text for codigo_gfinanceiro,
+        /// Decides what each group node's Tag holds: the id as text for idGFinanceiro,
         /// otherwise Codigo.
         /// </summary>
         private TagGFinanceiro TipoID { get; set; }
@@ -228,7 +228,7 @@ namespace GENOMA.UserInterface
                 foreach (TreeNode TreNodRoot in this.tvGFinanceiro.Nodes)
                 {
                     if (!string.IsNullOrEmpty(TreNodRoot.Tag.ToString())
-                        && Convert.ToInt64(TreNodRoot.Tag) == Convert.ToInt64(id))
+                        && IdDaTag(TreNodRoot.Tag) == id)
                     {
                         this.tvGFinanceiro.SelectedNode = TreNodRoot;
                         // Gives the tree focus so the selection shows highlighted.
@@ -244,7 +244,7 @@ namespace GENOMA.UserInterface
                 foreach (TreeNode TreNodFilho in pNode.Nodes)
                 {
                     if (!string.IsNullOrEmpty(TreNodFilho.Tag.ToString())
-                        && Convert.ToInt64(TreNodFilho.Tag) == Convert.ToInt64(id))
+                        && IdDaTag(TreNodFilho.Tag) == id)
                     {
                         this.tvGFinanceiro.SelectedNode = TreNodFilho;
                         this.tvGFinanceiro.Select();
@@ -254,6 +254,20 @@ namespace GENOMA.UserInterface
                     SelecionarGrupo(id, TreNodFilho);
                 }
             }
+        }
+
+        private long? IdDaTag(object tag)
+        {
+            string texto = Convert.ToString(tag);
+            if (string.IsNullOrEmpty(texto))
+                return null;
+            if (TipoID != TagGFinanceiro.idGFinanceiro)
+            {
+                GFinanceiros g = ListaGrupos.FirstOrDefault(x => Convert.ToString(x.Codigo) == texto);
+                return g == null ? (long?)null : g.idGFinanceiro;
+            }
+            long idTag;
+            return long.TryParse(texto, out idTag) ? idTag : (long?)null;
         }
 
         private void txtBusca_KeyDown(object sender, KeyEventArgs e)
@@ -446,7 +460,7 @@ namespace GENOMA.UserInterface
 
         /// <summary>
         /// Queries the business layer on every read, using the selected node's Tag. Returns null
-        /// when nothing is selected.
+        /// when nothing, or no single group, is selected.
         /// </summary>
         public GFinanceiros GrupoSelecionado
         {
@@ -455,7 +469,10 @@ namespace GENOMA.UserInterface
                 if (tvGFinanceiro.SelectedNode != null)
                 {
                     BLLGFinanceiros GFinanceiroBLL = new BLLGFinanceiros();
-                    GFinanceiros m = GFinanceiroBLL.Exibir(Convert.ToInt64(tvGFinanceiro.SelectedNode.Tag));
+                    long? idGrupo = IdDaTag(tvGFinanceiro.SelectedNode.Tag);
+                    if (idGrupo == null)
+                        return null;
+                    GFinanceiros m = GFinanceiroBLL.Exibir(idGrupo.Value);
                     return m;
                 }
                 return null;
