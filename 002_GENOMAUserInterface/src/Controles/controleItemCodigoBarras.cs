@@ -187,8 +187,8 @@ namespace GENOMA.UserInterface.Controles
         }
 
         /// <summary>
-        /// short.Parse throws when the text is empty, not an integer or outside -32768 to 32767;
-        /// the box allows five characters, so 99999 fails.
+        /// A multiple-sale text that is empty, not an integer or outside -32768 to 32767 (the box
+        /// allows five characters, so 99999) is read as 1; IsValid reports it.
         /// </summary>
         public ItensCodBarras GetValue() => new ItensCodBarras
         {
@@ -197,7 +197,7 @@ namespace GENOMA.UserInterface.Controles
             idMedida = cboSigla.GetSelectedItemLista<Medidas>().idMedida,
             Codigo = ItensCodBarras.MontarCodigoBarrasBalanca(chkBalanca.Checked, txtCodBarras.Text),
             Fator = txtFator.Valor,
-            VendaMultipla = short.Parse(txtVendaMultipla.Text),
+            VendaMultipla = short.TryParse(txtVendaMultipla.Text, System.Globalization.NumberStyles.Number, null, out short vendaMultipla) ? vendaMultipla : (short)1,
             Desconto = txtDescontoAutomatico.Valor,
             Fracao = chkFracao.Checked,
             Venda = chkVenda.Checked,
@@ -231,7 +231,7 @@ namespace GENOMA.UserInterface.Controles
                     {
                         return;
                     }
-                    else if (!isNullOrEmpty && !(itensCodBarras?.Any() ?? false))
+                    else if (!isNullOrEmpty && codBarra.Fator == 1M && !(itensCodBarras?.Any(x => x.idCodBarras != codBarra.idCodBarras && x.Fator == 1M) ?? false))
                     {
                         MessageBox.Show("Não é possível excluir código de barras por faltar código de fator 1.", "Exclusão...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
@@ -311,6 +311,12 @@ namespace GENOMA.UserInterface.Controles
             {
                 message = "Desconto automático não pode ser maior ou igual a 100%.";
                 this.txtDescontoAutomatico.Focus();
+                return false;
+            }
+            else if (!short.TryParse(this.txtVendaMultipla.Text, System.Globalization.NumberStyles.Number, null, out short _))
+            {
+                message = "Venda múltipla deve ser um número inteiro válido.";
+                this.txtVendaMultipla.Focus();
                 return false;
             }
 
