@@ -418,13 +418,22 @@ namespace GENOMA.UserInterface.Formularios
             // The bank API is used only when the account is an API account and no title has a
             // nosso número yet. A single numbered title sends the whole batch to local numbering,
             // even on an API account.
-            if (ContaSelecionada.API && Titulos.All(titulo => string.IsNullOrEmpty(titulo.BoletoNossoNumero)))
+            try
             {
-                await EmitirBoletoApi(exibirMensagens: true);
+                if (ContaSelecionada.API && Titulos.All(titulo => string.IsNullOrEmpty(titulo.BoletoNossoNumero)))
+                {
+                    await EmitirBoletoApi(exibirMensagens: true);
+                }
+                else
+                {
+                    if (!GerarBoletoIndividual(abrirBoleto: true))
+                        Emitindo = false;
+                }
             }
-            else
+            catch
             {
-                GerarBoletoIndividual(abrirBoleto: true);
+                Emitindo = false;
+                throw;
             }
         }
 
@@ -1707,12 +1716,12 @@ namespace GENOMA.UserInterface.Formularios
 
                 ContaBancaria = new DadosContaBancaria
                 {
-                    NumeroBanco = ContaSelecionada.idBanco,
-                    Agencia = ContaSelecionada.Agencia,
-                    AgenciaDV = ContaSelecionada.Agencia_dv,
-                    Conta = ContaSelecionada.Conta,
-                    ContaDV = ContaSelecionada.Conta_dv,
-                    Carteira = ContaSelecionada.BoletoCedenteCarteira,
+                    NumeroBanco = titulo.Conta.idBanco,
+                    Agencia = titulo.Conta.Agencia,
+                    AgenciaDV = titulo.Conta.Agencia_dv,
+                    Conta = titulo.Conta.Conta,
+                    ContaDV = titulo.Conta.Conta_dv,
+                    Carteira = titulo.Conta.BoletoCedenteCarteira,
                     PdfPath = ContaSelecionada.pathBoleto,
                 },
 
