@@ -82,6 +82,7 @@ namespace GENOMA.UserInterface.Formularios
                                     : "(sem e-mail cadastrado)";
 
                 int indice = this.dgvTitulos.Rows.Add(titulo.idTitulo, titulo.Pessoa?.Nome ?? titulo.Nome ?? "-", titulo.Documento, titulo.Vencimento.ToShortDateString(), titulo.ValorDeduzido.ToString("N2"), emails, string.Empty);
+                this.dgvTitulos.Rows[indice].Tag = indice;
 
                 if (!comEmail)
                 {
@@ -147,12 +148,13 @@ namespace GENOMA.UserInterface.Formularios
                 int comProblema = 0;
                 System.Collections.Generic.HashSet<string> jaProcessados = new System.Collections.Generic.HashSet<string>(System.StringComparer.OrdinalIgnoreCase);
 
-                // Grid rows were added in the same order as _titulos, so index i addresses both;
-                // sorting or filtering the grid would break this pairing.
+                // Each grid row's Tag holds its index in _titulos, so the row for index i is found
+                // by its Tag even after the grid is sorted.
                 for (int i = 0; i < this._titulos.Count; i++)
                 {
                     Titulos titulo = this._titulos[i];
-                    DataGridViewRow linha = this.dgvTitulos.Rows[i];
+                    int indiceTitulo = i;
+                    DataGridViewRow linha = System.Linq.Enumerable.First(System.Linq.Enumerable.Cast<DataGridViewRow>(this.dgvTitulos.Rows), r => r.Tag is int && (int)r.Tag == indiceTitulo);
 
                     if (!TemEmailValido(titulo))
                     {
