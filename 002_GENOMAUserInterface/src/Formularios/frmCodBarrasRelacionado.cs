@@ -93,7 +93,7 @@ namespace GENOMA.UserInterface.Formularios
             // drops rows of this same item so only other products count as conflicts.
             var itensCodBarras = bllItensCodBarras.ExibirPorCodigoBarras(
                     lstCodigos.Concat(lstCodigos.Select(ItensCodBarras.ObterCodigoBalanca)).ToList())
-                .Where(x => !(x.idItem == ItensCodBarras.idItem)).ToList();
+                .Where(x => !(x.idItem == ItensCodBarras?.idItem)).ToList();
             var lstItens = itensCodBarras.Concat(lstItensCodBarras).ToList();
             // Gathers (code, item, barcode id) entries from the found rows, the caller's list and
             // their related codes. Distinct merges the same entry seen twice, so a code is
