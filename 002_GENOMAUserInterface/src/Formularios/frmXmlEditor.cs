@@ -176,7 +176,7 @@ namespace GENOMA.UserInterface.Formularios
 
             myRtb.SelectionStart = selectionStart;
             myRtb.SelectionLength = 0;
-            myRtb.SelectionBackColor = Color.Black;
+            myRtb.SelectionBackColor = Color.White;
         }
 
         private void lblPesquisarOriginal_MouseDown(object sender, MouseEventArgs e)
