@@ -114,7 +114,10 @@ namespace GENOMA.UserInterface
 
         private void cboBanco_Leave(object sender, EventArgs e)
         {
-            this.txtCodBanco.Text = this.cboBanco.SelectedValue.ToString();
+            if (this.cboBanco.SelectedValue != null)
+            {
+                this.txtCodBanco.Text = this.cboBanco.SelectedValue.ToString();
+            }
         }
 
         private void controlePessoaConta_Load(object sender, EventArgs e)
