@@ -96,9 +96,11 @@ namespace GENOMA.UserInterface
             try
             {
                 PreencheDataGrid p = new PreencheDataGrid(preencheDataGrid);
-                // The argument is evaluated on this thread, so ae and the database call are read
-                // here before the fill is posted.
-                this.BeginInvoke(p, new object[] { objAE.RelatAjustEstoqItens(ae.idAjust) });
+                // The database call runs on this thread. The fill is posted and applied only if the
+                // same adjustment is still selected.
+                AjustEstoq atual = ae;
+                List<AjustEstoqItens> itens = objAE.RelatAjustEstoqItens(atual.idAjust);
+                this.BeginInvoke(new MethodInvoker(delegate { if (atual == ae) p(itens); }));
             }
             catch (Exception ex)
             {
@@ -294,6 +296,7 @@ namespace GENOMA.UserInterface
                 if (anoNode != Convert.ToInt32(dr["Ano"]))
                 {
                     anoNode = Convert.ToInt32(dr["Ano"]);
+                    mesNode = string.Empty;
                     TreeNode node = new TreeNode();
                     node.ImageIndex = node.SelectedImageIndex = 0;
                     node.Text = anoNode.ToString();
@@ -449,6 +452,7 @@ namespace GENOMA.UserInterface
         /// </summary>
         private void btSalvarTitulo_Click(object sender, EventArgs e)
         {
+            if (ae == null) return;
             if (ae.DataAjust != null)
             {
                 MessageBox.Show("O Ajuste de Estoque selecionado já foi registrado e portanto,\nnão poderá ser alterado.",
@@ -500,6 +504,7 @@ namespace GENOMA.UserInterface
         /// </summary>
         private void btSalvarJustificativa_Click(object sender, EventArgs e)
         {
+            if (ae == null) return;
             if (ae.DataAjust != null)
             {
                 MessageBox.Show("O Ajuste de Estoque selecionado já foi registrado e portanto,\nnão poderá ser alterado.",
@@ -625,7 +630,7 @@ namespace GENOMA.UserInterface
                     AjustEstoqItens aei = new AjustEstoqItens();
                     aei.idAjust = ae.idAjust;
                     aei.idItem = Convert.ToInt64(dgvRelatAjustEstoq.CurrentRow.Cells["colidItem"].Value);
-                    aei.Observacao = dgvRelatAjustEstoq.CurrentRow.Cells["colObservacao"].Value.ToString();
+                    aei.Observacao = Convert.ToString(dgvRelatAjustEstoq.CurrentRow.Cells["colObservacao"].Value);
 
                     objAE.AlterarItem_Observacao(aei);
                 }
@@ -699,7 +704,7 @@ namespace GENOMA.UserInterface
                         // zero, as the confirmation text warns.
                         long idItem = Convert.ToInt64(dgr.Cells[colidItem.Name].Value);
                         decimal novaQtd = Convert.ToDecimal(dgr.Cells[colQtdAjust.Name].Value);
-                        string obs = dgr.Cells[colObservacao.Name].Value.ToString();
+                        string obs = Convert.ToString(dgr.Cells[colObservacao.Name].Value);
 
                         BLLItens objItens = new BLLItens();
                         objItens.AlterarQuantidade(idItem, novaQtd, Util.EmitentePadrao.idEmitente, Util.UsuarioAtual.idPessoa, obs, ae.idAjust);
