@@ -255,7 +255,7 @@ namespace GENOMA.UserInterface
 
         private void Excluir()
         {
-            if (!(dgvRelatArquivoRemessa.Rows.Count > 0))
+            if (!(dgvRelatArquivoRemessa.SelectedRows.Count > 0))
                 return;
 
             if (MessageBox.Show("Confirma a exclusão do arquivo selecionado?", "Excluindo arquivo...", MessageBoxButtons.YesNo, MessageBoxIcon.Question)
@@ -347,7 +347,7 @@ namespace GENOMA.UserInterface
             }
 
             // idContaSelecionado is 0 on construction, so the default account is always marked
-            // here. Only the title and the check mark are set; sqlFiltroConta stays as it is.
+            // here. The title, the check mark and sqlFiltroConta are set.
             if (idContaSelecionado <= 0)
             {
                 idContaSelecionado = Config.idContaCaixaPadrao;
@@ -364,6 +364,7 @@ namespace GENOMA.UserInterface
                             {
                                 lblTitulo.Text = $@"Relação de Arquivos Remessa - [{_ittt.Text}]";
                                 _ittt.Checked = true;
+                                this.sqlFiltroConta = $@"ar.idConta = {this.idContaSelecionado}";
                                 break;
                             }
                         }
