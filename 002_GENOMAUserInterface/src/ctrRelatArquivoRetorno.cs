@@ -109,8 +109,8 @@ namespace GENOMA.UserInterface
             if (!string.IsNullOrEmpty(this.txtLocalizar.Text))
                 this.FiltrarLocalizar();
             // AplicarFiltros rebinds the grid with the period, occurrence and status filters and
-            // recalculates totals. It runs after the text search and replaces that binding when
-            // the list has rows.
+            // recalculates totals. It runs after the text search and, when the list has rows,
+            // rebinds with the text search applied again.
             this.AplicarFiltros();
             this.Cursor = Cursors.Default;
             this.dgvRelatArqRetorno.Cursor = Cursors.Default;
@@ -582,6 +582,8 @@ namespace GENOMA.UserInterface
             if (this.mnuStatusBaix.Checked) ListaDetalhesFiltrada = ListaDetalhesFiltrada.Where(x => x.DataBaixa != null).ToList();
             else if (this.mnuStatusNBaix.Checked) ListaDetalhesFiltrada = ListaDetalhesFiltrada.Where(x => x.DataBaixa == null).ToList();
             this.dgvRelatArqRetorno.DataSource = new SortableBindingList<DadosRetornoDetalhe>(ListaDetalhesFiltrada);
+            if (!string.IsNullOrEmpty(this.txtLocalizar.Text))
+                this.FiltrarLocalizar();
             this.CalcularTotais(ListaDetalhesFiltrada);
         }
 
@@ -654,6 +656,7 @@ namespace GENOMA.UserInterface
                                 if (ano != itemConta.Ano)
                                 {
                                     ano = itemConta.Ano;
+                                    mesLabel = string.Empty;
                                     TreeNode aNo = new();
                                     aNo.SelectedImageIndex = aNo.ImageIndex = 0;
                                     aNo.Text = ano.ToString();
