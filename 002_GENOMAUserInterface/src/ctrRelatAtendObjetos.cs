@@ -700,6 +700,7 @@ namespace GENOMA.UserInterface
 
         private void dgvRelatAtendObjetos_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.ColumnIndex < 0) return;
             campo_busca = dgvRelatAtendObjetos.Columns[e.ColumnIndex].DataPropertyName.ToString();
             if (dgvRelatAtendObjetos.Columns[e.ColumnIndex].ValueType != null)
                 tipo_Busca = dgvRelatAtendObjetos.Columns[e.ColumnIndex].ValueType.ToString();

@@ -302,7 +302,7 @@ namespace GENOMA.UserGeral
         /// </summary>
         private void dgv_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgv.Rows.Count > 0 && dgv.Columns.Count > 0)
+            if (e.ColumnIndex >= 0 && dgv.Rows.Count > 0 && dgv.Columns.Count > 0)
                 campoBusca = dgv.Columns[e.ColumnIndex].DataPropertyName.ToString();
         }
 

@@ -257,7 +257,7 @@ namespace GENOMA.Suporte
         
         private void dgv_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (this.dgv.Rows.Count > 0 && this.dgv.Columns.Count > 0)
+            if (e.ColumnIndex >= 0 && this.dgv.Rows.Count > 0 && this.dgv.Columns.Count > 0)
                 this.campoBusca = this.dgv.Columns[e.ColumnIndex].DataPropertyName.ToString();
         }
         
