@@ -44,6 +44,7 @@ namespace GENOMA.UserInterface
         /// -1 means all technicians, and only values above 0 filter by technician.
         /// </summary>
         private long idTecnicoSelecionado = -1;
+        private int versaoCarga = 0;
 
         //Vendedores
         private Font f1 = new Font("Calibri", 8, FontStyle.Bold);
@@ -202,7 +203,7 @@ namespace GENOMA.UserInterface
                 nomeTecnicoSelecionado = menuClicado.Text;
                 idTecnicoSelecionado = Convert.ToInt64(menuClicado.Tag);
                 if (idTecnicoSelecionado > 0)
-                    sqlFiltroAtendente = $"NomeTecnico like '%{nomeTecnicoSelecionado?.Replace("'", "''")}%'";
+                    sqlFiltroAtendente = $"idTecnico = {idTecnicoSelecionado}";
                 else
                     sqlFiltroAtendente = string.Empty;
                 Carregar();
@@ -272,13 +273,14 @@ namespace GENOMA.UserInterface
         /// Runs off the UI thread. The DataTable goes back through BeginInvoke so that
         /// preencheDataGrid, and every grid and label change in it, runs on the UI thread.
         /// </summary>
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtroSql, int versao)
         {
             try
             {
                 BLLAtendimentos objBLL = new BLLAtendimentos();
                 PreencheDataGrid pdg = new PreencheDataGrid(preencheDataGrid);
-                this.BeginInvoke(pdg, objBLL.RelatAtendTecnicos(sqlFiltro));
+                DataTable dt = objBLL.RelatAtendTecnicos(filtroSql);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) pdg(dt); }));
             }
             catch (Exception ex)
             {
@@ -410,9 +412,11 @@ namespace GENOMA.UserInterface
             if (!string.IsNullOrEmpty(sqlFiltroGrupo))
                 sqlFiltro += $" {(string.IsNullOrEmpty(sqlFiltro) ? "WHERE" : "AND")} {sqlFiltroGrupo} ";
 
-            // sqlFiltro is read by the worker thread, so it has to be fully built before Start is
-            // called. The wait cursor and "Aguarde..." stay until preencheDataGrid puts them back.
-            Thread tPesquisa = new Thread(new ThreadStart(ThreadSecundaria));
+            // The worker thread gets a copy of the fully built sqlFiltro, and only the latest load
+            // fills the grid. The wait cursor and "Aguarde..." stay until preencheDataGrid puts them back.
+            string filtroCarga = sqlFiltro;
+            int versao = ++versaoCarga;
+            Thread tPesquisa = new Thread(() => ThreadSecundaria(filtroCarga, versao));
             this.Cursor = Cursors.WaitCursor;
             dgvRelatAtendTecnicos.Cursor = Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";
@@ -507,6 +511,8 @@ namespace GENOMA.UserInterface
         /// </summary>
         private void dgvRelatAtendTecnicos_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.ColumnIndex < 0)
+                return;
             campo_busca = dgvRelatAtendTecnicos.Columns[e.ColumnIndex].DataPropertyName.ToString();
             if (dgvRelatAtendTecnicos.Columns[e.ColumnIndex].ValueType != null)
                 tipo_Busca = dgvRelatAtendTecnicos.Columns[e.ColumnIndex].ValueType.ToString();
