@@ -668,6 +668,8 @@ namespace GENOMA.UserInterface
 
 		private void dgvRelatAtendimentos_CellClick(object sender, DataGridViewCellEventArgs e)
 		{
+            if (e.ColumnIndex < 0)
+                return;
             campo_busca = this.dgvRelatOutrosAtendimentos.Columns[e.ColumnIndex].DataPropertyName.ToString();
             if (this.dgvRelatOutrosAtendimentos.Columns[e.ColumnIndex].ValueType != null)
                 tipo_Busca = this.dgvRelatOutrosAtendimentos.Columns[e.ColumnIndex].ValueType.ToString();
