@@ -214,6 +214,8 @@ namespace GENOMA.UserInterface
         {
             // The clicked column becomes the one searched by txtLocalizar. Until a cell is
             // clicked, the initial field values apply.
+            if (e.ColumnIndex < 0)
+                return;
             coluna_Busca = dgvRelatAuditoriaPermissoes.Columns[e.ColumnIndex].HeaderText.ToString();
             campo_busca = dgvRelatAuditoriaPermissoes.Columns[e.ColumnIndex].DataPropertyName.ToString();
             if (dgvRelatAuditoriaPermissoes.Columns[e.ColumnIndex].ValueType != null)
