@@ -320,6 +320,7 @@ namespace GENOMA.UserInterface
         {
             // The quick search uses the last clicked column and its value type. Before any click
             // it searches the Historico text.
+            if (e.ColumnIndex < 0) return;
             campo_busca = dgvRelatBalancete.Columns[e.ColumnIndex].DataPropertyName;
             if (dgvRelatBalancete.Columns[e.ColumnIndex].ValueType != null)
                 tipo_Busca = dgvRelatBalancete.Columns[e.ColumnIndex].ValueType.ToString();
