@@ -249,6 +249,7 @@ namespace GENOMA.UserInterface
         }
         private void dgvRelatCFOP_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.ColumnIndex < 0) return;
             campo_busca = dgvRelatCFOP.Columns[e.ColumnIndex].DataPropertyName.ToString();
             if (dgvRelatCFOP.Columns[e.ColumnIndex].ValueType != null)
                 tipo_Busca = dgvRelatCFOP.Columns[e.ColumnIndex].ValueType.ToString();
