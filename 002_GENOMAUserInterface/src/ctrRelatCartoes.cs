@@ -594,6 +594,7 @@ namespace GENOMA.UserInterface
         private void dgvRelatCartoes_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // The next quick search uses this column's data field and value type.
+            if (e.ColumnIndex < 0) return;
             this.campo_busca = dgvRelatCartoes.Columns[e.ColumnIndex].DataPropertyName.ToString();
             if (dgvRelatCartoes.Columns[e.ColumnIndex].ValueType != null)
                 this.tipo_Busca = dgvRelatCartoes.Columns[e.ColumnIndex].ValueType.ToString();
