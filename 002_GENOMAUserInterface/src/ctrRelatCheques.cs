@@ -423,6 +423,7 @@ namespace GENOMA.UserInterface
         /// </summary>
         private void dgvRelatCheques_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.ColumnIndex < 0) return;
             coluna_Busca = dgvRelatCheques.Columns[e.ColumnIndex].HeaderText.ToString();
             campo_busca = dgvRelatCheques.Columns[e.ColumnIndex].DataPropertyName.ToString();
             if (dgvRelatCheques.Columns[e.ColumnIndex].ValueType != null)
