@@ -33,6 +33,7 @@ namespace GENOMA.UserInterface
         /// </summary>
         long idAtendSelecionado = UsuarioAtual.idPessoa;
         bool confGrid = false;
+        Thread threadAtual = null;
         /// <summary>
         /// f1 (bold) is for root groups and groups with subgroups; f2 (regular) is for groups
         /// without subgroups.
@@ -67,7 +68,7 @@ namespace GENOMA.UserInterface
 
         #region Threads
         /// <summary>
-        /// Runs on the UI thread with each reload's result. It also restores the cursors that
+        /// Runs on the UI thread with the latest reload's result. It also restores the cursors that
         /// Carregar switched to WaitCursor.
         /// </summary>
         private void preencheDataGrid(DataTable dt)
@@ -130,9 +131,12 @@ namespace GENOMA.UserInterface
             {
                 BLLPessoas objrelatorio = new BLLPessoas();
                 PreencheDataGrid objpreenche = preencheDataGrid;
+                Thread minha = Thread.CurrentThread;
                 // The query runs on this worker thread. BeginInvoke hands the DataTable to
-                // preencheDataGrid on the UI thread, which owns the grid.
-                this.BeginInvoke(objpreenche, new object[] { objrelatorio.RelatComissaoAtendente(idAtendSelecionado, txtDataIni.Valor, txtDataFim.Valor, sqlFiltro) });
+                // preencheDataGrid on the UI thread, which owns the grid, only when this is
+                // still the most recent reload.
+                DataTable dt = objrelatorio.RelatComissaoAtendente(idAtendSelecionado, txtDataIni.Valor, txtDataFim.Valor, sqlFiltro);
+                this.BeginInvoke((MethodInvoker)delegate { if (minha == threadAtual) objpreenche(dt); });
             }
             catch (Exception e)
             {
@@ -286,6 +290,7 @@ namespace GENOMA.UserInterface
                 sqlFiltro += string.Format(" {0} {1} ", string.IsNullOrEmpty(sqlFiltro) ? "WHERE" : "AND", sqlMontaFiltro);
             
             Thread thread = new Thread(ThreadSecundaria);
+            threadAtual = thread;
             // Wait cursor and "Aguarde..." stay until preencheDataGrid runs.
             this.Cursor = Cursors.WaitCursor;
             dgvRelatItensVendAtend.Cursor = Cursors.WaitCursor;
@@ -344,6 +349,7 @@ namespace GENOMA.UserInterface
         {
             // The clicked column becomes the search field and its value type drives the
             // comparison.
+            if (e.ColumnIndex < 0) return;
             campo_busca = dgvRelatItensVendAtend.Columns[e.ColumnIndex].DataPropertyName.ToString();
             if (dgvRelatItensVendAtend.Columns[e.ColumnIndex].ValueType != null)
                 tipo_Busca = dgvRelatItensVendAtend.Columns[e.ColumnIndex].ValueType.ToString();
