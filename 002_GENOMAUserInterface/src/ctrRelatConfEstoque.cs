@@ -29,6 +29,7 @@ namespace GENOMA.UserInterface
         private string sqlFiltroTipo = string.Empty;
         private string sqlMontaFiltro = string.Empty;
         private bool confGrid = false;
+        private int geracaoConsulta = 0;
         private Font f1 = new Font("Calibri", 8, FontStyle.Bold);
         private Font f2 = new Font("Calibri", 8, FontStyle.Regular);
         private BLL.BLLGrupos objGrupo = new BLL.BLLGrupos();
@@ -182,7 +183,7 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();
 
         }
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(int geracao, DateTime ini, DateTime fim, string filtroSql)
         {
             try
             {
@@ -191,7 +192,9 @@ namespace GENOMA.UserInterface
                 // RelatConfereEstoque is evaluated here, on the worker thread. Only
                 // preencheDataGrid is marshalled to the UI thread through BeginInvoke, because the
                 // grid and labels may only be touched there.
-                this.BeginInvoke(del, new object[] { objItens.RelatConfereEstoque(dataInicial, dataFinal, sqlFiltro) });
+                // Only the result of the most recent query is shown in the grid.
+                DataTable dt = objItens.RelatConfereEstoque(ini, fim, filtroSql);
+                this.BeginInvoke((MethodInvoker)delegate { if (geracao == geracaoConsulta) del(dt); });
             }
             catch (Exception e)
             {
@@ -222,7 +225,10 @@ namespace GENOMA.UserInterface
                 sqlFiltro += string.Format(" {0} {1} ", string.IsNullOrEmpty(sqlFiltro) ? "WHERE" : "AND", sqlMontaFiltro);
             // The query runs on a separate thread so the control stays responsive.
             // preencheDataGrid restores the wait cursors set below when the result arrives.
-            Thread t = new Thread(new ThreadStart(ThreadSecundaria));
+            int geracao = ++geracaoConsulta;
+            DateTime ini = dataInicial, fim = dataFinal;
+            string filtroSql = sqlFiltro;
+            Thread t = new Thread(() => ThreadSecundaria(geracao, ini, fim, filtroSql));
             this.Cursor = Cursors.WaitCursor;
             dgvRelatConfEstoque.Cursor = Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";
@@ -376,6 +382,8 @@ namespace GENOMA.UserInterface
         {
             // Clicking a column makes it the field and type the find box searches. Until the first
             // click the search uses descricao as System.String.
+            if (e.ColumnIndex < 0)
+                return;
             campo_busca = dgvRelatConfEstoque.Columns[e.ColumnIndex].DataPropertyName.ToString();
             if (dgvRelatConfEstoque.Columns[e.ColumnIndex].ValueType != null)
                 tipo_Busca = dgvRelatConfEstoque.Columns[e.ColumnIndex].ValueType.ToString();
