@@ -247,6 +247,7 @@ namespace GENOMA.UserInterface {
 
         private void dgvRelatContas_CellClick(object sender, DataGridViewCellEventArgs e) {
             // Clicking a cell picks the column and value type that the search box filters on.
+            if (e.ColumnIndex < 0) return;
             campo_busca = dgvRelatContas.Columns[e.ColumnIndex].DataPropertyName.ToString();
             if (dgvRelatContas.Columns[e.ColumnIndex].ValueType != null)
                 tipo_Busca = dgvRelatContas.Columns[e.ColumnIndex].ValueType.ToString();
