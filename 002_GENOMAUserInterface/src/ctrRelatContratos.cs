@@ -345,6 +345,7 @@ namespace GENOMA.UserInterface
         {
             // The clicked column becomes the field used by the txtLocalizar filter. Until a click,
             // it is Nome as a string.
+            if (e.ColumnIndex < 0) return;
             coluna_Busca = dgvRelatContratos.Columns[e.ColumnIndex].HeaderText.ToString();
             campo_busca = dgvRelatContratos.Columns[e.ColumnIndex].DataPropertyName.ToString();
             if (dgvRelatContratos.Columns[e.ColumnIndex].ValueType != null)
@@ -606,7 +607,7 @@ namespace GENOMA.UserInterface
                     // Month and year are compared separately. For month 5 of year Y, (3, Y) and
                     // (11, Y-1) match, the latter through the year clause. The current month
                     // itself is included here and also under "A VENCER".
-                    sqlFiltroReajustes = "(MesProximoReajuste <= datepart(month, getdate()) and AnoProximoReajuste <= datepart(year, getdate())) or AnoProximoReajuste < datepart(year, getdate())";
+                    sqlFiltroReajustes = "((MesProximoReajuste <= datepart(month, getdate()) and AnoProximoReajuste <= datepart(year, getdate())) or AnoProximoReajuste < datepart(year, getdate()))";
                     break;
                 case "VENCENDO ESTE MÊS":
                     sqlFiltroReajustes = "MesProximoReajuste = DATEPART(month, getdate()) and AnoProximoReajuste = DATEPART(year, getdate())";
@@ -617,7 +618,7 @@ namespace GENOMA.UserInterface
                 case "A VENCER":
                     // With <= and >= on the current month, contracts due this month fall under
                     // both this option and "VENCIDOS".
-                    sqlFiltroReajustes = "(MesProximoReajuste >= datepart(month, getdate()) and AnoProximoReajuste >= datepart(year, getdate())) or AnoProximoReajuste > datepart(year, getdate())";
+                    sqlFiltroReajustes = "((MesProximoReajuste >= datepart(month, getdate()) and AnoProximoReajuste >= datepart(year, getdate())) or AnoProximoReajuste > datepart(year, getdate()))";
                     break;
                 default:
                     sqlFiltroReajustes = string.Empty;
