@@ -147,7 +147,7 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();
         }
 
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(DateTime dataIni, DateTime dataFim)
         {
             try
             {
@@ -155,7 +155,7 @@ namespace GENOMA.UserInterface
                 // Runs on the worker thread started by Carregar. BeginInvoke queues
                 // preencheDataGrid onto the UI thread with the query result, because the grid may
                 // only be touched from the thread that created it.
-                this.BeginInvoke(del_preencheDataGrid, obj.RelatBalancete(txtDataIni.Valor, txtDataFim.Valor, idContas, idCentros, sqlFiltro, sqlFiltroPeriodo));
+                this.BeginInvoke(del_preencheDataGrid, obj.RelatBalancete(dataIni, dataFim, idContas, idCentros, sqlFiltro, sqlFiltroPeriodo));
             }
             catch (Exception erro)
             {
@@ -282,7 +282,8 @@ namespace GENOMA.UserInterface
                 sqlFiltro += " " + (string.IsNullOrEmpty(sqlFiltro) ? "WHERE" : "AND") + " " + sqlFiltroTipo + " ";
             // The cursor and the "Aguarde..." text are set before the thread starts.
             // preencheDataGrid restores the default cursor when the data arrives.
-            System.Threading.Thread t = new System.Threading.Thread(new System.Threading.ThreadStart(ThreadSecundaria));
+            DateTime dataIni = txtDataIni.Valor, dataFim = txtDataFim.Valor;
+            System.Threading.Thread t = new System.Threading.Thread(() => ThreadSecundaria(dataIni, dataFim));
             this.Cursor = Cursors.WaitCursor;
             dgvRelatBalancete.Cursor = Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";

@@ -125,7 +125,7 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();
         }
 
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(DateTime dataIni, DateTime dataFim)
         {
             try
             {
@@ -135,7 +135,7 @@ namespace GENOMA.UserInterface
                 // The query runs on this worker thread. BeginInvoke hands the DataTable to
                 // preencheDataGrid on the UI thread, which owns the grid, only when this is
                 // still the most recent reload.
-                DataTable dt = objrelatorio.RelatComissaoAtendente(idAtendSelecionado, txtDataIni.Valor, txtDataFim.Valor, sqlFiltro);
+                DataTable dt = objrelatorio.RelatComissaoAtendente(idAtendSelecionado, dataIni, dataFim, sqlFiltro);
                 this.BeginInvoke((MethodInvoker)delegate { if (minha == threadAtual) objpreenche(dt); });
             }
             catch (Exception e)
@@ -289,7 +289,8 @@ namespace GENOMA.UserInterface
             if (!string.IsNullOrEmpty(sqlMontaFiltro))
                 sqlFiltro += string.Format(" {0} {1} ", string.IsNullOrEmpty(sqlFiltro) ? "WHERE" : "AND", sqlMontaFiltro);
             
-            Thread thread = new Thread(ThreadSecundaria);
+            DateTime dataIni = txtDataIni.Valor, dataFim = txtDataFim.Valor;
+            Thread thread = new Thread(() => ThreadSecundaria(dataIni, dataFim));
             threadAtual = thread;
             // Wait cursor and "Aguarde..." stay until preencheDataGrid runs.
             this.Cursor = Cursors.WaitCursor;

@@ -114,7 +114,7 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();
         }
 
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(DateTime dataIni, DateTime dataFim)
         {
             try
             {
@@ -123,7 +123,7 @@ namespace GENOMA.UserInterface
                 // The query runs on this worker thread, but preencheDataGrid writes to controls,
                 // so it is queued onto the UI thread through BeginInvoke instead of being called
                 // here.
-                BeginInvoke(preenche, new object[] { bll.RelatComissaoTecnico(idTecSelecionado, txtDataIni.Valor, txtDataFim.Valor, sqlFiltro) });
+                BeginInvoke(preenche, new object[] { bll.RelatComissaoTecnico(idTecSelecionado, dataIni, dataFim, sqlFiltro) });
             }
             catch (Exception ex)
             {
@@ -303,7 +303,8 @@ namespace GENOMA.UserInterface
 
             // Every call starts a new thread. The wait cursor and "Aguarde..." stay until
             // preencheDataGrid restores them on the UI thread.
-            Thread thr = new Thread(ThreadSecundaria);
+            DateTime dataIni = txtDataIni.Valor, dataFim = txtDataFim.Valor;
+            Thread thr = new Thread(() => ThreadSecundaria(dataIni, dataFim));
             Cursor = Cursors.WaitCursor;
             dgvRelatItensVendTec.Cursor = Cursors.WaitCursor;
 

@@ -27,6 +27,8 @@ namespace GENOMA.UserInterface
 
         bool confGrid = false;
 
+        private Func<BLLDocumentosFiscais, DataTable> consultaDetalhes;
+
         #region Construtor
 
         public ctrRelatDIFAL()
@@ -118,13 +120,8 @@ namespace GENOMA.UserInterface
 
                 PreencheDataGrid carregarDgv = new PreencheDataGrid(preencheDataGrid);
 
-                // If either date box is empty, the overload without a period is used and only
-                // sqlFiltro limits the rows. The same rule applies to the totals in Carregar.
-                if (string.IsNullOrEmpty(txtDataIni.Text) || string.IsNullOrEmpty(txtDataFim.Text))
-                    this.BeginInvoke(carregarDgv, BLLDocumentos.RelatDIFAL(sqlFiltro));
-                else
-                    this.BeginInvoke(carregarDgv,
-                      BLLDocumentos.RelatDIFAL(txtDataIni.Valor, txtDataFim.Valor, sqlFiltro));
+                // The query is chosen in Carregar with the same period rule used for the totals.
+                this.BeginInvoke(carregarDgv, consultaDetalhes(BLLDocumentos));
             }
             catch (Exception ex)
             {
@@ -151,9 +148,17 @@ namespace GENOMA.UserInterface
             DataTable resumido;
 
             if (string.IsNullOrEmpty(txtDataIni.Text) || string.IsNullOrEmpty(txtDataFim.Text))
+            {
                 resumido = BLLDocumentos.RelatDIFALResumido(sqlFiltro);
+                consultaDetalhes = bll => bll.RelatDIFAL(sqlFiltro);
+            }
             else
-                resumido = BLLDocumentos.RelatDIFALResumido(txtDataIni.Valor, txtDataFim.Valor, sqlFiltro);
+            {
+                var dataIni = txtDataIni.Valor;
+                var dataFim = txtDataFim.Valor;
+                resumido = BLLDocumentos.RelatDIFALResumido(dataIni, dataFim, sqlFiltro);
+                consultaDetalhes = bll => bll.RelatDIFAL(dataIni, dataFim, sqlFiltro);
+            }
 
             lvTotais.Items.Clear();
             foreach (DataRow dr in resumido.Rows)
@@ -341,6 +346,8 @@ namespace GENOMA.UserInterface
         /// </summary>
         private void dgvRelatDIFAL_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.ColumnIndex < 0) return;
+
             //Valores para buscar
             coluna_Busca = dgvRelatDIFAL.Columns[e.ColumnIndex].HeaderText.ToString();
             campo_busca = dgvRelatDIFAL.Columns[e.ColumnIndex].DataPropertyName.ToString();

@@ -114,7 +114,7 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();
         }
 
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(DateTime dataIni, DateTime dataFim)
         {
             try
             {
@@ -124,7 +124,7 @@ namespace GENOMA.UserInterface
                 // The query runs on this worker thread and its result is handed to the UI thread
                 // with BeginInvoke. preencheDataGrid runs there and restores the cursors and the
                 // record count.
-                this.BeginInvoke(PreencheDados, objC.FluxoCaixa(txtDataIni.Valor, txtDataFim.Valor, idContas, optGeral.Checked ? TipoSaldo.Geral : TipoSaldo.Compensado));
+                this.BeginInvoke(PreencheDados, objC.FluxoCaixa(dataIni, dataFim, idContas, optGeral.Checked ? TipoSaldo.Geral : TipoSaldo.Compensado));
             }
             catch (Exception exc)
             {
@@ -272,8 +272,8 @@ namespace GENOMA.UserInterface
                 sqlFiltro += string.Format(" {0} {1} ",
                                         string.IsNullOrEmpty(sqlFiltro) ? "WHERE" : "AND", sqlMontaFiltro);
 
-            ThreadStart ts = new ThreadStart(ThreadSecundaria);
-            Thread t = new Thread(ts);
+            DateTime dataIni = txtDataIni.Valor, dataFim = txtDataFim.Valor;
+            Thread t = new Thread(() => ThreadSecundaria(dataIni, dataFim));
             // The wait cursor and "Aguarde..." stay until preencheDataGrid replaces them with the
             // record count.
             this.Cursor = Cursors.WaitCursor;
