@@ -719,6 +719,7 @@ namespace GENOMA.UserInterface
         {
             // A click makes that column the target of the text search. A column with no ValueType
             // keeps the previous search type.
+            if (e.ColumnIndex < 0) return;
             campo_busca = dgvRelatDocFiscal.Columns[e.ColumnIndex].DataPropertyName.ToString();
 
             if (dgvRelatDocFiscal.Columns[e.ColumnIndex].ValueType != null)
