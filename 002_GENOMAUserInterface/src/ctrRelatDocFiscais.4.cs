@@ -570,7 +570,7 @@ namespace GENOMA.UserInterface
                     await ObjZpn.ObterArquivo(DF.BriviliaPlug.Id, DF.idDFiscal.ToString(), DF.Emissao, BeldeBex.Geral.Enumeradores.Enums.TipoArquivo.PDF, arquivoPDF);
                 }
 
-                Process.Start(arquivoPDF);
+                Process.Start(new ProcessStartInfo(arquivoPDF) { UseShellExecute = true });
             }
             catch (Exception err)
             {
