@@ -32,6 +32,7 @@ namespace GENOMA.UserInterface
         BLLArquivoRemessa obj = new BLLArquivoRemessa();
         private delegate void PreencheDataGrid(DataTable dt);
         string sqlFiltro = String.Empty;
+        int versaoCarga;
         string sqlFiltroConta = String.Empty;
         string sqlFiltroPeriodo = String.Empty;
 
@@ -112,7 +113,7 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();
         }
 
-        void ThreadSecundaria()
+        void ThreadSecundaria(string filtro, int versao)
         {
             try
             {
@@ -121,7 +122,8 @@ namespace GENOMA.UserInterface
 
                 // The query runs on this worker thread. Only the grid fill is posted back through
                 // BeginInvoke, because the controls may only be touched on the UI thread.
-                BeginInvoke(_preencheDataGrid, new object[] { obj.RelatArqRemessa(sqlFiltro) });
+                var dt = obj.RelatArqRemessa(filtro);
+                BeginInvoke(new Action(() => { if (versao == versaoCarga) _preencheDataGrid(dt); }));
             }
             catch (Exception erro)
             {
@@ -210,7 +212,9 @@ namespace GENOMA.UserInterface
             if (!String.IsNullOrEmpty(this.sqlFiltroPeriodo))
                 this.sqlFiltro += $@" {(String.IsNullOrEmpty(this.sqlFiltro) ? "WHERE" : "AND")} {this.sqlFiltroPeriodo} ";
 
-            Thread tr = new Thread(new ThreadStart(this.ThreadSecundaria));
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            Thread tr = new Thread(() => ThreadSecundaria(filtro, versao));
             // Set before the thread starts; preencheDataGrid restores the default cursor.
             this.Cursor = dgvRelatArquivoRemessa.Cursor = Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";

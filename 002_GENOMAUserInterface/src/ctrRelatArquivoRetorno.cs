@@ -34,6 +34,7 @@ namespace GENOMA.UserInterface
         private int indice = 0;
         private string sqlFiltro = string.Empty,
                sqlMontaFiltro = string.Empty;
+        private int versaoCarga;
         private DadosOcorrencia OcorrenciaSelecionada = null;
         private List<DadosRetornoDetalhe> ListaDetalhes = new(),
                                           ListaDetalhesFiltrada = new();
@@ -124,7 +125,7 @@ namespace GENOMA.UserInterface
 
         private delegate void PreencheDataGrid(List<DadosRetornoDetalhe> dt);
 
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(long idConta, int idArquivo, int ano, int mes, string filtro, int versao)
         {
             try
             {
@@ -133,7 +134,8 @@ namespace GENOMA.UserInterface
                 // result to preencheDataGrid on the UI thread, because grid and labels may only be
                 // touched there. The catch covers only the query and the BeginInvoke call, not the
                 // later grid fill.
-                this.BeginInvoke(p, new object[] { ObjAR.RelatArqRetornoDetalhe(IdConta, IdArquivo, Ano, Mes, sqlFiltro) });
+                var dt = ObjAR.RelatArqRetornoDetalhe(idConta, idArquivo, ano, mes, filtro);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) p(dt); }));
             }
             catch (Exception erro)
             {
@@ -149,7 +151,10 @@ namespace GENOMA.UserInterface
             if (!string.IsNullOrEmpty(this.sqlMontaFiltro)) sqlFiltro += " " + (string.IsNullOrEmpty(this.sqlFiltro) ? "WHERE" : "AND") + " " + this.sqlMontaFiltro + " ";
             // The wait cursor and "Aguarde..." are set before the thread starts. preencheDataGrid
             // restores the default cursor when the data arrives.
-            System.Threading.Thread t = new(new System.Threading.ThreadStart(this.ThreadSecundaria));
+            long idConta = IdConta;
+            int idArquivo = IdArquivo, ano = Ano, mes = Mes, versao = ++versaoCarga;
+            string filtro = sqlFiltro;
+            System.Threading.Thread t = new(() => ThreadSecundaria(idConta, idArquivo, ano, mes, filtro, versao));
             this.Cursor = Cursors.WaitCursor;
             this.dgvRelatArqRetorno.Cursor = Cursors.WaitCursor;
             this.lblQtdRegistros.Text = "Aguarde...";

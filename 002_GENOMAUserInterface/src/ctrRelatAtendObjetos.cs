@@ -30,6 +30,7 @@ namespace GENOMA.UserInterface
         int indice = -1;
 
         string sqlFiltro = String.Empty;
+        int versaoCarga;
         string sqlFiltroGenero = String.Empty;
         string sqlFiltroGrupo = String.Empty;
         string sqlFiltroTipo = String.Empty;
@@ -451,14 +452,15 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();
         }
 
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtro, int versao)
         {
             try
             {
                 PreencheDataGrid pdg = new PreencheDataGrid(preencheDataGrid);
-                // RelatAtendObjetos runs on the worker thread and reads sqlFiltro at that moment.
-                // Only the grid binding is marshalled to the UI thread.
-                this.BeginInvoke(pdg, new object[] { objA.RelatAtendObjetos(sqlFiltro) });
+                // RelatAtendObjetos runs on the worker thread with the filter Carregar handed over.
+                // Only the grid binding is marshalled to the UI thread, for the latest load only.
+                var dt = objA.RelatAtendObjetos(filtro);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) pdg(dt); }));
             }
             catch (Exception ex)
             {
@@ -603,7 +605,9 @@ namespace GENOMA.UserInterface
             // The query runs on a new thread so the UI stays responsive. ThreadSecundaria reads
             // the data there, then hands the DataTable back to the UI thread through BeginInvoke.
             // The wait cursor set here is reset in preencheDataGrid.
-            Thread t = new Thread(ThreadSecundaria);
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            Thread t = new Thread(() => ThreadSecundaria(filtro, versao));
 
             this.Cursor = Cursors.WaitCursor;
             dgvRelatAtendObjetos.Cursor = Cursors.WaitCursor;

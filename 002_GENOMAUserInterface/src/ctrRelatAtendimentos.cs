@@ -36,6 +36,7 @@ namespace GENOMA.UserInterface
 		private int indice = -1;
 
 		private string sqlFiltro = string.Empty;
+		private int versaoCarga;
 		private string sqlFiltroTipo = string.Empty;
 		private string sqlFiltroStatus = string.Empty;
 		private string sqlFiltroPeriodo = string.Empty;
@@ -172,7 +173,7 @@ namespace GENOMA.UserInterface
 		/// <summary>
 		/// Thread para preencher os registro no datagridview de forma independente
 		/// </summary>
-		private void ThreadSecundaria()
+		private void ThreadSecundaria(string filtro, int versao)
 		{
 			try
 			{
@@ -182,7 +183,8 @@ namespace GENOMA.UserInterface
 				// RelatorioOutrosDoc runs here on the worker thread. BeginInvoke then hands the
 				// table to preencheDataGrid on the UI thread, because the grid may only be touched
 				// from there.
-				this.BeginInvoke(dgv, new object[] { objA.RelatorioOutrosDoc(sqlFiltro) });
+				var dt = objA.RelatorioOutrosDoc(filtro);
+				this.BeginInvoke(new Action(() => { if (versao == versaoCarga) dgv(dt); }));
 			}
 			catch (Exception ex)
 			{
@@ -772,7 +774,9 @@ namespace GENOMA.UserInterface
 
 			// The query runs on a worker thread. The wait cursor and "Aguarde..." are set first
 			// and are only reset by preencheDataGrid once the result arrives.
-			Thread oThread = new Thread(new ThreadStart(this.ThreadSecundaria));
+			string filtro = sqlFiltro;
+			int versao = ++versaoCarga;
+			Thread oThread = new Thread(() => ThreadSecundaria(filtro, versao));
 			this.Cursor = Cursors.WaitCursor;
             dgvRelatOutrosAtendimentos.Cursor = Cursors.WaitCursor;
 			lblQtdRegistros.Text = "Aguarde...";

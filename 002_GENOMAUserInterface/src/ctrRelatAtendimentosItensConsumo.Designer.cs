@@ -1756,6 +1756,7 @@ namespace GENOMA.UserInterface
 
         //Filtros
         string sqlFiltro = string.Empty;        //Busca Personalizada do Formulário
+        int versaoCarga;
         string sqlFiltroTipo = string.Empty;    //Recebe o tipo de documento a ser trazido
         string sqlFiltroTipo2 = string.Empty;   //Recebe o tipo de documento a ser trazido
         string sqlFiltroStatus = string.Empty;  //Recebe a situação dos itens em relação à nota
@@ -1862,12 +1863,13 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();            
         }
 
-        void ThreadSecundaria()
+        void ThreadSecundaria(string filtro, int versao)
         {
             try
             {
                 PreencheDataGrid preencher = new PreencheDataGrid(preencheDataGrid);
-                this.BeginInvoke(preencher, new object[] { objA.RelatItensConsumo(sqlFiltro) });
+                var dt = objA.RelatItensConsumo(filtro);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) preencher(dt); }));
             }
             catch (Exception erro)
             {
@@ -1993,7 +1995,9 @@ namespace GENOMA.UserInterface
 
                         
             //Nova Thread de Processamento
-            System.Threading.Thread T1 = new System.Threading.Thread(ThreadSecundaria);
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            System.Threading.Thread T1 = new System.Threading.Thread(() => ThreadSecundaria(filtro, versao));
 
             //Atualizando visual
             this.Cursor = Cursors.WaitCursor;

@@ -18,6 +18,7 @@ namespace GENOMA.UserInterface
         public MontaFiltro.Filtros filtro;
 
         private string sqlFiltro = string.Empty;
+        private int versaoCarga;
         private string sqlMontaFiltro = string.Empty;
         private string sqlFiltroPeriodo = string.Empty;
 
@@ -75,7 +76,7 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();
         }
 
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtro, int versao)
         {
             try
             {
@@ -85,7 +86,8 @@ namespace GENOMA.UserInterface
                 // The query runs on this worker thread. BeginInvoke hands the table to the UI
                 // thread, because the grid and labels may only be touched there. The wait cursor
                 // and "Aguarde..." set in Carregar stay until preencheDataGrid resets them.
-                this.BeginInvoke(del, new object[] { bll.Relatorio(sqlFiltro) });
+                var dt = bll.Relatorio(filtro);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) del(dt); }));
                 
             }
             catch (Exception ex)
@@ -172,7 +174,9 @@ namespace GENOMA.UserInterface
             if (!string.IsNullOrEmpty(sqlMontaFiltro))
                 sqlFiltro += string.Format(" {0} {1} ", string.IsNullOrEmpty(sqlFiltro) ? "WHERE" : "AND", sqlMontaFiltro);
 
-            Thread ts = new Thread(ThreadSecundaria);
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            Thread ts = new Thread(() => ThreadSecundaria(filtro, versao));
             this.Cursor = Cursors.WaitCursor;
             dgvRelatAuditoriaPermissoes.Cursor = Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";

@@ -16,6 +16,7 @@ namespace GENOMA.UserInterface
     {
         private long[] idContas;
         private long[] idCentros;
+        private int versaoCarga;
         readonly BLLLancamentos obj = new BLLLancamentos();
         // Grupo Financeiro
         string campo_busca = "historico", tipo_Busca = "System.String";
@@ -147,7 +148,7 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();
         }
 
-        private void ThreadSecundaria(DateTime dataIni, DateTime dataFim)
+        private void ThreadSecundaria(DateTime dataIni, DateTime dataFim, long[] contas, long[] centros, string filtro, string filtroPeriodo, int versao)
         {
             try
             {
@@ -155,7 +156,8 @@ namespace GENOMA.UserInterface
                 // Runs on the worker thread started by Carregar. BeginInvoke queues
                 // preencheDataGrid onto the UI thread with the query result, because the grid may
                 // only be touched from the thread that created it.
-                this.BeginInvoke(del_preencheDataGrid, obj.RelatBalancete(dataIni, dataFim, idContas, idCentros, sqlFiltro, sqlFiltroPeriodo));
+                var dt = obj.RelatBalancete(dataIni, dataFim, contas, centros, filtro, filtroPeriodo);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) del_preencheDataGrid(dt); }));
             }
             catch (Exception erro)
             {
@@ -283,7 +285,10 @@ namespace GENOMA.UserInterface
             // The cursor and the "Aguarde..." text are set before the thread starts.
             // preencheDataGrid restores the default cursor when the data arrives.
             DateTime dataIni = txtDataIni.Valor, dataFim = txtDataFim.Valor;
-            System.Threading.Thread t = new System.Threading.Thread(() => ThreadSecundaria(dataIni, dataFim));
+            long[] contas = idContas, centros = idCentros;
+            string filtro = sqlFiltro, filtroPeriodo = sqlFiltroPeriodo;
+            int versao = ++versaoCarga;
+            System.Threading.Thread t = new System.Threading.Thread(() => ThreadSecundaria(dataIni, dataFim, contas, centros, filtro, filtroPeriodo, versao));
             this.Cursor = Cursors.WaitCursor;
             dgvRelatBalancete.Cursor = Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";

@@ -15,6 +15,7 @@ namespace GENOMA.UserInterface
         public MontaFiltro.Filtros filtro = null;
 
         string campo_busca = "descricao", tipo_Busca = "System.String", sqlFiltro = string.Empty, sqlFiltroTipo = string.Empty;
+        int versaoCarga;
         string sqlFiltroTipoEstoque = string.Empty, sqlFiltroTipoFinanceiro = string.Empty;
         string sqlFiltroDestino = string.Empty, sqlMontaFiltro = string.Empty;
         int indice = 0;
@@ -89,7 +90,7 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();
         }
 
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtro, int versao)
         {
             try
             {
@@ -98,7 +99,8 @@ namespace GENOMA.UserInterface
                 // Only the query runs on the worker thread. The grid update is posted to the UI
                 // thread with BeginInvoke, because controls may only be touched from the thread
                 // that created them.
-                this.BeginInvoke(preenche, new object[] { _bllDocFiscais.ListaCFOPs(sqlFiltro) });
+                var dt = _bllDocFiscais.ListaCFOPs(filtro);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) preenche(dt); }));
             }
             catch (Exception ex)
             {
@@ -213,7 +215,9 @@ namespace GENOMA.UserInterface
             if (!string.IsNullOrEmpty(sqlMontaFiltro))
                 sqlFiltro += $" AND {sqlMontaFiltro} ";
 
-            Thread t = new Thread(ThreadSecundaria);
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            Thread t = new Thread(() => ThreadSecundaria(filtro, versao));
 
             // The wait cursor and "Aguarde..." are set before the thread starts. preencheDataGrid
             // restores the cursor when the rows arrive.

@@ -47,6 +47,7 @@ namespace GENOMA.UserInterface
         /// </summary>
         DateTime? DataInicial, DataFinal;
         int idCartaoSelecionado = 0;
+        int versaoCarga;
         int indice = 0; //Variável criada para que o programa se lembre da última linha selecionada no dgvRelatCartoes
         /// <summary>
         /// Column layout from GerenciarColunas is applied only on the first fill, so later reloads
@@ -260,16 +261,17 @@ namespace GENOMA.UserInterface
 
         #region Operações de visualização
 
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtro, int idCartao, int versao)
         {
             try
             {
                 PreencheDataGrid pdg = preencheDataGrid;
                 // The arguments are evaluated here on the worker thread, so the database call does
                 // not block the UI. Only the resulting DataTable is marshalled to preencheDataGrid
-                // on the UI thread. sqlFiltro and idCartaoSelecionado are read at this moment, not
-                // when Carregar was called.
-                this.BeginInvoke(pdg, obj.RelatCartoes(sqlFiltro, idCartaoSelecionado));
+                // on the UI thread. The filter and card come from Carregar, and only the result of
+                // the latest Carregar fills the grid.
+                var dt = obj.RelatCartoes(filtro, idCartao);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) pdg(dt); }));
             }
             catch (Exception ex)
             {
@@ -531,7 +533,9 @@ namespace GENOMA.UserInterface
 
             // The query runs off the UI thread. The wait cursor and "Aguarde..." are set before
             // the thread starts, and preencheDataGrid restores them when the result arrives.
-            Thread th = new Thread(new ThreadStart(ThreadSecundaria));
+            string filtro = sqlFiltro;
+            int idCartao = idCartaoSelecionado, versao = ++versaoCarga;
+            Thread th = new Thread(() => ThreadSecundaria(filtro, idCartao, versao));
             this.Cursor = Cursors.WaitCursor;
             dgvRelatCartoes.Cursor = Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";

@@ -19,6 +19,7 @@ namespace GENOMA.UserInterface
         long idAtendenteSelecionado = 0;
         int indice = -1;
         string sqlFiltro = string.Empty;
+        int versaoCarga;
         string sqlFiltroTipo = string.Empty;
         string sqlFiltroStatus = string.Empty;
         string sqlFiltroOrigem = string.Empty;
@@ -112,14 +113,15 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();
         }
 
-        void ThreadSecundaria()
+        void ThreadSecundaria(string filtro, int versao)
         {
             try
             {
                 PreencheDataGrid pdg = new PreencheDataGrid(preencheDataGrid);
                 // BeginInvoke hands the DataTable back to the UI thread, because preencheDataGrid
                 // touches controls that may only be used from that thread.
-                this.BeginInvoke(pdg, objC.RelatChamados(sqlFiltro));
+                var dt = objC.RelatChamados(filtro);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) pdg(dt); }));
             }
             catch (Exception ex)
             {
@@ -235,9 +237,11 @@ namespace GENOMA.UserInterface
             if (!string.IsNullOrEmpty(sqlFiltroAtendente)) sqlFiltro += string.Format(" {0} {1} ", string.IsNullOrEmpty(sqlFiltro) ? "WHERE" : "AND", sqlFiltroAtendente);
             if (!string.IsNullOrEmpty(sqlMontaFiltro)) sqlFiltro += string.Format(" {0} {1} ", string.IsNullOrEmpty(sqlFiltro) ? "WHERE" : "AND", sqlMontaFiltro);
 
-            // The query runs off the UI thread so the screen stays responsive. The worker reads
-            // sqlFiltro when it runs, not when it is created.
-            Thread t = new Thread(new ThreadStart(ThreadSecundaria));
+            // The query runs off the UI thread so the screen stays responsive. The worker gets
+            // sqlFiltro as it is now, and only the latest load fills the grid.
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            Thread t = new Thread(() => ThreadSecundaria(filtro, versao));
 
             this.Cursor = Cursors.WaitCursor;
             dgvRelatChamados.Cursor = Cursors.WaitCursor;

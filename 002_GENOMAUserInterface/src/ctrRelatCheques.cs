@@ -33,6 +33,7 @@ namespace GENOMA.UserInterface
         /// turns that filter off, and Carregar joins only the non-empty ones.
         /// </summary>
         private string sqlFiltro = string.Empty;
+        private int versaoCarga;
         /// <summary>
         /// These defaults match the items the designer checks at startup ("Vencendo hoje", "a
         /// Compensar", "Ativos") and the title set in the constructor. Change them together.
@@ -137,7 +138,7 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();
         }
 
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtro, int versao)
         {
             try
             {
@@ -145,7 +146,8 @@ namespace GENOMA.UserInterface
                 PreencheDataGrid dtG = new PreencheDataGrid(preencheDataGrid);
                 // The query runs on the worker thread. Only the grid update is marshalled to the
                 // UI thread.
-                this.BeginInvoke(dtG, new object[] { bc.RelatorioCheques(sqlFiltro) });
+                var dt = bc.RelatorioCheques(filtro);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) dtG(dt); }));
             }
             catch (Exception ex)
             {
@@ -336,9 +338,11 @@ namespace GENOMA.UserInterface
             if (!string.IsNullOrEmpty(this.sqlMontaFiltro))
                 sqlFiltro += string.Format(" {0} {1} ", (string.IsNullOrEmpty(sqlFiltro)) ? "WHERE" : "AND", sqlMontaFiltro);
 
-            // Each call starts a new thread and earlier loads are not cancelled. Whichever load
-            // finishes last sets the grid.
-            Thread t = new Thread(new ThreadStart(ThreadSecundaria));
+            // Each call starts a new thread and earlier loads are not cancelled, but only the
+            // latest load sets the grid.
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            Thread t = new Thread(() => ThreadSecundaria(filtro, versao));
             this.Cursor = Cursors.WaitCursor;
             dgvRelatCheques.Cursor = Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";

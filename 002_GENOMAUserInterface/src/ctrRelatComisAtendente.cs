@@ -125,7 +125,7 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();
         }
 
-        private void ThreadSecundaria(DateTime dataIni, DateTime dataFim)
+        private void ThreadSecundaria(long idAtend, DateTime dataIni, DateTime dataFim, string filtro)
         {
             try
             {
@@ -135,7 +135,7 @@ namespace GENOMA.UserInterface
                 // The query runs on this worker thread. BeginInvoke hands the DataTable to
                 // preencheDataGrid on the UI thread, which owns the grid, only when this is
                 // still the most recent reload.
-                DataTable dt = objrelatorio.RelatComissaoAtendente(idAtendSelecionado, dataIni, dataFim, sqlFiltro);
+                DataTable dt = objrelatorio.RelatComissaoAtendente(idAtend, dataIni, dataFim, filtro);
                 this.BeginInvoke((MethodInvoker)delegate { if (minha == threadAtual) objpreenche(dt); });
             }
             catch (Exception e)
@@ -290,7 +290,9 @@ namespace GENOMA.UserInterface
                 sqlFiltro += string.Format(" {0} {1} ", string.IsNullOrEmpty(sqlFiltro) ? "WHERE" : "AND", sqlMontaFiltro);
             
             DateTime dataIni = txtDataIni.Valor, dataFim = txtDataFim.Valor;
-            Thread thread = new Thread(() => ThreadSecundaria(dataIni, dataFim));
+            long idAtend = idAtendSelecionado;
+            string filtro = sqlFiltro;
+            Thread thread = new Thread(() => ThreadSecundaria(idAtend, dataIni, dataFim, filtro));
             threadAtual = thread;
             // Wait cursor and "Aguarde..." stay until preencheDataGrid runs.
             this.Cursor = Cursors.WaitCursor;

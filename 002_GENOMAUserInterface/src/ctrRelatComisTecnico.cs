@@ -25,6 +25,7 @@ namespace GENOMA.UserInterface
         /// person is not a technician.
         /// </summary>
         private long idTecSelecionado = Modelos.Util.UsuarioAtual.idPessoa;
+        private int versaoCarga;
         private bool confGrid = false;
         private Font f1 = new Font("Calibri", 8, FontStyle.Bold);
         private Font f2 = new Font("Calibri", 8, FontStyle.Regular);
@@ -114,7 +115,7 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();
         }
 
-        private void ThreadSecundaria(DateTime dataIni, DateTime dataFim)
+        private void ThreadSecundaria(long idTec, DateTime dataIni, DateTime dataFim, string filtro, int versao)
         {
             try
             {
@@ -123,7 +124,8 @@ namespace GENOMA.UserInterface
                 // The query runs on this worker thread, but preencheDataGrid writes to controls,
                 // so it is queued onto the UI thread through BeginInvoke instead of being called
                 // here.
-                BeginInvoke(preenche, new object[] { bll.RelatComissaoTecnico(idTecSelecionado, dataIni, dataFim, sqlFiltro) });
+                var dt = bll.RelatComissaoTecnico(idTec, dataIni, dataFim, filtro);
+                BeginInvoke(new Action(() => { if (versao == versaoCarga) preenche(dt); }));
             }
             catch (Exception ex)
             {
@@ -304,7 +306,10 @@ namespace GENOMA.UserInterface
             // Every call starts a new thread. The wait cursor and "Aguarde..." stay until
             // preencheDataGrid restores them on the UI thread.
             DateTime dataIni = txtDataIni.Valor, dataFim = txtDataFim.Valor;
-            Thread thr = new Thread(() => ThreadSecundaria(dataIni, dataFim));
+            long idTec = idTecSelecionado;
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            Thread thr = new Thread(() => ThreadSecundaria(idTec, dataIni, dataFim, filtro, versao));
             Cursor = Cursors.WaitCursor;
             dgvRelatItensVendTec.Cursor = Cursors.WaitCursor;
 

@@ -27,6 +27,7 @@ namespace GENOMA.UserInterface {
         /// </summary>
         string campo_busca = "descricao", tipo_Busca = "System.String", sqlFiltro = string.Empty, sqlFiltroTipo = string.Empty,
             sqlFiltroEncerradas = " DataEncerramento IS NULL ", sqlFiltroDestino = string.Empty, sqlMontaFiltro = string.Empty;
+        int versaoCarga;
 
         bool confGrid = false;
 
@@ -83,7 +84,7 @@ namespace GENOMA.UserInterface {
         /// <summary>
         /// Preenche o dgv com consulta do sql
         /// </summary>
-        void ThreadSecundaria() {
+        void ThreadSecundaria(string filtro, int versao) {
             try {
                 // Cria BLL de Contas
                 BLLContas nh = new BLLContas();
@@ -91,7 +92,8 @@ namespace GENOMA.UserInterface {
                 PreencheDataGrid pt = new PreencheDataGrid(preencheDataGrid);
                 // RelatContas runs on this worker thread. BeginInvoke then hands the resulting
                 // table to the UI thread, because grid and chart may only be touched there.
-                this.BeginInvoke(pt, new object[] { nh.RelatContas(sqlFiltro) });
+                var dt = nh.RelatContas(filtro);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) pt(dt); }));
             } catch (Exception e) {
                 MessageBox.Show(e.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -214,7 +216,9 @@ namespace GENOMA.UserInterface {
             if (!string.IsNullOrEmpty(sqlFiltroEncerradas)) sqlFiltro += string.Format(" {0} {1} ", string.IsNullOrEmpty(sqlFiltro) ? "WHERE" : "AND", sqlFiltroEncerradas);
             if (!string.IsNullOrEmpty(sqlMontaFiltro)) sqlFiltro += string.Format(" {0} {1} ", string.IsNullOrEmpty(sqlFiltro) ? "WHERE" : "AND", sqlMontaFiltro);
 
-            Thread t = new Thread(new ThreadStart(ThreadSecundaria));
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            Thread t = new Thread(() => ThreadSecundaria(filtro, versao));
 
             // The wait cursor and message are set before the thread starts. preencheDataGrid
             // restores them.

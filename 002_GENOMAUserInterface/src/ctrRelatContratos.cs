@@ -25,6 +25,7 @@ namespace GENOMA.UserInterface
         string tipo_Busca = "System.String";
 
         string sqlFiltro = string.Empty;
+        int versaoCarga;
         string sqlFiltroStatus = string.Empty;
         string sqlFiltroReajustes = string.Empty;
         string sqlFiltroPeriodo = string.Empty;
@@ -87,14 +88,15 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();
         }
 
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtro, int versao)
         {
             try
             {
                 PreencheDataGrid m = new PreencheDataGrid(preencheDataGrid);
                 // Relatorio runs on this worker thread. BeginInvoke only hands the finished table
                 // to preencheDataGrid on the UI thread, since controls may only be touched there.
-                this.BeginInvoke(m, new object[] { obj.Relatorio(sqlFiltro) });
+                var dt = obj.Relatorio(filtro);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) m(dt); }));
             }
             catch (Exception e)
             {
@@ -257,7 +259,9 @@ namespace GENOMA.UserInterface
             if (!string.IsNullOrEmpty(sqlFiltroReajustes)) sqlFiltro += string.Format(" {0} {1} ", string.IsNullOrEmpty(sqlFiltro) ? "WHERE" : "AND", sqlFiltroReajustes);
 
             //uso thread para realizar a(s) operação(ões)
-            Thread m = new Thread(new ThreadStart(ThreadSecundaria));
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            Thread m = new Thread(() => ThreadSecundaria(filtro, versao));
             // The wait cursor and "Aguarde..." set here are only reset by preencheDataGrid once
             // the query returns.
             this.Cursor = Cursors.WaitCursor;

@@ -28,6 +28,7 @@ namespace GENOMA.UserInterface
         bool confGrid = false;
 
         private Func<BLLDocumentosFiscais, DataTable> consultaDetalhes;
+        private int versaoCarga;
 
         #region Construtor
 
@@ -112,7 +113,7 @@ namespace GENOMA.UserInterface
         /// Runs on a worker thread so the detail query does not block the screen. The grid is only
         /// touched through BeginInvoke, which hands the table to preencheDataGrid on the UI thread.
         /// </summary>
-        void ThreadSecundaria()
+        void ThreadSecundaria(Func<BLLDocumentosFiscais, DataTable> consulta, int versao)
         {
             try
             {
@@ -121,7 +122,8 @@ namespace GENOMA.UserInterface
                 PreencheDataGrid carregarDgv = new PreencheDataGrid(preencheDataGrid);
 
                 // The query is chosen in Carregar with the same period rule used for the totals.
-                this.BeginInvoke(carregarDgv, consultaDetalhes(BLLDocumentos));
+                var dt = consulta(BLLDocumentos);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) carregarDgv(dt); }));
             }
             catch (Exception ex)
             {
@@ -146,18 +148,19 @@ namespace GENOMA.UserInterface
 
             var BLLDocumentos = new BLLDocumentosFiscais();
             DataTable resumido;
+            string filtro = sqlFiltro;
 
             if (string.IsNullOrEmpty(txtDataIni.Text) || string.IsNullOrEmpty(txtDataFim.Text))
             {
                 resumido = BLLDocumentos.RelatDIFALResumido(sqlFiltro);
-                consultaDetalhes = bll => bll.RelatDIFAL(sqlFiltro);
+                consultaDetalhes = bll => bll.RelatDIFAL(filtro);
             }
             else
             {
                 var dataIni = txtDataIni.Valor;
                 var dataFim = txtDataFim.Valor;
                 resumido = BLLDocumentos.RelatDIFALResumido(dataIni, dataFim, sqlFiltro);
-                consultaDetalhes = bll => bll.RelatDIFAL(dataIni, dataFim, sqlFiltro);
+                consultaDetalhes = bll => bll.RelatDIFAL(dataIni, dataFim, filtro);
             }
 
             lvTotais.Items.Clear();
@@ -178,7 +181,9 @@ namespace GENOMA.UserInterface
             }
 
             System.Threading.Thread linhaThread;
-            linhaThread = new System.Threading.Thread(ThreadSecundaria);
+            var consulta = consultaDetalhes;
+            int versao = ++versaoCarga;
+            linhaThread = new System.Threading.Thread(() => ThreadSecundaria(consulta, versao));
 
             // The wait cursor set here is reset to Default at the end of preencheDataGrid.
             this.Cursor = Cursors.WaitCursor;

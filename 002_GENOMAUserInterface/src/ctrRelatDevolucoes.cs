@@ -139,6 +139,7 @@ namespace GENOMA.UserInterface
         /// </summary>
         private int indice = -1;
         private string sqlFiltro = string.Empty;
+        private int versaoCarga;
         private string sqlFiltroStatus = string.Empty;
         private string sqlFiltroPeriodo = string.Empty;
         private string sqlFiltroAtendente = string.Empty;
@@ -321,19 +322,18 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();
         }
 
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtro, int versao)
         {
             try
             {
-                // sqlFiltro is read here, on the worker thread. Carregar rebuilds it before
-                // starting each thread, so every load uses the filters set at the moment it was
-                // requested.
-                DataTable dt = objAtend.RelatDevolucoes(sqlFiltro);
+                // Carregar hands each thread a copy of sqlFiltro, so every load uses the filters
+                // set at the moment it was requested; only the latest load fills the grid.
+                DataTable dt = objAtend.RelatDevolucoes(filtro);
                 PreencheDataGrid d = new PreencheDataGrid(preencheDataGrid);
                 // The query runs on a worker thread, but grid and labels may only be touched on
                 // the UI thread. BeginInvoke queues preencheDataGrid there and returns without
                 // waiting.
-                this.BeginInvoke(d, new object[] { dt });
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) d(dt); }));
             }
             catch (Exception erro)
             {
@@ -460,7 +460,9 @@ namespace GENOMA.UserInterface
 
             // The wait cursor and "Aguarde..." are set before the thread starts. preencheDataGrid
             // puts them back when the result arrives.
-            Thread t = new Thread(new ThreadStart(ThreadSecundaria));
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            Thread t = new Thread(() => ThreadSecundaria(filtro, versao));
 
             this.Cursor = Cursors.WaitCursor;
             dgvRelatDevolucoes.Cursor = Cursors.WaitCursor;

@@ -32,6 +32,7 @@ namespace GENOMA.UserInterface
         /// </summary>
         private int indice = 0;
         private string sqlFiltro = string.Empty;
+        private int versaoCarga;
         private string sqlFiltroReferencia = string.Empty;
         private string sqlFiltroStatus = string.Empty;
         private string sqlFiltroTipo = string.Empty;
@@ -205,7 +206,7 @@ namespace GENOMA.UserInterface
         /// comes back is passed to the UI thread through BeginInvoke. That way the grid and the
         /// labels are only ever touched on the thread that owns them.
         /// </summary>
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtro, int versao)
         {
             try
             {
@@ -213,7 +214,8 @@ namespace GENOMA.UserInterface
                 // BeginInvoke only queues the call and returns at once, so preencheDataGrid runs
                 // later on the UI thread. If Relatorio throws, the catch below handles it, and in
                 // that case the cursor is never reset by preencheDataGrid.
-                this.BeginInvoke(capturaDataGrid, new object[] { ObjDF.Relatorio(sqlFiltro) });
+                var dt = ObjDF.Relatorio(filtro);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) capturaDataGrid(dt); }));
             }
             catch (Exception erro)
             {
@@ -255,7 +257,9 @@ namespace GENOMA.UserInterface
             // The query runs on a separate thread so the screen stays responsive while the report
             // loads. The wait cursor and the "Aguarde..." text are set before Start, and
             // preencheDataGrid puts the default cursor back once the data arrives.
-            Thread thrCarregar = new Thread(new ThreadStart(ThreadSecundaria));
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            Thread thrCarregar = new Thread(() => ThreadSecundaria(filtro, versao));
             this.Cursor = Cursors.WaitCursor;
             dgvRelatDocFiscal.Cursor = Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";

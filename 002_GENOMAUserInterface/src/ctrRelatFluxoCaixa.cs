@@ -32,6 +32,7 @@ namespace GENOMA.UserInterface
         int indice = -1;
         bool confGrid = false;
         long[] idContas;
+        int versaoCarga;
         
         public ctrRelatFluxoCaixa()
         {
@@ -114,7 +115,7 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();
         }
 
-        private void ThreadSecundaria(DateTime dataIni, DateTime dataFim)
+        private void ThreadSecundaria(DateTime dataIni, DateTime dataFim, long[] contas, TipoSaldo tipoSaldo, int versao)
         {
             try
             {
@@ -124,7 +125,8 @@ namespace GENOMA.UserInterface
                 // The query runs on this worker thread and its result is handed to the UI thread
                 // with BeginInvoke. preencheDataGrid runs there and restores the cursors and the
                 // record count.
-                this.BeginInvoke(PreencheDados, objC.FluxoCaixa(dataIni, dataFim, idContas, optGeral.Checked ? TipoSaldo.Geral : TipoSaldo.Compensado));
+                var dt = objC.FluxoCaixa(dataIni, dataFim, contas, tipoSaldo);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) PreencheDados(dt); }));
             }
             catch (Exception exc)
             {
@@ -273,7 +275,10 @@ namespace GENOMA.UserInterface
                                         string.IsNullOrEmpty(sqlFiltro) ? "WHERE" : "AND", sqlMontaFiltro);
 
             DateTime dataIni = txtDataIni.Valor, dataFim = txtDataFim.Valor;
-            Thread t = new Thread(() => ThreadSecundaria(dataIni, dataFim));
+            long[] contas = idContas;
+            TipoSaldo tipoSaldo = optGeral.Checked ? TipoSaldo.Geral : TipoSaldo.Compensado;
+            int versao = ++versaoCarga;
+            Thread t = new Thread(() => ThreadSecundaria(dataIni, dataFim, contas, tipoSaldo, versao));
             // The wait cursor and "Aguarde..." stay until preencheDataGrid replaces them with the
             // record count.
             this.Cursor = Cursors.WaitCursor;

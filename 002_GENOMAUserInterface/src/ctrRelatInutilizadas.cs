@@ -24,6 +24,7 @@ namespace GENOMA.UserInterface
         private int coluna_Indice = 2;
         private int indice = 0;
         private string sqlFiltro = string.Empty;
+        private int versaoCarga;
         private string sqlFiltroTipo = string.Empty;
         private string sqlFiltroPeriodo = string.Empty;
         private string sqlMontaFiltro = string.Empty;
@@ -84,7 +85,7 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();
         }
 
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtro, int versao)
         {
             try
             {
@@ -93,7 +94,8 @@ namespace GENOMA.UserInterface
                 PreencheDataGrid pdg = new PreencheDataGrid(preencheDataGrid);
                 // The query runs on this worker thread, but preencheDataGrid changes controls, so
                 // the table is handed to the UI thread through BeginInvoke.
-                this.BeginInvoke(pdg, new object[] { bll.RelatInutilizadas(sqlFiltro) });
+                var dt = bll.RelatInutilizadas(filtro);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) pdg(dt); }));
             }
             catch (Exception ex)
             {
@@ -117,7 +119,9 @@ namespace GENOMA.UserInterface
             if (!string.IsNullOrEmpty(sqlMontaFiltro))
                 sqlFiltro += string.Format(" AND {0} ", sqlMontaFiltro);
 
-            Thread ts = new Thread(new ThreadStart(ThreadSecundaria));
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            Thread ts = new Thread(() => ThreadSecundaria(filtro, versao));
 
             this.Cursor = Cursors.WaitCursor;
             dgvRelatInutilizadas.Cursor = Cursors.WaitCursor;

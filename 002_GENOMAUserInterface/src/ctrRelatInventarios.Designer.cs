@@ -109,6 +109,7 @@ namespace GENOMA.UserInterface
         private string sqlFiltroAtivos = "Inativo = 0";
         private string sqlFiltroTipo = string.Empty;
         private string sqlFiltroPeriodo = string.Empty;
+        private int versaoCarga;
 
         private string sqlMontaFiltro = string.Empty;
         public GENOMA.MontaFiltro.Filtros filtro;
@@ -310,13 +311,14 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();
         }
 
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtro, string filtroPeriodo, int versao)
         {
             try
             {
                 ctrRelatInventarios.PreencheDataGrid TarefaPrincipal = new ctrRelatInventarios.PreencheDataGrid(preencheDataGrid);
-                string[] s = sqlFiltroPeriodo.Split('.');
-                this.BeginInvoke(TarefaPrincipal, objI.RelatInventario(filtro: sqlFiltro, RefMes: System.Convert.ToInt16(s[1]), RefAno: System.Convert.ToInt16(s[0])));
+                string[] s = filtroPeriodo.Split('.');
+                var dt = objI.RelatInventario(filtro: filtro, RefMes: System.Convert.ToInt16(s[1]), RefAno: System.Convert.ToInt16(s[0]));
+                this.BeginInvoke(new System.Action(() => { if (versao == versaoCarga) TarefaPrincipal(dt); }));
             }
             catch (System.Exception erro)
             {
@@ -352,7 +354,9 @@ namespace GENOMA.UserInterface
                 sqlFiltro += string.Format(" {0} {1} ", string.IsNullOrEmpty(sqlFiltro) ? "WHERE" : "AND", sqlMontaFiltro);
 
 
-            System.Threading.Thread t = new System.Threading.Thread(this.ThreadSecundaria);
+            string filtro = sqlFiltro, filtroPeriodo = sqlFiltroPeriodo;
+            int versao = ++versaoCarga;
+            System.Threading.Thread t = new System.Threading.Thread(() => ThreadSecundaria(filtro, filtroPeriodo, versao));
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
             dgvRelatInventarios.Cursor = System.Windows.Forms.Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";

@@ -17,6 +17,8 @@ namespace GENOMA.UserInterface
 {
     public partial class ctrRelatItens : UserControl
     {
+        private int versaoCarga;
+
         #region MÉTODOS DA CLASSE (MONTAR ÁRVORE E PREENCHER GRID)
         private void MontaArvore(long idPai = -1, TreeNode pNode = null)
         {
@@ -149,15 +151,15 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();
         }
 
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtro, int idTabela, int versao)
         {
             try
             {
-                PreencheDataGrid Dados = preencheDataGrid;
+                var dt = Obj.Relatorio(filtro, idTabela);
                 // Relatorio runs on the worker thread. Only the grid fill is marshalled to the UI
                 // thread through BeginInvoke, because controls must not be touched from the
-                // worker.
-                this.BeginInvoke(Dados, Obj.Relatorio(sqlFiltro, idTabelaPreco));
+                // worker. A result older than the latest Carregar is dropped.
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) preencheDataGrid(dt); }));
             }
             catch (Exception e)
             {
@@ -239,7 +241,10 @@ namespace GENOMA.UserInterface
             // The query runs on a worker thread so the form stays responsive. The wait cursor and
             // "Aguarde..." set here are restored only in preencheDataGrid, once the results
             // arrive.
-            Thread t = new Thread(ThreadSecundaria);
+            string filtro = sqlFiltro;
+            var idTabela = idTabelaPreco;
+            int versao = ++versaoCarga;
+            Thread t = new Thread(() => ThreadSecundaria(filtro, idTabela, versao));
             Cursor = Cursors.WaitCursor;
             this.dgvRelatItens.Cursor = Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";
@@ -652,6 +657,7 @@ namespace GENOMA.UserInterface
         private void dgvRelatItens_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // Clicking a cell picks the column and value type that the search box will filter on.
+            if (e.ColumnIndex < 0) return;
             campo_busca = dgvRelatItens.Columns[e.ColumnIndex].DataPropertyName.ToString();
             if (dgvRelatItens.Columns[e.ColumnIndex].ValueType != null)
                 tipo_Busca = dgvRelatItens.Columns[e.ColumnIndex].ValueType.ToString();

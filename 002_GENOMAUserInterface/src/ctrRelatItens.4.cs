@@ -16,12 +16,12 @@ namespace GENOMA.UserInterface
 {
     public partial class ctrRelatItens : UserControl
     {
-        private void ThreadABC_QuantidadeVendida_MovimentoCaixa()
+        private void ThreadABC_QuantidadeVendida_MovimentoCaixa(int versao)
         {
             try
             {
                 var Atds = new BLLAtendimentos();
-                var PreencheDataGrid = new PreencheDataGridABC(preencheDataGridABC);
+                PreencheDataGridABC PreencheDataGrid = dt => { if (versao == versaoABC) preencheDataGridABC(dt); };
                 // The report is built on the worker thread as the argument to BeginInvoke. Only
                 // the grid fill runs back on the UI thread.
                 BeginInvoke(PreencheDataGrid,
@@ -42,17 +42,19 @@ namespace GENOMA.UserInterface
             // its thread from the value or quantity choice alone.
             if (rbVendasABC.Checked == true && (rbValorABC.Checked == true || rbQuantidadeABC.Checked == true))
             {
-                idItensABC.Clear();
+                idItensABC = new List<string>();
                 Thread T;
                 // Item ids are copied out of the listing grid here, before the worker starts. Only
                 // the sales-based paths do this.
                 foreach (DataGridViewRow Row in dgvRelatItens.Rows)
                     idItensABC.Add(Row.Cells["colIDItem"].Value.ToString());
                 T = null;
+                List<string> idItens = idItensABC;
+                int versao = ++versaoABC;
                 if (rbValorABC.Checked)
-                    T = new Thread(ThreadABC_ValorVendido_VendasRealizadas);
+                    T = new Thread(() => ThreadABC_ValorVendido_VendasRealizadas(idItens, versao));
                 else if (rbQuantidadeABC.Checked)
-                    T = new Thread(ThreadABC_QuantidadeVendida_VendasRealizadas);
+                    T = new Thread(() => ThreadABC_QuantidadeVendida_VendasRealizadas(idItens, versao));
 
                 Cursor     = Cursors.WaitCursor;
                 dgvRelatItensCurvaABC.Cursor = Cursors.WaitCursor;
@@ -60,14 +62,16 @@ namespace GENOMA.UserInterface
             }
             else if (rbValorABC.Checked && rbCaixaABC.Checked)
             {
-                var T1 = new Thread(ThreadABC_ValorVendido_MovimentoCaixa);
+                int versao = ++versaoABC;
+                var T1 = new Thread(() => ThreadABC_ValorVendido_MovimentoCaixa(versao));
                 Cursor                       = Cursors.WaitCursor;
                 dgvRelatItensCurvaABC.Cursor = Cursors.WaitCursor;
                 T1.Start();
             }
             else if (rbQuantidadeABC.Checked && rbCaixaABC.Checked)
             {
-                var T2 = new Thread(ThreadABC_QuantidadeVendida_MovimentoCaixa);
+                int versao = ++versaoABC;
+                var T2 = new Thread(() => ThreadABC_QuantidadeVendida_MovimentoCaixa(versao));
                 Cursor                       = Cursors.WaitCursor;
                 dgvRelatItensCurvaABC.Cursor = Cursors.WaitCursor;
                 T2.Start();

@@ -602,18 +602,18 @@ namespace GENOMA.UserInterface
             txtDataIniABC.Focus();
         }
 
-        private void ThreadABC_ValorVendido_VendasRealizadas()
+        private void ThreadABC_ValorVendido_VendasRealizadas(List<string> idItens, int versao)
         {
             try
             {
                 GENOMA.BLL.BLLDocumentosFiscais BLL = new GENOMA.BLL.BLLDocumentosFiscais();
-                PreencheDataGridABC delegado = new PreencheDataGridABC(preencheDataGridABC);
+                PreencheDataGridABC delegado = dt => { if (versao == versaoABC) preencheDataGridABC(dt); };
 
                 // faz a chamada do método
                 if (string.IsNullOrEmpty(txtHoraIniABC.Text) || string.IsNullOrEmpty(txtHoraFimABC.Text))
-                    this.BeginInvoke(delegado, BLL.RelatItensCurvaABC(txtDataIniABC.Valor, txtDataFimABC.Valor, null, null, idItensABC, GrupoSelect));
+                    this.BeginInvoke(delegado, BLL.RelatItensCurvaABC(txtDataIniABC.Valor, txtDataFimABC.Valor, null, null, idItens, GrupoSelect));
                 else
-                    this.BeginInvoke(delegado, BLL.RelatItensCurvaABC(txtDataIniABC.Valor, txtDataFimABC.Valor, txtHoraIniABC.Valor, txtHoraFimABC.Valor, idItensABC, GrupoSelect));
+                    this.BeginInvoke(delegado, BLL.RelatItensCurvaABC(txtDataIniABC.Valor, txtDataFimABC.Valor, txtHoraIniABC.Valor, txtHoraFimABC.Valor, idItens, GrupoSelect));
             }
             catch (Exception erro)
             {
@@ -621,18 +621,18 @@ namespace GENOMA.UserInterface
             }
         }
 
-        private void ThreadABC_QuantidadeVendida_VendasRealizadas()
+        private void ThreadABC_QuantidadeVendida_VendasRealizadas(List<string> idItens, int versao)
         {
             try
             {
                 GENOMA.BLL.BLLDocumentosFiscais BLL = new GENOMA.BLL.BLLDocumentosFiscais();
-                PreencheDataGridABC delegado = new PreencheDataGridABC(preencheDataGridABC);
+                PreencheDataGridABC delegado = dt => { if (versao == versaoABC) preencheDataGridABC(dt); };
 
                 // faz a chamada do método
                 if (string.IsNullOrEmpty(txtHoraIniABC.Text) || string.IsNullOrEmpty(txtHoraFimABC.Text))
-                    this.BeginInvoke(delegado, BLL.RelatItensCurvaABCQtd(txtDataIniABC.Valor, txtDataFimABC.Valor, null, null, idItensABC, GrupoSelect));
+                    this.BeginInvoke(delegado, BLL.RelatItensCurvaABCQtd(txtDataIniABC.Valor, txtDataFimABC.Valor, null, null, idItens, GrupoSelect));
                 else
-                    this.BeginInvoke(delegado, BLL.RelatItensCurvaABCQtd(txtDataIniABC.Valor, txtDataFimABC.Valor, txtHoraIniABC.Valor, txtHoraFimABC.Valor, idItensABC, GrupoSelect));
+                    this.BeginInvoke(delegado, BLL.RelatItensCurvaABCQtd(txtDataIniABC.Valor, txtDataFimABC.Valor, txtHoraIniABC.Valor, txtHoraFimABC.Valor, idItens, GrupoSelect));
             }
             catch (Exception erro)
             {
@@ -640,12 +640,12 @@ namespace GENOMA.UserInterface
             }
         }
 
-        private void ThreadABC_ValorVendido_MovimentoCaixa()
+        private void ThreadABC_ValorVendido_MovimentoCaixa(int versao)
         {
             try
             {
                 GENOMA.BLL.BLLAtendimentos BLL = new GENOMA.BLL.BLLAtendimentos();
-                PreencheDataGridABC delegado = new PreencheDataGridABC(preencheDataGridABC);
+                PreencheDataGridABC delegado = dt => { if (versao == versaoABC) preencheDataGridABC(dt); };
 
                 // faz a chamada do método
                 this.BeginInvoke(delegado, BLL.RelatItensCurvaABCCaixaVendas(txtDataIniABC.Valor, txtDataFimABC.Valor));

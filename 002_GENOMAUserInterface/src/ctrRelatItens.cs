@@ -67,6 +67,7 @@ namespace GENOMA.UserInterface
         /// Holds item ids as strings for the ABC curve.
         /// </summary>
         List<string> idItensABC = new List<string>();
+        int versaoABC;
         
         string sku_selecionado = string.Empty;
         bool confGrid = false;

@@ -36,6 +36,7 @@ namespace GENOMA.UserInterface
         /// them into sqlFiltro.
         /// </summary>
         private String sqlFiltro = String.Empty;
+        private int versaoCarga;
         private string sqlFiltroGenero = String.Empty;
         private string sqlFiltroGrupo = String.Empty;
         private string sqlFiltroTipo = String.Empty;
@@ -267,7 +268,7 @@ namespace GENOMA.UserInterface
         /// <summary>
         /// Carrega os registros na grid do relatório
         /// </summary>
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtro, int versao)
         {
             try
             {
@@ -276,7 +277,8 @@ namespace GENOMA.UserInterface
                 PreencheDataGrid t = new PreencheDataGrid(preencheDataGrid);
                 // BeginInvoke marshals the DataTable to the UI thread. Controls must not be
                 // touched from this thread.
-                this.BeginInvoke(t, objDoc.RelatItensInseridosAgrupados(sqlFiltro));
+                var dt = objDoc.RelatItensInseridosAgrupados(filtro);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) t(dt); }));
             }
             catch (Exception ex)
             {
@@ -315,7 +317,9 @@ namespace GENOMA.UserInterface
                 sqlFiltro += string.Format(" {0} {1} ", string.IsNullOrEmpty(sqlFiltro) ? "WHERE" : "AND", sqlMontaFiltro);
 
             //Cria um novo objeto de Thread que irá rodar o método que preenche o datagrid
-            Thread oT = new Thread(ThreadSecundaria);
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            Thread oT = new Thread(() => ThreadSecundaria(filtro, versao));
             this.Cursor = Cursors.WaitCursor;
             dgvRelatItensInseridosAgrupados.Cursor = Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";

@@ -23,6 +23,7 @@ namespace GENOMA.UserInterface
         string tipo_Busca = "System.String";
         int indice = 0;
         string sqlFiltro = string.Empty;
+        int versaoCarga;
         string sqlFiltroGenero = string.Empty;
         string sqlFiltroGrupo = string.Empty;
         string sqlFiltroTipo = string.Empty;
@@ -445,12 +446,13 @@ namespace GENOMA.UserInterface
             dgvRelatItensRetirados.Cursor = Cursors.Default;
             txtLocalizar.Focus();
         }
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtro, int versao)
         {
             try
             {
                 var metodo = new PreencheDataGrid(preencheDataGrid);
-                this.BeginInvoke(metodo, objDF.RelatItensRetirados(sqlFiltro));
+                var dt = objDF.RelatItensRetirados(filtro);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) metodo(dt); }));
 
             }
             catch (Exception exc)
@@ -516,8 +518,10 @@ namespace GENOMA.UserInterface
             if (!string.IsNullOrEmpty(sqlMontaFiltro))
                 sqlFiltro += string.Format(" {0} {1} ", string.IsNullOrEmpty(sqlFiltro) ? "WHERE" : "AND", sqlMontaFiltro);
 
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
             ThreadStart delegateProcedimentos;
-            delegateProcedimentos = new ThreadStart(ThreadSecundaria);
+            delegateProcedimentos = () => ThreadSecundaria(filtro, versao);
             Thread threadSecundaria = new Thread(delegateProcedimentos);
             this.Cursor = Cursors.WaitCursor;
             dgvRelatItensRetirados.Cursor = Cursors.WaitCursor;

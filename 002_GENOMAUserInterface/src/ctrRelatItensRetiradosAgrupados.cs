@@ -26,6 +26,7 @@ namespace GENOMA.UserInterface
         /// off. Carregar joins them into sqlFiltro.
         /// </summary>
         string sqlFiltro = string.Empty;
+        int versaoCarga;
         string sqlFiltroGenero = string.Empty;
         string sqlFiltroGrupo = string.Empty;
         string sqlFiltroTipo = string.Empty;
@@ -239,7 +240,7 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();
         }
 
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtro, int versao)
         {
             try
             {
@@ -247,7 +248,8 @@ namespace GENOMA.UserInterface
                 PreencheDataGrid PreencheDataGridDelegate = new PreencheDataGrid(this.preencheDataGrid);
                 // Controls may only be touched on the UI thread, so the result table is handed
                 // back through BeginInvoke rather than bound here.
-                this.BeginInvoke(PreencheDataGridDelegate, new object[] { objRelat.RelatItensRetiradosAgrupados(sqlFiltro) });
+                var dt = objRelat.RelatItensRetiradosAgrupados(filtro);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) PreencheDataGridDelegate(dt); }));
             }
             catch (Exception e)
             {
@@ -321,9 +323,11 @@ namespace GENOMA.UserInterface
             if (!string.IsNullOrEmpty(sqlFiltroOrigem2))
                 sqlFiltro += string.Format(" {0} {1} ", (string.IsNullOrEmpty(sqlFiltro) ? "WHERE" : "AND"), sqlFiltroOrigem2);
 
-            // The query runs on a worker thread so the UI stays responsive. The worker reads
+            // The query runs on a worker thread so the UI stays responsive. The worker gets
             // sqlFiltro, which must be fully built before Start.
-            Thread t = new Thread(new ThreadStart(this.ThreadSecundaria));
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            Thread t = new Thread(() => ThreadSecundaria(filtro, versao));
             Cursor = Cursors.WaitCursor;
             dgvRelatItensRetiradosAgrupados.Cursor = Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";

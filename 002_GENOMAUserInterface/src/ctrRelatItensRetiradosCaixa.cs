@@ -25,6 +25,7 @@ namespace GENOMA.UserInterface
         private string tipo_Busca = "System.String";
         private int indice = 0;
         private string sqlFiltro = string.Empty;
+        private int versaoCarga;
         private string sqlFiltroGenero = string.Empty;
         private string sqlFiltroGrupo = string.Empty;
         private string sqlFiltroTipo = string.Empty;
@@ -218,7 +219,7 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();
         }
 
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtro, int versao)
         {
             try
             {
@@ -227,7 +228,8 @@ namespace GENOMA.UserInterface
                 // The query runs on this worker thread. The DataTable is handed to
                 // preencheDataGrid through BeginInvoke because grid and labels may only be touched
                 // on the thread that created them.
-                this.BeginInvoke(del, new object[] { bll.RelatItensRetiradosCaixa(sqlFiltro) });
+                var dt = bll.RelatItensRetiradosCaixa(filtro);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) del(dt); }));
             }
             catch (Exception e)
             {
@@ -302,7 +304,9 @@ namespace GENOMA.UserInterface
 
             // The query runs on a separate thread so the form keeps painting while it waits. The
             // wait cursor and "Aguarde..." are reset by preencheDataGrid when the result arrives.
-            Thread t = new Thread(ThreadSecundaria);
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            Thread t = new Thread(() => ThreadSecundaria(filtro, versao));
             this.Cursor = Cursors.WaitCursor;
             dgvRelatItensRetiradosCaixa.Cursor = Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";

@@ -27,6 +27,7 @@ namespace GENOMA.UserInterface
 
         private string sqlMontaFiltro = string.Empty;
         private string sqlFiltro = string.Empty;
+        private int versaoCarga;
         private string sqlFiltroGFinanceiro = string.Empty;
         private string sqlFiltroPeriodo = string.Empty;
 
@@ -101,7 +102,7 @@ namespace GENOMA.UserInterface
         /// <summary>
         /// Carrega ou atualiza os lançamentos de acordo com os filtros atribuídos.
         /// </summary>
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtro, int versao)
         {
             try
             {
@@ -109,7 +110,8 @@ namespace GENOMA.UserInterface
 
                 PreencheDataGrid carregaDataGrid = new PreencheDataGrid(preencheDataGrid);
 
-                BeginInvoke(carregaDataGrid, new object[] { bll.RelatLancExcluidos(sqlFiltro) });
+                var dt = bll.RelatLancExcluidos(filtro);
+                BeginInvoke(new Action(() => { if (versao == versaoCarga) carregaDataGrid(dt); }));
             }
             catch (Exception ex)
             {
@@ -212,7 +214,9 @@ namespace GENOMA.UserInterface
             if (!string.IsNullOrEmpty(sqlMontaFiltro))
                 sqlFiltro += string.Format(" AND {0} ", sqlMontaFiltro);
 
-            Thread thr = new Thread(new ThreadStart(ThreadSecundaria));
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            Thread thr = new Thread(() => ThreadSecundaria(filtro, versao));
 
             this.Cursor = Cursors.WaitCursor;
             dgvRelatLancExcluidos.Cursor = Cursors.WaitCursor;

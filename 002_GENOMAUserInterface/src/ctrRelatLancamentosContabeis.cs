@@ -22,6 +22,7 @@ namespace GENOMA.UserInterface
         private int indice = 0;
         private int RefMes = DateTime.Today.Month;
         private int RefAno = DateTime.Today.Year;
+        private int versaoCarga;
         private string sqlFiltro = string.Empty;
         private string sqlFiltroPlanoConta = string.Empty;
         private bool confGrid = false;
@@ -91,7 +92,7 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();
         }
 
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtro, int refMes, int refAno, int versao)
         {
             try
             {
@@ -102,7 +103,8 @@ namespace GENOMA.UserInterface
 
                 // Relatorio runs on this worker thread. BeginInvoke hands the resulting table to
                 // the UI thread, because the grid and labels may only be touched there.
-                this.BeginInvoke(pdg, novo.Relatorio(sqlFiltro, RefMes, RefAno));
+                var dt = novo.Relatorio(filtro, refMes, refAno);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) pdg(dt); }));
             }
             catch (Exception e)
             {
@@ -235,7 +237,9 @@ namespace GENOMA.UserInterface
 
             // The query runs off the UI thread; the wait cursor stays until preencheDataGrid
             // resets it.
-            Thread t = new Thread(new ThreadStart(ThreadSecundaria));
+            string filtro = sqlFiltro;
+            int refMes = RefMes, refAno = RefAno, versao = ++versaoCarga;
+            Thread t = new Thread(() => ThreadSecundaria(filtro, refMes, refAno, versao));
             this.Cursor = Cursors.WaitCursor;
             dgvRelatLancamentosContabeis.Cursor = Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";

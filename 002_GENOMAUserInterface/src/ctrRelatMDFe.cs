@@ -47,6 +47,7 @@ namespace GENOMA.UserInterface
         /// </summary>
         private int indice = 0;
         private string sqlFiltro = String.Empty;
+        private int versaoCarga;
         private string sqlFiltroAmbiente = String.Empty;
         private string sqlFiltroStatus = String.Empty;
         private string sqlFiltroPeriodo = String.Empty;
@@ -311,12 +312,13 @@ namespace GENOMA.UserInterface
         /// Runs on a worker thread started by Carregar. The query executes here, but the grid is
         /// filled through BeginInvoke so that every control is touched only on the UI thread.
         /// </summary>
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtro, int versao)
         {
             try
             {
                 PreencheDataGrid AC = new PreencheDataGrid(preencheDataGrid);
-                this.BeginInvoke(AC, new object[] { Obj.Relatorio(sqlFiltro) });
+                var dt = Obj.Relatorio(filtro);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) AC(dt); }));
             }
             catch (Exception ex)
             {
@@ -491,7 +493,9 @@ namespace GENOMA.UserInterface
 
             // The wait cursor and the "Aguarde..." text are set before the thread starts.
             // preencheDataGrid resets the cursor when the data arrives.
-            Thread th = new Thread(ThreadSecundaria);
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            Thread th = new Thread(() => ThreadSecundaria(filtro, versao));
             Cursor = Cursors.WaitCursor;
             dgvRelatMDFe.Cursor = Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";

@@ -22,6 +22,7 @@ namespace GENOMA.UserInterface
         private string tipo_Busca = "System.String";
         private IContainer components = null;
         private string sqlFiltro = string.Empty;
+        private int versaoCarga;
         private string sqlFiltroTipo = string.Empty;
         private string sqlFiltroDestino = string.Empty;
         private string sqlMontaFiltro = string.Empty;
@@ -115,7 +116,7 @@ namespace GENOMA.UserInterface
         /// Runs on a worker thread and must not touch controls directly; the result goes back to
         /// the UI thread through BeginInvoke.
         /// </summary>
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtro, int versao)
         {
             try
             {
@@ -123,7 +124,8 @@ namespace GENOMA.UserInterface
                 PreencheDataGrid dlg = this.preencheDataGrid;
 
                 // Preenche DataGridView na thread principal da aplicação
-                this.BeginInvoke(dlg, new object[] { bll.RelatContas(this.sqlFiltro) });
+                var dt = bll.RelatContas(filtro);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) dlg(dt); }));
             }
             catch (Exception ex)
             {
@@ -218,10 +220,12 @@ namespace GENOMA.UserInterface
 
         private void Carregar()
         {
-            // The worker thread reads sqlFiltro, so it is set before the thread starts.
+            // The worker thread gets sqlFiltro, so it is set before the thread starts.
             this.sqlFiltro = this.sqlFiltroTipo + this.sqlFiltroDestino;
 
-            Thread thread = new Thread(new ThreadStart(this.ThreadSecundaria));
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            Thread thread = new Thread(() => ThreadSecundaria(filtro, versao));
 
             // The wait cursor and "Aguarde..." stay until preencheDataGrid resets them on the UI
             // thread.

@@ -25,6 +25,7 @@ namespace GENOMA.UserInterface
         /// </summary>
         private int indice = 0;
         private string sqlFiltro = string.Empty;
+        private int versaoCarga;
         private string sqlFiltroGenero = string.Empty;
         private string sqlFiltroGrupo = string.Empty;
         private string sqlFiltroTipo = string.Empty;
@@ -307,13 +308,14 @@ namespace GENOMA.UserInterface
         /// Runs off the UI thread. The grid is only touched through BeginInvoke, which hands the
         /// DataTable to preencheDataGrid on the thread that owns the control.
         /// </summary>
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtro, int versao)
         {
             try
             {
                 BLL.BLLNFFornItensDePara obj = new BLL.BLLNFFornItensDePara();
                 PreencheDataGrid pdg = preencheDataGrid;
-                BeginInvoke(pdg, new object[] { obj.ListaNFEntradaDePara(sqlFiltro) });
+                var dt = obj.ListaNFEntradaDePara(filtro);
+                BeginInvoke(new Action(() => { if (versao == versaoCarga) pdg(dt); }));
             }
             catch (Exception es)
             {
@@ -352,7 +354,9 @@ namespace GENOMA.UserInterface
             // The query runs on a separate thread so the screen stays responsive. Cursor and
             // status text are set to waiting here and restored in preencheDataGrid once the result
             // arrives.
-            Thread myThread = new Thread(ThreadSecundaria);
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            Thread myThread = new Thread(() => ThreadSecundaria(filtro, versao));
             this.Cursor = Cursors.WaitCursor;
             dgvRelatNFEntradaItemDePara.Cursor = Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";

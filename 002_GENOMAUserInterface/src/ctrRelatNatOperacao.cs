@@ -22,6 +22,7 @@ namespace GENOMA.UserInterface
         string campo_busca = "Natureza";
         string tipo_Busca = "System.String";
         string sqlFiltro = string.Empty;
+        int versaoCarga;
         string sqlMontaFiltro = string.Empty;
         /// <summary>"ENTRADA", "SAÍDA" or empty for both, as the view names the operation.</summary>
         string operacao = string.Empty;
@@ -59,19 +60,22 @@ namespace GENOMA.UserInterface
             if (!string.IsNullOrEmpty(operacao)) sqlFiltro += string.Format(" AND Operacao = '{0}'", operacao);
             if (!string.IsNullOrEmpty(sqlMontaFiltro)) sqlFiltro += " AND " + sqlMontaFiltro;
 
-            Thread th = new Thread(ThreadSecundaria);
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            Thread th = new Thread(() => ThreadSecundaria(filtro, versao));
             this.Cursor = Cursors.WaitCursor;
             dgvRelatNatOperacao.Cursor = Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";
             th.Start();
         }
 
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtro, int versao)
         {
             try
             {
                 PreencheDataGrid pdg = preencheDataGrid;
-                this.BeginInvoke(pdg, new object[] { new BLLDocumentosFiscais().RelatNatOperacao(sqlFiltro) });
+                var dt = new BLLDocumentosFiscais().RelatNatOperacao(filtro);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) pdg(dt); }));
             }
             catch (Exception ex)
             {

@@ -358,7 +358,7 @@ namespace GENOMA.UserInterface
         /// off the UI thread. Only preencheDataGrid is sent to the UI thread, because the grid can
         /// only be touched there.
         /// </summary>
-        void ThreadSecundaria()
+        void ThreadSecundaria(DateTime dataIni, DateTime dataFim, string campoData, string filtro, int versao)
         {
             try
             {
@@ -366,10 +366,8 @@ namespace GENOMA.UserInterface
 
                 // BeginInvoke returns at once. Any exception thrown later inside preencheDataGrid
                 // is raised on the UI thread and is not caught by this try.
-                this.BeginInvoke(obj, new object[]
-                {
-                   ObjA.RelatAtendimentos(txtDataIni.Valor, txtDataFim.Valor, campoFiltroData, sqlFiltro)
-                });
+                var dt = ObjA.RelatAtendimentos(dataIni, dataFim, campoData, filtro);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) obj(dt); }));
 
             }
             catch (Exception ex)
@@ -383,16 +381,14 @@ namespace GENOMA.UserInterface
         /// Same pattern as ThreadSecundaria, but it lists by cash register only. The period and the
         /// SQL filters are not passed.
         /// </summary>
-        void ThreadPorCaixa()
+        void ThreadPorCaixa(long idCaixa, int versao)
         {
             try
             {
                 var obj = new PreencheDataGrid(preencheDataGrid);
 
-                this.BeginInvoke(obj, new object[]
-                {
-                   ObjA.RelatAtendimentos(idCaixaSelecionado)
-                });
+                var dt = ObjA.RelatAtendimentos(idCaixa);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) obj(dt); }));
 
             }
             catch (Exception ex)
@@ -804,7 +800,10 @@ namespace GENOMA.UserInterface
 
             // The query runs off the UI thread so the screen stays responsive. The wait cursor and
             // the "Aguarde..." text are undone in preencheDataGrid.
-            var thr = new Thread(ThreadSecundaria);
+            DateTime dataIni = txtDataIni.Valor, dataFim = txtDataFim.Valor;
+            string campoData = campoFiltroData, filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            var thr = new Thread(() => ThreadSecundaria(dataIni, dataFim, campoData, filtro, versao));
             Cursor = Cursors.WaitCursor;
             dgvRelatOutrosDocumentos.Cursor = Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";
@@ -813,10 +812,10 @@ namespace GENOMA.UserInterface
 
         private void Carregar(long idCaixa)
         {
-            // Kept in a field because ThreadPorCaixa takes no parameters.
             idCaixaSelecionado = idCaixa;
 
-            var thr = new Thread(ThreadPorCaixa);
+            int versao = ++versaoCarga;
+            var thr = new Thread(() => ThreadPorCaixa(idCaixa, versao));
             Cursor = Cursors.WaitCursor;
             dgvRelatOutrosDocumentos.Cursor = Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";

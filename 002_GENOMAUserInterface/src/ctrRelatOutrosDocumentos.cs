@@ -60,6 +60,7 @@ namespace GENOMA.UserInterface
 
         private string campoFiltroData = "Abertura";
         private string sqlFiltro = string.Empty;
+        private int versaoCarga;
         private string sqlFiltroTipo = string.Empty;
         private string sqlFiltroTipo2 = string.Empty;
         private string sqlFiltroStatus = string.Empty;

@@ -117,6 +117,7 @@ namespace GENOMA.UserInterface
         /// </summary>
         private int indice = -1;
         private string sqlFiltro = string.Empty;
+        private int versaoCarga;
         private string sqlFiltroStatus = string.Empty;
         private string sqlFiltroPeriodo = string.Empty;
         /// <summary>
@@ -227,11 +228,12 @@ namespace GENOMA.UserInterface
         /// must only be touched on the thread that created them, so the result goes back through
         /// BeginInvoke.
         /// </summary>
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtro, int versao)
         {
             try {
                 var pfvg = new PreencheDataGrid(preencheDataGrid);
-                this.BeginInvoke(pfvg, new object[]{ ObjPedido.Relatorio(sqlFiltro) });
+                var dt = ObjPedido.Relatorio(filtro);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) pfvg(dt); }));
             } catch (Exception ex) {
                 MessageBox.Show(ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
@@ -368,7 +370,9 @@ namespace GENOMA.UserInterface
                 sqlFiltro = $"WHERE {sqlFiltroPeriodo}";
             else
                 sqlFiltro = $"WHERE {sqlFiltroPeriodo} AND {sqlFiltroStatus}";
-            var trd = new System.Threading.Thread(ThreadSecundaria);
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            var trd = new System.Threading.Thread(() => ThreadSecundaria(filtro, versao));
             trd.Start();
         }
 

@@ -147,7 +147,9 @@ namespace GENOMA.UserInterface
             if (!string.IsNullOrEmpty(sqlFiltroRegioes))
                 sqlFiltro += string.Format(" {0} {1} ", (string.IsNullOrEmpty(sqlFiltro) ? "WHERE" : "AND"), sqlFiltroRegioes);
 
-            Thread tsCarregar = new Thread(new ThreadStart(ThreadSecundaria));
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            Thread tsCarregar = new Thread(() => ThreadSecundaria(filtro, versao));
             Cursor = Cursors.WaitCursor;
             dgvRelatPessoas.Cursor = Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";

@@ -28,6 +28,7 @@ namespace GENOMA.UserInterface
             get;
             set;
         }
+        private int versaoABC;
 
 
         #region CurvaABC
@@ -59,7 +60,7 @@ namespace GENOMA.UserInterface
             else
             {
                 // Both filters are reset first so an unchecked menu sends empty strings. They must
-                // be set before thread.Start because ThreadABC reads them.
+                // be set before the thread is made, because ThreadABC is handed them.
                 tipo = string.Empty;
                 pessoa = string.Empty;
                 if (mnuClientes.Checked)
@@ -82,7 +83,9 @@ namespace GENOMA.UserInterface
                 else if (mnuTipoJuridica.Checked)
                     pessoa = "J";
 
-                var thread = new Thread(ThreadABC);
+                string tipoSel = tipo, pessoaSel = pessoa;
+                int versao = ++versaoABC;
+                var thread = new Thread(() => ThreadABC(tipoSel, pessoaSel, versao));
 
                 Cursor = Cursors.WaitCursor;
                 dgvRelatPessoasCurvaABC.Cursor = Cursors.WaitCursor;
@@ -129,15 +132,15 @@ namespace GENOMA.UserInterface
             txtDataIniABC.Focus();
         }
 
-        private void ThreadABC()
+        private void ThreadABC(string tipoSel, string pessoaSel, int versao)
         {
             try
             {
-                var d = new PreencheDataGridABC(preencheDataGridABC);
+                PreencheDataGridABC d = dt => { if (versao == versaoABC) preencheDataGridABC(dt); };
                 // The query runs on this worker thread and BeginInvoke hands its table to
                 // preencheDataGridABC on the UI thread, which also restores the cursors set in
                 // CarregarABC.
-                BeginInvoke(d, new object[] { obj.RelatPessoasCurvaABC(txtDataIniABC.Valor, txtDataFimABC.Valor, tipo, pessoa) });
+                BeginInvoke(d, new object[] { obj.RelatPessoasCurvaABC(txtDataIniABC.Valor, txtDataFimABC.Valor, tipoSel, pessoaSel) });
             }
             catch (Exception ex)
             {

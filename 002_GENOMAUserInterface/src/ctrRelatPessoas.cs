@@ -209,6 +209,7 @@ namespace GENOMA.UserInterface
         private BLLPessoas obj = new BLLPessoas();
         private bool confGrid = false, confGridABC = false;
         private int indice = 0;
+        private int versaoCarga;
         private string campo_busca_abc = "nome";
         private string tipo_Busca_abc = "System.String";
         public ctrRelatPessoas(bool NiverHoje)
@@ -348,7 +349,7 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();
         }
 
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtro, int versao)
         {
             try
             {
@@ -356,7 +357,8 @@ namespace GENOMA.UserInterface
                 // The report query runs here, on the calling thread; only the grid fill is
                 // marshalled back to the UI thread via BeginInvoke, so a query failure is caught
                 // here and never reaches preencheDataGrid.
-                this.BeginInvoke(c, obj.Relatorio(sqlFiltro));
+                var dt = obj.Relatorio(filtro);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) c(dt); }));
             }
             catch (Exception ex)
             {

@@ -38,6 +38,7 @@ namespace GENOMA.UserInterface
         private string sqlFiltroVencto = String.Empty;
         private string sqlCampoFiltroData = String.Empty;
         private string sqlMontaFiltro = String.Empty;
+        private int versaoCarga;
         /// <summary>
         /// Stays false until the first fill has configured the columns, so that setup does not save
         /// widths back through ColumnWidthChanged.
@@ -198,12 +199,13 @@ namespace GENOMA.UserInterface
         /// Runs off the UI thread. Only the query result is passed back; the grid is touched only
         /// inside preencheDataGrid.
         /// </summary>
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string campoData, DateTime dataIni, DateTime dataFim, string filtro, int versao)
         {
             try
             {
                 PreencheDataGrid PreencheDataGrid = new PreencheDataGrid(preencheDataGrid);
-                this.BeginInvoke(PreencheDataGrid, objP.Relatorio(sqlCampoFiltroData, txtDataIni.Valor, txtDataFim.Valor, sqlFiltro));
+                var dt = objP.Relatorio(campoData, dataIni, dataFim, filtro);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) PreencheDataGrid(dt); }));
             }
             catch (System.Exception ex)
             {
@@ -388,7 +390,10 @@ namespace GENOMA.UserInterface
 
             // The wait cursor and "Aguarde..." are set before the thread starts and are reset by
             // preencheDataGrid.
-            Thread secundaria = new Thread(this.ThreadSecundaria);
+            string campoData = sqlCampoFiltroData, filtro = sqlFiltro;
+            DateTime dataIni = txtDataIni.Valor, dataFim = txtDataFim.Valor;
+            int versao = ++versaoCarga;
+            Thread secundaria = new Thread(() => ThreadSecundaria(campoData, dataIni, dataFim, filtro, versao));
             Cursor = Cursors.WaitCursor;
             dgvRelatProducoes.Cursor = Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";

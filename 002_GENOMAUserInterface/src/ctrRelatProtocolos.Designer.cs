@@ -856,6 +856,7 @@ namespace GENOMA.UserInterface
         private string campo_busca = "Nome";
         private string tipo_Busca = "System.String";
         private string sqlFiltro = string.Empty;
+        private int versaoCarga;
         private string sqlFiltroPeriodo = string.Empty;
         private string sqlMontaFiltro = string.Empty;
         private System.Windows.Forms.DataGridViewTextBoxColumn xcolidProtocolo;

@@ -85,7 +85,7 @@ namespace GENOMA.UserInterface
         #endregion
 
         #region Thread Secundaria - Preenche Grid
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtro, int versao)
         {
 
             try
@@ -96,7 +96,8 @@ namespace GENOMA.UserInterface
                 // The query runs on this worker thread, and only the grid fill is posted to the UI
                 // thread, because the controls may only be touched from the thread that created
                 // them.
-                this.BeginInvoke(psg, new object[] { Bll.Relatorio(sqlFiltro) });
+                var dt = Bll.Relatorio(filtro);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) psg(dt); }));
 
             }
             catch (Exception ex)
@@ -222,7 +223,9 @@ namespace GENOMA.UserInterface
             if ( !string.IsNullOrEmpty( sqlFiltroPeriodo ) )
                 sqlFiltro += string.Format( " {0} {1} ", string.IsNullOrEmpty( sqlFiltro ) ? "WHERE" : "AND", sqlFiltroPeriodo );
 
-            Thread oThread = new Thread(new ThreadStart(this.ThreadSecundaria));
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            Thread oThread = new Thread(() => ThreadSecundaria(filtro, versao));
             // The wait cursor and "Aguarde..." stay until preencheDataGrid resets them on the UI
             // thread.
             this.Cursor = Cursors.WaitCursor;

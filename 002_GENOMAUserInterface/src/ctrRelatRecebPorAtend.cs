@@ -36,6 +36,7 @@ namespace GENOMA.UserInterface
         /// attendants, when that user is not among the listed attendants.
         /// </summary>
         private long idAtendSelecionado = UsuarioAtual.idPessoa;
+        private int versaoCarga;
         private bool confGrid = false;
 
         public ctrRelatRecebPorAtend()
@@ -115,7 +116,7 @@ namespace GENOMA.UserInterface
 
         private delegate void PreencheDataGrid(DataTable dt);
 
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(long idAtend, DateTime dataIni, DateTime dataFim, string filtro, int versao)
         {
             try
             {
@@ -123,7 +124,8 @@ namespace GENOMA.UserInterface
                 // The query runs on this worker thread while the argument is built; only the
                 // resulting table is passed to BeginInvoke, so preencheDataGrid runs on the UI
                 // thread.
-                this.BeginInvoke(delegado, new object[] { objP.RelatRecebPorAtend(idAtendSelecionado, txtDataIni.Valor, txtDataFim.Valor, sqlFiltro) });
+                var dt = objP.RelatRecebPorAtend(idAtend, dataIni, dataFim, filtro);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) delegado(dt); }));
             }
             catch (Exception erro)
             {
@@ -278,7 +280,11 @@ namespace GENOMA.UserInterface
         {
             Filtros();
 
-            Thread thread = new Thread(ThreadSecundaria);
+            long idAtend = idAtendSelecionado;
+            DateTime dataIni = txtDataIni.Valor, dataFim = txtDataFim.Valor;
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            Thread thread = new Thread(() => ThreadSecundaria(idAtend, dataIni, dataFim, filtro, versao));
             // The wait cursor and the "Aguarde..." text are reset in preencheDataGrid.
             this.Cursor = Cursors.WaitCursor;
             dgvRelatRecebAtend.Cursor = Cursors.WaitCursor;

@@ -25,6 +25,7 @@ namespace GENOMA.UserInterface
         private readonly BLLRequisicaoItens ObjReqI = new BLLRequisicaoItens();
         private int indice = -1;
         string sqlFiltro = string.Empty;
+        int versaoCarga;
         string sqlFiltroStatus = string.Empty;
         string sqlFiltroPeriodo = string.Empty;
 
@@ -134,14 +135,14 @@ namespace GENOMA.UserInterface
         /// Runs on a worker thread started by Carregar. The query runs here, but the grid may only
         /// be filled on the UI thread, so the result is handed back through BeginInvoke.
         /// </summary>
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtro, int versao)
         {
             try
             {
-                DataTable dt = ObjReq.Relatorio(sqlFiltro);
+                DataTable dt = ObjReq.Relatorio(filtro);
 
                 PreencheDataGrid LimparGrid = new PreencheDataGrid(preencheDataGrid);
-                this.BeginInvoke(LimparGrid, new object[] { dt });
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) LimparGrid(dt); }));
             }
             catch (Exception ex)
             {
@@ -309,7 +310,9 @@ namespace GENOMA.UserInterface
 
             // The wait cursor and "Aguarde..." set below stay until preencheDataGrid resets them
             // on the UI thread.
-            Thread ThreadSec = new Thread(ThreadSecundaria);
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            Thread ThreadSec = new Thread(() => ThreadSecundaria(filtro, versao));
 
             //Ativar o modo de espera do Cursor
             this.Cursor = Cursors.WaitCursor;

@@ -23,6 +23,7 @@ namespace GENOMA.UserInterface
         string tipo_Busca = "System.String";
         string sqlFiltro = string.Empty;
         string sqlMontaFiltro = string.Empty;
+        int versaoCarga;
 
         /// <summary>
         /// These defaults must match the items checked in the designer, mnuTipoEntradaSaida and
@@ -109,7 +110,7 @@ namespace GENOMA.UserInterface
         /// <summary>
         /// Consulta no banco de dados
         /// </summary>
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(Modelos.TipoCFOP tipo, Modelos.DestinoCFOP destino, DateTime dataIni, DateTime dataFim, string filtro, int versao)
         {
             try
             {
@@ -118,7 +119,8 @@ namespace GENOMA.UserInterface
                 // Runs on the worker thread, so the query does not block the UI. BeginInvoke hands
                 // the resulting table to preencheDataGrid on the UI thread, which is the only
                 // place the grid and labels are touched.
-                this.BeginInvoke(PreencheDataGrid, new object[] { bllDI.ResumoCFOP(tipoCFOP, destinoCFOP, txtDataIni.Valor, txtDataFim.Valor, sqlFiltro) });
+                var dt = bllDI.ResumoCFOP(tipo, destino, dataIni, dataFim, filtro);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) PreencheDataGrid(dt); }));
             }
             catch (Exception ex)
             {
@@ -229,10 +231,15 @@ namespace GENOMA.UserInterface
             sqlFiltro = string.Empty;
             // sqlMontaFiltro holds only the condition from the filter form. The WHERE keyword is
             // added here, and only when there is a condition. This has to be rebuilt before the
-            // thread starts, because ThreadSecundaria reads sqlFiltro.
+            // thread starts, because ThreadSecundaria is handed a copy of sqlFiltro.
             if (!string.IsNullOrEmpty(sqlMontaFiltro)) sqlFiltro = "WHERE " + sqlMontaFiltro;
 
-            System.Threading.Thread Thread_Secundaria = new System.Threading.Thread(ThreadSecundaria);
+            Modelos.TipoCFOP tipo = tipoCFOP;
+            Modelos.DestinoCFOP destino = destinoCFOP;
+            DateTime dataIni = txtDataIni.Valor, dataFim = txtDataFim.Valor;
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            System.Threading.Thread Thread_Secundaria = new System.Threading.Thread(() => ThreadSecundaria(tipo, destino, dataIni, dataFim, filtro, versao));
             this.Cursor = Cursors.WaitCursor;
             dgvRelatResumoCFOP.Cursor = Cursors.WaitCursor;
 

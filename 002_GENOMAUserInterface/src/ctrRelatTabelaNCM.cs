@@ -20,6 +20,7 @@ namespace GENOMA.UserInterface
         string campo_busca = "descricao";
         string tipo_Busca = "System.String";
         string sqlMontaFiltro = String.Empty;
+        int versaoCarga;
         public GENOMA.MontaFiltro.Filtros filtro;
 
         private bool confGrid = false;
@@ -84,7 +85,7 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();
         }
 
-        void ThreadSecundaria()
+        void ThreadSecundaria(string filtro, int versao)
         {
 
             try
@@ -93,7 +94,8 @@ namespace GENOMA.UserInterface
                 // ListarTabelaNCM runs here on the worker thread, before BeginInvoke. Only the
                 // grid update is posted to the UI thread. If the listing throws, preencheDataGrid
                 // never runs, so the wait cursor and "Aguarde..." stay in place.
-                this.BeginInvoke(p, BLLTabelaNCM.ListarTabelaNCM(sqlMontaFiltro));
+                var dt = BLLTabelaNCM.ListarTabelaNCM(filtro);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) p(dt); }));
             }
             catch (Exception erro)
             {
@@ -187,12 +189,14 @@ namespace GENOMA.UserInterface
         /// <summary>
         /// Reads on a new thread so the screen stays responsive. The cursor and the count label are
         /// reset in preencheDataGrid. Each call starts another thread, so repeated refreshes can
-        /// overlap.
+        /// overlap; only the latest one fills the grid.
         /// </summary>
         private void Carregar()
         {
             //Cria a thread secundária
-            Thread carregaThread = new Thread(new ThreadStart(ThreadSecundaria));
+            string filtro = sqlMontaFiltro;
+            int versao = ++versaoCarga;
+            Thread carregaThread = new Thread(() => ThreadSecundaria(filtro, versao));
 
             //Muda o cursor
             this.Cursor = Cursors.WaitCursor;

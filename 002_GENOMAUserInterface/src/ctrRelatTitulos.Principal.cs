@@ -21,6 +21,7 @@ namespace GENOMA.UserInterface
         private const string NOME_COLUNA_POSSUI_BOLETO_API = "colPossuiBoletoApi";
 
         bool confGrid = false;
+        int versaoCarga;
 
         private delegate void PreencheDataGrid(DataTable dt);
 
@@ -64,12 +65,13 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();
         }
 
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtro, DateTime? dataIni, DateTime? dataFim, int versao)
         {
             try
             {
                 PreencheDataGrid pdg = preencheDataGrid;
-                this.BeginInvoke(pdg, obj.Relatorio(sqlFiltro, RP, DataInicial, DataFinal));
+                var dt = obj.Relatorio(filtro, RP, dataIni, dataFim);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) pdg(dt); }));
             }
             catch (Exception ex)
             {
@@ -93,7 +95,10 @@ namespace GENOMA.UserInterface
                 if (!string.IsNullOrEmpty(parte))
                     sqlFiltro += string.Format(" AND {0}", parte);
 
-            Thread th = new Thread(new ThreadStart(ThreadSecundaria));
+            string filtro = sqlFiltro;
+            DateTime? dataIni = DataInicial, dataFim = DataFinal;
+            int versao = ++versaoCarga;
+            Thread th = new Thread(() => ThreadSecundaria(filtro, dataIni, dataFim, versao));
             this.Cursor = Cursors.WaitCursor;
             dgvRelatTitulos.Cursor = Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";

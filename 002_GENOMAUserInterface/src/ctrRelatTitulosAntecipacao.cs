@@ -24,6 +24,7 @@ namespace GENOMA.UserInterface
         /// as a string.
         /// </summary>
         string coluna_Busca = "Número", campo_busca = "numero", tipo_Busca = "System.String", sqlFiltro = string.Empty, sqlFiltroTipo = string.Empty, sqlMontaFiltro = string.Empty;
+        int versaoCarga;
         BLL.BLLTitulos obj = new BLL.BLLTitulos();
         /// <summary>
         /// Becomes true once the saved column layout is applied, so later reloads do not apply it
@@ -90,14 +91,15 @@ namespace GENOMA.UserInterface
         /// Worker body started by Carregar. Query errors are caught here and never reach the grid
         /// update.
         /// </summary>
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtro, int versao)
         {
             try
             {
                 PreencheDataGrid escreve = new PreencheDataGrid(this.preencheDataGrid);
                 // RelatAntecipacao runs on this thread, before BeginInvoke. Only the grid update
                 // is posted to the UI thread, and this call does not wait for it.
-                this.BeginInvoke(escreve, new object[] { obj.RelatAntecipacao(sqlFiltro) });
+                var dt = obj.RelatAntecipacao(filtro);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) escreve(dt); }));
             }
             catch (Exception ex)
             {
@@ -210,7 +212,9 @@ namespace GENOMA.UserInterface
 
             // The busy cursor and "Aguarde..." are set before Start, so they are showing before
             // results can arrive.
-            System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(this.ThreadSecundaria));
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            System.Threading.Thread thread = new System.Threading.Thread(() => ThreadSecundaria(filtro, versao));
             this.Cursor = Cursors.WaitCursor;
             dgvRelatAntecipacao.Cursor = Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";
