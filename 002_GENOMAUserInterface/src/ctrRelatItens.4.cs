@@ -86,6 +86,7 @@ namespace GENOMA.UserInterface
         private void dgvRelatItensCurvaABC_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // The clicked column sets the field and value type that the search box filters on.
+            if (e.ColumnIndex < 0) return;
             campo_buscaABC = dgvRelatItensCurvaABC.Columns[e.ColumnIndex].DataPropertyName;
             if (dgvRelatItensCurvaABC.Columns[e.ColumnIndex].ValueType != null)
                 tipo_BuscaABC = dgvRelatItensCurvaABC.Columns[e.ColumnIndex].ValueType.ToString();
@@ -524,7 +525,7 @@ namespace GENOMA.UserInterface
         {
             if (e.ColumnIndex == 2 || e.ColumnIndex == 3)
             {
-                decimal valor = Convert.ToDecimal(dgvTPItens.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                decimal valor = Convert.ToDecimal(dgvTPItens.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString().Replace("%",""));
 
                 // Column 2 is the margin and column 3 the price. A typed margin of 15 becomes
                 // 0.15, which the "P2" format shows as a percentage. A price is divided by 1, so
