@@ -309,7 +309,8 @@ namespace GENOMA.UserInterface
                         dgvRequisicao.Rows.Remove(r);
                     }
 
-                    if (rq != null && rq.idRequisicao > 0) GravarRequisicao();
+                    if (rq != null && rq.idRequisicao > 0 && dgvRequisicao.Rows.Count == 0) new GENOMA.BLL.BLLRequisicaoItens().Excluir(rq.idRequisicao, 0);
+                    else if (rq != null && rq.idRequisicao > 0) GravarRequisicao();
                 }
             }
         }
