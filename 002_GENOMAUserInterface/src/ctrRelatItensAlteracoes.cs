@@ -38,6 +38,8 @@ namespace GENOMA.UserInterface
 
         private string sqlMontaFiltro = String.Empty;
 
+        private int geracaoCarga = 0;
+
         private Boolean confGrid = false;
 
         private Font f1 = new Font("Calibri", 8, FontStyle.Bold);
@@ -215,15 +217,16 @@ namespace GENOMA.UserInterface
         /// <summary>
         /// Worker-thread body started by Carregar.
         /// </summary>
-        void ThreadSecundaria()
+        void ThreadSecundaria(DateTime ini, DateTime fim, string filtroSql, int geracao)
         {
             try
             {
                 BLLItens objeto = new BLLItens();          
                 PreencheDataGrid del = new PreencheDataGrid(preencheDataGrid);
+                DataTable dt = objeto.ListaAlteracoes(ini, fim, filtroSql);
                 // BeginInvoke posts the result to the UI thread, because the grid may only be
-                // touched there.
-                this.BeginInvoke(del, new object[] { objeto.ListaAlteracoes(dataini, datafim, sqlFiltro) });
+                // touched there. Only the result of the latest Carregar call is shown.
+                this.BeginInvoke((MethodInvoker)delegate { if (geracao == geracaoCarga) del(dt); });
             }
             catch (Exception ex)
             {
@@ -261,10 +264,13 @@ namespace GENOMA.UserInterface
             if (!String.IsNullOrEmpty(sqlMontaFiltro))
                 sqlFiltro += String.Format(" {0} {1} ", (String.IsNullOrEmpty(sqlFiltro) ? "WHERE" : "AND"), sqlMontaFiltro);
 
-            // The query runs off the UI thread. ThreadSecundaria reads dataini, datafim and
-            // sqlFiltro when it runs, not when this method is called. The wait cursor and
+            // The query runs off the UI thread. dataini, datafim and sqlFiltro are copied here,
+            // when this method is called. The wait cursor and
             // "Aguarde..." are set here and reset in preencheDataGrid.
-            System.Threading.Thread r = new System.Threading.Thread(new System.Threading.ThreadStart(ThreadSecundaria));
+            string filtroAtual = sqlFiltro;
+            DateTime ini = dataini, fim = datafim;
+            int geracao = ++geracaoCarga;
+            System.Threading.Thread r = new System.Threading.Thread(() => ThreadSecundaria(ini, fim, filtroAtual, geracao));
             this.Cursor = Cursors.WaitCursor;
             dgvRelatItensAlteracoes.Cursor = Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";
