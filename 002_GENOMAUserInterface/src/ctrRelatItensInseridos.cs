@@ -34,6 +34,7 @@ namespace GENOMA.UserInterface
         string sqlMontaFiltro = string.Empty;
         string sqlFiltroCFOP = string.Empty;
         bool confGrid = false;
+        int versaoCarga = 0;
 
         private Font f1 = new Font("Calibri", 8f, FontStyle.Bold);
         private Font f2 = new Font("Calibri", 8f, FontStyle.Regular);
@@ -256,14 +257,15 @@ namespace GENOMA.UserInterface
         /// <summary>
         /// Executada em thread secundária para carregar os dados e preencher a grid
         /// </summary>
-        void ThreadSecundaria()
+        void ThreadSecundaria(string consulta, int versao)
         {
             try
             {
                 PreencheDataGrid metodoDataGrid = new PreencheDataGrid(preencheDataGrid);
-                // The argument is evaluated before BeginInvoke, so the database call runs on this
-                // worker thread and only the filling of the grid is marshalled to the UI thread.
-                this.BeginInvoke(metodoDataGrid, new object[] { objDF.RelatItensInseridos(sqlFiltro) });
+                // The database call runs on this worker thread and only the filling of the grid is
+                // marshalled to the UI thread. A result older than the latest Carregar is discarded.
+                DataTable dt = objDF.RelatItensInseridos(consulta);
+                this.BeginInvoke(new MethodInvoker(delegate { if (versao == versaoCarga) metodoDataGrid(dt); }));
             }
             catch (Exception erro)
             {
@@ -337,7 +339,9 @@ namespace GENOMA.UserInterface
             // The query runs on a worker thread. The grid is then filled on the UI thread through
             // BeginInvoke in ThreadSecundaria. The wait cursor set here is restored only at the
             // end of preencheDataGrid.
-            Thread t = new Thread(new ThreadStart(ThreadSecundaria));
+            string consulta = sqlFiltro;
+            int versao = ++versaoCarga;
+            Thread t = new Thread(() => ThreadSecundaria(consulta, versao));
             this.Cursor = Cursors.WaitCursor;
             dgvRelatItensInseridos.Cursor = Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";
