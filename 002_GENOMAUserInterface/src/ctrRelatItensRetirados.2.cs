@@ -217,6 +217,7 @@ namespace GENOMA.UserInterface
         }
         private void dgvRelatItensRetirados_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.ColumnIndex < 0) return;
             campo_busca = dgvRelatItensRetirados.Columns[e.ColumnIndex].DataPropertyName.ToString();
             if (dgvRelatItensRetirados.Columns[e.ColumnIndex].ValueType != null)
                 tipo_Busca = dgvRelatItensRetirados.Columns[e.ColumnIndex].ValueType.ToString();
