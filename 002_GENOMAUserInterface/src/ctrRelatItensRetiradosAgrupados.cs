@@ -562,6 +562,9 @@ namespace GENOMA.UserInterface
         {
             // Clicking a column makes it the target of the text search; the default is "descricao"
             // as a string.
+            if (e.ColumnIndex < 0)
+                return;
+
             campo_busca = dgvRelatItensRetiradosAgrupados.Columns[e.ColumnIndex].DataPropertyName.ToString();
             if (dgvRelatItensRetiradosAgrupados.Columns[e.ColumnIndex].ValueType != null)
                 tipo_Busca = dgvRelatItensRetiradosAgrupados.Columns[e.ColumnIndex].ValueType.ToString();
