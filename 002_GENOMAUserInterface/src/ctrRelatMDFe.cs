@@ -590,6 +590,8 @@ namespace GENOMA.UserInterface
 
         private void dgvRelatMDFe_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.ColumnIndex < 0)
+                return;
             campo_busca = dgvRelatMDFe.Columns[e.ColumnIndex].DataPropertyName.ToString();
             if (dgvRelatMDFe.Columns[e.ColumnIndex].ValueType != null)
                 tipo_Busca = dgvRelatMDFe.Columns[e.ColumnIndex].ValueType.ToString();
