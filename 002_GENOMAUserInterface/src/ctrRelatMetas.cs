@@ -222,6 +222,8 @@ namespace GENOMA.UserInterface
         {
             // The worker thread gets sqlFiltro, so it is set before the thread starts.
             this.sqlFiltro = this.sqlFiltroTipo + this.sqlFiltroDestino;
+            if (!string.IsNullOrEmpty(this.sqlMontaFiltro))
+                this.sqlFiltro += string.Format(" {0} {1} ", string.IsNullOrEmpty(this.sqlFiltro) ? "WHERE" : "AND", this.sqlMontaFiltro);
 
             string filtro = sqlFiltro;
             int versao = ++versaoCarga;
