@@ -495,6 +495,7 @@ namespace GENOMA.UserInterface
                     }
                 }
 
+                id_exec = 0;
             }
             else
             {
@@ -915,6 +916,9 @@ namespace GENOMA.UserInterface
         {
             // The clicked column becomes the field and type used by the text search in
             // FiltrarLocalizar.
+            if (e.ColumnIndex < 0)
+                return;
+
             campo_busca = dgvRelatOutrosDocumentos.Columns[e.ColumnIndex].DataPropertyName.ToString();
             if (dgvRelatOutrosDocumentos.Columns[e.ColumnIndex].ValueType != null)
                 tipo_Busca = dgvRelatOutrosDocumentos.Columns[e.ColumnIndex].ValueType.ToString();
