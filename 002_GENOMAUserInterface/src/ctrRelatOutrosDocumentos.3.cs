@@ -358,6 +358,9 @@ namespace GENOMA.UserInterface
                     if (MessageBox.Show("O documento selecionado está faturado.\nAo cancelar este documento, os dados referentes a fatura serão excluídos.\n\nDeseja realmente cancelar o Atendimento selecionado?", "Cancelando...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                         return;
 
+                    if (!Permissao.Permitir("CAN_ATE_ABE", true))
+                        return;
+
                     if (!Permissao.Permitir("DES_FAT_ATE", true))
                         return;
 
@@ -367,10 +370,10 @@ namespace GENOMA.UserInterface
                 {
                     if (MessageBox.Show("Deseja realmente cancelar o Atendimento selecionado?", "Cancelando...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                         return;
-                }
 
-                if (!Permissao.Permitir("CAN_ATE_ABE", true))
-                    return;
+                    if (!Permissao.Permitir("CAN_ATE_ABE", true))
+                        return;
+                }
 
                 // The row position is saved before the reload rebuilds the grid.
                 indice = dgvRelatOutrosDocumentos.SelectedRows[0].Index;
