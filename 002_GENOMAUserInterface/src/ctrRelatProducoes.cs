@@ -158,9 +158,9 @@ namespace GENOMA.UserInterface
 
 
             mnuNovo.Enabled = mnuGerenciarColunas.Enabled = true;
-            // Set from the row count only; SelectionChanged narrows these three items to the state
-            // of the selected order.
-            mnuCancelar.Enabled = mnuConcluir.Enabled = mnuDescartar.Enabled = dgvRelatProducoes.Rows.Count > 0;
+            // Set from the state of the selected order through the SelectionChanged handler, since
+            // reselecting the same row does not raise that event again.
+            dgvRelatProducoes_SelectionChanged(dgvRelatProducoes, EventArgs.Empty);
             ValidarOpcoes((dgvRelatProducoes.Rows.Count > 0));
 
             // Column setup runs once per control; later fills keep the user's layout.
