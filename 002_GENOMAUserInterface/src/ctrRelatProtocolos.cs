@@ -274,6 +274,7 @@ namespace GENOMA.UserInterface
         {
             // Clicking a cell picks the column the search box searches. The header, data field and
             // value type are taken together so they stay consistent.
+            if (e.ColumnIndex < 0) return;
             coluna_Busca = dgvRelatProtocolos.Columns[e.ColumnIndex].HeaderText.ToString();
             campo_busca = dgvRelatProtocolos.Columns[e.ColumnIndex].DataPropertyName.ToString();
             if (dgvRelatProtocolos.Columns[e.ColumnIndex].ValueType != null)
