@@ -36,6 +36,9 @@ namespace GENOMA.UserInterface
         private string sqlFiltroOrigem1 = string.Empty;
         private string sqlFiltroOrigem2 = string.Empty;
         private string sqlMontaFiltro = string.Empty;
+        private string sqlFiltroCarga = string.Empty;
+        private int versaoCarga = 0;
+        private readonly object travaCarga = new object();
         private bool confGrid = false;
         /// <summary>
         /// f1 is for root groups and groups with subordinates, f2 for groups without any.
@@ -190,10 +193,22 @@ namespace GENOMA.UserInterface
                 var objQtdManual = new BLLItensQtdManual();
 
                 PreencheDataGrid pdg = new PreencheDataGrid(preencheDataGrid);
+                string filtroCarga;
+                int versao;
+                lock (travaCarga)
+                {
+                    filtroCarga = sqlFiltroCarga;
+                    versao = versaoCarga;
+                }
                 // The query runs on this worker thread. Only the grid fill is marshalled to the UI
                 // thread, because controls may only be touched there. BeginInvoke returns without
                 // waiting for the fill.
-                this.BeginInvoke(pdg, new object[] { objQtdManual.RelatItensQtdManual(sqlFiltro) });
+                DataTable dt = objQtdManual.RelatItensQtdManual(filtroCarga);
+                this.BeginInvoke((MethodInvoker)delegate
+                {
+                    if (versao == versaoCarga)
+                        pdg(dt);
+                });
             }
             catch (Exception erro)
             {
@@ -246,8 +261,13 @@ namespace GENOMA.UserInterface
             if (!string.IsNullOrEmpty(sqlMontaFiltro))
                 sqlFiltro += string.Format(" {0} {1} ", string.IsNullOrEmpty(sqlFiltro) ? "WHERE" : "AND", sqlMontaFiltro);
 
-            // sqlFiltro is read when the thread runs, so it must be fully built before Start. The
+            // A copy of sqlFiltro is taken before Start and read when the thread runs. The
             // wait cursor and "Aguarde..." stay until preencheDataGrid resets them.
+            lock (travaCarga)
+            {
+                sqlFiltroCarga = sqlFiltro;
+                versaoCarga++;
+            }
             Thread t = new Thread(ThreadSecundaria);
             this.Cursor = Cursors.WaitCursor;
             dgvRelatItensQtdManual.Cursor = Cursors.WaitCursor;
