@@ -339,6 +339,8 @@ namespace GENOMA.UserInterface
         {
             // Clicking a cell changes which column the search box looks in. Until then, the search
             // uses the seller name.
+            if (e.ColumnIndex < 0)
+                return;
             coluna_Busca = dgvRelatRecebAtend.Columns[e.ColumnIndex].HeaderText.ToString();
             campo_busca = dgvRelatRecebAtend.Columns[e.ColumnIndex].DataPropertyName.ToString();
             if (dgvRelatRecebAtend.Columns[e.ColumnIndex].ValueType != null)
