@@ -674,7 +674,7 @@ namespace GENOMA.UserInterface
                 if (!Permissao.Permitir("DES_CAN_REQ_COM", true)) return;
 
                 Requisicao objReq = ObjReq.Exibir(Convert.ToInt64(dgvRelatRequisicao.SelectedRows[0].Cells["colidRequisicao"].Value));
-                if (objReq.Fechamento != null)
+                if (objReq.Cancelamento == null)
                 {
                     MessageBox.Show("A Requisição selecionada não está cancelada.", "Requisição não cancelada...",
                         MessageBoxButtons.OK, MessageBoxIcon.Information);
