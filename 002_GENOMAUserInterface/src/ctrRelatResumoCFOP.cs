@@ -282,6 +282,7 @@ namespace GENOMA.UserInterface
         /// </summary>
         private void dgvRelatResumoCFOP_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.ColumnIndex < 0) return;
             coluna_Busca = dgvRelatResumoCFOP.Columns[e.ColumnIndex].HeaderText.ToString();
             campo_busca = dgvRelatResumoCFOP.Columns[e.ColumnIndex].DataPropertyName.ToString();
             if (dgvRelatResumoCFOP.Columns[e.ColumnIndex].ValueType != null)
