@@ -240,6 +240,7 @@ namespace GENOMA.UserInterface
         {
             // Clicking a cell makes the search box look in that column, using that column's value
             // type. Until a cell is clicked, it searches "descricao" as a string.
+            if (e.ColumnIndex < 0) return;
             campo_busca = dgvRelatTabelaNCM.Columns[e.ColumnIndex].DataPropertyName.ToString();
             if (dgvRelatTabelaNCM.Columns[e.ColumnIndex].ValueType != null)
                 tipo_Busca = dgvRelatTabelaNCM.Columns[e.ColumnIndex].ValueType.ToString();
