@@ -387,9 +387,9 @@ namespace GENOMA.UserInterface
             }
             else
             {
-                // The id is read from SelectedRows[0], but the form below loads CurrentRow. This
+                // The id is read from CurrentRow, the same row the form below loads. This
                 // menu item is only enabled when exactly one row is selected.
-                long dbIDTitulo = Convert.ToInt64(dgvRelatTitulos.SelectedRows[0].Cells["colIDTitulo"].Value);
+                long dbIDTitulo = Convert.ToInt64(dgvRelatTitulos.CurrentRow.Cells["colIDTitulo"].Value);
 
                 // A negative id means a recurring bill, and those can't be split.
                 if (dbIDTitulo < 0)
