@@ -292,9 +292,10 @@ namespace GENOMA.UserInterface
                     // Unlike the other branches, pessoa is not checked for null here, so a missing
                     // person throws.
                     lblDestinatario.Text = pessoa.Nome;
-                    // When the address is null this label is not set, so it keeps whatever text
-                    // the previous record left there.
+                    // When the address is null this label is cleared, so no text from the
+                    // previous record is left there.
                     if (endereco != null) lblEndereco.Text = endereco.Logradouro + ", " + endereco.Numero + " - " + endereco.Bairro + " - " + endereco.Cidade + "/" + endereco.idUF;
+                    else lblEndereco.Text = string.Empty;
                     lblTelefone.Text = pessoa.TelefoneRes + "  " + pessoa.TelefoneCom + "  " + pessoa.Celular;
 
                     lblDataEmissao.Text = atend.Abertura.ToString("G");
