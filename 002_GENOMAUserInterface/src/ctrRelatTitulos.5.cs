@@ -165,9 +165,9 @@ namespace GENOMA.UserInterface
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                // After a failure the next save starts from a new TitulosAntecipacao and goes
-                // through Incluir.
-                anteBol = null;
+                // After a failure before the contract is stored, the next save starts from a new
+                // TitulosAntecipacao and goes through Incluir.
+                if (anteBol != null && anteBol.idAntecipacao <= 0) anteBol = null;
                 txtAntecipacaoNumero.Focus();
             }
         }
