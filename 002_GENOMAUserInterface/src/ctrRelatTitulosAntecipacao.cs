@@ -198,7 +198,7 @@ namespace GENOMA.UserInterface
         }
 
         /// <summary>
-        /// Rebuilds the WHERE clause from the type filter and reloads on a new thread. The slip
+        /// Rebuilds the WHERE clause from the type and user filters and reloads on a new thread. The slip
         /// list is cleared because the selected contract may not be in the new result.
         /// </summary>
         private void Carregar()
@@ -209,6 +209,8 @@ namespace GENOMA.UserInterface
             // processadas" gives " WHERE DataProcessamento IS NULL ".
             if (!string.IsNullOrEmpty(sqlFiltroTipo))
                 sqlFiltro += string.Format(" {0} {1} ", (string.IsNullOrEmpty(sqlFiltro) ? "WHERE" : "AND"), sqlFiltroTipo);
+            if (!string.IsNullOrEmpty(sqlMontaFiltro))
+                sqlFiltro += string.Format(" {0} {1} ", (string.IsNullOrEmpty(sqlFiltro) ? "WHERE" : "AND"), sqlMontaFiltro);
 
             // The busy cursor and "Aguarde..." are set before Start, so they are showing before
             // results can arrive.
