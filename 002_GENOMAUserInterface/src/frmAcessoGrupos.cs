@@ -498,6 +498,7 @@ namespace GENOMA.UserInterface
                         // This removes the link in storage at once, without waiting for Gravar.
                         // The tree is then patched in place rather than rebuilt.
                         objAcesso.ExcluirAcessoGrupo(ag.idAcessoGrupo, at.Chave);
+                        this.ListaAcessosPorGrupo.Remove((AcessoPorGrupo)tag);
                         // The folder must be captured before removal, because the removed node's
                         // Parent becomes null afterwards.
                         TreeNode pastaPermissoes = this.tvGrupos.SelectedNode.Parent;
