@@ -256,19 +256,19 @@ namespace GENOMA.UserInterface
                     obj.ShowDialog();
                     AI_msg = obj.IDsMensagem;
                 }
+                // This is read once per file. The post-increment below formats the value before
+                // adding one, so 57 is written as 0000000057 and the next slip gets 58.
+                long NumeroDocumento = ContaSelecionada.ProximoIdBoleto;
                 foreach (long id in titulos)
                 {
                     Titulos objTitulos = objT.Exibir(id, false);
                     boleto = objT.ObterObjBoleto(objTitulos, ContaSelecionada.ImpBanco);
 
-                    // This is read once per title. The post-increment below formats the value
-                    // before adding one, so 57 is written as 0000000057.
-                    long NumeroDocumento = ContaSelecionada.ProximoIdBoleto;
-
-                    if (!ContaSelecionada.ImpBanco && objTitulos.MensagensBoleto != null)
+                    if (!ContaSelecionada.ImpBanco)
                     {
                         AI_msg = new ArrayList();
-                        foreach (TitulosBoletoMensagens obj in objTitulos.MensagensBoleto) AI_msg.Add(obj.Mensagem);
+                        if (objTitulos.MensagensBoleto != null)
+                            foreach (TitulosBoletoMensagens obj in objTitulos.MensagensBoleto) AI_msg.Add(obj.Mensagem);
                     }
 
                     // A title goes into the file only if it is not yet tied to a file (idArquivo
