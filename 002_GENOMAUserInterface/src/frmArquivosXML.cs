@@ -525,7 +525,7 @@ namespace GENOMA.UserInterface
                 txtCaminhoArquivo.Focus();
                 return;
             }
-            catch (FileNotFoundException)
+            catch (IOException ex) when (ex is FileNotFoundException || ex is DirectoryNotFoundException)
             {
                 MessageBox.Show("Caminho inválido", "Caminho Pasta...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtCaminhoArquivo.Focus();
@@ -729,6 +729,11 @@ namespace GENOMA.UserInterface
             if (!int.TryParse(mes, out int intMes))
             {
                 MessageBox.Show("O Mês está no formato incorreto", "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            if (txtAnoEnvioManual.Valor32 < DateTime.MinValue.Year || txtAnoEnvioManual.Valor32 > DateTime.MaxValue.Year)
+            {
+                MessageBox.Show("O Ano está no formato incorreto", "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             // Day 1 of the chosen month. This lets the current month pass the check below, which
