@@ -145,6 +145,7 @@ namespace GENOMA.UserInterface
                                                     pnAtualizacao.Visible = true;
 
             pnFechamento.Visible = false;
+            idAtendimentoItem = 0;
 
             // Assigning lblStatus2 runs lblStatus2_TextChanged, which enables or locks the
             // recipient panel, item panel and buttons from this text. The handler runs only when
@@ -628,7 +629,7 @@ namespace GENOMA.UserInterface
                 // stored at its own Preco.
                 var valorUnitario = itemAdicionarComposicao.Preco;
                 //----------------------------------------------------------
-                if ((itemSelecionado.Tipo != 9) && (itemSelecionado.NCM <= 0))
+                if ((itemAdicionarComposicao.Tipo != 9) && (itemAdicionarComposicao.NCM <= 0))
                 {
                     MessageBox.Show("NCM\nÉ uma informação obrigatória.",
                         "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1241,11 +1242,11 @@ namespace GENOMA.UserInterface
                 tabAtendimento.Enabled =
                     tabDados.Enabled =
                         pnBotoesItens.Enabled =
-                            pnLancaItens.Enabled =
                                 btNovo.Enabled =
-                                    btGravar.Enabled =
-                                        btExcluir.Enabled =
                                             btImprimir.Enabled = true;
+                pnLancaItens.Enabled =
+                    btGravar.Enabled =
+                        btExcluir.Enabled = (lblStatus2.Text == "Aberto");
             }
         }
 
@@ -1318,6 +1319,7 @@ namespace GENOMA.UserInterface
         {
             //----------------------------------------------------------
             LimparItem();
+            idAtendimentoItem = 0;
             lblDescricao.Enabled = cboDescricao.Enabled = btLocalizarItem.Enabled = true;
             cboDescricao.Focus();
             //----------------------------------------------------------
@@ -1630,6 +1632,11 @@ namespace GENOMA.UserInterface
                         //AVISA E LIMPA O CAMPO
                         cboTipoAtendimento.SelectedIndex = 0;
                         atend.Tipo = "CI";
+                        if (Transferencia)
+                        {
+                            Transferencia = false;
+                            CarregarClientes(-1);
+                        }
                     }
                 }
             }
