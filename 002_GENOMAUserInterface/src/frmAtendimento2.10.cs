@@ -486,8 +486,7 @@ namespace GENOMA.UserInterface
                             dgvRelatSelItensConsumo.Rows[0].Cells[dgvRelatSelItensConsumo.CurrentCell.ColumnIndex];
                         SelecionarItem(true);
 
-                        txtDescricao.Text = itemSelecionado.Descricao;
-                        txtValorUnitario.Text = itemSelecionado.Preco.ToString("N2");
+                        txtDescricaoConsumo.Text = itemConsumoSelecionado.Descricao;
                     }
                     else if (dgvRelatSelItensConsumo.Rows.Count > 1)
                     {
