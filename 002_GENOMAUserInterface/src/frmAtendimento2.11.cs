@@ -34,7 +34,7 @@ namespace GENOMA.UserInterface
 
         private void dgvItens_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgvItens.SelectedRows.Count != 1)
+            if (dgvItens.SelectedRows.Count != 1 || e.RowIndex < 0 || e.ColumnIndex < 0)
                 return;
             // Double-clicking the batch cell of an industrialized item changes its batch. A
             // missing flag value (DBNull) is treated as not industrialized.
