@@ -124,7 +124,7 @@ namespace GENOMA.UserInterface
             separadorGrupo = formato.NumberGroupSeparator;
             sinalNegativo = formato.NegativeSign;
 
-            CarregarTranspEnd(idAtendimento);
+            CarregarTranspEnd(0);
             CarregarClasses();
             CarregarFormaPagto();
             CarregarAtendentes();
@@ -657,10 +657,10 @@ namespace GENOMA.UserInterface
 
             btCancelar.Enabled = btImprimir.Enabled = gravou = false;
 
-            // This checks the sale-item grid but loads the consumable list (true).
+            // Loads the sale-item list when its grid has no data yet.
             if (dgvRelatSelItensOutroDocumento.DataSource == null)
             {
-                CarregarDataGridItens(true);
+                CarregarDataGridItens(false);
             }
 
             // When automatic consumer selection is on, the default consumer is picked and focus

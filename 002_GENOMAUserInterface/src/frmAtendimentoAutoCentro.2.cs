@@ -645,11 +645,10 @@ namespace GENOMA.UserInterface
             btImprimir.Enabled =
             btCancelar.Enabled = gravou = false;
 
-            // Only consumption items are loaded here, and only when the sale-item grid has no data
-            // source yet.
+            // Loads the sale-item list when its grid has no data yet.
             if (dgvRelatSelItensOutroDocumento.DataSource == null)
             {
-                CarregarDataGridItens(true);
+                CarregarDataGridItens(false);
             }
 
             if (Util.Config.CliConAutomatico)
