@@ -350,9 +350,9 @@ namespace GENOMA.UserInterface
                 decimal Quantidade = Convert.ToDecimal(dr["Quantidade"]) * txtQuantidade.Valor;
                 decimal ValorUnitario = Math.Round(item.Preco * ValorPercentual, 2);
 
-                // This tests the kit's own NCM, not the component's, so the result is the same on
-                // every pass of the loop.
-                if (itemSelecionado.Tipo != 9 && itemSelecionado.NCM <= 0)
+                // This tests the component's own NCM, not the kit's, so each component is checked
+                // on its own pass of the loop.
+                if (item.Tipo != 9 && item.NCM <= 0)
                 {
                     MessageBox.Show("NCM\nÉ uma informação obrigatória.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
