@@ -263,10 +263,6 @@ namespace GENOMA.UserInterface {
                 // The base is first, so index 0 below refers to it and it gets Ordem 1.
                 var itensComposicao = new Modelos.Itens[] { base_consultada }.Concat(composicao).ToList();
 
-                var custoMedioTotal = itensComposicao.Sum(x => x.CustoMedio);
-                var precoTotal = itensComposicao.Sum(x => x.Preco);
-                var custoTotal = itensComposicao.Sum(x => x.Custo);
-
                 int ordem = 1;
                 var itensEmitentes = bllItemEmitente.ExibirPorItens(Modelos.Util.EmitentePadrao.idEmitente, itensComposicao.Select(x => x.idItem)).ToList();
                 // This is an inner join: a component with no emitter record for the default
@@ -287,14 +283,13 @@ namespace GENOMA.UserInterface {
                     row["idMedida"] = itemComposicao.unidTrib;
                     row["Quantidade"] = itemComposicao.Quantidade;
                     row["Custo"] = itemComposicao.Custo;
-                    // Total, CustoMedioTotal and PrecoTotal hold the same unit-value sums on every
-                    // row. They are taken before the emitter costs replace Custo and CustoMedio,
-                    // and are not multiplied by quantity.
-                    row["Total"] = custoTotal;
+                    // Total, CustoMedioTotal and PrecoTotal hold each row's quantity times its own
+                    // unit value, using the emitter costs that replaced Custo and CustoMedio.
+                    row["Total"] = itemComposicao.Quantidade * itemComposicao.Custo;
                     row["CustoMedio"] = itemComposicao.CustoMedio;
-                    row["CustoMedioTotal"] = custoMedioTotal;
+                    row["CustoMedioTotal"] = itemComposicao.Quantidade * itemComposicao.CustoMedio;
                     row["Preco"] = itemComposicao.Preco;
-                    row["PrecoTotal"] = precoTotal;
+                    row["PrecoTotal"] = itemComposicao.Quantidade * itemComposicao.Preco;
                     dtCompos.Rows.Add(row);
                 });
 
