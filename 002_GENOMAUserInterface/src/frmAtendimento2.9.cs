@@ -77,7 +77,7 @@ namespace GENOMA.UserInterface
                         // An existing note is kept; the limit text is written only into an empty
                         // cell.
                         dgvFormaPagtoPrazo.Rows[0].Cells[5].Value = string.IsNullOrEmpty(Convert.ToString(dgvFormaPagtoPrazo.Rows[0].Cells[5].Value)) ? "Limite de crédito atingido." : dgvFormaPagtoPrazo.Rows[0].Cells[5].Value.ToString();
-                        dgvFormaPagtoVista.Rows[1].Cells[3].Value = string.IsNullOrEmpty(Convert.ToString(dgvFormaPagtoPrazo.Rows[1].Cells[3].Value)) ? "Limite de crédito atingido." : dgvFormaPagtoPrazo.Rows[1].Cells[3].Value.ToString();
+                        dgvFormaPagtoVista.Rows[1].Cells[3].Value = string.IsNullOrEmpty(Convert.ToString(dgvFormaPagtoVista.Rows[1].Cells[3].Value)) ? "Limite de crédito atingido." : dgvFormaPagtoVista.Rows[1].Cells[3].Value.ToString();
 
                         dgvFormaPagtoPrazo.Rows[0].Cells[2].ReadOnly = dgvFormaPagtoPrazo.Rows[0].Cells[3].ReadOnly = dgvFormaPagtoPrazo.Rows[0].Cells[5].ReadOnly = dgvFormaPagtoVista.Rows[1].Cells[2].ReadOnly = dgvFormaPagtoVista.Rows[1].Cells[3].ReadOnly = true;
                     }
@@ -171,8 +171,8 @@ namespace GENOMA.UserInterface
         }
         private void BotaoAlterar()
         {
-            // When no row is selected SelectedRows is empty, and index 0 below would throw.
-            if (dgvItens.Rows.Count > 0 && dgvItens.SelectedRows.Count <= 1)
+            // When no row is selected SelectedRows is empty, and nothing is done.
+            if (dgvItens.Rows.Count > 0 && dgvItens.SelectedRows.Count == 1)
             {
                 indiceItem = dgvItens.SelectedRows[0].Index;
                 // Checks the database through IsDAV as well, in addition to the DAV number already

@@ -300,7 +300,7 @@ namespace GENOMA.UserInterface
                         dgvFormaPagtoVista.Rows[1].Cells[2].Value = dgvFormaPagtoPrazo.Rows[0].Cells[4].Value =
                             dgvFormaPagtoPrazo.Rows[0].Cells[2].Value = "0,00";
                         dgvFormaPagtoPrazo.Rows[0].Cells[5].Value = (string.IsNullOrEmpty(Convert.ToString(dgvFormaPagtoPrazo.Rows[0].Cells[5].Value)) ? "Limite de crédito atingido." : dgvFormaPagtoPrazo.Rows[0].Cells[5].Value.ToString());
-                        dgvFormaPagtoVista.Rows[1].Cells[3].Value = (string.IsNullOrEmpty(Convert.ToString(dgvFormaPagtoPrazo.Rows[1].Cells[3].Value)) ? "Limite de crédito atingido." : dgvFormaPagtoPrazo.Rows[1].Cells[3].Value.ToString());
+                        dgvFormaPagtoVista.Rows[1].Cells[3].Value = (string.IsNullOrEmpty(Convert.ToString(dgvFormaPagtoVista.Rows[1].Cells[3].Value)) ? "Limite de crédito atingido." : dgvFormaPagtoVista.Rows[1].Cells[3].Value.ToString());
 
                         dgvFormaPagtoVista.Rows[1].Cells[2].ReadOnly =
                             dgvFormaPagtoVista.Rows[1].Cells[3].ReadOnly =
@@ -431,9 +431,8 @@ namespace GENOMA.UserInterface
 
         private void BotaoAlterar()
         {
-            // With no rows, or with more than one row selected, it does nothing. When no row is
-            // selected SelectedRows[0] throws.
-            if (dgvItens.Rows.Count <= 0 || dgvItens.SelectedRows.Count > 1) return;
+            // With no rows, or with no row or more than one row selected, it does nothing.
+            if (dgvItens.Rows.Count <= 0 || dgvItens.SelectedRows.Count != 1) return;
             indiceItem = dgvItens.SelectedRows[0].Index;
             if (OutroDoc != null && objAtend.IsDAV(OutroDoc.idAtendimento))
             {
