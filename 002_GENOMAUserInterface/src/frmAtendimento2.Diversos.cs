@@ -273,9 +273,11 @@ namespace GENOMA.UserInterface
 
         private void mnuAtualizarListaItens_Click(object sender, EventArgs e)
         {
-            // Passes true, which targets the consumption grid and not the item grid behind this
-            // menu.
-            CarregarDataGridItens(true);
+            // The menu is shared with the consumption grid, so the grid it was opened on is
+            // reloaded. busca is cleared first, or the item list would not load again.
+            bool consumo = menu.SourceControl == dgvRelatSelItensConsumo;
+            if (!consumo) busca = false;
+            CarregarDataGridItens(consumo);
         }
 
         // --- Control de Valores ---
