@@ -479,7 +479,7 @@ namespace GENOMA.UserInterface
                 var preco = Math.Round((itm.Preco * multip),2);
 
 
-                if (ItemAdicionar.Tipo != 9 && ItemAdicionar.NCM <= 0)
+                if (itm.Tipo != 9 && itm.NCM <= 0)
                 {
                     MessageBox.Show("NCM\nÉ uma informação obrigatória.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
