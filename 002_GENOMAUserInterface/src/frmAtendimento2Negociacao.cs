@@ -732,7 +732,7 @@ namespace GENOMA.UserInterface
 
             // Example: stored subtotal 200, typed 180 gives mult = -0.1, so each unit price is cut
             // 10% and rounded to two places.
-            decimal mult = (txtSubtotal.Valor - subtotal) / subtotal;
+            decimal mult = subtotal != 0 ? (txtSubtotal.Valor - subtotal) / subtotal : 0;
 
             foreach (AtendimentosItens i in atend.Itens)
             {
@@ -746,7 +746,7 @@ namespace GENOMA.UserInterface
 
             // The rounding difference goes into the first item's unit price, divided by its
             // quantity.
-            if (subtotalItens != txtSubtotal.Valor)
+            if (subtotalItens != txtSubtotal.Valor && atend.Itens.Count > 0)
                 atend.Itens[0].ValorUnitario += (txtSubtotal.Valor - subtotalItens) / atend.Itens[0].Quantidade;
 
             // The discount is shared in proportion to each item's subtotal, using the typed
