@@ -61,6 +61,7 @@ namespace GENOMA.UserInterface
 
         private bool confGridPessoas = false;
         private bool confGridItens = false;
+        private bool confGridItensConsumo = false;
         private bool solSenhaCheque = false;
         private bool solSenhaTitulo = false;
         private bool gravou = false;
@@ -395,8 +396,6 @@ namespace GENOMA.UserInterface
         {
             dgvRelatSelItensOutroDocumento.DataSource = dtComboItens;
             btNovo.Enabled = true;
-            // confGridItens is shared with carregarItensConsumo, so whichever grid loads first
-            // gets configured and the other is skipped.
             if (!confGridItens)
             {
                 GerenciarColunas.ConfigurarDataGrid(dgvRelatSelItensOutroDocumento, string.Empty);
@@ -411,11 +410,11 @@ namespace GENOMA.UserInterface
             dgvRelatSelItensConsumo.DataSource = dtComboItens;
             btNovo.Enabled = true;
 
-            if (!confGridItens)
+            if (!confGridItensConsumo)
             {
                 GerenciarColunas.ConfigurarDataGrid(dgvRelatSelItensConsumo, string.Empty);
 
-                confGridItens = true;
+                confGridItensConsumo = true;
             }
             pnPrincipal.Enabled = true;
             txtDescricaoConsumo.Focus();

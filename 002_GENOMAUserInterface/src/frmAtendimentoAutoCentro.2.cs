@@ -27,6 +27,7 @@ namespace GENOMA.UserInterface
         private Atendimentos OutroDoc;
         private Boolean confGridPessoas = false;
         private Boolean confGridItens = false;
+        private Boolean confGridItensConsumo = false;
         private Boolean solSenhaCheque = false;
         private Boolean solSenhaTitulo = false;
         private Boolean gravou = false;
@@ -108,7 +109,7 @@ namespace GENOMA.UserInterface
             separadorGrupo = nfi.NumberGroupSeparator;
             sinalNegativo = nfi.NegativeSign;
 
-            CarregarTranspEnd(idAtendimento);
+            CarregarTranspEnd(0);
             CarregarClasses();
             CarregarFormaPagto();
             CarregarAtendentes();
@@ -232,12 +233,12 @@ namespace GENOMA.UserInterface
         {
             dgvRelatSelItensConsumo.DataSource = dtComboItens;
             btNovo.Enabled = true;
-            // confGridItens is shared with the sale-item grid, so whichever grid loads first is
-            // the only one that gets ConfigurarDataGrid.
-            if (!confGridItens)
+            // confGridItensConsumo is kept apart from the sale-item grid's flag, so each grid gets
+            // ConfigurarDataGrid once.
+            if (!confGridItensConsumo)
             {
                 GerenciarColunas.ConfigurarDataGrid(dgvRelatSelItensConsumo, string.Empty);
-                confGridItens = true;
+                confGridItensConsumo = true;
             }
             pnPrincipal.Enabled = true;
             txtDescricaoConsumo.Focus();
