@@ -130,9 +130,8 @@ namespace GENOMA.UserInterface
                 // cents from the kit price.
                 decimal valorUnitario = Math.Round(itemComposicao.Preco * percEquivalente, 2);
 
-                // This checks itemSelecionado, the kit itself, not itemComposicao, so the result
-                // is the same on every pass of the loop.
-                if (itemSelecionado.Tipo != 9 && !(itemSelecionado.NCM > 0))
+                // This checks itemComposicao, the component itself, on every pass of the loop.
+                if (itemComposicao.Tipo != 9 && !(itemComposicao.NCM > 0))
                 {
                     MessageBox.Show($"NCM\nÉ uma informação obrigatória.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
