@@ -101,6 +101,9 @@ namespace GENOMA.UserInterface
             // order.
             var bloqueado = !btFinalizar.Text.Contains("Desbloq.");
 
+            if (OutroDoc == null)
+                return;
+
             //DAV bloqueado não pode ser desbloqueado
             if (OutroDoc.DAV > 0 && !bloqueado)
             {

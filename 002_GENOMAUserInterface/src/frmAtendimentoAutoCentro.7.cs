@@ -276,6 +276,9 @@ namespace GENOMA.UserInterface
         {
             bool tentarFinalizar = btFinalizar.Text.Contains("Desbloq.") ? false : true;
 
+            if (OutroDoc == null)
+                return;
+
             // A document with DAV >= 1 can never be unlocked. That check runs before the
             // permission prompt.
             if ((OutroDoc.DAV >= 1) && (tentarFinalizar == false))
