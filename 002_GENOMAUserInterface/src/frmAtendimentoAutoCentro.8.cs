@@ -581,8 +581,8 @@ namespace GENOMA.UserInterface
                         // null CurrentCell throws here.
                         dgvRelatSelItensConsumo.CurrentCell = dgvRelatSelItensConsumo.Rows[0].Cells[dgvRelatSelItensConsumo.CurrentCell.ColumnIndex];
                         SelecionarItem(true);
-                        txtDescricao.Text = itemSelecionado.Descricao;
-                        txtValorUnitario.Text = itemSelecionado.Preco.ToString("N2");
+                        if (itemConsumoSelecionado != null)
+                            txtDescricaoConsumo.Text = itemConsumoSelecionado.Descricao;
                     }
                     else if (dgvRelatSelItensConsumo.Rows.Count > 1)
                     {
