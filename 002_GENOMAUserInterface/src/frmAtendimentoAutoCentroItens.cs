@@ -471,7 +471,7 @@ namespace GENOMA.UserInterface
                 // factor 0,9 becomes 45,00.
                 var precoUnitarioPart = Math.Round(itemPart.Preco * precoUnitario, 2);
 
-                if (itemSelecionado.Tipo != 9 && !(itemSelecionado.NCM > 0))
+                if (itemPart.Tipo != 9 && !(itemPart.NCM > 0))
                 {
                     MessageBox.Show("NCM\n" + "É uma informação obrigatória.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
