@@ -20,6 +20,7 @@ namespace GENOMA.UserInterface
         private readonly BLLAtendimentos objAtend = new BLLAtendimentos();
         private Atendimentos OutroDoc;
         public bool gravou = false;
+        private readonly HashSet<ctrAtendimentoDevolucaoItem> itensGravados = new HashSet<ctrAtendimentoDevolucaoItem>();
 
         /// <summary>
         /// Without a till, caixa stays null, so a cash refund is offered through the separate
@@ -197,12 +198,16 @@ namespace GENOMA.UserInterface
                     if (ctrl is ctrAtendimentoDevolucaoItem)
                     {
                         atItem = (ctrAtendimentoDevolucaoItem)ctrl;
-                        if (atItem.txtQtdDevolver.Valor > 0)
+                        if (atItem.txtQtdDevolver.Valor > 0 && !itensGravados.Contains(atItem))
                         {
                             // item is the row's own atendItem, so these assignments overwrite the
                             // sale values in place. The right-hand sides read them before they
                             // change.
                             item = atItem.atendItem;
+                            var qtdOriginal = item.Quantidade;
+                            var descontoOriginal = item.DescontoTotal;
+                            var acrescimoOriginal = item.AcrescimoTotal;
+                            var idAtendOriginal = item.idAtendimento;
                             item.Quantidade = atItem.txtQtdDevolver.Valor;
                             // The discount and surcharge are prorated by the quantity returned,
                             // e.g. a 6.00 discount on 4 sold with 1 returned gives 1.50.
@@ -211,7 +216,19 @@ namespace GENOMA.UserInterface
                             item.idAtendimento = OutroDoc.idAtendimento;
                             // The origin id is passed so the item is recorded against the sale it
                             // comes from.
-                            objAtend.IncluirItemDevolucao(item, OutroDoc.idAtendimentoOrigem);
+                            try
+                            {
+                                objAtend.IncluirItemDevolucao(item, OutroDoc.idAtendimentoOrigem);
+                            }
+                            catch
+                            {
+                                item.Quantidade = qtdOriginal;
+                                item.DescontoTotal = descontoOriginal;
+                                item.AcrescimoTotal = acrescimoOriginal;
+                                item.idAtendimento = idAtendOriginal;
+                                throw;
+                            }
+                            itensGravados.Add(atItem);
                         }
                     }
                 }
