@@ -36,7 +36,7 @@ namespace GENOMA.UserInterface
             colPrecoMinimo.HeaderText = "Custo médio";
             this.idAtendente = IDAtendente;
             Atendimento = atend;
-            SomenteRevenda = Atendimento.Tipo != "TR" || Atendimento.Tipo != "CI" ||
+            SomenteRevenda = Atendimento.Tipo != "TR" && Atendimento.Tipo != "CI" &&
                 Atendimento.Tipo != "PD";
             dgvItens = dgv;
             Location = posicao;
@@ -277,8 +277,8 @@ namespace GENOMA.UserInterface
                 // positive-value check; stored prices come from each component.
                 decimal vlrUnit = itemSelecionado.Preco;
 
-                if (this.itemSelecionado.Tipo != 9 &&
-                    !(this.itemSelecionado.NCM > 0))
+                if (itemSelecionado.Tipo != 9 &&
+                    !(itemSelecionado.NCM > 0))
                 {
                     MessageBox.Show("NCM\nÉ uma informação obrigatória.", "Faltam dados...",
                         MessageBoxButtons.OK, MessageBoxIcon.Hand);
