@@ -564,9 +564,9 @@ namespace GENOMA.UserInterface
 
             foreach (var conta in contas)
             {
-                // Runs for each selected account before its bank query, whether or not that query
-                // later succeeds.
-                BLLBoletosApi.ExcluirRegistros(conta.idConta);
+                // Stored liquidations of the account are replaced only when its bank query
+                // succeeds.
+                bool consultaOk = true;
 
                 if (conta.Sicredi)
                 {
@@ -597,6 +597,7 @@ namespace GENOMA.UserInterface
                             }
                             else
                             {
+                                consultaOk = false;
                                 MessageBox.Show(resposta.Erro.MensagemErro, resposta.Erro.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             }
 
@@ -610,11 +611,14 @@ namespace GENOMA.UserInterface
                             if (ex.Message.ToLower().Contains("token"))
                             {
                                 MessageBox.Show($"Verifique as credenciais da conta {conta.Descricao}.", "Erro ao obter Token...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                consultaOk = false;
                                 break;
                             }
                             else
                             {
+                                consultaOk = false;
                                 MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                conta.ContaBoletoApi.UltimaConsulta = conta.LastConsultApi.AddDays(1);
                             }
                         }
                     } while (conta.LastConsultApi <= DateTime.Today.Date);
@@ -633,14 +637,19 @@ namespace GENOMA.UserInterface
                             }
                             else
                             {
+                                consultaOk = false;
                                 MessageBox.Show(resposta.Erro.MensagemErro, resposta.Erro.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             }
                         }
                         catch (Exception ex)
                         {
+                            consultaOk = false;
                             MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
                     }
+
+                    if (!consultaOk) continue;
+                    BLLBoletosApi.ExcluirRegistros(conta.idConta);
 
                     foreach (SolsaLor.Classes.SicrediAPI.Item item in LiquidadosSicredi.items)
                     {
@@ -694,6 +703,7 @@ namespace GENOMA.UserInterface
                             {
                                 // Error responses that carry code 5002 are passed over without a
                                 // message, and the day still advances.
+                                consultaOk &= resposta.Erro.mensagens.Any(x => x.codigo == "5002");
                                 if (!resposta.Erro.mensagens.Any(x => x.codigo == "5002")) MessageBox.Show(resposta.Erro.MensagemErro, $"Erro...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             }
 
@@ -701,10 +711,15 @@ namespace GENOMA.UserInterface
                         }
                         catch (Exception ex)
                         {
+                            consultaOk = false;
                             MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            conta.ContaBoletoApi.UltimaConsulta = conta.LastConsultApi.AddDays(1);
                         }
 
                     } while (conta.LastConsultApi <= DateTime.Today.Date);
+
+                    if (!consultaOk) continue;
+                    BLLBoletosApi.ExcluirRegistros(conta.idConta);
 
                     foreach (SolsaLor.Classes.SicoobAPI.BoletoLiquidado item in LiquidadosSicoob.Items)
                     {
@@ -761,13 +776,18 @@ namespace GENOMA.UserInterface
                         }
                         else
                         {
+                            consultaOk = false;
                             MessageBox.Show(resposta.Erro.Mensagens, $"Erro...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
                     }
                     catch (Exception ex)
                     {
+                        consultaOk = false;
                         MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
+
+                    if (!consultaOk) continue;
+                    BLLBoletosApi.ExcluirRegistros(conta.idConta);
 
                     foreach (SolsaLor.Classes.BancoBrasilAPI.Boleto item in LiquidadosBB.boletos)
                     {
@@ -822,6 +842,7 @@ namespace GENOMA.UserInterface
                             }
                             else
                             {
+                                consultaOk = false;
                                 MessageBox.Show(resposta.Erro.MensagemCompleta, $"Erro...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             }
 
@@ -829,10 +850,15 @@ namespace GENOMA.UserInterface
                         }
                         catch (Exception ex)
                         {
+                            consultaOk = false;
                             MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            conta.ContaBoletoApi.UltimaConsulta = conta.LastConsultApi.AddDays(1);
                         }
 
                     } while (conta.LastConsultApi <= DateTime.Today.Date);
+
+                    if (!consultaOk) continue;
+                    BLLBoletosApi.ExcluirRegistros(conta.idConta);
 
                     foreach (Cobrancas item in LiquidadosInter.cobrancas)
                     {
