@@ -75,7 +75,7 @@ namespace GENOMA.UserInterface
         }
 
         /// <summary>
-        /// These lists are created once per form and are only ever appended to.
+        /// These lists are created once per form and are emptied at the start of each search.
         /// </summary>
         private LiquidadosSicredi LiquidadosSicredi { get; set; } = new LiquidadosSicredi() { items = new List<Item>() };
         private LiquidadosSicoob LiquidadosSicoob { get; set; } = new LiquidadosSicoob { Items = new List<BoletoLiquidado>() };
@@ -469,9 +469,15 @@ namespace GENOMA.UserInterface
             // The grid is emptied first so old rows are not shown while the banks are queried.
             CarregarGrid(true);
 
+            LiquidadosSicredi.items.Clear();
+            LiquidadosSicoob.Items.Clear();
+            LiquidadosBB.boletos.Clear();
+
             foreach (var conta in contas)
             {
-                BLLBoletosApi.ExcluirRegistros(conta.idConta);
+                // Stored liquidations of the account are replaced only when its bank query
+                // succeeds.
+                bool consultaOk = true;
 
                 // Exactly one bank branch runs per account; an account matching none of the three
                 // flags is skipped.
@@ -486,6 +492,7 @@ namespace GENOMA.UserInterface
                         Posto = conta.Posto,
                     };
 
+                    int inicio = LiquidadosSicredi.items.Count;
                     var api = new ApiSicredi(credenciais);
 
                     // Queries one day per pass, from LastConsultApi up to today. The loop
@@ -503,6 +510,7 @@ namespace GENOMA.UserInterface
                             }
                             else
                             {
+                                consultaOk = false;
                                 MessageBox.Show(resposta.Erro.MensagemErro, resposta.Erro.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
 
@@ -512,6 +520,7 @@ namespace GENOMA.UserInterface
                         {
                             // A token failure stops this account's day loop, so the same
                             // credential error is not shown once per day.
+                            consultaOk = false;
                             if (ex.Message.ToLower().Contains("token"))
                             {
                                 MessageBox.Show("Verifique as credenciais da conta " + conta.Descricao + ".", "Erro ao obter Token...", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -519,6 +528,7 @@ namespace GENOMA.UserInterface
                             }
 
                             MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            conta.ContaBoletoApi!.UltimaConsulta = conta.LastConsultApi.AddDays(1);
                         }
 
 
@@ -526,7 +536,7 @@ namespace GENOMA.UserInterface
 
                     // Each slip is fetched again for its liquidation and due dates. The insert
                     // loop reads them with .Value, so they must be set here.
-                    foreach (var item in LiquidadosSicredi.items)
+                    foreach (var item in LiquidadosSicredi.items.Skip(inicio))
                     {
                         try
                         {
@@ -548,8 +558,14 @@ namespace GENOMA.UserInterface
                         }
                     }
 
-                    foreach (var item in LiquidadosSicredi.items)
+                    if (!consultaOk) continue;
+                    BLLBoletosApi.ExcluirRegistros(conta.idConta);
+
+                    foreach (var item in LiquidadosSicredi.items.Skip(inicio))
                     {
+                        if (item.DataVencimento == null || item.DataLiquidacao == null)
+                            continue;
+
                         var titulo = new BoletosApiLiquidados
                         {
                             IdConta = conta.idConta,
@@ -582,6 +598,7 @@ namespace GENOMA.UserInterface
                         CertificadoDigital = conta.ContaBoletoApi!.CertificadoDigital
                     };
 
+                    int inicio = LiquidadosSicoob.Items.Count;
                     var api = new ApiSicoob(credenciais);
 
                     do
@@ -597,6 +614,7 @@ namespace GENOMA.UserInterface
                             else
                             {
                                 // Errors carrying code 5002 are not shown; the day still advances.
+                                consultaOk &= resposta.Erro.mensagens.Any(x => x.codigo == "5002");
                                 if (!resposta.Erro.mensagens.Any(x => x.codigo == "5002"))
                                 {
                                     MessageBox.Show(resposta.Erro.MensagemErro, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -607,11 +625,16 @@ namespace GENOMA.UserInterface
                         }
                         catch (Exception ex)
                         {
+                            consultaOk = false;
                             MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            conta.ContaBoletoApi!.UltimaConsulta = conta.LastConsultApi.AddDays(1);
                         }
                     } while (conta.LastConsultApi <= DateTime.Today.Date);
 
-                    foreach (var item in LiquidadosSicoob.Items)
+                    if (!consultaOk) continue;
+                    BLLBoletosApi.ExcluirRegistros(conta.idConta);
+
+                    foreach (var item in LiquidadosSicoob.Items.Skip(inicio))
                     {
                         var titulo = new BoletosApiLiquidados
                         {
@@ -646,6 +669,7 @@ namespace GENOMA.UserInterface
                         ClientSecret = conta.ContaBoletoApi.ClientSecret,
                     };
 
+                    int inicio = LiquidadosBB.boletos.Count;
                     var api = new ApiBB(credenciais);
 
                     //Não faz consulta em lote por período igual a Sicredi e Sicoob
@@ -661,15 +685,20 @@ namespace GENOMA.UserInterface
                         }
                         else
                         {
+                            consultaOk = false;
                             MessageBox.Show(resposta.Erro.Mensagens, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                     catch (Exception ex)
                     {
+                        consultaOk = false;
                         MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
-                    foreach (var item in LiquidadosBB.boletos)
+                    if (!consultaOk) continue;
+                    BLLBoletosApi.ExcluirRegistros(conta.idConta);
+
+                    foreach (var item in LiquidadosBB.boletos.Skip(inicio))
                     {
                         var titulo = new BoletosApiLiquidados()
                         {
