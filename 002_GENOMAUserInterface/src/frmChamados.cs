@@ -886,20 +886,30 @@ namespace GENOMA.UserInterface
                 .Where(x => x.EhAnexoDeImagem && x != lstViewItemAnexoSelecionado);
 
             var arquivoDeAnexoASerAberto = lstViewItemAnexoSelecionado.ArquivoDeAnexo;
-            // Every open first empties %TEMP%\anexo, files and subfolders alike, so a file opened
-            // earlier from this screen is deleted when the next one is opened.
+            // Every open first empties %TEMP%\anexo, files and subfolders alike, except those still
+            // held open by another program, so a file opened earlier from this screen is deleted
+            // when the next one is opened.
             string pastaDosAnexos = Path.GetTempPath() + @"anexo\";
             if (!Directory.Exists(pastaDosAnexos))
                 Directory.CreateDirectory(pastaDosAnexos);
 
             DirectoryInfo dir = new DirectoryInfo(pastaDosAnexos);
             var arquivos = dir.EnumerateFiles();
-            arquivos.ToList().ForEach(x => x.Delete());
+            arquivos.ToList().ForEach(x =>
+            {
+                try { x.Delete(); }
+                catch (IOException) { }
+            });
             var pastas = dir.EnumerateDirectories();
-            pastas.ToList().ForEach(x => x.Delete(true));
+            pastas.ToList().ForEach(x =>
+            {
+                try { x.Delete(true); }
+                catch (IOException) { }
+            });
 
             string arquivoSelecionado = pastaDosAnexos + arquivoDeAnexoASerAberto.NomeArquivo + arquivoDeAnexoASerAberto.ExtensaoArquivo;
-            File.WriteAllBytes(arquivoSelecionado, Convert.FromBase64String(arquivoDeAnexoASerAberto.FileContent));
+            try { File.WriteAllBytes(arquivoSelecionado, Convert.FromBase64String(arquivoDeAnexoASerAberto.FileContent)); }
+            catch (IOException) { }
 
             // When an image is opened, the other image attachments are also written next to it, so
             // a viewer browsing the folder can step through all of them.
@@ -909,7 +919,8 @@ namespace GENOMA.UserInterface
                 {
                     Application.DoEvents();
                     string arquivoParaSerGravado = pastaDosAnexos + anexo.ArquivoDeAnexo.NomeArquivo + anexo.ArquivoDeAnexo.ExtensaoArquivo;
-                    File.WriteAllBytes(arquivoParaSerGravado, Convert.FromBase64String(anexo.ArquivoDeAnexo.FileContent));
+                    try { File.WriteAllBytes(arquivoParaSerGravado, Convert.FromBase64String(anexo.ArquivoDeAnexo.FileContent)); }
+                    catch (IOException) { }
                 });
             }
 
