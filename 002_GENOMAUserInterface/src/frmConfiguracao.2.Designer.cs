@@ -119,7 +119,7 @@ namespace GENOMA.UserInterface
             this.btAlterarContaCaixaPadrao.ImagemFundo = null;
             this.btAlterarContaCaixaPadrao.ImagemInativo = null;
             this.btAlterarContaCaixaPadrao.ImagemMouse = ((System.Drawing.Bitmap)(resources.GetObject("btAlterarContaCaixaPadrao.ImagemMouse")));
-            this.btAlterarContaCaixaPadrao.Location = new System.Drawing.Point(980, 101);
+            this.btAlterarContaCaixaPadrao.Location = new System.Drawing.Point(380, 101);
             this.btAlterarContaCaixaPadrao.Margin = new System.Windows.Forms.Padding(0, 3, 3, 3);
             this.btAlterarContaCaixaPadrao.Name = "btAlterarContaCaixaPadrao";
             this.btAlterarContaCaixaPadrao.Size = new System.Drawing.Size(21, 21);
