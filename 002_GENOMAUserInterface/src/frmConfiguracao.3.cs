@@ -397,7 +397,7 @@ namespace GENOMA.UserInterface
             // removed.
             if (!bllCotacoes.UtilizaCotacao) //ESCONDE O MENU COTACAO
             {
-                foreach (TreeNode item in tvMenu.Nodes)
+                foreach (TreeNode item in tvMenu.Nodes.Cast<TreeNode>().ToList())
                     if (item.Text == "Cotações")
                         item.Remove();
             }
