@@ -48,6 +48,18 @@ namespace GENOMA.UserInterface
                 MessageBox.Show("É necessário informar a Situação Tributária.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 cboTabelaB.Focus();
             }
+            else if (cboTabelaA.SelectedValue == null || cboTabelaA.SelectedIndex < 0)
+            {
+                tabConfiguracao.SelectedTabPage = tpICMS;
+                MessageBox.Show("É necessário informar a Origem da Mercadoria.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                cboTabelaA.Focus();
+            }
+            else if (cboModDetBCICMS.SelectedIndex < 0 || string.IsNullOrEmpty(cboModDetBCICMS.Text))
+            {
+                tabConfiguracao.SelectedTabPage = tpICMS;
+                MessageBox.Show("É necessário informar a Modalidade de Determinação da BC do ICMS.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                cboModDetBCICMS.Focus();
+            }
             else
             {
                 // When tipo is "A", config already holds the loaded record and is updated in
@@ -354,8 +366,7 @@ namespace GENOMA.UserInterface
                 tributConsInter.ALIQT_ICMS_ST = txtAliquotaICMSST.Valor;
                 tributConsInter.COM_PART_ICMS_INTER_UF = optComPartilha.Checked;
                 tributConsInter.ICMSST_DEVID_UF = optICMSSTDevido.Checked;
-                // cboTabelaB was checked for a selected value above. cboTabelaA has no such check
-                // here.
+                // cboTabelaA and cboTabelaB were checked for a selected value above.
                 tributConsInter.idTabelaA = cboTabelaA.SelectedValue.ToString();
                 tributConsInter.idTabelaB = cboTabelaB.SelectedValue.ToString();
                 // Takes only the first character of the item text as the code. For example, an
