@@ -460,9 +460,10 @@ namespace GENOMA.UserInterface {
 				ShowNewFolderButton = true,
 				Description = $"Selecione o local onde serão gerados os arquivos de {(pathReq ? "requisição" : "resposta")} TEF:"
 			};
-			paths.ShowDialog();
-			// The selected path is written even when the dialog was cancelled, so a cancel can
-			// leave the field empty before the check below.
+			if (paths.ShowDialog() != DialogResult.OK)
+				return;
+			// The selected path is written only when the dialog was confirmed, before the check
+			// below.
 			if (pathReq)
 				txtTEFReq.Text = paths.SelectedPath;
 			else
