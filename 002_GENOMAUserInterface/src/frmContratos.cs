@@ -97,8 +97,8 @@ namespace GENOMA.UserInterface
                 this.chkDeduzISS.Checked = this.contrato.DeducaoISS;
                 this.chkDestacaISS.Checked = this.contrato.DestacarISS;
                 this.chkProtestoAuto.Checked = this.contrato.ProtestoAutomatico;
-                this.txt1Vencto.Text = Convert.ToDateTime(this.contrato.VenctoInicial).ToShortDateString();
-                this.txtVenctoAtual.Text = Convert.ToDateTime(this.contrato.VenctoAtual).ToShortDateString();
+                this.txt1Vencto.Text = this.contrato.VenctoInicial?.ToShortDateString() ?? string.Empty;
+                this.txtVenctoAtual.Text = this.contrato.VenctoAtual?.ToShortDateString() ?? string.Empty;
                 this.txtGFObjeto.Text = this.contrato.DescFull;
                 this.txtGFObjeto.Tag = this.contrato.GFinanceiro?.idGFinanceiro;
                 this.lblValTotal.Text = this.contrato.ValorTotal.ToString("N2");
@@ -355,7 +355,8 @@ namespace GENOMA.UserInterface
                     BLLPessoas objB = new BLLPessoas();
                     if (!Auxiliar.Verificar.isCPFCNPJ(this.cboCliente.Text, false))
                     {
-                        Pessoas p = objB.ExibirPorIDAuxiliar(Convert.ToInt32(this.cboCliente.Text));
+                        int idAux;
+                        Pessoas p = int.TryParse(this.cboCliente.Text, out idAux) ? objB.ExibirPorIDAuxiliar(idAux) : null;
                         if (p != null)
                         {
                             this.cboCliente.SelectedValue = p.idPessoa;
@@ -400,7 +401,7 @@ namespace GENOMA.UserInterface
             }
             catch (Exception ex)
             {
-                throw new Exception(ex.Message);
+                MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -616,7 +616,8 @@ namespace GENOMA.UserInterface
 
                 if (!cboDestinatario.Text.isCPFCNPJ(false)) // Código do cliente
                 {
-                    Pessoas obj = objPessoas.ExibirPorIDAuxiliar(Convert.ToInt32(cboDestinatario.Text));
+                    int idAuxiliar;
+                    Pessoas obj = int.TryParse(cboDestinatario.Text, out idAuxiliar) ? objPessoas.ExibirPorIDAuxiliar(idAuxiliar) : null;
 
                     if (obj != null)
                     {

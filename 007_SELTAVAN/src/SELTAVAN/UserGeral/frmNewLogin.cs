@@ -310,7 +310,8 @@ namespace GENOMA.UserGeral
 
                     if (txtLogin.Text == _login)
                     {
-                        User = ObjP.ExibirPorIDAuxiliar(Convert.ToInt32(_login));
+                        int idAuxiliar;
+                        User = int.TryParse(_login, out idAuxiliar) ? ObjP.ExibirPorIDAuxiliar(idAuxiliar) : null;
 
                         if (User?.idPessoa > 0 && User.xAcesso && User.xFuncionario && !User.Inativo)
                         {
