@@ -240,6 +240,8 @@ namespace GENOMA.UserInterface
         }
         private void dgvRelatSelItensCotacao_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.ColumnIndex < 0)
+                return;
             coluna_Busca = dgvRelatSelItensCotacao.Columns[e.ColumnIndex].HeaderText.ToString();
             campo_busca = dgvRelatSelItensCotacao.Columns[e.ColumnIndex].DataPropertyName.ToString();
             if (dgvRelatSelItensCotacao.Columns[e.ColumnIndex].ValueType != null)
