@@ -201,7 +201,10 @@ namespace GENOMA.UserInterface
         {
             int pos;
 
-            // Assumes a selection exists. The button is enabled only with one selected item.
+            // The button can stay enabled after the list is rebuilt, so the selection is checked here.
+            if (lstGrupos.SelectedItems.Count != 1)
+                return;
+
             pos = lstGrupos.SelectedItems[0].Index;
 
             AlterarGrupo((Modelos.EstruturaDREGrupos)DRE.Grupos[pos]);
