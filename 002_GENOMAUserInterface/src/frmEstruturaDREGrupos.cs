@@ -162,9 +162,9 @@ namespace GENOMA.UserInterface
             else
             {
 
-                if ((pNode.Tag.ToString().Length == TamanhoMascara) && (pNode.ForeColor != Color.Silver))
+                if ((pNode.Tag.ToString().Length == TamanhoMascara) && (pNode.ForeColor != Color.Gainsboro))
                 {
-                    pNode.ForeColor = Color.Silver;
+                    pNode.ForeColor = Color.Gainsboro;
 
                     Modelos.PlanoContas PC = objPC.Exibir(pNode.Tag.ToString(), idVersaoUtilizada, null);
                     ListViewItem lv = new ListViewItem();
@@ -177,9 +177,9 @@ namespace GENOMA.UserInterface
                 {
                     foreach (TreeNode tn in pNode.Nodes)
                     {
-                        if ((tn.Tag.ToString().Length == TamanhoMascara) && (tn.ForeColor != Color.Silver))
+                        if ((tn.Tag.ToString().Length == TamanhoMascara) && (tn.ForeColor != Color.Gainsboro))
                         {
-                            tn.ForeColor = Color.Silver;
+                            tn.ForeColor = Color.Gainsboro;
 
                             Modelos.PlanoContas PC = objPC.Exibir(tn.Tag.ToString(), idVersaoUtilizada, null);
                             ListViewItem lv = new ListViewItem();
