@@ -67,6 +67,7 @@ namespace GENOMA.UserInterface
             frm.ShowDialog();
             if (frm.Gravou)
             {
+                CarregarLista();
                 tvGrupoReceita.Nodes.Clear();
                 tvGrupoDespesa.Nodes.Clear();
                 MontaArvoreReceita(-1, null, null);
@@ -353,27 +354,28 @@ namespace GENOMA.UserInterface
                             if (movimentacao == "R")
                             {
                                 excluirCascata(tvGrupoReceita.SelectedNode);
+                                this.CarregarLista();
                                 tvGrupoReceita.Nodes.Clear();
                                 this.MontaArvoreReceita(-1, null, null);
                             }
                             else
                             {
                                 excluirCascata(tvGrupoDespesa.SelectedNode);
+                                this.CarregarLista();
                                 tvGrupoDespesa.Nodes.Clear();
                                 this.MontaArvoreDespesa(-1, null, null);
                             }
-                            this.CarregarLista();
                         }
                         else
                         {
                             // On the grid tab only the selected row's id is passed to Excluir; the
                             // cascade applies only to the tree tab.
                             obj.Excluir(Convert.ToInt64(dgvGFinanceiros.SelectedRows[0].Cells["colidGFinanceiro"].Value));
+                            this.CarregarLista();
                             tvGrupoReceita.Nodes.Clear();
                             this.MontaArvoreReceita(-1, null, null);
                             tvGrupoDespesa.Nodes.Clear();
                             this.MontaArvoreDespesa(-1, null, null);
-                            this.CarregarLista();
                         }
                     }
                 }
@@ -477,6 +479,7 @@ namespace GENOMA.UserInterface
                 // A null destination makes the group a root. The rebuild discards the old TreeNode
                 // objects, so the moved group is found again by its id.
                 obj.TrocaPosicao(nodeMoving.Tag, (nodeDestino == null ? null : nodeDestino.Tag));
+                this.CarregarLista();
                 tvGrupoReceita.Nodes.Clear();
                 this.MontaArvoreReceita(-1, null, null);
                 selecionaGrupoReceita(nodeMoving.Tag, null);
@@ -627,6 +630,7 @@ namespace GENOMA.UserInterface
             if (MessageBox.Show(mensagem, "Movendo grupo/subgrupo.", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 obj.TrocaPosicao(nodeMoving.Tag, (nodeDestino == null ? null : nodeDestino.Tag));
+                this.CarregarLista();
                 tvGrupoDespesa.Nodes.Clear();
                 this.MontaArvoreDespesa(-1, null, null);
                 selecionaGrupoDespesa(nodeMoving.Tag, null);
