@@ -399,8 +399,9 @@ namespace GENOMA.UserInterface
 
         private void btNovo_Click(object sender, EventArgs e)
         {
-            // Only the controls in pnDados are cleared. The account fields and the edit mode are
-            // left as they are.
+            // Only the controls in pnDados are cleared. The account fields are left as they are,
+            // and the form returns to insert mode.
+            this.tipo = "I";
             Utilidades.LimparTelas(pnDados, false);
             this.txtDescricao.Focus();
         }
