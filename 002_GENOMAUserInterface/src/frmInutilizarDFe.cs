@@ -55,11 +55,13 @@ namespace GENOMA.UserInterface
                 foreach (ListViewItem item in listaDFe.Items)
                 {
                     DFeInutilizacao dfe = (DFeInutilizacao)item.Tag;
+                    if (item.SubItems.Count > 6 && item.SubItems[6].Text.StartsWith("Protocolo: ")) continue;
                     dfe.Justificativa = txtMotivo.Text.Trim();
                     string status = Inutilizar(dfe);
                     // CarregarLista adds exactly six subitems, so this status lands in the Status
                     // column.
-                    item.SubItems.Add(status);
+                    if (item.SubItems.Count > 6) item.SubItems[6].Text = status;
+                    else item.SubItems.Add(status);
                     // Controls stay disabled while DoEvents repaints the list, so clicks processed
                     // here cannot start a second run or close the form mid-loop.
                     Application.DoEvents();
