@@ -221,23 +221,35 @@ namespace GENOMA.UserInterface {
 			AnalisarTabelaB();
 		}
 
+		string CstTabelaB() {
+			if (cboTabelaB.SelectedIndex < 0 || cboTabelaB.SelectedValue is DataRowView)
+				return null;
+			string cst = cboTabelaB.SelectedValue.ToString().Trim();
+			if (!string.IsNullOrEmpty(cst))
+				cst = Converter.toCodigo(cst, 3);
+			return cst;
+		}
+
 		void optComPartilha_CheckedChanged(object sender, EventArgs e) {
-			// This branches on fixed list positions rather than on the code itself: position 1 is
-			// taken to hold code 010 and position 10 code 090. Reordering the items in cboTabelaB
-			// changes which panel this handler drives.
-			if (cboTabelaB.SelectedIndex == 1)
-				pnl_PRBCICMS.Visible = optComPartilha.Checked;
-			else if (cboTabelaB.SelectedIndex == 10)
-				pnl_UFICMSSTDO.Visible = optComPartilha.Checked;
-			// The base-on-own-operation panel follows the option at every list position, while
-			// AnalisarTabelaB shows it only for 010 and 090.
-			pnl_PBCOP.Visible = optComPartilha.Checked;
+			// Applies the rules of AnalisarTabelaB for the selected code, without resetting the
+			// typed rates.
+			string cst = CstTabelaB();
+			if (cst == null)
+				return;
+			pnl_PRBCICMS.Visible = ("010".Contains(cst) && optComPartilha.Checked) || "020|051|070|090|900".Contains(cst);
+			pnl_PBCOP.Visible = "010|090".Contains(cst) && optComPartilha.Checked;
+			optICMSSTDevido_CheckedChanged(sender, e);
+			pnl_UFICMSSTDO.Visible = "010|090".Contains(cst) && optComPartilha.Checked;
 		}
 
 		void optICMSSTDevido_CheckedChanged(object sender, EventArgs e) {
-			// Hides the ICMS field for every code, whereas AnalisarTabelaB ties this panel to 041
-			// only when tax-substitution-due is unchecked.
-			pnl_MDICMS.Visible = !optICMSSTDevido.Checked;
+			// Applies the rule of AnalisarTabelaB for the ICMS field and the selected code.
+			string cst = CstTabelaB();
+			if (cst == null)
+				return;
+			pnl_MDICMS.Visible = "020|030|040|050|070".Contains(cst)
+				|| ("041".Contains(cst) && !optICMSSTDevido.Checked)
+				|| ("090".Contains(cst) && !optComPartilha.Checked);
 		}
 
 		#endregion

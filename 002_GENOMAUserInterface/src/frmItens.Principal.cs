@@ -694,7 +694,7 @@ namespace GENOMA.UserInterface
 
         private void optComPartilha_CheckedChanged(object sender, EventArgs e) => AnalisarTabelaB();
 
-        private void optICMSSTDevido_CheckedChanged(object sender, EventArgs e) => pnl_MDICMS.Visible = !optICMSSTDevido.Checked;
+        private void optICMSSTDevido_CheckedChanged(object sender, EventArgs e) => AnalisarTabelaB();
 
         #endregion
 

@@ -34,9 +34,9 @@ namespace GENOMA.UserInterface
             cboTabelaA.ValueMember = "idtabelaA";
             cboTabelaA.SelectedIndex = 0;
 
-            // Both lists share the same DataTable, so they get the same rows from one Relatorio
-            // call.
-            cboOrigemCompra.DataSource = tb;
+            // Both lists get the same rows from one Relatorio call; the second list binds to its
+            // own copy so each keeps its own selection.
+            cboOrigemCompra.DataSource = tb.Copy();
             cboOrigemCompra.DisplayMember = "descricao1";
             cboOrigemCompra.ValueMember = "idtabelaA";
             cboOrigemCompra.SelectedIndex = 0;
@@ -62,6 +62,14 @@ namespace GENOMA.UserInterface
         private void cboTabelaB_SelectedIndexChanged(System.Object sender, System.EventArgs e)
         {
             AnalisarTabelaB();
+        }
+
+        private string CodigoTabelaB()
+        {
+            if (cboTabelaB.SelectedIndex < 0 || cboTabelaB.SelectedValue is DataRowView) return string.Empty;
+            string codigo = cboTabelaB.SelectedValue.ToString().Trim();
+            if (!string.IsNullOrEmpty(codigo)) codigo = Converter.toCodigo(codigo, 3);
+            return codigo;
         }
 
         private void AnalisarTabelaB()
@@ -99,20 +107,21 @@ namespace GENOMA.UserInterface
 
         private void optComPartilha_CheckedChanged(object sender, System.EventArgs e)
         {
-            // These checks use list positions rather than codes, so they only hold while the data
-            // from Relatorio keeps the same row order; reordering the rows makes them toggle the
-            // wrong panel.
-            if (cboTabelaB.SelectedIndex == 1) pnl_PRBCICMS.Visible = optComPartilha.Checked;
-            else if (cboTabelaB.SelectedIndex == 10) pnl_UFICMSSTDO.Visible = optComPartilha.Checked;
-            pnl_PBCOP.Visible = optComPartilha.Checked;
+            // These checks use the selected code, applying the same rules as AnalisarTabelaB
+            // without resetting the typed rates.
+            string codigo = CodigoTabelaB();
+            pnl_PRBCICMS.Visible = (codigo == "010" && optComPartilha.Checked) || (new string[] { "020", "051", "070", "090", "900" }).Contains(codigo);
+            pnl_PBCOP.Visible = (new string[] { "010", "090" }).Contains(codigo) && optComPartilha.Checked;
+            pnl_MDICMS.Visible = (new string[] { "020", "030", "040", "050", "070" }).Contains(codigo) || (codigo == "041" && !optICMSSTDevido.Checked) || (codigo == "090" && !optComPartilha.Checked);
+            pnl_UFICMSSTDO.Visible = (codigo == "010" && optComPartilha.Checked) || (codigo == "090" && optComPartilha.Checked);
         }
 
         private void optICMSSTDevido_CheckedChanged(object sender, System.EventArgs e)
         {
-            // This handler changes the panel with no check of the current code, so any change to
-            // optICMSSTDevido overrides what AnalisarTabelaB decided until the code is chosen
-            // again.
-            pnl_MDICMS.Visible = !optICMSSTDevido.Checked;
+            // This handler applies the same rule for the panel as AnalisarTabelaB for the current
+            // code.
+            string codigo = CodigoTabelaB();
+            pnl_MDICMS.Visible = (new string[] { "020", "030", "040", "050", "070" }).Contains(codigo) || (codigo == "041" && !optICMSSTDevido.Checked) || (codigo == "090" && !optComPartilha.Checked);
         }
 
         private void tabItem_SelectedPageChanged(object sender, TabPageChangedEventArgs e)
