@@ -101,7 +101,7 @@ namespace GENOMA.UserInterface
 
             if (dados.Transf) //se for uma transferencia, vem com 2 registros. O atual e o de saida/entrada da outra conta
             {
-                Lancamentos vinculo = objL.Exibir(dados.idVinculado, dados.idVinculado == 0 ? true : false);
+                Lancamentos vinculo = objL.Exibir(dados.idVinculado == 0 ? dados.idLancamento : dados.idVinculado, dados.idVinculado == 0 ? true : false);
                 cboTransferecia.SelectedValue = vinculo.idConta;
                 gpGrupoFinanceiros.Enabled = false;
                 chkTransferencia.Checked = true;
@@ -592,6 +592,9 @@ namespace GENOMA.UserInterface
             pnCadastro.Visible = false;
             pnAtualizacao.Visible = false;
             btGravar.Enabled = true;
+            gpGrupoFinanceiros.Enabled = !chkTransferencia.Checked;
+            cboTransferecia.Enabled = chkTransferencia.Checked;
+            chkTransferencia.Visible = cboTransferecia.Visible = chkTransferencia.Enabled = true;
             txtDataLancamento.AceitarEditar = false;
             // All four dates reset to the server's date rather than the local clock.
             txtDataLancamento.Text = txtOcorrencia.Text = txtVencimento.Text = txtCompensado.Text = BLLGeral.DataHoraServidor.ToShortDateString();
@@ -749,7 +752,8 @@ namespace GENOMA.UserInterface
                 if (!cboPessoa.Text.isCPFCNPJ(false))
                 {
                     // Text not valid as CPF/CNPJ is read as an auxiliary person code.
-                    var p = objP.ExibirPorIDAuxiliar(Convert.ToInt32(cboPessoa.Text));
+                    int idAuxiliar;
+                    var p = int.TryParse(cboPessoa.Text, out idAuxiliar) ? objP.ExibirPorIDAuxiliar(idAuxiliar) : null;
                     if (p != null)
                     {
                         cboPessoa.SelectedValue = p.idPessoa;
