@@ -29,12 +29,14 @@ namespace GENOMA.UserInterface
                 else if (result == DialogResult.Cancel) e.Cancel = true;
                 else
                 {
-                    // Cancel on this confirmation keeps the form open, but the two lines below
-                    // still run, so the record is saved with status "MF" whichever button is
-                    // pressed.
+                    // Cancel on this confirmation keeps the form open; the record is saved with
+                    // status "MF" only when OK is pressed.
                     e.Cancel = MessageBox.Show("Você escolheu manter os dados para continuar a emissão do MDF-e mais tarde.\nIsso irá reservar o Número do manifesto, fazendo com que o sistema não utilize esse número em um novo MDF-e.", "Atenção...", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.Cancel;
-                    MF.Status = "MF";
-                    ObjMF.Alterar(MF);
+                    if (!e.Cancel)
+                    {
+                        MF.Status = "MF";
+                        ObjMF.Alterar(MF);
+                    }
                 }
             }
         }
