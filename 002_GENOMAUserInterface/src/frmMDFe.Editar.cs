@@ -95,7 +95,7 @@ namespace GENOMA.UserInterface
                     if (MessageBox.Show("Atenção!\n\nO número informado para este MDFe\njá foi utilizado em outro manifesto.\n\nDeseja que o sistema utilize o próximo número disponível?", "Numeração já utilizada...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                     {
                         MessageBox.Show("A gravação foi cancelada!", "Gravação cancelada...", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        MF = null;
+                        if (tipo != "A") MF = null;
                         return false;
                     }
                     ProximoNumero();
@@ -271,11 +271,11 @@ namespace GENOMA.UserInterface
                         || (uf == "AP" && !"PA".Contains(ufProx))
                         || (uf == "BA" && !"ES|MG|GO|TO|PI|PE|AL|SE".Contains(ufProx))
                         || (uf == "CE" && !"PI|PE|PB|RN".Contains(ufProx))
-                        || (uf == "DF" && !"GO".Contains(ufProx))
+                        || (uf == "DF" && !"GO|MG".Contains(ufProx))
                         || (uf == "ES" && !"RJ|MG|BA".Contains(ufProx))
                         || (uf == "GO" && !"MT|MS|MG|BA|TO|DF".Contains(ufProx))
                         || (uf == "MA" && !"PA|TO|PI".Contains(ufProx))
-                        || (uf == "MG" && !"ES|RJ|SP|MS|GO|BA".Contains(ufProx))
+                        || (uf == "MG" && !"ES|RJ|SP|MS|GO|BA|DF".Contains(ufProx))
                         || (uf == "MT" && !"RO|AM|PA|TO|GO|MS".Contains(ufProx))
                         || (uf == "MS" && !"PR|SP|MG|GO|MT".Contains(ufProx))
                         || (uf == "PA" && !"RR|AM|MT|TO|MA|AP".Contains(ufProx))
@@ -321,9 +321,9 @@ namespace GENOMA.UserInterface
             #region catch e finally
             catch (Exception ex)
             {
-                // The exception is thrown again with only its message, so the original stack trace
-                // and type are lost for the caller.
-                throw new Exception(ex.Message);
+                // The error is logged and shown to the user here instead of reaching the caller.
+                ExibirLinhaLog(ex.Message, true);
+                MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {

@@ -175,7 +175,7 @@ namespace GENOMA.UserInterface {
                 if (ObjDF.NumeracaoDuplicada(txtNumNF.Valor32, "55", txtSerie.Text, DF.idDFiscal, Ambiente)) {
                     if (MessageBox.Show("Atenção!\n\n" + "O número informado para esta NFe\n" + "já foi utilizado em outra nota.\n\n" + "Deseja que o sistema utilize o próximo número disponível?", "Numeração já utilizada...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) {
                         MessageBox.Show("A gravação foi cancelada!", "Gravação cancelada...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        DF = null;
+                        if (tipo != "A") DF = null;
                         return false;
                     }
 
