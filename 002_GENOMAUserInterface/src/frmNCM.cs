@@ -172,6 +172,7 @@ namespace GENOMA.UserInterface
             }
             catch (Exception ex)
             {
+                Tabela = null;
                 MessageBox.Show(ex.Message, @"Erro...0", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
