@@ -116,10 +116,9 @@ namespace GENOMA.UserInterface
             }
             else
             {
-                // The carrier check reads DF.ModFrete, not the combo, so it applies only when a
-                // record is already loaded; on a new invoice DF is null here and the carrier is
-                // copied later without this check.
-                if (DF != null && DF.ModFrete != 9)
+                // The carrier check reads the freight-mode combo, where index 3 is the no-carrier
+                // mode, so it applies to new and loaded invoices alike.
+                if (cboModalidadeFrete.SelectedIndex != 3)
                 {
                     if (cboTransportador.SelectedIndex <= 0 || cboTransportadorEndereco.SelectedIndex < 0)
                     {
@@ -160,7 +159,7 @@ namespace GENOMA.UserInterface
                                 MessageBoxButtons.OK, MessageBoxIcon.Information);
                             // Dropping DF on cancel means the next save in insert mode starts from
                             // a new record.
-                            DF = null;
+                            if (tipo != "A") DF = null;
                             return false;
                         }
                         // ProximoNumero replaces the invoice number, so the bill number is copied
