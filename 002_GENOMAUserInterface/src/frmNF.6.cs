@@ -181,7 +181,7 @@ namespace GENOMA.UserInterface {
                                 pTitulo.RP = "R";
                                 pTitulo.Cartao = true;
                                 pTitulo.idCartao = d.Cartao.idCartao;
-                                pTitulo.TarifaCartao = Convert.ToDecimal((d.Cartao.Tarifa * d.tPag / 100).ToString("N2"));
+                                pTitulo.TarifaCartao = Convert.ToDecimal((d.Cartao.Tarifa * d.vPag).ToString("N2"));
                                 pTitulo.idCentro = 1;
                                 pTitulo.idPessoa = DF.idPessoa;
                                 pTitulo.idDFiscal = DF.idDFiscal;
@@ -213,7 +213,7 @@ namespace GENOMA.UserInterface {
                                 objLancamentos.Documento = string.Format("NF{0}.{1}.{2}", txtNumNF.Valor64.ToString(), iCartaoDebito++, d.qtdParcelas);
                                 objLancamentos.Historico = objLancamentos.Documento + " - " + DF.Nome;
                                 objLancamentos.NumControle = d.cAut_Opc;
-                                objLancamentos.Valor = d.vPag;
+                                objLancamentos.Valor = d.vPagFinal;
                                 objLancamentos.idGFinanceiro = d.GFinanceiro.idGFinanceiro;
                                 objLancamentos.idEmitente = EmitentePadrao.idEmitente;
                                 objLancamentos.NumControle = DF.idDFiscal.ToString();

@@ -856,7 +856,7 @@ namespace GENOMA.BLL.NotasFiscais
                                 RP = "R",
                                 Cartao = true,
                                 idCartao = item.Cartao.idCartao,
-                                TarifaCartao = Convert.ToDecimal((item.Cartao.Tarifa * item.tPag / 100).ToString("N2")),
+                                TarifaCartao = Convert.ToDecimal((item.Cartao.Tarifa * item.vPag).ToString("N2")),
                                 idCentro = documentosFiscais.IdCentroDeCusto,
                                 idPessoa = documentosFiscais.idPessoa,
                                 idDFiscal = documentosFiscais.idDFiscal,
