@@ -402,7 +402,7 @@ namespace GENOMA.UserInterface
         {
             BLLDocumentosFiscaisNatOpe objNO = new BLLDocumentosFiscaisNatOpe();
             List<DocumentosFiscaisNatOpe> lstNO = objNO.Relatorio(_tipoNatOpe);
-            if (lstNO == null || !lstNO.Any())
+            if (lstNO != null && lstNO.Any() && !string.IsNullOrEmpty(NatOpe))
             {
                 bool exist = lstNO.Exists(x => x.Descricao == NatOpe);
                 if (!exist)
