@@ -97,12 +97,14 @@ namespace GENOMA.UserInterface
             }
 
         }
+        private string ultimoNumNF = string.Empty;
         private void txtNumNF_TextChanged(object sender, EventArgs e)
         {
-            // The invoice number follows the note number only while it is empty. Once it holds any
-            // text it is left alone.
-            if(string.IsNullOrEmpty(txtFaturaNumero.Text))
+            // The invoice number follows the note number while it is empty or still holds the last
+            // copied note number. Once it holds other text it is left alone.
+            if(string.IsNullOrEmpty(txtFaturaNumero.Text) || txtFaturaNumero.Text == ultimoNumNF)
                 txtFaturaNumero.Text = txtNumNF.Text;
+            ultimoNumNF = txtNumNF.Text;
         }
 
         private void CalculoPIS_TextChanged(object sender, EventArgs e)
