@@ -408,6 +408,7 @@ namespace GENOMA.UserInterface
             if (txtQtdParcela.Valor <= 0) { MessageBox.Show("É necessário informar a quantidade de duplicatas a serem geradas.", "GENOMA Empresarial...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); txtQtdParcela.Focus(); return; }
             if (!Verificar.isDate(txt1Vencto.Text))
             { MessageBox.Show("É necessário informar a data do primeiro vencimento.", "GENOMA Empresarial...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); txt1Vencto.Focus(); return; }
+            if (txtNumNF.Valor32 <= 0) { MessageBox.Show("É necessário informar o numero da nota.", "GENOMA Empresarial...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); tabNotaFiscal.SelectedTabPage = tpPrincipal; txtNumNF.Focus(); return; }
             while (dgvDuplicatas.Rows.Count > 0) dgvDuplicatas.Rows.Remove(dgvDuplicatas.Rows[0]);
 
             // Splits the net value into the requested number of instalments, following the
@@ -426,8 +427,8 @@ namespace GENOMA.UserInterface
                 dgvDuplicatas.CurrentRow.Cells["ColVencimento"].Value = Convert.ToDateTime(txt1Vencto.Text).AddMonths(i);
                 // Document number = "EE" + invoice number padded to six digits + instalment +
                 // total. For example, invoice 1234 with 3 instalments gives "EE001234.02.03" for
-                // the second one. Convert.ToInt32 throws if the number text is not numeric.
-                dgvDuplicatas.CurrentRow.Cells["ColDocumento"].Value = "EE" + Convert.ToInt32(txtNumNF.Text).ToString("000000") + "." + (i + 1).ToString("00") + "." + txtQtdParcela.Valor.ToString("00");
+                // the second one. The number is read from the field's numeric value.
+                dgvDuplicatas.CurrentRow.Cells["ColDocumento"].Value = "EE" + txtNumNF.Valor32.ToString("000000") + "." + (i + 1).ToString("00") + "." + txtQtdParcela.Valor.ToString("00");
                 dgvDuplicatas.CurrentRow.Cells["ColValor"].Value = Parcelas[i];
                 dgvDuplicatas.CurrentRow.Cells["ColPortador"].Value = "DUPLICATA";
             }
