@@ -395,8 +395,8 @@ namespace GENOMA.UserInterface
             // The address list follows the selected supplier (the "FxE" relation).
             DataSet objD = objPessoa.ListarFornecedorEnderecos(idPessoa);
             ListaMestreDetalhe.Vincular(cboFornecedor, cboEndereco, objD, "Fornecedores", "FxE", "Nome", "idPessoa", "Descricao", "idEndereco");
-            // SelectedIndex 0 throws when the DataSet has no supplier rows.
-            cboFornecedor.SelectedIndex = 0;
+            // The first supplier is selected only when the DataSet has supplier rows.
+            if (cboFornecedor.Items.Count > 0) cboFornecedor.SelectedIndex = 0;
         }
 
         private void CarregarResponsavel(long idPessoa)
@@ -433,6 +433,8 @@ namespace GENOMA.UserInterface
             this.txtEmissao.Text = this.txtEntrada.Text = DateTime.Today.ToShortDateString();
             this.pagina1.Enabled = this.pagina2.Enabled = this.btGravar.Enabled = true;
             this.pnNotaExistente.Visible = this.btNovo.Enabled = this.btExcluir.Enabled = false;
+            gpDuplicatas.Enabled = chkGerarFinanceiro.Enabled = gpGFinanceiro.Enabled = gpFatura.Enabled = true;
+            objCGF.SelecionarGrupo(Config.idGFinanceiroPagFornec);
 
             // This runs after the defaults above, so values from the last invoice replace them
             // wherever one exists.
