@@ -478,7 +478,7 @@ namespace GENOMA.UserInterface
                 {
                     DF.TranspNome = txtTransportador.Text;
                     DF.TranspCPFCNPJ = txtCPFCNPJTransportador.Text;
-                    DF.TranspUF = cboUFTransportador.SelectedValue.ToString();
+                    DF.TranspUF = cboUFTransportador.SelectedValue?.ToString() ?? string.Empty;
                     DF.TranspIE = txtIETransportador.Text;
                     DF.TranspIsentoIE = chkIEIsentoTransportador.Checked;
                     DF.TranspLogradouro = txtEnderecoTransportador.Text;
