@@ -120,6 +120,7 @@ namespace GENOMA.UserInterface
                 // The item is re-read on every pass, so changes made in the edit form are picked
                 // up. The loop ends only when the item is active, or when the user declines or
                 // lacks ALT_CAD_PRO, which leaves the screen without filling it.
+                var anterior = i;
                 do
                 {
                     i = bll.Exibir(id_item, id_CB);
@@ -136,11 +137,13 @@ namespace GENOMA.UserInterface
 
                         if (result != DialogResult.Yes)
                         {
+                            i = anterior;
                             return;
                         }
 
                         if(!Permissao.Permitir("ALT_CAD_PRO", true))
                         {
+                            i = anterior;
                             return;
                         }
 
