@@ -214,7 +214,7 @@ namespace GENOMA.UserInterface
                                     RP = "R",
                                     Cartao = true,
                                     idCartao = det.Cartao.idCartao,
-                                    TarifaCartao = Convert.ToDecimal((det.Cartao.Tarifa * det.tPag / 100).ToString("N2")),
+                                    TarifaCartao = Convert.ToDecimal((det.Cartao.Tarifa * det.vPag).ToString("N2")),
                                     idCentro = DF.IdCentroDeCusto,
                                     idPessoa = DF.idPessoa,
                                     idDFiscal = DF.idDFiscal,
@@ -250,7 +250,7 @@ namespace GENOMA.UserInterface
                                     Documento = $"{DF.ModeloExtenso}{DF.Numero}.{numDoc_Din++}.{det.qtdParcelas}",
                                     Historico = $"{DF.ModeloExtenso}{DF.Numero}.{numDoc_Din++}.{det.qtdParcelas} - {DF.Nome}",
                                     NumControle = det.cAut_Opc,
-                                    Valor = det.vPag,
+                                    Valor = det.vPagFinal,
                                     idGFinanceiro = det.GFinanceiro.idGFinanceiro,
                                     idEmitente = EmitentePadrao.idEmitente, //Relacionando a carga
                                     Obs = $"Lançamento gerado pelo emissor de {DF.ModeloExtenso} referente a Nota número {DF.Numero}, série {DF.Serie}.\nChave de acesso: {DF.ChaveNFe}\n{DF.InfoContribuinte}",
@@ -535,9 +535,10 @@ namespace GENOMA.UserInterface
         {
             //Exibindo a pessoa
             pessoa = ObjP.Exibir(idPessoa);
-            // A person that is not found leaves the deduction unchecked, but TrocarPessoa still
-            // reads pessoa afterwards.
+            // A person that is not found leaves the deduction unchecked, and TrocarPessoa is not
+            // called.
             chkDeduzir.Checked = pessoa?.xDeduzISS ?? false;
+            if (pessoa == null) return;
 
             //Replicando a alteração no DF
             TrocarPessoa(idPessoa, idEndereco); //Isso faz a edição/solicitação de senha

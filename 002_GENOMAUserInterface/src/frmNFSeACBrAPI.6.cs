@@ -207,9 +207,9 @@ namespace GENOMA.UserInterface
                             titulo.RP = "R";
                             titulo.Cartao = true;
                             titulo.idCartao = detalhe.Cartao.idCartao;
-                            // The debit fee is Tarifa × tPag / 100, rounded to two decimals the
+                            // The debit fee is Tarifa × vPag, rounded to two decimals the
                             // same way as the credit fee.
-                            titulo.TarifaCartao = Convert.ToDecimal((detalhe.Cartao.Tarifa * ((decimal)detalhe.tPag) / 100).ToString("N2"));
+                            titulo.TarifaCartao = Convert.ToDecimal((detalhe.Cartao.Tarifa * detalhe.vPag).ToString("N2"));
                             titulo.idCentro = DF.IdCentroDeCusto;
                             titulo.idPessoa = DF.idPessoa;
                             titulo.idDFiscal = DF.idDFiscal;
@@ -242,9 +242,8 @@ namespace GENOMA.UserInterface
                             lanc.Documento = $"{DF.ModeloExtenso}{DF.Numero}.{dbt}.{detalhe.qtdParcelas}";
                             lanc.Historico = $"{DF.ModeloExtenso}{DF.Numero}.{dbt++}.{detalhe.qtdParcelas} - {DF.Nome}";
                             lanc.NumControle = detalhe.cAut_Opc;
-                            // The settled debit entry takes vPag, unlike cash and credit, which
-                            // take vPagFinal.
-                            lanc.Valor = detalhe.vPag;
+                            // The settled debit entry takes vPagFinal, like cash and credit.
+                            lanc.Valor = detalhe.vPagFinal;
                             lanc.idGFinanceiro = detalhe.GFinanceiro.idGFinanceiro;
                             lanc.idEmitente = EmitentePadrao.idEmitente;
                             lanc.Obs = $"Lançamento gerado pelo emissor de {DF.ModeloExtenso} referente a Nota número {DF.Numero}, série {DF.Serie}." + $"\nChave de acesso: {DF.ChaveNFe}\n{DF.InfoContribuinte}";

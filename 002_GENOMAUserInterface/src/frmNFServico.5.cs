@@ -229,7 +229,7 @@ namespace GENOMA.UserInterface
                                 lct.Documento = string.Format("NF{0}.{1}.{2}", txtNumNF.Valor64, cCartaoDebito++, itemP.qtdParcelas);
                                 lct.Historico = lct.Documento + " - " + DF.Nome;
                                 lct.NumControle = itemP.cAut_Opc;
-                                lct.Valor = itemP.vPag;
+                                lct.Valor = itemP.vPagFinal;
                                 lct.idGFinanceiro = itemP.GFinanceiro.idGFinanceiro;
                                 lct.idEmitente = EmitentePadrao.idEmitente;
                                 lct.NumControle = DF.idDFiscal.ToString();

@@ -891,7 +891,7 @@ namespace GENOMA.BLL.NotasFiscais
                                 DataVencimento = dataEHora,
                                 Documento = $"NFe{ documentosFiscais.Numero }.{nParcelaDebito++}.{item.qtdParcelas}",
                                 Historico = $"{ "NFe" + documentosFiscais.Numero } - { documentosFiscais.Nome}",
-                                Valor = item.vPag,
+                                Valor = item.vPagFinal,
                                 idGFinanceiro = item.GFinanceiro.idGFinanceiro,
                                 idEmitente = EmitentePadrao.idEmitente,
                                 NumControle = documentosFiscais.idDFiscal + "",
