@@ -216,7 +216,7 @@ namespace GENOMA.UserInterface
                     // goes onto the imported document.
                     DF = cNFe.ImportarNFSe(arrayXml.ToArray());
                 }
-                DF.Checksum = Checksum.GeneratehMD5Hash(string.Join<byte[]>(String.Empty, arrayXml.ToArray()));
+                DF.Checksum = Checksum.GeneratehMD5Hash(string.Join(String.Empty, arrayXml.Select(b => System.Text.Encoding.UTF8.GetString(b))));
 
                 // Status is saved as "NF" only after the import and checksum, so the saved row
                 // reflects the imported document.
@@ -330,7 +330,7 @@ namespace GENOMA.UserInterface
                         var strLocal = saveDialog.FileName;
                         // Appends ".xml" when the chosen name does not already end in it.
                         if (strLocal.Substring(strLocal.Length - 4, 4) != ".xml") strLocal += ".xml";
-                        File.Copy(arquivoXML, strLocal);
+                        File.Copy(arquivoXML, strLocal, true);
                     }
                 }
             }
