@@ -312,11 +312,11 @@ namespace GENOMA.UserInterface
             MessageBox.Show(mensagem, "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
-        private void mnuSalvarXML_Click(object sender, EventArgs e)
+        private async void mnuSalvarXML_Click(object sender, EventArgs e)
         {
-            // arquivoXML is checked right after this call; nothing is offered when that file does
-            // not exist.
-            ObterArquivos(false, false, true);
+            // arquivoXML is checked once the download is done; nothing is offered when that file
+            // does not exist.
+            await ObterArquivosAsync(false, false, true);
             if (File.Exists(arquivoXML))
             {
                 using (var saveDialog = new SaveFileDialog())

@@ -12,6 +12,7 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml;
 using System;
@@ -700,6 +701,11 @@ namespace GENOMA.UserInterface
         /// </summary>
         private async void ObterArquivos(bool abrirPdf = true, bool pdf = true, bool xml = true)
         {
+            await ObterArquivosAsync(abrirPdf, pdf, xml);
+        }
+
+        private async Task ObterArquivosAsync(bool abrirPdf, bool pdf, bool xml)
+        {
             try
             {
                 var pastas = new PathDFe(Config.GetDFeFileDirectories.Principal, DF.Emissao, Enums.TipoDFe.NFSe);
@@ -979,11 +985,10 @@ namespace GENOMA.UserInterface
             }
         }
 
-        private void EnviarWhats()
+        private async void EnviarWhats()
         {
-            // ObterArquivos is async void and is not awaited, so this check can run before a fresh
-            // download has finished. The PDF is then shared only if it already existed locally.
-            ObterArquivos(false, true, false);
+            // The download is awaited, so this check runs after a fresh download has finished.
+            await ObterArquivosAsync(false, true, false);
 
             if (File.Exists(arquivoPDF))
             {

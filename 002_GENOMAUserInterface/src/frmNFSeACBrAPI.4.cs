@@ -1,6 +1,7 @@
 #define ACBRAPI_ATIVO
 using System;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Xml;
 using System.Diagnostics;
 using System.Windows.Forms;
@@ -125,6 +126,11 @@ namespace GENOMA.UserInterface
         /// fetched when it is missing, because the link data comes from it.
         /// </summary>
         private async void ObterArquivos(bool abrirPdf = true, bool pdf = true, bool xml = true)
+        {
+            await ObterArquivosAsync(abrirPdf, pdf, xml);
+        }
+
+        private async Task ObterArquivosAsync(bool abrirPdf, bool pdf, bool xml)
         {
             try
             {
@@ -425,11 +431,10 @@ namespace GENOMA.UserInterface
             }
         }
 
-        private void EnviarWhats()
+        private async void EnviarWhats()
         {
-            // ObterArquivos is async void and is not awaited, so this check can run before a fresh
-            // download has finished. The PDF is then shared only if it already existed locally.
-            ObterArquivos(false, true, false);
+            // The download is awaited, so this check runs after a fresh download has finished.
+            await ObterArquivosAsync(false, true, false);
 
             if (File.Exists(arquivoPDF))
             {

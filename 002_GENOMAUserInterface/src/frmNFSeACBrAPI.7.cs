@@ -179,9 +179,9 @@ namespace GENOMA.UserInterface
         /// ObterArquivos is asked only for the XML (third flag); if it did not produce the file
         /// there is nothing to save, so the method stops quietly.
         /// </summary>
-        private void mnuSalvarXML_Click(object sender, EventArgs e)
+        private async void mnuSalvarXML_Click(object sender, EventArgs e)
         {
-            ObterArquivos(false, false, true);
+            await ObterArquivosAsync(false, false, true);
             if (!File.Exists(arquivoXML))
                 return;
 
