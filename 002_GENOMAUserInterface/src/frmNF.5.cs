@@ -178,6 +178,7 @@ namespace GENOMA.UserInterface
             if (frm.DialogResult == DialogResult.Abort) return;
             frm.ShowInTaskbar = false;
             frm.ShowDialog();
+            if (frm.DialogResult == DialogResult.Abort || frm.DialogResult == DialogResult.Cancel) return;
             if (frm.totalInformado <= 0) return;
 
             // Existing title payments are replaced by the dialog's rows.

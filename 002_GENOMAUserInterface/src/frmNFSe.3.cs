@@ -113,12 +113,12 @@ namespace GENOMA.UserInterface
                                                               QtdDias1Vencto, Autorizacao);
 
                 // This check runs before the dialog is shown, so it only catches an abort set
-                // while the form was being built; cancelling inside the dialog is caught by the
-                // zero total below.
+                // while the form was being built; closing the dialog without OK is caught below.
                 if (frmPC.DialogResult == DialogResult.Abort) return;
 
                 frmPC.ShowInTaskbar = false;
                 frmPC.ShowDialog();
+                if (frmPC.DialogResult == DialogResult.Abort || frmPC.DialogResult == DialogResult.Cancel) return;
                 if (frmPC.totalInformado <= 0) return;
 
                 // Only credit entries (tPag 5) are replaced; card and PIX payments already

@@ -110,6 +110,7 @@ namespace GENOMA.UserInterface {
             tela.ShowInTaskbar = false;
             tela.ShowDialog();
 
+            if (tela.DialogResult == DialogResult.Abort || tela.DialogResult == DialogResult.Cancel) return;
             if (tela.totalInformado <= 0) return;
 
             // Only store-credit entries (5) are replaced; card and instant-transfer entries

@@ -127,6 +127,9 @@ namespace GENOMA.UserInterface
             frmCarteira.ShowInTaskbar = false;
             frmCarteira.ShowDialog();
 
+            if (frmCarteira.DialogResult == DialogResult.Abort || frmCarteira.DialogResult == DialogResult.Cancel)
+                return;
+
             if (frmCarteira.totalInformado <= 0)
                 return;
 

@@ -339,6 +339,7 @@ namespace GENOMA.UserInterface
             if (pagCart.DialogResult == DialogResult.Abort) return;
             pagCart.ShowInTaskbar = false;
             pagCart.ShowDialog();
+            if (pagCart.DialogResult == DialogResult.Abort || pagCart.DialogResult == DialogResult.Cancel) return;
 
             if (pagCart.totalInformado <= 0)
                 return;
