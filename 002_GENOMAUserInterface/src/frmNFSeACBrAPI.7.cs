@@ -197,11 +197,11 @@ namespace GENOMA.UserInterface
 
                 string nomeArquivo = sfd.FileName;
                 // Adds ".xml" when the chosen name lacks it, so "nota" is saved as "nota.xml".
-                // File.Copy throws if the target already exists.
+                // An existing target is overwritten, since the dialog already asked to confirm it.
                 if (nomeArquivo.Substring(nomeArquivo.Length - 4, 4) != ".xml")
                     nomeArquivo = nomeArquivo + ".xml";
 
-                File.Copy(arquivoXML, nomeArquivo);
+                File.Copy(arquivoXML, nomeArquivo, true);
             }
         }
         #endregion
@@ -367,6 +367,11 @@ namespace GENOMA.UserInterface
 
             // Sincronizar uses DF.BriviliaACBr.Id, so an integration record must already exist for
             // this note.
+            if (DF.BriviliaACBr == null)
+            {
+                MessageBox.Show("Id de integração não informado.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             await ObjZacbr.Sincronizar(DF.BriviliaACBr.Id, frmIT.TextoInformado, DF.idDFiscal, DF.Emissao);
         }
 
