@@ -547,7 +547,7 @@ namespace GENOMA.UserInterface
             catch
             {
                 //Não foi possível consultar se o Id existe no serviço
-                encontrouNota = false;
+                encontrouNota = true;
             }
 
             // Only status "NF" is deleted, and only when the note is missing from the service or
@@ -575,9 +575,8 @@ namespace GENOMA.UserInterface
 
         private void VerificarTipoOperacao()
         {
-            // Reads the operation type stored on the note, which has not yet been updated to the
-            // new combo value.
-            CarregarNaturezaOperacao(DF?.TipoOperacao == 0 ? TipoNatOpe.Entrada : TipoNatOpe.Saida, NatOperacao);
+            // Reads the operation type selected in the combo, which is then stored on the note.
+            CarregarNaturezaOperacao(cboTipoOperacao.SelectedIndex == 0 ? TipoNatOpe.Entrada : TipoNatOpe.Saida, NatOperacao);
             if (DF != null) DF.TipoOperacao = Convert.ToInt16(cboTipoOperacao.SelectedIndex);
         }
 

@@ -527,11 +527,11 @@ namespace GENOMA.UserInterface
             {
                 try
                 {
-                    // Any failure of the remote check counts as not found, so the note can still
-                    // be deleted locally.
+                    // Any failure of the remote check counts as found, so the note is kept
+                    // locally.
                     encontrouNota = await ObjZfocus.ExisteAsync(briviliaId);
                 }
-                catch { }
+                catch { encontrouNota = true; }
             }
 
             // Only a note with status NF, unknown remotely and without payments is deleted;
@@ -557,9 +557,9 @@ namespace GENOMA.UserInterface
 
         private void VerificarTipoOperacao()
         {
-            // The nature list follows the operation type stored on the document, read before it is
-            // updated from the combo below.
-            CarregarNaturezaOperacao(DF?.TipoOperacao == (int)TipoNatOpe.Entrada ? TipoNatOpe.Entrada : TipoNatOpe.Saida, NatOperacao);
+            // The nature list follows the operation type selected in the combo, which is then
+            // stored on the document below.
+            CarregarNaturezaOperacao(cboTipoOperacao.SelectedIndex == (int)TipoNatOpe.Entrada ? TipoNatOpe.Entrada : TipoNatOpe.Saida, NatOperacao);
             if (DF != null)
                 DF.TipoOperacao = Convert.ToInt16(cboTipoOperacao.SelectedIndex);
         }

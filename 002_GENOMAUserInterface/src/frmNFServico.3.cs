@@ -254,7 +254,7 @@ namespace GENOMA.UserInterface
 
 		private void VerificarTipoOperacao()
 		{
-			CarregarNaturezaOperacao((DF?.TipoOperacao ?? 1) == 0 ? TipoNatOpe.Entrada : TipoNatOpe.Saida, NatOperacao);
+			CarregarNaturezaOperacao(cboTipoOperacao.SelectedIndex == 0 ? TipoNatOpe.Entrada : TipoNatOpe.Saida, NatOperacao);
 
 			if (DF != null)
 				DF.TipoOperacao = (Int16)cboTipoOperacao.SelectedIndex;
