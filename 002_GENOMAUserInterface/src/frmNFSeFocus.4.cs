@@ -11,6 +11,7 @@ using zFerramentas;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using TelriNia.Geral.Enumeradores;
 using TelriNia.NFSe;
@@ -108,7 +109,9 @@ namespace GENOMA.UserInterface
             }
         }
 
-        private async void ObterArquivos(bool abrirPdf = true)
+        private async void ObterArquivos(bool abrirPdf = true) => await ObterArquivosAsync(abrirPdf);
+
+        private async Task ObterArquivosAsync(bool abrirPdf = true)
         {
             try
             {
@@ -380,11 +383,11 @@ namespace GENOMA.UserInterface
             }
         }
 
-        private void EnviarWhats()
+        private async void EnviarWhats()
         {
-            // This is async void and is not awaited, so the file check below can run before any
-            // download finishes. A PDF that is not already on disk means the send is skipped.
-            ObterArquivos(false);
+            // The download is awaited, so the file check below runs after it finishes. A PDF that
+            // is still not on disk means the send is skipped.
+            await ObterArquivosAsync(false);
             if (System.IO.File.Exists(arquivoPDF))
             {
                 new frmEnviarWhats(DF, arquivoPDF).ShowDialog();

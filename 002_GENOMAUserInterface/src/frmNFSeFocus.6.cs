@@ -291,11 +291,11 @@ namespace GENOMA.UserInterface
             MessageBox.Show(msn, "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
-        private void mnuSalvarXML_Click(object sender, EventArgs e)
+        private async void mnuSalvarXML_Click(object sender, EventArgs e)
         {
             // The files are fetched first so that arquivoXML points at the current XML before the
             // existence check.
-            ObterArquivos(false);
+            await ObterArquivosAsync(false);
             if (File.Exists(arquivoXML))
             {
                 using (SaveFileDialog arqsalvar = new SaveFileDialog())
