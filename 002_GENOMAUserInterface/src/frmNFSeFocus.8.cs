@@ -23,7 +23,7 @@ namespace GENOMA.UserInterface
                 // A null field yields null, and "== true" turns that into a non-match. An empty
                 // search box matches every person with at least one non-null field, because
                 // Contains("") is always true.
-                var dtPessoasFiltrados = dtPessoas.Where(
+                var dtPessoasFiltrados = (dtPessoas ?? new List<GENOMA.Modelos.PessoasGrid>()).Where(
                     p =>
                         p.Nome?.ToLower().Contains(termo) == true ||
                         p.Fantasia?.ToLower().Contains(termo) == true ||
