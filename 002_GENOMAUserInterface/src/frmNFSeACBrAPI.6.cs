@@ -573,6 +573,7 @@ namespace GENOMA.UserInterface
             // Reloads the full person record by id. The grid row carries only summary data.
             pessoa = ObjP.Exibir(idPessoa);
             chkDeduzir.Checked = pessoa?.xDeduzISS ?? false;
+            if (pessoa == null) return;
             TrocarPessoa(idPessoa, idEndereco);
             cboNatureza.Focus();
         }

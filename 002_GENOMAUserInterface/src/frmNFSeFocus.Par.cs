@@ -611,8 +611,11 @@ namespace GENOMA.UserInterface
         {
             pessoa = ObjP.Exibir(idPessoa);
             // The ISS deduction box follows the person's setting and becomes unchecked when the
-            // person is not found. Even so, TrocarPessoa then dereferences pessoa.
+            // person is not found. In that case the rest of the form is left as it was.
             chkDeduzir.Checked = pessoa?.xDeduzISS ?? false;
+
+            if (pessoa == null)
+                return;
 
             TrocarPessoa(idPessoa, idEndereco);
 

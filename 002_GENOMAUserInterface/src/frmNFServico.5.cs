@@ -627,6 +627,7 @@ namespace GENOMA.UserInterface
             // With no customer found, both ISS checkboxes are cleared.
             chkDeduzir.Checked = pessoa?.xDeduzISS ?? false;
             chkDestacar.Checked = pessoa?.xDeduzISS ?? false;
+            if (pessoa == null) return;
 
             TrocarPessoa(idPessoa, idEndereco);
             cboNatureza.Focus();
