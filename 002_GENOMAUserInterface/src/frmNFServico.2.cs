@@ -63,7 +63,7 @@ namespace GENOMA.UserInterface
             {
                 // Without NFSe the output actions are available only while not editing.
                 mnuGerarBoleto.Enabled = mnuImprimir.Enabled = mnuEnviarWhats.Enabled = mnuEnviarEmail.Enabled = !opcao;
-                mnuAlterar.Enabled = opcao;
+                mnuAlterar.Enabled = !opcao;
             }
 
             objB.AlterarEnabled();
