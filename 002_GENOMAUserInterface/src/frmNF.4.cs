@@ -751,9 +751,9 @@ namespace GENOMA.UserInterface
 
         private void CarregarPagtos()
         {
-            cboFormaPagto.SelectedIndex = FormaPagto();
-
             dgvPagtos.DataSource = objDF.RelatDFiscalDetalhesPagto(DF.idDFiscal);
+
+            cboFormaPagto.SelectedIndex = FormaPagto();
 
             var dados = DetPagto();
 

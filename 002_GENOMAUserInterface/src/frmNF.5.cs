@@ -168,6 +168,11 @@ namespace GENOMA.UserInterface
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
+            if (DF.destinatario == null)
+            {
+                MessageBox.Show("É necessário identificar um cliente\npara a forma de pagamento selecionada.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
             if (solSenhaTitulo && !Permissao.Permitir("VEN_PRA_CLI_RES", true)) return;
             frmPagtoCarteira frm = new frmPagtoCarteira(lblTroco.Valor, DF.idDFiscal, TipoDoc.DocumentoFiscal, "NFe" + txtNumNF.Valor64.ToString(),
                 cboTipoOperacao.SelectedIndex == 0 ? Modelos.Enums.TipoDetalhePagamento_DR.Despesa : Modelos.Enums.TipoDetalhePagamento_DR.Receita, 

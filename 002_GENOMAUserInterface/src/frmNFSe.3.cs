@@ -90,6 +90,10 @@ namespace GENOMA.UserInterface
             {
                 MessageBox.Show("É necessário salvar o documento fiscal antes de informar os detalhes sobre o pagamento.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
+            else if (DF.destinatario == null)
+            {
+                MessageBox.Show("É necessário identificar um cliente\npara a forma de pagamento selecionada.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             else
             {
                 // When a permission is required for credit, refusing it ends the operation before

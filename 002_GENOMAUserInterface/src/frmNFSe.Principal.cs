@@ -1064,10 +1064,10 @@ namespace GENOMA.UserInterface
 
         private void CarregarPagtos()
         {
-            cboFormaPagto.SelectedIndex = FormaPagto();
-
             //** Buscando Detalhes da NFe **
             dgvPagtos.DataSource = ObjDF.RelatDFiscalDetalhesPagto(DF.idDFiscal);
+
+            cboFormaPagto.SelectedIndex = FormaPagto();
 
             Tuple<decimal, decimal> tp = DetPagto();
 

@@ -91,6 +91,12 @@ namespace GENOMA.UserInterface {
                 return;
             }
 
+            if (DF.destinatario == null)
+            {
+                MessageBox.Show("É necessário identificar um cliente\npara a forma de pagamento selecionada.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             if (solSenhaTitulo)
                 if (!Permissao.Permitir("VEN_PRA_CLI_RES", true)) return;
 

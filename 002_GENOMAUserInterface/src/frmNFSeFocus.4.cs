@@ -461,8 +461,8 @@ namespace GENOMA.UserInterface
 
         private void CarregarPagtos()
         {
-            cboFormaPagto.SelectedIndex = FormaPagto();
             dgvPagtos.DataSource = ObjDF.RelatDFiscalDetalhesPagto(DF.idDFiscal);
+            cboFormaPagto.SelectedIndex = FormaPagto();
             var pagtos = DetPagto();
             AnalisarPagamento(pagtos.Item1, pagtos.Item2);
         }

@@ -103,6 +103,13 @@ namespace GENOMA.UserInterface
                 return;
             }
 
+            if (DF.destinatario == null)
+            {
+                MessageBox.Show("É necessário identificar um cliente" + "\n" +
+                    "para a forma de pagamento selecionada.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             // Customer credit entry needs the VEN_PRA_CLI_RES permission only when solSenhaTitulo
             // is set.
             if (solSenhaTitulo)

@@ -45,16 +45,15 @@ namespace GENOMA.UserInterface
         }
 
         /// <summary>
-        /// The payment method combo is set from the grid as it stands before the rebind below, so
-        /// it reflects the previously loaded payments.
+        /// The payment method combo is set from the grid after the rebind below, so it reflects
+        /// the freshly loaded payments.
         /// </summary>
         void CarregarPagtos()
         {
-            cboFormaPagto.SelectedIndex = FormaPagto();
-
             // Reloads the payments from storage, then recomputes the totals from the refreshed
             // grid.
             dgvPagtos.DataSource = objDF.RelatDFiscalDetalhesPagto(DF.idDFiscal);
+            cboFormaPagto.SelectedIndex = FormaPagto();
             var det = DetPagto();
             AnalisarPagamento(det.Item1, det.Item2);
         }
@@ -321,6 +320,12 @@ namespace GENOMA.UserInterface
             if (DF == null || DF.idDFiscal <= 0)
             {
                 MessageBox.Show("É necessário salvar o documento fiscal antes de informar os detalhes sobre o pagamento.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+
+            if (DF.destinatario == null)
+            {
+                MessageBox.Show("É necessário identificar um cliente\npara a forma de pagamento selecionada.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
