@@ -244,11 +244,11 @@ namespace GENOMA.UserInterface {
                                 objTitulos.Historico = objTitulos.Documento + " - " + DF.Nome;
                             }
 
-                            // The promissory-note sequence only advances inside this branch. When
-                            // the setting is off, every generated promissory document keeps
-                            // sequence 1.
+                            // The promissory-note sequence advances for every note, whatever the
+                            // setting says.
                             if (Config.PreencherBolNumDocNFe)
-                                objTitulos.BoletoNumeroDocumento = $"{DF.Numero}/{iNotaPromissoria++}";
+                                objTitulos.BoletoNumeroDocumento = $"{DF.Numero}/{iNotaPromissoria}";
+                            iNotaPromissoria++;
 
                             objTitulos.Vencimento = d.Vencimento;
                             objTitulos.Emissao = BLL.BLLGeral.DataHoraServidor;

@@ -276,7 +276,7 @@ namespace GENOMA.UserInterface
                                 idDFiscal = DF.idDFiscal,
                                 Documento = !string.IsNullOrEmpty(det.Documento) ? det.Documento : $"{DF.ModeloExtenso}{DF.Numero}.{numDoc_Chq}.{det.qtdParcelas}",
                                 Historico = (!string.IsNullOrEmpty(det.Documento) ? det.Documento : $"{DF.ModeloExtenso}{DF.Numero}.{numDoc_Chq}.{det.qtdParcelas}") + $" - {DF.Nome}",
-                                BoletoNumeroDocumento = Config.PreencherBolNumDocNFe ? $"{DF.Numero}/{numDoc_Chq++}" : string.Empty,
+                                BoletoNumeroDocumento = Config.PreencherBolNumDocNFe ? $"{DF.Numero}/{numDoc_Chq}" : string.Empty,
                                 Vencimento = det.Vencimento,
                                 Emissao = dta,
                                 Valor = det.vPag,
@@ -288,6 +288,7 @@ namespace GENOMA.UserInterface
                                 idContaPrevista = det.idCCP,
                                 Obs = $"Título gerado pelo emissor de {DF.ModeloExtenso} referente a Nota número {DF.Numero}, série {DF.Serie}.\nChave de acesso: {DF.ChaveNFe}\n{DF.InfoContribuinte}"
                             };
+                            numDoc_Chq++;
 
                             BLLTitulos bll = new BLLTitulos();
                             bll.Incluir(tit, tit.Valor, 1, 0);

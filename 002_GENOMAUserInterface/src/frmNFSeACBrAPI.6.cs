@@ -265,11 +265,10 @@ namespace GENOMA.UserInterface
                         // "model+number.installment.total" text.
                         titulo.Documento = !string.IsNullOrEmpty(detalhe.Documento) ? detalhe.Documento : $"{DF.ModeloExtenso}{DF.Numero}.{doc}.{detalhe.qtdParcelas}";
                         titulo.Historico = ($"{(!string.IsNullOrEmpty(detalhe.Documento) ? detalhe.Documento : $"{DF.ModeloExtenso}{DF.Numero}.{doc}.{detalhe.qtdParcelas}")} - {DF.Nome}");
-                        // doc advances only here, and only when PreencherBolNumDocNFe is on. With
-                        // the flag off, every wallet detail reuses installment 1 in its generated
-                        // document. Example with the flag on: invoice 57 gives "57/1", then
-                        // "57/2".
-                        titulo.BoletoNumeroDocumento = Config.PreencherBolNumDocNFe ? $"{DF.Numero}/{doc++}" : string.Empty;
+                        // doc advances for every wallet detail, whatever PreencherBolNumDocNFe
+                        // says. Example with the flag on: invoice 57 gives "57/1", then "57/2".
+                        titulo.BoletoNumeroDocumento = Config.PreencherBolNumDocNFe ? $"{DF.Numero}/{doc}" : string.Empty;
+                        doc++;
                         titulo.Vencimento = detalhe.Vencimento;
                         titulo.Emissao = hoje;
                         titulo.Valor = detalhe.vPag;

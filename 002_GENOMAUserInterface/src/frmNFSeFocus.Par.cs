@@ -273,7 +273,7 @@ namespace GENOMA.UserInterface
                         idDFiscal = DF.idDFiscal,
                         Documento = !string.IsNullOrEmpty(item.Documento) ? item.Documento : $"{DF.ModeloExtenso}{DF.Numero}.{PrefixoTitAPagar}.{item.qtdParcelas}",
                         Historico = $"{(!string.IsNullOrEmpty(item.Documento) ? item.Documento : $"{DF.ModeloExtenso}{DF.Numero}.{PrefixoTitAPagar}.{item.qtdParcelas}")} - {DF.Nome}",
-                        BoletoNumeroDocumento = Config.PreencherBolNumDocNFe ? $"{DF.Numero}/{PrefixoTitAPagar++}" : string.Empty,
+                        BoletoNumeroDocumento = Config.PreencherBolNumDocNFe ? $"{DF.Numero}/{PrefixoTitAPagar}" : string.Empty,
                         Vencimento = item.Vencimento,
                         Emissao = now,
                         Valor = item.vPag,
@@ -285,6 +285,7 @@ namespace GENOMA.UserInterface
                         idContaPrevista = item.idCCP,
                         Obs = $"Título gerado pelo emissor de {DF.ModeloExtenso} referente a Nota número {DF.Numero}, série {DF.Serie}.\nChave de acesso: {DF.ChaveNFe}\n{DF.InfoContribuinte}",
                     };
+                    PrefixoTitAPagar++;
 
                     var objTit = new BLLTitulos();
                     objTit.Incluir(Titulo, Titulo.Valor, 1, 0);

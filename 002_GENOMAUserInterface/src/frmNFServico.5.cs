@@ -192,11 +192,11 @@ namespace GENOMA.UserInterface
                                 tCartDeb.RP = "R";
                                 tCartDeb.Cartao = true;
                                 tCartDeb.idCartao = itemP.Cartao.idCartao;
-                                // Tarifa is taken as a percentage and the fee is rounded to two
-                                // places. For example, 2.5 × 200.00 / 100 gives 5.00. The N2 text
+                                // Tarifa is stored as a fraction and the fee is rounded to two
+                                // places. For example, 0.025 × 200.00 gives 5.00. The N2 text
                                 // and Convert.ToDecimal both use the current culture, so the value
                                 // parses back.
-                                tCartDeb.TarifaCartao = Convert.ToDecimal(((itemP.Cartao.Tarifa * itemP.vPag / 100)).ToString("N2"));
+                                tCartDeb.TarifaCartao = Convert.ToDecimal(((itemP.Cartao.Tarifa * itemP.vPag)).ToString("N2"));
                                 tCartDeb.idCentro = 1;
                                 tCartDeb.idPessoa = DF.idPessoa;
                                 tCartDeb.idDFiscal = DF.idDFiscal;
@@ -269,7 +269,8 @@ namespace GENOMA.UserInterface
                             // The boleto document number reads "number/sequence", e.g. "456/1" for
                             // the first installment of invoice 456.
                             if (Config.PreencherBolNumDocNFe)
-                                tNFSeParceiro.BoletoNumeroDocumento = string.Format("{0}/{1}", DF.Numero, cNFSeP++);
+                                tNFSeParceiro.BoletoNumeroDocumento = string.Format("{0}/{1}", DF.Numero, cNFSeP);
+                            cNFSeP++;
 
                             tNFSeParceiro.Vencimento = itemP.Vencimento;
                             tNFSeParceiro.Emissao = BLLGeral.DataHoraServidor;

@@ -615,7 +615,7 @@ namespace GENOMA.UserNFCe
                                 RP = "R",
                                 Cartao = true,
                                 idCartao = _pagto.Cartao.idCartao,
-                                TarifaCartao = Convert.ToDecimal((_pagto.Cartao.Tarifa * _pagto.vPag / 100).ToString("N2")),
+                                TarifaCartao = Convert.ToDecimal((_pagto.Cartao.Tarifa * _pagto.vPag).ToString("N2")),
                                 idCentro = 1,
                                 idPessoa = dFiscal.idPessoa,
                                 idDFiscal = dFiscal.idDFiscal,

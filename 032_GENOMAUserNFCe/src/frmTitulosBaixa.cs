@@ -808,7 +808,7 @@ namespace GENOMA.UserNFCe
                                 t.idCartao = dtp.Cartao.idCartao;
                                 // Formatting with N2 and parsing it back rounds the fee to two
                                 // decimals under the current culture.
-                                t.TarifaCartao = Convert.ToDecimal((dtp.Cartao.Tarifa * dtp.vPag / 100).ToString("N2"));
+                                t.TarifaCartao = Convert.ToDecimal((dtp.Cartao.Tarifa * dtp.vPag).ToString("N2"));
                                 t.idCentro = 1;
                                 t.idPessoa = titulo.idPessoa;
                                 t.idAtendimento = titulo.idAtendimento;

@@ -923,7 +923,7 @@ namespace GENOMA.UserVendaRapida
                                 _tit.RP = "R";
                                 _tit.Cartao = true;
                                 _tit.idCartao = item.Cartao.idCartao;
-                                _tit.TarifaCartao = Convert.ToDecimal((item.Cartao.Tarifa * item.vPag / 100).ToString("N2"));
+                                _tit.TarifaCartao = Convert.ToDecimal((item.Cartao.Tarifa * item.vPag).ToString("N2"));
                                 _tit.idCentro = 1;
                                 _tit.idPessoa = Titulo.idPessoa;
                                 _tit.idAtendimento = Titulo.idAtendimento;
