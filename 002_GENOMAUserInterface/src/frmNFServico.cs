@@ -295,7 +295,7 @@ namespace GENOMA.UserInterface
             cboNatureza.ValueMember = "Descricao";
             // The match is made by Descricao on the same list that is bound, so an item just added
             // above can also be selected. When nothing matches, SelectedItem receives null.
-            cboNatureza.SelectedItem = daTable.Where(x => x.Descricao == _natOpe).FirstOrDefault();
+            cboNatureza.SelectedItem = daTable?.Where(x => x.Descricao == _natOpe).FirstOrDefault();
             // Falls back to the first entry, so a note is never left without a nature of operation
             // while the list has items.
             if (cboNatureza.SelectedIndex < 0 && cboNatureza.Items.Count > 0)
