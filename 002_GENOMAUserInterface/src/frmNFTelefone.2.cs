@@ -619,6 +619,7 @@ namespace GENOMA.UserInterface
                 // the extra key filter.
                 e.CellStyle.BackColor = Color.FromArgb(255, 255, 192);
                 e.CellStyle.Font = new Font("Calibri", 9, FontStyle.Bold);
+                e.Control.KeyPress -= new KeyPressEventHandler(dgvDuplicatas_KeyPress);
                 if (dgvDuplicatas.CurrentCell.ColumnIndex == (int)eDGVDuplicatas.colVencimento || dgvDuplicatas.CurrentCell.ColumnIndex == (int)eDGVDuplicatas.colValor)
                     e.Control.KeyPress += new KeyPressEventHandler(dgvDuplicatas_KeyPress);
             }

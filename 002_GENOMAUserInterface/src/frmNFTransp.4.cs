@@ -133,6 +133,7 @@ namespace GENOMA.UserInterface
             {
                 e.CellStyle.BackColor = Color.FromArgb(255, 255, 192);
                 e.CellStyle.Font = new System.Drawing.Font("Calibri", 9.0F, System.Drawing.FontStyle.Bold);
+                e.Control.KeyPress -= new KeyPressEventHandler(dgvDuplicatas_KeyPress);
                 if (dgvDuplicatas.CurrentCell.ColumnIndex == 1 || dgvDuplicatas.CurrentCell.ColumnIndex == 3)
                 {
                     e.Control.KeyPress += new KeyPressEventHandler(dgvDuplicatas_KeyPress);

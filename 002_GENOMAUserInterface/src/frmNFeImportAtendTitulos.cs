@@ -291,6 +291,7 @@ namespace GENOMA.UserInterface
 
 
                 //Atribui para valores.
+                e.Control.KeyPress -= new KeyPressEventHandler(dgvTitulos_KeyPress);
                 if (dgvTitulos.CurrentCell.ColumnIndex == 2 ||
                     dgvTitulos.CurrentCell.ColumnIndex == 3 ||
                     dgvTitulos.CurrentCell.ColumnIndex == 4 ||
