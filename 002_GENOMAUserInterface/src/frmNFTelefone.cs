@@ -575,6 +575,7 @@ namespace GENOMA.UserInterface
             this.txtEmissao.Text = this.txtEntrada.Text = DateTime.Today.ToShortDateString();
 
             this.pagina1.Enabled = this.pagina2.Enabled = this.btGravar.Enabled = true;
+            this.gpGFinanceiro.Enabled = this.gpFatura.Enabled = this.gpDuplicatas.Enabled = this.chkGerarFinanceiro.Enabled = true;
             this.pnNotaExistente.Visible = this.btNovo.Enabled = this.btExcluir.Enabled = false;
             CarregarUltimaNFTele();
             this.tabNotaFiscal.SelectedTabPage = tpPrincipal;
