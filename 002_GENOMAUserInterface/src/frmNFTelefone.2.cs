@@ -501,6 +501,11 @@ namespace GENOMA.UserInterface
                         MessageBox.Show("É necessário informar a data do primeiro vencimento.", "GENOMA Empresarial...", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         txt1Vencto.Focus();
                     }
+                    else if (!int.TryParse(txtNumNF.Text, out int numNFDuplicata))
+                    {
+                        MessageBox.Show("É necessário informar o número da nota fiscal.", "GENOMA Empresarial...", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        txtNumNF.Focus();
+                    }
                     else
                     {
                         // Existing rows are cleared first, so regenerating replaces the

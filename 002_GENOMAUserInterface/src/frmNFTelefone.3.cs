@@ -93,11 +93,14 @@ namespace GENOMA.UserInterface
         /// <param name="e">Argumento de evento de text changed.</param>
         private void txtNumNF_TextChanged(object sender, EventArgs e)
         {
-            // The copy happens only while the bill number is empty. Once it holds any text, typed
-            // or copied earlier, later changes to the invoice number leave it untouched.
-            if (string.IsNullOrEmpty(txtFaturaNumero.Text))
+            // The copy happens while the bill number is empty or still mirrors the invoice
+            // number, so a number typed there is never overwritten.
+            if (string.IsNullOrEmpty(txtFaturaNumero.Text) || txtFaturaNumero.Text == numNFAnterior)
                 txtFaturaNumero.Text = txtNumNF.Text;
+            numNFAnterior = txtNumNF.Text;
         }
+
+        private string numNFAnterior = string.Empty;
 
         /// <summary>
         /// Calcula o valor do PIS quando houver alteração na Base de Cálculo ou na aliquota.

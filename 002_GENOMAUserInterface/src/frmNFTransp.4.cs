@@ -13,6 +13,7 @@ namespace GENOMA.UserInterface
     {
         private void btGerarDuplicata_Click(object sender, EventArgs e)
         {
+            int numNFDuplicata;
             if (txtFaturaValLiquido.Valor <= 0)
             {
                 MessageBox.Show("É necessário informar o valor líquido da fatura.", "GENOMA Empresarial...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -27,6 +28,11 @@ namespace GENOMA.UserInterface
             {
                 MessageBox.Show("É necessário informar a data do primeiro vencimento.", "GENOMA Empresarial...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 txt1Vencto.Focus();
+            }
+            else if (!int.TryParse(txtNumNF.Text, out numNFDuplicata))
+            {
+                MessageBox.Show("É necessário informar o número da nota fiscal.", "GENOMA Empresarial...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                txtNumNF.Focus();
             }
             else
             {
@@ -184,11 +190,14 @@ namespace GENOMA.UserInterface
             }
         }
 
+        private string numNFAnterior = string.Empty;
+
         private void txtNumNF_TextChanged(object sender, EventArgs e)
         {
-            // Copies the invoice number only while the invoice field is empty, so a number typed
-            // there is never overwritten.
-            if (string.IsNullOrEmpty(txtFaturaNumero.Text)) txtFaturaNumero.Text = txtNumNF.Text;
+            // Copies the invoice number only while the invoice field is empty or still mirrors it,
+            // so a number typed there is never overwritten.
+            if (string.IsNullOrEmpty(txtFaturaNumero.Text) || txtFaturaNumero.Text == numNFAnterior) txtFaturaNumero.Text = txtNumNF.Text;
+            numNFAnterior = txtNumNF.Text;
         }
 
         private void CalculoPIS_TextChanged(object sender, EventArgs e)
