@@ -529,6 +529,10 @@ namespace GENOMA.UserInterface
             this.txtEmissao.Text = this.txtAquisicao.Text = DateTime.Today.ToShortDateString();
             this.pagina1.Enabled = this.pagina2.Enabled = this.btGravar.Enabled = this.btImportarXML.Enabled = true;
             this.btNovo.Enabled = this.btExcluir.Enabled = false;
+            this.CarregarDestEndTrans(-1);
+            this.CarregarResponsavel(-1);
+            this.gpDuplicatas.Enabled = chkGerarFinanceiro.Enabled = true;
+            this.gpGFinanceiro.Enabled = this.gpFatura.Enabled = true;
             // The previous document's defaults are applied again after the screen is cleared, so a
             // new entry does not start blank.
             this.CarregarUltimaNFTransp();
