@@ -390,9 +390,11 @@ namespace GENOMA.UserInterface
         {
             BLLDocumentosFiscaisNatOpe bllNatOpe = new BLLDocumentosFiscaisNatOpe();
             List<DocumentosFiscaisNatOpe> DtNatOpe = bllNatOpe.Relatorio(_tipoNatOpe);
-            if (!(DtNatOpe?.Any() ?? false))
+            if (DtNatOpe == null)
+                DtNatOpe = new List<DocumentosFiscaisNatOpe>();
+            if (!string.IsNullOrEmpty(NatOpe))
             {
-                bool exist = DtNatOpe?.Exists(x => x.Descricao == NatOpe) ?? false;
+                bool exist = DtNatOpe.Exists(x => x.Descricao == NatOpe);
                 if (!exist)
                 {
                     var _natOpe = new DocumentosFiscaisNatOpe()
@@ -581,10 +583,10 @@ namespace GENOMA.UserInterface
             // negative.
             TimeSpan ts = new TimeSpan((CurTimeZone.ToUniversalTime(dataHora).Hour + localZone.BaseUtcOffset.Hours + 24) % 24, CurTimeZone.ToUniversalTime(dataHora).Minute, CurTimeZone.ToUniversalTime(dataHora).Second);
 
-            // The date part comes from today, not from dataHora. The offset's "hh:mm:ss" text
-            // loses its last three characters, so "-03:00:00" becomes "-03:00". For that offset
-            // the result looks like "2024-05-10T10:30:00-03:00".
-            string horaAux = DateTime.Now.ToString("yyyy-MM-dd") + "T" + ts.ToString() + localZone.BaseUtcOffset.ToString().Substring(0, localZone.BaseUtcOffset.ToString().Length - 3);
+            // The date part comes from dataHora. The offset is written as a sign followed by
+            // "hh:mm", so -03:00:00 becomes "-03:00". For that offset the result looks like
+            // "2024-05-10T10:30:00-03:00".
+            string horaAux = dataHora.ToString("yyyy-MM-dd") + "T" + ts.ToString() + (localZone.BaseUtcOffset < TimeSpan.Zero ? "-" : "+") + localZone.BaseUtcOffset.ToString(@"hh\:mm");
             #endregion TimeZone
 
             return horaAux;
