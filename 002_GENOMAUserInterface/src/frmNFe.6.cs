@@ -328,7 +328,7 @@ namespace GENOMA.UserInterface
         {
             // The DANFE can only be built for a note that has already been saved, which means it
             // has a positive id.
-            if (DF?.idDFiscal <= 0)
+            if (DF == null || DF.idDFiscal <= 0)
             {
                 MessageBox.Show("É necessário salvar as informações antes de imprimir o DANFE.",
                     "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
