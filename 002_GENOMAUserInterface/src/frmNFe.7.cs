@@ -100,7 +100,9 @@ namespace GENOMA.UserInterface
         {
             // The generic consumer record cannot take a payment that creates receivables, because
             // there is nobody to charge.
-            if (!aceitaConsumidor && DF.destinatario != null && DF.idPessoa == Config.idConsumidor)
+            // Without a document the caller's saved-document check shows its own message.
+            if (DF == null) return true;
+            if (!aceitaConsumidor && (DF.destinatario == null || DF.idPessoa == Config.idConsumidor))
             {
                 MessageBox.Show("É necessário identificar um cliente\npara a forma de pagamento selecionada.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
@@ -362,6 +364,13 @@ namespace GENOMA.UserInterface
 
             // validação
             if (!Validar(true)) return;
+
+            if (DF == null || DF.idDFiscal <= 0)
+            {
+                MessageBox.Show("É necessário salvar o documento fiscal antes de informar os detalhes sobre o pagamento.",
+                    "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
 
             // The button is disabled while the PIX dialog is open so a second charge cannot be
             // started. It is re-enabled only on cancel, and otherwise stays off until the next
