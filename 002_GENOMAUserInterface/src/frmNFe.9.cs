@@ -156,6 +156,7 @@ namespace GENOMA.UserInterface
 
                                 BLLCidades.Incluir(nCidade);
 
+                                ListaEstados = null;
                                 CarregarUFs(TipoDFeEndereco.Retirada);
                             }
                         }
@@ -219,7 +220,7 @@ namespace GENOMA.UserInterface
                         return;
                     }
 
-                    List<EnderecoViaCEP> nEndereco = ConsultaCEP.Consulta(DadosEndereco.idUF, cboRetiradaCidade.Text, DadosEndereco.Logradouro);
+                    List<EnderecoViaCEP> nEndereco = ConsultaCEP.Consulta(cboRetiradaUF.Text, cboRetiradaCidade.Text, txtRetiradaLogradouro.Text);
                     if (nEndereco.Count > 0)
                     {
                         // The user picks one of the returned addresses, and its position is read
@@ -302,6 +303,7 @@ namespace GENOMA.UserInterface
 
                                 BLLCidades.Incluir(nCidade);
 
+                                ListaEstados = null;
                                 CarregarUFs(TipoDFeEndereco.Entrega);
                             }
                         }
@@ -356,7 +358,7 @@ namespace GENOMA.UserInterface
                         return;
                     }
 
-                    List<EnderecoViaCEP> nEndereco = ConsultaCEP.Consulta(DadosEndereco.idUF, cboEntregaCidade.Text, DadosEndereco.Logradouro);
+                    List<EnderecoViaCEP> nEndereco = ConsultaCEP.Consulta(cboEntregaUF.Text, cboEntregaCidade.Text, txtEntregaLogradouro.Text);
                     if (nEndereco.Count > 0)
                     {
                         frmListaCEP nListaCep = new frmListaCEP(nEndereco.Select(c => new dCEP { CEP = c.cep, Logradouro = c.logradouro, Bairro = c.bairro, Cidade = c.Cidade, UF = c.uf }).ToArray());
