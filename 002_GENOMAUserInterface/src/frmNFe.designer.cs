@@ -13,13 +13,13 @@ namespace GENOMA.UserInterface {
         /// </summary>
         /// <returns></returns>
         private bool gravarNFe(bool ExibirMensagem) {
+            if (cboModalidadeFrete.SelectedIndex < 0)
+                cboModalidadeFrete.SelectedIndex = 5;
+
             int ModalidadeFrete = Convert.ToInt32(cboModalidadeFrete.Text.Substring(0, 1));
 
             // nao pode gravar sem um destinatario e/ou responsavel
             if (DadosPessoa == null || DadosEndereco == null || cboResponsavel.SelectedIndex <= 0) {
-                if (cboModalidadeFrete.SelectedIndex < 0)
-                    cboModalidadeFrete.SelectedIndex = 5;
-
                 DialogResult R = MessageBox.Show("É necessário informar os seguintes dados:\n\n" + "Destinatário;\n" + "Endereço do Destinatário e\n" + "Responsável pela emissão da NFe.",
                                                  "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
@@ -144,10 +144,13 @@ namespace GENOMA.UserInterface {
 
             // verifica se a nota deve ser financeiro ou não para exibir os detalhes de cobrança
             if (dgvItens.Rows.Count > 0) {
-                DF.Cfop = ObjDF.ExibirCFOP(Convert.ToInt16(dgvItens.Rows[0].Cells["colCFOP"].Value));
+                var CfopItem = ObjDF.ExibirCFOP(Convert.ToInt16(dgvItens.Rows[0].Cells["colCFOP"].Value));
+
+                if (DF != null)
+                    DF.Cfop = CfopItem;
 
                 // verifica se as duplicatas sao exibidas ou nao
-                if (!DF.Cfop.xFinanceiro) {
+                if (!CfopItem.xFinanceiro) {
                     tpDuplicatasAvulsas.PageVisible = true;
                     chkGerarFinanceiro.Checked = tpCobranca.PageVisible = false;
                 }
