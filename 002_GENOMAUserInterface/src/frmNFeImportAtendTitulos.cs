@@ -321,7 +321,7 @@ namespace GENOMA.UserInterface
             {
                 string aux = e.KeyChar.ToString();
                 if ((char.IsDigit(e.KeyChar) || aux.Equals(separadorDecimal) || aux.Equals(separadorGrupo) || e.KeyChar == '\b') &&
-                    dgvTitulos.CurrentRow.Index < (dgvTitulos.Rows.Count - 1))
+                    dgvTitulos.CurrentRow.Index < dgvTitulos.Rows.Count)
                 {
                     // A second decimal separator is refused. In a culture whose separator is a
                     // comma, typing another comma after "12,5" is swallowed.
