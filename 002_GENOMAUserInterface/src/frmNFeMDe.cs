@@ -156,7 +156,15 @@ namespace GENOMA.UserInterface
             }
             catch (Exception erro)
             {
-                MessageBox.Show(erro.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // A screen closed while the query ran has no window left to take the answer.
+                if (!IsHandleCreated) return;
+                BeginInvoke((MethodInvoker)delegate
+                {
+                    QtdRegistros();
+                    btAtualizar.Enabled = btNovo.Enabled = btDownload.Enabled = btImprimir.Enabled = btSair.Enabled = true;
+                    listaNotas.Cursor = gpLista.Cursor = this.Cursor = Cursors.Default;
+                    MessageBox.Show(erro.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                });
             }
         }
 
@@ -171,6 +179,7 @@ namespace GENOMA.UserInterface
                 lblQtdRegistros.Text = "Aguarde...";
                 Thread thread;
                 thread = new Thread(ThreadSecundaria);
+                if (!IsHandleCreated) CreateHandle();
                 thread.Start();
             }
             catch (Exception erro)
