@@ -57,7 +57,7 @@ namespace GENOMA.UserInterface
 				frm.ShowDialog();
 				// Reloads so edits made in the customer form appear; if the id is no longer
 				// listed, falls back to the first row.
-				CarregarDestEnd(id);
+				CarregarDestEnd(cboDestinatario.Enabled ? 0 : id);
 				cboDestinatario.SelectedValue = id;
 				if (cboDestinatario.SelectedIndex < 0)
 					cboDestinatario.SelectedIndex = 0;
