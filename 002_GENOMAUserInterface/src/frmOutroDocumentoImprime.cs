@@ -174,7 +174,7 @@ namespace GENOMA.UserInterface
             imprimirCanhoto            = chkCanhoto.Checked         ;
             imprimirDeclaracao         = chkDeclaracao.Checked      ;
             imprimirFormaPagto         = chkFormaPagto.Checked      ;
-            // Imprimir is assigned only here, so closing by Cancel or Escape leaves it false.
+            // Imprimir stays true only after OK, so closing by Cancel or Escape leaves it false.
             imprimir                   = chkImprimir.Checked        ;
         }
 
@@ -195,6 +195,7 @@ namespace GENOMA.UserInterface
             {
                 // The export uses the current checkbox state, the same values OK would hand back.
                 AlimentarVariaveis();
+                imprimir = false;
                 try
                 {
                     BLLAtendimentos banco = new BLLAtendimentos();
