@@ -126,17 +126,23 @@ namespace GENOMA.UserInterface
                     // The screen is locked while the HTML, PDF and e-mail steps run, so the order
                     // cannot be edited, saved, deleted or printed again halfway through.
                     tabAtendimento.Enabled = tabDados.Enabled = pnBotoesItens.Enabled = pnLancaItens.Enabled = btNovo.Enabled = btGravar.Enabled = btExcluir.Enabled = btImprimir.Enabled = false;
-                    EbibirPedidoHTML();
-                    if (frmImprimir.email)
+                    try
                     {
-                        // The PDF is built from the stored order id before the e-mail step; keep
-                        // this order so the mail always follows PDF creation.
-                        ObjPedido.GeraPDF(Pedido.idPedidoCompra);
-                        // The address comes from the print dialog and may differ from the
-                        // supplier's own e-mail.
-                        EnviarEmailPedidoCompra(frmImprimir.email_a_enviar);
+                        EbibirPedidoHTML();
+                        if (frmImprimir.email)
+                        {
+                            // The PDF is built from the stored order id before the e-mail step; keep
+                            // this order so the mail always follows PDF creation.
+                            ObjPedido.GeraPDF(Pedido.idPedidoCompra);
+                            // The address comes from the print dialog and may differ from the
+                            // supplier's own e-mail.
+                            EnviarEmailPedidoCompra(frmImprimir.email_a_enviar);
+                        }
                     }
-                    tabAtendimento.Enabled = tabDados.Enabled = pnBotoesItens.Enabled = pnLancaItens.Enabled = btNovo.Enabled = btGravar.Enabled = btExcluir.Enabled = btImprimir.Enabled = true;
+                    finally
+                    {
+                        tabAtendimento.Enabled = tabDados.Enabled = pnBotoesItens.Enabled = pnLancaItens.Enabled = btNovo.Enabled = btGravar.Enabled = btExcluir.Enabled = btImprimir.Enabled = true;
+                    }
                 }
             }
         }
@@ -211,11 +217,11 @@ namespace GENOMA.UserInterface
         /// </summary>
         private void BotaoAlterar()
         {
-            // NumeroItem 0 means no item is being edited: either the grid is empty or more than
+            // NumeroItem 0 means no item is being edited: either the grid is empty or not exactly
             // one row is selected.
             if (!(dgvItens.Rows.Count > 0))
                 NumeroItem = 0;
-            else if (dgvItens.SelectedRows.Count > 1)
+            else if (dgvItens.SelectedRows.Count != 1)
                 NumeroItem = 0;
             else
             {
