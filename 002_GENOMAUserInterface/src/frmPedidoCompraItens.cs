@@ -172,7 +172,7 @@ namespace GENOMA.UserInterface
                     // The component's own cost is used. The unit value and total entered for the
                     // kit only gate whether anything is added.
                     decimal vlrCusto = itemComposicao.Preco;
-                    if (itemSelecionado.Tipo != 9 && !(itemSelecionado.NCM > 0))
+                    if (itemComposicao.Tipo != 9 && !(itemComposicao.NCM > 0))
                     {
                         MessageBox.Show("NCM\nÉ uma informação obrigatória.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
@@ -183,7 +183,8 @@ namespace GENOMA.UserInterface
                     {
                         // A component counts as a duplicate only when both the item id and the
                         // barcode id from ExibirItemCodBarraFator1 match an order row.
-                        if (Convert.ToInt64(linhaItens.Cells["colIDItem"].Value) == itemComposicao.idItem
+                        if (linhaItens.Cells["colIDItem"].Value != DBNull.Value
+                                  && Convert.ToInt64(linhaItens.Cells["colIDItem"].Value) == itemComposicao.idItem
                                   && Convert.ToInt32(linhaItens.Cells["colIDCodBarras"].Value) == itemCodigoBarras.idCodBarras)
                         {
                             itemJaExiste = true;
@@ -226,7 +227,10 @@ namespace GENOMA.UserInterface
             if (itemSelecionado.TipoProduto == Modelos.Enums.TipoProduto.Composto)
             {
                 if (!AdicionarItemComposto(this.itemSelecionado))
+                {
+                    this.dgvItens.DataSource = objPedido.ListaPedidosComprasItens(Pedido.idPedidoCompra);
                     return;
+                }
             }
             else
             {
