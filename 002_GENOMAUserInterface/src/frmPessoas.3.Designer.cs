@@ -251,7 +251,7 @@ namespace GENOMA.UserInterface
             
             // txtDataFim
             this.txtDataFim.AceitarEditar = true;
-            this.txtDataFim.AceitarVazio = false;
+            this.txtDataFim.AceitarVazio = true;
             this.txtDataFim.BackColorAoEntrar = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.txtDataFim.BackColorAoPassarMouse = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.txtDataFim.BackColorAoSair = System.Drawing.Color.Empty;
