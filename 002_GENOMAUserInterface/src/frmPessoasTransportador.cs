@@ -61,7 +61,7 @@ namespace GENOMA.UserInterface
         }
         private void AlterarVeiculo()
         {
-            if (dgvVeiculos.Rows.Count == 0)
+            if (dgvVeiculos.Rows.Count == 0 || dgvVeiculos.SelectedRows.Count == 0)
                 return;
 
             if (dgvVeiculos.SelectedRows.Count > 1)
