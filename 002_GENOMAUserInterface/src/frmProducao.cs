@@ -156,7 +156,8 @@ namespace GENOMA.UserInterface
 
             tipo = "A";
             cboResponsavel.SelectedValue = prod.idRespAbertura;
-            cboDescricao.SelectedValue = prod.Item.idItem;
+            if (prod.Item != null)
+                cboDescricao.SelectedValue = prod.Item.idItem;
             txtQtdProduzir.Text = prod.Quantidade.ToString("N3");
             txtObs.Text = prod.Observacoes;
             lblTotalCusto.Text = prod.CustoTotal.ToString("N4");
@@ -185,7 +186,7 @@ namespace GENOMA.UserInterface
 
         private void cboDescricao_Leave(object sender, EventArgs e)
         {
-            if (cboDescricao.SelectedValue == null) return;
+            if (cboDescricao.SelectedValue == null) { itemSelecionado = null; return; }
 
             try
             {
