@@ -392,8 +392,8 @@ namespace GENOMA.UserInterface
                 if (result == DialogResult.Yes)
                 {
                     Gravar();
-                    NaoFecharTela = false;
-                    return true;
+                    NaoFecharTela = !Gravou;
+                    return Gravou;
                 }
                 else
                     RespondeuOkNao = true;
@@ -716,7 +716,8 @@ namespace GENOMA.UserInterface
                         Filter = "Requisição Jaltevia.|*.xls",
                         FileName = string.Format("RequisicaoJaltevia_{0:yyyyMMdd}.xls", DateTime.Today)
                     };
-                    frmSalvarArquivo.ShowDialog();
+                    if (frmSalvarArquivo.ShowDialog() != DialogResult.OK)
+                        return;
                     // The generated file is moved, not copied, to the chosen path.
                     File.Move(fileName, frmSalvarArquivo.FileName);
                     MessageBox.Show("Arquivo gerado com sucesso!", "Requisição Jaltevia...", MessageBoxButtons.OK, MessageBoxIcon.Information);
