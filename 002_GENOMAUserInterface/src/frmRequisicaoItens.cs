@@ -221,8 +221,8 @@ namespace GENOMA.UserInterface
                                        Convert.ToInt32(dgvRelatSelItensRequisicao.SelectedRows[0].Cells["xcolIDCodBarras"].Value), req.idRequisicao, 0);
 
             // Writing the description refilters the list through TextChanged.
-            txtLocalizar.Text = dgvRelatSelItensRequisicao.SelectedRows[0].Cells["colDescricao"].Value.ToString();
             txtInfAdic.Text = dgvRelatSelItensRequisicao.SelectedRows[0].Cells["colInfAdic"].Value.ToString();
+            txtLocalizar.Text = dgvRelatSelItensRequisicao.SelectedRows[0].Cells["colDescricao"].Value.ToString();
             txtQuantidade.Focus();
         }
 
@@ -313,6 +313,8 @@ namespace GENOMA.UserInterface
 
         private void dgvRelatSelItensRequisicao_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.ColumnIndex < 0)
+                return;
             coluna_Busca = dgvRelatSelItensRequisicao.Columns[e.ColumnIndex].HeaderText.ToString();
             campo_busca = dgvRelatSelItensRequisicao.Columns[e.ColumnIndex].DataPropertyName.ToString();
             if (dgvRelatSelItensRequisicao.Columns[e.ColumnIndex].ValueType != null)
