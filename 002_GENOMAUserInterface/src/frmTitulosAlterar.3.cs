@@ -560,7 +560,10 @@ namespace GENOMA.UserInterface
             // Digits that are not a valid CPF/CNPJ are taken as the person's auxiliary ID.
             if (!Verificar.isCPFCNPJ(cboCliente.Text, false))
             {
-                Pessoas objPessoa = objBllPessoas.ExibirPorIDAuxiliar(Convert.ToInt32(cboCliente.Text));
+                int idAuxiliar;
+                if (!int.TryParse(cboCliente.Text, out idAuxiliar))
+                    return;
+                Pessoas objPessoa = objBllPessoas.ExibirPorIDAuxiliar(idAuxiliar);
                 if (objPessoa != null)
                 {
                     cboCliente.SelectedValue = objPessoa.idPessoa;
