@@ -228,12 +228,19 @@ namespace GENOMA.UserInterface
 
         private void txtDataBaixa_Leave(object sender, EventArgs e)
         {
-            // An empty settlement date falls back to the server date. Reloading the item then
-            // resets fee, deductions and account to their stored values, dropping anything typed
-            // before.
+            // An empty settlement date falls back to the server date. Reloading the item keeps
+            // the fee, deductions, account and notes already entered on screen.
             if (string.IsNullOrEmpty(((Control)txtDataBaixa).Text))
                 ((Control)txtDataBaixa).Text = BLL.BLLGeral.DataHoraServidor.ToShortDateString();
+            string tarifa = txtTarifa.Text;
+            string deducoes = txtDeducoes.Text;
+            string obs = txtObs.Text;
+            int local = cboLocal.SelectedIndex;
             ExibirTitulo(Titulo.idTitulo);
+            txtTarifa.Text = tarifa;
+            txtDeducoes.Text = deducoes;
+            txtObs.Text = obs;
+            cboLocal.SelectedIndex = local;
         }
 
         protected override void Dispose(bool disposing)
