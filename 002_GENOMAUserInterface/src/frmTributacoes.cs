@@ -72,6 +72,7 @@ namespace GENOMA.UserInterface
             optICMSSTDevido.Checked = Trib.ICMSST_DEVID_UF;
             cboTabelaA.SelectedValue = Trib.idTabelaA;
             cboTabelaB.SelectedValue = Trib.idTabelaB;
+            if (optComPartilha.Enabled) optComPartilha_CheckedChanged(optComPartilha, EventArgs.Empty);
             // The item lists of both base-calculation combos start at code 0 with no gaps, so the
             // stored code is used directly as the index.
             cboModDetBCICMS.SelectedIndex = Trib.MOD_BC_ICMS;
