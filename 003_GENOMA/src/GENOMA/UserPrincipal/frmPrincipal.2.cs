@@ -197,7 +197,7 @@ namespace GENOMA.UserPrincipal
             }
 
             // The countdown only starts for a real person whose access group has a time rule.
-            if (Util.UsuarioAtual != null && Util.UsuarioAtual.idPessoa > 0 && Util.UsuarioAtual.GrupoAcesso.Tempo != null)
+            if (Util.UsuarioAtual != null && Util.UsuarioAtual.idPessoa > 0 && Util.UsuarioAtual.GrupoAcesso != null && Util.UsuarioAtual.GrupoAcesso.Tempo != null)
             {
                 painelTempoUso.Visible = true;
                 thTempoUso = new Thread(ThreadTempoUso) { IsBackground = true };

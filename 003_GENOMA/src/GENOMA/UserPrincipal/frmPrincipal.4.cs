@@ -177,9 +177,9 @@ namespace GENOMA.UserPrincipal
                             this.lblTempo.ForeColor = Color.Black;
                             Application.DoEvents();
                             this.DataHoraAtualServidor = BLLGeral.DataHoraServidor;
-                            // Unlike the check in TrocarUsuario, this one does not test
+                            // Like the check in TrocarUsuario, this one tests
                             // GrupoAcesso for null before reading Tempo.
-                            if (Util.UsuarioAtual != null && Util.UsuarioAtual.GrupoAcesso.Tempo != null)
+                            if (Util.UsuarioAtual != null && Util.UsuarioAtual.GrupoAcesso != null && Util.UsuarioAtual.GrupoAcesso.Tempo != null)
                             {
                                 this.painelTempoUso.Visible = true;
                                 if (this.thTempoUso != null) this.thTempoUso.Abort();
