@@ -545,7 +545,7 @@ namespace GENOMA.UserPrincipal {
                 txtPesquisarMenu.Focus();
             }
 
-            else if (e.KeyCode == Keys.Delete && tvMenu.SelectedNode.Name == "MenuAbertos") {
+            else if (e.KeyCode == Keys.Delete && tvMenu.SelectedNode != null && tvMenu.SelectedNode.Name == "MenuAbertos") {
                 // The check uses the folder's Name ("MenuAbertos"), not its Text.
                 // AdicionarItemEmAbertos sets both, and both must be kept in step.
                 e.Handled = true;
