@@ -30,7 +30,9 @@ namespace ArquivosTEF
             tipoTef = _tipoTef;
         }
 
-        private string Identificacao() => Convert.ToString((new Random(5)).Next() + DateTime.Now.Millisecond);
+        private static readonly Random gerador = new Random();
+
+        private string Identificacao() { lock (gerador) return Convert.ToString(gerador.Next() + DateTime.Now.Millisecond); }
         public Tuple<bool, string> VerificaAtividade()
         {
             try
