@@ -111,7 +111,7 @@ namespace ArquivosTEF
                         }
                         else if (campo == "027")
                             _027 = valor;
-                        else if (item == "028-000" || campo == "028")
+                        else if (item == "028-000" || (campo == "028" && item != "028-001"))
                         {
                             // Field 028 is a line count. That many following lines are read here
                             // into _029, so the outer loop never sees them.
