@@ -215,9 +215,9 @@ namespace Sped
                                     else registro.ALIQ_PIS = itemNota.AliquotaPISPer;
 
                                     // The quantity base only grows while the rate is positive. The
-                                    // per-unit rate is summed only when the percent rate is zero.
+                                    // per-unit rate is taken only when the percent rate is zero.
                                     registro.QUANT_BC_PIS += (registro.ALIQ_PIS > 0 ? itemNota.QuantidadeBCPIS : 0);
-                                    registro.ALIQ_PIS_QUANT += (itemNota.AliquotaPISPer > 0 ? 0 : itemNota.AliquotaPISVal);
+                                    registro.ALIQ_PIS_QUANT = (itemNota.AliquotaPISPer > 0 ? 0 : itemNota.AliquotaPISVal);
                                     // VL_PIS is 0 whenever the item has no percent rate, even if a
                                     // per-unit rate was supplied.
                                     registro.VL_PIS = (itemNota.AliquotaPISPer > 0 ? (registro.VL_BC_PIS * (registro.ALIQ_PIS / 100)) : 0);
@@ -270,7 +270,7 @@ namespace Sped
                                     else itemProcurar.ALIQ_COFINS = itemNota.AliquotaCOFINSPer; 
 
                                     itemProcurar.QUANT_BC_COFINS += (itemProcurar.ALIQ_COFINS > 0 ? itemNota.QuantidadeBCCOFINS : 0);
-                                    itemProcurar.ALIQ_COFINS_QUANT += (itemNota.AliquotaCOFINSPer > 0 ? 0 : itemNota.AliquotaCOFINSVal);
+                                    itemProcurar.ALIQ_COFINS_QUANT = (itemNota.AliquotaCOFINSPer > 0 ? 0 : itemNota.AliquotaCOFINSVal);
                                     itemProcurar.VL_COFINS = (itemNota.AliquotaCOFINSPer > 0 ? (itemProcurar.VL_BC_COFINS * (itemProcurar.ALIQ_COFINS / 100)) : 0);
                                     itemProcurar.COD_CTA = (itemNota.PCC.COD_CTA);
                                     InserirPContaContabil(itemNota.PCC);
@@ -349,10 +349,10 @@ namespace Sped
                                     else { registro.VL_BC_PIS = registro.VL_ITEM; registro.ALIQ_PIS = itemNota.AliquotaPISPer; }
 
                                     // The quantity base is always 0 for incoming records. The
-                                    // per-unit rate is added for every item regardless of the
+                                    // per-unit rate is taken from every item regardless of the
                                     // percent rate.
                                     registro.QUANT_BC_PIS += 0;
-                                    registro.ALIQ_PIS_QUANT += (itemNota.AliquotaPISVal);
+                                    registro.ALIQ_PIS_QUANT = (itemNota.AliquotaPISVal);
                                     // Unlike the outgoing path, VL_PIS is computed from base and
                                     // rate without checking whether a percent rate exists.
                                     registro.VL_PIS = (registro.VL_BC_PIS * (registro.ALIQ_PIS / 100));
@@ -400,7 +400,7 @@ namespace Sped
                                     else { itemProcurar.VL_BC_COFINS = itemProcurar.VL_ITEM; itemProcurar.ALIQ_COFINS = itemNota.AliquotaCOFINSPer; }
 
                                     itemProcurar.QUANT_BC_COFINS += 0;
-                                    itemProcurar.ALIQ_COFINS_QUANT += (itemNota.AliquotaCOFINSVal);
+                                    itemProcurar.ALIQ_COFINS_QUANT = (itemNota.AliquotaCOFINSVal);
                                     itemProcurar.VL_COFINS = (itemProcurar.VL_BC_COFINS * (itemProcurar.ALIQ_COFINS / 100));
                                     itemProcurar.COD_CTA = (itemNota.PCC.COD_CTA);
                                     InserirPContaContabil(itemNota.PCC);
@@ -514,13 +514,12 @@ namespace Sped
                                     registroC175.VL_DESC += itemC170.VL_DESC;
                                     registroC175.VL_BC_PIS += itemC170.VL_BC_PIS;
                                     registroC175.QUANT_BC_PIS += itemC170.QUANT_BC_PIS;
-                                    // ALIQ_PIS_QUANT accumulates quantity times percent rate over
-                                    // 100. For example, 10 units at 1.65 add 0.165.
-                                    registroC175.ALIQ_PIS_QUANT += (itemC170.QUANT_BC_PIS * itemC170.ALIQ_PIS / 100);
+                                    // ALIQ_PIS_QUANT takes the item's per-unit rate.
+                                    registroC175.ALIQ_PIS_QUANT = itemC170.VL_ALIQ_PIS;
                                     registroC175.VL_PIS += itemC170.VL_PIS;
                                     registroC175.VL_BC_COFINS += itemC170.VL_BC_COFINS;
                                     registroC175.QUANT_BC_COFINS += itemC170.QUANT_BC_COFINS;
-                                    registroC175.ALIQ_COFINS_QUANT += (itemC170.QUANT_BC_COFINS * itemC170.ALIQ_COFINS / 100);
+                                    registroC175.ALIQ_COFINS_QUANT = itemC170.VL_ALIQ_COFINS;
                                     registroC175.VL_COFINS += itemC170.VL_COFINS;
                                     itemFoiAdicionado = true;
                                 }
@@ -534,13 +533,13 @@ namespace Sped
                                 c175.VL_BC_PIS = itemC170.VL_BC_PIS;
                                 c175.ALIQ_PIS = itemC170.ALIQ_PIS;
                                 c175.QUANT_BC_PIS = itemC170.QUANT_BC_PIS;
-                                c175.ALIQ_PIS_QUANT = (itemC170.QUANT_BC_PIS * itemC170.ALIQ_PIS / 100);
+                                c175.ALIQ_PIS_QUANT = itemC170.VL_ALIQ_PIS;
                                 c175.VL_PIS = itemC170.VL_PIS;
                                 c175.CST_COFINS = itemC170.CST_COFINS;
                                 c175.VL_BC_COFINS = itemC170.VL_BC_COFINS;
                                 c175.ALIQ_COFINS = itemC170.ALIQ_COFINS;
                                 c175.QUANT_BC_COFINS = itemC170.QUANT_BC_COFINS;
-                                c175.ALIQ_COFINS_QUANT = (itemC170.QUANT_BC_COFINS * itemC170.ALIQ_COFINS / 100);
+                                c175.ALIQ_COFINS_QUANT = itemC170.VL_ALIQ_COFINS;
                                 c175.VL_COFINS = itemC170.VL_COFINS;
                                 c175.COD_CTA = itemC170.COD_CTA;
                                 c175.INFO_COMPL = string.Empty;
