@@ -131,10 +131,10 @@ namespace Sped
                                     // percentage rate. A zero-rate line never gains quantity, even
                                     // from items that have one.
                                     c491.QUANT_BC_PIS += (c491.ALIQ_PIS > System.Decimal.Zero ? item.QuantidadeBCPIS : System.Decimal.Zero);
-                                    // The per-unit rate is summed, not replaced, for every merged
+                                    // The per-unit rate is replaced, not summed, for every merged
                                     // item that has no percentage rate. Two items at 0.5 per unit
-                                    // leave 1.0 on the line.
-                                    c491.ALIQ_PIS_QUANT += (item.AliquotaPISPer > System.Decimal.Zero ? System.Decimal.Zero : item.AliquotaPISVal);
+                                    // leave 0.5 on the line.
+                                    c491.ALIQ_PIS_QUANT = (item.AliquotaPISPer > System.Decimal.Zero ? System.Decimal.Zero : item.AliquotaPISVal);
                                     // Tax is recomputed on the whole accumulated base each time,
                                     // not added per item. A base of 1000 at 1.65 gives 16.50.
                                     c491.VL_PIS = (c491.ALIQ_PIS > System.Decimal.Zero ? c491.VL_BC_PIS * (c491.ALIQ_PIS / 100) : System.Decimal.Zero);
@@ -204,7 +204,7 @@ namespace Sped
                                         c495.ALIQ_COFINS = item.AliquotaCOFINSPer;
 
                                     c495.QUANT_BC_COFINS += (c495.ALIQ_COFINS > System.Decimal.Zero ? item.QuantidadeBCCOFINS : System.Decimal.Zero);
-                                    c495.ALIQ_COFINS_QUANT += (item.AliquotaCOFINSPer > System.Decimal.Zero ? System.Decimal.Zero : item.AliquotaCOFINSVal);
+                                    c495.ALIQ_COFINS_QUANT = (item.AliquotaCOFINSPer > System.Decimal.Zero ? System.Decimal.Zero : item.AliquotaCOFINSVal);
                                     // Tax is recomputed on the accumulated base, so 1000 at 7.6
                                     // gives 76.00 for the line.
                                     c495.VL_COFINS = (c495.ALIQ_COFINS > System.Decimal.Zero ? c495.VL_BC_COFINS * (c495.ALIQ_COFINS / 100) : System.Decimal.Zero);
