@@ -1474,9 +1474,9 @@ namespace Sped
 			linha += "|";
 
 			arquivo.AppendLine(linha);
-			// false overwrites any existing file. ASCII encoding writes every character outside
-			// the ASCII range, such as accented letters, as "?".
-			StreamWriter arquivoGerado = new StreamWriter(arquivoSaida, false, Encoding.ASCII);
+			// false overwrites any existing file. Latin-1 encoding keeps accented letters as they
+			// are.
+			StreamWriter arquivoGerado = new StreamWriter(arquivoSaida, false, Encoding.GetEncoding("ISO-8859-1"));
 			arquivoGerado.Write(arquivo);
 			arquivoGerado.Close();
 		}

@@ -1609,9 +1609,8 @@ namespace Sped
             statement += ("|" + ((int)registro9999.QTD_LIN).ToString());
             statement += "|";
 			this.arquivo.AppendLine(statement);
-			// Encoding.ASCII replaces every non-ASCII character, such as accented letters, with a
-			// question mark. Text fields with accents lose them in the file.
-			StreamWriter streamWriter = new StreamWriter(arquivoSaida, false, System.Text.Encoding.ASCII);
+			// Latin-1 encoding keeps accented letters as they are.
+			StreamWriter streamWriter = new StreamWriter(arquivoSaida, false, System.Text.Encoding.GetEncoding("ISO-8859-1"));
 			// The whole content is held in arquivo and written in one call. An existing file at
 			// arquivoSaida is overwritten, because the append flag is false.
 			streamWriter.Write(this.arquivo);
