@@ -27,6 +27,18 @@ namespace GENOMA.Tests.ComunicacaoSAT
             Assert.Equal(150m, ok.ValorTotalCFe);
             Assert.Equal("<CFe>", ok.RetornoXml);
 
+            // A reply with the SEFAZ code and message filled, its total with a period, read under pt-BR.
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
+            try
+            {
+                var sefaz = sat.Venda("123459|06000|0000|Emitido com sucesso.|100|Autorizado o uso|PENGZT4=|20260305101500|CFe35260311222333000181590000000000010000001234|10.50|52998224725|assinaturaQR");
+                Assert.Equal(100, sefaz.CodigoRetornoSefaz);
+                Assert.Equal("Autorizado o uso", sefaz.MensagemSefaz);
+                Assert.Equal(10.50m, sefaz.ValorTotalCFe);
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = cultura; }
+
             var erro = sat.Venda("123457|06098|0000|SAT em processamento. Tente novamente.||");
             Assert.False(erro.Sucesso);
             Assert.Null(erro.ChaveConsulta);
