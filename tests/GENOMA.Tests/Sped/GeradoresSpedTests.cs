@@ -173,5 +173,31 @@ namespace GENOMA.Tests.Sped
                 Linha(linhas, "C195"));
             ConferirContadores(linhas);
         }
+
+        /// <summary>
+        /// Two outgoing NF-e of the same item, CST and CFOP taxed per unit (CST 03: 0,10 of PIS and 0,50 of COFINS per
+        /// unit) merge into one C181 and one C185, which carry the per-unit rate once, not summed.
+        /// </summary>
+        [Fact]
+        public void EfdContribuicoes_AliquotaPorUnidadeNaoSomadaNoConsolidado()
+        {
+            string[][] linhas = Gerar(caminho =>
+            {
+                SpedContribuicoes sped = new SpedContribuicoes { dadosArquivo = Dados("A"), emitente = Emitente(), contador = Contador() };
+                foreach (int numero in new[] { 123, 124 })
+                {
+                    NotaFiscal nota = Nota(1);
+                    nota.NumeroDocumento = numero;
+                    NotaFiscal.ItemNota item = (NotaFiscal.ItemNota)nota.ItensNota[0];
+                    item.CSTPIS = 3; item.AliquotaPISPer = 0; item.QuantidadeBCPIS = 10m; item.AliquotaPISVal = 0.1m; item.ValorPIS = 1m;
+                    item.CSTCOFINS = 3; item.AliquotaCOFINSPer = 0; item.QuantidadeBCCOFINS = 10m; item.AliquotaCOFINSVal = 0.5m; item.ValorCOFINS = 5m;
+                    sped.InserirNotasFiscais(nota);
+                }
+                sped.GerarSpedContribuicoes(caminho);
+            });
+
+            Assert.Equal("0,1000", Linha(linhas, "C181")[9]);
+            Assert.Equal("0,5000", Linha(linhas, "C185")[9]);
+        }
     }
 }
