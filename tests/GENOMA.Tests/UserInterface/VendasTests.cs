@@ -786,6 +786,12 @@ namespace GENOMA.Tests.UserInterface
                 Listados();
                 Menu("ClickFiltrarReajustes_Click", "mnuFiltrarVencendoMes");
                 Assert.Equal(new[] { "CT-ATIVO" }, Listados());
+
+                // "Vencidos" among the active ones: the closed contract, overdue since its first year, stays out
+                Menu("ClickStatus_Click", "mnuAtivo");
+                Listados();
+                Menu("ClickFiltrarReajustes_Click", "mnuFiltrarVencidos");
+                Assert.Equal(new[] { "CT-ATIVO" }, Listados());
             }
         }
 
