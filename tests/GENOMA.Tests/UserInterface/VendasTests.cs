@@ -826,5 +826,22 @@ namespace GENOMA.Tests.UserInterface
             Assert.Contains("OLEO 5W30", System.IO.File.ReadAllText(resumo));
             System.IO.File.Delete(resumo);
         }
+
+        /// <summary>
+        /// J23: on the negotiation screen (frmAtendimento2Negociacao), the second "Aplicar" on an order
+        /// still without items, so with a stored subtotal of zero, spreads the typed subtotal over no line
+        /// without failing and shows the order's own subtotal again.
+        /// </summary>
+        [Fact]
+        public void Negociacao_PedidoSemItens_SegundoAplicar()
+        {
+            Atendimentos atend = new BLLAtendimentos().Incluir(Cliente, 1, "OS", false, "111.444.777-35");
+            using (var frm = new GENOMA.UserInterface.frmAtendimento2Negociacao(atend.idAtendimento))
+            {
+                Campo<global::zFerramentas.zCaixaValores>(frm, "txtSubtotal").Text = "50";
+                Clicar(frm, "btAplicar2_Click");
+                Assert.Equal(0m, Campo<global::zFerramentas.zCaixaValores>(frm, "txtSubtotal").Valor);
+            }
+        }
     }
 }
