@@ -277,6 +277,24 @@ namespace GENOMA.Tests.UserInterface
             }
         }
 
+        /// <summary>J44: on frmArquivosXML, "Enviar" of the manual send with the year left empty warns of the year instead of failing.</summary>
+        [Fact]
+        public void ArquivosXML_EnvioManualSemAno_Avisa()
+        {
+            var mensagens = new List<string>();
+            using (var frm = new GENOMA.UserInterface.frmArquivosXML())
+            using (var vigia = new Timer { Interval = 200 })
+            {
+                vigia.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Tag == null).ToList()
+                    .ForEach(f => { f.Tag = f; mensagens.Add(f.Text); f.BeginInvoke((Action)f.Close); });
+                vigia.Start();
+                frm.Show();
+                ((Control)frm.GetType().GetField("txtAnoEnvioManual", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm)).Text = "";
+                frm.GetType().GetMethod("btEnviarEmailManual_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+            }
+            Assert.Equal(new[] { "Erro..." }, mensagens);
+        }
+
         [Fact]
         public void Sintegra_ArquivoDoPeriodo()
         {
