@@ -59,5 +59,29 @@ namespace GENOMA.Tests.UserInterface
                 Assert.Same(escolhido, ctr.tvGFinanceiro.SelectedNode);
             }
         }
+
+        /// <summary>
+        /// J22: "Novo" on a group opened in frmGFinanceiroCadastro starts a new group: "Gravar" adds
+        /// it and leaves the opened group as it was.
+        /// </summary>
+        [Fact]
+        public void Cadastro_NovoNoGrupoAberto_IncluiOutroGrupo()
+        {
+            var bll = new BLLGFinanceiros();
+            bll.Incluir(new GFinanceiros { Descricao = "ENERGIA CADASTRO", Movimentacao = "D", Tipo = "F" });
+            long id = bll.ListarGFinanceiro(true).Single(x => x.Descricao == "ENERGIA CADASTRO").idGFinanceiro;
+            using (var frm = new frmGFinanceiroCadastro(id))
+            using (var ok = new Timer { Interval = 200 })
+            {
+                ok.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.Close());
+                ok.Start();
+                frm.Show();
+                typeof(frmGFinanceiroCadastro).GetMethod("btNovo_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { null, System.EventArgs.Empty });
+                frm.Controls.Find("txtDescricao", true)[0].Text = "AGUA CADASTRO";
+                typeof(frmGFinanceiroCadastro).GetMethod("btGravar_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { null, System.EventArgs.Empty });
+            }
+            Assert.Equal("ENERGIA CADASTRO", bll.Exibir(id).Descricao);
+            Assert.Contains(bll.ListarGFinanceiro(true), x => x.Descricao == "AGUA CADASTRO");
+        }
     }
 }
