@@ -92,6 +92,30 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal((148m, DateTime.Today), (restante.Valor, restante.Vencimento.Date));
         }
 
+        /// <summary>
+        /// J55: on the card settlement (frmTitulosBaixaCartao), leaving the settlement date keeps the
+        /// card fee typed before it, so the posting nets that fee off.
+        /// </summary>
+        [Fact]
+        public void BaixaCartao_SairDaDataDaBaixa_MantemATarifaDigitada()
+        {
+            long idConta = Conta("BANCO CARTAO TARIFA", "C");
+            var cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "CLIENTE CARTAO", CPFCNPJ = "529.982.247-25", xCliente = true });
+            long id = Convert.ToInt64(new BLLTitulos().Incluir(new Titulos
+            {
+                RP = "R", idPessoa = cliente.idPessoa, idEmitente = 1, idGFinanceiro = Grupo("VENDAS CARTAO TARIFA", "R"), idContaPrevista = idConta,
+                Documento = "CT-1", Historico = "CT-1 CLIENTE CARTAO", Emissao = DateTime.Today, Vencimento = DateTime.Today.AddDays(30), Valor = 100m
+            }, 100m, 1, 6).Rows[0]["idTitulo"]);
+            using (var frm = new GENOMA.UserInterface.frmTitulosBaixaCartao(id))
+            {
+                var tarifa = (TextBox)frm.Controls.Find("txtTarifa", true)[0];
+                tarifa.Text = "3";
+                string digitada = tarifa.Text;
+                typeof(GENOMA.UserInterface.frmTitulosBaixaCartao).GetMethod("txtDataBaixa_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+                Assert.Equal(digitada, tarifa.Text);
+            }
+        }
+
         [Fact]
         public void Remessa_GravaOArquivoCnabEVinculaOTitulo()
         {
