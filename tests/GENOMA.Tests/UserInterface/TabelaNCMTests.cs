@@ -60,6 +60,34 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// J15: a file whose second row can't be read (an empty rate) is refused as the error says: Processar
+        /// keeps the stored table instead of replacing it with the rows read before the bad one.
+        /// </summary>
+        [Fact]
+        public void ImportarLinhaInvalida_MantemATabelaGravada()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+            b.Executar("DELETE FROM TabelaNCM; INSERT INTO TabelaNCM (NCM, Descricao, Capitulo, AliqNac, AliqImp, NBS) VALUES (99999999, 'ANTIGO', 99, 1, 1, 0)");
+            string csv = Path.Combine(Path.GetTempPath(), "TabelaIBPTaxInvalida.csv");
+            File.WriteAllLines(csv, new[]
+            {
+                "codigo;ex;tipo;descricao;nacionalfederal;importadosfederal;estadual;municipal;vigenciainicio;vigenciafim;chave;versao;fonte",
+                "22030000;;0;Cervejas de malte;13.45;15.45;20.00;0.00;01/01/2024;31/12/2030;A1B2C3;24.1.A;IBPT",
+                "22041000;;0;Vinhos espumantes;13.45;15.45;;0.00;01/01/2024;31/12/2030;A1B2C3;24.1.A;IBPT",
+            });
+
+            var mensagens = new List<string>();
+            using (NFCeTests.Vigiar(mensagens, f => f.Close()))
+            using (var frm = new frmNCM())
+            {
+                typeof(frmNCM).GetMethod("Importar", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { csv });
+                typeof(frmNCM).GetMethod("Processar", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { false });
+            }
+
+            Assert.Equal(new object[] { "ANTIGO" }, b.Consultar("SELECT Descricao FROM TabelaNCM").Rows.Cast<System.Data.DataRow>().Select(r => r[0]));
+        }
+
+        /// <summary>
         /// J11/J35: the "Localizar NCM" button of frmItens (as of frmNFeItem) shows the NCM table; the
         /// row chosen there ("Selecionar") puts its code into the screen's NCM field.
         /// </summary>
