@@ -141,6 +141,14 @@ namespace GENOMA.Tests.UserInterface
             var nota = new BLLDocumentosFiscaisTele().Exibir();
             Assert.Equal(new object[] { fornecedor, 3120, (short)5301, 120m }, new object[] { nota.idPessoa, nota.Numero, nota.CFOP, nota.ValorTotalDocumento });
             Assert.Equal(2, Convert.ToInt32(_base.Valor($"SELECT COUNT(*) FROM Titulos WHERE idDFiscalTele = {nota.idDFiscalTele} AND RP = 'P'")));
+
+            // the saved bill opened again (its payables locked) and "Novo" pressed: the next bill can generate its own
+            using (var frm = new frmNFTelefone(nota.idDFiscalTele))
+            {
+                frm.Show();
+                SemMensagens(() => Chamar(frm, "btNovo_Click", null, EventArgs.Empty));
+                Assert.Equal(new[] { true, true }, new[] { Campo<CheckBox>(frm, "chkGerarFinanceiro").Enabled, Campo<Control>(frm, "gpDuplicatas").Enabled });
+            }
         }
 
         /// <summary>J43: the transport document screen is titled as the menu names it.</summary>
