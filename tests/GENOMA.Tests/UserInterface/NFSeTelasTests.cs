@@ -74,7 +74,7 @@ namespace GENOMA.Tests.UserInterface
 
         /// <summary>
         /// J43: an energy bill of 150.00 from a supplier, typed on the screen and saved, is stored with
-        /// its values and a payable of the net value.
+        /// its values and a payable of the net value; its number typed digit by digit is the bill's number.
         /// </summary>
         [Fact]
         public void NFEnergia_DigitadaNaTela_Gravada()
@@ -89,7 +89,9 @@ namespace GENOMA.Tests.UserInterface
                 Escolher(Campo<ComboBox>(frm, "cboFornecedor"), fornecedor);
                 Escolher(Campo<ComboBox>(frm, "cboEndereco"), 1);
                 Escolher(Campo<ComboBox>(frm, "cboResponsavel"), responsavel);
-                Campo<TextBox>(frm, "txtNumNF").Text = "4521";
+                foreach (string digitado in new[] { "4", "45", "452", "4521" })
+                    Campo<TextBox>(frm, "txtNumNF").Text = digitado;
+                Assert.Equal(Campo<TextBox>(frm, "txtNumNF").Text, Campo<TextBox>(frm, "txtFaturaNumero").Text);
                 Campo<TextBox>(frm, "txtValorTotalFornecido").Text = "150";
                 Campo<ComboBox>(frm, "cboTensao").SelectedIndex = 6;
                 Campo<ComboBox>(frm, "cboClasse").SelectedIndex = 5;
@@ -231,8 +233,8 @@ namespace GENOMA.Tests.UserInterface
         /// J37: a service note (frmNFServico, NFS-e off, as the main menu opens it) of two services, paid in cash and saved;
         /// reopened with "Alterar", its line deleted lists the payments again (none left, "Dinheiro" on), the new payment is
         /// taken and, left with "Fechar" before saving, the window closes with the note saved as it stands (its number, the line
-        /// left, the payment) and its cash equal to its total; with the city's protocol, "Alterar" and then "Gravar", or "Fechar", leave
-        /// its cash posted once, the window closing.
+        /// left, the payment) and its cash equal to its total; opened again, "Alterar" is on; with the city's protocol, "Alterar" and then
+        /// "Gravar", or "Fechar", leave its cash posted once, the window closing.
         /// </summary>
         [Fact]
         public void NFServico_AlteradaSemUmaLinha_CaixaIgualANota()
@@ -290,6 +292,7 @@ namespace GENOMA.Tests.UserInterface
                 using (var frm = new frmNFServico(id, "PRESTAÇÃO DE SERVIÇOS") { Tag = "teste" })
                 {
                     frm.Show();
+                    Assert.True(Campo<ToolStripMenuItem>(frm, "mnuAlterar").Enabled);
                     Chamar(frm, "mnuAlterar_Click", null, EventArgs.Empty);
                     Chamar(frm, "mnuGravar_Click", null, EventArgs.Empty);
                     Assert.Equal(240m, Convert.ToDecimal(_base.Valor($"SELECT SUM(Valor) FROM Lancamentos WHERE idDFiscal = {id} AND xDel = 0")));
