@@ -33,7 +33,7 @@ namespace GENOMA.UserInterface
         /// </summary>
         long idAtendSelecionado = UsuarioAtual.idPessoa;
         bool confGrid = false;
-        Thread threadAtual = null;
+        int versaoCarga;
         /// <summary>
         /// f1 (bold) is for root groups and groups with subgroups; f2 (regular) is for groups
         /// without subgroups.
@@ -125,18 +125,17 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();
         }
 
-        private void ThreadSecundaria(long idAtend, DateTime dataIni, DateTime dataFim, string filtro)
+        private void ThreadSecundaria(long idAtend, DateTime dataIni, DateTime dataFim, string filtro, int versao)
         {
             try
             {
                 BLLPessoas objrelatorio = new BLLPessoas();
                 PreencheDataGrid objpreenche = preencheDataGrid;
-                Thread minha = Thread.CurrentThread;
                 // The query runs on this worker thread. BeginInvoke hands the DataTable to
                 // preencheDataGrid on the UI thread, which owns the grid, only when this is
                 // still the most recent reload.
                 DataTable dt = objrelatorio.RelatComissaoAtendente(idAtend, dataIni, dataFim, filtro);
-                this.BeginInvoke((MethodInvoker)delegate { if (minha == threadAtual) objpreenche(dt); });
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) objpreenche(dt); }));
             }
             catch (Exception e)
             {
@@ -292,8 +291,8 @@ namespace GENOMA.UserInterface
             DateTime dataIni = txtDataIni.Valor, dataFim = txtDataFim.Valor;
             long idAtend = idAtendSelecionado;
             string filtro = sqlFiltro;
-            Thread thread = new Thread(() => ThreadSecundaria(idAtend, dataIni, dataFim, filtro));
-            threadAtual = thread;
+            int versao = ++versaoCarga;
+            Thread thread = new Thread(() => ThreadSecundaria(idAtend, dataIni, dataFim, filtro, versao));
             // Wait cursor and "Aguarde..." stay until preencheDataGrid runs.
             this.Cursor = Cursors.WaitCursor;
             dgvRelatItensVendAtend.Cursor = Cursors.WaitCursor;

@@ -29,7 +29,7 @@ namespace GENOMA.UserInterface
         private string sqlFiltroTipo = string.Empty;
         private string sqlMontaFiltro = string.Empty;
         private bool confGrid = false;
-        private int geracaoConsulta = 0;
+        private int versaoCarga = 0;
         private Font f1 = new Font("Calibri", 8, FontStyle.Bold);
         private Font f2 = new Font("Calibri", 8, FontStyle.Regular);
         private BLL.BLLGrupos objGrupo = new BLL.BLLGrupos();
@@ -183,7 +183,7 @@ namespace GENOMA.UserInterface
             txtLocalizar.Focus();
 
         }
-        private void ThreadSecundaria(int geracao, DateTime ini, DateTime fim, string filtroSql)
+        private void ThreadSecundaria(int versao, DateTime ini, DateTime fim, string filtroSql)
         {
             try
             {
@@ -194,7 +194,7 @@ namespace GENOMA.UserInterface
                 // grid and labels may only be touched there.
                 // Only the result of the most recent query is shown in the grid.
                 DataTable dt = objItens.RelatConfereEstoque(ini, fim, filtroSql);
-                this.BeginInvoke((MethodInvoker)delegate { if (geracao == geracaoConsulta) del(dt); });
+                this.BeginInvoke((MethodInvoker)delegate { if (versao == versaoCarga) del(dt); });
             }
             catch (Exception e)
             {
@@ -225,10 +225,10 @@ namespace GENOMA.UserInterface
                 sqlFiltro += string.Format(" {0} {1} ", string.IsNullOrEmpty(sqlFiltro) ? "WHERE" : "AND", sqlMontaFiltro);
             // The query runs on a separate thread so the control stays responsive.
             // preencheDataGrid restores the wait cursors set below when the result arrives.
-            int geracao = ++geracaoConsulta;
+            int versao = ++versaoCarga;
             DateTime ini = dataInicial, fim = dataFinal;
             string filtroSql = sqlFiltro;
-            Thread t = new Thread(() => ThreadSecundaria(geracao, ini, fim, filtroSql));
+            Thread t = new Thread(() => ThreadSecundaria(versao, ini, fim, filtroSql));
             this.Cursor = Cursors.WaitCursor;
             dgvRelatConfEstoque.Cursor = Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";

@@ -27,7 +27,6 @@ namespace GENOMA.UserInterface
 
         bool confGrid = false;
 
-        private Func<BLLDocumentosFiscais, DataTable> consultaDetalhes;
         private int versaoCarga;
 
         #region Construtor
@@ -149,18 +148,19 @@ namespace GENOMA.UserInterface
             var BLLDocumentos = new BLLDocumentosFiscais();
             DataTable resumido;
             string filtro = sqlFiltro;
+            Func<BLLDocumentosFiscais, DataTable> consulta;
 
             if (string.IsNullOrEmpty(txtDataIni.Text) || string.IsNullOrEmpty(txtDataFim.Text))
             {
                 resumido = BLLDocumentos.RelatDIFALResumido(sqlFiltro);
-                consultaDetalhes = bll => bll.RelatDIFAL(filtro);
+                consulta = bll => bll.RelatDIFAL(filtro);
             }
             else
             {
                 var dataIni = txtDataIni.Valor;
                 var dataFim = txtDataFim.Valor;
                 resumido = BLLDocumentos.RelatDIFALResumido(dataIni, dataFim, sqlFiltro);
-                consultaDetalhes = bll => bll.RelatDIFAL(dataIni, dataFim, filtro);
+                consulta = bll => bll.RelatDIFAL(dataIni, dataFim, filtro);
             }
 
             lvTotais.Items.Clear();
@@ -181,7 +181,6 @@ namespace GENOMA.UserInterface
             }
 
             System.Threading.Thread linhaThread;
-            var consulta = consultaDetalhes;
             int versao = ++versaoCarga;
             linhaThread = new System.Threading.Thread(() => ThreadSecundaria(consulta, versao));
 

@@ -38,7 +38,7 @@ namespace GENOMA.UserInterface
 
         private string sqlMontaFiltro = String.Empty;
 
-        private int geracaoCarga = 0;
+        private int versaoCarga = 0;
 
         private Boolean confGrid = false;
 
@@ -217,7 +217,7 @@ namespace GENOMA.UserInterface
         /// <summary>
         /// Worker-thread body started by Carregar.
         /// </summary>
-        void ThreadSecundaria(DateTime ini, DateTime fim, string filtroSql, int geracao)
+        void ThreadSecundaria(DateTime ini, DateTime fim, string filtroSql, int versao)
         {
             try
             {
@@ -226,7 +226,7 @@ namespace GENOMA.UserInterface
                 DataTable dt = objeto.ListaAlteracoes(ini, fim, filtroSql);
                 // BeginInvoke posts the result to the UI thread, because the grid may only be
                 // touched there. Only the result of the latest Carregar call is shown.
-                this.BeginInvoke((MethodInvoker)delegate { if (geracao == geracaoCarga) del(dt); });
+                this.BeginInvoke((MethodInvoker)delegate { if (versao == versaoCarga) del(dt); });
             }
             catch (Exception ex)
             {
@@ -269,8 +269,8 @@ namespace GENOMA.UserInterface
             // "Aguarde..." are set here and reset in preencheDataGrid.
             string filtroAtual = sqlFiltro;
             DateTime ini = dataini, fim = datafim;
-            int geracao = ++geracaoCarga;
-            System.Threading.Thread r = new System.Threading.Thread(() => ThreadSecundaria(ini, fim, filtroAtual, geracao));
+            int versao = ++versaoCarga;
+            System.Threading.Thread r = new System.Threading.Thread(() => ThreadSecundaria(ini, fim, filtroAtual, versao));
             this.Cursor = Cursors.WaitCursor;
             dgvRelatItensAlteracoes.Cursor = Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";

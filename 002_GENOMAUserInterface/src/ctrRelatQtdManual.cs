@@ -36,9 +36,7 @@ namespace GENOMA.UserInterface
         private string sqlFiltroOrigem1 = string.Empty;
         private string sqlFiltroOrigem2 = string.Empty;
         private string sqlMontaFiltro = string.Empty;
-        private string sqlFiltroCarga = string.Empty;
-        private int versaoCarga = 0;
-        private readonly object travaCarga = new object();
+        private int versaoCarga;
         private bool confGrid = false;
         /// <summary>
         /// f1 is for root groups and groups with subordinates, f2 for groups without any.
@@ -186,29 +184,18 @@ namespace GENOMA.UserInterface
 
         private delegate void PreencheDataGrid(DataTable dt);
 
-        private void ThreadSecundaria()
+        private void ThreadSecundaria(string filtro, int versao)
         {
             try
             {
                 var objQtdManual = new BLLItensQtdManual();
 
                 PreencheDataGrid pdg = new PreencheDataGrid(preencheDataGrid);
-                string filtroCarga;
-                int versao;
-                lock (travaCarga)
-                {
-                    filtroCarga = sqlFiltroCarga;
-                    versao = versaoCarga;
-                }
                 // The query runs on this worker thread. Only the grid fill is marshalled to the UI
                 // thread, because controls may only be touched there. BeginInvoke returns without
                 // waiting for the fill.
-                DataTable dt = objQtdManual.RelatItensQtdManual(filtroCarga);
-                this.BeginInvoke((MethodInvoker)delegate
-                {
-                    if (versao == versaoCarga)
-                        pdg(dt);
-                });
+                DataTable dt = objQtdManual.RelatItensQtdManual(filtro);
+                this.BeginInvoke(new Action(() => { if (versao == versaoCarga) pdg(dt); }));
             }
             catch (Exception erro)
             {
@@ -263,12 +250,9 @@ namespace GENOMA.UserInterface
 
             // A copy of sqlFiltro is taken before Start and read when the thread runs. The
             // wait cursor and "Aguarde..." stay until preencheDataGrid resets them.
-            lock (travaCarga)
-            {
-                sqlFiltroCarga = sqlFiltro;
-                versaoCarga++;
-            }
-            Thread t = new Thread(ThreadSecundaria);
+            string filtro = sqlFiltro;
+            int versao = ++versaoCarga;
+            Thread t = new Thread(() => ThreadSecundaria(filtro, versao));
             this.Cursor = Cursors.WaitCursor;
             dgvRelatItensQtdManual.Cursor = Cursors.WaitCursor;
             lblQtdRegistros.Text = "Aguarde...";

@@ -112,8 +112,8 @@ namespace GENOMA.UserInterface
             string codigo = CodigoTabelaB();
             pnl_PRBCICMS.Visible = (codigo == "010" && optComPartilha.Checked) || (new string[] { "020", "051", "070", "090", "900" }).Contains(codigo);
             pnl_PBCOP.Visible = (new string[] { "010", "090" }).Contains(codigo) && optComPartilha.Checked;
-            pnl_MDICMS.Visible = (new string[] { "020", "030", "040", "050", "070" }).Contains(codigo) || (codigo == "041" && !optICMSSTDevido.Checked) || (codigo == "090" && !optComPartilha.Checked);
-            pnl_UFICMSSTDO.Visible = (codigo == "010" && optComPartilha.Checked) || (codigo == "090" && optComPartilha.Checked);
+            optICMSSTDevido_CheckedChanged(sender, e);
+            pnl_UFICMSSTDO.Visible = pnl_PBCOP.Visible;
         }
 
         private void optICMSSTDevido_CheckedChanged(object sender, System.EventArgs e)
