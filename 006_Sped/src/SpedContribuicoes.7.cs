@@ -8,7 +8,7 @@ namespace Sped
             public decimal VL_TOT_CONT_CUM_PER { get; set; }
             public decimal VL_RET_CUM { get; set; }
             public decimal VL_OUT_DED_CUM { get; set; }
-            public decimal VL_CONT_CUM_REC => VL_RET_CUM - VL_OUT_DED_CUM;
+            public decimal VL_CONT_CUM_REC => VL_TOT_CONT_CUM_PER - VL_RET_CUM - VL_OUT_DED_CUM;
             /// <summary>
             /// Adds the non-cumulative amount to the cumulative one derived above.
             /// </summary>
@@ -36,10 +36,10 @@ namespace Sped
             public decimal VL_RET_CUM { get; set; }
             public decimal VL_OUT_DED_CUM { get; set; }
             /// <summary>
-            /// Uses only the retention and other deductions, e.g. 100 - 30 = 70;
-            /// VL_TOT_CONT_CUM_PER plays no part.
+            /// Subtracts the retention and other deductions from the period total,
+            /// e.g. 200 - 100 - 30 = 70.
             /// </summary>
-            public decimal VL_CONT_CUM_REC => VL_RET_CUM - VL_OUT_DED_CUM;
+            public decimal VL_CONT_CUM_REC => VL_TOT_CONT_CUM_PER - VL_RET_CUM - VL_OUT_DED_CUM;
             #endregion
             /// <summary>
             /// Total payable is the non-cumulative plus the cumulative amount, e.g. 430 + 70 = 500.
