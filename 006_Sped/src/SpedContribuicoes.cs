@@ -46,7 +46,7 @@ namespace Sped
             try
             {
                 // The record is assigned before its fields are filled. If a conversion throws, the
-                // empty catch leaves it partly filled and no error reaches the caller.
+                // error is passed on to the caller.
                 registro0000 = new Registro0000();
                 // Convert.ToInt32 turns the substitute-file flag into the numeric bookkeeping
                 // type.
@@ -70,6 +70,7 @@ namespace Sped
             }
             catch
             {
+                throw;
             }
         }
 
@@ -77,8 +78,7 @@ namespace Sped
         {
             try
             {
-                // As in 0000, an exception here leaves a partially filled record with no error
-                // reported.
+                // As in 0000, an exception here is passed on to the caller.
                 registro0100 = new Registro0100();
                 registro0100.NOME = Converter.toStringLimitada(contador.Nome, 100);
                 registro0100.CPF = Converter.toCodigo(contador.CPF, 11);
@@ -99,6 +99,7 @@ namespace Sped
             }
             catch
             {
+                throw;
             }
         }
 
@@ -149,6 +150,7 @@ namespace Sped
             }
             catch
             {
+                throw;
             }
         }
     }
