@@ -107,10 +107,10 @@ namespace Sped
                         registroC110.CFeReferenciados.Add(registroC116);
                     }
 
-                    // A C110 is kept only when its text is not blank and at least one coupon (C114
-                    // or C116) is referenced. The text is still registered through
+                    // A C110 is kept only when its text is not blank, with or without referenced
+                    // coupons (C114 or C116). The text is still registered through
                     // AdicionaInfComplementar either way.
-                    if ((registroC110.TXT_COMPL.Trim() != string.Empty) && ((registroC110.CFReferenciados.Count > 0) || (registroC110.CFeReferenciados.Count > 0)))
+                    if (registroC110.TXT_COMPL.Trim() != string.Empty)
                         registroC100.InformacoesComplementares.Add(registroC110);
                 }
             }
@@ -392,10 +392,8 @@ namespace Sped
                             if ((registroC170.CFOP.Substring(0, 1) == "5") || (registroC170.CFOP.Substring(0, 1) == "6"))
                                 registroE200.ApuracaoICMSST.VL_RETENCAO_ST = itemNota.ValorICMSSTAnt + registroC170.VL_ICMS_ST;
 
-                            // A new E200 is listed only when its carry-forward credit is positive
-                            // at this point. Otherwise the amounts set just above go nowhere.
-                            if (registroE200.ApuracaoICMSST.VL_SLD_CRED_ST_TRANSPORTAR > 0)
-                                registrosE200.Add(registroE200);
+                            // A new E200 is always listed so the amounts set just above are kept.
+                            registrosE200.Add(registroE200);
                         }
                     }
                     #endregion

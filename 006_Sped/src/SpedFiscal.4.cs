@@ -194,10 +194,8 @@ namespace Sped
                     if (r_C590.CFOP.ToString("0000").Substring(0, 1) == "5" || r_C590.CFOP.ToString("0000").Substring(0, 1) == "6")
                         r_E200.ApuracaoICMSST.VL_RETENCAO_ST = r_C590.VL_ICMS_ST;
 
-                    // A new state summary is only kept when its credit balance to carry forward is
-                    // positive; otherwise the sums computed above are dropped for this state.
-                    if (r_E200.ApuracaoICMSST.VL_SLD_CRED_ST_TRANSPORTAR > 0)
-                        registrosE200.Add(r_E200);
+                    // A new state summary is always listed so the sums computed above are kept.
+                    registrosE200.Add(r_E200);
                 }
             }
         }
