@@ -346,6 +346,7 @@ namespace Sped
                                             // base each time, not from this item alone. For
                                             // example, a base of 200.00 at a rate of 18 gives
                                             // 36.00.
+                                            debitosICMS -= c.VL_ICMS;
                                             c.VL_ICMS = (c.VL_BC_ICMS * c.ALIQ_ICMS) / 100;
                                             c.COD_OBS = "";
 
