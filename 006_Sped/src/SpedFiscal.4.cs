@@ -229,7 +229,7 @@ namespace Sped
             }
 
             r_H010.COD_ITEM = item.CodigoItem;
-            r_H010.UNID = item.UnidadeMedidaSigla;
+            r_H010.UNID = item.UnidadeMedidaSiglaInventario;
             r_H010.QTD = item.Quantidade;
             r_H010.VL_UNID = item.ValorUnitario;
             r_H010.VL_ITEM = item.ValorItem;
