@@ -44,10 +44,9 @@ namespace Sped
 
                             foreach (SpedContribuicoes.Registro0200 reg0200 in this.registros0200)
                             {
-                                // This lookup compares the raw code while the stored code is
-                                // trimmed. A code with surrounding spaces is not found and is
-                                // inserted again.
-                                if (reg0200.COD_ITEM == item.CodigoItem) 
+                                // The stored code is trimmed, so the incoming code is trimmed
+                                // too before the lookup.
+                                if (reg0200.COD_ITEM == item.CodigoItem.Trim()) 
                                 {
                                     bFoundProduto = true;
                                     break; 

@@ -154,8 +154,8 @@ namespace Sped
 
         void GeraRegistro0000()
         {
-            // Any exception while filling the record is swallowed, leaving registro0000 partly
-            // filled, so validation should run first.
+            // Any exception while filling the record is passed on to the caller, so validation
+            // should run first.
             try
             {
                 registro0000 = new Registro0000();
@@ -176,7 +176,7 @@ namespace Sped
                 registro0000.IND_PERFIL = Converter.toStringLimitada(dadosArquivo.Perfil, 1);
                 registro0000.IND_ATIV = dadosArquivo.Atividade;
             }
-            catch { }
+            catch { throw; }
         }
 
         void GeraRegistro0005()
@@ -196,7 +196,7 @@ namespace Sped
                 registro0005.FAX = Converter.toStringLimitada(Converter.toNumeros(emitente.Fax), 11);
                 registro0005.EMAIL = emitente.Email;
             }
-            catch { }
+            catch { throw; }
         }
 
         void GeraRegistro0100()
@@ -218,7 +218,8 @@ namespace Sped
                 registro0100.EMAIL = contador.Email;
                 registro0100.COD_MUN = Converter.toCodigo(contador.CodigoIBGE, 7);
             }
-            catch { }
+            // Profile C writes no 0100, so missing accountant data stops only the other profiles.
+            catch { if (dadosArquivo.Perfil != "C") throw; }
         }
 
         /// <summary>
@@ -273,15 +274,15 @@ namespace Sped
         }
 
         /// <summary>
-        /// Keeps registros0200 unique by item code. The stored code is trimmed, but the incoming
-        /// code is compared untrimmed, so " X" and "X" count as different items.
+        /// Keeps registros0200 unique by item code. Both the stored and the incoming code are
+        /// compared trimmed, so " X" and "X" count as the same item.
         /// </summary>
         void InserirProdutoServico(ProdutoServico item)
         {
             bool exist = false;
             foreach (var registro0200 in registros0200)
             {
-                if (((Registro0200)registro0200).COD_ITEM.Trim() == item.CodigoItem)
+                if (((Registro0200)registro0200).COD_ITEM.Trim() == item.CodigoItem.Trim())
                 {
                     exist = true;
                     break;
