@@ -53,6 +53,7 @@ namespace GENOMA.UserGeral
         public ctrVisorPDV_HTML()
         {
             InitializeComponent();
+            htmlview.DocumentCompleted += htmlview_DocumentCompleted;
             // The emulation value is written before the first render below.
             SetIEVersion();
             ExibirItens();
@@ -198,12 +199,15 @@ namespace GENOMA.UserGeral
         private void ExibirItens()
         {
             htmlview.DocumentText = ConstruirHTML();
-            // This lets the new DocumentText load before scrolling, so Document and Body describe
-            // the page just built rather than the previous one.
-            Application.DoEvents();
+        }
+
+        private void htmlview_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
+        {
+            // Scrolling waits for the new DocumentText to finish loading, so Document and Body
+            // describe the page just built rather than the previous one.
             if (Itens?.Any() == true)
             {
-                if (htmlview.Document != null)
+                if (htmlview.Document?.Body != null)
                 {
                     // Scrolling to the full body height keeps the newest item, which is always
                     // last, in view.
