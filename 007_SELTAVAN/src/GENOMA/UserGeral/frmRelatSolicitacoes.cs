@@ -153,6 +153,7 @@
                   listaP.Enabled = btResponder.Enabled = true;
                   // Reloads so the answered request leaves the pending list.
                   CarregarListas();
+                  CarregarUtilizadas(txtDataIni.Valor, txtDataFim.Valor);
               } catch (Exception err) {
                   MessageBox.Show(err.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error);
               }
