@@ -125,7 +125,7 @@ namespace GENOMA.UserGeral
                 // When editing, Solicit still holds the record loaded by Alterar, so the update
                 // goes to that id; otherwise a fresh record is built for insertion.
                 if (tipo != "A") Solicit = new Solicitacoes();
-                Solicit.Permissao = new AcessoTipo() { Chave = Chave };
+                if (tipo != "A") Solicit.Permissao = new AcessoTipo() { Chave = Chave };
                 Solicit.idUsuario = Util.UsuarioAtual.idPessoa;
                 Solicit.InfoUsuario = txtInfoUsuario.Text;                                
 
@@ -157,9 +157,7 @@ namespace GENOMA.UserGeral
             Solicit = ObjSolic.Exibir(Convert.ToInt64(listaP.SelectedItems[0].Text));
             if (Solicit != null) {
                 tipo = "A";
-                // Editing switches the dialog's key to the edited request's permission, and it
-                // stays switched after saving.
-                Chave = Solicit.Permissao.Chave;
+                // Editing keeps the dialog's key; the edited request keeps its own permission.
                                                
                 //Carregar nivel de acesso
                 CarregarAcessoTipo();
@@ -262,10 +260,10 @@ namespace GENOMA.UserGeral
             {   
                 if (listaA.SelectedItems.Count == 0) return;
 
-                Solicit = ObjSolic.Exibir(Convert.ToInt64(listaA.SelectedItems[0].Text));
-                if (Solicit != null) {
+                Solicitacoes sol = ObjSolic.Exibir(Convert.ToInt64(listaA.SelectedItems[0].Text));
+                if (sol != null) {
                     // Only the owner of an authorization may consume it.
-                    if (Util.UsuarioAtual.idPessoa != Solicit.idUsuario) {
+                    if (Util.UsuarioAtual.idPessoa != sol.idUsuario) {
                         MessageBox.Show("ATENÇÃO!\n\nVocê não pode usar esta solicitação, pois a mesma pertence a outro usuário.", 
                             "Usuário inválido...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
@@ -273,9 +271,9 @@ namespace GENOMA.UserGeral
 
                     // An authorization is usable only for the key the dialog currently holds; a
                     // different key shows its description and stops.
-                    if(Chave != Solicit.Permissao.Chave) {
+                    if(Chave != sol.Permissao.Chave) {
                         var objAcesso = new BLLAcesso();
-                        AcessoTipo at = objAcesso.Exibir(Solicit.Permissao.Chave);
+                        AcessoTipo at = objAcesso.Exibir(sol.Permissao.Chave);
 
                         String msg = $"ATENÇÃO!\n\nA autorização selecionada é para {at.Descricao.ToLower()}.\n" +
                             $"Portanto, não poderá ser utilizada como {lblAcessoTipo.Text.ToLower()}.";
@@ -285,9 +283,10 @@ namespace GENOMA.UserGeral
 
                     // Cancel and Autorize change only when the BLL reports the use was recorded;
                     // otherwise the dialog stays open and Cancelado remains true.
-                    if (ObjSolic.RegistrarUso(Solicit.idSolicitacao)) {
+                    if (ObjSolic.RegistrarUso(sol.idSolicitacao)) {
                         Cancel = false;
                         Autorize = true;
+                        Solicit = sol;
                         Close();
                     }
                 }
