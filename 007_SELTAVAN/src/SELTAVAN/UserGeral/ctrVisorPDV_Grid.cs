@@ -260,7 +260,7 @@ namespace GENOMA.UserGeral
 
                 // This is the line total. Quantity 2, price 10, discount 5 and surcharge 0 give
                 // 15, which passes. Zero or below is rejected.
-                if ((quantidade * valUnitario - desconto + acrescimo) <= 0)
+                if (quantidade <= 0 || (quantidade * valUnitario - desconto + acrescimo) <= 0)
                 {
                     MessageBox.Show("Não é possível vender item com valor menor ou igual a zero.\nVerifique e tente novamente.", "Valor inválido...",
                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -438,6 +438,14 @@ namespace GENOMA.UserGeral
             if (Itens == null)
                 return;
             Itens.Remove(item);
+            foreach (DataGridViewRow row in dgvItensAtend.Rows)
+            {
+                if (ReferenceEquals(row.Tag, item))
+                {
+                    dgvItensAtend.Rows.Remove(row);
+                    break;
+                }
+            }
         }
 
         public void Clear()
