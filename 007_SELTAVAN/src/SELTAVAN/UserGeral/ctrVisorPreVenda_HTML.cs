@@ -223,17 +223,20 @@ namespace GENOMA.UserGeral
             return htmlBuilder.ToString();
         }
         /// <summary>
-        /// DocumentText loads asynchronously. DoEvents gives the new page a chance to load before
-        /// the scroll to the bottom, which brings the latest item into view.
+        /// DocumentText loads asynchronously, so the scroll to the bottom, which brings the latest
+        /// item into view, waits until the new page raises DocumentCompleted.
         /// </summary>
         private void ExibirItens()
         {
             htmlview.DocumentText = ConstruirHTML();
             Application.DoEvents();
+        }
 
+        private void htmlview_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
+        {
             if (Itens?.Any() ?? false)
             {
-                if (htmlview.Document != null)
+                if (htmlview.Document?.Body != null)
                 {
                     htmlview.Document.Window.ScrollTo(0, htmlview.Document.Body.ScrollRectangle.Height);
                 }
@@ -324,6 +327,7 @@ namespace GENOMA.UserGeral
             this.htmlview.Size = new System.Drawing.Size(518, 327);
             this.htmlview.TabIndex = 1;
             this.htmlview.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.htmlview_PreviewKeyDown);
+            this.htmlview.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.htmlview_DocumentCompleted);
             // 
             // ctrVisorPreVenda_HTML
             // 
