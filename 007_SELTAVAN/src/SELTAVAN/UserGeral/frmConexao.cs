@@ -32,6 +32,7 @@ namespace GENOMA.UserGeral
 
         private List<Conexoes> Cnn { get; set; }
         private List<Conexoes> JaRegistradas { get; set; }
+        private Conexoes ConexaoBusca { get; set; }
 
         private void ExibirDadosConexao()
         {
@@ -57,6 +58,8 @@ namespace GENOMA.UserGeral
         {
             Thread SubThread = new Thread(new ThreadStart(ThreadSecundaria));
             Cursor = Cursors.WaitCursor;
+            _ = Handle;
+            ConexaoBusca = new Conexoes { Server = !string.IsNullOrEmpty(txtServer.Text) ? txtServer.Text : "(LocalDB)", User = txtUser.Text, Password = txtPassword.Text };
             SubThread.Start();
         }
 
@@ -86,7 +89,7 @@ namespace GENOMA.UserGeral
                 // Runs on the worker thread. BeginInvoke hands the result to preencheControles on
                 // the UI thread, which is the only thread allowed to rebuild pnBases. An empty
                 // server box means a local search under "(LocalDB)".
-                _ = BeginInvoke(contr, BLLGeral.ListarBasesMesmaInstancia(new Conexoes { Server = !string.IsNullOrEmpty(txtServer.Text) ? txtServer.Text : "(LocalDB)", User = txtUser.Text, Password = txtPassword.Text }, false));
+                _ = BeginInvoke(contr, BLLGeral.ListarBasesMesmaInstancia(ConexaoBusca, false));
             }
             catch (Exception log)
             {
@@ -126,7 +129,8 @@ namespace GENOMA.UserGeral
             if (JaRegistradas == null) JaRegistradas = new List<Conexoes>();
             // Every saved entry for the server in the box is replaced by the rows ticked now, so
             // unticking a row drops its registration. Entries for other servers are kept.
-            _ = JaRegistradas.RemoveAll(x => x.Server == txtServer.Text);
+            string servidor = string.IsNullOrEmpty(txtServer.Text) ? "(LocalDB)" : txtServer.Text;
+            _ = JaRegistradas.RemoveAll(x => x.Server == servidor);
             foreach (ControleBaseDados controleDados in pnBases.Controls)
             {
                 if (controleDados.Selecionada) JaRegistradas.Add(controleDados.Conexao);
