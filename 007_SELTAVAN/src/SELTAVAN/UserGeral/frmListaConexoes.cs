@@ -80,13 +80,13 @@ namespace GENOMA.UserGeral
             if (lcon != null)
             {
                 // The login dialog checks against Modelos.Util.conexao, so it is pointed at the
-                // selected server's first connection. It is reset afterwards only if it was null
-                // before.
-                bool f4 = Modelos.Util.conexao == null;
+                // selected server's first connection. It is restored to its previous value
+                // afterwards.
+                var conexaoAnterior = Modelos.Util.conexao;
                 Modelos.Util.conexao = lcon.First();
                 frmNewLogin frm = new frmNewLogin("ConfigBD");
                 frm.ShowDialog();
-                if (f4) Modelos.Util.conexao = null;
+                Modelos.Util.conexao = conexaoAnterior;
                 if (!frm.Permitir) return;
             }
             // When no server is resolved, no login is asked and the editor opens without a
