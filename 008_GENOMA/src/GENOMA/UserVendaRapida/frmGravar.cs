@@ -537,6 +537,9 @@ namespace GENOMA.UserVendaRapida
 
 		private void frmGravar_KeyDown(object sender, KeyEventArgs e)
 		{
+			if (!btFimImprimir.Enabled)
+				return;
+
 			if (e.KeyCode == Keys.F11)
 			{
 				e.Handled = true;
