@@ -386,6 +386,12 @@ namespace GENOMA.UserVendaRapida
             // btLocalizarCaixa_Click goes on to load the returns list.
             Thread TD = new Thread(new ThreadStart(ThreadSecundaria));
 
+            // The dates are read here, on the UI thread, so the worker uses the same period as
+            // the other lists.
+            var dataInicial = txtDataInicial.Valor;
+            var dataFinal = txtDataFinal.Valor;
+            ConsultaConsumo = () => objA.ListarConsumoCliente(dataInicial, dataFinal);
+
             // The wait cursor is cleared in preencheDataGrid, once the data arrives.
             Cursor = Cursors.WaitCursor;
 
@@ -402,7 +408,7 @@ namespace GENOMA.UserVendaRapida
                 // to preencheDataGrid on the UI thread, which is the only place the grid is
                 // touched.
                 BeginInvoke(cb, new object[] {
-                        objA.ListarConsumoCliente(txtDataInicial.Valor, txtDataFinal.Valor)
+                        ConsultaConsumo()
                 });
             }
             catch (Exception e)
@@ -415,6 +421,8 @@ namespace GENOMA.UserVendaRapida
         }
 
         private List<PessoasConsumo> ListaPessoasConsumo { get; set; }
+
+        private Func<List<PessoasConsumo>> ConsultaConsumo { get; set; }
 
         private void CarregarPessoasConsumo(string busca)
         {
