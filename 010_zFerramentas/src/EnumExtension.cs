@@ -54,7 +54,7 @@ namespace zFerramentas
                 {
                     if (Attribute.GetCustomAttribute(item, typeof(DisplayAttribute)) is DisplayAttribute displayAttribute)
                     {
-                        if (displayAttribute.Description.Trim() == description?.Trim())
+                        if (displayAttribute.Description != null && displayAttribute.Description.Trim() == description?.Trim())
                         {
                             return (T)item.GetValue(null);
                         }
@@ -88,7 +88,7 @@ namespace zFerramentas
             {
                 if (Attribute.GetCustomAttribute(item, typeof(DisplayAttribute)) is DisplayAttribute displayAttribute)
                 {
-                    if (displayAttribute.ShortName.Trim() == shortName?.Trim())
+                    if (displayAttribute.ShortName != null && displayAttribute.ShortName.Trim() == shortName?.Trim())
                     {
                         return (T)item.GetValue(null);
                     }
@@ -128,7 +128,7 @@ namespace zFerramentas
         /// <summary>
         /// Members without a DisplayAttribute report order 0.
         /// </summary>
-        public static int GetDisplayOrder(this Enum value) => GetAttribute<DisplayAttribute>(value)?.Order ?? default(int);
+        public static int GetDisplayOrder(this Enum value) => GetAttribute<DisplayAttribute>(value)?.GetOrder() ?? default(int);
 
         public static string GetDisplayShortName(this Enum value) => GetAttribute<DisplayAttribute>(value)?.ShortName ?? value?.ToString() ?? string.Empty;
 

@@ -75,9 +75,8 @@ namespace GENOMA.Modelos.Base.Infraestructure.Extensions
                         var displayAttribute = Attribute.GetCustomAttribute(item, typeof(DisplayAttribute)) as DisplayAttribute;
                         if (displayAttribute != null)
                         {
-                            // A Display attribute without a Description throws here on the Trim
-                            // call.
-                            if (displayAttribute.Description.Trim() == description?.Trim()) return (T)item.GetValue(null);
+                            // A Display attribute without a Description is skipped.
+                            if (displayAttribute.Description != null && displayAttribute.Description.Trim() == description?.Trim()) return (T)item.GetValue(null);
                         }
                         else
                         {
