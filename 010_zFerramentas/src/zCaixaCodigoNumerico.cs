@@ -78,14 +78,15 @@ namespace zFerramentas
             for (int i = 0; i < digitos; i++)
                 separador += "0";
 
-            // More than 19 digits overflows long and throws.
-            long retorno = Convert.ToInt64(codigo);
+            // The digits are kept as text, so any length is accepted.
+            string retorno = codigo.TrimStart('0');
+            if (retorno == string.Empty) retorno = "0";
 
-            if (!Vazio) return retorno.ToString(separador);
+            if (!Vazio) return retorno.PadLeft(separador.Length, '0');
 
-            if (retorno == 0) return string.Empty;
+            if (retorno == "0") return string.Empty;
 
-            return retorno.ToString(separador);
+            return retorno.PadLeft(separador.Length, '0');
         }
         protected override void OnLeave(EventArgs e)
         {
