@@ -216,6 +216,7 @@ namespace zFerramentas
                 }
                 else if (e.KeyChar == '\r' || valor.Equals("="))
                 {
+                    e.Handled = true;
                     pressionouM = false;
                     verificar();
                 }
