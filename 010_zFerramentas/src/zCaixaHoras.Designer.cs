@@ -47,22 +47,22 @@ namespace zFerramentas
         /// <summary>
         /// Variável aceitar vazio.
         /// </summary>
-        private static bool Vazio;
+        private bool Vazio;
 
         /// <summary>
         /// Aceitar editar.
         /// </summary>
-        private static bool Editavel;
+        private bool Editavel;
 
         /// <summary>
         /// variável mostrar segundos.
         /// </summary>
-        private static bool segundos;
+        private bool segundos;
 
         /// <summary>
         /// Variável enter como tabula.
         /// </summary>
-        private static bool enterTab;
+        private bool enterTab;
 
         /// <summary>
         /// erroMensagem entra o ícone de mensagem da caixa.
@@ -168,7 +168,16 @@ namespace zFerramentas
         /// </summary>
         /// <param name="valor">Veriável do valor.</param>
         /// <returns>Value convertido.</returns>
-        public static string FormatHora(string valor)
+        public static string FormatHora(string valor) =>
+            FormatHora(valor, false);
+
+        /// <summary>
+        /// Formata o valor como hora.
+        /// </summary>
+        /// <param name="valor">Veriável do valor.</param>
+        /// <param name="segundos">Mostrar os segundos.</param>
+        /// <returns>Value convertido.</returns>
+        private static string FormatHora(string valor, bool segundos)
         {
             try
             {
@@ -262,11 +271,11 @@ namespace zFerramentas
             string valor = System.Text.RegularExpressions.Regex.Replace(this.Text.Trim(), "[^0-9]", string.Empty);
             if (valor.Length == 1 || valor.Length == 2)
             {
-                this.Text = toCodigo(valor, 2) + this.separador + "00" + this.separador + "00";
+                this.Text = valor.PadLeft(2, '0') + this.separador + "00" + this.separador + "00";
             }
             else if (valor.Length == 3)
             {
-                this.Text = toCodigo(valor.Substring(0, 1), 2) + this.separador + valor.Substring(1, 2) + this.separador + "00";
+                this.Text = valor.Substring(0, 1).PadLeft(2, '0') + this.separador + valor.Substring(1, 2) + this.separador + "00";
             }
             else if (valor.Length == 4)
             {
@@ -276,7 +285,7 @@ namespace zFerramentas
             {
                 if (System.Convert.ToInt32(valor.Substring(0, 2)) < 24)
                 {
-                    this.Text = valor.Substring(0, 2) + this.separador + valor.Substring(2, 2) + this.separador + toCodigo(valor.Substring(4, 1), 2);
+                    this.Text = valor.Substring(0, 2) + this.separador + valor.Substring(2, 2) + this.separador + valor.Substring(4, 1).PadLeft(2, '0');
                 }
                 else
                 {
@@ -290,7 +299,7 @@ namespace zFerramentas
 
             try
             {
-                this.Text = valor == string.Empty ? string.Empty : FormatHora(this.Text);
+                this.Text = valor == string.Empty ? string.Empty : FormatHora(this.Text, this.segundos);
             }
             catch
             {
@@ -556,6 +565,12 @@ namespace zFerramentas
             get
             {
                 var resultado = this.Text;
+                DateTime horaConvertida;
+
+                if (DateTime.TryParse(resultado, out horaConvertida))
+                {
+                    return horaConvertida.Hour;
+                }
 
                 if (!resultado.Contains(':'))
                 {
@@ -579,6 +594,12 @@ namespace zFerramentas
             get
             {
                 var resultado = this.Text;
+                DateTime horaConvertida;
+
+                if (DateTime.TryParse(resultado, out horaConvertida))
+                {
+                    return horaConvertida.Minute;
+                }
 
                 if (resultado.Contains(':'))
                 {
