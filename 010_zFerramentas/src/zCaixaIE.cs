@@ -391,9 +391,8 @@ namespace zFerramentas
                     d = x <= 4 ? 5 - x : 14 - x;
                     i += Convert.ToInt32(IE[x].ToString()) * d;
                 }
-                i *= 10;
-                i %= 11;
-                i = (i == 10 ? 0 : i);
+                i = 11 - (i % 11);
+                i = (i > 9 ? i - 10 : i);
                 return i == Convert.ToInt32(IE[13].ToString());
             }
             else if (IE.Length == 9)
@@ -492,7 +491,8 @@ namespace zFerramentas
             if (IE.Trim() == string.Empty) return Vazio;
             // The value is left-padded to 14 digits so that the fixed weights 6,5,4,3,2,9,...,2
             // line up from the left. Leading zeros contribute nothing to the sum.
-            IE = Convert.ToInt32(IE).ToString("00000000000000");
+            IE = IE.TrimStart('0').PadLeft(14, '0');
+            if (IE.Length != 14) return false;
             int i = 0, d;
             for (int x = 0; x < 13; x++)
             {
@@ -765,7 +765,7 @@ namespace zFerramentas
                     // Repeats the trimming and padding from validaRO, so the displayed value is
                     // the 14-digit form that was checked.
                     if (x.Length == 9) x = x.Substring(3, 6);
-                    x = Convert.ToInt32(x).ToString("00000000000000");
+                    x = x.TrimStart('0').PadLeft(14, '0');
                     Text = x.Substring(0, 13) + "-" + x.Substring(13, 1);
                 }
                 else if ((Estado == "RR") && validaRR(Text))

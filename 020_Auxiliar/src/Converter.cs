@@ -916,7 +916,7 @@ namespace Auxiliar
                     if (IE.Length == 9)
                         IE = IE.Substring(3, 6);
 
-                    IE = Convert.ToInt32(IE).ToString("00000000000000");
+                    IE = Convert.ToInt64(IE).ToString("00000000000000");
                     IE = IE.Substring(0, 13) + "-" + IE.Substring(13, 1);
                 }
                 else if (UF == "RR")

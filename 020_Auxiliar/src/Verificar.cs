@@ -637,9 +637,8 @@ namespace Auxiliar
                     digito = digito + (Convert.ToInt32(IE[i].ToString()) * peso);
                 }
 
-                digito = digito * 10;
-                digito = digito % 11;
-                digito = digito == 10 ? 0 : digito;
+                digito = 11 - (digito % 11);
+                digito = digito > 9 ? digito - 10 : digito;
 
                 return digito == Convert.ToInt32(IE[13].ToString());
 
