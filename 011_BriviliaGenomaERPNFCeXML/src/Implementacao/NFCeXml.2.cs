@@ -87,10 +87,10 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
                     xml.WriteLine(@"			<indFinal>" + (string.IsNullOrEmpty(zUtil.ToNumeros(nfce.IE)) ? "1" : "0") + @"</indFinal>");
                     xml.WriteLine(@"			<indPres>" + nfce.IndicPresenca + @"</indPres>");
 
-                    // indIntermed is written only when the document's own tpAmb is 2 and the
-                    // presence indicator is 2, 3, 4 or 9. The homologation checks elsewhere use
+                    // indIntermed is written whenever the presence indicator is 2, 3, 4 or 9,
+                    // in every environment. The homologation checks elsewhere use
                     // Config.nfceConfig.tpAmb, not nfce.tpAmb.
-                    if (nfce.tpAmb == 2 && new List<int> { 2, 3, 4, 9 }.Contains(nfce.IndicPresenca))
+                    if (new List<int> { 2, 3, 4, 9 }.Contains(nfce.IndicPresenca))
                         xml.WriteLine(@"          <indIntermed>0</indIntermed>");
 
                     xml.WriteLine(@"			<procEmi>0</procEmi>");
@@ -259,7 +259,7 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
                         if (Config.nfceConfig.tpAmb == 2 && item == 1)
                             xml.WriteLine(@"				<xProd>NOTA FISCAL EMITIDA EM AMBIENTE DE HOMOLOGACAO - SEM VALOR FISCAL</xProd>");
                         else
-                            xml.WriteLine(@"				<xProd>" + zUtil.CortaTexto(itens.Descricao, 120) + @"</xProd>");
+                            xml.WriteLine(@"				<xProd>" + System.Security.SecurityElement.Escape(zUtil.CortaTexto(itens.Descricao, 120)) + @"</xProd>");
                         // Items of Tipo 9 carry no NCM.
                         if (itens.Tipo != 9)
                             xml.WriteLine(@"				<NCM>" + itens.NCM.ToString("00000000") + @"</NCM>");
@@ -980,9 +980,9 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
                     xml.WriteLine(@"			<ICMSTot>");
                     xml.WriteLine(@"				<vBC>" + zUtil.FormataValor((nfce.BaseCalculoICMS).ToString(), 2) + @"</vBC>");
                     xml.WriteLine(@"				<vICMS>" + zUtil.FormataValor((nfce.TotalICMS).ToString(), 2) + @"</vICMS>");
-                    // The total for ICMS relief is always 0.00 here, even when items declared
-                    // vICMSDeson.
-                    xml.WriteLine(@"				<vICMSDeson>0.00</vICMSDeson>");
+                    // The total for ICMS relief is the sum of the vICMSDeson values written on
+                    // the CST 20 items.
+                    xml.WriteLine(@"				<vICMSDeson>" + zUtil.FormataValor(nfce.Itens.Where(i => !(i.ListaServico > 0) && i.idTabelaB.Trim() == "20" && i.ICMSDeson > 0).Sum(i => i.ICMSDeson).ToString(), 2) + @"</vICMSDeson>");
 
                     /* Adicionados UFDest, UFRemet, vFCPST, vFCPSTRet */
                     if (nfce.vFCPUFDest > 0)
@@ -1032,8 +1032,8 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
                         DateTime dtCompet = DateTime.MinValue;
                         // ISSDataPrestacao.Value throws when the date is null, and the catch
                         // returns false.
-                        if (!DateTime.TryParse(nfce.ISSDataPrestacao.Value.ToString(), out dtCompet))
-                            xml.WriteLine(@"<dCompet>" + nfce.ISSDataPrestacao + @"</dCompet>");
+                        if (DateTime.TryParse(nfce.ISSDataPrestacao.Value.ToString(), out dtCompet))
+                            xml.WriteLine(@"<dCompet>" + dtCompet.ToString("yyyy-MM-dd") + @"</dCompet>");
                         if (nfce.ISSTotDeducoes > 0)
                             xml.WriteLine(@"<vDeducao>" + zUtil.FormataValor(nfce.ISSTotDeducoes.ToString(), 2) + @"</vDeducao>");
                         if (nfce.ISSTotOutros > 0)
