@@ -68,10 +68,8 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
 
                     nfce.QRCode = ExtinfNFeSupl.ObterUrlQrCode(nfce, _vQrCode, _digest, dhEmi);
                     XmlElement qrCode = xmldoc.CreateElement("qrCode", "http://www.portalfiscal.inf.br/nfe");
-                    // The CDATA markers are set as plain text, so OuterXml escapes them as
-                    // entities. They come back as real CDATA only through the HtmlDecode applied
-                    // when the file is written.
-                    qrCode.InnerText = "<![CDATA[" + nfce.QRCode + "]]>";
+                    // The QR code URL is stored in a CDATA section, so OuterXml writes it unescaped.
+                    qrCode.AppendChild(xmldoc.CreateCDataSection(nfce.QRCode));
 
                     // These parsed values are not used below, but an unknown state or environment
                     // still throws, and the catch turns that into the generic failure.
@@ -92,10 +90,9 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
 
                     using (StreamWriter arq = new StreamWriter(caminhonfe))
                     {
-                        // HtmlDecode runs over the whole document, not only the QR code. Any other
-                        // escaped character in the invoice (for example an ampersand in a name) is
-                        // unescaped too, and the file on disk then differs from what was signed.
-                        arq.Write(System.Web.HttpUtility.HtmlDecode(xmldoc.OuterXml.ToString()));
+                        // The document is written as serialized, so escaped characters in the
+                        // invoice stay escaped and match what was signed.
+                        arq.Write(xmldoc.OuterXml.ToString());
                     }
 
                     return new Tuple<bool, string, string, int>(retorno.Item1, "NFC-e assinada com sucesso!", nfce.QRCode, certDias);
