@@ -148,7 +148,7 @@ namespace Brivilia.GenomaERP.NFCeXML
         public static string CortaTexto(string texto, int digitos)
         {
             if (texto.Length > digitos)
-                return texto.Substring(0, digitos - 1);
+                return texto.Substring(0, digitos);
             else
                 return texto;
         }
@@ -208,7 +208,7 @@ namespace Brivilia.GenomaERP.NFCeXML
             Match result = patttern.Match(xml);
 
             // With no match, Value is empty, so the result is an empty string.
-            return result.Value.Replace("</" + tag + ">", string.Empty).Replace("<" + tag + ">", string.Empty).Trim();
+            return result.Groups[1].Value.Trim();
         }
 
         /// <summary>
