@@ -119,9 +119,9 @@ namespace GENOMA.Modelos.Accera.Base.Classes
             var linhas = content.Split('\n').ToList();
             var cabecalho = linhas.FirstOrDefault();
             linhas.Remove(cabecalho);
-            // Assumes at least three lines after the header; fewer throws. The last two lines,
-            // trailer and final newline remainder, are dropped.
-            linhas.RemoveRange(linhas.Count - 2, 2); // Remove as duas linhas referente ao ZTrailler Max 999.999 registros
+            // Trailing blank lines left by a final newline are dropped, then the trailer line.
+            while (linhas.Count > 0 && string.IsNullOrWhiteSpace(linhas[linhas.Count - 1])) linhas.RemoveAt(linhas.Count - 1);
+            if (linhas.Count > 0) linhas.RemoveAt(linhas.Count - 1); // Remove a linha referente ao ZTrailler Max 999.999 registros
 
             // Preenche valores do cabecalho
             var p = cabecalho.Split(';');
