@@ -25,7 +25,7 @@ namespace GENOMA.Modelos.Accera
 		/// The number is padded to 14 characters before the CNPJ check, and the result picks the
 		/// width of the formatted field below.
 		/// </summary>
-		private bool           EhCnpj                      => Verificar.isCNPJ(this.CpfCnpjCliente.ToString().PadLeft(14), false);
+		private bool           EhCnpj                      => Verificar.isCNPJ(this.CpfCnpjCliente.ToString().PadLeft(14, '0'), false);
 		/// <summary>
 		/// Restores leading zeros that the long drops. A CPF of 1234567890 becomes "01234567890",
 		/// and a CNPJ value of 1234567000189 becomes "01234567000189".
