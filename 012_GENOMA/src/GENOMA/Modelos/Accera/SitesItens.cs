@@ -16,11 +16,11 @@ namespace GENOMA.Modelos.Accera
 		[Display(Description = "CnpjLoja")]
 		public override string CnpjRevenda { get; set; }
 		/// <summary>
-		/// Pads with spaces, not zeros: "12345678000" becomes "   12345678000". A null CnpjRevenda
+		/// Pads with zeros: "12345678000" becomes "00012345678000". A null CnpjRevenda
 		/// throws on ToString.
 		/// </summary>
 		[Accera(1)]
-		public string CnpjRevenda_Formatado => CnpjRevenda.ToString().PadLeft(14);
+		public string CnpjRevenda_Formatado => CnpjRevenda.ToString().PadLeft(14, '0');
 		[Accera(2)]
 		[Display(Description = "RazaoSocialLoja")]
 		public string RazaoSocialLoja      { get; set; }
