@@ -548,14 +548,13 @@ namespace GENOMA.Modelos
                     }
                     else if (_arqRetorno.Bradesco || _arqRetorno.Itau || _arqRetorno.Santander)
                     {
-                        // Only blanks are checked here, so all zeros pass on to
-                        // Convert.ToDateTime.
-                        if (_linha.Substring(295, 6).Trim() != string.Empty)
+                        // Blanks and all zeros fall back to the file date.
+                        if (_linha.Substring(295, 6).Trim() != string.Empty && _linha.Substring(295, 6).Trim() != "000000")
                             return Convert.ToDateTime(Convert.ToInt32(_linha.Substring(295, 6)).ToString("##-##-##"));
                     }
                     else if (_arqRetorno.Sicredi)
                     {
-                        if (_linha.Substring(328, 8).Trim() != string.Empty)
+                        if (_linha.Substring(328, 8).Trim() != string.Empty && _linha.Substring(328, 8) != "00000000")
                             return Convert.ToDateTime(Convert.ToInt32(_linha.Substring(328, 8)).ToString("####-##-##"));
                     }
                 }
