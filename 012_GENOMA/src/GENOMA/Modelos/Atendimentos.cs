@@ -471,7 +471,7 @@ namespace GENOMA.Modelos
         /// <summary>
         /// Converte para string
         /// </summary>
-        public override string ToString() => string.Format($"{Abertura:G} | {idAtendimento} | {Pessoa.Nome} | {Total:N2}");
+        public override string ToString() => string.Format("{0:G} | {1} | {2} | {3:N2}", Abertura, idAtendimento, Pessoa?.Nome, Total);
     }
 
     /// <summary>
