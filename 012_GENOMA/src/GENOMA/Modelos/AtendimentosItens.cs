@@ -206,7 +206,7 @@ namespace GENOMA.Modelos
         public DateTime Atualizacao { get; set; }
         /// <summary>
         /// A new snapshot on every read; later edits to the item do not reach an already built grid
-        /// row. It reads Atendente.Nome without a null check.
+        /// row. A missing Atendente gives an empty name.
         /// </summary>
         public ItensDataGridView ItensDataGrid => new ItensDataGridView
         {
@@ -224,7 +224,7 @@ namespace GENOMA.Modelos
             Acrescimo = AcrescimoTotal,
             Total = Total,
             idAtendente = idAtendente,
-            Atendente = Atendente.Nome,
+            Atendente = Atendente?.Nome ?? String.Empty,
             idTecnico = idTecnico,
             Tecnico = NomesTecnicosVirgula,
             Tipo = Tipo,
