@@ -26,7 +26,7 @@ namespace GENOMA.Modelos.Base.Infraestructure.Validators.Classes
 
         /// <summary>
         /// With myName set, this builds x =&gt; x.myName.property; without it, it builds x =&gt;
-        /// x.property. Value-type members are not boxed, so building the lambda for them throws.
+        /// x.property. Value-type members are boxed to object.
         /// </summary>
         public Expression<Func<TModel, object>> GetMember<TModel>() where TModel : class, IModel, new()
         {
@@ -44,7 +44,7 @@ namespace GENOMA.Modelos.Base.Infraestructure.Validators.Classes
                 member = Expression.MakeMemberAccess(e.Body, propertyName);
             }
 
-            var member2 = Expression.Lambda<Func<TModel, object>>(member, parameter);
+            var member2 = Expression.Lambda<Func<TModel, object>>(Expression.Convert(member, typeof(object)), parameter);
 
             return member2;
         }
