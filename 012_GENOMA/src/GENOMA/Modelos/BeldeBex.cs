@@ -113,10 +113,12 @@ namespace GENOMA.Modelos {
                         valor = DF.ValorRetidoCSLL
                     },
                     inss = new AliquotaValor {
-                        aliquota = DF.BCRetencaoPrevSocial > 0 ? Math.Round(DF.RetencaoPrevSocial / DF.BCRetencaoPrevSocial * 100, 2) : 0
+                        aliquota = DF.BCRetencaoPrevSocial > 0 ? Math.Round(DF.RetencaoPrevSocial / DF.BCRetencaoPrevSocial * 100, 2) : 0,
+                        valor = DF.RetencaoPrevSocial
                     },
                     irrf = new AliquotaValor {
-                        aliquota = DF.BaseCalculoISS > 0 ? Math.Round(DF.ValorRetidoIRRF / DF.BaseCalculoISS * 100, 2) : 0
+                        aliquota = DF.BaseCalculoISS > 0 ? Math.Round(DF.ValorRetidoIRRF / DF.BaseCalculoISS * 100, 2) : 0,
+                        valor = DF.ValorRetidoIRRF
                     }
                 },
                 apuracaoPropria = DF.PIS + DF.COFINS <= 0 ? null : new ApuracaoPropria {
