@@ -78,7 +78,7 @@ namespace GENOMA.Modelos.Cloud.Classes
             // The stored CNPJ is always digits only when set through this property.
             get => empresaCnpj;
             // Strips "/", "." and "-" and trims, so "12.345/6-7" is stored as "1234567".
-            set => empresaCnpj = value.Replace("/", "").Replace(".", "").Replace("-", "").Trim();
+            set => empresaCnpj = value?.Replace("/", "").Replace(".", "").Replace("-", "").Trim();
         }
         private string empresaCnpj;
         /// <summary>
