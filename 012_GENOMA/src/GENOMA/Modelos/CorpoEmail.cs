@@ -74,8 +74,8 @@ namespace GENOMA.Modelos
 
         public override string ToString()
         {
-            // Values are put in as raw HTML. The closing block dereferences Emitente with no null
-            // check after RazaoSocial, so a null Emitente throws. The Template value is never
+            // Values are put in as raw HTML. The closing block reads Emitente null-safely, so a
+            // null Emitente leaves those values empty. The Template value is never
             // read.
             return MAIN_DIV +
                 MAIN_TABLE +
@@ -96,8 +96,8 @@ namespace GENOMA.Modelos
                 PARAGRAFO_EM_BRANCO +
                 AddParagrafo("Atenciosamente,") +
                 INICIA_QUEBRA_LINHA +
-                INICIA_NOVO_PARAGRAFO_ITALICO + Emitente?.RazaoSocial + "<BR />" + Emitente.Logradouro + ", " + Emitente.Numero + " - " + Emitente.Bairro + "<br />" + Emitente.Cidade + " - " + Emitente.Estado + "<br />CEP: " + Emitente.CEP + " <br /> " + Environment.NewLine +
-                "CNPJ: " + Emitente.CNPJ + Environment.NewLine +
+                INICIA_NOVO_PARAGRAFO_ITALICO + Emitente?.RazaoSocial + "<BR />" + Emitente?.Logradouro + ", " + Emitente?.Numero + " - " + Emitente?.Bairro + "<br />" + Emitente?.Cidade + " - " + Emitente?.Estado + "<br />CEP: " + Emitente?.CEP + " <br /> " + Environment.NewLine +
+                "CNPJ: " + Emitente?.CNPJ + Environment.NewLine +
                 FINALIZA_NOVO_PARAGRAFO +
                 FINALIZA_QUEBRA_LINHA +
                 FINALIZA_TABELA +
