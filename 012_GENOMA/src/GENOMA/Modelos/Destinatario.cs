@@ -9,9 +9,9 @@ namespace GENOMA.Modelos
         public IEnumerable<string> Emails { get; set; } = new List<string>();
         public bool ContemEmail => Emails?.Any() == true;
         /// <summary>
-        /// Splits on ", " or ";", on "; " or ",", and on spaces; trims each part and removes any
-        /// leftover separators, then removes duplicates. Blank entries and the unsplit original can
-        /// remain. A null string throws.
+        /// Splits on ", " or ";", on "; " or ",", and on spaces; trims each part and splits it again on any
+        /// leftover separators, dropping empty pieces, then removes duplicates. The unsplit original
+        /// can remain. A null string throws.
         /// </summary>
         public static explicit operator Destinatario(string value)
         {
@@ -20,10 +20,10 @@ namespace GENOMA.Modelos
                 .Replace(", ", ";").Split(';')
                 .Concat(value.Replace("; ", ",").Split(','))
                 .Concat(value.Split(' '))
-                .Select(x => 
+                .SelectMany(x => 
                     x.Trim()
-                    .Replace(";", string.Empty)
-                    .Replace(",", string.Empty))
+                    .Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)
+                    .Select(y => y.Trim()))
                 .Distinct()
                 .ToList();
             return destinatario;
