@@ -106,9 +106,9 @@ namespace GENOMA.Modelos
         }
         public string TipoChavePIX { get; set; }
         /// <summary>
-        /// This reads the stored GFinance directly, not the card-aware GFinanceiro property.
+        /// This reads the card-aware GFinanceiro property, not the stored GFinance directly.
         /// </summary>
-        public override string ToString() => String.Format("{0}; {1}; Vencimento: {2:d}; Valor: {3:N2}; Troco: {4:N2}; Valor final: {5:N2}", TipoExtensoEscrita, GFinance.DescFull, Vencimento, vPag, Troco, vPagFinal);
+        public override string ToString() => String.Format("{0}; {1}; Vencimento: {2:d}; Valor: {3:N2}; Troco: {4:N2}; Valor final: {5:N2}", TipoExtensoEscrita, GFinanceiro?.DescFull, Vencimento, vPag, Troco, vPagFinal);
     }
     /// <summary>
     /// Summary row per method; it knows more codes than DetalhesPagto and labels 5 as CARTEIRA.
