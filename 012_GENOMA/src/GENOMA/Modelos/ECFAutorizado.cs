@@ -16,8 +16,8 @@ namespace GENOMA.Modelos
 
         public ECFsAutorizados()
         {
-            // With no config.xml the DataSet stays empty, so ECFItem later fails because the
-            // "ECFs" table does not exist.
+            // With no config.xml the DataSet stays empty, so ECFItem later returns an empty list
+            // because the "ECFs" table does not exist.
             if (!File.Exists(Path.Combine(Application.StartupPath, "config.xml")))
                 return;
             ds.ReadXml(Path.Combine(Application.StartupPath, "config.xml"));
@@ -29,6 +29,8 @@ namespace GENOMA.Modelos
             {
                 // Rebuilt on every read: the array is sized to the row count and each get returns
                 // a fresh set of decrypted items in file row order.
+                if (ds.Tables["ECFs"] == null)
+                    return ecf = new ECFAutorizado[0];
                 ecf = new ECFAutorizado[ds.Tables["ECFs"].Rows.Count];
                 int i = 0;
 
