@@ -300,7 +300,7 @@ namespace GENOMA.Modelos.InterApi.Classes
         /// Implementando Interface: IBoletoApi
         /// </summary>        
         [JsonIgnore]
-        public decimal ValorDesconto => Desconto1?.Valor + Desconto2?.Valor + Desconto3?.Valor ?? default;
+        public decimal ValorDesconto => (Desconto1?.Valor ?? default) + (Desconto2?.Valor ?? default) + (Desconto3?.Valor ?? default);
         
         /// <summary>
         /// Builds a new payer object on each access, mapping the flat Inter payer fields into the
