@@ -57,9 +57,9 @@ namespace GENOMA.Modelos
                     r = new Emails()
                     {
                         Remetente = Email.Trim(),
-                        SmtpHost = SMTPHost.Trim(),
+                        SmtpHost = SMTPHost?.Trim(),
                         Porta = Porta,
-                        Usuario = this.Usuario.Trim(),
+                        Usuario = this.Usuario?.Trim(),
                         Senha = Senha?.Trim(),
                         HabilitarSSL = SSL
                     };
