@@ -41,7 +41,7 @@ namespace GENOMA.Modelos.Accera.Infraestructure.AcceraTypes
             {
                 this.accEnum = ((EnumAccera<TEnum>)value).accEnum;
             }
-            else if(value?.GetType() == typeof(DataColumn))
+            else if(value?.GetType() == typeof(TEnum))
             {
                 this.accEnum = (TEnum)value;
             }
