@@ -109,7 +109,7 @@ namespace GENOMA.Modelos.Base.Infraestructure.Extensions
         public static DataTable ToDataTable<TModel>(this TModel model, string tableName, int pad = 0)
            where TModel : class, IModel, new()
             => new List<TModel> { model }
-                .ToDataTable(tableName, pad);
+                .ToDataTable(tableName, pad, new TModel());
 
         /// <summary>
         /// Separar uma lista em n numero de DataTable
