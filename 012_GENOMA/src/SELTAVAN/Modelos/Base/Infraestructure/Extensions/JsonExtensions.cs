@@ -68,16 +68,32 @@ namespace GENOMA.Modelos.Base.Infraestructure.Extensions
 
                 var childJObject = prop.Value as JObject;
                 var childJArray = prop.Value as JArray;
-                // Nested objects and arrays are merged into a new instance of the property type;
-                // other values are stored as the raw token.
+                // Nested objects are merged into a new instance of the property type and arrays into
+                // new element models; other values are stored as the raw token.
                 var targetValue = childJObject?.MergeObject(Activator.CreateInstance(targetProperty.PropertyType) as IModelJson)
-                    ?? (childJArray?.MergeObject(Activator.CreateInstance(targetProperty.PropertyType) as IModelJson)
-                    ?? (object)prop.Value);
+                    ?? (childJArray != null ? MergeArray(childJArray, targetProperty.PropertyType) : null)
+                    ?? (object)prop.Value;
 
-                targetProperty?.SetUnderlyingValue(modelJson, targetValue);
+                // Merged element models are set as they are: the conversion below only takes a
+                // value of the property's exact type, and a collection property may be an interface.
+                if (childJArray != null && !(targetValue is JArray))
+                    targetProperty.SetValue(modelJson, targetValue);
+                else
+                    targetProperty?.SetUnderlyingValue(modelJson, targetValue);
             }
 
             return modelJson;
+        }
+
+        private static object MergeArray(JArray jArray, Type propertyType)
+        {
+            var elementType = propertyType.IsArray ? propertyType.GetElementType()
+                : propertyType.GetInterfaces().Concat(new[] { propertyType })
+                    .FirstOrDefault(x => x.IsGenericType && x.GetGenericTypeDefinition() == typeof(IEnumerable<>))?.GetGenericArguments()[0];
+            if (elementType == null || !elementType.IsClass || elementType.IsAbstract || !typeof(IModelJson).IsAssignableFrom(elementType) || elementType.GetConstructor(Type.EmptyTypes) == null) return jArray;
+            var method = typeof(JsonExtensions).GetMethods().First(x => x.Name == nameof(MergeObject) && x.GetParameters()[0].ParameterType == typeof(JArray));
+            var merged = method.MakeGenericMethod(elementType).Invoke(null, new object[] { jArray, null });
+            return propertyType.IsAssignableFrom(merged.GetType()) ? merged : Activator.CreateInstance(propertyType, merged);
         }
     }
 }
