@@ -76,7 +76,8 @@ namespace GENOMA.Modelos.Base.Infraestructure.Extensions
                 var fullNameType = value.GetType().GetElementType()?.FullName ?? value.GetType().FullName; /*if value are an array, will get the type, else get the fullname type*/
                 
                 /*if types the same type, just set and value otherside we need to create an new object*/
-                if (fullNameType.Equals(propertyTo?.PropertyType.FullName))
+                if (fullNameType.Equals(propertyTo?.PropertyType.FullName) ||
+                    value.GetType().FullName.Equals(propertyTo?.PropertyType.FullName))
                 {
                     propertyTo.SetUnderlyingValue(to, value);
                 }
@@ -160,7 +161,8 @@ namespace GENOMA.Modelos.Base.Infraestructure.Extensions
 
             var properties = type?.GetProperties()
                                  .Where(property => property.GetGetMethod() != null &&
-                                                    property.GetSetMethod() != null)
+                                                    property.GetSetMethod() != null &&
+                                                    property.GetIndexParameters().Length == 0)
                                  .ToList();
 
             foreach (PropertyInfo property in properties)
@@ -252,7 +254,7 @@ namespace GENOMA.Modelos.Base.Infraestructure.Extensions
                   : retornoNaoTypado;
 
             retornoNaoTypado = value.GetType() == typeof(string)
-                ? $"\"{value?.ToString()}\""
+                ? $"\"{value?.ToString().Replace("\\", "\\\\").Replace("\"", "\\\"")}\""
                 : retornoNaoTypado;
 
             return retornoNaoTypado;
@@ -269,7 +271,7 @@ namespace GENOMA.Modelos.Base.Infraestructure.Extensions
             var retorno = string.Empty;
 
             /*if is a tuple*/
-            if (typeArgumments?.GenericTypeArguments?.Any() == true)
+            if (typeArgumments?.GenericTypeArguments?.Any() == true && typeArgumments.FullName?.StartsWith("System.Tuple`") == true)
             {
                 var types = string.Join(", ", typeArgumments?.GenericTypeArguments?.Select(x => x.FullName));
 
@@ -279,7 +281,7 @@ namespace GENOMA.Modelos.Base.Infraestructure.Extensions
                     .ToList()
                     .ForEach(tuple => 
                              {
-                                 retorno += $"\n{identacao}   new Tuple<{types}>({string.Join(",", tuple.GetType().GetProperties().Select(prop => prop.GetValue(tuple)?.ObterClasse() ?? "null"))}),";
+                                 retorno += $"\n{identacao}   new Tuple<{types}>({string.Join(",", tuple.GetType().GetProperties().Select(prop => prop.GetValue(tuple)?.ObterClasse() ?? prop.GetValue(tuple)?.ToString() ?? "null"))}),";
                              });
 
                 return $"{retorno}\n{identacao}}}";
@@ -306,9 +308,9 @@ namespace GENOMA.Modelos.Base.Infraestructure.Extensions
                          {
                              retorno += $"\n   {identacao}";
 
-                             // Items that are not IModel are written with ToString, with no
-                             // quoting.
-                             retorno += $"{(item as IModel)?.ObterClasse(identacao + "   ") ?? item?.ToString()},";
+                             // Items that are not IModel are written in literal form, or with
+                             // ToString when no literal form exists.
+                             retorno += $"{(item as IModel)?.ObterClasse(identacao + "   ") ?? item.ObterClasse() ?? item?.ToString()},";
                          });
             
 
