@@ -63,13 +63,10 @@ namespace GENOMA.Modelos.Base.Infraestructure.Extensions
                     {
                         if (!(value is byte[] bytes)) return;
 
-                        // The image is created while the stream is still open. It is assigned
-                        // before the stream is disposed.
-                        using (var stream = new MemoryStream(bytes))
-                        {
-                            propertyInfo.SetValue(obj, Image.FromStream(stream));
-
-                        }
+                        // The image is created while the stream is still open. The stream is
+                        // left open because the image reads from it for its whole lifetime.
+                        var stream = new MemoryStream(bytes);
+                        propertyInfo.SetValue(obj, Image.FromStream(stream));
                         return;
                     }
 
