@@ -1534,10 +1534,9 @@ namespace GENOMA.Modelos
             }
             set
             {
-                // The setter opens the key without creating it. It relies on the key already
-                // existing, which is only true once something has created
-                // HKEY_CURRENT_USER\SELTAVAN\VendaRapida.
-                RegistryKey objKey = Registry.CurrentUser.OpenSubKey("SELTAVAN\\VendaRapida", true);
+                // The setter opens the key for writing and creates
+                // HKEY_CURRENT_USER\SELTAVAN\VendaRapida when it does not exist yet.
+                RegistryKey objKey = Registry.CurrentUser.CreateSubKey("SELTAVAN\\VendaRapida");
 
                 objKey.SetValue("LarguraTabelaPDV", value.ToString());
             }
@@ -1572,7 +1571,7 @@ namespace GENOMA.Modelos
             }
             set
             {
-                RegistryKey objKey = Registry.CurrentUser.OpenSubKey("SELTAVAN\\VendaRapida", true);
+                RegistryKey objKey = Registry.CurrentUser.CreateSubKey("SELTAVAN\\VendaRapida");
 
                 objKey.SetValue("FontSizeItemPDV", value.ToString());
             }
@@ -1606,7 +1605,7 @@ namespace GENOMA.Modelos
             }
             set
             {
-                RegistryKey objKey = Registry.CurrentUser.OpenSubKey("SELTAVAN\\VendaRapida", true);
+                RegistryKey objKey = Registry.CurrentUser.CreateSubKey("SELTAVAN\\VendaRapida");
 
                 objKey.SetValue("FontNameItemPDV", value.ToString());
             }
@@ -1642,7 +1641,7 @@ namespace GENOMA.Modelos
             }
             set
             {
-                RegistryKey objKey = Registry.CurrentUser.OpenSubKey("SELTAVAN\\VendaRapida", true);
+                RegistryKey objKey = Registry.CurrentUser.CreateSubKey("SELTAVAN\\VendaRapida");
 
                 // The setter writes "1" or "0", the same text form the getter compares against and
                 // the getter's seed uses.
@@ -1679,7 +1678,7 @@ namespace GENOMA.Modelos
             }
             set
             {
-                RegistryKey objKey = Registry.CurrentUser.OpenSubKey("SELTAVAN\\VendaRapida", true);
+                RegistryKey objKey = Registry.CurrentUser.CreateSubKey("SELTAVAN\\VendaRapida");
 
                 objKey.SetValue("OcultarUnidadeMedida", (value ? "1" : "0"));
             }
@@ -1716,7 +1715,7 @@ namespace GENOMA.Modelos
             }
             set
             {
-                RegistryKey objKey = Registry.CurrentUser.OpenSubKey("SELTAVAN\\VendaRapida", true);
+                RegistryKey objKey = Registry.CurrentUser.CreateSubKey("SELTAVAN\\VendaRapida");
 
                 // Must match the "OcultarSubTotal" name used by the getter. Registry value names
                 // ignore case, but renaming this one alone would split the setting.
@@ -1754,7 +1753,7 @@ namespace GENOMA.Modelos
             }
             set
             {
-                RegistryKey objKey = Registry.CurrentUser.OpenSubKey("SELTAVAN\\VendaRapida", true);
+                RegistryKey objKey = Registry.CurrentUser.CreateSubKey("SELTAVAN\\VendaRapida");
 
                 objKey.SetValue("OcultarDesconto", (value ? "1" : "0"));
             }
@@ -1789,7 +1788,7 @@ namespace GENOMA.Modelos
             }
             set
             {
-                RegistryKey objKey = Registry.CurrentUser.OpenSubKey("SELTAVAN\\VendaRapida", true);
+                RegistryKey objKey = Registry.CurrentUser.CreateSubKey("SELTAVAN\\VendaRapida");
 
                 objKey.SetValue("OcultarAcrescimo", (value ? "1" : "0"));
             }
@@ -1821,7 +1820,7 @@ namespace GENOMA.Modelos
             }
             set
             {
-                RegistryKey objKey = Registry.CurrentUser.OpenSubKey("SELTAVAN\\VendaRapida", true);
+                RegistryKey objKey = Registry.CurrentUser.CreateSubKey("SELTAVAN\\VendaRapida");
 
                 objKey.SetValue("AtualizarListaItens", (value ? "1" : "0"));
             }
