@@ -386,10 +386,9 @@ namespace GENOMA.Modelos
         public string Status { get; set; }
 
         /// <summary>
-        /// Substring test against "EN|AU", so any piece of that text, including an empty Status,
-        /// counts as a match.
+        /// True only when Status is exactly "EN" or "AU".
         /// </summary>
-        public bool StatusEnviadoOuAutorizado { get => "EN|AU".Contains(Status ?? String.Empty); }
+        public bool StatusEnviadoOuAutorizado { get => Status == "EN" || Status == "AU"; }
 
         /// <summary>
         /// Editable only when the current status is not one of the flags in the blocked set.
