@@ -319,9 +319,9 @@ namespace GENOMA.Modelos
     /// </summary>
     public bool TemICMSUFDest => vBCUFDest + pFCPUFDest + pICMSUFDest + pICMSInter + pICMSInterPart + vFCPUFDest + vICMSUFDest + vICMSUFRemet + vBCFCPUFDest > 0;
     /// <summary>
-    /// All six values must be non-zero for this to be true.
+    /// True when the substitution base and value, or the destination-state substitution base and value, are non-zero.
     /// </summary>
-    public bool TemICMSST => BC_ICMS_ST != 0 && ICMS_ST != 0 && BC_ICMS_ST_UF_DESTINO != 0 && ICMS_ST_UF_DESTINO != 0 && vICMSUFDest != 0 && vICMSUFRemet != 0;
+    public bool TemICMSST => (BC_ICMS_ST != 0 && ICMS_ST != 0) || (BC_ICMS_ST_UF_DESTINO != 0 && ICMS_ST_UF_DESTINO != 0);
 
     public string CFOPDescricao { get; set; }
 
