@@ -39,11 +39,16 @@ namespace GENOMA.Modelos.ReformaTributaria
         public bool Equals(ItensEmitenteRT other)
         {
             // Equality considers only Modelo, so two entries for different items with the same
-            // model count as equal; GetHashCode is not overridden to match.
+            // model count as equal; GetHashCode is overridden to match.
             if (other == null)
                 return false;
 
             return this.Modelo == other.Modelo;
+        }
+
+        public override int GetHashCode()
+        {
+            return Modelo?.GetHashCode() ?? 0;
         }
     }
 }
