@@ -128,6 +128,12 @@ namespace GENOMA.UserNFCe
                 }
                 DF = ObjDF.AtendimentoToDFiscal(Atend, true, "55", 0, 0);
             }
+            else
+            {
+                ExibirLinhaLog("CPF/CNPJ informado inválido!", true);
+                btSair.Enabled = true;
+                return;
+            }
             DF.IdContaCaixa = idContaCaixa;
             ZZNFCe = new BriviliaNFeNFCe(DF);
             ZZNFCe.EmitirNF(false, DF.EhNFe);
@@ -281,8 +287,8 @@ namespace GENOMA.UserNFCe
         private void btLog_Click(object sender, EventArgs e)
         {
             Process pro = new Process();
-            pro.StartInfo = new ProcessStartInfo(Path.Combine(DF.EhNFCe ? Config.GetDFeFileDirectories.LogNFCe : Config.GetDFeFileDirectories.LogNFe,
-                $"{DF.Emissao:yyyyMM}", $"{DF.Numero:D9}_{DF.Serie}.txt")) { UseShellExecute = true };
+            pro.StartInfo = new ProcessStartInfo(Path.Combine(Config.GetDFeFileDirectories.LogNFCe,
+                $"{DF.Emissao:yyyyMM}", $"{DF.Numero:D9}_{DF.Serie:D3}.txt")) { UseShellExecute = true };
             pro.Start();
         }
         private void btSair_Click(object sender, EventArgs e)
