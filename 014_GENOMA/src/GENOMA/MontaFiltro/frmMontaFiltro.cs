@@ -155,6 +155,7 @@ namespace GENOMA.MontaFiltro
 
         private void btCancelar_Click(object sender, EventArgs e)
         {
+            Cancelado = true;
             Close();
         }
 
