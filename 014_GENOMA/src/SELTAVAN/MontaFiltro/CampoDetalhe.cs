@@ -1028,9 +1028,9 @@ namespace GENOMA.MontaFiltro
             {
                 str = "STR";
             }
-            this.pnString.Visible = str == "STR";
-            this.pnDate.Visible = str == "DAT";
-            this.pnDecimal.Visible = str == "DEC";
+            this.pnString.Visible = !flag && (str == "STR");
+            this.pnDate.Visible = !flag && (str == "DAT");
+            this.pnDecimal.Visible = !flag && (str == "DEC");
             // An integer-typed check box column gets only the yes/no panel, not the integer panel
             // as well.
             this.pnInteger.Visible = ((!flag && !string.IsNullOrEmpty(this.Coluna.ValueType.Name)) && (str == "INT"));
