@@ -13,7 +13,7 @@ namespace BeldeBex.Empresa
     {
         /// <summary>
         /// Posts the company as JSON. On success it returns a Retorno holding only the response; on
-        /// any other status it returns null. The body is never read.
+        /// any other status the body is read as a Retorno that also holds the response.
         /// </summary>
         public async Task<Retorno> Cadastrar(DadosEmpresa empresa)
         {
@@ -39,7 +39,11 @@ namespace BeldeBex.Empresa
                     return ret;
                 }
 
-                return null;
+                var body = await response.Content.ReadAsStringAsync();
+                var erro = JsonConvert.DeserializeObject<Retorno>(body) ?? new Retorno();
+                erro.ResponseHttp = response;
+
+                return erro;
 
             }
         }
