@@ -31,7 +31,7 @@ namespace BeldeBex.NFSe.Classes
     [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
     public BeneficioMunicipal beneficioMunicipal { get; set; }
     [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
-    private CidadePrestacao cidadePrestacao { get; set; }
+    public CidadePrestacao cidadePrestacao { get; set; }
     [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
     public string descricao { get; set; }
     [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
