@@ -105,7 +105,7 @@ namespace BeldeBex.NFSe
                     else
                     {
                         var erro = JsonConvert.DeserializeObject<ApiErrorResponse>(dados.JsonRetornado);
-                        EventHub.RaiseLogDFe(this, dados, erro.ToString());
+                        EventHub.RaiseLogDFe(this, dados, erro?.Error != null ? erro.ToString() : dados.JsonRetornado);
                         EventHub.RaiseRetDFe(this, new Retorno { Metodo = Enums.Metodo.EmitirNota, DadosLog = dados, ApiError = erro });
                         
                     }

@@ -50,7 +50,7 @@ namespace BeldeBex.NFSe.Classes
 
       // Takes the first non-null message in a fixed order of priority; reorder this and a
       // different text is shown.
-      return ApiError?.ToString() ?? error?.message ?? error?.error?.message ?? GetRetornoEmissao?.ToString()
+      return (ApiError?.Error != null ? ApiError.ToString() : null) ?? error?.message ?? error?.error?.message ?? GetRetornoEmissao?.ToString()
           ?? (string.IsNullOrWhiteSpace(msg) ? null : msg) ?? GetRelatorio?.ToString() ?? data?.ToString() ?? message;
     }
   }
