@@ -83,8 +83,16 @@ namespace GENOMA.Suporte
             string userDataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Brivilia", "chat");
             // Lets the page play media without a prior user click.
             var opcoes = new CoreWebView2EnvironmentOptions("--autoplay-policy=no-user-gesture-required");
-            var env = await CoreWebView2Environment.CreateAsync(null, userDataFolder, opcoes);
-            await WbSuporte.EnsureCoreWebView2Async(env);
+            try
+            {
+                var env = await CoreWebView2Environment.CreateAsync(null, userDataFolder, opcoes);
+                await WbSuporte.EnsureCoreWebView2Async(env);
+            }
+            catch (Exception)
+            {
+                // Without the runtime the context menu still offers Edge and the browser.
+                return;
+            }
             // Attached only after initialization, when CoreWebView2 exists. It returns focus to
             // the chat after each successful load.
             WbSuporte.CoreWebView2.NavigationCompleted += (s, ea) =>
