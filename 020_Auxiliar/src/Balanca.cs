@@ -36,7 +36,7 @@ namespace Auxiliar
                     PortaSerial.StopBits = StopBits.Two;
                     break;
                 default:
-                    PortaSerial.StopBits = StopBits.None;
+                    PortaSerial.StopBits = StopBits.One;
                     break;
             }
 
