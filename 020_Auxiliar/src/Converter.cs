@@ -24,7 +24,7 @@ namespace Auxiliar
             try
             {
                 string pathDest = Application.StartupPath + @"\qrcodeNFSe.png";
-                string path = string.Format("http://chart.apis.google.com/chart?cht=qr&chs={0}x{0}&chl={1}", size.ToString(), conteudo);
+                string path = string.Format("http://chart.apis.google.com/chart?cht=qr&chs={0}x{0}&chl={1}", size.ToString(), Uri.EscapeDataString(conteudo));
 
                 WebResponse Response = null;
                 Stream ReceiveStream = null;
@@ -288,7 +288,7 @@ namespace Auxiliar
             else if (data.ToUpper().Trim() == "Y")
                 data = DateTime.Today.AddDays((-1 * DateTime.Today.Day)).ToString("ddMMyyyy");
 
-            if (data.Trim().Substring(data.Length - 1, 1).ToUpper() == "M")
+            if (data.Trim().Substring(data.Trim().Length - 1, 1).ToUpper() == "M")
             {
                 try
                 {
