@@ -233,9 +233,9 @@ namespace zFerramentas
         {
             IE = Regex.Replace(IE, @"[^0-9]", string.Empty);
             if (IE.Trim() == string.Empty) return Vazio;
-            // Accepts prefixes 10, 11 or any prefix starting with 2. The non-short-circuit & is
-            // harmless here, because Length is already 9 when Substring runs.
-            if ((IE.Length != 9) || ((IE.Substring(0, 2) != "10") & (IE.Substring(0, 2) != "11") & (IE.Substring(0, 1) != "2"))) return false;
+            // Accepts prefixes 10, 11, 15 or any prefix starting with 2. The non-short-circuit &
+            // is harmless here, because Length is already 9 when Substring runs.
+            if ((IE.Length != 9) || ((IE.Substring(0, 2) != "10") & (IE.Substring(0, 2) != "11") & (IE.Substring(0, 2) != "15") & (IE.Substring(0, 1) != "2"))) return false;
             int i = 0;
             for (int x = 0; x < 8; x++) i += Convert.ToInt32(IE[x].ToString()) * (9 - x);
             i = ((i * 10) % 11);

@@ -429,8 +429,8 @@ namespace Auxiliar
         private static bool validaGO(string IE)
         {
             IE = Regex.Replace(IE, "[^0-9]", string.Empty);
-            // Accepts prefixes 10, 11 or anything starting with 2.
-            if ((IE.Length != 9) || (IE.Substring(0, 2) != "10" && IE.Substring(0, 2) != "11" && IE.Substring(0, 1) != "2")) return false;
+            // Accepts prefixes 10, 11, 15 or anything starting with 2.
+            if ((IE.Length != 9) || (IE.Substring(0, 2) != "10" && IE.Substring(0, 2) != "11" && IE.Substring(0, 2) != "15" && IE.Substring(0, 1) != "2")) return false;
 
             int digito = 0;
             for (int i = 0; i < 8; i++)
@@ -812,12 +812,13 @@ namespace Auxiliar
         {
             IE = Regex.Replace(IE, "[^0-9]", string.Empty);
             // The nine-digit form keeps only its six digits after the three-digit prefix. Both
-            // forms are then padded to fourteen digits with leading zeros. Convert.ToInt32 throws
-            // for an empty string or a value above int range.
+            // forms are then padded to fourteen digits with leading zeros. Input longer than
+            // fourteen digits is rejected.
             if (IE.Length == 9)
                 IE = IE.Substring(3, 6);
 
-            IE = Convert.ToInt32(IE).ToString("00000000000000");
+            if (IE.Length > 14) return false;
+            IE = Convert.ToInt64(IE).ToString("00000000000000");
             int digito = 0;
             int peso;
 
@@ -1006,6 +1007,7 @@ namespace Auxiliar
             if (IE.ToUpper() == "ISENTO" || IE.ToUpper() == "ISENTA") return true;
             else if (IE == string.Empty) return true;
 
+            string vIE = IE;
             IE = Regex.Replace(IE, "[^0-9]", string.Empty);
 
             bool retorno = true;
@@ -1118,7 +1120,7 @@ namespace Auxiliar
             }
             else if (UF == "SP")
             {
-                return validaSP(IE);
+                return validaSP(vIE);
             }
             else if (UF == "TO")
             {
@@ -1142,9 +1144,9 @@ namespace Auxiliar
             string validador = "3298765432";
 
             nRENAVAM = Regex.Replace(RENAVAM, "[^0-9]", string.Empty);
-            // All-equal digit runs satisfy the check-digit formula and are rejected first. This
-            // indexes nRENAVAM[0], so input with no digits at all throws.
-            if (new string(nRENAVAM[0], nRENAVAM.Length) == nRENAVAM) return false;
+            // All-equal digit runs satisfy the check-digit formula and are rejected first, as is
+            // input with no digits at all.
+            if (nRENAVAM.Length == 0 || new string(nRENAVAM[0], nRENAVAM.Length) == nRENAVAM) return false;
             if (nRENAVAM.Length != 11) return false;
 
             for (int i = 0; i < 11; i++)
