@@ -77,9 +77,9 @@ namespace Brivilia.GenomaNFe.NFeXml.Implementacao
                     // digits, or indicator 9 all give 1.
                     x.WriteLine("\t\t\t<indFinal>" + ((!string.IsNullOrEmpty(objNFe.IE.toNumeros()) && objNFe.IndIEDest != 9) ? "0" : "1") + "</indFinal>");
                     x.WriteLine("\t\t\t<indPres>" + objNFe.IndicPresenca + "</indPres>");
-                    // indIntermed is written only for records flagged Homolog that also have a
-                    // presence indicator above zero, and its value is always 0.
-                    if (objNFe.Homolog && objNFe.IndicPresenca > 0)
+                    // indIntermed is written, in every environment, for a presence indicator
+                    // above zero, and its value is always 0.
+                    if (objNFe.IndicPresenca > 0)
                         x.WriteLine("          <indIntermed>0</indIntermed>");
                     x.WriteLine("\t\t\t<procEmi>0</procEmi>");
                     x.WriteLine("          <verProc>" + emitente.nfeConfig.vProc + "</verProc>");
@@ -1160,10 +1160,10 @@ namespace Brivilia.GenomaNFe.NFeXml.Implementacao
                             x.WriteLine("\t\t\t\t<vCOFINS>" + zUtil.FormataValor(objNFe.COFINSServico.ToString(), 2) + "</vCOFINS>");//ok
                         DateTime dt = DateTime.MinValue;
                         // ISSDataPrestacao.Value throws when it is null, and the outer catch
-                        // reports that as a failure. dCompet is written only when the date's own
-                        // text does not parse back.
-                        if (!DateTime.TryParse(objNFe.ISSDataPrestacao.Value.ToString(), out dt))
-                            x.WriteLine("<dCompet>" + objNFe.ISSDataPrestacao.ToString() + "</dCompet>");
+                        // reports that as a failure. dCompet is written when the date's own
+                        // text parses back, in year-month-day form.
+                        if (DateTime.TryParse(objNFe.ISSDataPrestacao.Value.ToString(), out dt))
+                            x.WriteLine("<dCompet>" + dt.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + "</dCompet>");
                         if (objNFe.ISSTotDeducoes > 0)
                             x.WriteLine("<vDeducao>" + zUtil.FormataValor(objNFe.ISSTotDeducoes.ToString(), 2) + "</vDeducao>");
                         if (objNFe.ISSTotOutros > 0)

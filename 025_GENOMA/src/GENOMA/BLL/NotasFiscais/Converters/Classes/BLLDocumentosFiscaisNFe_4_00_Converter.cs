@@ -664,8 +664,8 @@ namespace GENOMA.BLL.NotasFiscais.Converters.Classes
                 nfe.infNFe.total.ISSQNtot.vISS = documentosFiscais.TotalISS > 0 ? FormataValor(documentosFiscais.TotalISS.ToString(), 2) : null;
                 nfe.infNFe.total.ISSQNtot.vPIS = documentosFiscais.PISServico > 0 ? FormataValor(documentosFiscais.PISServico.ToString(), 2): null;
                 nfe.infNFe.total.ISSQNtot.vCOFINS = documentosFiscais.COFINSServico > 0 ? FormataValor(documentosFiscais.COFINSServico.ToString(), 2): null;
-                // dCompet uses the default ToString of the date.
-                nfe.infNFe.total.ISSQNtot.dCompet = documentosFiscais.ISSDataPrestacao.HasValue ? documentosFiscais.ISSDataPrestacao.Value.ToString() : null;
+                // dCompet is written in year-month-day form.
+                nfe.infNFe.total.ISSQNtot.dCompet = documentosFiscais.ISSDataPrestacao.HasValue ? documentosFiscais.ISSDataPrestacao.Value.ToString("yyyy-MM-dd") : null;
                 nfe.infNFe.total.ISSQNtot.vDeducao = documentosFiscais.ISSTotDeducoes > 0 ? FormataValor(documentosFiscais.ISSTotDeducoes.ToString(), 2): null;
                 nfe.infNFe.total.ISSQNtot.vOutro = documentosFiscais.ISSTotOutros > 0 ? FormataValor(documentosFiscais.ISSTotOutros.ToString(), 2): null;
                 nfe.infNFe.total.ISSQNtot.vDescIncond = documentosFiscais.ISSTotDescIncond > 0 ? FormataValor(documentosFiscais.ISSTotDescIncond.ToString(), 2): null;
