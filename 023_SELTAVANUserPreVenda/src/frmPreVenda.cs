@@ -913,6 +913,12 @@ namespace GENOMA.UserPreVenda
                 multiplicador = lblPrecoUnitario.Valor / itemPDVSelecionado.PrecoComposicao;
             }
 
+            if (PreVenda == null)
+            {
+                IncluirPreVenda();
+                if (PreVenda == null) return false;
+            }
+
             List<PreVendasItens> multiplasLinhas = new List<PreVendasItens>();
 
             foreach (ComposicaoPDV itemComposicao in itemPDVSelecionado.Composicao)
@@ -956,6 +962,12 @@ namespace GENOMA.UserPreVenda
 
                 multiplasLinhas.Add(itempv);
             }
+
+            ControleListaItens.Add(multiplasLinhas);
+
+            LimparItem();
+
+            CarregarItens();
 
             return true;
         }
@@ -1313,6 +1325,7 @@ namespace GENOMA.UserPreVenda
                 {
                     Cursor = Cursors.Default;
                     MessageBox.Show(string.Format("Pré-venda no caixa para pagamento!\nNº {0}", PV.idAtendimento), @"Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    PV = null;
                     txtNumero.Text = string.Empty;
                     txtNumero.Focus();
                     txtNumero.AceitarEditar = true;
@@ -1341,7 +1354,11 @@ namespace GENOMA.UserPreVenda
                     {
                         Cursor = Cursors.Default;
 
-                        if (!Permissao.Permitir("ALT_CAR_PRE_VEN")) return;
+                        if (!Permissao.Permitir("ALT_CAR_PRE_VEN"))
+                        {
+                            NovaPreVenda();
+                            return;
+                        }
 
                         txtProduto.Focus();
                     }
