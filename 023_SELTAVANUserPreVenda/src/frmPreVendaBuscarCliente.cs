@@ -65,6 +65,12 @@ namespace GENOMA.UserPreVenda
 			// Colocar o código do cliente na caixa de texto
 			txtClientes.Text = frmPesquisar.GetPessoa.idPessoa.ToString();
 
+			// Listar o documento do novo cliente e selecionar a sua linha
+			cpfcnpj = frmPesquisar.GetPessoa.CPFCNPJ;
+			ListarPessoas(cpfcnpj);
+			foreach (ListViewItem item in lvPessoas.Items)
+				item.Selected = Convert.ToInt64(item.Text) == frmPesquisar.GetPessoa.idPessoa;
+
 			// Confirmar a seleção
 			Ok();
 		}
@@ -98,7 +104,7 @@ namespace GENOMA.UserPreVenda
 		else
 		{
 			// An invalid CPF/CNPJ keeps the dialog open unless the operator agrees to go on
-			// without one. In that case the text and cpfcnpj are cleared.
+			// without one. In that case the text, cpfcnpj and the row selection are cleared.
 			if (!Auxiliar.Verificar.isCPFCNPJ(cpfcnpj, true))
 			{
 				if (MessageBox.Show("CPF/CNPJ Inválido.\n\nDeseja continuar sem informar o consumidor?", "Atenção...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
@@ -109,6 +115,7 @@ namespace GENOMA.UserPreVenda
 				else
 				{
 					txtClientes.Text = cpfcnpj = string.Empty;
+					lvPessoas.SelectedItems.Clear();
 				}
 			}
 
@@ -177,7 +184,7 @@ namespace GENOMA.UserPreVenda
             if (lpessoas.Count > 0)
             {
                 // The first match is loaded at once. If the dialog is closed with Esc after a
-                // search, pessoa and endereco stay set to this match.
+                // search, pessoa and endereco are cleared again.
                 pessoa = Bllpessoas.Exibir(lpessoas.First().idPessoa);
                 endereco = Blle.Exibir(pessoa.idPessoa, lpessoas.First().EnderecoCobranca.idEndereco);
                 lvPessoas.Focus();
@@ -204,6 +211,9 @@ namespace GENOMA.UserPreVenda
             {
                 // KeyPreview is on, so Esc closes the dialog from any control.
                 e.Handled = true;
+                pessoa = null;
+                endereco = null;
+                cpfcnpj = string.Empty;
                 this.Close();
             }
         }
