@@ -74,10 +74,11 @@ namespace GENOMA.DAL.Base.Classes
             if (instances?.Any(x => x != null) != true) return Enumerable.Empty<TModel>();
 
             // SQL Server caps a command at 2100 parameters, so each batch gets at most 2099
-            // divided by the parameter count of one row. For example, 10 mapped columns give
+            // divided by the parameter count of one row, and never more than the 1000 rows a
+            // VALUES clause allows. For example, 10 mapped columns give
             // batches of 209 rows. A model with no mapped parameters would make this a division by
             // zero.
-            var sqlRes = instances.FragmentarPor((2099 / instances.GetParametersFromClass(false).Count())).Select(framentedList => framentedList).ToArray();
+            var sqlRes = instances.FragmentarPor(Math.Min(1000, 2099 / instances.GetParametersFromClass(false).Count())).Select(framentedList => framentedList).ToArray();
 
             // Every batch except the last is inserted here. The last one is held back so it can
             // carry the SELECT that reads back generated keys.
@@ -118,7 +119,7 @@ namespace GENOMA.DAL.Base.Classes
             // Parameters from the SET list and from the WHERE are merged and deduplicated with
             // ParameterType.Distinct. This keeps the same parameter from being added to the
             // command twice.
-            @params = @params.Concat(instance.GetParametersFromClass(where)).Distinct(ParameterType.Distinct).ToArray();
+            @params = @params.Concat(instance.GetParametersFromClass(DefaultWhere.Concat(where).ToArray())).Distinct(ParameterType.Distinct).ToArray();
 
             SqlConnection conn = new SqlConnection(StringDeConexao);
             conn.Open();
@@ -136,9 +137,9 @@ namespace GENOMA.DAL.Base.Classes
             sb.AppendLine($"DELETE {TableName}");
 
             sb.AppendLine(MontarWhere(where));
-            // Only the given criteria supply parameters here. DefaultWhere does not, yet
-            // MontarWhere still writes it into the SQL text.
-            IList<ParameterType> parametros = new TModel().GetParametersFromClass(where);
+            // DefaultWhere and the given criteria both supply parameters here, matching the
+            // WHERE text written by MontarWhere.
+            IList<ParameterType> parametros = new TModel().GetParametersFromClass(DefaultWhere.Concat(where).ToArray());
 
             SqlConnection connection = new SqlConnection(StringDeConexao);
             SqlCommand command = MontarCommand(new SqlCommand(sb.ToString(), connection), parametros);
@@ -238,13 +239,13 @@ namespace GENOMA.DAL.Base.Classes
         {
             // Null or empty criteria collections are dropped first. If nothing is left and there
             // is no DefaultWhere, the result is an empty string, so no WHERE clause is written.
-            IWhereCollection<TModel>[] whereCollection = @where != null ? (@where)?.Where(whr => !WhereCollection<TModel>.IsNullOrEmpty(whr))?.ToArray() : null;
+            IWhereCollection<TModel>[] whereCollection = @where != null ? (@where)?.Where(whr => !WhereCollection<TModel>.IsNullOrEmpty(whr))?.ToArray() : new IWhereCollection<TModel>[0];
             if (whereCollection?.Any(x => x != null) != true && !DefaultWhere.Any()) return string.Empty;
 
             var lastWhereParams = whereCollection.LastOrDefault()?.Agrupar;
             // The last criterion at top level has its trailing operator removed unless it has
             // nested groups, so the clause does not end with a dangling AND or OR.
-            if (lastWhereParams?.Any(x => x != null) != true) whereCollection.LastOrDefault().Operador = null;
+            if (lastWhereParams?.Any(x => x != null) != true && whereCollection.LastOrDefault() != null) whereCollection.LastOrDefault().Operador = null;
 
             return $"WHERE {MontarWhereRecursivo(DefaultWhere.Concat(whereCollection).ToArray())}";
         }
@@ -279,7 +280,7 @@ namespace GENOMA.DAL.Base.Classes
 
                 sb.Append($"{where} {criteria.Operador?.GetDisplayDescription()}".Trim());
                 sb.AppendLine(MontarWhereRecursivo(criteria.Agrupar));
-                sb.Append($" {criteria.OperadorPosGrupo.GetDisplayDescription()} ".Trim());
+                sb.Append($" {criteria.OperadorPosGrupo.GetDisplayDescription()} ");
             }
 
             string whereFinalResult = sb.ToString();
