@@ -17,9 +17,8 @@ namespace GENOMA.DAL
 
             try
             {
-                // The id comes from SELECT MAX after the insert and matches this row only when no
-                // other insert runs in between.
-                string SQL = @" INSERT INTO AnexoArquivo(  	    NomeArquivo,  	    ExtensaoArquivo,  	    FileContent,  	    idChamado)  VALUES(  	    @NomeArquivo,  	    @ExtensaoArquivo,  	    @FileContent,  	    @idChamado);  SELECT MAX(idAnexoArquivo) FROM AnexoArquivo; ";
+                // The id comes from SCOPE_IDENTITY after the insert, so it is the id of this row.
+                string SQL = @" INSERT INTO AnexoArquivo(  	    NomeArquivo,  	    ExtensaoArquivo,  	    FileContent,  	    idChamado)  VALUES(  	    @NomeArquivo,  	    @ExtensaoArquivo,  	    @FileContent,  	    @idChamado);  SELECT CAST(SCOPE_IDENTITY() AS int); ";
                 SqlCommand cmd = new SqlCommand(SQL, conn);
                 cmd.Parameters.AddWithValue("@NomeArquivo", anexoArquivo.NomeArquivo);
                 cmd.Parameters.AddWithValue("@ExtensaoArquivo", anexoArquivo.ExtensaoArquivo);
