@@ -170,12 +170,15 @@ namespace GENOMA.DAL {
 				stb.AppendLine("FROM RelatArqRetornoDetalhe r");
 				stb.AppendLine("JOIN Titulos t ON t.idTitulo = r.idTitulo");
 				stb.AppendLine("WHERE r.idArquivo = @idArquivo");
-				stb.AppendLine("AND r.NumSequencial = @NumSequencial");
+				stb.AppendLine("AND r.NumSequencial = (CASE WHEN @NumSequencial < 0 THEN");
+				stb.AppendLine("		(SELECT MAX(ard.NumSequencial) FROM ArquivoRetornoDetalhes ard WHERE ard.idConta = @idConta AND ard.idArquivo = @idArquivo)");
+				stb.AppendLine("      ELSE @NumSequencial END)");
 				stb.AppendLine("AND (t.BoletoNossoNumero IS NULL OR t.BoletoNossoNumero = '')");
 
 				cmd = cn.CreateCommand();
 				cmd.Transaction = trans;
 				cmd.CommandText = stb.ToString();
+				cmd.Parameters.AddWithValue("@idConta", detalhe.idConta);
 				cmd.Parameters.AddWithValue("@idArquivo", detalhe.idArquivo);
 				cmd.Parameters.AddWithValue("@NumSequencial", detalhe.NumSequencial);
 
@@ -331,12 +334,15 @@ namespace GENOMA.DAL {
 			stb.AppendLine("FROM RelatArqRetornoDetalhe r");
 			stb.AppendLine("JOIN Titulos t ON t.idTitulo = r.idTitulo");
 			stb.AppendLine("WHERE r.idArquivo = @idArquivo");
-			stb.AppendLine("AND r.NumSequencial = @NumSequencial");
+			stb.AppendLine("AND r.NumSequencial = (CASE WHEN @NumSequencial < 0 THEN");
+			stb.AppendLine("		(SELECT MAX(ard.NumSequencial) FROM ArquivoRetornoDetalhes ard WHERE ard.idConta = @idConta AND ard.idArquivo = @idArquivo)");
+			stb.AppendLine("      ELSE @NumSequencial END)");
 			stb.AppendLine("AND (t.BoletoNossoNumero IS NULL OR t.BoletoNossoNumero = '')");
 
 			cmd = cn.CreateCommand();
 			cmd.Transaction = trans;
 			cmd.CommandText = stb.ToString();
+			cmd.Parameters.AddWithValue("@idConta", detalhe.idConta);
 			cmd.Parameters.AddWithValue("@idArquivo", detalhe.idArquivo);
 			cmd.Parameters.AddWithValue("@NumSequencial", detalhe.NumSequencial);
 
