@@ -635,8 +635,12 @@ namespace GENOMA.DAL
                 SqlConnection conn = new SqlConnection(Dados.StringDeConexao);
                 SqlCommand cmd = new SqlCommand(strConsulta, conn);
 
-                conn.Open();
-                cmd.ExecuteNonQuery();
+                try
+                {
+                    conn.Open();
+                    cmd.ExecuteNonQuery();
+                }
+                finally { conn.Close(); conn.Dispose(); }
             }
         }
 
