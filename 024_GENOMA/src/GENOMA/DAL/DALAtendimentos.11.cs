@@ -765,7 +765,7 @@ namespace GENOMA.DAL
             SQL.AppendLine("	select");
             SQL.AppendLine("		a.idAtendimentoOrigem,");
             SQL.AppendLine("		ai.idAtendimentoItemDevol,");
-            SQL.AppendLine("		ai.Quantidade qtdDevol");
+            SQL.AppendLine("		sum(ai.Quantidade) qtdDevol");
             SQL.AppendLine("	from Atendimentos a");
             SQL.AppendLine("	join AtendimentosItens ai");
             SQL.AppendLine("		on ai.idAtendimento = a.idAtendimento");
@@ -773,6 +773,7 @@ namespace GENOMA.DAL
             SQL.AppendLine("	and a.DataCancelamento is null");
             SQL.AppendLine("	and (a.DataFatura is not null or a.Fechamento is not null)");
             SQL.AppendLine("	and ai.idAtendimentoItemDevol is not null");
+            SQL.AppendLine("	group by a.idAtendimentoOrigem, ai.idAtendimentoItemDevol");
 
             SQL.AppendLine("select");
             SQL.AppendLine("	ai.idItem,");
