@@ -222,6 +222,7 @@ namespace GENOMA.DAL
             sql.AppendLine("	p.IE,");
             sql.AppendLine("	p.IEIsento,");
             sql.AppendLine("	p.IEUF,");
+            sql.AppendLine("	e.idEndereco AS idEnderecoPessoa,");
             sql.AppendLine("	e.idUF,");
             sql.AppendLine("	e.Logradouro,");
             sql.AppendLine("	c.Descricao,");
@@ -273,7 +274,7 @@ namespace GENOMA.DAL
                             IE = rd["IE"].ToString(),
                             IEIsento = Convert.ToBoolean(rd["IEIsento"]),
                             IEUF = rd["IEUF"].ToString(),
-                            EnderecoCobranca = rd["idEnderecoTrans"] == DBNull.Value ? null : new Enderecos()
+                            EnderecoCobranca = rd["idEnderecoPessoa"] == DBNull.Value ? null : new Enderecos()
                             {
                                 idPessoa = Convert.ToInt64(rd["idTransportador"]),
                                 idEndereco = Convert.ToInt32(rd["idEnderecoTrans"]),
