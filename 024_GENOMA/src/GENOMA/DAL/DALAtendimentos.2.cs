@@ -80,13 +80,13 @@ namespace GENOMA.DAL
             StringBuilder sb = new StringBuilder();
 
             sb.AppendLine("declare @idLancamento bigint");
-            // The new id is the current max plus 10000, and with an empty table it is @idEmitente
-            // plus 10000.
-            sb.AppendLine("select @idLancamento = coalesce(max(idLancamento), @idEmitente) from Lancamentos");
+            // The sequence is the current max divided by 10000, and 0 with an empty table. Each row
+            // takes the next number, with @idEmitente in the last four digits.
+            sb.AppendLine("select @idLancamento = coalesce(max(idLancamento)/10000, 0) from Lancamentos");
             sb.AppendLine("insert into Lancamentos(idEmitente, idLancamento, idConta, Documento, idGfinanceiro, Historico, Valor, Obs, Tipo, DataEmissao, DataVencimento, DataCompensado, DataOcorrencia, xidPessoaIns, idCaixa, idCentro)");
             sb.AppendLine("select");
             sb.AppendLine("	@idEmitente idEmitente,");
-            sb.AppendLine("	@idLancamento + 10000 idLancamento,");
+            sb.AppendLine("	(@idLancamento + ROW_NUMBER() OVER(ORDER BY adp.idAtendimentoDetalhePagto ASC)) * 10000 + @idEmitente idLancamento,");
             sb.AppendLine("	@idConta idConta,");
             sb.AppendLine("	'SANGRIA' Documento,");
             sb.AppendLine("	0 idGFinanceiro,");
@@ -107,9 +107,9 @@ namespace GENOMA.DAL
             // inserted, but the id is still returned.
             sb.AppendLine("and adp.tPag = 17 and adp.Troco > 0");
 
-            // Returns the id just used, so the caller can pass it as @idVinculado to
+            // Returns the first id used, so the caller can pass it as @idVinculado to
             // MontarSQLRegistrarTrocoPIX_R. The debit batch must therefore run first.
-            sb.AppendLine("select @idLancamento + 10000");
+            sb.AppendLine("select (@idLancamento + 1) * 10000 + @idEmitente");
 
             return sb.ToString();
         }
@@ -121,11 +121,11 @@ namespace GENOMA.DAL
             sb.AppendLine("declare @idLancamento bigint");
             // The max is read again here, after the debit was inserted, so this id comes out above
             // the debit's id.
-            sb.AppendLine("select @idLancamento = coalesce(max(idLancamento), @idEmitente) from Lancamentos");
+            sb.AppendLine("select @idLancamento = coalesce(max(idLancamento)/10000, 0) from Lancamentos");
             sb.AppendLine("insert into Lancamentos(idEmitente, idLancamento, idConta, Documento, idGfinanceiro, Historico, Valor, Obs, Tipo, idVinculado, DataEmissao, DataVencimento, DataCompensado, DataOcorrencia, xidPessoaIns, idCentro)");
             sb.AppendLine("select");
             sb.AppendLine("	@idEmitente idEmitente,");
-            sb.AppendLine("	@idLancamento + 10000 idLancamento,");
+            sb.AppendLine("	(@idLancamento + ROW_NUMBER() OVER(ORDER BY adp.idAtendimentoDetalhePagto ASC)) * 10000 + @idEmitente idLancamento,");
             // No fallback to the default cash account is applied here, unlike the cash entries.
             sb.AppendLine("	idContaPrevista idConta,");
             sb.AppendLine("	'TRANSFERENCIA' Documento,");
@@ -477,9 +477,10 @@ namespace GENOMA.DAL
             mysql.AppendLine("	(");
             // Fator converts the barcode's pack into units. Three boxes of a code with Fator 12
             // lower stock by 36.
-            mysql.AppendLine("		select ie.idItem, ie.Quantidade - SUM(ai.Quantidade * icb.Fator) as newQtd");
+            mysql.AppendLine("		select ie.idItem, ie.idEmitente, ie.Quantidade - SUM(ai.Quantidade * icb.Fator) as newQtd");
             mysql.AppendLine("		from AtendimentosItens ai");
-            mysql.AppendLine("		join ItensEmitente ie on ie.idItem = ai.idItem");
+            mysql.AppendLine("		join Atendimentos a on a.idAtendimento = ai.idAtendimento");
+            mysql.AppendLine("		join ItensEmitente ie on ie.idItem = ai.idItem and ie.idEmitente = a.idEmitente");
             mysql.AppendLine("		join Itens i on i.idItem = ai.idItem");
             mysql.AppendLine("		join ItensCodBarras icb on icb.idItem = ai.idItem and icb.idCodBarras = ai.idCodBarras");
             mysql.AppendLine("		join Configuracoes c on c.idEmitente = ie.idEmitente");
@@ -487,9 +488,9 @@ namespace GENOMA.DAL
             // Items of Tipo 9 never move stock here. Tipo 7 moves it only when the emitter's
             // EstoqueUsoConsumo is 1.
             mysql.AppendLine("		and (i.Tipo not in (7, 9) or (i.Tipo = 7 and c.EstoqueUsoConsumo = 1))");
-            mysql.AppendLine("		group by ie.idItem, ie.Quantidade");
+            mysql.AppendLine("		group by ie.idItem, ie.idEmitente, ie.Quantidade");
             mysql.AppendLine("	) Ag");
-            mysql.AppendLine("WHERE ItensEmitente.idItem = Ag.idItem");
+            mysql.AppendLine("WHERE ItensEmitente.idItem = Ag.idItem and ItensEmitente.idEmitente = Ag.idEmitente");
 
             return mysql.ToString();
         }
@@ -504,13 +505,14 @@ namespace GENOMA.DAL
             mysql.AppendLine("UPDATE ItensEmitente set Quantidade = Ag.newQtd, Atualizacao = GETDATE()");
             mysql.AppendLine("FROM");
             mysql.AppendLine("	(");
-            mysql.AppendLine("		select ai.idCarcaca, ie.Quantidade + SUM(ai.Quantidade) as newQtd");
+            mysql.AppendLine("		select ai.idCarcaca, ie.idEmitente, ie.Quantidade + SUM(ai.Quantidade) as newQtd");
             mysql.AppendLine("		from AtendimentosItens ai");
-            mysql.AppendLine("		join ItensEmitente ie on ie.idItem = ai.idCarcaca");
+            mysql.AppendLine("		join Atendimentos a on a.idAtendimento = ai.idAtendimento");
+            mysql.AppendLine("		join ItensEmitente ie on ie.idItem = ai.idCarcaca and ie.idEmitente = a.idEmitente");
             mysql.AppendLine("		where ai.idAtendimento = @idAtendimento");
-            mysql.AppendLine("		group by ai.idCarcaca, ie.Quantidade");
+            mysql.AppendLine("		group by ai.idCarcaca, ie.idEmitente, ie.Quantidade");
             mysql.AppendLine("	) Ag");
-            mysql.AppendLine("WHERE ItensEmitente.idItem = Ag.idCarcaca");
+            mysql.AppendLine("WHERE ItensEmitente.idItem = Ag.idCarcaca and ItensEmitente.idEmitente = Ag.idEmitente");
 
             return mysql.ToString();
         }
@@ -525,14 +527,15 @@ namespace GENOMA.DAL
             mysql.AppendLine("UPDATE ItensEmitente set Quantidade = Ag.newQtd, Atualizacao = GETDATE()");
             mysql.AppendLine("FROM");
             mysql.AppendLine("	(");
-            mysql.AppendLine("		select ie.idItem, ie.Quantidade - SUM(aic.Quantidade * icb.Fator) as newQtd");
+            mysql.AppendLine("		select ie.idItem, ie.idEmitente, ie.Quantidade - SUM(aic.Quantidade * icb.Fator) as newQtd");
             mysql.AppendLine("		from AtendimentosItensConsumo aic");
-            mysql.AppendLine("		join ItensEmitente ie on ie.idItem = aic.idItem");
+            mysql.AppendLine("		join Atendimentos a on a.idAtendimento = aic.idAtendimento");
+            mysql.AppendLine("		join ItensEmitente ie on ie.idItem = aic.idItem and ie.idEmitente = a.idEmitente");
             mysql.AppendLine("		join ItensCodBarras icb on icb.idItem = aic.idItem and icb.idCodBarras = aic.idCodBarras");
             mysql.AppendLine("		where aic.idAtendimento = @idAtendimento");
-            mysql.AppendLine("		group by ie.idItem, ie.Quantidade");
+            mysql.AppendLine("		group by ie.idItem, ie.idEmitente, ie.Quantidade");
             mysql.AppendLine("	) Ag");
-            mysql.AppendLine("WHERE ItensEmitente.idItem = Ag.idItem");
+            mysql.AppendLine("WHERE ItensEmitente.idItem = Ag.idItem and ItensEmitente.idEmitente = Ag.idEmitente");
 
             return mysql.ToString();
         }
