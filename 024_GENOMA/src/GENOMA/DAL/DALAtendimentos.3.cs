@@ -48,6 +48,8 @@ namespace GENOMA.DAL {
                     cmdTitulos.ExecuteNonQuery();
                 }catch(Exception ex){
                     t.Rollback();
+                    cn.Close();
+                    cn.Dispose();
                     throw new Exception(ex.Message);
                 }
 
@@ -63,6 +65,8 @@ namespace GENOMA.DAL {
                     cmdTitulos.ExecuteNonQuery();
                 } catch (Exception ex) {
                     t.Rollback();
+                    cn.Close();
+                    cn.Dispose();
                     throw new Exception(ex.Message);
                 }
 
@@ -91,6 +95,8 @@ namespace GENOMA.DAL {
                     cmd.ExecuteNonQuery();
                 } catch (Exception ex) {
                     t.Rollback();
+                    cn.Close();
+                    cn.Dispose();
                     throw new Exception(ex.Message);
                 }
 
@@ -108,6 +114,8 @@ namespace GENOMA.DAL {
                     cmdDAV.ExecuteNonQuery();
                 } catch (Exception ex) {
                     t.Rollback();
+                    cn.Close();
+                    cn.Dispose();
                     throw new Exception(ex.Message);
                 }
 
@@ -134,6 +142,8 @@ namespace GENOMA.DAL {
                     cmd.ExecuteNonQuery();
                 } catch (Exception ex) {
                     t.Rollback();
+                    cn.Close();
+                    cn.Dispose();
                     throw new Exception(ex.Message);
                 }
             } else {
@@ -157,6 +167,8 @@ namespace GENOMA.DAL {
                     cmd.ExecuteNonQuery();
                 } catch (Exception ex) {
                     t.Rollback();
+                    cn.Close();
+                    cn.Dispose();
                     throw new Exception(ex.Message);
                 }
 
@@ -182,6 +194,8 @@ namespace GENOMA.DAL {
                     cmd.ExecuteNonQuery();
                 } catch (Exception ex) {
                     t.Rollback();
+                    cn.Close();
+                    cn.Dispose();
                     throw new Exception(ex.Message);
                 }
             }
@@ -222,7 +236,7 @@ namespace GENOMA.DAL {
             SqlCommand cmd = cn.CreateCommand();
             StringBuilder spSql = new StringBuilder();
             spSql.AppendLine("DECLARE @newDAV BIGINT");
-            spSql.AppendLine("SELECT @newDAV = COALESCE(MAX(a.DAV) + 1, 1) FROM Atendimentos a WHERE a.DAV IS NOT NULL");
+            spSql.AppendLine("SELECT @newDAV = COALESCE(MAX(a.DAV) + 1, 1) FROM Atendimentos a WITH (UPDLOCK, HOLDLOCK) WHERE a.DAV IS NOT NULL");
 
             spSql.AppendLine("UPDATE Atendimentos SET");
             spSql.AppendLine("	DAV = @newDAV,");

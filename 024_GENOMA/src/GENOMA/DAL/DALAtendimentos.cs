@@ -356,7 +356,7 @@ namespace GENOMA.DAL
             sb.AppendLine("    @CPFCNPJ,");
             sb.AppendLine("    @idEndereco,");
             if (isDAV)
-                sb.AppendLine("    (SELECT COALESCE(MAX(DAV), 0) + 1 FROM Atendimentos),");
+                sb.AppendLine("    (SELECT COALESCE(MAX(DAV), 0) + 1 FROM Atendimentos WITH (UPDLOCK, HOLDLOCK)),");
             sb.AppendLine("    @idEmitente,");
             sb.AppendLine("    @tipo)");
             sb.AppendLine("SELECT @idAtendimento");
