@@ -457,7 +457,7 @@ namespace GENOMA.DAL
                     campo = Pessoas.ColunasVinculo.Nome;
                     break;
                 case 4:
-                    campo = "Total";
+                    campo = "coalesce(U.[CD], 0) + coalesce(U.[GA], 0) + coalesce(U.[OR], 0) + coalesce(U.[OS], 0) + coalesce(U.[PE], 0)";
                     break;
                 default:
                     campo = Pessoas.ColunasVinculo.Nome;
