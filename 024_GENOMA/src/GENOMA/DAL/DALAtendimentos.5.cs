@@ -245,10 +245,10 @@ namespace GENOMA.DAL
                     }
                 }
 
-                // Payment forms and payment details are looked up by the id that was passed in,
-                // which is the origin order, not by oDados.idAtendimento of the order just loaded.
-                oDados.FormaPagto = dalAtendimentosFormaPagto.ExibirFormasPagto(idAtendimento);
-                oDados.DetalhesPagtos = RelatAtendDetalhesPagtos(idAtendimento, null);
+                // Payment forms and payment details are looked up by oDados.idAtendimento of the
+                // order just loaded, not by the origin id that was passed in.
+                oDados.FormaPagto = dalAtendimentosFormaPagto.ExibirFormasPagto(oDados.idAtendimento);
+                oDados.DetalhesPagtos = RelatAtendDetalhesPagtos(oDados.idAtendimento, null);
 
                 return oDados;
             }
