@@ -270,7 +270,7 @@ namespace GENOMA.DAL
                             {
                                 // If linking a technician fails, the item just created is deleted
                                 // before the error is raised.
-                                ExcluirItem(atendimentoItens.idAtendente, atendimentoItens.idAtendimentoItem, false);
+                                ExcluirItem(atendimentoItens.idAtendimento, atendimentoItens.idAtendimentoItem, false);
 
                                 throw new Exception("Ocorreu um erro ao adicionar o item ao atendimento.\n\nErro Técnico.");
                             }
@@ -280,7 +280,7 @@ namespace GENOMA.DAL
                     {
                         if (!IncluirTecnicos(atendimentoItens.idAtendimento, atendimentoItens.idAtendimentoItem, idTecnicoItem))
                         {
-                            ExcluirItem(atendimentoItens.idAtendente, atendimentoItens.idAtendimentoItem, false);
+                            ExcluirItem(atendimentoItens.idAtendimento, atendimentoItens.idAtendimentoItem, false);
 
                             throw new Exception("Ocorreu um erro ao adicionar o item ao atendimento.\n\nErro Técnico.");
                         }
@@ -443,7 +443,7 @@ namespace GENOMA.DAL
                     {
                         if (!IncluirTecnicos(atendimentoItens.idAtendimento, atendimentoItens.idAtendimentoItem, idtecnico))
                         {
-                            ExcluirItem(atendimentoItens.idAtendente, atendimentoItens.idAtendimentoItem, false);
+                            ExcluirItem(atendimentoItens.idAtendimento, atendimentoItens.idAtendimentoItem, false);
 
                             throw new Exception("Ocorreu um erro ao adicionar o ítem a NFe.\n\nErro Técnico.");
                         }
@@ -453,7 +453,7 @@ namespace GENOMA.DAL
                 {
                     if (!IncluirTecnicos(atendimentoItens.idAtendimento, atendimentoItens.idAtendimentoItem, idTecnicoItem))
                     {
-                        ExcluirItem(atendimentoItens.idAtendente, atendimentoItens.idAtendimentoItem, false);
+                        ExcluirItem(atendimentoItens.idAtendimento, atendimentoItens.idAtendimentoItem, false);
 
                         throw new Exception("Ocorreu um erro ao adicionar o ítem a NFe.\n\nErro Técnico.");
                     }
@@ -580,7 +580,7 @@ namespace GENOMA.DAL
                 {
                     if (!IncluirTecnicos(atendimentoItens.idAtendimento, atendimentoItens.idAtendimentoItem, idtecnico))
                     {
-                        ExcluirItem(atendimentoItens.idAtendente, atendimentoItens.idAtendimentoItem, false);
+                        ExcluirItem(atendimentoItens.idAtendimento, atendimentoItens.idAtendimentoItem, false);
                         throw new Exception("Ocorreu um erro ao adicionar o item ao Atendimento.\n\nErro Técnico.");
                     }
                 }
@@ -589,7 +589,7 @@ namespace GENOMA.DAL
             {
                 if (!IncluirTecnicos(atendimentoItens.idAtendimento, atendimentoItens.idAtendimentoItem, idTecnicoItem))
                 {
-                    ExcluirItem(atendimentoItens.idAtendente, atendimentoItens.idAtendimentoItem, false);
+                    ExcluirItem(atendimentoItens.idAtendimento, atendimentoItens.idAtendimentoItem, false);
                     throw new Exception("Ocorreu um erro ao adicionar o item ao Atendimento.\n\nErro Técnico.");
                 }
             }
