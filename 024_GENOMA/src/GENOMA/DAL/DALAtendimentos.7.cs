@@ -520,9 +520,10 @@ namespace GENOMA.DAL
             sqlCmd.AppendLine("	SUM(LucroProduto) LucroProduto,");
             sqlCmd.AppendLine("	SUM(LucroServico) LucroServico");
             // The whole id string is passed as a single parameter to the table function, which is
-            // responsible for splitting it. With no GROUP BY, the aggregate always yields exactly
-            // one row.
+            // responsible for splitting it. With no GROUP BY, the aggregate yields one row, or no
+            // row when the function returns no values.
             sqlCmd.AppendLine("FROM RelatAtendAnaliseGrid(@ids)");
+            sqlCmd.AppendLine("HAVING COUNT(ProdutoBruto) > 0");
             #endregion
 
             SqlCommand command = new SqlCommand(sqlCmd.ToString(), con);
