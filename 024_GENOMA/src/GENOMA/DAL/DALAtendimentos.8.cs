@@ -118,7 +118,7 @@ namespace GENOMA.DAL
                 sqlComm = conn.CreateCommand();
                 sqlComm.CommandText = sb.ToString();
                 sqlComm.Transaction = tran;
-                sqlComm.Parameters.AddWithValue("@diferenca", Math.Abs(atualizado - valorFinal));
+                sqlComm.Parameters.AddWithValue("@diferenca", tipo == "D" ? atualizado - valorFinal : valorFinal - atualizado);
                 sqlComm.Parameters.AddWithValue("@idAtendimento", idAtendimento);
 
                 try { sqlComm.ExecuteNonQuery(); }
