@@ -451,7 +451,7 @@ namespace GENOMA.DAL
                 Atualizacao = DateTime.Now,
                 Ocorrencia = DateTime.Now,
                 idClasse = 1,
-                Tipo = Util.Config.TipoDAVPadrao,
+                Tipo = string.IsNullOrEmpty(tipo) ? Util.Config.TipoDAVPadrao : tipo,
                 CPFCNPJ = CPFCNPJ,
                 Pessoa = Util.Config.Consumidor,
                 idPessoa = Util.Config.Consumidor.idPessoa,
@@ -522,9 +522,11 @@ namespace GENOMA.DAL
                 // The id is (highest block of this issuer's ids + 1) * 10000 + issuer id, using
                 // bigint integer division. For example, issuer 3 with max 20003 gives 20003/10000
                 // = 2, then 3 * 10000 + 3 = 30003. With no rows, the result is 10003.
-                string sql = " insert into Atendimentos(idAtendimento, idEmitente, Tipo, NC, idContaCaixa, idCaixa, CPFCNPJ) "
-                           + " values((select (coalesce(max(idAtendimento/10000),0) + 1) * 10000 + @idEmitente from Atendimentos where idEmitente = @idEmitente), @idEmitente, @tipo, @NC, @idContaCaixa, @idCaixa, @CPFCNPJ); "
-                           + " select max(idAtendimento) from Atendimentos where idEmitente = @idEmitente; ";
+                string sql = " declare @id bigint "
+                           + " select @id = (coalesce(max(idAtendimento/10000),0) + 1) * 10000 + @idEmitente from Atendimentos where idEmitente = @idEmitente; "
+                           + " insert into Atendimentos(idAtendimento, idEmitente, Tipo, NC, idContaCaixa, idCaixa, CPFCNPJ) "
+                           + " values(@id, @idEmitente, @tipo, @NC, @idContaCaixa, @idCaixa, @CPFCNPJ); "
+                           + " select @id; ";
 
                 SqlCommand cmd = new SqlCommand(sql, cn);
                 cmd.Parameters.AddWithValue("@idEmitente", Modelos.Util.EmitentePadrao.idEmitente);
@@ -570,9 +572,11 @@ namespace GENOMA.DAL
             {
                 string sql = " declare @encontrado int "
                            + " select @encontrado = coalesce(MAX(NC), 0) + 1 from Atendimentos where DataCancelamento is null and Fechamento is null and DataFatura is null "
+                           + " declare @id bigint "
+                           + " select @id = (coalesce(max(idAtendimento/10000),0) + 1) * 10000 + @idEmitente from Atendimentos where idEmitente = @idEmitente; "
                            + " insert into Atendimentos(idAtendimento, idEmitente, Tipo, NC, idPessoa, idContaCaixa, idCaixa, CPFCNPJ) "
-                           + " values((select (coalesce(max(idAtendimento/10000),0) + 1) * 10000 + @idEmitente from Atendimentos where idEmitente = @idEmitente), @idEmitente, @Tipo, @encontrado, (select idConsumidor from Configuracoes where idEmitente = @idEmitente), @idContaCaixa, @idCaixa, @CPFCNPJ); "
-                           + " select max(idAtendimento) from Atendimentos where idEmitente = @idEmitente; ";
+                           + " values(@id, @idEmitente, @Tipo, @encontrado, (select idConsumidor from Configuracoes where idEmitente = @idEmitente), @idContaCaixa, @idCaixa, @CPFCNPJ); "
+                           + " select @id; ";
 
                 SqlCommand cmd = new SqlCommand(sql, cn);
                 cmd.Parameters.AddWithValue("@idEmitente", Modelos.Util.EmitentePadrao.idEmitente);
