@@ -17,8 +17,10 @@ namespace GENOMA.DAL
         public IEnumerable<AtendimentosClasse> ObterClassificacaoPorIdAtendimento(IEnumerable<long> listaIdAtendimento)
         {
             // The ids are long values, so the joined text contains only digits and separators. An
-            // empty list, though, produces "IN ()", which is invalid SQL.
+            // empty list, though, would produce "IN ()", which is invalid SQL, so it returns nothing.
             var idAtendimento = string.Join(", ", listaIdAtendimento ?? new long[1]);
+            if (idAtendimento.Length == 0)
+                return Enumerable.Empty<AtendimentosClasse>();
             var strSql = $@"
 SELECT at.idAtendimento idAtendimento, ac.*
 FROM AtendimentosClasse ac
