@@ -80,7 +80,7 @@ namespace GENOMA.DAL
             cmd.Parameters.AddWithValue("@FormaPagto", strFP);
             cmd.Parameters.AddWithValue("@Valor", atendFormaPagto.Valor);
             cmd.Parameters.AddWithValue("@QtdParcela", atendFormaPagto.QtdParcela);
-            cmd.Parameters.AddWithValue("@Observacoes", atendFormaPagto.Observacoes);
+            cmd.Parameters.AddWithValue("@Observacoes", (object)atendFormaPagto.Observacoes ?? DBNull.Value);
 
             try
             {
