@@ -69,10 +69,10 @@ namespace GENOMA.DAL
             sb.AppendLine("   LEFT JOIN ItensEmitente ie on ie.idItem = ai.idItem");
             sb.AppendLine("   LEFT JOIN ItensCodBarras c on c.idCodBarras = ai.idCodBarras and c.idItem = ai.idItem");
             sb.AppendLine("   LEFT JOIN ItensMarca m ON m.idMarca = i.idMarca");
-            // The ids are joined into the SQL text. A null sequence becomes a single 0, giving "IN
-            // (0)", which matches no real order; an empty sequence gives "IN ()", which fails.
+            // The ids are joined into the SQL text. A null or empty sequence becomes a single 0,
+            // giving "IN (0)", which matches no real order.
             // Items whose order has no customer are left out.
-            sb.AppendLine($"WHERE a.idPessoa IS NOT NULL AND ai.idAtendimento IN ({string.Join(",", (ids??new long[1]))})");
+            sb.AppendLine($"WHERE a.idPessoa IS NOT NULL AND ai.idAtendimento IN ({string.Join(",", (ids != null && ids.Any() ? ids : new long[1]))})");
 
             return MontarList(sb.ToString());
         }
