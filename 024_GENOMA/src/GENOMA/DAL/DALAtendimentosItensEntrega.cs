@@ -289,12 +289,12 @@ namespace GENOMA.DAL
                         Endereco = new Enderecos
                         {
                             idEndereco = Convert.ToInt32(dr["idEndereco"]),
-                            idPessoa = Convert.ToInt32(dr["idPessoa"]),
+                            idPessoa = dr["idPessoa"] == DBNull.Value ? 0 : Convert.ToInt32(dr["idPessoa"]),
                             Bairro = dr["Bairro"].ToString(),
                             CEP = dr["CEP"].ToString(),
                             Logradouro = dr["Logradouro"].ToString(),
                             Numero = dr["Numero"].ToString(),
-                            idCidade = Convert.ToInt32(dr["idCidade"]),
+                            idCidade = dr["idCidade"] == DBNull.Value ? 0 : Convert.ToInt32(dr["idCidade"]),
                             idUF = dr["idUF"].ToString(),
                             Complemento = dr["Complemento"].ToString(),
                             Cidade = dr["Cidade"].ToString()
