@@ -107,9 +107,8 @@ namespace GENOMA.DAL
                 SqlCommand comando = new SqlCommand();
                 comando.Connection = conexao;
 
-                // This delete filters by column idItem, while the insert and update name the item
-                // column idAtendimentoItem.
-                comando.CommandText = "delete from AtendimentosItensGrade where idAtendimento = @idAtendimento and idItem = @idItem and idLinha = @idLinha and idColuna = @idColuna";
+                // This delete filters by the item column idAtendimentoItem, as the insert and update do.
+                comando.CommandText = "delete from AtendimentosItensGrade where idAtendimento = @idAtendimento and idAtendimentoItem = @idItem and idLinha = @idLinha and idColuna = @idColuna";
 
                 comando.Parameters.AddWithValue("@idAtendimento", idAtendimento);
                 comando.Parameters.AddWithValue("@idItem", idItem);

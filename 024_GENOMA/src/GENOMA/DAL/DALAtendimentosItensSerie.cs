@@ -105,7 +105,7 @@ namespace GENOMA.DAL
 
                 // Deletes one serial of one item; the key is service call, item and serial
                 // together.
-                comando.CommandText = "delete from AtendimentosItensSerie where idAtendimento = @idAtendimento and idItem = @idItem and Serie = @Serie";
+                comando.CommandText = "delete from AtendimentosItensSerie where idAtendimento = @idAtendimento and idAtendimentoItem = @idItem and Serie = @Serie";
 
                 comando.Parameters.AddWithValue("@idAtendimento", idAtendimento);
                 comando.Parameters.AddWithValue("@idItem", idItem);
