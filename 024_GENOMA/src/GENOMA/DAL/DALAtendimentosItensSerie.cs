@@ -64,14 +64,13 @@ namespace GENOMA.DAL
                 SqlCommand comando = new SqlCommand();
                 comando.Connection = conexao;
 
-                // The where clause compares @idItem with itself and only idAtendimento filters
-                // rows, so every serial of the service call is updated by this statement.
-                comando.CommandText = "update AtendimentoItensSerie set idAtendimentoItem = @idAtendimentoItem, Serie = @Serie where idAtendimento = @idAtendimento " +
-                                       "and @idItem = @idItem";
+                // Rows are filtered by service call and item, so only that item's serial is updated.
+                comando.CommandText = "update AtendimentosItensSerie set idAtendimentoItem = @idAtendimentoItem, Serie = @Serie where idAtendimento = @idAtendimento " +
+                                       "and idAtendimentoItem = @idAtendimentoItem";
 
                 comando.Parameters.AddWithValue("@idAtendimento", atendimentoItensSerie.idAtendimento);
                 comando.Parameters.AddWithValue("@idAtendimentoItem", atendimentoItensSerie.idAtendimentoItem);
-                comando.Parameters.AddWithValue("@idSerie", atendimentoItensSerie.Serie);
+                comando.Parameters.AddWithValue("@Serie", atendimentoItensSerie.Serie);
 
                 conexao.Open();
                 comando.ExecuteScalar();
