@@ -13,8 +13,8 @@ namespace GENOMA.DAL
 
 	/// <summary>
 	/// Static data-access helpers for the BeldeBex table, keyed by IdDFiscal. Every public
-	/// method replaces the shared static Connection, so concurrent calls on different threads can
-	/// overwrite each other's connection.
+	/// method replaces the per-thread static Connection, so each thread works on its own
+	/// connection.
 	/// </summary>
 	public static class DALBeldeBex
 	{
@@ -23,6 +23,7 @@ namespace GENOMA.DAL
 		/// <summary>
 		/// A conexão com o banco de dados
 		/// </summary>
+		[ThreadStatic]
 		private static SqlConnection Connection;
 
 		#endregion
@@ -339,6 +340,7 @@ namespace GENOMA.DAL
 		/// <summary>
 		/// A conexão com o banco de dados
 		/// </summary>
+		[ThreadStatic]
 		private static SqlConnection Connection;
 
 		#endregion
