@@ -210,12 +210,13 @@ namespace GENOMA.DAL
             sb.AppendLine("	t.BoletoNossoNumero,");
             sb.AppendLine("	t.BoletoNumeroDocumento,");
             sb.AppendLine("	t.idGFinanceiro,");
-            sb.AppendLine("	g.DescFull");
+            sb.AppendLine("	g.DescFull,");
+            sb.AppendLine("	api.IdConta TituloIdConta");
             sb.AppendLine("FROM BoletosApiLiquidados api");
             sb.AppendLine("JOIN Contas c ON c.idConta = api.IdConta");
             sb.AppendLine("JOIN Bancos b ON b.idBanco = c.idBanco");
             // A receivable matches on both NossoNumero and account. The in-memory grouping further
-            // down matches on NossoNumero alone.
+            // down matches on both as well.
             sb.AppendLine("JOIN Titulos t ON t.BoletoNossoNumero = api.NossoNumero AND t.BoletoIdConta = api.IdConta");
             sb.AppendLine("JOIN Pessoas p ON p.idPessoa = t.idPessoa");
             sb.AppendLine("JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro");
@@ -272,6 +273,7 @@ namespace GENOMA.DAL
             rd.NextResult();
 
             var titulos = new List<Titulos>();
+            var contasDosTitulos = new List<long>();
 
             if (rd.HasRows)
             {
@@ -301,22 +303,22 @@ namespace GENOMA.DAL
                     };
 
                     titulos.Add(titulo);
+                    contasDosTitulos.Add(Convert.ToInt64(rd["TituloIdConta"]));
                 }
             }
 
             rd.Close();
             cn.Dispose();
 
-            // Matching here uses NossoNumero only. If two accounts share a NossoNumero, each of
-            // their slips gets the receivables of both. A slip with no match gets an empty list,
+            // Matching here uses NossoNumero and account. A slip with no match gets an empty list,
             // not null.
             var boletosComTitulos = boletosLiquidados.GroupJoin(
-                titulos,
-                b => b.NossoNumero,
-                t => t.BoletoNossoNumero,
+                titulos.Select((t, i) => new { Titulo = t, IdConta = contasDosTitulos[i] }),
+                b => new { b.NossoNumero, IdConta = b.idConta },
+                t => new { NossoNumero = t.Titulo.BoletoNossoNumero, t.IdConta },
                 (boleto, titulosDoBoleto) =>
                 {
-                    boleto.Titulos = titulosDoBoleto.ToList();
+                    boleto.Titulos = titulosDoBoleto.Select(x => x.Titulo).ToList();
                     return boleto;
                 }
             ).ToList();
