@@ -147,7 +147,7 @@ namespace GENOMA.DAL
                                   " 	    @idProcesso, " +
                                   " 	    @idItem, " +
                                   " 	    @idOrigem); " +
-                                  " SELECT MAX(idChamado) FROM Chamados; ";
+                                  " SELECT SCOPE_IDENTITY(); ";
 
                 SqlCommand cmd = new SqlCommand(cmdTexto, conexao);
                 cmd.Parameters.AddWithValue("@idAtendente", chamado.Atendente.idPessoa);
