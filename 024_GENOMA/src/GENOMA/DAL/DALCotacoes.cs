@@ -1063,9 +1063,11 @@ namespace GENOMA.DAL
             sql.AppendLine("    Titulo,");
             sql.AppendLine("    xAtendProdServ");
             sql.AppendLine("FROM CotacoesConfiguracao");
+            sql.AppendLine("WHERE idEmitente = @idEmitente");
 
             SqlCommand cmd = conect.CreateCommand();
             cmd.CommandText = sql.ToString();
+            cmd.Parameters.AddWithValue("@idEmitente", idEmitente);
 
             SqlDataReader dr;
             try
