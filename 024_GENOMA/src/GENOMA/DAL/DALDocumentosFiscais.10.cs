@@ -316,7 +316,7 @@ namespace GENOMA.DAL
             sql.AppendLine(" ie.TipoCalculoCOFINS,");
             sql.AppendLine(" 0, --BCCOFINS");
             sql.AppendLine(" ie.PAliquotaCOFINS, --COFINSAliquota_P");
-            sql.AppendLine(" ie.VAliquotaCOFINSST, --COFINSAliquota_V");
+            sql.AppendLine(" i.VAliquotaCOFINS, --COFINSAliquota_V");
             sql.AppendLine(" 0, --COFINSQtdVendida");
 
             sql.AppendLine(" 0, --COFINS");
@@ -468,14 +468,17 @@ namespace GENOMA.DAL
             sql.AppendLine("\tBCPIS = case when PISAliquota_P > 0 then (QtdeComercial * VUnitComercial - DescontoTotal + Frete + Seguro + Outros) else 0 end,");
             sql.AppendLine("\tPIS = PISAliquota_P / 100 * (QtdeComercial * VUnitComercial - DescontoTotal + Frete + Seguro + Outros),");
             sql.AppendLine("\tBCCOFINS = case when COFINSAliquota_P > 0 then (QtdeComercial * VUnitComercial - DescontoTotal + Frete + Seguro + Outros) else 0 end,\t");
-            sql.AppendLine("\tCOFINS = COFINSAliquota_P / 100 * (QtdeComercial * VUnitComercial - DescontoTotal + Frete + Seguro + Outros),");
+            sql.AppendLine("\tCOFINS = COFINSAliquota_P / 100 * (QtdeComercial * VUnitComercial - DescontoTotal + Frete + Seguro + Outros)");
+            sql.AppendLine("WHERE idDFiscal = @idDFiscal");
+
+            sql.AppendLine("UPDATE DocumentosFiscaisItens SET");
             // Origin codes in the list take the NCM table's national rate and any other code takes
             // the import rate. A 10% rate on a ValorTotal of 200 gives 20.
             sql.AppendLine("\tVTotTrib = (case when idTabelaA IN ('0', '3', '4', '5', '8') then t.AliqNac else t.AliqImp end) * ValorTotal / 100");
             sql.AppendLine("FROM DocumentosFiscaisItens dfi");
             // This is an inner join, so items whose NCM has no TabelaNCM row are not touched by
-            // this statement. Their ICMS_ST, PIS, COFINS and VTotTrib keep the values they had
-            // before.
+            // this statement and keep their VTotTrib; the statement above has already computed their
+            // ICMS_ST, PIS and COFINS.
             sql.AppendLine("JOIN TabelaNCM t ON t.NCM = dfi.NCM");
             sql.AppendLine("WHERE idDFiscal = @idDFiscal");
 
