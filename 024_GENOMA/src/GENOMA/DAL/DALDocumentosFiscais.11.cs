@@ -546,8 +546,7 @@ namespace GENOMA.DAL
 
                 // The WHERE clause is built by chaining one (idAtendimento, idAtendimentoItem)
                 // pair per original entry, not per grouped line, so every consumed row gets
-                // linked. An empty list would leave no WHERE clause, and the UPDATE would then
-                // touch every row in the table.
+                // linked. An empty list leaves no WHERE clause, so the UPDATE is then skipped.
                 foreach (var _i in itens)
                 {
                     if (string.IsNullOrEmpty(itensSql))
@@ -566,7 +565,8 @@ namespace GENOMA.DAL
                 // transaction with this statement.
                 con.Open();
 
-                cmd.ExecuteNonQuery();
+                if (!string.IsNullOrEmpty(itensSql))
+                    cmd.ExecuteNonQuery();
 
                 return DFiscal.idDFiscal;
             }
@@ -575,6 +575,10 @@ namespace GENOMA.DAL
                 // Only the message is passed on; the original exception type and stack trace are
                 // lost to callers.
                 throw new Exception(ex.Message);
+            }
+            finally
+            {
+                con.Dispose();
             }
         }
 
