@@ -732,7 +732,11 @@ namespace GENOMA.DAL
             }
 
             sb.Clear();
-            sb.AppendLine("DELETE Titulos WHERE idDFiscal = @idDFiscal AND DataBaixa IS NULL");
+            sb.AppendLine("UPDATE Titulos SET");
+            sb.AppendLine("     idTituloRepar = NULL,");
+            sb.AppendLine("     Atualizacao = GETDATE()");
+            sb.AppendLine("WHERE idTitulo IN (SELECT idTituloRepar FROM Titulos WHERE idDFiscal = @idDFiscal)");
+            sb.AppendLine("AND NOT EXISTS(SELECT 1 FROM Titulos WHERE idTituloRepar IN (SELECT idTituloRepar FROM Titulos WHERE idDFiscal = @idDFiscal) AND (idDFiscal IS NULL OR idDFiscal <> @idDFiscal))");
 
             cmd = conexao.CreateCommand();
             cmd.Transaction = tr;
@@ -752,11 +756,7 @@ namespace GENOMA.DAL
             }
 
             sb.Clear();
-            sb.AppendLine("UPDATE Titulos SET");
-            sb.AppendLine("     idTituloRepar = NULL,");
-            sb.AppendLine("     Atualizacao = GETDATE()");
-            sb.AppendLine("WHERE idTitulo IN (SELECT idTituloRepar FROM Titulos WHERE idDFiscal = @idDFiscal)");
-            sb.AppendLine("AND NOT EXISTS(SELECT 1 FROM Titulos WHERE idTituloRepar IN (SELECT idTituloRepar FROM Titulos WHERE idDFiscal = @idDFiscal))");
+            sb.AppendLine("DELETE Titulos WHERE idDFiscal = @idDFiscal AND DataBaixa IS NULL");
 
             cmd = conexao.CreateCommand();
             cmd.Transaction = tr;
