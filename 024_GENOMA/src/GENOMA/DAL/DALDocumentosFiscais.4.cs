@@ -441,7 +441,7 @@ namespace GENOMA.DAL
         private DocumentosFiscais MontarObjeto(DataTable tabela) => MontarObjetos(tabela).FirstOrDefault();
 
         /// <summary>
-        /// Lists documents by period, model and origin. Each flag adds values to an IN list. With
+        /// Lists documents by period, model and origin. Each flag adds a type and model pair. With
         /// fornecedor only, the query uses Tipo 'F' and model '55'. With nfe and nfce, it uses Tipo
         /// 'N' and models '55' and '65'. Supplier documents are always model 55.
         /// </summary>
@@ -464,11 +464,12 @@ namespace GENOMA.DAL
             if (nfce) modelo.Add("'65'");
 
             var tipo = new List<string>();
-            if (fornecedor) tipo.Add("'F'");
-            if (nfe || nfce) tipo.Add("'N'");
+            if (fornecedor) tipo.Add("(d.Tipo = 'F' and d.Modelo = '55')");
+            if (nfe) tipo.Add("(d.Tipo = 'N' and d.Modelo = '55')");
+            if (nfce) tipo.Add("(d.Tipo = 'N' and d.Modelo = '65')");
 
             var sql = SelectExibirDocumentoFiscal();
-            sql.AppendLine($"where d.Tipo in ({string.Join(",", tipo)})");
+            sql.AppendLine($"where ({string.Join(" or ", tipo)})");
             sql.AppendLine($"and d.Status in ({string.Join(",", status)})");
             sql.AppendLine($"and d.Modelo in ({string.Join(",", modelo)})");
             sql.AppendLine(dtFiltro ?? "");
