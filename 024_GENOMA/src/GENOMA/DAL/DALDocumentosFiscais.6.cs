@@ -373,14 +373,17 @@ namespace GENOMA.DAL
                 if (Tabela.Rows.Count > 0)
                 {
                     // GetTempFileName creates an empty file, and ChangeExtension points to a
-                    // different path, so that empty .tmp file is left behind.
+                    // different path. Both .tmp files are removed only once both names are taken,
+                    // so the second name cannot repeat the first.
                     string arqXML = System.IO.Path.GetTempFileName();
+                    string arqXMLCanc = System.IO.Path.GetTempFileName();
+                    System.IO.File.Delete(arqXML);
+                    System.IO.File.Delete(arqXMLCanc);
                     arqXML = System.IO.Path.ChangeExtension(arqXML, "xml");
                     System.IO.StreamWriter arquivo = new System.IO.StreamWriter(arqXML);
                     arquivo.Write(Tabela.Rows[0][0].ToString());
                     arquivo.Close();
 
-                    string arqXMLCanc = System.IO.Path.GetTempFileName();
                     arqXMLCanc = System.IO.Path.ChangeExtension(arqXMLCanc, "xml");
                     // With no cancellation XML, an empty path is returned instead of a file.
                     if (Tabela.Rows[0][1] != DBNull.Value)
