@@ -469,13 +469,13 @@ namespace GENOMA.DAL
             // Unit real cost adds IPI and ICMS_ST to the net value and divides by the taxable
             // quantity, and it is 0 when that quantity is 0. Example: (100 - 0 + 10 + 5) / 10 =
             // 11.50.
-            strSql.AppendLine("    (dfi.QtdeComercial * dfi.VUnitComercial - dfi.DescontoTotal + dfi.Frete + dfi.Seguro + dfi.Outros + dfi.IPI + dfi.ICMS_ST) / dfi.QtdeTributavel else 0 end CustoReal,");
-            strSql.AppendLine("    (dfi.QtdeComercial * dfi.VUnitComercial - dfi.DescontoTotal + dfi.Frete + dfi.Seguro + dfi.Outros + dfi.IPI + dfi.ICMS_ST) CustoRealTotal,");
+            strSql.AppendLine("    (dfi.QtdeComercial * dfi.VUnitComercial - dfi.DescontoTotal + dfi.Frete + dfi.Seguro + dfi.Outros + coalesce(dfi.IPI, 0.00) + coalesce(dfi.ICMS_ST, 0.00)) / dfi.QtdeTributavel else 0 end CustoReal,");
+            strSql.AppendLine("    (dfi.QtdeComercial * dfi.VUnitComercial - dfi.DescontoTotal + dfi.Frete + dfi.Seguro + dfi.Outros + coalesce(dfi.IPI, 0.00) + coalesce(dfi.ICMS_ST, 0.00)) CustoRealTotal,");
             // The new average cost weights the current stock against this entry. Example: (8.00*90
             // + 115) / (90 + 10) = 8.35. When the resulting quantity is not positive, it falls
             // back to VUnitTributavel.
             strSql.AppendLine("    case when (ie.Quantidade + dfi.QtdeTributavel) > 0 then");
-            strSql.AppendLine("    (ie.CustoMedio * ie.Quantidade + (dfi.QtdeComercial * dfi.VUnitComercial - dfi.DescontoTotal + dfi.Frete + dfi.Seguro + dfi.Outros + dfi.IPI + dfi.ICMS_ST)) / (ie.Quantidade + dfi.QtdeTributavel)");
+            strSql.AppendLine("    (ie.CustoMedio * ie.Quantidade + (dfi.QtdeComercial * dfi.VUnitComercial - dfi.DescontoTotal + dfi.Frete + dfi.Seguro + dfi.Outros + coalesce(dfi.IPI, 0.00) + coalesce(dfi.ICMS_ST, 0.00))) / (ie.Quantidade + dfi.QtdeTributavel)");
             strSql.AppendLine("    else dfi.VUnitTributavel end CustoMedio,");
             // The ICMS CST is read as the reverse of the rule in ListarItens. A three-character
             // idTabelaB is used as it is, otherwise idTabelaA + idTabelaB is used without
