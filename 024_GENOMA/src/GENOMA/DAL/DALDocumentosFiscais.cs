@@ -44,11 +44,13 @@ namespace GENOMA.DAL
             // BIGINT keeps the step of 10000 per document far from overflow; narrowing the
             // variable or the column would shrink the number of documents that can be stored.
             sb.AppendLine("DECLARE @idDFiscal BIGINT");
-            // The new key is the highest stored idDFiscal plus 10000; on an empty table it starts
-            // from @idEmitente plus 10000. Example: with a maximum of 250000 the new document gets
-            // 260000; with no rows and @idEmitente = 7 it gets 10007. The emitter only seeds the
-            // first key, so later keys carry no emitter part.
-            sb.AppendLine("SELECT @idDFiscal = COALESCE(MAX(idDFiscal), @idEmitente) + 10000 FROM DocumentosFiscais");
+            sb.AppendLine("SET XACT_ABORT ON");
+            sb.AppendLine("BEGIN TRAN");
+            // The new key is the highest stored idDFiscal rounded down to a multiple of 10000, plus
+            // 10000, plus @idEmitente. Example: with a maximum of 250003 and @idEmitente = 7 the new
+            // document gets 260007; with no rows it gets 10007. Every key carries its emitter part.
+            // The locks keep concurrent inserts from reading the same maximum until the commit.
+            sb.AppendLine("SELECT @idDFiscal = COALESCE(MAX(idDFiscal) / 10000, 0) * 10000 + 10000 + @idEmitente FROM DocumentosFiscais WITH (UPDLOCK, HOLDLOCK)");
             // The column list and the VALUES list are matched by position, not by name. A column
             // added, removed or moved here must be changed at the same place below, or values land
             // in the wrong columns, possibly without an error when the types happen to agree.
@@ -408,6 +410,7 @@ namespace GENOMA.DAL
             sb.AppendLine("\t@COD_REC,");
             sb.AppendLine("\t@TipoRecolhimento,");
             sb.AppendLine("\t@TipoRetenPisCofinsCsll)");
+            sb.AppendLine("COMMIT TRAN");
             // The last statement returns the new key as a one-row, one-column result, so the
             // caller can read it as a scalar; putting any other SELECT after this line would
             // change what the caller receives.

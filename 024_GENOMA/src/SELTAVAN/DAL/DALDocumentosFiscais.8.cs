@@ -81,10 +81,11 @@ namespace GENOMA.DAL
             // TipoEmissao is then stored as null and no contingency data is written.
             sqlInsert.AppendLine("from NFCeConfig");
 
-            // The key grows by 10000 from the highest idDFiscal across all emitters. On an empty
-            // table the first key is @idEmitente + 10000.
-            sqlInsert.AppendLine("select @idDFiscal = coalesce(max(idDFiscal), @idEmitente) + 10000");
-            sqlInsert.AppendLine("from DocumentosFiscais");
+            // The key is the highest idDFiscal rounded down to a multiple of 10000, plus 10000, plus
+            // @idEmitente, so every key carries its emitter part. The locks keep concurrent inserts
+            // from reading the same maximum until the caller's transaction commits.
+            sqlInsert.AppendLine("select @idDFiscal = coalesce(max(idDFiscal) / 10000, 0) * 10000 + 10000 + @idEmitente");
+            sqlInsert.AppendLine("from DocumentosFiscais with (updlock, holdlock)");
 
             // Must follow the final @Numero, because the key function below receives both values.
             // Changing @Numero after this point would make cNF and the key disagree with the
