@@ -260,12 +260,13 @@ namespace GENOMA.DAL
             SqlConnection Conexao = new SqlConnection(Dados.StringDeConexao);
             try
             {
-                string strSql = " delete from Lancamentos"          +
+                string strSql = " set xact_abort on; begin tran; " +
+                                " delete from Lancamentos"          +
                                 " where idDFiscalTele = @idDFiscalTele; "    +
                                 " delete from Titulos"              +
                                 " where idDFiscalTele = @idDFiscalTele and DataBaixa is null; " +
                                 " delete from DocumentosFiscaisTele " +
-                                " where idDFiscalTele = @idDFiscalTele; ";
+                                " where idDFiscalTele = @idDFiscalTele; commit tran; ";
                 SqlCommand Comando = new SqlCommand(strSql, Conexao);
                 Comando.Parameters.AddWithValue("@idDFiscalTele", idDFiscalTele);
                 Conexao.Open();
