@@ -540,6 +540,8 @@ namespace GENOMA.DAL
                     DFiscalT.idDFiscalTransp = Convert.ToInt64(dt.Rows[0]["idDFiscalTransp"]);
                     DFiscalT.idEmitente = Convert.ToInt32(dt.Rows[0]["idEmitente"]);
                     DFiscalT.idPessoa = Convert.ToInt64(dt.Rows[0]["idPessoa"]);
+                    DFiscalT.Nome = dt.Rows[0]["Nome"].ToString();
+                    DFiscalT.CPFCNPJ = dt.Rows[0]["CPFCNPJ"].ToString();
                     DFiscalT.idEndereco = Convert.ToInt32(dt.Rows[0]["idEndereco"]);
                     DFiscalT.idResponsavel = Convert.ToInt64(dt.Rows[0]["idResponsavel"]);
                     DFiscalT.Modelo = dt.Rows[0]["Modelo"].ToString();
