@@ -292,11 +292,11 @@ namespace GENOMA.DAL
             {
                 strSQL.AppendLine("AND CAST(ddf.dhEmi AS DATE) BETWEEN @dataini AND @datafim");
             }
-            // A zero sum turns the value filter off. With valorini 100 and valorfim 0 the sum is
-            // above zero, yet BETWEEN 100 AND 0 matches nothing.
+            // A zero sum turns the value filter off. With valorini 100 and valorfim 0 the range
+            // has no upper bound, so every value from 100 up matches.
             if ((valorini + valorfim) > 0)
             {
-                strSQL.AppendLine("AND ddf.vNF BETWEEN @valorini AND @valorfim");
+                strSQL.AppendLine("AND ddf.vNF >= @valorini AND (@valorfim = 0 OR ddf.vNF <= @valorfim)");
             }
             if (!string.IsNullOrWhiteSpace(outrasinfo))
             {
