@@ -94,7 +94,7 @@ namespace GENOMA.DAL
                             .GroupBy(x => x.NomeArquivoZipParaAgrupar)
                             .ToList()
                             .ForEach(
-                            async grpAnexo =>
+                            grpAnexo =>
                             {
                                 ms = new MemoryStream();
                                 outStream = new ZipOutputStream(ms);
@@ -122,7 +122,9 @@ namespace GENOMA.DAL
                                     using (FileStream fileStream = new FileStream(filePath, FileMode.Create, FileAccess.Write))
                                         ms.WriteTo(fileStream);
 
-                                    string url = await Auxiliar.BriviliaFTP.LinkXML(filePath, Util.EmitentePadrao.CNPJ_SemFormatacao);
+                                    // The upload is waited for, so its link is in the body before Send; it runs on
+                                    // the thread pool so that a caller on the UI thread does not block its awaits.
+                                    string url = System.Threading.Tasks.Task.Run(() => Auxiliar.BriviliaFTP.LinkXML(filePath, Util.EmitentePadrao.CNPJ_SemFormatacao)).GetAwaiter().GetResult();
 
                                     string icon = "https://instalar.example/zip40.png";
 
