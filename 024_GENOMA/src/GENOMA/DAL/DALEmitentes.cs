@@ -1193,7 +1193,7 @@ namespace GENOMA.DAL
                     emitente.RegimeTributarioEspecial = Convert.ToInt32(retorno["RegimeTributarioEspecial"]);
                     emitente.RegimeTributarioApuracao = Convert.ToInt32(retorno["RegimeTributarioApuracao"]);
                     emitente.IncentivadorCultural = Convert.ToBoolean(retorno["IncentivadorCultural"]);
-                    emitente.IncentivoFiscal = Convert.ToBoolean(retorno["IncentivadorCultural"]);
+                    emitente.IncentivoFiscal = Convert.ToBoolean(retorno["IncentivoFiscal"]);
                     emitente.Cidade = retorno["Cidade"].ToString();
                     emitente.CodCidade = (GENOMA.Modelos.Base.Infraestructure.Types.TypeCodigoMunicipio)Convert.ToInt32(retorno["codCidade"]);
                     emitente.idEstado = retorno["idEstado"].ToString();
