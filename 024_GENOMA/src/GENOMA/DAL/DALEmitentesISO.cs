@@ -27,9 +27,8 @@ namespace GENOMA.DAL
             try
             {
                 // Closing the open entry first makes the new row the only one with a null DataFim;
-                // the update has no idEmitente filter, so it closes open entries of every issuing
-                // company, not only this one.
-                string sql = " update EmitentesISO set DataFim = @DataInicio where DataFim is null; " +
+                // the update is limited to this issuing company.
+                string sql = " update EmitentesISO set DataFim = @DataInicio where DataFim is null and idEmitente = @idEmitente; " +
                              " insert into EmitentesISO(idISO," +
                              "       idEmitente, Codigo, Revisao, DataInicio) " +
                              " values((select coalesce(max(idISO), 0) + 1 from EmitentesISO where idEmitente = @idEmitente)," +
@@ -222,12 +221,12 @@ namespace GENOMA.DAL
             sql.AppendLine("    e.DataInicio,");
             sql.AppendLine("    e.Cadastro");
             sql.AppendLine("FROM EmitentesISO e");
-            // No idEmitente filter: the newest open entry across all companies is taken and then
-            // labelled with the requested idEmitente.
-            sql.AppendLine("WHERE e.DataFim IS NULL");
+            // The newest open entry of the requested idEmitente is taken.
+            sql.AppendLine("WHERE e.DataFim IS NULL AND e.idEmitente = @idEmitente");
             sql.AppendLine("ORDER BY e.idISO DESC");
 
             SqlCommand cmd = new SqlCommand(sql.ToString(), conn);
+            cmd.Parameters.AddWithValue("@idEmitente", idEmitente);
 
             SqlDataReader dtr;
             try
