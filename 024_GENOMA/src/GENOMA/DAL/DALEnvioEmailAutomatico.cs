@@ -121,8 +121,8 @@ namespace GENOMA.DAL
                 try { da.Fill(dt); }
                 catch (Exception ex) { throw new Exception(ex.Message); }
             }
-            // MontarEnumerable does not read idEnvioEmailAutomatico, so objects read back always
-            // have the default id, and Alterar or Excluir on them targets that id.
+            // MontarEnumerable reads idEnvioEmailAutomatico, so objects read back carry the id of
+            // their row, and Alterar or Excluir on them targets that row.
             var list = MontarLista(dt?.Rows);
             return list.FirstOrDefault();
         }
@@ -142,6 +142,7 @@ namespace GENOMA.DAL
             foreach (DataRow row in rows)
                 yield return new EnvioEmailAutomatico
                 {
+                    IdEnvioEmailAutomatico = Convert.ToInt32(row["idEnvioEmailAutomatico"]),
                     TipoEnvioAutomaticoDescadastrado = Convert.ToInt32(row["TipoEnvioAutomaticoDescadastrado"]),
                     DadosDoEmail = new Emails()
                     {
