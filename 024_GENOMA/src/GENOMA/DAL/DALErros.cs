@@ -64,7 +64,7 @@ namespace GENOMA.DAL
                 if (i < 0)
                     return mensagem;
 
-                chave = mensagem.Substring(i, 65).Split('\'')[0].ToUpper();
+                chave = mensagem.Substring(i, 65).Split('"')[0].ToUpper();
 
                 operacao = string.Empty;
 
