@@ -146,7 +146,7 @@ namespace GENOMA.DAL
                         FROM Pessoas p 
                         LEFT JOIN ExpedicaoPessoasAtalhos a on a.idEmitente = p.idEmitente and a.idPessoa = p.idPessoa 
                         LEFT JOIN ExpedicaoTiposRomaneios t on t.idEmitente = p.idEmitente and t.idTipoRomaneio = a.idTipoRomaneio 
-                        WHERE p.xCliente = 1 " + (string.IsNullOrEmpty(filtro) ? string.Empty : " AND ") + filtro + " order by p.Nome ";
+                        WHERE p.idEmitente = @idEmitente AND p.xCliente = 1 " + (string.IsNullOrEmpty(filtro) ? string.Empty : " AND ") + filtro + " order by p.Nome ";
 
                 SqlDataAdapter adapter = new SqlDataAdapter(query, Dados.StringDeConexao);
                 adapter.SelectCommand.Parameters.AddWithValue("@idEmitente", Modelos.Util.EmitentePadrao.idEmitente);
