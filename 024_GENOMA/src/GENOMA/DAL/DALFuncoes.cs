@@ -18,8 +18,8 @@ namespace GENOMA.DAL
                 SqlCommand comm = new SqlCommand();
                 comm.Connection = conn;
 
-                comm.CommandText = " insert into Funcoes(idFuncao, Descricao, xAtendente, xTecnico, xOperador) " +
-                                   " values ((select (coalesce(max(idFuncao/10000),0) + 1) * 10000 + @idEmitente from Funcoes), @Descricao, @xAtendente, @xTecnico, @xOperador); " +
+                comm.CommandText = " insert into Funcoes(idFuncao, idEmitente, Descricao, xAtendente, xTecnico, xOperador) " +
+                                   " values ((select (coalesce(max(idFuncao/10000),0) + 1) * 10000 + @idEmitente from Funcoes), @idEmitente, @Descricao, @xAtendente, @xTecnico, @xOperador); " +
                                    " select max(idFuncao) from Funcoes where idFuncao % 10000 = @idEmitente;";
 
                 comm.Parameters.AddWithValue("@Descricao", funcao.Descricao);
