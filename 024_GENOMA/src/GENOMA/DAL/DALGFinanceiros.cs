@@ -406,14 +406,15 @@ namespace GENOMA.DAL
                 return null;
 
             // A group whose PrevValor is zero gets the sum of PrevValor over every row whose
-            // Codigo contains its Codigo. That set includes the group itself, which adds nothing.
-            // For example, a group "1.2" with children "1.2.3" = 100 and "1.2.4" = 50 shows 150.
+            // Codigo starts with its Codigo. Each Codigo ends with a dot, so that is the group
+            // itself, which adds nothing, and its descendants only.
+            // For example, a group "1.2." with children "1.2.3." = 100 and "1.2.4." = 50 shows 150.
             // Rows are changed in place while the list is walked, so a row that was already filled
             // in counts with its filled value. Groups with a non-zero PrevValor keep their own
             // amount.
             var retorna = aux.Select(x => {
                 if (x.PrevValor == 0)
-                    x.PrevValor = aux.Where(y => y.Codigo.Contains(x.Codigo)).Sum(z => z.PrevValor);
+                    x.PrevValor = aux.Where(y => y.Codigo.StartsWith(x.Codigo, StringComparison.Ordinal)).Sum(z => z.PrevValor);
 
                 return x;
             }).ToList();
