@@ -321,16 +321,15 @@ namespace GENOMA.DAL
             var leitor = new StreamReader(Path.Combine(Application.StartupPath, "script.sql"));
             var leitor2 = new StreamReader(Path.Combine(Application.StartupPath, "scriptInserts.sql"));
             //Contar as linhas dos scripts para a barra de progresso.
-            Regex regex = new Regex("\r\n");
+            Regex regex = new Regex("\r\n|\r|\n");
             var stringConteudo = leitor.ReadToEnd();
             leitor.Close();
             leitor.Dispose();
             var stringConteudo2 = leitor2.ReadToEnd();
             leitor2.Close();
             leitor2.Dispose();
-            // The line count is the number of CRLF pairs plus one. A file with LF-only endings
-            // counts as one line, so the bar is sized from this figure and not from what ReadLine
-            // later returns.
+            // The line count is the number of line breaks (CRLF, CR or LF) plus one, which matches
+            // how ReadLine later splits the lines, so the bar is sized from this figure.
             var TotalScript = (regex.Matches(stringConteudo).Count + 1);
             var TotalScript2 = (regex.Matches(stringConteudo2).Count + 1);
             //Reabrindo scripts de criação da Base de Dados para a execução
@@ -809,7 +808,17 @@ namespace GENOMA.DAL
                     SqlCommand comando = conn.CreateCommand();
                     comando.Transaction = tran;
                     comando.CommandText = sb.ToString();
-                    comando.ExecuteNonQuery();
+                    try
+                    {
+                        comando.ExecuteNonQuery();
+                    }
+                    catch (Exception er)
+                    {
+                        tran.Rollback();
+                        conn.Close();
+                        conn.Dispose();
+                        throw new Exception(er.Message);
+                    }
                     sb.Clear();
                 }
             }
