@@ -33,7 +33,7 @@ namespace GENOMA.DAL
             // The new id is the highest existing idGrupo plus 10000; on an empty table it starts
             // from the default issuer's id, so with idEmitente 5 the first group gets 10005 and
             // the next 20005.
-            sb.AppendLine("SELECT @idGrupo = COALESCE(MAX(idGrupo), @idEmitente) + 10000 FROM Grupos");
+            sb.AppendLine("SELECT @idGrupo = COALESCE(MAX(idGrupo), @idEmitente) + 10000 FROM Grupos WITH (UPDLOCK, HOLDLOCK)");
             sb.AppendLine("INSERT INTO Grupos(idGrupo, Descricao, idSuperior)");
             sb.AppendLine("VALUES (@idGrupo, @Descricao, @idSuperior)");
             sb.AppendLine("SELECT @idGrupo");
@@ -426,9 +426,11 @@ namespace GENOMA.DAL
 
             var sb = new StringBuilder();
 
+            sb.AppendLine("WITH Descendentes AS (SELECT idGrupo FROM Grupos WHERE idGrupo = @id_a_excluir");
+            sb.AppendLine("UNION ALL SELECT g.idGrupo FROM Grupos g INNER JOIN Descendentes d ON g.idSuperior = d.idGrupo)");
             sb.AppendLine("SELECT idGrupo, DescFull FROM GruposH");
-            // Only the group itself is excluded; its own descendants still appear in the list.
-            sb.AppendLine("WHERE idGrupo NOT IN (1, @id_a_excluir) ORDER BY DescFull");
+            // The group itself and all of its descendants are excluded.
+            sb.AppendLine("WHERE idGrupo <> 1 AND idGrupo NOT IN (SELECT idGrupo FROM Descendentes) ORDER BY DescFull");
 
             SqlCommand comando = new SqlCommand(sb.ToString(), conexao);
 
