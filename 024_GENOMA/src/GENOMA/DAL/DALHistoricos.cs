@@ -138,7 +138,7 @@ namespace GENOMA.DAL
             }
         }
         /// <summary>
-        /// Reads every column of Funcoes into a table. The adapter opens and closes its own
+        /// Reads every column of Historicos into a table. The adapter opens and closes its own
         /// connection during Fill.
         /// </summary>
         public DataTable Listar()
@@ -147,7 +147,7 @@ namespace GENOMA.DAL
             {
                 DataTable dt = new DataTable();
 
-                string sql = "select * from Funcoes";
+                string sql = "select * from Historicos";
 
                 SqlDataAdapter da = new SqlDataAdapter(sql,Dados.StringDeConexao);
 
