@@ -86,11 +86,11 @@ namespace GENOMA.DAL
                 sb.Clear();
 
                 sb.AppendLine("DECLARE @idLancamento BIGINT");
-                // Entry ids follow the same rule as register ids: highest id plus 10000, or
-                // emitter id plus 10000 on an empty table. The MAX read and the INSERT run inside
+                // Entry ids are the emitter's highest entry id plus 10000, or emitter id plus 10000
+                // when it has none. The MAX read and the INSERT run inside
                 // the open transaction, so the debit and credit entries of one call get
                 // consecutive ids.
-                sb.AppendLine("SELECT @idLancamento = COALESCE(MAX(idLancamento), @idEmitente) + 10000 FROM Lancamentos");
+                sb.AppendLine("SELECT @idLancamento = COALESCE(MAX(idLancamento), @idEmitente) + 10000 FROM Lancamentos WHERE idEmitente = @idEmitente");
                 sb.AppendLine("INSERT INTO Lancamentos(");
                 sb.AppendLine("	idLancamento,");
                 sb.AppendLine("	idEmitente,");
@@ -313,7 +313,7 @@ namespace GENOMA.DAL
                 sb.Clear();
 
                 sb.AppendLine("DECLARE @idLancamento BIGINT");
-                sb.AppendLine("SELECT @idLancamento = COALESCE(MAX(idLancamento), @idEmitente) + 10000 FROM Lancamentos");
+                sb.AppendLine("SELECT @idLancamento = COALESCE(MAX(idLancamento), @idEmitente) + 10000 FROM Lancamentos WHERE idEmitente = @idEmitente");
                 sb.AppendLine("INSERT INTO Lancamentos(");
                 sb.AppendLine("	idLancamento,");
                 sb.AppendLine("	idEmitente,");

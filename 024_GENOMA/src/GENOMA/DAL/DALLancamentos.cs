@@ -239,7 +239,7 @@ namespace GENOMA.DAL
 
             StringBuilder sql = new StringBuilder();
             sql.AppendLine("DECLARE @idLancamento BIGINT");
-            sql.AppendLine("SELECT @idLancamento = COALESCE(MAX(idLancamento), @idEmitente) + 10000 FROM Lancamentos");
+            sql.AppendLine("SELECT @idLancamento = COALESCE(MAX(idLancamento), @idEmitente) + 10000 FROM Lancamentos WHERE idEmitente = @idEmitente");
             sql.AppendLine("INSERT INTO Lancamentos(");
             sql.AppendLine("	idLancamento,");
             sql.AppendLine("	idEmitente,");
@@ -722,7 +722,7 @@ namespace GENOMA.DAL
                 //INCLUSAO DE NOVO LANÇAMENTO
                 sql.Clear();
                 sql.AppendLine("DECLARE @idLancamento BIGINT");
-                sql.AppendLine("SELECT @idLancamento = COALESCE(MAX(idLancamento), @idEmitente) + 10000 FROM Lancamentos");
+                sql.AppendLine("SELECT @idLancamento = COALESCE(MAX(idLancamento), @idEmitente) + 10000 FROM Lancamentos WHERE idEmitente = @idEmitente");
                 sql.AppendLine("INSERT INTO Lancamentos(");
                 sql.AppendLine("	idLancamento,");
                 sql.AppendLine("	idEmitente,");
