@@ -732,7 +732,7 @@ namespace GENOMA.DAL
                     mdfe.TpTransp = reader["TpTransp"] != DBNull.Value ? Convert.ToInt32(reader["TpTransp"]) : 0;
                     mdfe.tpCarga = (reader["tpCarga"] != DBNull.Value) ? Convert.ToInt32(reader["tpCarga"]) : 0;
                     mdfe.xProd = reader["xProd"].ToString();
-                    mdfe.NCM = reader["NCM"] != DBNull.Value ? Convert.ToInt32(reader["NCM"]) : 0;
+                    mdfe.NCM = (reader["NCM"] == DBNull.Value) ? default(int?) : Convert.ToInt32(reader["NCM"]);
                     mdfe.CEPLocalCarrega = reader["CEPLocalCarrega"].ToString();
                     mdfe.CEPLocalDescarrega = reader["CEPLocalDescarrega"].ToString();
 
