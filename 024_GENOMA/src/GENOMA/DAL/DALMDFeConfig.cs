@@ -22,8 +22,8 @@ namespace GENOMA.DAL
             { }
 
             /// <summary>
-            /// The insert lists no columns, so the four values must follow the table's column order
-            /// exactly; a column added to the table breaks this statement.
+            /// The insert names its four columns; any other column of the table must accept null or
+            /// have a default.
             /// </summary>
             public void Incluir(Modelos.MDFeConfig nConf)
 
@@ -35,7 +35,7 @@ namespace GENOMA.DAL
                 {
                     string SQL;
 
-                    SQL = " insert into MDFeConfig values("
+                    SQL = " insert into MDFeConfig (idEmitente, tpAmb, AvisoExpiraCertificado, tpEmis) values("
                         + "    @idEmitente, "
                         + "    @tpAmb, "                    
                         + "    @AvisoExpiraCertificado, "
@@ -107,8 +107,8 @@ namespace GENOMA.DAL
 
 
             /// <summary>
-            /// Returns null when the table has no rows. The query has no WHERE clause, so the row
-            /// read does not depend on idEmitente; the argument is only copied onto the result.
+            /// Returns null when the issuer has no settings row. The query filters on idEmitente,
+            /// and the argument is also copied onto the result.
             /// </summary>
             public Modelos.MDFeConfig Exibir(int idEmitente)
             {
@@ -137,8 +137,10 @@ namespace GENOMA.DAL
                 sbSql.AppendLine("	m.NoSerieCertificado,");
                 sbSql.AppendLine("	m.tpEmis");
                 sbSql.AppendLine("FROM MDFeConfig m");
+                sbSql.AppendLine("WHERE m.idEmitente = @idEmitente");
 
                 SqlCommand comando = new SqlCommand(sbSql.ToString(), sqlCon);
+                comando.Parameters.AddWithValue("@idEmitente", idEmitente);
 
                 SqlDataReader drpMDFeConfig;
 
