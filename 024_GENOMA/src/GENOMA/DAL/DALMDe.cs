@@ -18,7 +18,7 @@ namespace GENOMA.DAL
             sql.AppendLine("DECLARE @idMDe BIGINT");
             // The new key is the current maximum plus 10000, or 10001 on an empty table, computed
             // in the same batch as the insert so the caller gets it back from the final SELECT.
-            sql.AppendLine("SELECT @idMDe = COALESCE(MAX(idMDe), 1) + 10000 FROM MDe");
+            sql.AppendLine("SELECT @idMDe = COALESCE(MAX(idMDe), 1) + 10000 FROM MDe WITH (UPDLOCK, HOLDLOCK)");
             sql.AppendLine("INSERT INTO MDe(");
             sql.AppendLine("    idMDe,");
             sql.AppendLine("    ChaveNFe,");
