@@ -496,6 +496,7 @@ namespace GENOMA.DAL {
                 da.Dispose();
                 if (dt.Rows.Count > 0) {
                     Metas metaRetorno = new Metas();
+                    metaRetorno.idMeta = idMeta;
                     metaRetorno.ValorMeta = Convert.ToDecimal(dt.Rows[0]["ValorMeta"]);
                     metaRetorno.ValorFinal = Convert.ToDecimal(dt.Rows[0]["ValorFinal"]);
                     metaRetorno.RefMes = Convert.ToInt16(dt.Rows[0]["RefMes"]);
