@@ -1256,7 +1256,7 @@ namespace GENOMA.DAL
                 emitente.mdfeConfig = dalConfigMDFe.Exibir(emitente.idEmitente);
 
                 DALEmitentesSimples dalEmitentesSimples = new DALEmitentesSimples(conexao);
-                emitente.SimplesNacional = dalEmitentesSimples.Exibir();
+                emitente.SimplesNacional = dalEmitentesSimples.Exibir(emitente.idEmitente);
 
                 // Only the id was read from the query; the full person record is loaded here.
                 if (emitente.Pessoa != null)

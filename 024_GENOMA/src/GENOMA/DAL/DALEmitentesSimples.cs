@@ -6,7 +6,7 @@ using GENOMA.Modelos;
 namespace GENOMA.DAL
 {
     /// <summary>
-    /// Reads the simplified tax regime rates, kept as a single-row table.
+    /// Reads the simplified tax regime rates, kept as one row per issuer.
     /// </summary>
     public class DALEmitentesSimples : DataAccessBaseDB<EmitentesSimples>
     {
@@ -19,9 +19,9 @@ namespace GENOMA.DAL
         }
 
         /// <summary>
-        /// Returns null when the table is empty.
+        /// Returns null when the issuer has no row.
         /// </summary>
-        public EmitentesSimples Exibir()
+        public EmitentesSimples Exibir(int idEmitente)
         {
             SqlConnection conn = new SqlConnection(Dados.StringDeConexao);
 
@@ -43,10 +43,11 @@ namespace GENOMA.DAL
             sql.AppendLine("	s.SIMPLES_SERVICO,");
             sql.AppendLine("	s.IRPJ,");
             sql.AppendLine("	s.CSLL");
-            // No ORDER BY, so with more than one row the row returned is not defined.
             sql.AppendLine("FROM EmitentesSimples s");
+            sql.AppendLine("WHERE s.idEmitente = @idEmitente");
 
             SqlCommand cmd = new SqlCommand(sql.ToString(), conn);
+            cmd.Parameters.AddWithValue("@idEmitente", idEmitente);
 
             SqlDataReader dtr;
             try

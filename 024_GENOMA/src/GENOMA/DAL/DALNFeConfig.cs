@@ -103,8 +103,8 @@ namespace GENOMA.DAL
         }
 
         /// <summary>
-        /// idEmitente is not used in the query: it takes TOP 1 from the whole table with no ORDER
-        /// BY, and the id is only copied into the result. Returns null when the table is empty.
+        /// Takes TOP 1 of the rows whose idEmitente matches the given id. Returns null when no row
+        /// matches.
         /// </summary>
         public NFeConfig Exibir(int idEmitente)
         {
@@ -136,8 +136,10 @@ namespace GENOMA.DAL
             sql.AppendLine("	n.AutoModFrete,");
             sql.AppendLine("	n.xRemoverAcentosAssuntoEmail");
             sql.AppendLine("FROM NFeConfig n");
+            sql.AppendLine("WHERE n.idEmitente = @idEmitente");
 
             SqlCommand cmd = new SqlCommand(sql.ToString(), cnn);
+            cmd.Parameters.AddWithValue("@idEmitente", idEmitente);
             SqlDataReader dr;
 
             try
