@@ -22,9 +22,9 @@ namespace GENOMA.DAL
 
             try
             {
-                // The new id comes from SELECT MAX after the insert, which only gives this row's
-                // id when no other insert runs in between.
-                string SQL = @" INSERT INTO ConfiguracaoEnvioAutomaticoXml(  	    DiaEscolhido,  	    CaminhoArquivoGravacao,  	    Destinatario,  	    Recorrencia,  	    StatusNotas,  	    EnvioAutomaticoAtivado,  	    NomeContabilista,  	    NomeDoComputador,  	    ModeloNotaFiscal)  VALUES(  	    @DiaEscolhido,  	    @CaminhoArquivoGravacao,  	    @Destinatario,  	    @Recorrencia,  	    @StatusNotas,  	    @EnvioAutomaticoAtivado,  	    @NomeContabilista,  	    @NomeDoComputador,  	    @ModeloNotaFiscal); SELECT MAX(idConfiguracaoEnvioAutomaticoXml) FROM ConfiguracaoEnvioAutomaticoXml; ";
+                // The new id comes from SCOPE_IDENTITY after the insert, so it is this row's id
+                // even when another insert runs in between.
+                string SQL = @" INSERT INTO ConfiguracaoEnvioAutomaticoXml(  	    DiaEscolhido,  	    CaminhoArquivoGravacao,  	    Destinatario,  	    Recorrencia,  	    StatusNotas,  	    EnvioAutomaticoAtivado,  	    NomeContabilista,  	    NomeDoComputador,  	    ModeloNotaFiscal)  VALUES(  	    @DiaEscolhido,  	    @CaminhoArquivoGravacao,  	    @Destinatario,  	    @Recorrencia,  	    @StatusNotas,  	    @EnvioAutomaticoAtivado,  	    @NomeContabilista,  	    @NomeDoComputador,  	    @ModeloNotaFiscal); SELECT SCOPE_IDENTITY(); ";
                 SqlCommand cmd = new SqlCommand(SQL, conn);
                 cmd.Parameters.AddWithValue("@DiaEscolhido", configuracaoEnvioAutomaticoXml.DiaEscolhido);
                 cmd.Parameters.AddWithValue("@CaminhoArquivoGravacao", configuracaoEnvioAutomaticoXml.CaminhoArquivoGravacao);

@@ -28,8 +28,8 @@ namespace GENOMA.DAL
             SqlConnection conexao = new SqlConnection(Dados.StringDeConexao);
             try
             {
-                // The id comes back from SELECT MAX in the same batch, so a concurrent insert from
-                // another connection can hand this run the other row's id.
+                // The id comes back from SCOPE_IDENTITY in the same batch, so it is this row's id
+                // even when another connection inserts at the same time.
                 string sql = @" INSERT INTO EnvioAutomaticoXml(
       idConfiguracaoEnvioAutomaticoXml,
 	    DiaEscolhido,
@@ -57,7 +57,7 @@ namespace GENOMA.DAL
       @DataFinalDosArquivos,
       @QuantidadeDeXMLsEnviados,
       @NomeDoComputador,
-	    @ModeloNotaFiscal); SELECT MAX(idEnvioAutomaticoXml) FROM EnvioAutomaticoXml; ";
+	    @ModeloNotaFiscal); SELECT SCOPE_IDENTITY(); ";
 
                 SqlCommand cmd = new SqlCommand(sql, conexao);
                 cmd.Parameters.AddWithValue("@idConfiguracaoEnvioAutomaticoXml", envioAutomaticoXml.ConfiguracaoDeEnvio.IdConfiguracaoEnvioAutomaticoXml);
@@ -77,8 +77,7 @@ namespace GENOMA.DAL
                 cmd.Parameters.AddWithValue("@ModeloNotaFiscal", envioAutomaticoXml.ConfiguracaoDeEnvio.ModeloNotaFiscal);
 
                 conexao.Open();
-                // ExecuteScalar returns the MAX result; on an empty table after a failed insert
-                // Convert.ToInt32 of DBNull would throw.
+                // ExecuteScalar returns the id SCOPE_IDENTITY gives for this insert.
                 envioAutomaticoXml.IdEnvioAutomaticoXml = Convert.ToInt32(cmd.ExecuteScalar());
                 return envioAutomaticoXml;
             }

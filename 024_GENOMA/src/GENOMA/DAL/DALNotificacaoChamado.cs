@@ -19,9 +19,9 @@ namespace GENOMA.DAL
 
             try
             {
-                // The id is read back with SELECT MAX after the insert, which is this row's id
-                // only if no concurrent insert happened.
-                string SQL = @" INSERT INTO NotificacaoChamado(  	    Descricao,  	    DataNotificar,  	    Observacoes,  	    JaFoiNotificado,  	    idAtendente,  	    idChamado)  VALUES(  	    @Descricao,  	    @DataNotificar,  	    @Observacoes,  	    @JaFoiNotificado,  	    @idAtendente,  	    @idChamado);  SELECT MAX(idNotificacaoChamado) FROM NotificacaoChamado; ";
+                // The id is read back with SCOPE_IDENTITY after the insert, so it is this row's id
+                // even when other inserts happen at the same time.
+                string SQL = @" INSERT INTO NotificacaoChamado(  	    Descricao,  	    DataNotificar,  	    Observacoes,  	    JaFoiNotificado,  	    idAtendente,  	    idChamado)  VALUES(  	    @Descricao,  	    @DataNotificar,  	    @Observacoes,  	    @JaFoiNotificado,  	    @idAtendente,  	    @idChamado);  SELECT SCOPE_IDENTITY(); ";
                 SqlCommand cmd = new SqlCommand(SQL, conn);
                 cmd.Parameters.AddWithValue("@Descricao", notificacaoChamado.Descricao);
                 cmd.Parameters.AddWithValue("@DataNotificar", notificacaoChamado.DataNotificar);
