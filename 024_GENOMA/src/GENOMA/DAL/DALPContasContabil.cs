@@ -33,7 +33,7 @@ namespace GENOMA.DAL
                     @NOME_CTA,
                     @COD_CTA_REF,
                     @CNPJ_EST)" +
-                        " SELECT MAX(idPCC) FROM PContasContabil ";
+                        " SELECT SCOPE_IDENTITY() ";
 
                 SqlCommand cm = new SqlCommand(sql, cn);
                 cm.Parameters.AddWithValue(@"@DT_ALT", pcc.DT_ALT);
