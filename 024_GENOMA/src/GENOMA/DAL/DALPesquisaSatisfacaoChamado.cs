@@ -27,8 +27,8 @@ namespace GENOMA.DAL
 
             try
             {
-                // The new id is read with SELECT MAX in the same batch, so concurrent inserts can
-                // return another row's id.
+                // The new id is read with SCOPE_IDENTITY in the same batch, so it is this insert's
+                // own id.
                 string sql = @" INSERT INTO PesquisaSatisfacaoChamado( 
 	    idChamado, 
 	    NomeUsuario, 
@@ -47,15 +47,15 @@ namespace GENOMA.DAL
 	    @Remetente, 
 	    @Destinatario 
 	    ) 
-  SELECT MAX(idPesquisaSatisfacaoChamado) FROM PesquisaSatisfacaoChamado; ";
+  SELECT CAST(SCOPE_IDENTITY() AS INT); ";
 
                 SqlCommand cmd = new SqlCommand(sql, conexao);
                 cmd.Parameters.AddWithValue("@IdChamado", instance.IdChamado);
-                cmd.Parameters.AddWithValue("@NomeUsuario", instance.NomeUsuario);
-                cmd.Parameters.AddWithValue("@Categoria", instance.Categoria);
-                cmd.Parameters.AddWithValue("@NomeProduto", instance.NomeProduto);
-                cmd.Parameters.AddWithValue("@Processo", instance.Processo);
-                cmd.Parameters.AddWithValue("@Remetente", instance.DadosDoEmail.Remetente);
+                cmd.Parameters.AddWithValue("@NomeUsuario", (object)instance.NomeUsuario ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@Categoria", (object)instance.Categoria ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@NomeProduto", (object)instance.NomeProduto ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@Processo", (object)instance.Processo ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@Remetente", (object)instance.DadosDoEmail.Remetente ?? DBNull.Value);
                 // The recipients object is cast to a string and stored in one column; reads cast
                 // it back.
                 cmd.Parameters.AddWithValue("@Destinatario", (string)instance.DadosDoEmail.Destinatarios);
@@ -100,11 +100,11 @@ namespace GENOMA.DAL
             SqlConnection conexao = new SqlConnection(Dados.StringDeConexao);
             SqlCommand cmd = new SqlCommand(sql, conexao);
             cmd.Parameters.AddWithValue("@IdChamado", instance.IdChamado);
-            cmd.Parameters.AddWithValue("@NomeUsuario", instance.NomeUsuario);
-            cmd.Parameters.AddWithValue("@Categoria", instance.Categoria);
-            cmd.Parameters.AddWithValue("@NomeProduto", instance.NomeProduto);
-            cmd.Parameters.AddWithValue("@Processo", instance.Processo);
-            cmd.Parameters.AddWithValue("@Remetente", instance.DadosDoEmail.Remetente);
+            cmd.Parameters.AddWithValue("@NomeUsuario", (object)instance.NomeUsuario ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@Categoria", (object)instance.Categoria ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@NomeProduto", (object)instance.NomeProduto ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@Processo", (object)instance.Processo ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@Remetente", (object)instance.DadosDoEmail.Remetente ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@Destinatario", (string)instance.DadosDoEmail.Destinatarios);
             cmd.Parameters.AddWithValue("@idPesquisaSatisfacaoChamado", instance.IdPesquisaSatisfacaoChamado);
             try
