@@ -57,7 +57,7 @@ namespace GENOMA.DAL
                     cmd.Parameters.AddWithValue("@idBanco", pr.idBanco);
                     cmd.Parameters.AddWithValue("@Agencia", pr.Agencia);
                     cmd.Parameters.AddWithValue("@Conta", pr.Conta);
-                    cmd.Parameters.AddWithValue("@Obs", pr.Obs);
+                    cmd.Parameters.AddWithValue("@Obs", (object)pr.Obs ?? DBNull.Value);
 
                     conexao.Open();
                     // The generated number is written back into pr. The caller then holds the full
@@ -102,7 +102,7 @@ namespace GENOMA.DAL
                     cmd.Parameters.AddWithValue("@idBanco", pr.idBanco);
                     cmd.Parameters.AddWithValue("@Agencia", pr.Agencia);
                     cmd.Parameters.AddWithValue("@Conta", pr.Conta);
-                    cmd.Parameters.AddWithValue("@Obs", pr.Obs);
+                    cmd.Parameters.AddWithValue("@Obs", (object)pr.Obs ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@idPessoa", pr.idPessoa);
                     cmd.Parameters.AddWithValue("@idConta", pr.idConta);
 
