@@ -259,8 +259,7 @@ namespace GENOMA.DAL
             sqlQuery.AppendLine("\tt.Vencimento,");
             // The grace date is the due date plus the configured number of days. For example a due
             // date of 10/05 with QtdDiasVencido 5 gives 15/05. A NULL day count yields a NULL
-            // DataTolerancia, which the Convert.ToDateTime call below turns into
-            // DateTime.MinValue.
+            // DataTolerancia, which the read below takes as the due date itself (no grace days).
             sqlQuery.AppendLine("\tDATEADD(day, @QtdDiasVencido, t.Vencimento) DataTolerancia,");
             sqlQuery.AppendLine("\tt.RP,");
             sqlQuery.AppendLine("\tt.Valor");
@@ -298,7 +297,7 @@ namespace GENOMA.DAL
                     Titulos.Add(new PessoasTitulosAbertos
                     {
                         Vencimento = Convert.ToDateTime(reader["Vencimento"]),
-                        DataTolerancia = Convert.ToDateTime(reader["DataTolerancia"]),
+                        DataTolerancia = reader["DataTolerancia"] == DBNull.Value ? Convert.ToDateTime(reader["Vencimento"]) : Convert.ToDateTime(reader["DataTolerancia"]),
                         RP = reader["RP"].ToString(),
                         Valor = Convert.ToDecimal(reader["Valor"])
                     });
