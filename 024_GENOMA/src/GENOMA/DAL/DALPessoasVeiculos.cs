@@ -31,7 +31,7 @@ namespace GENOMA.DAL
             // The new id is the current maximum idVeiculo plus 10000; on an empty table the
             // default issuer id is the base, so with idEmitente 3 the first vehicle gets 10003 and
             // the next 20003.
-            sql.AppendLine("SELECT @idVeiculo = COALESCE(MAX(idVeiculo), @idEmitente) + 10000 FROM Veiculos");
+            sql.AppendLine("SELECT @idVeiculo = COALESCE(MAX(idVeiculo), @idEmitente) + 10000 FROM Veiculos WITH (UPDLOCK, HOLDLOCK)");
             // Reading the maximum and inserting run in one batch inside the transaction; the
             // generated id comes back through the trailing SELECT so the caller's object carries
             // it after the commit.
