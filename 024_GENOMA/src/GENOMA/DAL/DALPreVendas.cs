@@ -298,9 +298,9 @@ namespace GENOMA.DAL
             sql.AppendLine("	e.Logradouro + ', ' + e.Numero + ', ' + e.Complemento + ' - ' + e.Bairro + ' - CEP: ' + e.CEP + ' - ' + c.Descricao + '/' + c.idEstado EnderecoExtenso,");
             sql.AppendLine("	p.CPFCNPJ");
             sql.AppendLine("FROM PreVendas pv");
-            sql.AppendLine("JOIN Pessoas p on p.idPessoa = pv.idPessoa");
-            sql.AppendLine("JOIN Enderecos e on e.idPessoa = pv.idPessoa and e.idEndereco = pv.idEndereco");
-            sql.AppendLine("JOIN Cidades c on c.idCidade = e.idCidade");
+            sql.AppendLine("LEFT JOIN Pessoas p on p.idPessoa = pv.idPessoa");
+            sql.AppendLine("LEFT JOIN Enderecos e on e.idPessoa = pv.idPessoa and e.idEndereco = pv.idEndereco");
+            sql.AppendLine("LEFT JOIN Cidades c on c.idCidade = e.idCidade");
             sql.AppendLine("WHERE pv.Cancelamento IS NULL AND pv.Fechamento IS NULL");
             if (buscarPreVendaPor == BuscarPreVendaPor.idPreVenda) sql.AppendLine("AND pv.idPreVenda = @idPreVenda");
             else sql.AppendLine("AND pv.Numero = @Numero");
@@ -335,8 +335,8 @@ namespace GENOMA.DAL
                     {
                         idEmitente = Convert.ToInt32(dr["idEmitente"]),
                         idPreVenda = Convert.ToInt64(dr["idPreVenda"]),
-                        idPessoa = Convert.ToInt64(dr["idPessoa"]),
-                        idEndereco = Convert.ToInt32(dr["idEndereco"]),
+                        idPessoa = (dr["idPessoa"] != DBNull.Value ? Convert.ToInt64(dr["idPessoa"]) : 0),
+                        idEndereco = (dr["idEndereco"] != DBNull.Value ? Convert.ToInt32(dr["idEndereco"]) : 0),
                         Numero = Convert.ToInt64(dr["Numero"]),
                         Abertura = Convert.ToDateTime(dr["Abertura"]),
                         Fechamento = (dr["Fechamento"] == DBNull.Value ? null as DateTime? : Convert.ToDateTime(dr["Fechamento"])),
@@ -345,7 +345,7 @@ namespace GENOMA.DAL
                         idMesclado = (dr["idMesclado"] != DBNull.Value ? Convert.ToInt64(dr["idMesclado"]) : 0),
                         Atualizacao = Convert.ToDateTime(dr["Atualizacao"]),
                         idAtendimento = (dr["idAtendimento"] != DBNull.Value ? Convert.ToInt64(dr["idAtendimento"]) : 0),
-                        idAuxiliar = Convert.ToInt32(dr["idAuxiliar"]),
+                        idAuxiliar = (dr["idAuxiliar"] != DBNull.Value ? Convert.ToInt32(dr["idAuxiliar"]) : 0),
                         Nome = dr["Nome"].ToString(),
                         EnderecoExtenso = dr["EnderecoExtenso"].ToString(),
                         CPFCNPJ = dr["CPFCNPJ"].ToString()
@@ -408,8 +408,8 @@ namespace GENOMA.DAL
 
             foreach (long id in IDs)
             {
-                // Exibir returns null when a source id is not an open pre-sale with full customer
-                // and address data. The following access to pv.Itens would then throw.
+                // Exibir returns null when a source id is not an open pre-sale. The following
+                // access to pv.Itens would then throw.
                 var pv = Exibir(id, BuscarPreVendaPor.idPreVenda);
 
                 foreach (var item in pv.Itens)
@@ -425,9 +425,8 @@ namespace GENOMA.DAL
 
             MarcarPreVendasMescladas(IDs, preVendas.idPreVenda);
 
-            // The merged pre-sale is created without idPessoa or idEndereco. Exibir's inner joins
-            // then find no row, so this call returns null unless the customer data is set
-            // somewhere else.
+            // The merged pre-sale is created without idPessoa or idEndereco, so the returned
+            // pre-sale has no customer data unless it is set somewhere else.
             return Exibir(preVendas.idPreVenda, BuscarPreVendaPor.idPreVenda);
         }
 
