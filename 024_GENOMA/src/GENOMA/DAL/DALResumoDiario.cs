@@ -26,7 +26,7 @@ namespace GENOMA.DAL
             strSql.AppendLine("     INSERT INTO ResumoConfiguracao(idEmitente, Estoque, IncluirInativos, IncluirQtdNegativa, Bancos, GFinanceiros, Inativo, xDifTitulos)");
             strSql.AppendLine("     VALUES(@idEmitente, @Estoque, @IncluirInativos, @IncluirQtdNegativa, @Bancos, @GFinanceiros, @Inativo, @xDifTitulos)");
             strSql.AppendLine("ELSE");
-            strSql.AppendLine("     UPDATE ResumoConfiguracao SET Estoque = @Estoque, IncluirInativos = @IncluirInativos, IncluirQtdNegativa = @IncluirQtdNegativa, Bancos = @Bancos, GFinanceiros = @GFinanceiros, Inativo = @Inativo, xDifTitulos = @xDifTitulos");
+            strSql.AppendLine("     UPDATE ResumoConfiguracao SET Estoque = @Estoque, IncluirInativos = @IncluirInativos, IncluirQtdNegativa = @IncluirQtdNegativa, Bancos = @Bancos, GFinanceiros = @GFinanceiros, Inativo = @Inativo, xDifTitulos = @xDifTitulos WHERE idEmitente = @idEmitente");
             var tran = conn.BeginTransaction();
 
             SqlCommand cmd = conn.CreateCommand();
@@ -72,8 +72,9 @@ namespace GENOMA.DAL
                 throw new Exception(ex.Message);
             }
 
-            string strSql = "SELECT * FROM ResumoConfiguracao";
+            string strSql = "SELECT * FROM ResumoConfiguracao WHERE idEmitente = @idEmitente";
             SqlCommand cmd = new SqlCommand(strSql, conn);
+            cmd.Parameters.AddWithValue("@idEmitente", idEmitente);
             SqlDataReader reader;
 
             try

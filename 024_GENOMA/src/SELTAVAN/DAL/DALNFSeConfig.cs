@@ -91,13 +91,13 @@ namespace GENOMA.DAL
             SqlConnection conn = new SqlConnection(StringDeConexao);
             try
             {
-                // There is no WHERE clause, so the RPS number and batch are set on every emitter's
-                // row at once.
-                string qry = "update NFSeConfig set RPS_NumIni = @rps, RPS_Lote = @lote";
+                // Only the default emitter's row takes the RPS number and batch.
+                string qry = "update NFSeConfig set RPS_NumIni = @rps, RPS_Lote = @lote where idEmitente = @idEmitente";
 
                 SqlCommand comm = new SqlCommand(qry, conn);
                 comm.Parameters.AddWithValue("@rps", rps);
                 comm.Parameters.AddWithValue("@lote", lote);
+                comm.Parameters.AddWithValue("@idEmitente", Util.EmitentePadrao.idEmitente);
                 conn.Open();
                 comm.ExecuteNonQuery();
             }
