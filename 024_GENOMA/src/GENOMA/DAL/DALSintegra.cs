@@ -616,8 +616,8 @@ namespace GENOMA.DAL
 	                                    z.DataMovimento, 
 	                                    z.NumSerie, 
 	                                    e.NumECF, 
-	                                    (select coalesce(min(c.COO), 0) from DocumentosFiscais c where c.COO between (select coalesce(z2.COO, 0) from ECFReducaoZ z2 where z2.NumSerie = z.NumSerie and z2.CRZ = z.CRZ - 1) and z.COO) COOPrimeiroCupom, 
-	                                    (select coalesce(max(c.COO), 0) from DocumentosFiscais c where c.COO between (select coalesce(z2.COO, 0) from ECFReducaoZ z2 where z2.NumSerie = z.NumSerie and z2.CRZ = z.CRZ - 1) and z.COO) COOUltimoCupom, 
+	                                    (select coalesce(min(c.COO), 0) from DocumentosFiscais c where c.NumSerie = z.NumSerie and c.COO between (select coalesce(z2.COO, 0) from ECFReducaoZ z2 where z2.NumSerie = z.NumSerie and z2.CRZ = z.CRZ - 1) and z.COO) COOPrimeiroCupom, 
+	                                    (select coalesce(max(c.COO), 0) from DocumentosFiscais c where c.NumSerie = z.NumSerie and c.COO between (select coalesce(z2.COO, 0) from ECFReducaoZ z2 where z2.NumSerie = z.NumSerie and z2.CRZ = z.CRZ - 1) and z.COO) COOUltimoCupom, 
 	                                    z.CRZ, 
 	                                    z.CRO, 
 	                                    z.VendaBruta, 
@@ -662,7 +662,7 @@ namespace GENOMA.DAL
 	                                    end Descricao,
                                         sum(t.Valor) Valor
                                 from ECFTotalizadores t
-                                        join ECFReducaoZ z on z.CRZ = t.CRZ
+                                        join ECFReducaoZ z on z.CRZ = t.CRZ and z.NumSerie = t.NumSerie
                                 where t.CRZ = @CRZ and Valor > 0
                                 and t.NumSerie = @numserie
                                 and t.Descricao not in ('AS', 'AT', 'OPNF')
@@ -802,8 +802,8 @@ namespace GENOMA.DAL
 
         /// <summary>
         /// Groups items sold on coupons of every closing in the period, using the same
-        /// previous-to-current COO range as the 60M query, per item, BC_ICMS and rate code. There
-        /// is no emitter filter, and DataMovimento is compared without dropping its time part.
+        /// previous-to-current COO range as the 60M query, per item, BC_ICMS and rate code. Only
+        /// closings of the default emitter's ECFs count, and DataMovimento is compared by date.
         /// </summary>
         DataTable registroTipo60R(DateTime dataIni, DateTime dataFim)
         {
@@ -819,12 +819,13 @@ namespace GENOMA.DAL
                                         when 'T' then substring(dfi.ECFCodTotalizPar, 2, 4)
                                     else substring(dfi.ECFCodTotalizPar, 1, 1) end aliquota
                                 from ECFReducaoZ z
+                                join ECFs e on e.NumSerie = z.NumSerie and e.idEmitente = @idEmitente
                                 join DocumentosFiscais df on df.NumSerie = z.NumSerie
-                                        and df.COO between (select coalesce(min(c.COO), 0) from DocumentosFiscais c where c.COO between (select coalesce(z2.COO, 0) from ECFReducaoZ z2 where z2.NumSerie = z.NumSerie and z2.CRZ = z.CRZ - 1) and z.COO)
-                                                       and (select coalesce(max(c.COO), 0) from DocumentosFiscais c where c.COO between (select coalesce(z2.COO, 0) from ECFReducaoZ z2 where z2.NumSerie = z.NumSerie and z2.CRZ = z.CRZ - 1) and z.COO)
+                                        and df.COO between (select coalesce(min(c.COO), 0) from DocumentosFiscais c where c.NumSerie = z.NumSerie and c.COO between (select coalesce(z2.COO, 0) from ECFReducaoZ z2 where z2.NumSerie = z.NumSerie and z2.CRZ = z.CRZ - 1) and z.COO)
+                                                       and (select coalesce(max(c.COO), 0) from DocumentosFiscais c where c.NumSerie = z.NumSerie and c.COO between (select coalesce(z2.COO, 0) from ECFReducaoZ z2 where z2.NumSerie = z.NumSerie and z2.CRZ = z.CRZ - 1) and z.COO)
                                 join DocumentosFiscaisItens dfi on dfi.idDFiscal = df.idDFiscal
                                 join Itens i on i.idItem = dfi.idItem
-                                where z.DataMovimento between @dataIni and @dataFim
+                                where cast(z.DataMovimento as date) between @dataIni and @dataFim
 	                                    and df.Status = 'AU' 
 										and dfi.Cancelado = 0
                                 group by  
@@ -838,6 +839,7 @@ namespace GENOMA.DAL
                 SqlDataAdapter da = new SqlDataAdapter(sql, Dados.StringDeConexao);
                 da.SelectCommand.Parameters.AddWithValue("@dataIni", dataIni);
                 da.SelectCommand.Parameters.AddWithValue("@dataFim", dataFim);
+                da.SelectCommand.Parameters.AddWithValue("@idEmitente", EmitentePadrao.idEmitente);
                 DataTable dt = new DataTable();
                 da.Fill(dt);
                 da.Dispose();
