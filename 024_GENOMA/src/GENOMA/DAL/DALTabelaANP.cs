@@ -19,13 +19,15 @@ namespace GENOMA.DAL
 
             try
             {
-                string cmd = " insert into TabelaANP(idANP, cProdANP, Descricao) ";
-                       // The new id is max(idANP)+1, or 1 on an empty table, computed inside the
+                string cmd = " declare @idANP int; ";
+                       // The new id is max(idANP)+1, or 1 on an empty table, computed before the
                        // insert; two inserts running at the same time can compute the same value.
-                       cmd+= " values((select coalesce(max(idANP), 0) + 1 from TabelaANP), @cProdANP, @Descricao); ";
-                       // The id is read back as the current maximum and written into anp.idANP, so
-                       // the caller's object gets its new key.
-                       cmd+= " select max(idANP) from TabelaANP; ";
+                       cmd+= " select @idANP = coalesce(max(idANP), 0) + 1 from TabelaANP; ";
+                       cmd+= " insert into TabelaANP(idANP, cProdANP, Descricao) ";
+                       cmd+= " values(@idANP, @cProdANP, @Descricao); ";
+                       // The id this insert used is read back and written into anp.idANP, so the
+                       // caller's object gets its new key.
+                       cmd+= " select @idANP; ";
 
                 SqlCommand cn_cmd = new SqlCommand(cmd, cn);
 
