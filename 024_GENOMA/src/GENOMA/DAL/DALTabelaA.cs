@@ -80,7 +80,7 @@ namespace GENOMA.DAL
             }
         }
 
-        public void Excluir(int idTabelaA)
+        public void Excluir(string idTabelaA)
         {
             SqlConnection cn = new SqlConnection();
             try

@@ -89,7 +89,7 @@ namespace GENOMA.DAL
             }
         }
 
-        public void Excluir(int idTabelaB)
+        public void Excluir(string idTabelaB)
         {
             SqlConnection cn = new SqlConnection();
             try

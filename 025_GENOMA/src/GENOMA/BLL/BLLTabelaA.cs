@@ -47,7 +47,7 @@ namespace GENOMA.BLL
             DALTabelaA dtA = new DALTabelaA();
             dtA.Alterar(tabelaA);
         }
-        public void Excluir(int tabelaA)
+        public void Excluir(string tabelaA)
         {
             DALTabelaA dtA = new DALTabelaA();
             dtA.Excluir(tabelaA);

@@ -46,10 +46,7 @@ namespace GENOMA.BLL
             DALTabelaB dtB = new DALTabelaB();
             dtB.Alterar(tabelaB);
         }
-        /// <summary>
-        /// Deletes by int although the id is a string elsewhere in this class.
-        /// </summary>
-        public void Excluir(int tabelaB)
+        public void Excluir(string tabelaB)
         {
             DALTabelaB dtB = new DALTabelaB();
             dtB.Excluir(tabelaB);
