@@ -766,6 +766,8 @@ namespace GENOMA.DAL
             catch (Exception ex)
             {
                 tran.Rollback();
+                conn.Close();
+                conn.Dispose();
                 throw new Exception(ex.Message);
             }
 
@@ -873,10 +875,10 @@ namespace GENOMA.DAL
                     // 30007/10000 = 3, so the new id is (3 + 1) * 10000 + 7 = 40007. Every issuer
                     // shares the same counter in the upper digits.
                     string sql = @" INSERT INTO TitulosAntecipacao " +
+                                 @" OUTPUT INSERTED.idAntecipacao " +
                                  @" VALUES((select (coalesce(max(idAntecipacao/10000),0) + 1) * 10000 " +
                                   " + @idEmitente from TitulosAntecipacao), " +
-                                 @"  @Numero, @DataContrato, @DataProcessamento, @Desconto, @idGFinanceiro); " +
-                                  " SELECT MAX(idAntecipacao) FROM TitulosAntecipacao; ";
+                                 @"  @Numero, @DataContrato, @DataProcessamento, @Desconto, @idGFinanceiro); ";
 
                     SqlCommand com = new SqlCommand(sql, conn);
                     com.Parameters.AddWithValue("@idEmitente", EmitentePadrao.idEmitente);
@@ -892,8 +894,8 @@ namespace GENOMA.DAL
                     com.Parameters.AddWithValue("@idGFinanceiro", ta.idGFinanceiro);
 
                     conn.Open();
-                    // ExecuteScalar returns the result of the trailing SELECT, which is the
-                    // largest idAntecipacao in the table after the insert. That value is what gets
+                    // ExecuteScalar returns the result of the OUTPUT clause, which is the
+                    // idAntecipacao of the row this insert created. That value is what gets
                     // written back into ta.
                     ta.idAntecipacao = Convert.ToInt64(com.ExecuteScalar());
                 }
