@@ -71,6 +71,8 @@ namespace GENOMA.DAL
                     retorno.idAntecipacao = Convert.ToInt64(tabela.Rows[0]["idAntecipacao"]);
                     retorno.Numero = Numero;
                     retorno.DataContrato = Convert.ToDateTime(tabela.Rows[0]["DataContrato"]);
+                    if (tabela.Rows[0]["DataProcessamento"] != DBNull.Value)
+                        retorno.DataProcessamento = Convert.ToDateTime(tabela.Rows[0]["DataProcessamento"]);
                     retorno.Desconto = Convert.ToDecimal(tabela.Rows[0]["Desconto"]);
                     retorno.idGFinanceiro = Convert.ToInt64(tabela.Rows[0]["idGFinanceiro"]);
                     return retorno;
