@@ -223,18 +223,18 @@ namespace GENOMA.DAL
 
             // Only level-1 rows are summed, so amounts on deeper levels are not added again. All
             // twelve months are filled, but only the indexes mesIni - 1 to mesFim - 1 are printed.
-            tVlrSaiGeral[0] = tDataF.Where(y => y.Nivel == 1).Sum(x => x.Janeiro);
-            tVlrSaiGeral[1] = tDataF.Where(y => y.Nivel == 1).Sum(x => x.Fevereiro);
-            tVlrSaiGeral[2] = tDataF.Where(y => y.Nivel == 1).Sum(x => x.Marco);
-            tVlrSaiGeral[3] = tDataF.Where(y => y.Nivel == 1).Sum(x => x.Abril);
-            tVlrSaiGeral[4] = tDataF.Where(y => y.Nivel == 1).Sum(x => x.Maio);
-            tVlrSaiGeral[5] = tDataF.Where(y => y.Nivel == 1).Sum(x => x.Junho);
-            tVlrSaiGeral[6] = tDataF.Where(y => y.Nivel == 1).Sum(x => x.Julho);
-            tVlrSaiGeral[7] = tDataF.Where(y => y.Nivel == 1).Sum(x => x.Agosto);
-            tVlrSaiGeral[8] = tDataF.Where(y => y.Nivel == 1).Sum(x => x.Setembro);
-            tVlrSaiGeral[9] = tDataF.Where(y => y.Nivel == 1).Sum(x => x.Outubro);
-            tVlrSaiGeral[10] = tDataF.Where(y => y.Nivel == 1).Sum(x => x.Novembro);
-            tVlrSaiGeral[11] = tDataF.Where(y => y.Nivel == 1).Sum(x => x.Dezembro);
+            tVlrSaiGeral[0] = tDataF.Where(y => y.Nivel == 1 && y.Movimentacao == "D").Sum(x => x.Janeiro);
+            tVlrSaiGeral[1] = tDataF.Where(y => y.Nivel == 1 && y.Movimentacao == "D").Sum(x => x.Fevereiro);
+            tVlrSaiGeral[2] = tDataF.Where(y => y.Nivel == 1 && y.Movimentacao == "D").Sum(x => x.Marco);
+            tVlrSaiGeral[3] = tDataF.Where(y => y.Nivel == 1 && y.Movimentacao == "D").Sum(x => x.Abril);
+            tVlrSaiGeral[4] = tDataF.Where(y => y.Nivel == 1 && y.Movimentacao == "D").Sum(x => x.Maio);
+            tVlrSaiGeral[5] = tDataF.Where(y => y.Nivel == 1 && y.Movimentacao == "D").Sum(x => x.Junho);
+            tVlrSaiGeral[6] = tDataF.Where(y => y.Nivel == 1 && y.Movimentacao == "D").Sum(x => x.Julho);
+            tVlrSaiGeral[7] = tDataF.Where(y => y.Nivel == 1 && y.Movimentacao == "D").Sum(x => x.Agosto);
+            tVlrSaiGeral[8] = tDataF.Where(y => y.Nivel == 1 && y.Movimentacao == "D").Sum(x => x.Setembro);
+            tVlrSaiGeral[9] = tDataF.Where(y => y.Nivel == 1 && y.Movimentacao == "D").Sum(x => x.Outubro);
+            tVlrSaiGeral[10] = tDataF.Where(y => y.Nivel == 1 && y.Movimentacao == "D").Sum(x => x.Novembro);
+            tVlrSaiGeral[11] = tDataF.Where(y => y.Nivel == 1 && y.Movimentacao == "D").Sum(x => x.Dezembro);
 
 
             #region CONTAS A PAGAR
@@ -264,8 +264,7 @@ namespace GENOMA.DAL
 
             // Numbering depends on rows arriving in hierarchy order, each parent before its
             // children, because contar only tracks the most recent path. Only rows with
-            // Movimentacao "D" are listed, while the SAÍDAS header sums every level-1 row whatever
-            // its Movimentacao.
+            // Movimentacao "D" are listed, and the SAÍDAS header sums the same level-1 rows.
             foreach (DadosRelatTirulosGFinanceiro item in tDataF.Where(x => x.Movimentacao == "D"))
             {
                 #region LINHAS SUPERIORES
