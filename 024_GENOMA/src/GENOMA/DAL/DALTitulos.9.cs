@@ -483,6 +483,8 @@ namespace GENOMA.DAL
 
             trans = conn.BeginTransaction();
 
+            try
+            {
             while (!sr.EndOfStream)
             {
                 linha = sr.ReadLine();
@@ -540,6 +542,16 @@ namespace GENOMA.DAL
                         }
                     }
                 }
+            }
+            }
+            catch (Exception ex)
+            {
+                if (trans.Connection != null)
+                    trans.Rollback();
+                conn.Close();
+                conn.Dispose();
+                sr.Dispose();
+                throw new Exception(ex.Message);
             }
 
             try
