@@ -246,8 +246,8 @@ namespace GENOMA.DAL
             // plus one, times 10000, plus the issuer id. For example, with issuer 3 and a highest
             // existing id of 120003, integer division gives 12, so the new id is 13 * 10000 + 3 =
             // 130003. For the first row, COALESCE turns the empty MAX into 0, giving 10003. The
-            // trailing SELECT MAX returns the id just inserted, because that id is larger than
-            // every other id of the same issuer.
+            // issuer's rows are locked while the key is computed and inserted, and the OUTPUT
+            // clause returns the id this same insert wrote.
             string sql = " INSERT INTO Titulos(idTitulo, " +
                 "                     idEmitente, " +
                 "                       idDFiscal, " +
@@ -300,8 +300,9 @@ namespace GENOMA.DAL
                 "                       BoletoNossoNumero, " +
                 "                       BoletoNumeroDocumento, " +
                 "                       BoletoProtestar, CrtAutorizacao, xDespAcess, idContrato, idObjeto, idCartao, TarifaCartao)" +
+                " OUTPUT inserted.idTitulo " +
                 "" +
-                "  VALUES ((select (coalesce(max(idTitulo/10000),0) + 1) * 10000  + @idEmitente from Titulos where idEmitente = @idEmitente), " +
+                "  VALUES ((select (coalesce(max(idTitulo/10000),0) + 1) * 10000  + @idEmitente from Titulos with (updlock, holdlock) where idEmitente = @idEmitente), " +
                 "       @idEmitente, " +
                 "       @idDFiscal, " +
                 "       @idDFiscalTransp, " +
@@ -352,9 +353,7 @@ namespace GENOMA.DAL
                 "       @ckCMC7, " +
                 "       @BoletoNossoNumero, " +
                 "       @BoletoNumeroDocumento, " +
-                "       @BoletoProtestar, @CrtAutorizacao, @xDespAcess, @idContrato, @idObjeto, @idCartao, @TarifaCartao);" +
-                "" +
-                "  select max(idTitulo) from Titulos where idEmitente = @idEmitente; ";
+                "       @BoletoProtestar, @CrtAutorizacao, @xDespAcess, @idContrato, @idObjeto, @idCartao, @TarifaCartao);";
 
             // A single connection object is reused for all installments. It is closed in the
             // finally block of each pass and reopened before the next insert. Each INSERT runs
