@@ -950,7 +950,7 @@ namespace GENOMA.DAL
             strSQL.AppendLine("\tve.CaixaCambio,");
             strSQL.AppendLine("\tve.CapMaximaTracao,");
             strSQL.AppendLine("\tve.Carroceria,");
-            strSQL.AppendLine("\tve.Chassi,");
+            strSQL.AppendLine("\tve.Chassi ChassiExtra,");
             strSQL.AppendLine("\tve.Cilindradas,");
             strSQL.AppendLine("\tve.Combustivel,");
             strSQL.AppendLine("\tve.DI,");
@@ -1071,7 +1071,7 @@ namespace GENOMA.DAL
                             CaixaCambio = reader["CaixaCambio"].ToString(),
                             CapMaximaTracao = reader["CapMaximaTracao"].ToString(),
                             Carroceria = reader["Carroceria"].ToString(),
-                            Chassi = reader["Chassi"].ToString(),
+                            Chassi = reader["ChassiExtra"].ToString(),
                             Cilindradas = reader["Cilindradas"].ToString(),
                             Combustivel = reader["Combustivel"].ToString(),
                             DI = reader["DI"].ToString(),
@@ -1252,7 +1252,7 @@ namespace GENOMA.DAL
                             CaixaCambio = reader["CaixaCambio"].ToString(),
                             CapMaximaTracao = reader["CapMaximaTracao"].ToString(),
                             Carroceria = reader["Carroceria"].ToString(),
-                            Chassi = reader["Chassi"].ToString(),
+                            Chassi = reader["ChassiExtra"].ToString(),
                             Cilindradas = reader["Cilindradas"].ToString(),
                             Combustivel = reader["Combustivel"].ToString(),
                             DI = reader["DI"].ToString(),
