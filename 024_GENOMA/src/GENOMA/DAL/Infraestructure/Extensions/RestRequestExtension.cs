@@ -39,7 +39,7 @@ namespace GENOMA.DAL.Infraestructure.Extensions
             var instance = instances.FirstOrDefault();
             var restRequest = new RestRequest(urlResource ?? "", method);
 
-            restRequest.AddHeader(AUTHORIZATION_TYPE, $"Bearer {AuthBase.OAuth.FirstOrDefault(x=>x.Key == instance.Acao).Value?.Token}");
+            restRequest.AddHeader(AUTHORIZATION_TYPE, $"Bearer {AuthBase.OAuth?.FirstOrDefault(x=>x.Key == ((IModelJson)instance)?.Acao).Value?.Token}");
             restRequest.AddHeader(CONTENT_TYPE, CONTENT_APPLICATION_JSON);
 
 
