@@ -66,9 +66,9 @@ namespace GENOMA.DAL.Base.Classes
         public virtual void Excluir(params IWhereCollection<TModelJson>[] where)
         {
             var instance = new TModelJson();
-            // Builds its path from the update segments, so a delete by key goes to the same
-            // address an update would.
-            var url = $"{string.Join("/", where.Select(x => x.Params.FirstOrDefault().Value))}/{JoinURL(ComplementoURL_Alterar)}".Replace("//", "/");
+            // Builds its path from the delete segments, after the key values taken from the
+            // where collections.
+            var url = $"{string.Join("/", where.Select(x => x.Params.FirstOrDefault().Value))}/{JoinURL(ComplementoURL_Excluir)}".Replace("//", "/");
             Execute(instance.RestRequest(Method.DELETE, url), instance);
         }
 
