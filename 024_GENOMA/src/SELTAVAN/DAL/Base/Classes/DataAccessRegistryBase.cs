@@ -59,7 +59,7 @@ namespace GENOMA.DAL.Base.Classes
                 listaFiltrada = registrosFiltrados?.Where(x =>
                 {
                     var property = x.GetType()?.GetProperties()?.FirstOrDefault(y => lastWhere.Field.GetMemberName() == y.Name);
-                    return property?.GetValue(x).Equals(lastWhere.Params.FirstOrDefault().Value) == true;
+                    return property?.GetValue(x)?.Equals(lastWhere.Params.FirstOrDefault().Value) == true;
                 });
             else
                 listaFiltrada = lastWhere?.Operador == Operador.Or
@@ -210,9 +210,9 @@ namespace GENOMA.DAL.Base.Classes
             // A single-slot semaphore allows one operation at a time across all instances of this
             // closed generic type, because the static field is per TModel.
             semaforo.Wait();
-            var resp = GravarRegistros(instances);
-            semaforo.Release();
-            return resp;
+            try
+            { return GravarRegistros(instances); }
+            finally { semaforo.Release(); }
         }
 
 
@@ -223,9 +223,9 @@ namespace GENOMA.DAL.Base.Classes
         public virtual TModel Alterar(TModel instance, params IWhereCollection<TModel>[] whereCollection)
         {
             semaforo.Wait();
-            var resp = AlterarRegistros(instance, whereCollection);
-            semaforo.Release();
-            return resp;
+            try
+            { return AlterarRegistros(instance, whereCollection); }
+            finally { semaforo.Release(); }
         }
 
         /*  Método: Excluir
@@ -237,8 +237,9 @@ namespace GENOMA.DAL.Base.Classes
         public virtual void Excluir(params IWhereCollection<TModel>[] where)
         {
             semaforo.Wait();
-            ExcluirRegistros(where);
-            semaforo.Release();
+            try
+            { ExcluirRegistros(where); }
+            finally { semaforo.Release(); }
         }
 
 
@@ -249,9 +250,9 @@ namespace GENOMA.DAL.Base.Classes
         public virtual IEnumerable<TModel> Exibir(params IWhereCollection<TModel>[] where)
         {
             semaforo.Wait();
-            var resp = ExibirRegistros(where);
-            semaforo.Release();
-            return resp;
+            try
+            { return ExibirRegistros(where); }
+            finally { semaforo.Release(); }
         }
 
         /*  Método: Excluir
