@@ -20,19 +20,19 @@ namespace GENOMA.DAL
             try
             {
                 // The new id is MAX(idAjust) + 1, or 1 on an empty table, computed inside the
-                // INSERT. The trailing SELECT returns the highest id in the table, which is taken
-                // as this row's id; two concurrent inserts can read the same maximum.
+                // INSERT while the table is locked against other inserts until the statement ends.
+                // The OUTPUT clause returns the id actually written by this INSERT.
                 string sql = @" INSERT INTO AjustEstoq(
                                        idAjust,
                                        idPessoa,
                                        Justificativa,
                                        Titulo)
+                                OUTPUT inserted.idAjust
                                 VALUES(
-                                       (SELECT COALESCE(MAX(idAjust), 0) + 1 FROM AjustEstoq),
+                                       (SELECT COALESCE(MAX(idAjust), 0) + 1 FROM AjustEstoq WITH (UPDLOCK, HOLDLOCK)),
                                        @idPessoa,
                                        @Justificativa,
-                                       @Titulo);
-                                SELECT MAX(idAjust) FROM AjustEstoq; ";
+                                       @Titulo); ";
                 SqlCommand cmd = new SqlCommand(sql, conn);
                 cmd.Parameters.AddWithValue("@idPessoa", ae.idPessoa);
                 cmd.Parameters.AddWithValue("@Justificativa", ae.Justificativa);
@@ -40,7 +40,7 @@ namespace GENOMA.DAL
 
                 conn.Open();
                 // ExecuteScalar returns the first column of the first row of the first result set
-                // that has one, which is the trailing SELECT MAX, so ae.idAjust is set on the
+                // that has one, which is the OUTPUT clause, so ae.idAjust is set on the
                 // object passed in.
                 ae.idAjust = Convert.ToInt32(cmd.ExecuteScalar());
             }
