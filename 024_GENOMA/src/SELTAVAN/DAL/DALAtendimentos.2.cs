@@ -529,9 +529,10 @@ namespace GENOMA.DAL
             sb.AppendLine("UPDATE ItensEmitente set Quantidade = Ag.newQtd, Atualizacao = GETDATE()");
             sb.AppendLine("FROM");
             sb.AppendLine("	(");
-            sb.AppendLine("		select ie.idItem, ie.Quantidade + SUM(ai.Quantidade * icb.Fator) as newQtd");
+            sb.AppendLine("		select ie.idItem, ie.idEmitente, ie.Quantidade + SUM(ai.Quantidade * icb.Fator) as newQtd");
             sb.AppendLine("		from AtendimentosItens ai");
-            sb.AppendLine("		join ItensEmitente ie on ie.idItem = ai.idItem");
+            sb.AppendLine("		join Atendimentos a on a.idAtendimento = ai.idAtendimento");
+            sb.AppendLine("		join ItensEmitente ie on ie.idItem = ai.idItem and ie.idEmitente = a.idEmitente");
             sb.AppendLine("		join Itens i on i.idItem = ai.idItem");
             sb.AppendLine("		join ItensCodBarras icb on icb.idItem = ai.idItem and icb.idCodBarras = ai.idCodBarras");
             sb.AppendLine("		join Configuracoes c on c.idEmitente = ie.idEmitente");
@@ -541,9 +542,9 @@ namespace GENOMA.DAL
             sb.AppendLine("		and (i.Tipo not in (7, 9) or (i.Tipo = 7 and c.EstoqueUsoConsumo = 1))");
             // Grouping by item sums all lines of the same item into one update. Stock 10 with
             // lines of 1 and 3 units at factor 1 gives 14.
-            sb.AppendLine("		group by ie.idItem, ie.Quantidade");
+            sb.AppendLine("		group by ie.idItem, ie.idEmitente, ie.Quantidade");
             sb.AppendLine("	) Ag");
-            sb.AppendLine("WHERE ItensEmitente.idItem = Ag.idItem");
+            sb.AppendLine("WHERE ItensEmitente.idItem = Ag.idItem and ItensEmitente.idEmitente = Ag.idEmitente");
 
             return sb.ToString();
         }
@@ -558,13 +559,14 @@ namespace GENOMA.DAL
             sb.AppendLine("UPDATE ItensEmitente set Quantidade = Ag.newQtd, Atualizacao = GETDATE()");
             sb.AppendLine("FROM");
             sb.AppendLine("	(");
-            sb.AppendLine("		select ai.idCarcaca, ie.Quantidade + SUM(ai.Quantidade) as newQtd");
+            sb.AppendLine("		select ai.idCarcaca, ie.idEmitente, ie.Quantidade + SUM(ai.Quantidade) as newQtd");
             sb.AppendLine("		from AtendimentosItens ai");
-            sb.AppendLine("		join ItensEmitente ie on ie.idItem = ai.idCarcaca");
+            sb.AppendLine("		join Atendimentos a on a.idAtendimento = ai.idAtendimento");
+            sb.AppendLine("		join ItensEmitente ie on ie.idItem = ai.idCarcaca and ie.idEmitente = a.idEmitente");
             sb.AppendLine("		where ai.idAtendimento = @idAtendimento");
-            sb.AppendLine("		group by ai.idCarcaca, ie.Quantidade");
+            sb.AppendLine("		group by ai.idCarcaca, ie.idEmitente, ie.Quantidade");
             sb.AppendLine("	) Ag");
-            sb.AppendLine("WHERE ItensEmitente.idItem = Ag.idCarcaca");
+            sb.AppendLine("WHERE ItensEmitente.idItem = Ag.idCarcaca and ItensEmitente.idEmitente = Ag.idEmitente");
 
             return sb.ToString();
         }
@@ -578,14 +580,15 @@ namespace GENOMA.DAL
             sb.AppendLine("UPDATE ItensEmitente set Quantidade = Ag.newQtd, Atualizacao = GETDATE()");
             sb.AppendLine("FROM");
             sb.AppendLine("	(");
-            sb.AppendLine("		select ie.idItem, ie.Quantidade + SUM(aic.Quantidade * icb.Fator) as newQtd");
+            sb.AppendLine("		select ie.idItem, ie.idEmitente, ie.Quantidade + SUM(aic.Quantidade * icb.Fator) as newQtd");
             sb.AppendLine("		from AtendimentosItensConsumo aic");
-            sb.AppendLine("		join ItensEmitente ie on ie.idItem = aic.idItem");
+            sb.AppendLine("		join Atendimentos a on a.idAtendimento = aic.idAtendimento");
+            sb.AppendLine("		join ItensEmitente ie on ie.idItem = aic.idItem and ie.idEmitente = a.idEmitente");
             sb.AppendLine("		join ItensCodBarras icb on icb.idItem = aic.idItem and icb.idCodBarras = aic.idCodBarras");
             sb.AppendLine("		where aic.idAtendimento = @idAtendimento");
-            sb.AppendLine("		group by ie.idItem, ie.Quantidade");
+            sb.AppendLine("		group by ie.idItem, ie.idEmitente, ie.Quantidade");
             sb.AppendLine("	) Ag");
-            sb.AppendLine("WHERE ItensEmitente.idItem = Ag.idItem");
+            sb.AppendLine("WHERE ItensEmitente.idItem = Ag.idItem and ItensEmitente.idEmitente = Ag.idEmitente");
 
             return sb.ToString();
         }
