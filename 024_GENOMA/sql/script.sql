@@ -4493,7 +4493,7 @@ i.UsaPauta, i.ValPauta, i.codServico, i.pFCP, i.xCombustivel, i.cProdANP, i.Desc
 i.cUFOrig, i.xSolInfAdic, i.ItensSimilares, i.xCodNFe, i.cProd, i.xRetorno, i.xDestacar, i.SITTRIBIPI, i.ClasseEnquadIPI, i.CodEnquadIPI, i.AliquotaIPI, i.xImpTicket,
 i.xVeiculo, i.pot, i.cilin, i.tpComb, i.CMT, i.dist, i.anoMod, i.anoFab, i.tpVeic, i.espVeic, i.condVeic, i.cMod, i.lota, i.Obs, ai.InfoAdicional InfAdic, n.Descricao NCM_Descricao, n.Capitulo NCM_Capitulo, n.AliqNac NCM_AliqNac, n.AliqImp NCM_AliqImp, n.Atualizacao NCM_Atualizacao, n.NBS NCM_NBS, n.Vencimento NCM_Vencimento, n.Chave NCM_Chave,
 n.Versao NCM_Versao, n.Fonte NCM_Fonte, cb.idCodBarras CodBarra_idCodBarras, cb.idItem CodBarra_idItem, cb.idMedida CodBarra_idMedida, cb.Codigo CodBarra_Codigo, cb.Fator CodBarra_Fator, cb.Desconto CodBarra_Desconto,
-cb.idAuxiliar CodBarra_idAuxiliar, cb.Venda CodBarra_Venda, cb.CRI CodBarra_CRI, cb.Inativo CodBarra_Inativo, cb.Fracao CodBarra_Fracao
+cb.idAuxiliar CodBarra_idAuxiliar, cb.Venda CodBarra_Venda, cb.CRI CodBarra_CRI, cb.Inativo CodBarra_Inativo, cb.Fracao CodBarra_Fracao, cb.VendaMultipla CodBarra_VendaMultipla
 FROM AtendimentosItens ai JOIN Itens i ON i.idItem = ai.idItem LEFT JOIN TabelaNCM n ON n.NCM = i.NCM LEFT JOIN ItensCodBarras cb ON cb.idItem = ai.idItem AND cb.idCodBarras = ai.idCodBarras
 WHERE ai.idAtendimento = @idAtendimento AND (@idAtendimentoItem IS NULL OR ai.idAtendimentoItem = @idAtendimentoItem))
 GO

@@ -340,7 +340,7 @@ namespace GENOMA.DAL
                         CRI = Convert.ToBoolean(rd["CodBarra_CRI"]),
                         Inativo = Convert.ToBoolean(rd["CodBarra_Inativo"]),
                         Fracao = Convert.ToBoolean(rd["CodBarra_Fracao"]),
-                        VendaMultipla = Convert.ToInt16(rd["CodBarra_Fracao"])
+                        VendaMultipla = rd["CodBarra_VendaMultipla"] != DBNull.Value ? Convert.ToInt16(rd["CodBarra_VendaMultipla"]) : (short)1
                     };
 
                     item.xVeiculo = Convert.ToBoolean(rd["xVeiculo"]);
