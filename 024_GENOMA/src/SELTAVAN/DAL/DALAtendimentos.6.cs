@@ -91,11 +91,11 @@ namespace GENOMA.DAL
                     // also be negative, which lowers that row instead.
                     strSQL.AppendLine("set DescontoTotal = DescontoTotal + (select @valDesconto - sum(ai.DescontoTotal)");
                     strSQL.AppendLine("                                       from AtendimentosItens ai");
-                    strSQL.AppendLine("                                       where ai.idAtendimento = @idAtendimento and ai.Tipo != 9)");
+                    strSQL.AppendLine("                                       where ai.idAtendimento = @idAtendimento and ai.Tipo != 9 and ai.Cancelado = 0)");
                     strSQL.AppendLine("where idAtendimento = @idAtendimento");
                     strSQL.AppendLine("and idAtendimentoItem = (select min(ai.idAtendimentoItem)");
                     strSQL.AppendLine("                            from AtendimentosItens ai");
-                    strSQL.AppendLine("                            where ai.idAtendimento = @idAtendimento and ai.Tipo != 9)");
+                    strSQL.AppendLine("                            where ai.idAtendimento = @idAtendimento and ai.Tipo != 9 and ai.Cancelado = 0)");
 
                     cmd = conn.CreateCommand();
                     cmd.CommandText = strSQL.ToString();
@@ -219,11 +219,11 @@ namespace GENOMA.DAL
                         strSQL.AppendLine("set DescontoTotal = DescontoTotal + (select @valDesconto - sum(ai.DescontoTotal)");
                         strSQL.AppendLine("\t\t\t\t\t\t\t\t\tfrom AtendimentosItens ai where ai.idAtendimento = @idAtendimento");
                         strSQL.AppendLine("\t\t\t\t\t\t\t\t\tand idAtendimentoItem in (select ai.idAtendimentoItem from AtendimentosItens ai");
-                        strSQL.AppendLine("\t\t\t\t\t\t\t\t\twhere ai.idAtendimento = @idAtendimento and ai.Tipo = 9))");
+                        strSQL.AppendLine("\t\t\t\t\t\t\t\t\twhere ai.idAtendimento = @idAtendimento and ai.Tipo = 9 and ai.Cancelado = 0))");
                         strSQL.AppendLine("where idAtendimento = @idAtendimento");
                         strSQL.AppendLine("and idAtendimentoItem = (select min(ai.idAtendimentoItem)");
                         strSQL.AppendLine("\t\t\t\t\t\tfrom AtendimentosItens ai");
-                        strSQL.AppendLine("\t\t\t\t\t\twhere ai.idAtendimento = @idAtendimento and ai.Tipo = 9)");
+                        strSQL.AppendLine("\t\t\t\t\t\twhere ai.idAtendimento = @idAtendimento and ai.Tipo = 9 and ai.Cancelado = 0)");
 
                         cmd = conn.CreateCommand();
                         cmd.CommandText = strSQL.ToString();
@@ -274,19 +274,19 @@ namespace GENOMA.DAL
                     throw new Exception(ex.Message);
                 }
 
-                // In this branch the sum and the minimum id cover all rows of the record, so the
-                // rounding remainder lands on the record's first row of any Tipo.
+                // In this branch the sum and the minimum id cover all rows of the record that are
+                // not cancelled, so the rounding remainder lands on the first such row of any Tipo.
                 if (valDesconto > 0)
                 {
                     strSQL.Clear();
                     strSQL.AppendLine("update AtendimentosItens");
                     strSQL.AppendLine("set DescontoTotal = DescontoTotal + (select @valDesconto - sum(ai.DescontoTotal)");
                     strSQL.AppendLine("                                       from AtendimentosItens ai");
-                    strSQL.AppendLine("                                       where ai.idAtendimento = @idAtendimento)");
+                    strSQL.AppendLine("                                       where ai.idAtendimento = @idAtendimento and ai.Cancelado = 0)");
                     strSQL.AppendLine("where idAtendimento = @idAtendimento");
                     strSQL.AppendLine("and idAtendimentoItem = (select min(ai.idAtendimentoItem)");
                     strSQL.AppendLine("                            from AtendimentosItens ai");
-                    strSQL.AppendLine("                            where ai.idAtendimento = @idAtendimento)");
+                    strSQL.AppendLine("                            where ai.idAtendimento = @idAtendimento and ai.Cancelado = 0)");
 
                     cmd = conn.CreateCommand();
                     cmd.CommandText = strSQL.ToString();
@@ -407,11 +407,11 @@ namespace GENOMA.DAL
                     strSQL.AppendLine("set AcrescimoTotal = AcrescimoTotal + (select @valAcrescimo - sum(ai.AcrescimoTotal)");
                     strSQL.AppendLine("\t\t\t\t\t\t\t\t\tfrom AtendimentosItens ai where ai.idAtendimento = @idAtendimento");
                     strSQL.AppendLine("\t\t\t\t\t\t\t\t\tand idAtendimentoItem in (select ai.idAtendimentoItem from AtendimentosItens ai");
-                    strSQL.AppendLine("\t\t\t\t\t\t\t\t\twhere ai.idAtendimento = @idAtendimento and ai.Tipo != 9))");
+                    strSQL.AppendLine("\t\t\t\t\t\t\t\t\twhere ai.idAtendimento = @idAtendimento and ai.Tipo != 9 and ai.Cancelado = 0))");
                     strSQL.AppendLine("where idAtendimento = @idAtendimento");
                     strSQL.AppendLine("and idAtendimentoItem = (select min(ai.idAtendimentoItem)");
                     strSQL.AppendLine("\t\t\t\t\t\tfrom AtendimentosItens ai");
-                    strSQL.AppendLine("\t\t\t\t\t\twhere ai.idAtendimento = @idAtendimento and ai.Tipo != 9)");
+                    strSQL.AppendLine("\t\t\t\t\t\twhere ai.idAtendimento = @idAtendimento and ai.Tipo != 9 and ai.Cancelado = 0)");
 
                     cmd = conn.CreateCommand();
                     cmd.CommandText = strSQL.ToString();
@@ -532,11 +532,11 @@ namespace GENOMA.DAL
                         strSQL.AppendLine("set AcrescimoTotal = AcrescimoTotal + (select @valAcrescimo - sum(ai.AcrescimoTotal)");
                         strSQL.AppendLine("\t\t\t\t\t\t\t\t\tfrom AtendimentosItens ai where ai.idAtendimento = @idAtendimento");
                         strSQL.AppendLine("\t\t\t\t\t\t\t\t\tand idAtendimentoItem in (select ai.idAtendimentoItem from AtendimentosItens ai");
-                        strSQL.AppendLine("\t\t\t\t\t\t\t\t\twhere ai.idAtendimento = @idAtendimento and ai.Tipo = 9))");
+                        strSQL.AppendLine("\t\t\t\t\t\t\t\t\twhere ai.idAtendimento = @idAtendimento and ai.Tipo = 9 and ai.Cancelado = 0))");
                         strSQL.AppendLine("where idAtendimento = @idAtendimento");
                         strSQL.AppendLine("and idAtendimentoItem = (select min(ai.idAtendimentoItem)");
                         strSQL.AppendLine("\t\t\t\t\t\tfrom AtendimentosItens ai");
-                        strSQL.AppendLine("\t\t\t\t\t\twhere ai.idAtendimento = @idAtendimento and ai.Tipo = 9)");
+                        strSQL.AppendLine("\t\t\t\t\t\twhere ai.idAtendimento = @idAtendimento and ai.Tipo = 9 and ai.Cancelado = 0)");
 
                         cmd = conn.CreateCommand();
                         cmd.CommandText = strSQL.ToString();
