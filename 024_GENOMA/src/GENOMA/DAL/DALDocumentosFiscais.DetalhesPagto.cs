@@ -602,10 +602,10 @@ namespace GENOMA.DAL
                             Tarifa = Convert.ToDecimal(reader["c_Tarifa"]),
                             Dias1Vencto = Convert.ToInt32(reader["c_Dias1Vencto"]),
                             idConta = Convert.ToInt64(reader["c_idConta"]),
-                            idRede = Convert.ToInt32(reader["c_idRede"]),
+                            idRede = (reader["c_idRede"] != DBNull.Value) ? Convert.ToInt32(reader["c_idRede"]) : 0,
                             Rede = new CartoesRedes
                             {
-                                idRede = Convert.ToInt32(reader["c_idRede"]),
+                                idRede = (reader["c_idRede"] != DBNull.Value) ? Convert.ToInt32(reader["c_idRede"]) : 0,
                                 CNPJ = reader["c_CNPJ"].ToString()
                             }
                         }

@@ -433,7 +433,7 @@ WHERE adp.idAtendimento = @idAtendimento
                         ckAgencia = rs["ckAgencia"].ToString(),
                         tPag = (rs["tPag"] != DBNull.Value ? Convert.ToInt16(rs["tPag"]) : (short)0),
                         vPag = (rs["vPag"] != DBNull.Value ? Convert.ToDecimal(rs["vPag"]) : 0),
-                        Cartao = (rs["idCartao"] == DBNull.Value ? null : new Cartoes()
+                        Cartao = (rs["c_idCartao"] == DBNull.Value ? null : new Cartoes()
                         {
                             idCartao = Convert.ToInt32(rs["c_idCartao"]),
                             idBandeira = Convert.ToInt32(rs["c_idBandeira"]),
@@ -445,7 +445,7 @@ WHERE adp.idAtendimento = @idAtendimento
                             Cadastro = Convert.ToDateTime(rs["c_Cadastro"]),
                             Atualizacao = Convert.ToDateTime(rs["c_Atualizacao"]),
                             idConta = Convert.ToInt64(rs["c_idConta"]),
-                            idRede = Convert.ToInt32(rs["c_idRede"]),
+                            idRede = (rs["c_idRede"] != DBNull.Value ? Convert.ToInt32(rs["c_idRede"]) : 0),
                             gFinanceiro = (rs["idGFinanceiro"] == DBNull.Value ? null : new GFinanceiros()
                             {
                                 idGFinanceiro = Convert.ToInt64(rs["g_idGFinanceiro"]),

@@ -174,10 +174,10 @@ namespace GENOMA.DAL
                             Tarifa = Convert.ToDecimal(rd["c_Tarifa"]),
                             Dias1Vencto = Convert.ToInt32(rd["c_Dias1Vencto"]),
                             idConta = Convert.ToInt64(rd["c_idConta"]),
-                            idRede = Convert.ToInt32(rd["c_idRede"]),
+                            idRede = rd["c_idRede"] != DBNull.Value ? Convert.ToInt32(rd["c_idRede"]) : 0,
                             Rede = new CartoesRedes
                             {
-                                idRede = Convert.ToInt32(rd["c_idRede"]),
+                                idRede = rd["c_idRede"] != DBNull.Value ? Convert.ToInt32(rd["c_idRede"]) : 0,
                                 CNPJ = rd["c_CNPJ"].ToString()
                             }
                         }
