@@ -66,10 +66,10 @@ namespace GENOMA.DAL
             query.AppendLine("JOIN Atendimentos a ON a.idAtendimento = ai.idAtendimento");
             query.AppendLine("JOIN Pessoas p ON p.idPessoa = a.idPessoa");
             query.AppendLine("JOIN AtendimentosDetalhesPagto adp ON adp.idAtendimento = a.idAtendimento");
-            // This is an inner join, so a payment line whose idGFinanceiro has no match in
-            // GFinanceiroH is dropped. A sale with no matching payment line does not appear at
+            // This is a left join, so a payment line whose idGFinanceiro is NULL or has no match
+            // in GFinanceiroH is kept. A sale with no matching payment line does not appear at
             // all.
-            query.AppendLine("JOIN GFinanceiroH gh ON gh.idGFinanceiro = adp.idGFinanceiro");
+            query.AppendLine("LEFT JOIN GFinanceiroH gh ON gh.idGFinanceiro = adp.idGFinanceiro");
             // This is a left join because a payment line need not have a card. The card columns
             // can be NULL, and they map to 0 or an empty string below.
             query.AppendLine("LEFT JOIN Cartoes c ON c.idCartao = adp.idCartao");
@@ -216,7 +216,7 @@ namespace GENOMA.DAL
                 else
                 {
                     // Same sale but a different item. The item is added, and so is the payment
-                    // line from this row, with the payment tracker reset to it.
+                    // line from this row unless already present, with the payment tracker reset to it.
                     if (idItemAnterior != Convert.ToInt32(reader["ItemIdAtendimentoItem"]))
                     {
                         // Adicionar um novo item ao atendimento
@@ -232,6 +232,7 @@ namespace GENOMA.DAL
                         });
 
                         idDetalhePagamentoAnterior = Convert.ToInt32(reader["AdpIdAtendimentoDetalhePagto"]);
+                        if (!ret.DetalhesPagtos.Any(x => x.idDetalhePagto == idDetalhePagamentoAnterior))
                         ret.DetalhesPagtos.Add(new Modelos.DetalhesPagto() // DetalhePagamento
                         {
                             id = idAtendimentoAnterior,
@@ -279,6 +280,7 @@ namespace GENOMA.DAL
                         {
                             // Adicionar um novo detalhe de pagamento ao atendimento
                             idDetalhePagamentoAnterior = Convert.ToInt32(reader["AdpIdAtendimentoDetalhePagto"]);
+                            if (!ret.DetalhesPagtos.Any(x => x.idDetalhePagto == idDetalhePagamentoAnterior))
                             ret.DetalhesPagtos.Add(new Modelos.DetalhesPagto() // DetalhePagamento
                             {
                                 id = idAtendimentoAnterior,
@@ -604,11 +606,10 @@ else
                 throw new Exception(ex.Message.ToString());
             }
 
-            // The decimal(18, 3) totals are converted to int, and Convert.ToInt32 rounds to the
-            // nearest integer with ties to even. For example, 2.5 becomes 2 and 3.5 becomes 4.
-            // Fractional quantities are compared only after this rounding.
-            int qtdAten = 0;
-            int qtdInfo = 0;
+            // The decimal(18, 3) totals are read as decimal, so fractional quantities are
+            // compared exactly.
+            decimal qtdAten = 0;
+            decimal qtdInfo = 0;
 
             if (reader.HasRows)
             {
@@ -616,8 +617,8 @@ else
                 // apply only if no row comes back.
                 while (reader.Read())
                 {
-                    qtdAten = Convert.ToInt32(reader["qtdAten"]);
-                    qtdInfo = Convert.ToInt32(reader["qtdInfo"]);
+                    qtdAten = Convert.ToDecimal(reader["qtdAten"]);
+                    qtdInfo = Convert.ToDecimal(reader["qtdInfo"]);
                 }                
             }
 
