@@ -508,6 +508,7 @@ namespace GENOMA.DAL
             else
             {
                 Excluir(valecompra.idAtendimento, true);
+                return new Tuple<bool, Titulos, string>(false, null, "Erro ao gravar os pagamentos do vale compra.");
             }
 
             return new Tuple<bool, Titulos, string>(true, titulo, string.Empty);
@@ -522,9 +523,9 @@ namespace GENOMA.DAL
 
                 return true;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                throw new Exception(ex.Message);
+                return false;
             }
         }
 
