@@ -35,8 +35,8 @@ namespace GENOMA.DAL
 
             strSQL.AppendLine("DECLARE @idCidade INT");
             // The new id is MAX + 1, computed within the transaction. On an empty table MAX is
-            // NULL, so @idCidade is NULL as well.
-            strSQL.AppendLine("SELECT @idCidade = MAX(idCidade) + 1 FROM Cidades");
+            // NULL, so it is taken as 0 and the first id is 1.
+            strSQL.AppendLine("SELECT @idCidade = ISNULL(MAX(idCidade), 0) + 1 FROM Cidades");
             strSQL.AppendLine("INSERT INTO Cidades(idCidade,");
             strSQL.AppendLine("\tcodCidade,");
             strSQL.AppendLine("\tidEstado,");
