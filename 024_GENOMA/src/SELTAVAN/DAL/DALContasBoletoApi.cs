@@ -42,7 +42,7 @@ public class DALContasBoletoApi
     /// <summary>
     /// Single-id form of the list overload below.
     /// </summary>
-    public ContasBoletoApi ExibirPorIdConta(long IdConta) => ExibirPorIdConta(new List<long>() { IdConta }).FirstOrDefault();
+    public ContasBoletoApi ExibirPorIdConta(long IdConta) => ExibirPorIdConta(new List<long>() { IdConta })?.FirstOrDefault();
 
     /// <summary>
     /// Returns null, not an empty list, when no row matches. The ids are joined into the IN list as
