@@ -309,11 +309,11 @@ namespace GENOMA.DAL
                 else
                 {
                     // Item rows from all the receipts are grouped by product, barcode, unit, rate
-                    // and tax-setting columns. Quantities and money columns are summed, while
-                    // costs and unit prices are averaged. For example, 2 units at 5.00 on one
-                    // receipt and 3 at 7.00 on another, with the other columns equal, give one row
-                    // with quantity 5, total 31.00 and unit price 6.00. The unit price is a plain
-                    // average, so it can differ from total divided by quantity. Rows that differ
+                    // and tax-setting columns. Quantities and money columns are summed, costs
+                    // are averaged and unit prices are weighted by quantity. For example, 2 units
+                    // at 5.00 on one receipt and 3 at 7.00 on another, with the other columns
+                    // equal, give one row with quantity 5, total 31.00 and unit price 6.20. When
+                    // the summed quantity is zero, the plain average is used. Rows that differ
                     // in any grouped column stay separate. This query has no ORDER BY, so the item
                     // order is not defined.
                     SQL = string.Format(
@@ -335,11 +335,11 @@ namespace GENOMA.DAL
                     "    dfi.EANComercial, " +
                     "    dfi.UnidComercial, " +
                     "    sum(dfi.QtdeComercial) QtdeComercial, " +
-                    "    avg(dfi.VUnitComercial) VUnitComercial, " +
+                    "    Coalesce(sum(dfi.QtdeComercial * dfi.VUnitComercial) / NullIf(sum(dfi.QtdeComercial), 0), avg(dfi.VUnitComercial)) VUnitComercial, " +
                     "    dfi.EANTributavel, " +
                     "    dfi.UnidTributavel, " +
                     "    sum(dfi.QtdeTributavel) QtdeTributavel, " +
-                    "    avg(dfi.VUnitTributavel) VUnitTributavel, " +
+                    "    Coalesce(sum(dfi.QtdeTributavel * dfi.VUnitTributavel) / NullIf(sum(dfi.QtdeTributavel), 0), avg(dfi.VUnitTributavel)) VUnitTributavel, " +
                     "    sum(dfi.ValorTotal) ValorTotal, " +
                     "    sum(dfi.DescontoTotal) DescontoTotal, " +
                     "    sum(dfi.AcrescimoTotal) AcrescimoTotal, " +
