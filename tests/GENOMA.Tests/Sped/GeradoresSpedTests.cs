@@ -199,5 +199,62 @@ namespace GENOMA.Tests.Sped
             Assert.Equal("0,1000", Linha(linhas, "C181")[9]);
             Assert.Equal("0,5000", Linha(linhas, "C185")[9]);
         }
+
+        /// <summary>
+        /// An outgoing NF-e item with CST 10 retains 5,00 of ICMS ST for SP: the period gets an E200 for SP whose
+        /// E210 carries that retention.
+        /// </summary>
+        [Fact]
+        public void EfdIcmsIpi_RetencaoSTDeSaidaNoE210()
+        {
+            string[][] linhas = Gerar(caminho =>
+            {
+                SpedFiscal sped = new SpedFiscal { dadosArquivo = Dados("A"), emitente = Emitente(), contador = Contador() };
+                NotaFiscal nota = Nota(1);
+                NotaFiscal.ItemNota item = (NotaFiscal.ItemNota)nota.ItensNota[0];
+                item.CSTICMS = 10; item.CFOP = 5401; item.ValorBCICMSST = 127.8m; item.AliquotaICMSST = 18m; item.ValorICMSST = 5m;
+                sped.InserirNotasFiscais(nota);
+                sped.GerarSpedFiscal(caminho);
+            });
+
+            Assert.Equal(new[] { "", "E200", "SP", "01012024", "31012024", "" }, Linha(linhas, "E200"));
+            Assert.Equal("5,00", Linha(linhas, "E210")[8]);
+            ConferirContadores(linhas);
+        }
+
+        /// <summary>
+        /// Two coupon items of one reduction Z with the same CST, CFOP and rate (100,00 each at 18%) merge into one
+        /// C490 with 36,00 of ICMS, and the period's debits (E110) are those 36,00.
+        /// </summary>
+        [Fact]
+        public void EfdIcmsIpi_DebitosDoCupomContadosUmaVezNoE110()
+        {
+            string[][] linhas = Gerar(caminho =>
+            {
+                SpedFiscal sped = new SpedFiscal { dadosArquivo = Dados("A"), emitente = Emitente(), contador = Contador() };
+                sped.InserirReducoesZ(new ReducaoZ
+                {
+                    NumeroCaixa = 1, DataDocumento = new DateTime(2024, 1, 10), CRO = 1, CRZ = 10, COOReducao = 500, GranteTotal = 1000m,
+                    VendaBruta = 200m, ModeloECF = "MP-4200 TH FI", NumeroSerie = "BE0001", Totalizadores = new ArrayList()
+                });
+                CupomFiscal cupom = new CupomFiscal
+                {
+                    COOCupom = 499, NumeroSerie = "BE0001", DataDocumento = new DateTime(2024, 1, 10), CPFCNPJAdquirente = "", NomeAdquirente = "",
+                    SituacaoDocumento = 0, ValorDocumento = 200m, ItensCupom = new ArrayList()
+                };
+                foreach (string codigo in new[] { "101", "102" })
+                    cupom.ItensCupom.Add(new CupomFiscal.ItemCupom
+                    {
+                        CodigoItem = codigo, CodigoBarras = "", DescricaoItem = "Parafuso " + codigo, Quantidade = 1m, UnidadeMedidaSigla = "UN",
+                        UnidadeMedidaSiglaInventario = "UN", UnidadeMedidaDescricao = "Unidade", UnidadeMedidaDescricaoInventario = "Unidade",
+                        CFOP = 5102, AliquotaICMS = 18m, CodigoTotalizadorParcial = "T18,00", CSTICMS = 0, NCM = 73181500, ValorItem = 100m
+                    });
+                sped.InserirCuponsFiscais(cupom);
+                sped.GerarSpedFiscal(caminho);
+            });
+
+            Assert.Equal("36,00", Linha(linhas, "C490")[7]);
+            Assert.Equal("36,00", Linha(linhas, "E110")[2]);
+        }
     }
 }
