@@ -128,5 +128,16 @@ namespace GENOMA.Tests.MontaFiltro
             Assert.Equal(2, frm.Filtro.DetalhesTemporarios.Length);
             Assert.Equal(0, frm.Filtro.DetalhesTemporarios[0].IndiceColuna);
         }
+
+        [Fact]
+        public void FrmMontaFiltro_CancelarAvisaOChamador()
+        {
+            var frm = new frmMontaFiltro(dgv, "TESTE", 1, "");
+            frm.Show();
+
+            typeof(frmMontaFiltro).GetMethod("btCancelar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+
+            Assert.True(frm.Cancelou);
+        }
     }
 }
