@@ -67,6 +67,8 @@ namespace GENOMA.Tests.Auxiliar
         [InlineData("111111111111", "SP", false)]
         [InlineData("ISENTO", "SP", true)]
         [InlineData("110.042.490.114", "XX", false)]
+        [InlineData("P-01100424.3/002", "SP", true)]
+        [InlineData("15.000.000-6", "GO", true)]
         public void VerificaInscricaoEstadual(string ie, string uf, bool valido)
         {
             Assert.Equal(valido, Verificar.isIE(ie, uf));
