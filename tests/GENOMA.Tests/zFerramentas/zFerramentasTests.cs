@@ -195,6 +195,7 @@ namespace GENOMA.Tests.zFerramentas
         [InlineData("1745", false, "17:45", 17, 45)]
         [InlineData("123456", true, "12:34:56", 12, 34)]
         [InlineData("", false, "", 0, 0)]
+        [InlineData("0", false, "00:00", 0, 0)]
         public void HoraDigitadaSemSeparadorELida(string digitado, bool segundos, string mostrado, int hora, int minuto)
         {
             var txt = new zCaixaHoras { AceitarVazio = true, MostrarSegundos = segundos, Text = digitado };
@@ -237,6 +238,7 @@ namespace GENOMA.Tests.zFerramentas
         [InlineData("MG", "1111111111111", false)]
         [InlineData("XX", "110042490114", false)]
         [InlineData("SP", "", false)]
+        [InlineData("RO", "98765432109", false)]
         public void InscricaoInvalidaMarcada(string uf, string digitado, bool vazio)
         {
             var txt = new zCaixaIE { UF = uf, AceitarVazio = vazio, Text = digitado };
