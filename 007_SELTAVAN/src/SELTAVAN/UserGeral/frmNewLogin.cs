@@ -205,7 +205,8 @@ namespace GENOMA.UserGeral
                         return;
                     }
                     pnFalhaLogon.Visible = false;
-                    ObjP.GravarNovaSenha(User.idPessoa, txtSenha.Text.Trim(), txtLogin.Text.ToUpper().Trim());
+                    if (User?.idPessoa > 0)
+                        ObjP.GravarNovaSenha(User.idPessoa, txtSenha.Text.Trim(), txtLogin.Text.ToUpper().Trim());
                 }
 
                 if (User?.idPessoa > 0)
