@@ -391,14 +391,14 @@ namespace GENOMA.UserInterface
 
                     trataDif = frm.TratamentoEscolhido;
 
-                    // The overpayment is kept on the title as other expenses. Setting txtTxOutras
+                    // The overpayment is added to the title's other expenses. Setting txtTxOutras
                     // fires ValorFinal_Changed, which raises the total so the difference closes.
                     // For example, a total of 98 with 100 informed gives -2, other expenses become
                     // 2, the total becomes 100 and the difference becomes 0.
                     if (trataDif == TrataDiferenca.OutrasDespesas)
                     {
                         ObjTitulo.ZerarTroco(Titulo.idTitulo);
-                        Titulo.TxOutras = txtDiferenca.ValorABS;
+                        Titulo.TxOutras = txtTxOutras.Valor + txtDiferenca.ValorABS;
                         txtTxOutras.Text = Titulo.TxOutras.ToString("N2");
                     }
                 }
@@ -565,10 +565,20 @@ namespace GENOMA.UserInterface
         {
             if (string.IsNullOrEmpty(txtDataBaixa.Text))
                 txtDataBaixa.Text = BLLGeral.DataHoraServidor.ToShortDateString();
-            // This reloads the title and rewrites every value box from stored data. Interest,
-            // fine, discount and fee edits made before changing the settlement date are replaced,
-            // and the day count is recomputed against the new date.
+            // This reloads the title so the day count is recomputed against the new date. Interest,
+            // fine, discount, deduction, fees, notes and account chosen on screen are kept.
+            string juros = txtJuros.Text, multa = txtMulta.Text, desconto = txtDesconto.Text, deducao = txtDeducao.Text,
+                txCartorio = txtTxCartorio.Text, txOutras = txtTxOutras.Text, obs = txtObs.Text;
+            int local = cboLocal.SelectedIndex;
             ExibirTitulo(Titulo.idTitulo);
+            txtJuros.Text = juros;
+            txtMulta.Text = multa;
+            txtDesconto.Text = desconto;
+            txtDeducao.Text = deducao;
+            txtTxCartorio.Text = txCartorio;
+            txtTxOutras.Text = txOutras;
+            txtObs.Text = obs;
+            cboLocal.SelectedIndex = local;
         }
 
         private void CredPendente_Click(object sender, EventArgs e)

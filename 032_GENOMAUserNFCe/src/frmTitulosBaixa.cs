@@ -5,6 +5,7 @@ using GENOMA.UserGeral;
 using GENOMA.UserInterface;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using zFerramentas;
 
@@ -86,6 +87,8 @@ namespace GENOMA.UserNFCe
                     (tpCreditoPendente as Control).Text = "Débito pendente";
                 }
 
+                // The rows are added once; a reload keeps them with the amounts typed in them.
+                if (!(tpTitulos as Control).Controls.OfType<ctrCredPendente>().Any())
                 foreach (Modelos.Titulos TP in titulo.CreditosPendentes)
                 {
                     ctrCredPendente ccp = new ctrCredPendente(TP, Caixa);
@@ -332,14 +335,13 @@ namespace GENOMA.UserNFCe
                     _trataDif = f.TratamentoEscolhido;
 
                     // OutrasDespesas drops the overpayment instead of returning it. It zeroes the
-                    // stored change and moves the excess into other expenses, replacing any
-                    // earlier value there. With other expenses at zero, a total of 98,00 and
-                    // 100,00 taken, other expenses become 2,00. The total then rises to 100,00 and
-                    // the difference to zero.
+                    // stored change and adds the excess to other expenses. With other expenses at
+                    // 1,00, a total of 98,00 and 100,00 taken, other expenses become 3,00. The
+                    // total then rises to 100,00 and the difference to zero.
                     if (_trataDif == TrataDiferenca.OutrasDespesas)
                     {
                         objT.ZerarTroco(titulo.idTitulo);
-                        titulo.TxOutras = txtDiferenca.ValorABS;
+                        titulo.TxOutras = txtTxOutras.Valor + txtDiferenca.ValorABS;
                         (txtTxOutras as Control).Text = titulo.TxOutras.ToString("N2");
                     }
                 }
@@ -393,14 +395,22 @@ namespace GENOMA.UserNFCe
         }
         /// <summary>
         /// An empty date falls back to the server date, then the item is reloaded so the days late
-        /// follow the new date.
+        /// follow the new date. Values edited on screen are kept across the reload.
         /// </summary>
         private void txtDataBaixa_Leave(object sender, EventArgs e)
         {
             if (string.IsNullOrEmpty((txtDataBaixa as Control).Text))
                 (txtDataBaixa as Control).Text = BLLGeral.DataHoraServidor.ToShortDateString();
 
+            string juros = (txtJuros as Control).Text, multa = (txtMulta as Control).Text, desconto = (txtDesconto as Control).Text,
+                txCartorio = (txtTxCartorio as Control).Text, txOutras = (txtTxOutras as Control).Text, obs = (txtObs as Control).Text;
             ExibirTitulo(titulo.idTitulo);
+            (txtJuros as Control).Text = juros;
+            (txtMulta as Control).Text = multa;
+            (txtDesconto as Control).Text = desconto;
+            (txtTxCartorio as Control).Text = txCartorio;
+            (txtTxOutras as Control).Text = txOutras;
+            (txtObs as Control).Text = obs;
         }
         private void CredPendente_Click(object sender, EventArgs e)
         {

@@ -177,7 +177,9 @@ namespace GENOMA.UserVendaRapida
                 }
 
                 // One ctrCredPendente per pending credit, docked at the top. BringToFront places
-                // each new row below the header and the earlier rows.
+                // each new row below the header and the earlier rows. The rows are added once; a
+                // reload keeps them with the amounts typed in them.
+                if (!tpTitulos.Controls.OfType<ctrCredPendente>().Any())
                 foreach (var item in Titulo.CreditosPendentes)
                 {
                     ctrCredPendente cp = new ctrCredPendente(item, Caixa);
@@ -370,13 +372,13 @@ namespace GENOMA.UserVendaRapida
                     if (_trataDif == TrataDiferenca.OutrasDespesas)
                     {
                         // The excess becomes "other expenses". Change already stored on the
-                        // payment details is zeroed and TxOutras takes the absolute difference.
-                        // The field is replaced, not added to: with that fee at zero, Total 104,00
-                        // and 120,00 informed, it becomes 16,00 and Total becomes 120,00. Setting
+                        // payment details is zeroed and TxOutras grows by the absolute difference:
+                        // with that fee at 2,00, Total 104,00 and 120,00 informed, it becomes
+                        // 18,00 and Total becomes 120,00. Setting
                         // the text fires JMD_Changed and then Totais_Changed, which refresh
                         // txtTotal and txtDiferenca before GerirFinanceiro reads them.
                         objT.ZerarTroco(Titulo.idTitulo);
-                        Titulo.TxOutras = Math.Abs(Diferenca);
+                        Titulo.TxOutras = TxOutras + Math.Abs(Diferenca);
                         txtTxOutras.Text = Titulo.TxOutras.ToString("N2");
                     }
                 }
@@ -440,8 +442,16 @@ namespace GENOMA.UserVendaRapida
         {
             // An emptied date is reset to the server date.
             if (txtDataBaixa.Text == "") txtDataBaixa.Text = BLLGeral.DataHoraServidor.ToShortDateString();
-            // The title is reloaded so the days label matches the new settlement date.
+            // The title is reloaded so the days label matches the new settlement date. Values
+            // edited on screen are kept across the reload.
+            string juros = txtJuros.Text, multa = txtMulta.Text, desconto = txtDesconto.Text, txCartorio = txtTxCartorio.Text, txOutras = txtTxOutras.Text, obs = txtObs.Text;
             ExibirTitulo(Titulo.idTitulo);
+            txtJuros.Text = juros;
+            txtMulta.Text = multa;
+            txtDesconto.Text = desconto;
+            txtTxCartorio.Text = txCartorio;
+            txtTxOutras.Text = txOutras;
+            txtObs.Text = obs;
         }
         private void CredPendente_Click(object sender, EventArgs e)
         {
@@ -1119,14 +1129,14 @@ namespace GENOMA.UserVendaRapida
 
         private void frmTitulosBaixa_KeyDown(object sender, KeyEventArgs e)
         {
-            // KeyPreview is on, so these shortcuts work from any focused control. Escape closes
-            // directly, without the ExcluirDetalhePagto call that Cancelar makes. F8 to F10 are
+            // KeyPreview is on, so these shortcuts work from any focused control. Escape cancels
+            // through Cancelar, like the cancel button. F8 to F10 are
             // left unhandled.
             switch (e.KeyCode)
             {
                 case Keys.Escape:
                     e.Handled = true;
-                    Close();
+                    Cancelar();
                     break;
                 case Keys.F4:
                     e.Handled = true;
