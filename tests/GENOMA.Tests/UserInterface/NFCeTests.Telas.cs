@@ -168,6 +168,67 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// Issue 86 (N11): the customer of a title of 8,07 has a pending credit of 5,00; leaving the settlement date
+        /// reloads the title with that one credit row (a second set would settle the credit twice) and keeps the interest
+        /// typed before it.
+        /// </summary>
+        [Fact]
+        public void RecebimentoDeCrediario_SairDaData_UmaLinhaDeCreditoEJurosMantidos()
+        {
+            using var cultura = new PtBR();
+            Caixas caixa = AbrirCaixa(0m);
+            var cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "CLIENTE CREDITO PENDENTE", xCliente = true });
+            var grupos = new BLLGFinanceiros().ListarGFinanceiro(false).Where(g => g.Analitico).ToList();
+            long Titulo(string rp, string documento, decimal valor) => Convert.ToInt64(new BLLTitulos().Incluir(new Titulos { RP = rp, idPessoa = cliente.idPessoa, idEmitente = 1,
+                idGFinanceiro = grupos.First(g => g.Movimentacao == (rp == "R" ? "R" : "D")).idGFinanceiro, Documento = documento, Historico = "CREDIARIO",
+                Emissao = DateTime.Today, Vencimento = DateTime.Today, Valor = valor }, valor, 1, 6).Rows[0]["idTitulo"]);
+            Titulo("P", "CREDITO-1", 5m);
+
+            using (var frm = new GENOMA.UserNFCe.frmTitulosBaixa(caixa.idConta, Titulo("R", "CRED-DATA", 8.07m), caixa))
+            {
+                ((Control)Campo<object>(frm, "txtJuros")).Text = "0,40";
+                Chamar(frm, "txtDataBaixa_Leave");
+
+                Assert.Single(((Control)Campo<object>(frm, "tpTitulos")).Controls.OfType<GENOMA.UserInterface.ctrCredPendente>());
+                Assert.Equal(0.40m, Campo<global::zFerramentas.zCaixaValores>(frm, "txtJuros").Valor);
+            }
+        }
+
+        /// <summary>
+        /// Issue 86 (N11): a title of 8,07 with 0,50 of other expenses typed, paid with 10,00 in cash, the excess of
+        /// 1,43 kept as other expenses (frmTitulosBaixaDiferenca): they become 1,93, so the title's total is the 10,00
+        /// received.
+        /// </summary>
+        [Fact]
+        public void RecebimentoDeCrediario_PagoAMais_OutrasDespesasSomadas()
+        {
+            using var cultura = new PtBR();
+            Caixas caixa = AbrirCaixa(0m);
+            var cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "CLIENTE OUTRAS DESPESAS", xCliente = true });
+            long grupo = new BLLGFinanceiros().ListarGFinanceiro(false).First(g => g.Analitico && g.Movimentacao == "R").idGFinanceiro;
+            long idTitulo = Convert.ToInt64(new BLLTitulos().Incluir(new Titulos { RP = "R", idPessoa = cliente.idPessoa, idEmitente = 1, idGFinanceiro = grupo, Documento = "CRED-OD",
+                Historico = "CREDIARIO", Emissao = DateTime.Today, Vencimento = DateTime.Today, Valor = 8.07m }, 8.07m, 1, 6).Rows[0]["idTitulo"]);
+
+            using (var frm = new GENOMA.UserNFCe.frmTitulosBaixa(caixa.idConta, idTitulo, caixa))
+            using (Vigiar(new List<string>(), f =>
+            {
+                if (f is GENOMA.UserInterface.frmPagtoDinheiro) PagarEmDinheiro(f, "10,00");
+                else
+                {
+                    Campo<RadioButton>(f, "optOutrasDespesas").Checked = true;
+                    Chamar(f, "btOk_Click");
+                }
+            }))
+            {
+                ((Control)Campo<object>(frm, "txtTxOutras")).Text = "0,50";
+                Chamar(frm, "btDinheiro_Click");
+                Chamar(frm, "btOk_Click");
+                Assert.True(frm.Concluido);
+            }
+            Assert.Equal(1.93m, Convert.ToDecimal(b.Valor($"SELECT TxOutras FROM Titulos WHERE idTitulo = {idTitulo}")));
+        }
+
+        /// <summary>
         /// Issue 40/7 (N9): F12's "[F10] - Registrar Pré-venda" opens the pre-sale screen with F11; left with Esc it
         /// brings nothing and F12 still works; a card typed there and concluded with F11 is the sale on screen.
         /// </summary>
