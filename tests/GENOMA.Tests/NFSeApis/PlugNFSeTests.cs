@@ -51,5 +51,18 @@ namespace GENOMA.Tests.NFSeApis
             Assert.Contains("• Campo: cpfCnpj", recusado.ToString());
             Assert.Contains("Mensagem: invalido", recusado.ToString());
         }
+
+        /// <summary>
+        /// Issue 86: a successful reply also read as the new API's error object (no "error" in it) shows the emission's
+        /// message instead of failing on the missing error.
+        /// </summary>
+        [Fact]
+        public void RetornoComApiErrorSemErroMostraAEmissao()
+        {
+            var json = "{\"documents\":[{\"idIntegracao\":\"RPS16\",\"id\":\"def\"}],\"message\":\"Nota em processamento\",\"protocol\":\"p2\"}";
+            var emitido = new Retorno { GetRetornoEmissao = JsonConvert.DeserializeObject<RetornoEmissao>(json), ApiError = JsonConvert.DeserializeObject<ApiErrorResponse>(json) };
+            Assert.True(emitido.Success);
+            Assert.Equal("Nota em processamento | Protocolo: p2 | Id: def", emitido.ToString());
+        }
     }
 }
