@@ -871,6 +871,26 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// J63: a Bradesco CNAB400 return file (bank 237) whose line has no posting date yet (zeros at 296-301) is imported
+        /// as ctrRelatArquivoRetorno imports it, the file's date standing for the posting date.
+        /// </summary>
+        [Fact]
+        public void RetornoBradescoSemDataDeLancamento_ImportaComADataDoArquivo()
+        {
+            long idConta = Conta("BRADESCO RETORNO", "C");
+            string Linha(params (int pos, string valor)[] campos)
+            {
+                var linha = new System.Text.StringBuilder(new string('0', 400));
+                foreach (var (pos, valorCampo) in campos) linha.Remove(pos, valorCampo.Length).Insert(pos, valorCampo);
+                return linha.ToString();
+            }
+            var ar = new ArquivoRetorno(Linha((76, "237"), (94, "050524"), (108, "00034"))) { idConta = idConta, NomeArquivo = "CB050534.RET" };
+            ar.Detalhes.Add(new ArquivoRetornoDetalhe(Linha((0, "1"), (108, "06"), (394, "000002")), ar) { idConta = idConta, idArquivo = ar.idArquivo });
+            new BLLArquivoRetorno().Incluir(ar);
+            Assert.Equal(new DateTime(2024, 5, 5), Convert.ToDateTime(_base.Valor($"SELECT DataLancamento FROM ArquivoRetornoDetalhes WHERE idConta = {idConta}")));
+        }
+
+        /// <summary>
         /// J63/J7: the same return file imported twice is refused by the key ctrRelatArquivoRetorno names in its message
         /// (PK_ArquivoRetorno) and leaves one file with one detail; a screen added twice to the favourites (frmPrincipal)
         /// is refused by PK_MenuFavoritos, which frmPrincipal passes over.
