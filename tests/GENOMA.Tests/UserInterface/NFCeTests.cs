@@ -188,6 +188,29 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// N3: an item taxed at 1,65% PIS and 7,60% COFINS whose NCM the NCM table lacks, sold at 5,00:
+        /// the NFC-e's line carries both taxes on its value (0,0825 and 0,38).
+        /// </summary>
+        [Fact]
+        public void ItemDeNCMForaDaTabela_NFCeComPISECOFINS()
+        {
+            using (new EstadoUtil())
+            {
+                new DALItens().Incluir(new Itens
+                {
+                    Descricao = "FILTRO NFCE", Tipo = 0, idTabelaA = "0", idTabelaB = "102", NCM = 84212300, CFOP_DE = 5102, Preco = 5m, Quantidade = 10m, PAliquotaPIS = 1.65m, PAliquotaCOFINS = 7.6m,
+                    ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "7891000077771", idMedida = "UNID", Fator = 1, Venda = true } }
+                });
+
+                Util.EmitentePadrao = new DALEmitentes().EmitentePadrao();
+                long id = new BLLDocumentosFiscais().AtendimentoToNFCe(new BLLAtendimentos().Exibir(Vender("7891000077771")), TipoFechamentoItens.Todos, DestinoDaOperacao.Interna, string.Empty, string.Empty).idDFiscal;
+
+                Assert.Equal(0.0825m, Convert.ToDecimal(b.Valor($"SELECT PIS FROM DocumentosFiscaisItens WHERE idDFiscal = {id}")));
+                Assert.Equal(0.38m, Convert.ToDecimal(b.Valor($"SELECT COFINS FROM DocumentosFiscaisItens WHERE idDFiscal = {id}")));
+            }
+        }
+
+        /// <summary>
         /// N3: paid with 50,00 in cash for 24,39, the change as frmConcluir works it out; frmEnviarNFCe
         /// makes the NFC-e (model 65, the items' CFOP from their tax setup), signs and saves it, and
         /// SEFAZ cannot be reached: the program's message, the note not authorised. Answering "Não" to
