@@ -170,5 +170,23 @@ namespace GENOMA.Tests.DAL
                 Assert.Equal(4m, Convert.ToDecimal(_base.Escalar($"SELECT SUM(QtdeComercial) FROM DocumentosFiscaisItens WHERE idDFiscal = {idDevolucao}")));
             }
         }
+
+        /// <summary>
+        /// Financeiro da nota excluído (frmNF: Alterar) quando os títulos da nota são as parcelas de um título
+        /// reparcelado (frmTitulosParcelar: idTituloRepar -1): as parcelas saem e o título de origem volta a
+        /// ficar em aberto.
+        /// </summary>
+        [Fact]
+        public void ExcluirFinanceiroDasParcelasDeUmReparcelamento_OrigemVoltaAoAberto()
+        {
+            _base.Executar("INSERT INTO Titulos (idEmitente, idTitulo, RP, Documento, Vencimento, Valor, R, idTituloRepar) VALUES (1, 8810001, 'R', 'ORIGEM', GETDATE(), 100, 0, -1); " +
+                           "INSERT INTO Titulos (idEmitente, idTitulo, idDFiscal, RP, Documento, Vencimento, Valor, R, idTituloRepar) VALUES " +
+                           "(1, 8820001, 8830001, 'R', 'ORIGEM-1', GETDATE(), 50, 1, 8810001), (1, 8840001, 8830001, 'R', 'ORIGEM-2', GETDATE() + 30, 50, 1, 8810001)");
+
+            new DALDocumentosFiscais().ExcluirFinanceiro(8830001);
+
+            Assert.Equal(0, Convert.ToInt32(_base.Escalar("SELECT COUNT(*) FROM Titulos WHERE idDFiscal = 8830001")));
+            Assert.Equal(DBNull.Value, _base.Escalar("SELECT idTituloRepar FROM Titulos WHERE idTitulo = 8810001"));
+        }
     }
 }
