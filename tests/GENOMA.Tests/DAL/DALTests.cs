@@ -146,6 +146,27 @@ namespace GENOMA.Tests.DAL
         }
 
         /// <summary>
+        /// Settled boletos as frmBoletosBaixar lists them (BLLBoletosApi.ListarBoletosLiquidados): two accounts whose
+        /// boletos share a NossoNumero each get only the receivable of their own account.
+        /// </summary>
+        [Fact]
+        public void BoletosLiquidadosComOMesmoNossoNumeroEmDuasContas()
+        {
+            _base.Executar("INSERT INTO Bancos (idBanco, Descricao) VALUES (9077, 'BANCO BOLETO'); " +
+                           "INSERT INTO Contas (idEmitente, idConta, idBanco, Descricao) VALUES (1, 9070001, 9077, 'CONTA A'), (1, 9070002, 9077, 'CONTA B'); " +
+                           "INSERT INTO GFinanceiros (idGFinanceiro, Descricao) VALUES (9070001, 'VENDAS BOLETO'); " +
+                           "INSERT INTO Pessoas (idEmitente, idPessoa, Pessoa, Nome, CPFCNPJ, Inativo) VALUES (1, 7770003, 'F', 'CLIENTE BOLETO', '111.444.777-35', 0); " +
+                           "INSERT INTO Titulos (idEmitente, idTitulo, idPessoa, RP, Emissao, Documento, Vencimento, Valor, idGFinanceiro, BoletoNossoNumero, BoletoIdConta) VALUES " +
+                           "(1, 8890001, 7770003, 'R', '2026-05-02', 'DOC-A', '2026-06-02', 100, 9070001, '123', 9070001), (1, 8890002, 7770003, 'R', '2026-05-02', 'DOC-B', '2026-06-02', 200, 9070001, '123', 9070002); " +
+                           "INSERT INTO BoletosApiLiquidados (IdConta, NossoNumero, Valor, Juros, Multa, Abatimento, Desconto, ValorPago, DataVencimento, DataPagamento, DataLiquidacao) VALUES " +
+                           "(9070001, '123', 100, 0, 0, 0, 0, 100, '2026-06-02', '2026-06-01', '2026-06-02'), (9070002, '123', 200, 0, 0, 0, 0, 200, '2026-06-02', '2026-06-01', '2026-06-02')");
+
+            var boletos = GENOMA.BLL.BLLBoletosApi.ListarBoletosLiquidados().Where(x => x.idConta == 9070001 || x.idConta == 9070002).OrderBy(x => x.idConta).ToList();
+
+            Assert.Equal(new[] { "DOC-A", "DOC-B" }, boletos.Select(x => string.Join(",", x.Titulos.Select(t => t.Documento))));
+        }
+
+        /// <summary>
         /// DALBackup through the SMO stand-in: a backup, a change, a restore brings the row back; text keys
         /// ordered otherwise by SQLite's own NOCASE than by the server's collation ("SP_METAS", "SPLIT") are
         /// found by equality in the restored base (procedures are looked up so by name).
