@@ -160,6 +160,23 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// N7: after a line that held part of a sale discount is cancelled (kept, flagged Cancelado), a new
+        /// sale discount of 1,00 is 1,00 on the lines left; the cancelled line's old discount takes no part
+        /// in the rounding.
+        /// </summary>
+        [Fact]
+        public void DescontoGeral_DepoisDeCancelarItem_SoNasLinhasAtivas()
+        {
+            var bll = new BLLAtendimentos();
+            long id = Vender("7891000100103", "7891000055120");
+            bll.AplicarDescontoGeral(id, 2.39m / 24.39m, Enums.TipoItem.Produto, false, false, 2.39m);
+            bll.CancelarItens(id, bll.ExibirItens(id).Single(i => i.idItem == acucar).idAtendimentoItem, true, false, false);
+
+            bll.AplicarDescontoGeral(id, 1.00m / 18.90m, Enums.TipoItem.Produto, false, false, 1.00m);
+            Assert.Equal(1.00m, bll.ExibirItens(id).Where(i => !i.Cancelado).Sum(i => i.DescontoTotal));
+        }
+
+        /// <summary>
         /// N7: a 9% sale discount on 18,90 and 5,49 is 1,70 and 0,49 on the screen's lines (rounded to
         /// cents), 22,20 to pay; the NFC-e made from the sale has that total.
         /// </summary>
