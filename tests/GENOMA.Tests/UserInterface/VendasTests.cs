@@ -281,6 +281,25 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(new[] { ("SALDO ANTERIOR", 10m), ("VENDA", 8m), ("SAÍDA", 5m) }, mov.Select(r => (r["Tipo"].ToString(), Convert.ToDecimal(r["Saldo"]))));
         }
 
+        /// <summary>
+        /// J23: undoing the billing of an order (frmSelTipoFechamento2) puts its product back in the stock of
+        /// the order's issuer only; the same item's stock at another issuer stays as it was.
+        /// </summary>
+        [Fact]
+        public void DesfazerFaturamento_DevolveSoAoEstoqueDoEmitenteDaOrdem()
+        {
+            var bll = new BLLAtendimentos();
+            Atendimentos atend = OrdemDeServico(bll);
+            bll.IncluirDetalhePagto(new DetalhesPagto { id = atend.idAtendimento, Documento = $"FT{atend.idAtendimento}", Vencimento = DateTime.Today, tPag = 1, vPag = 100m, GFinanceiro = new GFinanceiros() });
+            Assert.True(bll.Faturar(bll.Exibir(atend.idAtendimento, true, true)));
+            b.Executar($"INSERT INTO ItensEmitente (idItem, idEmitente, Quantidade) VALUES ({Produto}, {atend.idEmitente + 1}, 7)");
+            decimal Estoque(long idEmitente) => Convert.ToDecimal(b.Escalar($"SELECT Quantidade FROM ItensEmitente WHERE idItem = {Produto} AND idEmitente = {idEmitente}"));
+
+            Assert.True(bll.DesfazerFaturar(bll.Exibir(atend.idAtendimento, true, true), true, true));
+            Assert.Equal(10m, Estoque(atend.idEmitente));
+            Assert.Equal(7m, Estoque(atend.idEmitente + 1));
+        }
+
         /// <summary>J80: a conditional sale due within the period lists among the conditional sales (ctrRelatCondicionais) as it opens.</summary>
         [Fact]
         public void VendaCondicional_ListaNasCondicionais()
