@@ -226,6 +226,66 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// J23: billing the order lowers the stock of its own issuer only; the oil, also registered for a second
+        /// issuer with the same quantity, keeps that issuer's stock.
+        /// </summary>
+        [Fact]
+        public void OrdemFaturada_BaixaOEstoqueSoDoEmitenteDaOrdem()
+        {
+            b.Executar($"INSERT INTO ItensEmitente (idItem, idEmitente, Custo, CustoMedio, Quantidade) VALUES ({Produto}, 2, 30, 30, 10); INSERT INTO Configuracoes (idEmitente, QtdDiasVencido, xValidarCNPJBase) VALUES (2, 0, 0)");
+            try
+            {
+                var bll = new BLLAtendimentos();
+                Atendimentos atend = OrdemDeServico(bll);
+                bll.IncluirDetalhePagto(new DetalhesPagto { id = atend.idAtendimento, Documento = $"FT{atend.idAtendimento}", Vencimento = DateTime.Today, tPag = 1, vPag = 100m, GFinanceiro = new GFinanceiros() });
+                Assert.True(bll.Faturar(bll.Exibir(atend.idAtendimento, true, true)));
+                Assert.Equal(new[] { 8m, 10m }, b.Consultar($"SELECT Quantidade FROM ItensEmitente WHERE idItem = {Produto} ORDER BY idEmitente").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0])));
+            }
+            finally
+            {
+                b.Executar("DELETE FROM ItensEmitente WHERE idEmitente = 2; DELETE FROM Configuracoes WHERE idEmitente = 2");
+            }
+        }
+
+        /// <summary>
+        /// J23: the two oils of a billed order, returned one at a time in two closed returns, leave the items still to
+        /// return (frmSelItemDevolucao): the returned quantities add up.
+        /// </summary>
+        [Fact]
+        public void ItemDevolvidoEmDuasDevolucoes_SaiDosItensADevolver()
+        {
+            var bll = new BLLAtendimentos();
+            Atendimentos atend = OrdemDeServico(bll);
+            bll.IncluirDetalhePagto(new DetalhesPagto { id = atend.idAtendimento, Documento = $"FT{atend.idAtendimento}", Vencimento = DateTime.Today, tPag = 1, vPag = 100m, GFinanceiro = new GFinanceiros() });
+            Assert.True(bll.Faturar(bll.Exibir(atend.idAtendimento, true, true)));
+            decimal[] Disponivel() => bll.ListaItensDevolucao(string.Empty).Rows.Cast<DataRow>().Where(r => Convert.ToInt64(r["idAtendimento"]) == atend.idAtendimento).Select(r => Convert.ToDecimal(r["qtdDisponivel"])).ToArray();
+            Assert.Equal(new[] { 2m }, Disponivel());
+            for (int i = 0; i < 2; i++)
+            {
+                long dv = bll.AtendimentoToDevolucao(atend.idAtendimento);
+                bll.IncluirItemDevolucao(new AtendimentosItens { idAtendimento = dv, idAtendimentoItem = 1, idItem = Produto, idCodBarras = 1, Descricao = "OLEO 5W30", Quantidade = 1, ValorUnitario = 40m, Tipo = 0, idAtendente = Tecnico }, atend.idAtendimento);
+                Assert.True(bll.DevolucaoFechar(dv, 40m, 0, 0, 0));
+            }
+            Assert.Empty(Disponivel());
+        }
+
+        /// <summary>
+        /// J25: the orders per attendant by kind (frmAtendimentosPorAtendente) ordered by "Total" list the
+        /// attendant's orders from the smallest total to the largest.
+        /// </summary>
+        [Fact]
+        public void AtendimentosPorAtendente_OrdenadosPeloTotal()
+        {
+            var bll = new BLLAtendimentos();
+            long maior = OrdemDeServico(bll).idAtendimento;
+            long menor = bll.Incluir(Cliente, 1, "OS", false, "111.444.777-35").idAtendimento;
+            bll.IncluirItem(new AtendimentosItens { idAtendimento = menor, idItem = Servico, idCodBarras = 1, Descricao = "TROCA DE OLEO", Quantidade = 1, ValorUnitario = 20m, Tipo = 9, idAtendente = Tecnico, idsTecnicos = new[] { Tecnico } }, false, false);
+
+            var lista = new GENOMA.DAL.DALAtendimentos().AtendPorAtendenteTipo(Tecnico, true, false, false, DateTime.Today, DateTime.Today.AddDays(1), 4, false);
+            Assert.Equal(new[] { (menor, 20m), (maior, 100m) }, lista.Select(l => (l.IdAtendimento.Value, l.OrdemServico)));
+        }
+
+        /// <summary>
         /// J79, J84: "Separar" cancels the order and makes two new ones, as its confirmation says: one with the product,
         /// one with the service, its technician (whose commission still counts it) and its consumption item.
         /// </summary>
