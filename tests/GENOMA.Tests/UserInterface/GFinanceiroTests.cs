@@ -83,5 +83,25 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal("ENERGIA CADASTRO", bll.Exibir(id).Descricao);
             Assert.Contains(bll.ListarGFinanceiro(true), x => x.Descricao == "AGUA CADASTRO");
         }
+
+        /// <summary>
+        /// J22: the forecast list (frmGFinanceiro) gives a group with no forecast of its own the sum of its
+        /// subgroups', and not that of another group whose id ends in its id (8861 and 18861).
+        /// </summary>
+        [Fact]
+        public void Previsao_GrupoSemValorSomaSoSeusSubgrupos()
+        {
+            b.Executar("INSERT INTO GFinanceiros (idGFinanceiro, idSuperior, Descricao, Movimentacao, Analitico, idVersao, PrevValor) VALUES (8861, 8861, 'VENDAS PREVISAO', 'R', 0, 1, 0); " +
+                       "INSERT INTO GFinanceiros (idGFinanceiro, idSuperior, Descricao, Movimentacao, Analitico, idVersao, PrevValor) VALUES (8862, 8861, 'BALCAO PREVISAO', 'R', 1, 1, 100); " +
+                       "INSERT INTO GFinanceiros (idGFinanceiro, idSuperior, Descricao, Movimentacao, Analitico, idVersao, PrevValor) VALUES (18861, 18861, 'ALUGUEIS PREVISAO', 'R', 1, 1, 50)");
+            try
+            {
+                Assert.Equal(100m, new BLLGFinanceiros().ListaGFinanceiros().Single(g => g.idGFinanceiro == 8861).PrevValor);
+            }
+            finally
+            {
+                b.Executar("DELETE FROM GFinanceiros WHERE idGFinanceiro = 8862; DELETE FROM GFinanceiros WHERE idGFinanceiro IN (8861, 18861)");
+            }
+        }
     }
 }
