@@ -102,6 +102,27 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(nova.idPessoa, Convert.ToInt64(b.Valor("SELECT idPessoa FROM Titulos WHERE idTitulo = 7770001")));
         }
 
+        /// <summary>
+        /// J9: a customer with a receivable still to fall due is read (frmPessoas, the sale screens) while the
+        /// configuration holds no grace days (QtdDiasVencido NULL), and is not taken as overdue.
+        /// </summary>
+        [Fact]
+        public void PessoaComTituloAVencer_SemDiasDeToleranciaNaConfiguracao()
+        {
+            var cliente = NovaPessoa("CLIENTE SEM TOLERANCIA", "390.533.447-05");
+            b.Valor($"INSERT INTO Titulos (idEmitente, idTitulo, idPessoa, RP, Emissao, Documento, Vencimento, Valor, Total, Inativo) VALUES (1, 7790901, {cliente.idPessoa}, 'R', '2030-01-01', 'TOL-1', '2030-02-01', 30, 30, 0)");
+            object dias = b.Valor("SELECT QtdDiasVencido FROM Configuracoes");
+            b.Valor("UPDATE Configuracoes SET QtdDiasVencido = NULL");
+            try
+            {
+                Assert.False(new BLLPessoas().Exibir(cliente.idPessoa).TitulosVencidosTolerancia);
+            }
+            finally
+            {
+                b.Valor("UPDATE Configuracoes SET QtdDiasVencido = " + (dias is DBNull || dias == null ? "NULL" : Convert.ToString(dias)));
+            }
+        }
+
         [Fact]
         public void PerfilDoUsuario_GravadoELidoComOUsuario()
         {
