@@ -766,6 +766,23 @@ namespace GENOMA.Tests.UserInterface
             }
         }
 
+        /// <summary>J85 in a database with two issuers: saving issuer 1's summary configuration leaves issuer 2's as it was, and each reads its own.</summary>
+        [Fact]
+        public void ResumoDiario_ConfiguracaoDeCadaEmitente()
+        {
+            _base.Valor("INSERT INTO ResumoConfiguracao (idEmitente, Estoque, IncluirInativos, IncluirQtdNegativa, Bancos, GFinanceiros, Inativo, xDifTitulos) VALUES (2, 'V', 1, 1, '', '', 0, 0)");
+            try
+            {
+                foreach (string estoque in new[] { "M", "M" })
+                    BLLResumoDiario.GravarConfResumo(new ResumoConfiguracao { idEmitente = 1, Estoque = estoque, Bancos = string.Empty, GFinanceiros = string.Empty });
+                Assert.Equal(("M", "V"), (BLLResumoDiario.ExibirConfResumo(1).Estoque, BLLResumoDiario.ExibirConfResumo(2).Estoque));
+            }
+            finally
+            {
+                _base.Valor("DELETE FROM ResumoConfiguracao");
+            }
+        }
+
         /// <summary>A Banco do Brasil CNAB400 return file of 05/05/2024 with one settlement ("06") of each given nosso número, read as ctrRelatArquivoRetorno reads it.</summary>
         static ArquivoRetorno RetornoBB(long idConta, int idArquivo, string nossoNumero, decimal valor, params string[] outros)
         {
