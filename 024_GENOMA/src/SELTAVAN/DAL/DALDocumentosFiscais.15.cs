@@ -165,11 +165,15 @@ namespace GENOMA.DAL
                 // The service total is always the gross billing value, before any deduction.
                 DFiscal.TotalServicos = contratoToDFiscal.ContratoValor.Valor;
 
-                string areaFiscoVenc =
-                    "VENCIMENTO: " + contratoToDFiscal.Titulo.Vencimento.ToShortDateString();
-                // The boleto number is added to the due-date line only when one is present.
-                if (!String.IsNullOrEmpty(contratoToDFiscal.Titulo.BoletoNumeroDocumento))
-                    areaFiscoVenc += " BOLETO N." + contratoToDFiscal.Titulo.BoletoNumeroDocumento;
+                string areaFiscoVenc = string.Empty;
+                if (contratoToDFiscal.Titulo != null)
+                {
+                    areaFiscoVenc =
+                        "VENCIMENTO: " + contratoToDFiscal.Titulo.Vencimento.ToShortDateString();
+                    // The boleto number is added to the due-date line only when one is present.
+                    if (!String.IsNullOrEmpty(contratoToDFiscal.Titulo.BoletoNumeroDocumento))
+                        areaFiscoVenc += " BOLETO N." + contratoToDFiscal.Titulo.BoletoNumeroDocumento;
+                }
 
                 DFiscal.Linha1 = areaFiscoVenc;
 
