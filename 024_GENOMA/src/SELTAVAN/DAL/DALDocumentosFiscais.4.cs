@@ -370,7 +370,7 @@ namespace GENOMA.DAL
             cquery.AppendLine("INSERT INTO @AUX");
             cquery.AppendLine("SELECT");
             cquery.AppendLine("	adp.idAtendimento,");
-            cquery.AppendLine("	adp.tPag,");
+            cquery.AppendLine("	MIN(adp.tPag),");
             cquery.AppendLine("	SUM(CASE WHEN adp.tPag = 1 THEN adp.vPag - adp.Troco ELSE 0 END),");
             cquery.AppendLine("	SUM(CASE WHEN adp.tPag = 2 THEN adp.vPag - adp.Troco ELSE 0 END),");
             cquery.AppendLine("	SUM(CASE WHEN adp.tPag IN (3, 4) THEN adp.vPag - adp.Troco ELSE 0 END),");
@@ -380,7 +380,7 @@ namespace GENOMA.DAL
             cquery.AppendLine("FROM AtendimentosDetalhesPagto adp");
             cquery.AppendLine("JOIN Atendimentos a on a.idAtendimento = adp.idAtendimento");
             cquery.AppendLine("WHERE a.idAtendimento IN " + codigos);
-            cquery.AppendLine("GROUP BY adp.idAtendimento, adp.tPag");
+            cquery.AppendLine("GROUP BY adp.idAtendimento");
             cquery.AppendLine("UPDATE Atendimentos SET");
             cquery.AppendLine("	Dinheiro = X.Dinheiro,");
             cquery.AppendLine("	Cheque = x.Cheque,");
