@@ -301,7 +301,7 @@ namespace GENOMA.DAL
                 cmd.ExecuteNonQuery();
                 cn.Close();
 
-                foreach (var item in di.Adicao)
+                foreach (var item in di.Adicao ?? new List<DocumentosFiscaisItensDIAdic>())
                 {
                     // Same routing as in IncluirDI: additions that carry keys are updated, and the
                     // rest get the declaration's keys and are inserted.
