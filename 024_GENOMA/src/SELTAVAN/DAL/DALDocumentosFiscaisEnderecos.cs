@@ -151,9 +151,9 @@ namespace GENOMA.DAL
             if (tipo != null)
             {
                 stbSQL.AppendLine("AND Tipo = @Tipo");
-                // The enum name from ToString() is what gets compared with Tipo here, whereas
-                // Gravar writes TipoSimples into that column.
-                cmdSQL.Parameters.AddWithValue("@Tipo", tipo.ToString());
+                // The short code from TipoSimples is what gets compared with Tipo here, matching
+                // what Gravar writes into that column.
+                cmdSQL.Parameters.AddWithValue("@Tipo", new DocumentosFiscaisEnderecos { Tipo = tipo.Value }.TipoSimples);
             }
             cmdSQL.CommandText = stbSQL.ToString();
             try
