@@ -50,8 +50,8 @@ namespace GENOMA.DAL
 
         #region public void Excluir(string CNAE)
         /// <summary>
-        /// The delete filters only by CNAE, not by issuer, so every issuer's row with that code is
-        /// affected. The call fails unless exactly one row was removed.
+        /// The delete filters by CNAE and by the default issuer, so only that issuer's row with that
+        /// code is affected. The call fails unless exactly one row was removed.
         /// </summary>
         public void Excluir(string CNAE)
         {
@@ -62,8 +62,9 @@ namespace GENOMA.DAL
                 _connection.ConnectionString = Dados.StringDeConexao;
                 SqlCommand sqlCommand = new SqlCommand();
                 sqlCommand.Connection = _connection;
-                sqlCommand.CommandText = "delete from EmitenteAtividades where CNAE = @CNAE";
+                sqlCommand.CommandText = "delete from EmitenteAtividades where idEmitente = @idEmitente and CNAE = @CNAE";
 
+                sqlCommand.Parameters.AddWithValue("@idEmitente", EmitentePadrao.idEmitente);
                 sqlCommand.Parameters.AddWithValue("@CNAE", CNAE);
 
                 _connection.Open();
