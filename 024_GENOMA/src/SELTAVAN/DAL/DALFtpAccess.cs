@@ -137,8 +137,9 @@ namespace GENOMA.DAL
             {
                 // Expects Unix-style listing lines of 9 fields. The limit of 9 keeps a name with
                 // spaces whole in token 8, e.g. "-rw-r--r-- 1 u g 120 Jan 1 10:00 my file.txt"
-                // gives "my file.txt". A line with fewer fields throws IndexOutOfRangeException.
+                // gives "my file.txt". A line with fewer fields is skipped.
                 var tokens = linha.Split(new[] { ' ' }, 9, StringSplitOptions.RemoveEmptyEntries);
+                if (tokens.Length < 9) continue;
                 var nomeArquivo = tokens[8];
                 var permissaoArquivo = tokens[0];
 
@@ -162,7 +163,7 @@ namespace GENOMA.DAL
                     var infoFTPDiretorio = new FtpAccess()
                     {
                         CaminhoCompletoArquivo = Path.Combine(ftpAccess.CaminhoCompletoArquivo, nomeArquivo),
-                        CaminhoCompletoFTP = ftpAccess.CaminhoCompletoFTP + nomeArquivo,
+                        CaminhoCompletoFTP = ftpAccess.CaminhoCompletoFTP.TrimEnd('/') + "/" + nomeArquivo,
                         NetworkCredential = ftpAccess.NetworkCredential
                     };
 
