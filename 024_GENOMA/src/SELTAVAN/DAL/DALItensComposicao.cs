@@ -137,19 +137,18 @@ namespace GENOMA.DAL
             sql.AppendLine("     ie.Preco * ic.Quantidade PrecoTotal");
             sql.AppendLine("from itenscomposicao ic");
             sql.AppendLine("join itens i on i.iditem = ic.iditem");
-            // This join has no emitter filter, so a component with rows for several emitters
-            // appears once per emitter.
-            sql.AppendLine("join itensEmitente ie on ie.idItem = i.idItem");
+            // This join is limited to the default emitter, so a component appears once even
+            // when it has rows for several emitters.
+            sql.AppendLine("join itensEmitente ie on ie.idItem = i.idItem and ie.idEmitente = (select idEmitente from EmitentePadrao)");
             // Only the barcode row with Fator = 1 is joined, which supplies the unit of measure; a
             // component with no such row is left out of the list.
             sql.AppendLine("join itensCodBarras icb on icb.idItem = i.idItem and icb.Fator = 1");
             sql.AppendLine("where ic.idPrincipal = @idItem");
             sql.AppendLine("order by ic.Ordem");
 
-            // This uses Dados.StringDeConexao, not the StringDeConexao of this instance, so it
-            // reads through the shared connection even when the object was built with a specific
-            // Conexoes.
-            SqlDataAdapter adapter = new SqlDataAdapter(sql.ToString(), Dados.StringDeConexao);
+            // This uses the StringDeConexao of this instance, so it reads through the Conexoes the
+            // object was built with.
+            SqlDataAdapter adapter = new SqlDataAdapter(sql.ToString(), StringDeConexao);
             adapter.SelectCommand.Parameters.AddWithValue("@idItem", idItem);
             try
             {
