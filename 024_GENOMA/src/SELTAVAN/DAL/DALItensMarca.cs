@@ -20,7 +20,7 @@ namespace GENOMA.DAL
                 SqlCommand cmd = new SqlCommand();
                 cmd.Connection = cn;
                 cmd.CommandText =
-                   "insert into ItensMarca(idMarca, Descricao) values ((select (coalesce(max(idmarca/10000),0) + 1) * 10000 + @idEmitente from ItensMarca), @Descricao) select max(idMarca) from ItensMarca;";
+                   "set xact_abort on; declare @novoId bigint; begin tran; select @novoId = (coalesce(max(idmarca/10000),0) + 1) * 10000 + @idEmitente from ItensMarca with (updlock, holdlock); insert into ItensMarca(idMarca, Descricao) values (@novoId, @Descricao); commit tran; select @novoId;";
                 cmd.Parameters.AddWithValue(
                    "@Descricao", marca.Descricao);
                 cmd.Parameters.AddWithValue(
