@@ -14,7 +14,7 @@ namespace GENOMA.DAL
         /// <summary>
         /// Inserts when idConect is not found and updates otherwise, in one batch. After an insert,
         /// the new id is read as the highest idConect in the table. The update branch selects
-        /// nothing, so ExecuteScalar returns null and Convert.ToInt32 turns that into 0.
+        /// @idConect back, so the id is kept.
         /// </summary>
         public void IncluirAlterar(GENOMA.Modelos.LojasConect loja)
         {
@@ -41,6 +41,7 @@ namespace GENOMA.DAL
             Usuario = @Usuario,
             Senha = @Senha
        WHERE idConect = @idConect;
+       SELECT @idConect;
   END ";
             
             try
