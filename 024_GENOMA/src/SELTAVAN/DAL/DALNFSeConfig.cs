@@ -61,10 +61,9 @@ namespace GENOMA.DAL
                 SqlCommand comm = new SqlCommand(sql, conn);
                 comm.Parameters.AddWithValue("@idEmitente", nConf.idEmitente);
                 comm.Parameters.AddWithValue("@Homologacao", nConf.Homologacao);
-                // Login and password are always written as NULL here, whatever values the object
-                // holds, so saving clears any stored credentials.
-                comm.Parameters.AddWithValue("@Prefeitura_Login", DBNull.Value);
-                comm.Parameters.AddWithValue("@Prefeitura_Senha", DBNull.Value);
+                // Login and password are written from the object; null values are stored as NULL.
+                comm.Parameters.AddWithValue("@Prefeitura_Login", (object)nConf.Prefeitura_Login ?? DBNull.Value);
+                comm.Parameters.AddWithValue("@Prefeitura_Senha", (object)nConf.Prefeitura_Senha ?? DBNull.Value);
                 comm.Parameters.AddWithValue("@RegimeTributarioEspecial", nConf.RegimeTributarioEspecial);
                 comm.Parameters.AddWithValue("@RPS_Lote", nConf.RPS_Lote);
 
