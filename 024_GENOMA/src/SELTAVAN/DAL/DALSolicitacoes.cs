@@ -44,7 +44,7 @@ namespace GENOMA.DAL
             // row. On an empty table the seed is EmitentePadrao.idEmitente. For example, with
             // idEmitente 7 the ids run 10007, 20007, 30007, so every id keeps the emitter's value
             // in its last four digits for as long as that value is below 10000.
-            strSQL.AppendLine("SELECT @idSolicitacao = COALESCE(MAX(idSolicitacao), @idEmitente) + 10000 FROM Solicitacoes");
+            strSQL.AppendLine("SELECT @idSolicitacao = COALESCE(MAX(idSolicitacao), @idEmitente) + 10000 FROM Solicitacoes WITH (UPDLOCK, HOLDLOCK)");
             strSQL.AppendLine("INSERT INTO Solicitacoes(idSolicitacao, Chave, idUsuario, InfoUsuario)");
             strSQL.AppendLine("VALUES(@idSolicitacao, @Chave, @idUsuario, @InfoUsuario)");
             // This trailing SELECT is the scalar that ExecuteScalar returns, and the generated id
@@ -574,7 +574,7 @@ namespace GENOMA.DAL
             strSQL.AppendLine("ORDER BY s.DataSolicitacao");
 
             SqlCommand sqlCmd = new SqlCommand(strSQL.ToString(), sqlConn);
-            sqlCmd.Parameters.AddWithValue("@dataIni", dataIni);
+            sqlCmd.Parameters.AddWithValue("@dataIni", dataIni.Date);
             sqlCmd.Parameters.AddWithValue("@dataFim", dataFim);
 
             SqlDataReader sqlrdr;
