@@ -381,10 +381,10 @@ namespace GENOMA.DAL
                     sql.Append("join Estados estCliente on estCliente.idEstado = cidCliente.idEstado ");
                     sql.Append("join Paises paiCliente on paiCliente.idPais = estCliente.idPais ");
                     sql.Append("left join pessoas pt on pt.idPessoa = df.idTransportador ");
-                    // The carrier address joins on the person only, so a carrier with several
-                    // addresses can repeat the note row. The UNION collapses only exact
+                    // The carrier address joins on the carrier and its address id, so each note
+                    // row meets at most one carrier address. The UNION collapses only exact
                     // duplicates.
-                    sql.Append("left join enderecos et on et.idPessoa = df.idEnderecoTrans ");
+                    sql.Append("left join enderecos et on et.idPessoa = df.idTransportador and et.idEndereco = df.idEnderecoTrans ");
                     sql.Append("left join cidades ct on ct.idCidade = et.idCidade ");
                     sql.Append("left join estados uft on uft.idEstado = ct.idEstado ");
                     sql.Append("left join Paises pat on pat.idPais = uft.idPais ");
@@ -499,7 +499,7 @@ namespace GENOMA.DAL
                     sql.Append("join Estados estCliente on estCliente.idEstado = cidCliente.idEstado ");
                     sql.Append("join Paises paiCliente on paiCliente.idPais = estCliente.idPais ");
                     sql.Append("left join pessoas pt on pt.idPessoa = df.idTransportador ");
-                    sql.Append("left join enderecos et on et.idPessoa = df.idEnderecoTrans ");
+                    sql.Append("left join enderecos et on et.idPessoa = df.idTransportador and et.idEndereco = df.idEnderecoTrans ");
                     sql.Append("left join cidades ct on ct.idCidade = et.idCidade ");
                     sql.Append("left join estados uft on uft.idEstado = ct.idEstado ");
                     sql.Append("left join Paises pat on pat.idPais = uft.idPais ");
@@ -1030,7 +1030,7 @@ namespace GENOMA.DAL
                     sql.Append("join Estados estCliente on estCliente.idEstado = cidCliente.idEstado ");
                     sql.Append("join Paises paiCliente on paiCliente.idPais = estCliente.idPais ");
                     sql.Append("left join pessoas pt on pt.idPessoa = df.idTransportador ");
-                    sql.Append("left join enderecos et on et.idPessoa = df.idEnderecoTrans ");
+                    sql.Append("left join enderecos et on et.idPessoa = df.idTransportador and et.idEndereco = df.idEnderecoTrans ");
                     sql.Append("left join cidades ct on ct.idCidade = et.idCidade ");
                     sql.Append("left join estados uft on uft.idEstado = ct.idEstado ");
                     sql.Append("left join Paises pat on pat.idPais = uft.idPais ");
@@ -1140,7 +1140,7 @@ namespace GENOMA.DAL
                     sql.Append("join Estados estCliente on estCliente.idEstado = cidCliente.idEstado ");
                     sql.Append("join Paises paiCliente on paiCliente.idPais = estCliente.idPais ");
                     sql.Append("left join pessoas pt on pt.idPessoa = df.idTransportador ");
-                    sql.Append("left join enderecos et on et.idPessoa = df.idEnderecoTrans ");
+                    sql.Append("left join enderecos et on et.idPessoa = df.idTransportador and et.idEndereco = df.idEnderecoTrans ");
                     sql.Append("left join cidades ct on ct.idCidade = et.idCidade ");
                     sql.Append("left join estados uft on uft.idEstado = ct.idEstado ");
                     sql.Append("left join Paises pat on pat.idPais = uft.idPais ");
