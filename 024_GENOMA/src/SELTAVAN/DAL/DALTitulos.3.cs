@@ -297,7 +297,7 @@ namespace GENOMA.DAL
             // 100, the 50 still owed becomes a new ".RT" title linked to this one.
             if (TituloClasse.Total - TituloClasse.Deducao + TituloClasse.TarifaCartao - TituloClasse.TotalPago > 0)
             {
-                TituloClasse.Valor = TituloClasse.Total - TituloClasse.TotalPago;
+                TituloClasse.Valor = TituloClasse.Total - TituloClasse.Deducao + TituloClasse.TarifaCartao - TituloClasse.TotalPago;
                 TituloClasse.Juros = 0;
                 TituloClasse.Multa = 0;
                 TituloClasse.Desconto = 0;
