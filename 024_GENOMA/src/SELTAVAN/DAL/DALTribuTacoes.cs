@@ -194,15 +194,14 @@ namespace GENOMA.DAL
             sb.AppendLine("     ICMSST_DEVID_UF = @ICMSST_DEVID_UF,");
             sb.AppendLine("     ALIQT_APLIC_CALC_CREDITO = @ALIQT_APLIC_CALC_CREDITO,");
             sb.AppendLine("     Atualizacao = GETDATE()");
-            // Matching is by idEstado alone; idEmitente is neither a condition nor a parameter
-            // here.
-            sb.AppendLine("WHERE idEstado = @idEstado");
+            // Matching is by idEmitente and idEstado together.
+            sb.AppendLine("WHERE idEmitente = @idEmitente AND idEstado = @idEstado");
 
             SqlTransaction trans = cn.BeginTransaction();
             SqlCommand cmd = cn.CreateCommand();
             cmd.Transaction = trans;
             cmd.CommandText = sb.ToString();
-            // idEmitente is not bound because the statement never references it.
+            cmd.Parameters.AddWithValue("@idEmitente", trib.idEmitente);
             cmd.Parameters.AddWithValue("@idEstado", trib.idEstado);
             cmd.Parameters.AddWithValue("@idTabelaA", trib.idTabelaA);
             cmd.Parameters.AddWithValue("@idTabelaB", trib.idTabelaB);
@@ -279,8 +278,8 @@ namespace GENOMA.DAL
 
 
         /// <summary>
-        /// Returns the Tributacoes row for a state, or null when none exists. If several rows
-        /// match, each one overwrites the last, so the last row read is returned.
+        /// Returns the default company's Tributacoes row for a state, or null when none exists. If
+        /// several rows match, each one overwrites the last, so the last row read is returned.
         /// </summary>
         public Tributacoes Exibir(string idEstado)
         {
@@ -297,8 +296,9 @@ namespace GENOMA.DAL
                 cn.Dispose();
                 throw new Exception(erro.Message);
             }
-            // idEmitente is not part of the filter.
-            SqlCommand dc = new SqlCommand("SELECT * FROM Tributacoes WHERE idEstado = @idEstado", cn);
+            // Only the default company's row is read, so an edit saved back through Alterar stays on it.
+            SqlCommand dc = new SqlCommand("SELECT * FROM Tributacoes WHERE idEmitente = @idEmitente AND idEstado = @idEstado", cn);
+            dc.Parameters.AddWithValue("@idEmitente", Util.EmitentePadrao.idEmitente);
             dc.Parameters.AddWithValue("@idEstado", idEstado);
             SqlDataReader dr;
             try
