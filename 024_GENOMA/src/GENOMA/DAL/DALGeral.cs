@@ -824,6 +824,14 @@ namespace GENOMA.DAL
             }
             try
             {
+                // A last batch not followed by a GO line runs too.
+                if (sb.ToString().Trim().Length > 0)
+                {
+                    SqlCommand comando = conn.CreateCommand();
+                    comando.Transaction = tran;
+                    comando.CommandText = sb.ToString();
+                    comando.ExecuteNonQuery();
+                }
                 tran.Commit();
                 return true;
             }

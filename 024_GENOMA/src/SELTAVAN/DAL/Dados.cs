@@ -526,7 +526,7 @@ namespace GENOMA.DAL
 
             if (Auxiliar.Verificar.IsInternet(false))
             {
-                var lstDB = DALGeral.VersoesDB()?.Where(x => Convert.ToInt32(x) > Util.VersaoDB)?.OrderBy(x => x)?.ToList() ?? new List<string>();
+                var lstDB = DALGeral.VersoesDB()?.Where(x => Convert.ToInt32(x) > Util.VersaoDB)?.OrderBy(x => Convert.ToInt32(x))?.ToList() ?? new List<string>();
                 if (lstDB != null && lstDB.Any())
                 {
                     WebClient web = new WebClient();
@@ -560,6 +560,15 @@ namespace GENOMA.DAL
                                     sb.Clear();
                                 }
                             }
+
+                            if (sb.ToString().Trim().Length > 0)
+                            {
+                                cmd = conn.CreateCommand();
+                                cmd.Transaction = tran;
+                                cmd.CommandText = sb.ToString();
+                                cmd.ExecuteNonQuery();
+                            }
+                            sb.Clear();
 
                             cmd = conn.CreateCommand();
                             cmd.Transaction = tran;
