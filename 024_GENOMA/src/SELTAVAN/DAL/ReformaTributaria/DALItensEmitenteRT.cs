@@ -178,10 +178,9 @@ namespace GENOMA.DAL.ReformaTributaria
             {
                 // Normaliza Modelo (2 chars)
                 string modelo = (r.Modelo ?? "").Trim();
-                // A single character is left-padded, so "5" becomes " 5". The batch delete pads on
-                // the right instead ("5 "), so a one-character Modelo saved here will not be
-                // matched by that delete.
-                if (modelo.Length == 1) modelo = modelo.PadLeft(2);
+                // A single character is right-padded, so "5" becomes "5 ", the same as the batch
+                // delete, so a one-character Modelo saved here is matched by that delete.
+                if (modelo.Length == 1) modelo = modelo.PadRight(2);
                 // Longer values are cut to the first two characters; null or empty becomes two
                 // spaces.
                 if (modelo.Length > 2) modelo = modelo.Substring(0, 2);
@@ -284,7 +283,7 @@ namespace GENOMA.DAL.ReformaTributaria
                             var cmdCreate = new SqlCommand(@"
                                 CREATE TABLE #tmp_ItensEmitenteRT_Delete(
                                     idItem  BIGINT  NOT NULL,
-                                    Modelo  CHAR(2) NOT NULL
+                                    Modelo  CHAR(2) COLLATE DATABASE_DEFAULT NOT NULL
                                 );", conn, tx))
                         {
                             cmdCreate.ExecuteNonQuery();
@@ -298,8 +297,7 @@ namespace GENOMA.DAL.ReformaTributaria
                         foreach (var r in dados)
                         {
                             string modelo = (r.Modelo ?? "").Trim();
-                            // Pads on the right, unlike Gravar's left padding for one-character
-                            // values.
+                            // Pads on the right, as Gravar does for one-character values.
                             if (modelo.Length > 2) modelo = modelo.Substring(0, 2);
                             if (modelo.Length < 2) modelo = modelo.PadRight(2);
 
