@@ -135,7 +135,7 @@ namespace GENOMA.BLL
 
                     #region Linha Cod 1
                     string ln_cod1 = RowD.CodPrimeiraColuna;
-                    ln_cod1 += new string(' ', (13 - ln_cod1.Length));
+                    ln_cod1 += new string(' ', Math.Max(0, 13 - ln_cod1.Length));
                     #endregion
 
                     #region Nº do Item 3 Códigos

@@ -126,9 +126,8 @@ namespace GENOMA.BLL
 
 					string m_Item = ai.idAtendimentoItem.ToString("000");
 					string m_Codigo = ai.CodPrimeiraColuna;
-					// The code must be at most 13 characters. A negative pad count makes the
-					// string constructor throw.
-					m_Codigo += new string(' ', 13 - m_Codigo.Length);
+					// The code is padded to 13 columns; a longer code is printed whole.
+					m_Codigo += new string(' ', Math.Max(0, 13 - m_Codigo.Length));
 					string m_Descricao = ai.Descricao;
 					if (m_Descricao.Length > 46) m_Descricao = m_Descricao.Substring(0, 46);
 					string m_Quantidade = Converter.Lpad(Qtde.ToString("N3"), ' ', 14);
@@ -436,7 +435,7 @@ namespace GENOMA.BLL
 					atendente = atendente = Converter.toSemAcento(ai.Atendente?.Nome ?? UsuarioAtual.Nome);
 					if (atendente.Length > 53) atendente = atendente.Substring(0, 53);
 					string m_Codigo = ai.CodPrimeiraColuna;
-					m_Codigo += new string(' ', 13 - m_Codigo.Length);
+					m_Codigo += new string(' ', Math.Max(0, 13 - m_Codigo.Length));
 					string m_Item = ai.idAtendimentoItem.ToString("000");
 					string m_Descricao = ai.Descricao;
 					if (m_Descricao.Length > 46) m_Descricao = m_Descricao.Substring(0, 46);
