@@ -178,8 +178,8 @@ namespace GENOMA.BLL
 
                     string _Codigo = item.CodPrimeiraColuna;
                     // The code is padded to 13 columns to line up with the header. A code longer
-                    // than 13 characters gives a negative count and new string throws.
-                    _Codigo = _Codigo + new string(' ', 13 - _Codigo.Length);
+                    // than 13 characters is printed whole and shifts the row.
+                    _Codigo = _Codigo + new string(' ', Math.Max(0, 13 - _Codigo.Length));
                     // Format "000" pads the id to at least 3 digits so the code column starts in
                     // the same place. Larger ids are longer and shift the row.
                     string _id = item.idAtendimentoItem.ToString("000");
