@@ -163,7 +163,8 @@ namespace GENOMA.BLL
                 string sArqAtendimento = Application.StartupPath + @"\Atendimento.pdf"; //Arquivo Anexo no e-mail
 
                     //Adicionando dados para o envio do e-mail
-                    MailMessage objMail = new MailMessage(sDeEmail, sParaEmail, sAssunto, sMailBody);
+                using (MailMessage objMail = new MailMessage(sDeEmail, sParaEmail, sAssunto, sMailBody))
+                {
                     objMail.IsBodyHtml = true;
                     // The attachment is opened from disk at this point. If the file is missing,
                     // the exception goes to the generic catch below and nothing is sent.
@@ -179,8 +180,9 @@ namespace GENOMA.BLL
                     // the SMTP server answers.
                     cEmailConfig.Send(objMail);
                     // Dispose is reached only after a successful Send. The MailMessage, which
-                    // holds the open attachment, is not disposed here.
+                    // holds the open attachment, is disposed when the using block ends.
                     cEmailConfig.Dispose();
+                }
             }
             catch (SmtpException SMTPex) { MessageBox.Show(SMTPex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error); }
             catch (Exception ex) { MessageBox.Show(ex.Message, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Error); }
