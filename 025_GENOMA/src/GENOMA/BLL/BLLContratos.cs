@@ -86,14 +86,14 @@ namespace GENOMA.BLL
                 else Mensagem = String.Empty;
                 // Length problems are reported after the required-field summary and separated from
                 // it by a blank line. The contract number is limited to 15 characters.
-                if (contrato.Numero.Length > 15)
+                if ((contrato.Numero?.Length ?? 0) > 15)
                 {
                     if (Mensagem != String.Empty)
                         Mensagem += "\n\n";
                     Mensagem += "Número do Contrato não deve conter mais de 15 dígitos.";
                 }
                 // Observations are limited to 3500 characters.
-                if (contrato.Observacoes.Length > 3500)
+                if ((contrato.Observacoes?.Length ?? 0) > 3500)
                 {
                     if (Mensagem != String.Empty)
                         Mensagem += "\n\n";
@@ -137,7 +137,7 @@ namespace GENOMA.BLL
                     Mensagem += "\nÉ um campo obrigatório e não deve ficar em branco.\n";
                 else Mensagem = String.Empty;
                 // Service line descriptions are limited to 35 characters.
-                if (filho.Descricao.Length > 35)
+                if ((filho.Descricao?.Length ?? 0) > 35)
                 {
                     if (Mensagem != String.Empty)
                         Mensagem += "\n\n";
