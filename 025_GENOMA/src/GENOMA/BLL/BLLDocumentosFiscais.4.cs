@@ -182,7 +182,8 @@ namespace GENOMA.BLL
                         Deducoes = deducoes,
                         DescontoCondicionado = descCondicionado,
                         DescontoIncondicionado = descIncondicionado,
-                        Liquido = totalServico
+                        Liquido = totalServico - descCondicionado - descIncondicionado - totalRetido - totalOutrasRetencoes
+                            - df.ValorRetidoPIS - df.ValorRetidoCOFINS - df.ValorRetidoCSLL - df.RetencaoPrevSocial - df.ValorRetidoIRRF
                     },
                     deducao = new Deducao()
                     {
