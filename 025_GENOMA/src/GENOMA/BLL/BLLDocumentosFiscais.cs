@@ -348,11 +348,11 @@ namespace GENOMA.BLL
             else if (tipo == TipoCFOP.Saida && destino == DestinoCFOP.Interestadual)
                 return lista.Where(x => x.Tipo == "S" && x.Destino == "FE").ToList();
             else if (tipo == TipoCFOP.Todos && destino == DestinoCFOP.Exterior)
-                return lista.Where(x => x.Destino != "EX").ToList();
+                return lista.Where(x => x.Destino == "EX").ToList();
             else if (tipo == TipoCFOP.Entrada && destino == DestinoCFOP.Exterior)
-                return lista.Where(x => x.Tipo == "E" && x.Destino != "EX").ToList();
+                return lista.Where(x => x.Tipo == "E" && x.Destino == "EX").ToList();
             else if (tipo == TipoCFOP.Saida && destino == DestinoCFOP.Exterior)
-                return lista.Where(x => x.Tipo == "S" && x.Destino != "EX").ToList();
+                return lista.Where(x => x.Tipo == "S" && x.Destino == "EX").ToList();
             else if (tipo == TipoCFOP.Todos && destino == DestinoCFOP.Exterior)
                 return lista.Where(x => x.Destino == "EX").ToList();
             else if (tipo == TipoCFOP.Entrada && destino == DestinoCFOP.Exterior)
