@@ -134,15 +134,15 @@ namespace GENOMA.BLL
         }
 
         /// <summary>
-        /// Ids are placed directly into the filter text. A null list becomes "idPessoa in (-1)" and
-        /// matches nothing, but an empty list gives "in ()".
+        /// Ids are placed directly into the filter text. A null or empty list becomes "idPessoa in (-1)" and
+        /// matches nothing.
         /// </summary>
         public IEnumerable<Modelos.Enderecos> ExibirAtivosPorPessoas(IEnumerable<Pessoas> pessoas)
         {
             DALEnderecos dal = DataAccess;
             return dal.ExibirEnderecosCompleto(
                 WhereCollection<Modelos.Enderecos>.CreateWhere(
-                    $"idPessoa in ({string.Join(",", pessoas?.Select(x => x.idPessoa) ?? new long[] { -1 })})", Operador.And),
+                    $"idPessoa in ({string.Join(",", pessoas?.Select(x => x.idPessoa).DefaultIfEmpty(-1) ?? new long[] { -1 })})", Operador.And),
                 WhereCollection<Modelos.Enderecos>.CreateWhere("Inativo = 0")
             );
         }
@@ -159,7 +159,7 @@ namespace GENOMA.BLL
             DALEnderecos dal = DataAccess;
             return dal.ExibirEnderecosCompleto(
                 WhereCollection<Modelos.Enderecos>.CreateWhere(
-                    $"idPessoa in ({string.Join(",", pessoas?.Select(x => x.idPessoa) ?? new long[] { -1 })})"
+                    $"idPessoa in ({string.Join(",", pessoas?.Select(x => x.idPessoa).DefaultIfEmpty(-1) ?? new long[] { -1 })})"
                 )
             );
         }
