@@ -105,8 +105,8 @@ namespace GENOMA.BLL
             }
             else
             {
-                if (itens.idTabelaA?.Trim() == string.Empty) Mensagem += "Origem#";
-                if (itens.idTabelaB?.Trim() == string.Empty) Mensagem += "Situação Tributária do ICMS#";
+                if (string.IsNullOrWhiteSpace(itens.idTabelaA)) Mensagem += "Origem#";
+                if (string.IsNullOrWhiteSpace(itens.idTabelaB)) Mensagem += "Situação Tributária do ICMS#";
             }
 
             // A fuel product must carry an ANP product code greater than zero.
@@ -188,7 +188,7 @@ namespace GENOMA.BLL
             // produce the message.
             int fator1 = 0;
 
-            foreach (var item in itens.ListaItensCodBarras)
+            foreach (var item in itens.ListaItensCodBarras ?? new List<ItensCodBarras>())
                 if (item.Fator == 1) fator1++;
 
             if (fator1 != 1)
@@ -197,7 +197,7 @@ namespace GENOMA.BLL
             }
 
             // The message is added once, however many units lack a sigla.
-            foreach (var item in itens.ListaItensCodBarras)
+            foreach (var item in itens.ListaItensCodBarras ?? new List<ItensCodBarras>())
                 if (string.IsNullOrEmpty(item.idMedida))
                 {
                     Mensagem += "É necessário informar a sigla da unidade de medida.\n";
@@ -206,7 +206,7 @@ namespace GENOMA.BLL
 
             // Compares each non-blank barcode with the ones after it, after trimming. The scan
             // stops at the first duplicate, so the message is added only once.
-            for (int i = 0; i < itens.ListaItensCodBarras.Count; i++)
+            for (int i = 0; i < (itens.ListaItensCodBarras?.Count ?? 0); i++)
             {
                 string auxiliar = itens.ListaItensCodBarras[i].Codigo.Trim();
                 if (auxiliar != string.Empty)
