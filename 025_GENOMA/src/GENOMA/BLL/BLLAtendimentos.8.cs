@@ -47,13 +47,16 @@ namespace GENOMA.BLL
             // recipient part is present.
             if (Mensagem != string.Empty) Mensagem += "\n\n";
 
-            // The sender settings are checked on EmitentePadrao even though the send may later use
-            // the logged-in user's profile instead. These checks add to the same Mensagem as the
+            // The sender settings are checked on EmitentePadrao only when the send will not use
+            // the logged-in user's profile. These checks add to the same Mensagem as the
             // recipient checks.
-            if (string.IsNullOrWhiteSpace(EmitentePadrao.Usuario.Trim())) Mensagem += "Remetente#";
-            if (string.IsNullOrWhiteSpace(EmitentePadrao.SMTPHost.Trim())) Mensagem += "SMTP";
-            if (EmitentePadrao.Porta == 0) Mensagem += "Porta";
-            if (string.IsNullOrWhiteSpace(EmitentePadrao.Senha.Trim())) Mensagem += "Senha - Dados do Emitente";
+            if (string.IsNullOrWhiteSpace(UsuarioAtual.Perfil?.Email))
+            {
+                if (string.IsNullOrWhiteSpace(EmitentePadrao.Usuario?.Trim())) Mensagem += "Remetente#";
+                if (string.IsNullOrWhiteSpace(EmitentePadrao.SMTPHost?.Trim())) Mensagem += "SMTP";
+                if (EmitentePadrao.Porta == 0) Mensagem += "Porta";
+                if (string.IsNullOrWhiteSpace(EmitentePadrao.Senha?.Trim())) Mensagem += "Senha - Dados do Emitente";
+            }
 
             // This suffix is added whenever any problem was found, whether it came from the
             // recipient check or the sender settings.

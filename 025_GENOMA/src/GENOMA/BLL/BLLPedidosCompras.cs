@@ -158,10 +158,13 @@ namespace GENOMA.BLL
         {
             Mensagem = string.Empty;
             if (!Verificar.isEmail(email)) Mensagem += "E-mail do Destinatário é um campo obrigatório e não deve ficar em branco.\n";
-            if (string.IsNullOrEmpty(EmitentePadrao.Usuario?.Trim())) Mensagem += "Remetente\n";
-            if (string.IsNullOrEmpty(EmitentePadrao.SMTPHost?.Trim())) Mensagem += "SMTP\n";
-            if (EmitentePadrao.Porta == 0) Mensagem += "Porta\n";
-            if (string.IsNullOrEmpty(EmitentePadrao.Senha?.Trim())) Mensagem += "Senha - Dados do Emitente\n";
+            if (string.IsNullOrWhiteSpace(UsuarioAtual.Perfil?.Email))
+            {
+                if (string.IsNullOrEmpty(EmitentePadrao.Usuario?.Trim())) Mensagem += "Remetente\n";
+                if (string.IsNullOrEmpty(EmitentePadrao.SMTPHost?.Trim())) Mensagem += "SMTP\n";
+                if (EmitentePadrao.Porta == 0) Mensagem += "Porta\n";
+                if (string.IsNullOrEmpty(EmitentePadrao.Senha?.Trim())) Mensagem += "Senha - Dados do Emitente\n";
+            }
             if (Mensagem != string.Empty) Mensagem += "\nVerifique e tente novamente.";
             return Mensagem != string.Empty;
         }
@@ -186,7 +189,7 @@ namespace GENOMA.BLL
             bool perfil = !string.IsNullOrWhiteSpace(UsuarioAtual.Perfil?.Email);
             string remetente = perfil ? UsuarioAtual.Perfil.Email.Trim() : EmitentePadrao.Email?.Trim();
 
-            var mensagem = new MailMessage(remetente, email.Trim(), assunto, corpo) { IsBodyHtml = true };
+            using var mensagem = new MailMessage(remetente, email.Trim(), assunto, corpo) { IsBodyHtml = true };
             mensagem.Attachments.Add(new Attachment(ArqPdf));
 
             using (var smtp = new SmtpClient(perfil ? UsuarioAtual.Perfil.SMTPHost?.Trim() : EmitentePadrao.SMTPHost?.Trim(),

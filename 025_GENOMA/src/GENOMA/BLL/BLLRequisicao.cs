@@ -359,22 +359,25 @@ namespace GENOMA.BLL
                 Mensagem += "\n\n";
 
             //--=:=--    
-            //Remetente
-            if (string.IsNullOrEmpty(EmitentePadrao.Usuario.Trim())) Mensagem += "Remetente#";
-            //SMTP
-            if (string.IsNullOrEmpty(EmitentePadrao.SMTPHost.Trim())) Mensagem += "SMTP";
-            //Porta
-            if (EmitentePadrao.Porta == 0) Mensagem += "Porta";
-            //Senha
-            if (string.IsNullOrEmpty(EmitentePadrao.Senha.Trim())) Mensagem += "Senha - Dados do Emitente";
+            if (string.IsNullOrWhiteSpace(UsuarioAtual.Perfil?.Email))
+            {
+                //Remetente
+                if (string.IsNullOrEmpty(EmitentePadrao.Usuario?.Trim())) Mensagem += "Remetente#";
+                //SMTP
+                if (string.IsNullOrEmpty(EmitentePadrao.SMTPHost?.Trim())) Mensagem += "SMTP";
+                //Porta
+                if (EmitentePadrao.Porta == 0) Mensagem += "Porta";
+                //Senha
+                if (string.IsNullOrEmpty(EmitentePadrao.Senha?.Trim())) Mensagem += "Senha - Dados do Emitente";
+            }
             //SSL é opcional! 
             //--=:=-- 
 
             if (Mensagem != string.Empty)
                 Mensagem += "\nVerifique e tente novamente.";
 
-            // Sender checks use EmitentePadrao only, even when the current user's profile later
-            // supplies the SMTP settings.
+            // Sender checks use EmitentePadrao only when the current user's profile does not
+            // supply the SMTP settings.
             return Mensagem != string.Empty;
         }//Fim ValidarEmail
 
@@ -475,24 +478,37 @@ namespace GENOMA.BLL
                                           , corpoEmail)
                 { IsBodyHtml = true };
 
-                // The attachment is opened from the fixed path; a missing file throws, which is
-                // caught below and shown to the user.
-                email.Attachments.Add(new Attachment(arq));
-
-                // Explicit credentials are required because UseDefaultCredentials is false;
-                // EnableSsl follows the chosen settings source.
-                var smtp = new SmtpClient(smtpHost, smtpPort)
+                try
                 {
-                    DeliveryMethod = SmtpDeliveryMethod.Network,
-                    UseDefaultCredentials = false,
-                    Credentials = new NetworkCredential(usuario, senha),
-                    EnableSsl = usarSsl
-                };
+                    // The attachment is opened from the fixed path; a missing file throws, which is
+                    // caught below and shown to the user.
+                    email.Attachments.Add(new Attachment(arq));
 
-                smtp.Send(email);
-                // Dispose is skipped when Send throws; neither the message nor its attachment is
-                // disposed here.
-                smtp.Dispose();
+                    // Explicit credentials are required because UseDefaultCredentials is false;
+                    // EnableSsl follows the chosen settings source.
+                    var smtp = new SmtpClient(smtpHost, smtpPort)
+                    {
+                        DeliveryMethod = SmtpDeliveryMethod.Network,
+                        UseDefaultCredentials = false,
+                        Credentials = new NetworkCredential(usuario, senha),
+                        EnableSsl = usarSsl
+                    };
+
+                    try
+                    {
+                        smtp.Send(email);
+                    }
+                    finally
+                    {
+                        // The client, the message and its attachment are disposed whether or not
+                        // Send throws.
+                        smtp.Dispose();
+                    }
+                }
+                finally
+                {
+                    email.Dispose();
+                }
             }
             catch (SmtpException smtp_erro)
             {
