@@ -386,12 +386,13 @@ namespace GENOMA.BLL
                     foreach (DataRow dr in dtOutrosVariaveis.Rows)
                         if (Convert.ToDecimal(dr["Valor"]) > 0)
                         {
-                            // Level-1 rows advance only tipos[0] and print as 2.1.n.
+                            // Level-1 rows advance tipos[0], reset the deeper counters and print as 2.1.n.
                             if (Convert.ToInt32(dr["Nivel"]) == 1)
                             {
                                 sw.WriteLine("\t\t\t\t<tr>");
                                 sw.WriteLine("\t\t\t\t\t<td style='padding: 2px 2px 2px 50px; border-top:1px solid black; font-size:12px; border-right:1px solid black; background:#EBEBEB;' align='Left' width='600'>");
                                 sw.WriteLine("\t\t\t\t\t\t<font face='Calibri'>2.1." + (++tipos[0]).ToString() + ".&nbsp;" + dr["Descricao"].ToString() + "</font>");
+                                for (int j = 1; j < nivelMaximo; j++) tipos[j] = 0;
                                 sw.WriteLine("\t\t\t\t\t</td>");
                                 sw.WriteLine("\t\t\t\t\t<td style='padding: 2px 6px 2px 2px; border-top:1px solid black; border-right:1px solid black; font-weight:bold; font-size:12px; background:#EBEBEB;' align='Right' width='100'>");
                                 sw.WriteLine("\t\t\t\t\t\t<font face='Calibri'>" + Convert.ToDecimal(dr["Valor"]).ToString("N2") + "</font>");
@@ -520,6 +521,7 @@ namespace GENOMA.BLL
                             sw.WriteLine("\t\t\t\t<tr>");
                             sw.WriteLine("\t\t\t\t\t<td style='padding: 2px 2px 2px 50px; border-top:1px solid black; font-size:12px; border-right:1px solid black; background:#EBEBEB;' align='Left' width='600'>");
                             sw.WriteLine("\t\t\t\t\t\t<font face='Calibri'>" + (custosvariaveis ? "3.1." : "2.1.") + (++tiposFixo[0]).ToString() + ".&nbsp;" + dr["Descricao"].ToString() + "</font>");
+                            for (int j = 1; j < nivelMaximoFixo; j++) tiposFixo[j] = 0;
                             sw.WriteLine("\t\t\t\t\t</td>");
                             sw.WriteLine("\t\t\t\t\t<td style='padding: 2px 6px 2px 2px; border-top:1px solid black; border-right:1px solid black; font-weight:bold; font-size:12px; background:#EBEBEB;' align='Right' width='100'>");
                             sw.WriteLine("\t\t\t\t\t\t<font face='Calibri'>" + Convert.ToDecimal(dr["Valor"]).ToString("N2") + "</font>");
