@@ -157,10 +157,10 @@ namespace GENOMA.BLL
             if (string.IsNullOrEmpty(titulo.NumControle))
                 Mensagem += "Número de Controle#";
 
-            if (titulo.Emissao.Equals(null))
+            if (titulo.Emissao == default(DateTime))
                 Mensagem += "Data de Emissão#";
 
-            if (titulo.Vencimento.Equals(null))
+            if (titulo.Vencimento == default(DateTime))
                 Mensagem += "Data de Vencimento#";
 
             if (string.IsNullOrEmpty(titulo.Historico))
