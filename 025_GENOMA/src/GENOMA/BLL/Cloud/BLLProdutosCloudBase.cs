@@ -79,10 +79,10 @@ namespace GENOMA.BLL.Cloud
         public override ProdutosCloud Gravar(ProdutosCloud instance)
         {
             // Units are saved after the product, from the list the base save returned. A null list
-            // makes the following ToList throw.
+            // stays null.
             var produtoCloud = base.Gravar(instance);
 
-            produtoCloud.UnidadeMedidas = BLLUnidadeMedida.Gravar(produtoCloud.UnidadeMedidas).ToList();
+            produtoCloud.UnidadeMedidas = BLLUnidadeMedida.Gravar(produtoCloud.UnidadeMedidas)?.ToList();
 
             return produtoCloud;
         }
