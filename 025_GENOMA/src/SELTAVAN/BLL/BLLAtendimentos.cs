@@ -112,7 +112,7 @@ namespace GENOMA.BLL
         {
             Mensagem = string.Empty;
 
-            if (atendimento.idAtendimento.Equals(0)) Mensagem += "Cliente#";
+            if (atendimento.idPessoa.Equals(0)) Mensagem += "Cliente#";
             // Tipo is trimmed here without a null check, so a null Tipo throws instead of being
             // reported as missing.
             if (atendimento.Tipo.Trim() == string.Empty) Mensagem += "Tipo de Atendimento#";
@@ -154,9 +154,9 @@ namespace GENOMA.BLL
             // after it.
             if (Mensagem != string.Empty) Mensagem += "\n\n";
 
-            // Renavam is read here even when the check above found it null, so a null Renavam
-            // throws rather than returning a message.
-            if (atendimento.Renavam.Length > 100) Mensagem += "Renavam deve ter no máximo 100 caracteres.\n";
+            // The length is checked only when Renavam is set. A null Renavam was already reported
+            // above.
+            if (atendimento.Renavam != null && atendimento.Renavam.Length > 100) Mensagem += "Renavam deve ter no máximo 100 caracteres.\n";
             // Only types "PV", "RV" and "CD" may go without an address.
             if (atendimento.idEndereco == 0 && atendimento.Tipo != "PV" && atendimento.Tipo != "RV" && atendimento.Tipo != "CD") Mensagem += "Para este Tipo de Atendimento, um Cliente deve ser selecionado.\n";
 
@@ -164,7 +164,7 @@ namespace GENOMA.BLL
             // telephone field is checked.
             if (atendimento.Tipo != "PV" && atendimento.Tipo != "RV" && atendimento.Tipo != "CD") Mensagem += "Para este Tipo de Atendimento, um Telefone deve ser selecionado.\n";
 
-            if (!Verificar.isRenavam(atendimento.Renavam)) Mensagem += "RENAVAM inválido.\n";
+            if (atendimento.Renavam != null && !Verificar.isRenavam(atendimento.Renavam)) Mensagem += "RENAVAM inválido.\n";
 
             // A pre-sale document order needs both a customer and an address, whatever its type.
             if (atendimento.DAV > 0 && (atendimento.idPessoa <= 0 || !(atendimento.idEndereco > 0)))
