@@ -405,6 +405,13 @@ namespace GENOMA.BLL
 
                     chave = Registry.CurrentUser.CreateSubKey("SELTAVAN\\Configuracoes\\NotaFiscal");
                     chave.SetValue("Path_Impressora_Matricial", string.IsNullOrEmpty(conf.CaminhoImpressoraNotaFiscal) ? string.Empty : conf.CaminhoImpressoraNotaFiscal, RegistryValueKind.String);
+
+                    chave = Registry.CurrentUser.CreateSubKey("SELTAVAN\\Configuracoes\\ImpressoraTermica");
+                    chave.SetValue("Porta", string.IsNullOrEmpty(conf.ImpressoraTermicaPorta) ? string.Empty : conf.ImpressoraTermicaPorta, RegistryValueKind.String);
+                    chave.SetValue("BaudRate", conf.ImpressoraTermicaBaudRate.ToString(), RegistryValueKind.String);
+
+                    chave = Registry.CurrentUser.CreateSubKey("SELTAVAN\\Configuracoes\\Envelope");
+                    chave.SetValue("Path_Impressora_Matricial", string.IsNullOrEmpty(conf.CaminhoImpressoraEnvelope) ? string.Empty : conf.CaminhoImpressoraEnvelope, RegistryValueKind.String);
                 }
                 else
                 {
@@ -454,6 +461,13 @@ namespace GENOMA.BLL
                     chave = Registry.CurrentUser.OpenSubKey("SELTAVAN\\Configuracoes\\NotaFiscal", true);
 
                     chave.SetValue("Path_Impressora_Matricial", string.IsNullOrEmpty(conf.CaminhoImpressoraNotaFiscal) ? string.Empty : conf.CaminhoImpressoraNotaFiscal, RegistryValueKind.String);
+
+                    chave = Registry.CurrentUser.CreateSubKey("SELTAVAN\\Configuracoes\\ImpressoraTermica");
+                    chave.SetValue("Porta", string.IsNullOrEmpty(conf.ImpressoraTermicaPorta) ? string.Empty : conf.ImpressoraTermicaPorta, RegistryValueKind.String);
+                    chave.SetValue("BaudRate", conf.ImpressoraTermicaBaudRate.ToString(), RegistryValueKind.String);
+
+                    chave = Registry.CurrentUser.CreateSubKey("SELTAVAN\\Configuracoes\\Envelope");
+                    chave.SetValue("Path_Impressora_Matricial", string.IsNullOrEmpty(conf.CaminhoImpressoraEnvelope) ? string.Empty : conf.CaminhoImpressoraEnvelope, RegistryValueKind.String);
                 }
             }
             catch (Exception oEX)
