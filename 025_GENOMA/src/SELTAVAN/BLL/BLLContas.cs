@@ -155,7 +155,7 @@ namespace GENOMA.BLL
 
         }
 
-        this.Mensagem = strArray1.Length - 1 <= 1 ? (strArray1.Length - 1 != 1 ? string.Empty : this.Mensagem + "\nÉ um campo obrigatório para a emissão de Boletos e não deve ficar em branco.") : this.Mensagem + "\nSão obrigatórios os seguintes campos para a emissão de Boletos.";
+        this.Mensagem = strArray1.Length - 1 <= 1 ? (strArray1.Length - 1 != 1 ? this.Mensagem : this.Mensagem + "\nÉ um campo obrigatório para a emissão de Boletos e não deve ficar em branco.") : this.Mensagem + "\nSão obrigatórios os seguintes campos para a emissão de Boletos.";
 
       }
 
