@@ -407,7 +407,7 @@ namespace GENOMA.BLL
                        return new DocumentosFiscaisArquivosXml()
                        {
                            NomeArquivo = $"{modeloDaNotaFiscalPath}{documentoFiscal.ChaveNFe}-proc{modeloNotaFiscalDescription}.xml",
-                           Conteudo = documentoFiscal.ArquivoNFe ?? bllNotaFiscal.ObterXmlDoDocumentoFiscal(documentoFiscal).XmlIdentado,
+                           Conteudo = documentoFiscal.ArquivoNFe ?? this.RetornarArquivoXML(documentoFiscal.idDFiscal),
                            NotaCancelada = documentoFiscal.DataCancelamento.HasValue ? new DocumentosFiscaisArquivosXml()
                            {
                                NomeArquivo = $"{modeloDaNotaFiscalPath}110111-{documentoFiscal.ChaveNFe}-procEvento{modeloNotaFiscalDescription}.xml",
