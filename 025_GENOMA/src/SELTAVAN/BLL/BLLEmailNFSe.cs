@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using GENOMA.Modelos;
 using static GENOMA.Modelos.Util;
 
@@ -35,12 +36,19 @@ namespace GENOMA.BLL
 
         /// <summary>
         /// async void, so exceptions thrown while building or sending cannot be awaited or caught
-        /// by the caller.
+        /// by the caller; they are shown to the user here instead.
         /// </summary>
         public async void EnviarAsync(EmailNFSe email)
         {
-            BLLEmails objemail = new BLLEmails();
-            await Task.Factory.StartNew(() => objemail.EnviarEmail(ObterEmail(email)));
+            try
+            {
+                BLLEmails objemail = new BLLEmails();
+                await Task.Factory.StartNew(() => objemail.EnviarEmail(ObterEmail(email)));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
     }
 }
