@@ -165,7 +165,7 @@ namespace GENOMA.BLL
 
             //Se já enviou o Período atual e o Período Anterior fica indefinido
             return (DateTime.Now.Date >= dataEnvio && DateTime.Now.Date <= dataEnvio.AddDays(NUMERO_DIAS_ANTECIPADOS) && envioRealizado == null)
-            || (DateTime.Now.Date >= dataEnvio2 && DateTime.Now.Date <= dataEnvio2.AddDays(NUMERO_DIAS_ANTECIPADOS) && envioRealizado == null);
+            || (DateTime.Now.Date >= dataEnvio2 && DateTime.Now.Date <= dataEnvio2.AddDays(NUMERO_DIAS_ANTECIPADOS) && envioRealizado2 == null);
         }
 
         /// <summary>
