@@ -53,7 +53,7 @@ namespace GENOMA.BLL
         /// </summary>
         public IEnumerable<ItensCodBarras> PreencherCodBarrasRelacionados(IEnumerable<ItensCodBarras> codBarras)
             => codBarras.GroupJoin(
-               new BLLItensCodBarrasRelacionados()
+               BLLItensCodBarrasRelacionados
                .ExibirPorCodigoDeBarras(codBarras).ToList(),
                itemCodBarras => new { IdCodBarras = itemCodBarras.idCodBarras, IdItem = itemCodBarras.idItem },
                itensCodBarrasRelacionado => new { IdCodBarras = itensCodBarrasRelacionado.IdCodBarras, IdItem = itensCodBarrasRelacionado.IdItem },
