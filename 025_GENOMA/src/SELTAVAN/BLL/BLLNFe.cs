@@ -109,16 +109,18 @@ namespace GENOMA.BLL
             //Verifica se o caminho dos arquivos está se enderecado
             string localArquivos = Config.GetDFeFileDirectories.Principal;
             // The dialog opens when asked for, or when the stored root is empty or missing; the
-            // chosen path is saved even if empty.
+            // chosen path is saved only when the dialog is confirmed.
             if (solicitarCaminho || string.IsNullOrEmpty(Config.GetDFeFileDirectories.Principal) || (!System.IO.Directory.Exists(Config.GetDFeFileDirectories.Principal)))
             {
                 using (FolderBrowserDialog dialog = new FolderBrowserDialog())
                 {
                     dialog.ShowNewFolderButton = true;
                     dialog.Description = "Selecione o local onde serão armazenados os arquivos dos DFe's:";
-                    dialog.ShowDialog();
-                    localArquivos = dialog.SelectedPath;
-                    Config.GetDFeFileDirectories.Principal = dialog.SelectedPath;
+                    if (dialog.ShowDialog() == DialogResult.OK)
+                    {
+                        localArquivos = dialog.SelectedPath;
+                        Config.GetDFeFileDirectories.Principal = dialog.SelectedPath;
+                    }
                 }
             }
 
