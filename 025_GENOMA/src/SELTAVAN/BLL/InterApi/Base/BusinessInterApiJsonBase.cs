@@ -53,16 +53,17 @@ namespace GENOMA.BLL.InterApi.Base
                 CertificadoDigital = ContaBoletoApi?.CertificadoDigital
             };
 
-            // The dictionary is shared across instances; a cached entry with a token is reused
-            // without requesting a new one.
+            // The dictionary is shared across instances; a cached entry with a token for the same
+            // client is reused without requesting a new one.
             AuthBase.OAuth = AuthBase.OAuth ?? new Dictionary<string, IAuthJson>();
             if (AuthBase.OAuth.ContainsKey(auth.Acao))
             {
-                if(AuthBase.OAuth[auth.Acao].Token != null)
+                if(AuthBase.OAuth[auth.Acao].Token != null
+                    && (AuthBase.OAuth[auth.Acao] as Modelos.InterApi.Base.AuthInterApi)?.ClientId == auth.ClientId)
                     return (AuthBase)AuthBase.OAuth[auth.Acao];
 
-                // An entry without a token is replaced by the new credentials before they are sent
-                // to obtain one.
+                // An entry without a token, or belonging to another client, is replaced by the new
+                // credentials before they are sent to obtain one.
                 AuthBase.OAuth[auth.Acao] = auth;
             }
             else
