@@ -192,7 +192,7 @@ namespace GENOMA.BLL.InterApi.Classes
             retorno.ValorNominal = boleto.ValorBoleto;
             retorno.DataVencimentoWrapper = boleto.DataVencimentoBoleto;
 
-            return boleto;
+            return retorno;
         }
 
         IBoletoApi IBLLBoletoApi.ExibirPdfPorNossoNumero(string nossoNumero)
