@@ -90,6 +90,7 @@ namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fake
             documentosFiscais.Lote = "LOTE 001 FAKE";
 
             // Cleared so that the loop below runs at least one lookup.
+            var retornoEmissao = retorno;
             retorno = null;
 
             while (retorno == null || retorno.NotaEmProcessamento)
@@ -113,7 +114,8 @@ namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fake
                     break;
                 }
             }
-            // After a cancel with no lookup yet succeeded, retorno is still null here.
+            // After a cancel with no lookup yet succeeded, the send result is returned instead.
+            retorno = retorno ?? retornoEmissao;
             retorno.EnvioXmlClass = envio;
             return retorno;
         }

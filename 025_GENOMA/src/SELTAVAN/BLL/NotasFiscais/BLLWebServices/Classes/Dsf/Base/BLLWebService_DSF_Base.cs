@@ -110,7 +110,9 @@ namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Dsf.Base
                     break;
             }
 
-            // After an early cancellation result1 may still be null here.
+            // After an early cancellation with no lookup yet succeeded, the send result is returned
+            // instead.
+            result1 = result1 ?? retornoEnvioRPSClasss;
             result1.EnvioXmlClass = envio;
 
             if (result1 is RetornoConsultaLote retornoConsultaLote)
