@@ -41,13 +41,17 @@ namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Fiorilli.TresLagoas
         public override RetornoComNotaXmlClass Emitir(DocumentosFiscais documentosFiscais, CancellationToken token = default(CancellationToken))
         {
             RetornoComNotaXmlClass retorno = base.Emitir(documentosFiscais, token);
-            // Has no retry limit and checks no token, so it keeps going until the reply code is
-            // something other than E10.
+            // Keeps going until the reply code is something other than E10, the token is
+            // cancelled, or the next shifted number would not fit in int.
             while (retorno.CodigoErro == "E10")
             {
-                // int.Parse throws if the number is not numeric or if adding the offset overflows
-                // int.
-                string numero = (int.Parse(((IGerarNfseEnvio)retorno.EnvioXmlClass).Rps.InfDeclaracaoPrestacaoServico.Rps.IdentificacaoRps.Numero) + 100000000).ToString();
+                if (token.IsCancellationRequested)
+                    break;
+                // int.Parse throws if the number is not numeric.
+                int numeroAtual = int.Parse(((IGerarNfseEnvio)retorno.EnvioXmlClass).Rps.InfDeclaracaoPrestacaoServico.Rps.IdentificacaoRps.Numero);
+                if (numeroAtual > int.MaxValue - 100000000)
+                    break;
+                string numero = (numeroAtual + 100000000).ToString();
 
                 ((IGerarNfseEnvio)retorno.EnvioXmlClass).Rps.InfDeclaracaoPrestacaoServico.Rps.IdentificacaoRps.Numero = numero;
 
