@@ -102,13 +102,13 @@ namespace GENOMA.BLL.NotasFiscais.Converters.Classes.Fiorilli.Layouts
             switch (typeof(TResolve))
             {
                 /*DICA: Não trabalhe com interface no sources, seja usando interface nato ou não, construa apenas vinculos onde faça sentido para o seu desenvolvimento*/
-                case IGerarNfseResposta gerarNfseResposta:
+                case System.Type gerarNfseResposta when typeof(IGerarNfseResposta).IsAssignableFrom(gerarNfseResposta):
                     retorno = GenericXmlClass.BuildThroughXml<GerarNfseResposta>(xml);
                     break;
-                case ICancelarNfseResposta cancelarNfseResposta:
+                case System.Type cancelarNfseResposta when typeof(ICancelarNfseResposta).IsAssignableFrom(cancelarNfseResposta):
                     retorno = GenericXmlClass.BuildThroughXml<CancelarNfseResposta>(xml);
                     break;
-                case IConsultarNfseRpsResposta consultarNfseRpsResposta:
+                case System.Type consultarNfseRpsResposta when typeof(IConsultarNfseRpsResposta).IsAssignableFrom(consultarNfseRpsResposta):
                     retorno = GenericXmlClass.BuildThroughXml<ConsultarNfseRpsResposta>(xml);
                     break;
             }
