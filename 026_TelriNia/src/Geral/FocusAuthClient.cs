@@ -1,6 +1,7 @@
 using System;
 using System.Net.Http;
 using System.Net.Http.Headers;
+using System.Text;
 using System.Threading.Tasks;
 
 namespace TelriNia.Geral
@@ -12,9 +13,9 @@ namespace TelriNia.Geral
             // A new HttpClient is created and disposed on every call.
             using (HttpClient client = new HttpClient())
             {
-                // The token string goes into the Basic header exactly as stored, with no encoding
-                // applied here.
-                client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", FocusGeral.TokenPrincipal);
+                // The token is sent as the Basic user name with an empty password, base64-encoded
+                // here.
+                client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.UTF8.GetBytes(FocusGeral.TokenPrincipal + ":")));
 
                 HttpResponseMessage response = await client.GetAsync("https://api.focusnfe.com.br/v2/empresas");
                 // The body is read before the status is checked so it can be printed in both
