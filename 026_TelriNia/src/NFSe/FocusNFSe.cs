@@ -55,10 +55,11 @@ namespace TelriNia.NFSe
             // route.
             _nacional = nacional ? "n" : "";
 
-            // The timeout is also applied to a client passed in by the caller, so it overrides
-            // whatever that client had before.
+            // The timeout is applied only to a client created here; a client passed in by the
+            // caller keeps its own timeout.
             _httpClient = httpClient ?? new HttpClient();
-            _httpClient.Timeout = TimeSpan.FromSeconds(100);
+            if (httpClient == null)
+                _httpClient.Timeout = TimeSpan.FromSeconds(100);
         }
 
         /// <summary>
@@ -622,7 +623,7 @@ namespace TelriNia.NFSe
                         {
                             Status = "erro",
                             Referencia = referencia,
-                            Metodo = Enums.Metodo.EmitirNota,
+                            Metodo = Enums.Metodo.ConsultarNota,
                             Success = false,
                             DadosLog = dados,
                             Erro = new ErroRetorno
@@ -752,7 +753,7 @@ namespace TelriNia.NFSe
                         {
                             Status = "erro",
                             Referencia = referencia,
-                            Metodo = Enums.Metodo.EmitirNota,
+                            Metodo = Enums.Metodo.SolicitarCancelamento,
                             Success = false,
                             DadosLog = dados,
                             Erro = new ErroRetorno
