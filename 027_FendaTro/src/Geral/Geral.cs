@@ -65,14 +65,23 @@ namespace FendaTro.Geral
                 var token = await GerarNovoTokenAsync();
 
                 // Written only after a successful fetch; a failed request throws before this and
-                // leaves the old file untouched.
-                GravarTokenCache(token);
+                // leaves the old file untouched. A write failure keeps the fetched token usable.
+                try
+                {
+                    GravarTokenCache(token);
+                }
+                catch (System.IO.IOException)
+                {
+                }
+                catch (UnauthorizedAccessException)
+                {
+                }
 
                 return token;
             }
             finally
             {
-                // Released in finally so an exception from the fetch or the file write does not
+                // Released in finally so an exception from the fetch does not
                 // leave later callers blocked forever.
                 TokenCacheLock.Release();
             }
@@ -147,8 +156,8 @@ namespace FendaTro.Geral
         }
 
         /// <summary>
-        /// Not wrapped in try; an I/O failure here propagates to the caller even though a valid
-        /// token was obtained.
+        /// Not wrapped in try; ObterTokenAsync catches an I/O failure from here, so a valid token
+        /// that was obtained is still returned.
         /// </summary>
         private void GravarTokenCache(ACBrTokenResponse token)
         {
@@ -338,9 +347,14 @@ namespace FendaTro.Geral
                     using (HttpRequestMessage request = new HttpRequestMessage(HttpMethod.Get, endpoint))
                     {
                         HttpResponseMessage response = await client.SendAsync(request);
-                        // The status code is not checked; an error body is deserialised like a
-                        // success body.
+                        // An error status raises an exception carrying the server's reply
+                        // instead of being deserialised like a success body.
                         var JsonRetornado = await response.Content.ReadAsStringAsync();
+
+                        if (!response.IsSuccessStatusCode)
+                            throw new Exception(
+                                $"Erro na API: {(int)response.StatusCode} - {response.ReasonPhrase}\nRetorno:\n{JsonRetornado}"
+                            );
 
                         var debug = JsonConvert.DeserializeObject<DebugDFe>(JsonRetornado);
                         // Throws if the body was empty or "null", since deserialisation then
