@@ -525,10 +525,9 @@ namespace FendaTro.NFSe
                             {
                                 resposta = JsonConvert.DeserializeObject<Nota>(dados.JsonRetornado, JsonSettings);
                                 // Each message returned by the API is logged on its own before the
-                                // summary line; if Mensagens is null the loop throws, the catch
-                                // below turns the whole response into null and the caller receives
-                                // the "retorno inválido" result instead of the note.
-                                foreach (Mensagem item in resposta.Mensagens)
+                                // summary line; a null Mensagens list is treated as empty so the
+                                // note is kept.
+                                foreach (Mensagem item in resposta.Mensagens ?? Enumerable.Empty<Mensagem>())
                                 {
                                     EventHub.RaiseLogDFe(this, dados, item.ToString());
                                 }
