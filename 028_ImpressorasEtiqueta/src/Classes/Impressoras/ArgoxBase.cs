@@ -21,10 +21,10 @@ namespace ImpressorasEtiqueta.Classes.Impressoras
         public void Imprimir(IDadosImpressao dadosImpressao)
         {
             string nomeEmpresa = dadosImpressao.Empresa;
-            // Length is read before the null check, so a null Empresa throws here. The trimmed
-            // copy is also not used below.
-            if (nomeEmpresa.Length > 15) nomeEmpresa = nomeEmpresa.Substring(0, 15);
+            // A null Empresa is replaced by an empty string before Length is read. The trimmed
+            // copy is not used below.
             if (nomeEmpresa == null) nomeEmpresa = string.Empty;
+            if (nomeEmpresa.Length > 15) nomeEmpresa = nomeEmpresa.Substring(0, 15);
 
             var coluna = new TNumColuna();
             StringBuilder stringEtiqueta = new StringBuilder();
@@ -49,7 +49,7 @@ namespace ImpressorasEtiqueta.Classes.Impressoras
                             EtiquetaArgox.Multiplicador.Um,
                             coluna.EixoYEmpresa,
                             coluna.EixoXEmpresa + colunas * coluna.Multiplicador,
-                            dadosImpressao.Empresa.Substring(0, Math.Min((int)coluna.QuantidadeMaximaCaracteres, dadosImpressao.Empresa.Length))
+                            dadosImpressao.Empresa?.Substring(0, Math.Min((int)coluna.QuantidadeMaximaCaracteres, dadosImpressao.Empresa.Length))
                         ));
                     }
                     stringEtiqueta.Append(EtiquetaArgox.Escrever(
