@@ -122,6 +122,7 @@ namespace ImpressorasEtiqueta.Classes.Impressoras
             {
                 for (int ce = ColunaInicial; ce <= dadosImpressao.EtiqLinha - 1; ce++)
                 {
+                    while (LinhaTabela <= ct - 1 && listaItens[LinhaTabela].Quantidade <= 0) LinhaTabela++;
                     if (LinhaTabela <= ct - 1)
                     {
                         qtd = listaItens[LinhaTabela].Quantidade;
@@ -160,20 +161,21 @@ namespace ImpressorasEtiqueta.Classes.Impressoras
                                 RectangleF RectF = new RectangleF(dadosImpressao.MargLat + (ce * dadosImpressao.DistHori), dadosImpressao.MargSup + (li * dadosImpressao.DistVert), dadosImpressao.Largura, dadosImpressao.Altura);
                                 e.Graphics.DrawString(desc, FontDescricao, new SolidBrush(dadosImpressao.CorDescricao), RectF);
                             }
-                            if (dadosImpressao.ExibirPreco) e.Graphics.DrawString(preco, FontPrco, new SolidBrush(dadosImpressao.CorPreco), dadosImpressao.MargLat + (ce * dadosImpressao.DistHori) + 3, dadosImpressao.MargSup + (li * dadosImpressao.DistVert) + (dadosImpressao.ExibirDescricao ? FontDescricao.GetHeight(e.Graphics) : 3));
+                            float altDescricao = Math.Max(FontDescricao.GetHeight(e.Graphics), e.Graphics.MeasureString(desc, FontDescricao, new SizeF(dadosImpressao.Largura, dadosImpressao.Altura)).Height);
+                            if (dadosImpressao.ExibirPreco) e.Graphics.DrawString(preco, FontPrco, new SolidBrush(dadosImpressao.CorPreco), dadosImpressao.MargLat + (ce * dadosImpressao.DistHori) + 3, dadosImpressao.MargSup + (li * dadosImpressao.DistVert) + (dadosImpressao.ExibirDescricao ? altDescricao : 3));
                             if (dadosImpressao.ExibirObservacao)
                             {
-                                RectangleF RectF = new RectangleF(dadosImpressao.MargLat + (ce * dadosImpressao.DistHori) + 3, dadosImpressao.MargSup + (li * dadosImpressao.DistVert) + (!dadosImpressao.ExibirDescricao && !dadosImpressao.ExibirPreco ? 3 : (dadosImpressao.ExibirDescricao ? FontDescricao.GetHeight(e.Graphics) : 0) + (dadosImpressao.ExibirPreco ? FontPrco.GetHeight(e.Graphics) : 0)), dadosImpressao.Largura, dadosImpressao.Altura);
+                                RectangleF RectF = new RectangleF(dadosImpressao.MargLat + (ce * dadosImpressao.DistHori) + 3, dadosImpressao.MargSup + (li * dadosImpressao.DistVert) + (!dadosImpressao.ExibirDescricao && !dadosImpressao.ExibirPreco ? 3 : (dadosImpressao.ExibirDescricao ? altDescricao : 0) + (dadosImpressao.ExibirPreco ? FontPrco.GetHeight(e.Graphics) : 0)), dadosImpressao.Largura, dadosImpressao.Altura);
                                 e.Graphics.DrawString(obs, FontObs, new SolidBrush(dadosImpressao.CorObservacao), RectF);
                             }
-                            if (dadosImpressao.ExibirCodBarras) e.Graphics.DrawString("*" + cB + "*", FonteCodBarras, new SolidBrush(dadosImpressao.CorCodBarras), (dadosImpressao.MargLat + (ce * dadosImpressao.DistHori)), dadosImpressao.MargSup + (li * dadosImpressao.DistVert) + (!dadosImpressao.ExibirDescricao && !dadosImpressao.ExibirPreco && !dadosImpressao.ExibirObservacao ? 3 : (dadosImpressao.ExibirDescricao ? FontDescricao.GetHeight(e.Graphics) : 0) + (dadosImpressao.ExibirPreco ? FontPrco.GetHeight(e.Graphics) : 0) + (dadosImpressao.ExibirObservacao ? FontObs.GetHeight(e.Graphics) : 0)));
-                            if (dadosImpressao.ExibirReferencia && !string.IsNullOrWhiteSpace(referencia)) e.Graphics.DrawString(referencia, FontReferencia, new SolidBrush(dadosImpressao.CorReferencia), dadosImpressao.MargLat + (ce * dadosImpressao.DistHori), dadosImpressao.MargSup + (li * dadosImpressao.DistVert) + (!dadosImpressao.ExibirDescricao && !dadosImpressao.ExibirPreco && !dadosImpressao.ExibirObservacao ? 3 : (dadosImpressao.ExibirDescricao ? FontDescricao.GetHeight(e.Graphics) : 0) + (dadosImpressao.ExibirPreco ? FontPrco.GetHeight(e.Graphics) : 0) + (dadosImpressao.ExibirObservacao ? FontObs.GetHeight(e.Graphics) : 0) + (dadosImpressao.ExibirCodBarras ? FonteCodBarras.GetHeight(e.Graphics) : 0)));
+                            if (dadosImpressao.ExibirCodBarras) e.Graphics.DrawString("*" + cB + "*", FonteCodBarras, new SolidBrush(dadosImpressao.CorCodBarras), (dadosImpressao.MargLat + (ce * dadosImpressao.DistHori)), dadosImpressao.MargSup + (li * dadosImpressao.DistVert) + (!dadosImpressao.ExibirDescricao && !dadosImpressao.ExibirPreco && !dadosImpressao.ExibirObservacao ? 3 : (dadosImpressao.ExibirDescricao ? altDescricao : 0) + (dadosImpressao.ExibirPreco ? FontPrco.GetHeight(e.Graphics) : 0) + (dadosImpressao.ExibirObservacao ? FontObs.GetHeight(e.Graphics) : 0)));
+                            if (dadosImpressao.ExibirReferencia && !string.IsNullOrWhiteSpace(referencia)) e.Graphics.DrawString(referencia, FontReferencia, new SolidBrush(dadosImpressao.CorReferencia), dadosImpressao.MargLat + (ce * dadosImpressao.DistHori), dadosImpressao.MargSup + (li * dadosImpressao.DistVert) + (!dadosImpressao.ExibirDescricao && !dadosImpressao.ExibirPreco && !dadosImpressao.ExibirObservacao ? 3 : (dadosImpressao.ExibirDescricao ? altDescricao : 0) + (dadosImpressao.ExibirPreco ? FontPrco.GetHeight(e.Graphics) : 0) + (dadosImpressao.ExibirObservacao ? FontObs.GetHeight(e.Graphics) : 0) + (dadosImpressao.ExibirCodBarras ? FonteCodBarras.GetHeight(e.Graphics) : 0)));
                             if (dadosImpressao.ExibirDataImpressao) e.Graphics.DrawString(dataImpressao, FontData, new SolidBrush(dadosImpressao.CorDataImpressao), dadosImpressao.MargLat + (ce * dadosImpressao.DistHori) + dadosImpressao.Largura - 52, dadosImpressao.MargSup + (li * dadosImpressao.DistVert) + dadosImpressao.Altura - 14);
                         }
 
                         // Each item is repeated Quantidade times. The table only advances to the
-                        // next item after its last copy, and a Quantidade of zero or less never
-                        // matches, so that item is never passed.
+                        // next item after its last copy. Items with a Quantidade of zero or less
+                        // are skipped before drawing.
                         ContarEtiqPro++;
                         if (ContarEtiqPro == listaItens[LinhaTabela].Quantidade)
                         {
