@@ -37,7 +37,7 @@ namespace ImpressorasEtiqueta.Classes.Impressoras
                     string Desc = item.Descricao.Substring(0, Math.Min(numeroColuna.LimiteDescricao, item.Descricao.Length));
                     // Replace removes every occurrence of the first chunk, not only the leading
                     // one, so text that repeats it elsewhere also loses those parts.
-                    string Desc2 = item.Descricao.Replace(Desc, string.Empty);
+                    string Desc2 = Desc.Length == 0 ? string.Empty : item.Descricao.Replace(Desc, string.Empty);
                     Desc2 = Desc2.Substring(0, Math.Min(numeroColuna.LimiteDescricao, Desc2.Length));
 
                     stringEtiqueta.Append(
