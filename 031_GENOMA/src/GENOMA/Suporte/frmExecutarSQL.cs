@@ -128,7 +128,10 @@ namespace GENOMA.Suporte
         }
         private void btNovo_Click(object sender, EventArgs e)
         {
-            novo(tabPrincipal.TabPages.Count + 1);
+            int y = 1;
+            while (pagina[y] != null && tabPrincipal.TabPages.Cast<XtraTabPage>().Contains(pagina[y]))
+                y++;
+            novo(y);
         }
         void novo(int y)
         {
