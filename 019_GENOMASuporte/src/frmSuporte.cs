@@ -206,7 +206,7 @@ namespace GENOMA.Suporte
         }
 
         /// <summary>
-        /// Order matters: validate, confirm, stop every instance of the system, copy, restart, then
+        /// Order matters: validate, confirm, stop the system's instances in this session, copy, restart, then
         /// close.
         /// </summary>
         public void ColarArquivos()
@@ -256,13 +256,20 @@ namespace GENOMA.Suporte
                 return;
             }
 
+            var sessaoAtual = Process.GetCurrentProcess().SessionId;
             var processos = Process.GetProcessesByName(Path.GetFileNameWithoutExtension(executavelSistema));
 
-            foreach (var processo in processos)
+            foreach (var processo in processos.Where(p => p.SessionId == sessaoAtual))
             {
-                processo.Kill();
-                // Waiting for exit releases the files before they are overwritten.
-                processo.WaitForExit();
+                try
+                {
+                    processo.Kill();
+                    // Waiting for exit releases the files before they are overwritten.
+                    processo.WaitForExit();
+                }
+                catch (Exception ex) when (ex is System.ComponentModel.Win32Exception || ex is InvalidOperationException)
+                {
+                }
             }
 
             arquivos.SaveAs(Application.StartupPath);

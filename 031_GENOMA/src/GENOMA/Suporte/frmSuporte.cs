@@ -39,6 +39,8 @@ namespace GENOMA.Suporte
         string[] SistemasBrivilia = new string[] { "ERP.exe", "VendaRapida.exe", "NFCe.exe" };
         private void WbSuporte_CoreWebView2InitializationCompleted(object sender, Microsoft.Web.WebView2.Core.CoreWebView2InitializationCompletedEventArgs e)
         {
+            if (!e.IsSuccess || wbSuporte.CoreWebView2 == null)
+                return;
             wbSuporte.CoreWebView2.Navigate("https://jivo.chat/JIVO_WIDGET_ID");
         }
 
@@ -236,11 +238,18 @@ namespace GENOMA.Suporte
 
             // The running system is killed and awaited before copying, so its files are not in use
             // when overwritten; "ERP.exe" is matched as process "ERP".
+            var sessaoAtual = Process.GetCurrentProcess().SessionId;
             var processesToKill = Process.GetProcessesByName(Path.GetFileNameWithoutExtension(nameFileExe));
-            foreach (var process in processesToKill)
+            foreach (var process in processesToKill.Where(p => p.SessionId == sessaoAtual))
             {
-                process.Kill();
-                process.WaitForExit();
+                try
+                {
+                    process.Kill();
+                    process.WaitForExit();
+                }
+                catch (Exception ex) when (ex is System.ComponentModel.Win32Exception || ex is InvalidOperationException)
+                {
+                }
             }
 
             files.SaveAs(Application.StartupPath);
