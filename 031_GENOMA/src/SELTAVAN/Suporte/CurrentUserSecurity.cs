@@ -52,9 +52,9 @@ namespace GENOMA.Suporte
 
                if (currentRule.AccessControlType.Equals(AccessControlType.Deny))
                {
-                  // A rule counts only if it covers every requested bit; a rule granting Read
-                  // alone does not satisfy Read | Write.
-                  if ((currentRule.FileSystemRights & right) == right)
+                  // A deny counts if it covers any requested bit; an allow counts only if it covers
+                  // every requested bit, so a rule granting Read alone does not satisfy Read | Write.
+                  if ((currentRule.FileSystemRights & right) != 0)
                   {
                      if (currentRule.IsInherited)
                      {
