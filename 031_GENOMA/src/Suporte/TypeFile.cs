@@ -12,8 +12,11 @@ namespace Suporte
 {
     public static class TypeFileExtension
     {
+        private static bool salvamentoInterrompido;
+
         public static void SaveAs(this IEnumerable<TypeFile> arquivosParaSalvar,string path)
         {
+            salvamentoInterrompido = false;
             // Null or empty input writes nothing.
             if (!arquivosParaSalvar?.Any() ?? true)
                 return;
@@ -31,12 +34,14 @@ namespace Suporte
                     if (Win32Processes.AbertoEmOutroProcesso(nomeCompletoParaSalvar))
                     {
                         MessageBox.Show($"Arquivo {Path.GetFileName(arq.NomeArquivoCompleto)} está sendo usado por outro processo!\n\nVai ter que fazer a substituição pelo modo antigo.\n\nComo faziam os Neandertais. 🦕", "Use o menu 'Abrir path do sistema'", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        salvamentoInterrompido = true;
                         return;
                     }
 
                     if (!CurrentUserSecurity.HasAccess(nomeCompletoParaSalvar, System.Security.AccessControl.FileSystemRights.FullControl))
                     {
                         MessageBox.Show($"Falha de acesso ao arquivo {Path.GetFileName(arq.NomeArquivoCompleto)}.\n\nTá sem moral, heim\n\nVai ter que fazer a substituição pelo modo antigo.\n\nComo faziam os Neandertais. 🦕", "Use o menu 'Abrir path do sistema'", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        salvamentoInterrompido = true;
                         return;
                     }
                 }
@@ -45,6 +50,8 @@ namespace Suporte
                 // without the recursive flag only removes an empty folder. Every level lands flat
                 // in path, since only the file name is kept.
                 arq.SubArquivos.SaveAs(path);
+                if (salvamentoInterrompido)
+                    return;
 
                 if (!arq.IsDirectory && !arq.IsZip)
                     File.WriteAllBytes(nomeCompletoParaSalvar, arq.Content);
@@ -63,7 +70,7 @@ namespace Suporte
                 if (File.Exists(arq.NomeArquivoCompleto))
                     File.Delete(arq.NomeArquivoCompleto);
 
-                if (Directory.Exists(arq.NomeArquivoCompleto))
+                if (Directory.Exists(arq.NomeArquivoCompleto) && !Directory.EnumerateFileSystemEntries(arq.NomeArquivoCompleto).Any())
                     Directory.Delete(arq.NomeArquivoCompleto);
             }
         }
@@ -91,9 +98,8 @@ namespace Suporte
 
             NomeArquivoCompleto = nomeArquivoCompleto;
             NomeArquivo = Path.GetFileName(nomeArquivoCompleto);
-            // This is an equality test, not a flag test: only attributes exactly equal to
-            // Directory count as a folder.
-            IsDirectory = System.IO.File.GetAttributes(nomeArquivoCompleto) == System.IO.FileAttributes.Directory;
+            // This is a flag test: any attributes that include Directory count as a folder.
+            IsDirectory = System.IO.File.GetAttributes(nomeArquivoCompleto).HasFlag(System.IO.FileAttributes.Directory);
 
             if (!IsDirectory)
             {
@@ -178,13 +184,13 @@ namespace Suporte
 
         private IEnumerable<TypeFile> VarrerPasta(string pasta)
         {
-            if (!(System.IO.File.GetAttributes(pasta) == System.IO.FileAttributes.Directory))
+            if (!System.IO.File.GetAttributes(pasta).HasFlag(System.IO.FileAttributes.Directory))
                 yield break;
 
             var files = Directory.GetFiles(pasta).Concat(Directory.GetDirectories(pasta)).ToArray();
             foreach (var file in files)
             {
-                bool isDirectory = System.IO.File.GetAttributes(file) == System.IO.FileAttributes.Directory;
+                bool isDirectory = System.IO.File.GetAttributes(file).HasFlag(System.IO.FileAttributes.Directory);
                 var typeFile = new TypeFile(file)
                 {
                     IsDirectory = isDirectory,
@@ -257,7 +263,7 @@ namespace Suporte
 
                     var item = new TypeFile(bytes, entry.FullName)
                     {
-                        IsDirectory = att == FileAttributes.Directory,
+                        IsDirectory = att.HasFlag(FileAttributes.Directory),
                         IsZip = isZip,
                         SubArquivos = DescompactarArquivo(ms)?.ToArray()
                     };
