@@ -21,7 +21,7 @@ namespace GENOMA.UserNFCe
         private PictureBox pcbImagem;
         /// <summary>
         /// x and y start at the designer size of 558×21. They are replaced with the current size
-        /// after every Resize, so each resize scales by the change since the previous one.
+        /// after every Resize to a non-zero size, so each resize scales by the change since the previous one.
         /// </summary>
         private decimal x = 558;
         private decimal nx;
@@ -138,6 +138,7 @@ namespace GENOMA.UserNFCe
 
         private void ControleItemNFCe_Resize(object sender, EventArgs e)
         {
+            if (Width == 0 || Height == 0) return;
             nx = Width;
             ny = Height;
             // Example: a width change from 558 to 837 gives px = 0.5, so a label at Left 100 with
