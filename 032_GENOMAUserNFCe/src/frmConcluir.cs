@@ -214,7 +214,7 @@ namespace GENOMA.UserNFCe
             decimal valorTotal = 0;
             foreach (DataGridViewRow linhas in dgvPagtos.Rows)
             {
-                valorTotal = Convert.ToDecimal(linhas.Cells["colValorTotal"].Value);
+                valorTotal += Convert.ToDecimal(linhas.Cells["colValorTotal"].Value);
             }
             this.AnalisarNFCe(valorTotal);
         }
@@ -265,7 +265,12 @@ namespace GENOMA.UserNFCe
             {
                 // The customer and salesperson are written first. If validation fails nothing is
                 // closed.
-                if (!this.GravarDetalhes(false)) return;
+                if (!this.GravarDetalhes(false))
+                {
+                    this.Enabled = true;
+                    _fechandoAutomaticamente = false;
+                    return;
+                }
                 
                 decimal troco = this.lblTotalNFCe.Valor - this.lblTotalInformado.Valor;
 
@@ -290,6 +295,8 @@ namespace GENOMA.UserNFCe
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.Enabled = true;
+                _fechandoAutomaticamente = false;
             }
         }
 
@@ -364,7 +371,10 @@ namespace GENOMA.UserNFCe
 
             this.lblInfoTroco.Text = troco <= 0 ? "Troco:" : "Diferença:";
 
-            btCartao.Enabled = btCarteira.Enabled = btCheque.Enabled = btDinheiro.Enabled = btPagPIX.Enabled = (troco > 0);
+            btCarteira.Enabled = btDinheiro.Enabled = (troco > 0);
+            btCheque.Enabled = troco > 0 && Config.Cheque != 1;
+            btCartao.Enabled = troco > 0 && Config.cCredito != 1;
+            btPagPIX.Enabled = troco > 0 && (new BLLPIX().PIXs(0)?.Any() ?? false);
 
             // Zero or negative troco means the sale is fully paid, so the form finishes by itself.
             // The flag stops a second CarregarPagtos from queuing ExecutarOk twice.
@@ -524,6 +534,8 @@ namespace GENOMA.UserNFCe
 
         private void btCheque_Click(object sender, EventArgs e)
         {
+            // F7 calls this handler directly, so a cheque the configuration disables is refused here too.
+            if (!btCheque.Enabled) return;
             if (!Validar(false)) return;
 
             frmPagtoCheque frm = new frmPagtoCheque(lblDiferenca.Valor);
@@ -559,6 +571,8 @@ namespace GENOMA.UserNFCe
 
         private void btCartao_Click(object sender, EventArgs e)
         {
+            // F6 calls this handler directly, so a card the configuration disables is refused here too.
+            if (!btCartao.Enabled) return;
             PagtoCartao(Config.nfceConfig.UsaTEF);
         }
 

@@ -350,9 +350,13 @@ namespace GENOMA.UserVendaRapida
             lblDiferenca.Text = Math.Abs(dif).ToString("N2");
             lblInfoTroco.Text = dif <= decimal.Zero ? "Troco:" : "Diferença:";
 
-            // All six payment buttons follow the remaining balance. Once it reaches zero or below,
-            // no further payment can be added until one is deleted.
-            btPagPIX.Enabled = btDinheiro.Enabled = btCheque.Enabled = btVale.Enabled = btCartao.Enabled = btCarteira.Enabled = dif > 0;
+            // All six payment buttons follow the remaining balance (cheque, card and PIX also what
+            // Configurar allows). Once it reaches zero or below, no further payment can be added
+            // until one is deleted.
+            btDinheiro.Enabled = btVale.Enabled = btCarteira.Enabled = dif > 0;
+            btCheque.Enabled = dif > 0 && Modelos.Util.Config.Cheque != 1;
+            btCartao.Enabled = dif > 0 && Modelos.Util.Config.cCredito != 1;
+            btPagPIX.Enabled = dif > 0 && (new BLLPIX().PIXs(0)?.Any() ?? false);
 
             // Confirmar only appears after a reload that skipped auto-completion. That happens at
             // startup, when payments already covering the total are loaded without closing the
