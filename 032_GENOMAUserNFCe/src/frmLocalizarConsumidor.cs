@@ -124,14 +124,13 @@ namespace GENOMA.UserNFCe
 							{
 								pessoa.CPFCNPJ = Converter.toCPFCNPJ(_cpfcnpj);
 								if (frm.atualizaCadastro) objP.Alterar(pessoa);
-								if (lvPessoas.Items.Count > 0)
+								if (lvPessoas.SelectedItems.Count > 0)
 								{
 									ListViewItem lvi = lvPessoas.SelectedItems[0];
 									endereco = objP.ExibirEndereco(Convert.ToInt64(lvi.SubItems[0].Text), Convert.ToInt32(lvi.SubItems[13].Text));
 								}			
 								else
 								{
-									Ok();
 									endereco = objP.ExibirEndereco(idPessoa, 0);
 								}
 							}
@@ -267,7 +266,13 @@ namespace GENOMA.UserNFCe
 				// filter.
 				if (string.IsNullOrEmpty(txtClientes.Text))
 					Ok();
-				else ListarPessoas(txtClientes.Text);
+				else
+				{
+					// A typed search drops the person of an earlier search, so Ok cannot update
+					// that person's record when this search finds no one.
+					idPessoa = 0;
+					ListarPessoas(txtClientes.Text);
+				}
 			}
 		}
 
