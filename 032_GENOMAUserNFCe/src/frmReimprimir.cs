@@ -245,7 +245,11 @@ namespace GENOMA.UserNFCe
                     // The XML is taken from the database only when the archive copy is missing.
                     // This must happen before EmailNFCe, which opens the file as an attachment.
                     if (!File.Exists(arquivoXML))
-                        SalvarXML(DF.idDFiscal, arquivoXML);
+                    {
+                        Directory.CreateDirectory(Path.GetDirectoryName(arquivoXML));
+                        if (!SalvarXML(DF.idDFiscal, arquivoXML))
+                            return;
+                    }
 
                     // Total is decimal so the ratio is not integer division. For 2 of 4 this gives
                     // 0.5, shown by P2 as "50,00%" under pt-BR, where int division would give 0.
