@@ -166,6 +166,17 @@ namespace GENOMA.Tests.DAL
             Assert.Equal(new[] { "DOC-A", "DOC-B" }, boletos.Select(x => string.Join(",", x.Titulos.Select(t => t.Documento))));
         }
 
+        /// <summary>An activity code deleted by the default issuer leaves another issuer's row with the same code.</summary>
+        [Fact]
+        public void ExcluirAtividadeSoDoEmitentePadrao()
+        {
+            _base.Executar("INSERT INTO EmitenteAtividades (idEmitente, CNAE, listaServico) VALUES (1, '6201501', 101), (2, '6201501', 101)");
+
+            new DALEmitenteAtividades().Excluir("6201501");
+
+            Assert.Equal(2, Convert.ToInt32(_base.Escalar("SELECT SUM(idEmitente) FROM EmitenteAtividades WHERE CNAE = '6201501'")));
+        }
+
         /// <summary>
         /// DALBackup through the SMO stand-in: a backup, a change, a restore brings the row back; text keys
         /// ordered otherwise by SQLite's own NOCASE than by the server's collation ("SP_METAS", "SPLIT") are
