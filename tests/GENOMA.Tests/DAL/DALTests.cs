@@ -177,6 +177,23 @@ namespace GENOMA.Tests.DAL
             Assert.Equal(2, Convert.ToInt32(_base.Escalar("SELECT SUM(idEmitente) FROM EmitenteAtividades WHERE CNAE = '6201501'")));
         }
 
+        /// <summary>A kit's component with ItensEmitente rows for two issuers is listed once, at the default issuer's price.</summary>
+        [Fact]
+        public void ComposicaoListaOComponenteUmaVez()
+        {
+            var dal = new DALItens();
+            long kit = dal.Incluir(NovoItem("KIT COMPOSICAO")).idItem, peca = dal.Incluir(NovoItem("PECA COMPOSICAO")).idItem;
+            _base.Executar($"INSERT INTO ItensEmitente (idItem, idEmitente, Preco, Custo, CustoMedio) VALUES ({peca}, 2, 30, 20, 20)");
+            new DALItensComposicao().ComposicaoAddOrUpdate(new ItensComposicao { idPrincipal = kit, idItem = peca, Quantidade = 2, Ordem = 1 });
+            try
+            {
+                var linhas = new DALItensComposicao().ItensListarComposicao(kit).Rows.Cast<System.Data.DataRow>();
+
+                Assert.Equal(20m, Convert.ToDecimal(linhas.Single()["PrecoTotal"]));
+            }
+            finally { _base.Executar($"DELETE FROM ItensComposicao WHERE idPrincipal = {kit}; DELETE FROM ItensEmitente WHERE idEmitente = 2"); }
+        }
+
         /// <summary>
         /// DALBackup through the SMO stand-in: a backup, a change, a restore brings the row back; text keys
         /// ordered otherwise by SQLite's own NOCASE than by the server's collation ("SP_METAS", "SPLIT") are
