@@ -171,6 +171,26 @@ namespace GENOMA.Tests.DAL
             }
         }
 
+        /// <summary>Nota autorizada de uma venda paga em dinheiro e cartão: a venda guarda os dois valores.</summary>
+        [Fact]
+        public void NotaAutorizadaGuardaAsDuasFormasDePagamentoDaVenda()
+        {
+            using (new EstadoUtil())
+            {
+                EstadoDoSplash();
+                DocumentosFiscais df = NFeDeDuasVendas();
+                long venda = Convert.ToInt64(_base.Escalar($"SELECT MIN(idAtendimento) FROM AtendDocFiscal WHERE idDFiscal = {df.idDFiscal}"));
+                _base.Executar($"INSERT INTO AtendimentosDetalhesPagto (idAtendimento, idAtendimentoDetalhePagto, tPag, vPag, Troco) VALUES ({venda}, 1, 1, 5, 0), ({venda}, 2, 3, 1, 0)");
+                df.IdAtendDocFiscal = new List<long> { venda };
+                df.StatusWrapper = Enums.StatusNotasFiscais.Autorizada;
+
+                new DALDocumentosFiscais().AtualizarStatus(df);
+
+                var linha = _base.Consultar($"SELECT Dinheiro, Cartao FROM Atendimentos WHERE idAtendimento = {venda}").Rows[0];
+                Assert.Equal(new[] { 5m, 1m }, linha.ItemArray.Select(Convert.ToDecimal).ToArray());
+            }
+        }
+
         /// <summary>
         /// Financeiro da nota excluído (frmNF: Alterar) quando os títulos da nota são as parcelas de um título
         /// reparcelado (frmTitulosParcelar: idTituloRepar -1): as parcelas saem e o título de origem volta a
