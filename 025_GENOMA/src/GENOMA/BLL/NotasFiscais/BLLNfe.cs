@@ -245,12 +245,12 @@ namespace GENOMA.BLL.NotasFiscais
             {
                 OnRefresh(this, new Modelos.Base.Infraestructure.Events.Args.NotaEletronicaDetalhadaEventArgs(resposta.EnvioXmlClass, resposta, documentosFiscais));
                 if (!token.IsCancellationRequested)
-                    OnRefresh(this, new Modelos.Base.Infraestructure.Events.Args.NotaEletronicaDetalhadaEventArgs(resposta.EnvioXmlClass, resposta, documentosFiscais));
+                    OnNotify(this, new Modelos.Base.Infraestructure.Events.Args.NotaEletronicaDetalhadaEventArgs(resposta.EnvioXmlClass, resposta, documentosFiscais));
             }
             else
             {
                 if (!token.IsCancellationRequested)
-                    OnRefresh(this, new Modelos.Base.Infraestructure.Events.Args.NotaEletronicaDetalhadaEventArgs(resposta.EnvioXmlClass, resposta, documentosFiscais, "Falha ao emitir carta de correção"));
+                    OnNotify(this, new Modelos.Base.Infraestructure.Events.Args.NotaEletronicaDetalhadaEventArgs(resposta.EnvioXmlClass, resposta, documentosFiscais, "Falha ao emitir carta de correção"));
             }
         }
 
@@ -918,7 +918,7 @@ namespace GENOMA.BLL.NotasFiscais
                             Historico = !string.IsNullOrEmpty(item.Documento) && !string.IsNullOrWhiteSpace(item.Documento)
                                         ? $"{ item.Documento } - { documentosFiscais.Nome}"
                                         : $"{ "NFe" + documentosFiscais.Numero } - { documentosFiscais.Nome}",
-                            BoletoNumeroDocumento = Config.PreencherBolNumDocNFe ? $"{documentosFiscais.Numero}/{nParcelaCarteira++}" : null,
+                            BoletoNumeroDocumento = Config.PreencherBolNumDocNFe ? $"{documentosFiscais.Numero}/{nParcelaCarteira}" : null,
                             Vencimento = item.Vencimento,
                             Emissao = dataEHora,
                             Valor = item.vPag,
@@ -930,6 +930,7 @@ namespace GENOMA.BLL.NotasFiscais
                             idContaPrevista = item.idCCP,
                             Obs = $"Título gerado pelo emissor de NFe referente a Nota número {documentosFiscais.Numero }, série { documentosFiscais.Serie }.\nChave de acesso: { documentosFiscais.ChaveNFe }\n{ documentosFiscais.InfoContribuinte }",
                         };
+                        nParcelaCarteira++;
 
                         var bllTitulos = new BLLTitulos();
 
