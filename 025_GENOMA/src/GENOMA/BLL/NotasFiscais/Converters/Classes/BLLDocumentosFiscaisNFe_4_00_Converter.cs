@@ -1046,8 +1046,9 @@ namespace GENOMA.BLL.NotasFiscais.Converters.Classes
             var retornoEvento = xmlClass as retEnvEventoCancNFe_v1_00.TRetEnvEvento;
             var protNFE = xmlClass as retConsSitNFe_v4_00.TRetConsSitNFe;
             // The cancellation protocol comes from the event reply first, then from the event
-            // detail of the query by key.
+            // registration of the query by key, then from its event detail.
             var protocolo = retornoEvento?.retEvento?.FirstOrDefault()?.infEvento.nProt ??
+             protNFE?.procEventoNFe?.FirstOrDefault()?.retEvento?.infEvento?.nProt ??
              (protNFE?.procEventoNFe?.FirstOrDefault().evento.infEvento.detEvento.Any
                                           ?.FirstOrDefault()?.InnerXml
               ?? protNFE?.procEventoNFe?.FirstOrDefault().evento.infEvento.detEvento.nProt);
