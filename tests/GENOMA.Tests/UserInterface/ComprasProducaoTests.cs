@@ -80,6 +80,22 @@ namespace GENOMA.Tests.UserInterface
             }
         }
 
+        /// <summary>
+        /// A buyer whose profile holds the SMTP settings may mail a requisition although the
+        /// issuer's are blank: they are the ones the send uses.
+        /// </summary>
+        [Fact]
+        public void RequisicaoPorEmailComSmtpDoPerfil()
+        {
+            using (new GENOMA.Tests.BLL.EstadoUtil())
+            {
+                Util.EmitentePadrao = new Emitentes();
+                Util.UsuarioAtual = new Pessoas { idPessoa = 50002, Nome = "COMPRADORA", Pessoa = "F", Perfil = new PerfilUsuario { Email = "compras@empresa.com.br", SMTPHost = "smtp.empresa.com.br", Porta = 587, Usuario = "compras@empresa.com.br", Senha = "x" } };
+                var bll = new BLLRequisicao();
+                Assert.False(bll.ValidarEmail("vendas@distribuidorasul.com.br"), bll.Mensagem);
+            }
+        }
+
         [Fact]
         public void OrdemDeProducaoFechadaEntraNoEstoqueEImprimeEtiquetas()
         {
