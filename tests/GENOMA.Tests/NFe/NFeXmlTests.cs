@@ -112,5 +112,21 @@ namespace GENOMA.Tests.NFe
             }
             finally { Thread.CurrentThread.CurrentCulture = cultura; }
         }
+
+        /// <summary>
+        /// A status query of a cancelled note gives the cancellation's protocol (its registration,
+        /// retEvento), not the authorization's that the event detail names.
+        /// </summary>
+        [Fact]
+        public void ProtocoloDeCancelamentoDaConsulta()
+        {
+            var consulta = GenericXmlClass.BuildThroughXml<XmlSources.Classes.NFe.retConsSitNFe_v4_00.TRetConsSitNFe>(
+                "<retConsSitNFe versao='4.00' xmlns='http://www.portalfiscal.inf.br/nfe'><cStat>101</cStat>" +
+                "<protNFe versao='4.00'><infProt><nProt>135260000000001</nProt></infProt></protNFe><procEventoNFe versao='1.00'>" +
+                "<evento versao='1.00'><infEvento><tpEvento>110111</tpEvento><detEvento versao='1.00'><descEvento>Cancelamento</descEvento><nProt>135260000000001</nProt><xJust>VENDA DESFEITA PELO CLIENTE</xJust></detEvento></infEvento></evento>" +
+                "<retEvento versao='1.00'><infEvento><cStat>135</cStat><tpEvento>110111</tpEvento><nProt>135260000000099</nProt></infEvento></retEvento></procEventoNFe></retConsSitNFe>");
+
+            Assert.Equal("135260000000099", new GENOMA.BLL.NotasFiscais.Converters.Classes.BLLDocumentosFiscaisNFe_4_00_Converter(null).ObterProtocoloDeCancelamento(consulta));
+        }
     }
 }
