@@ -63,6 +63,31 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// The NF-e's two store-credit instalments, booked as its authorization books them
+        /// (BLLNfe.GerirFinanceiro) with the boleto-number option off, become receivables 1 and 2 of 2.
+        /// </summary>
+        [Fact]
+        public void NFeAPrazo_ParcelasNumeradas()
+        {
+            DocumentosFiscais nota = NFeDeVenda().nota;
+            long grupo = Convert.ToInt64(b.Valor("SELECT MIN(idGFinanceiro) FROM GFinanceiros WHERE Movimentacao = 'R' AND Analitico = 1"));
+            foreach (int mes in new[] { 1, 2 })
+                new BLLDocumentosFiscais().IncluirDetalhePagto(new DetalhesPagto { id = nota.idDFiscal, Vencimento = DateTime.Today.AddMonths(mes), tPag = 5, vPag = 4m, GFinanceiro = new GFinanceiros { idGFinanceiro = grupo } });
+            Assert.False(Util.Config.PreencherBolNumDocNFe);
+
+            new GENOMA.BLL.NotasFiscais.BLLNfe(null).GerirFinanceiro(new BLLDocumentosFiscais().Exibir(nota.idDFiscal, true));
+
+            var documentos = new List<string>();
+            using (var cn = new System.Data.SqlClient.SqlConnection(b.Conexao.StringDeConexao))
+            {
+                cn.Open();
+                var leitor = new System.Data.SqlClient.SqlCommand($"SELECT Documento FROM Titulos WHERE idDFiscal = {nota.idDFiscal} ORDER BY Vencimento", cn).ExecuteReader();
+                while (leitor.Read()) documentos.Add(leitor.GetString(0));
+            }
+            Assert.Equal(new[] { $"NFe{nota.Numero}.1.2", $"NFe{nota.Numero}.2.2" }, documentos);
+        }
+
+        /// <summary>
         /// J45, J47, J48: the NF-e lists among the fiscal documents, its CFOP (interstate sale) and its
         /// nature of operation add up its 8.00 while it is authorised, and the DIFAL owed to São Paulo is 6%
         /// of it (18% there, 12% from Rondônia).
