@@ -76,5 +76,18 @@ namespace GENOMA.Tests.NFSeApis
             var semCorpo = Emitir(new RespostaFixa(HttpStatusCode.NotFound, ""));
             Assert.Equal("http_404", semCorpo.Erro.Codigo);
         }
+
+        [Fact]
+        public void EmiteComClienteQueJaFezPedidos()
+        {
+            var cliente = new HttpClient(new RespostaFixa(HttpStatusCode.OK, "{\"ref\":\"RPS 15\",\"status\":\"processando_autorizacao\"}"));
+            cliente.PostAsync("https://api.focusnfe.com.br/v2/nfse?ref=RPS%2014", new StringContent("{}")).Wait();
+            Retorno recebido = null;
+            EventHandler<Retorno> h = (s, r) => recebido = r;
+            EventHub.On_Retorno += h;
+            try { new FocusNFSe("token", Path.Combine(Path.GetTempPath(), "focus" + Guid.NewGuid().ToString("N")), httpClient: cliente).EmitirAsync(Nota()).Wait(); }
+            finally { EventHub.On_Retorno -= h; }
+            Assert.True(recebido.Success);
+        }
     }
 }
