@@ -78,5 +78,16 @@ namespace GENOMA.Tests.ImpressorasEtiqueta
             Assert.DoesNotContain("R$", trabalhos[0]);
             Assert.EndsWith("P1\r\n", trabalhos[1]);
         }
+
+        [Fact]
+        public void ElginImprimeItemSemDescricao()
+        {
+            foreach (var f in Directory.Exists(RawPrinterHelper.PastaSpool) ? Directory.GetFiles(RawPrinterHelper.PastaSpool, "BTP-L42(U)_*") : new string[0])
+                File.Delete(f);
+            var item = new ItemEtiqueta { Descricao = "", Preco = 1.5m, CodBarras = "7891234567895", Quantidade = 1 };
+            new ElginL42<DuasColunas>().Imprimir(new Dados { Empresa = "LOJA", ListaItens = new[] { item } });
+
+            Assert.Contains("B10,20,0,1,2,4,50,B,\"7891234567895\"", File.ReadAllText(Directory.GetFiles(RawPrinterHelper.PastaSpool, "BTP-L42(U)_*").Single()));
+        }
     }
 }
