@@ -43,5 +43,14 @@ namespace GENOMA.Tests.NFSeXml
             Assert.Equal("E10 - RPS já informado. (Informe outro número de RPS.)", recusada.MensagemRetorno);
             Assert.Empty(recusada.NotasFiscais);
         }
+
+        /// <summary>Issue 88: the test-environment converter reads the GerarNfse reply instead of dropping it.</summary>
+        [Fact]
+        public void ConversorDeHomologacao_LeARespostaDoGerarNfse()
+        {
+            RetornoComNotaXmlClass recusada = new GENOMA.BLL.NotasFiscais.Converters.Classes.Fiorilli.Layouts.BLLNfse_Fiorilli_Homologacao_Converter(null).MontarRespostaEmissao(Recusada);
+
+            Assert.Equal("E10", recusada?.CodigoErro);
+        }
     }
 }
