@@ -166,6 +166,28 @@ namespace GENOMA.Tests.BLL
             }
         }
 
+        /// <summary>Issue 88: the thermal printer's port and baud rate and the envelope printer saved on frmConfiguracao are read back.</summary>
+        [Fact]
+        public void ConfiguracaoGravada_ImpressoraTermicaEEnvelopeLidosDeVolta()
+        {
+            using (new EstadoUtil())
+            {
+                var bll = new BLLConfiguracoes();
+                Configuracoes antes = bll.Exibir();
+                Configuracoes config = bll.Exibir();
+                config.ImpressoraTermicaPorta = "COM7";
+                config.ImpressoraTermicaBaudRate = 9600;
+                config.CaminhoImpressoraEnvelope = @"\\SERVIDOR\ENVELOPE";
+                try
+                {
+                    bll.Alterar(config);
+                    Configuracoes lida = new BLLConfiguracoes().Exibir();
+                    Assert.Equal(new object[] { "COM7", 9600, @"\\SERVIDOR\ENVELOPE" }, new object[] { lida.ImpressoraTermicaPorta, lida.ImpressoraTermicaBaudRate, lida.CaminhoImpressoraEnvelope });
+                }
+                finally { bll.Alterar(antes); }
+            }
+        }
+
         const BindingFlags Membros = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
         static T Campo<T>(object tela, string nome) => (T)tela.GetType().GetField(nome, Membros).GetValue(tela);
         static void Chamar(object tela, string metodo, params object[] args) => tela.GetType().GetMethods(Membros).First(m => m.Name == metodo && m.GetParameters().Length == args.Length).Invoke(tela, args);
