@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using GENOMA.BLL;
+using GENOMA.DAL;
 using GENOMA.Modelos;
 using Xunit;
 
@@ -28,6 +31,34 @@ namespace GENOMA.Tests.BLL
                 Assert.Equal(recusado, bll.ValidarItem(item));
                 if (recusado)
                     Assert.Contains("maior que 99%", Assert.Throws<Exception>(() => bll.IncluirItem(item, false, false)).Message);
+            }
+        }
+
+        /// <summary>
+        /// The non-fiscal receipt (generic printer) with barcodes in the first column prints an item
+        /// whose barcode has 14 digits (a GTIN-14) whole.
+        /// </summary>
+        [Fact]
+        public void NaoFiscal_CodigoDeBarrasCom14Digitos_Impresso()
+        {
+            using (new EstadoUtil())
+            {
+                string impressora = Path.Combine(Path.GetTempPath(), $"naofiscal-{Guid.NewGuid():N}.prn");
+                Util.Config = new Configuracoes { CaminhoImpressoraAtendimento = impressora, AtendimentoPrimeiraColunaItens = Enums.AtendimentoPrimeiraColunaItens.CodigoDeBarras, Consumidor = new Pessoas() };
+                Util.EmitentePadrao = new Emitentes { idEmitente = 1, NomeFantasia = "LOJA TESTE", RazaoSocial = "EMPRESA TESTE", Logradouro = "RUA A", Numero = "10", Bairro = "CENTRO", Fone = "6733334444" };
+                Util.UsuarioAtual = new Pessoas { Nome = "OPERADOR" };
+                long idItem = new DALItens().Incluir(new Itens { Descricao = "CAIXA DE PARAFUSOS", Tipo = 0, idTabelaA = "0", idTabelaB = "102", NCM = 73181500, CFOP_DE = 5102,
+                    ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "17891000300012", idMedida = "UN", Fator = 1, Venda = true } } }).idItem;
+                long cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "CLIENTE RECIBO", xCliente = true }).idPessoa;
+                var bll = new BLLAtendimentos();
+                Atendimentos venda = bll.Incluir(cliente, 0, "VD", false, string.Empty);
+                bll.IncluirItem(new AtendimentosItens { idAtendimento = venda.idAtendimento, idItem = idItem, idCodBarras = 1, Descricao = "CAIXA DE PARAFUSOS", Quantidade = 1, ValorUnitario = 10m }, false, false);
+                try
+                {
+                    bll.AtendimentoNaoFiscal(venda.idAtendimento, -1);
+                    Assert.Contains("17891000300012 CAIXA DE PARAFUSOS", File.ReadAllText(impressora));
+                }
+                finally { File.Delete(impressora); }
             }
         }
     }
