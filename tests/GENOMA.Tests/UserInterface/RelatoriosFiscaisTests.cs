@@ -260,6 +260,15 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(new[] { false, true }, new[] { linha.xEstoque, linha.xFinanceiro });
         }
 
+        /// <summary>frmConfiguracao's CFOPs of returns abroad (ListaCFOPsDevolucao) are the foreign ones, as 7202.</summary>
+        [Fact]
+        public void CFOP_DevolucaoParaOExterior_SoOsDoExterior()
+        {
+            List<CFOP> cfops = new BLLDocumentosFiscais().ListaCFOPsDevolucao(TipoCFOP.Saida, DestinoCFOP.Exterior);
+            Assert.Contains(cfops, c => c.NumCFOP == 7202);
+            Assert.All(cfops, c => Assert.Equal("EX", c.Destino));
+        }
+
         /// <summary>
         /// J52, J61: a receivable lists among the open receivables, not among the payables; turned into
         /// a card receivable it lists under the card.
