@@ -395,7 +395,17 @@ namespace GENOMA.UserGeral
                 return false;
             }
 
-            if (!BLLGeral.ExecutarSQL(sr)) return false;
+            try
+            {
+                if (!BLLGeral.ExecutarSQL(sr)) return false;
+            }
+            catch (Exception e)
+            {
+                lblResultado.Controls.Remove(painel);
+                lblResultado.ForeColor = System.Drawing.Color.Red;
+                lblResultado.Text = Verificar.isMensagem(e.Message);
+                return false;
+            }
 
             // Must run before txtComando is cleared below, because SalvarLog copies
             // txtComando.Lines into the C. lines.

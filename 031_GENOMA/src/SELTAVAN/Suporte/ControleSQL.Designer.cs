@@ -301,7 +301,16 @@ namespace GENOMA.Suporte
 
             res.BaseStream.Position = 0;
             res.DiscardBufferedData();
-            ExecutarSQL(res);
+            try
+            {
+                ExecutarSQL(res);
+            }
+            catch (Exception ex)
+            {
+                this.lblResultado.Controls.Remove(this.painel);
+                this.lblResultado.ForeColor = Color.Red;
+                this.lblResultado.Text = this.isMensagem(ex.Message);
+            }
         }
         
         private void btDestacarNulos_Click(object sender, EventArgs e)
