@@ -76,5 +76,21 @@ namespace GENOMA.Tests.Suporte
                 Assert.Equal(2, colunas["Nome (nvarchar(60), null)"]);
             }
         }
+
+        /// <summary>Issue 88: a hidden folder copied for the paste is read as a folder, its file inside.</summary>
+        [Fact]
+        public void Colar_PastaOculta_LidaComoPasta()
+        {
+            string pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "colar-" + System.Guid.NewGuid().ToString("N"), ".oculta");
+            System.IO.Directory.CreateDirectory(pasta);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(pasta, "ERP.exe.config"), "<configuration />");
+            try
+            {
+                var copiada = new global::Suporte.TypeFile(pasta);
+                Assert.True(copiada.IsDirectory);
+                Assert.Equal(new[] { "ERP.exe.config" }, copiada.TodosArquivos.Select(a => a.NomeArquivo));
+            }
+            finally { System.IO.Directory.Delete(System.IO.Path.GetDirectoryName(pasta), true); }
+        }
     }
 }
