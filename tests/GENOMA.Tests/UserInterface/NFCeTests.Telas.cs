@@ -515,5 +515,20 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal("55,12", apuradoCartao);
             File.Delete(html);
         }
+
+        /// <summary>Issue 88: a sale of zero total whose automatic finish stops at "no salesperson chosen" leaves frmConcluir usable.</summary>
+        [Fact]
+        public void Concluir_SemVendedor_TelaVoltaAFuncionar()
+        {
+            var mensagens = new List<string>();
+            using (var frm = new GENOMA.UserNFCe.frmConcluir(new BLLAtendimentos().Exibir(Vender("7891000055120")), 0m))
+            using (Vigiar(mensagens, f => { }))
+            {
+                Campo<ComboBox>(frm, "cboAtendente").SelectedIndex = 0;
+                Chamar(frm, "frmConcluir_Shown");
+                Assert.Equal(new[] { "Faltam dados..." }, mensagens);
+                Assert.True(frm.Enabled);
+            }
+        }
     }
 }
