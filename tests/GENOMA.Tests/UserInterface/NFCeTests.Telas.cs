@@ -530,5 +530,17 @@ namespace GENOMA.Tests.UserInterface
                 Assert.True(frm.Enabled);
             }
         }
+
+        /// <summary>Issue 88: a sale line shrunk to no width (its window minimised) and widened again.</summary>
+        [Fact]
+        public void LinhaDaVenda_SemLarguraEDeNovoLarga()
+        {
+            using (var linha = new GENOMA.UserNFCe.ControleItemNFCe(new AtendimentosItens { Descricao = "CAFE", Quantidade = 1, ValorUnitario = 18.90m }, 21))
+            {
+                linha.Width = 0;
+                linha.Width = 558;
+                Assert.Equal(558, linha.Width);
+            }
+        }
     }
 }
