@@ -542,5 +542,37 @@ namespace GENOMA.Tests.UserInterface
                 Assert.Equal(558, linha.Width);
             }
         }
+
+        /// <summary>
+        /// Issue 88: a typed search finds a customer, the next finds no one; the number then asked for, with "update the
+        /// register", is written to no one's record.
+        /// </summary>
+        [Fact]
+        public void Consumidor_BuscaSemResultado_NaoAlteraOClienteAnterior()
+        {
+            long id = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "CONSUMIDOR BUSCA ANTERIOR", xCliente = true }).idPessoa;
+            int pedidos = 0;
+            using (var frm = new GENOMA.UserNFCe.frmLocalizarConsumidor())
+            using (Vigiar(new List<string>(), f =>
+            {
+                if (!(f is GENOMA.UserNFCe.frmSolicitaCPFCNPJ)) return;
+                // the number is asked for once; a second request is cancelled
+                if (++pedidos > 1) { f.Close(); return; }
+                ((Control)Campo<object>(f, "txtCPFCNPJ")).Text = "52998224725";
+                Campo<CheckBox>(f, "chkAtualizaCadastro").Checked = true;
+                Chamar(f, "btOk_Click");
+            }))
+            {
+                var texto = (Control)Campo<object>(frm, "txtClientes");
+                foreach (string busca in new[] { "CONSUMIDOR BUSCA ANTERIOR", "NINGUEM COM ESTE NOME" })
+                {
+                    texto.Text = busca;
+                    frm.GetType().GetMethod("txtClientes_KeyPress", Membros).Invoke(frm, new object[] { texto, new KeyPressEventArgs('\r') });
+                }
+                Chamar(frm, "btOk_Click");
+            }
+            Assert.Equal("", b.Valor($"SELECT COALESCE(CPFCNPJ, '') FROM Pessoas WHERE idPessoa = {id}").ToString());
+            Assert.Equal(1, pedidos);
+        }
     }
 }
