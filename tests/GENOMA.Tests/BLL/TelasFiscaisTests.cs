@@ -188,6 +188,24 @@ namespace GENOMA.Tests.BLL
             }
         }
 
+        /// <summary>A configuration read and saved again (DALConfiguracoes.Exibir, Alterar, as the chart version's "Usar" saves it) keeps the NFS-e city login and password stored.</summary>
+        [Fact]
+        public void ConfiguracaoGravadaMantemOLoginDaPrefeitura()
+        {
+            using (new EstadoUtil())
+            {
+                _base.Valor($"INSERT INTO NFSeConfig (idEmitente, Homologacao, RPS_Lote, Prefeitura_Login, Prefeitura_Senha, RegimeTributarioEspecial) VALUES ({Util.EmitentePadrao.idEmitente}, 1, 3, 'PRESTADOR', 'SENHA', 0)");
+                try
+                {
+                    var dal = new DALConfiguracoes();
+                    dal.Alterar(dal.Exibir());
+                    NFSeConfig lida = new DALConfiguracoes().Exibir().nfseConfig;
+                    Assert.Equal(("PRESTADOR", "SENHA"), (lida.Prefeitura_Login, lida.Prefeitura_Senha));
+                }
+                finally { _base.Valor("DELETE FROM NFSeConfig"); }
+            }
+        }
+
         const BindingFlags Membros = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
         static T Campo<T>(object tela, string nome) => (T)tela.GetType().GetField(nome, Membros).GetValue(tela);
         static void Chamar(object tela, string metodo, params object[] args) => tela.GetType().GetMethods(Membros).First(m => m.Name == metodo && m.GetParameters().Length == args.Length).Invoke(tela, args);
