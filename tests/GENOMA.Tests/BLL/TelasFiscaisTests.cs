@@ -206,6 +206,18 @@ namespace GENOMA.Tests.BLL
             }
         }
 
+        /// <summary>Two companies' ICMS rules for one state: one company's save through the upsert (DALTributacoes.IncluirAlterar) leaves the other's as they were.</summary>
+        [Fact]
+        public void TributacaoDeUmaEmpresaNaoMudaADeOutra()
+        {
+            var dal = new DALTributacoes();
+            Tributacoes Regra(int emitente, decimal aliquota) => new Tributacoes { idEmitente = emitente, idEstado = "AC", idTabelaA = "0", idTabelaB = "00", UF_ICMS_ST_DEVID_OPER = "AC", ALIQT_ICMS = aliquota };
+            dal.Incluir(Regra(Util.EmitentePadrao.idEmitente + 1, 12m));
+            dal.IncluirAlterar(Regra(Util.EmitentePadrao.idEmitente, 17m));
+            dal.IncluirAlterar(Regra(Util.EmitentePadrao.idEmitente, 19m));
+            Assert.Equal(12m, Convert.ToDecimal(_base.Valor($"SELECT ALIQT_ICMS FROM Tributacoes WHERE idEmitente = {Util.EmitentePadrao.idEmitente + 1} AND idEstado = 'AC'")));
+        }
+
         const BindingFlags Membros = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
         static T Campo<T>(object tela, string nome) => (T)tela.GetType().GetField(nome, Membros).GetValue(tela);
         static void Chamar(object tela, string metodo, params object[] args) => tela.GetType().GetMethods(Membros).First(m => m.Name == metodo && m.GetParameters().Length == args.Length).Invoke(tela, args);
