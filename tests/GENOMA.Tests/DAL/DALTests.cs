@@ -217,5 +217,14 @@ namespace GENOMA.Tests.DAL
             Assert.Equal(1, Convert.ToInt32(_base.Escalar("SELECT COUNT(1) FROM BackupTeste")));
             Assert.Equal(2, Convert.ToInt32(_base.Escalar("SELECT COUNT(1) FROM BackupChaves WHERE nome = 'SPLIT' OR nome = 'SP_METAS'")));
         }
+
+        /// <summary>A script run batch by batch (DALGeral.ExecutarSQL, as the SQL console runs a script file) runs its last batch also when no GO line follows it.</summary>
+        [Fact]
+        public void ScriptSemGOAoFimExecutaOUltimoLote()
+        {
+            using (var script = new StreamReader(new MemoryStream(System.Text.Encoding.UTF8.GetBytes("CREATE TABLE ScriptTeste (id int)\nGO\nINSERT INTO ScriptTeste (id) VALUES (1)\n"))))
+                Assert.True(DALGeral.ExecutarSQL(script));
+            Assert.Equal(1, Convert.ToInt32(_base.Escalar("SELECT COUNT(1) FROM ScriptTeste")));
+        }
     }
 }
