@@ -472,13 +472,12 @@ namespace GENOMA.BLL
                 //Anexar o arquivo REQUISICAO.PDF
                 var arq = Application.StartupPath + @"\Requisicao.pdf";
 
-                var email = new MailMessage(emailRemetente
+                // The client, the message and its attachment are disposed whether or not Send throws.
+                using (var email = new MailMessage(emailRemetente
                                           , enderecoEmailDestinatario
                                           , assuntoEmail
                                           , corpoEmail)
-                { IsBodyHtml = true };
-
-                try
+                { IsBodyHtml = true })
                 {
                     // The attachment is opened from the fixed path; a missing file throws, which is
                     // caught below and shown to the user.
@@ -486,28 +485,16 @@ namespace GENOMA.BLL
 
                     // Explicit credentials are required because UseDefaultCredentials is false;
                     // EnableSsl follows the chosen settings source.
-                    var smtp = new SmtpClient(smtpHost, smtpPort)
+                    using (var smtp = new SmtpClient(smtpHost, smtpPort)
                     {
                         DeliveryMethod = SmtpDeliveryMethod.Network,
                         UseDefaultCredentials = false,
                         Credentials = new NetworkCredential(usuario, senha),
                         EnableSsl = usarSsl
-                    };
-
-                    try
+                    })
                     {
                         smtp.Send(email);
                     }
-                    finally
-                    {
-                        // The client, the message and its attachment are disposed whether or not
-                        // Send throws.
-                        smtp.Dispose();
-                    }
-                }
-                finally
-                {
-                    email.Dispose();
                 }
             }
             catch (SmtpException smtp_erro)
