@@ -90,8 +90,11 @@ namespace GENOMA.UserInterface
                 DF = e.NF;
             DFeRet = e;
 
-            if (e.Evento == TpEvento.CartaCorrecao)
+            // Only a letter SEFAZ registered (135, 136) is printed and e-mailed; any other answer
+            // goes on as a plain reply.
+            if (e.Evento == TpEvento.CartaCorrecao && new[] { 135, 136 }.Contains(e.Codigo))
             {
+                ListarCCe();
                 if (e.ExisteXML)
                 {
                     ObjDF.ImprimirCCe(DF.idDFiscal, true, e.PathPDF);
@@ -517,6 +520,23 @@ namespace GENOMA.UserInterface
         }
 
         private void mnuCancelarNFe_Click(object sender, EventArgs e) => CancelarNFe();
+
+        /// <summary>
+        /// Asks for the correction text and sends the letter with the note's next sequence number;
+        /// the answer comes back through On_RetDFe.
+        /// </summary>
+        private void mnuCCe_Click(object sender, EventArgs e)
+        {
+            frmInputText frmIT = new(
+                titulo: "Carta de Correção Eletrônica",
+                texto: "Informe a correção:",
+                tamanho: 1000);
+            frmIT.ShowDialog();
+            if (frmIT.Cancelado)
+                return;
+            new BriviliaNFeNFCe(DF).CartaCorrecao(frmIT.TextoInformado, ObjDF.UltimaSequencia(DF.idDFiscal));
+        }
+
         private void ConsultarNFe() => new BriviliaNFeNFCe(DF).Consultar(); 
 
         private void mnuConsultaSituacao_Click(object sender, EventArgs e) => ConsultarNFe();

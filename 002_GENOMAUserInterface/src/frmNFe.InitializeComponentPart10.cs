@@ -227,7 +227,7 @@ namespace GENOMA.UserInterface
                 this.mnuEditarXML, this.mnuCertificadoDigital });
             this.mnuFerramentas.Name = "mnuFerramentas";
             this.mnuFerramentas.Text = "&Ferramentas";
-            ItemMenu(this.mnuCCe, "mnuCCe", "Carta de Correção Eletrônica...", Properties.Resources.texto, Keys.None, null);
+            ItemMenu(this.mnuCCe, "mnuCCe", "Carta de Correção Eletrônica...", Properties.Resources.texto, Keys.None, this.mnuCCe_Click);
             this.mnuCCe.Enabled = false;
             ItemMenu(this.mnuMDFe, "mnuMDFe", "Gerar MDF-e...", Properties.Resources.caminhao2, Keys.None, this.mnuMDFe_Click);
             this.mnuMDFe.Enabled = false;

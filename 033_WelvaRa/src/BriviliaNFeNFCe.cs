@@ -136,6 +136,58 @@ namespace WelvaRa
         }
 
         /// <summary>
+        /// Envia a carta de correção da nota autorizada com o número de sequência dado; a carta que a
+        /// SEFAZ registra (135, 136) fica gravada com seu XML (procEventoNFe em Arquivos/CCe) e traz
+        /// à tela o XML e o PDF da carta. A resposta, ou a falta dela, sai no log e chega à tela por
+        /// OnRetDFe como TpEvento.CartaCorrecao antes de o método voltar.
+        /// </summary>
+        public void CartaCorrecao(string correcao, short sequencia)
+        {
+            var resposta = NovoBLLNfe(TpEvento.CartaCorrecao, false).CartaCorrecaoSync(DF, correcao, sequencia);
+            var retorno = Retorno(new NotaEletronicaDetalhadaEventArgs(resposta?.EnvioXmlClass, resposta, DF, resposta == null ? MensagemSemResposta() : null), TpEvento.CartaCorrecao, false);
+            if (resposta?.Sucesso == true)
+            {
+                var evento = ((XmlSources.Classes.NFe.retEnvCCe_v1_00.TRetEnvEvento)resposta).retEvento[0].infEvento;
+                retorno.Protocolo = evento.nProt;
+                retorno.PathPDF = Path.Combine(Config.GetDFeFileDirectories.PDF, $"{DF.ChaveNFe}-CCe{sequencia}.pdf");
+                retorno.PathXML = GravarCCe(new CCe { idDFiscal = DF.idDFiscal, Sequencia = sequencia, Protocolo = evento.nProt, dhRegEvento = evento.dhRegEvento, Correcao = correcao },
+                    resposta.EnvioXmlClass.XmlAssinado, resposta.XmlIdentado);
+            }
+            DFeEventHub.Log(this, retorno.ToString());
+            DFeEventHub.Retornar(this, retorno);
+        }
+
+        /// <summary>
+        /// Grava a carta registrada com o procEventoNFe (o evento assinado e o retEvento) em
+        /// Arquivos/CCe/chave-CCe{sequência}.xml; sem o arquivo, a carta fica gravada sem o XML.
+        /// </summary>
+        private string GravarCCe(CCe cce, string envio, string resposta)
+        {
+            try
+            {
+                var proc = new XmlDocument();
+                proc.LoadXml("<procEventoNFe versao=\"1.00\" xmlns=\"http://www.portalfiscal.inf.br/nfe\"/>");
+                foreach (var (xml, tag) in new[] { (envio, "evento"), (resposta, "retEvento") })
+                {
+                    var documento = new XmlDocument();
+                    documento.LoadXml(xml);
+                    proc.DocumentElement.AppendChild(proc.ImportNode(documento.GetElementsByTagName(tag)[0], true));
+                }
+                Directory.CreateDirectory(Config.GetDFeFileDirectories.CCe);
+                string arquivo = Path.Combine(Config.GetDFeFileDirectories.CCe, $"{DF.ChaveNFe}-CCe{cce.Sequencia}.xml");
+                File.WriteAllText(arquivo, proc.OuterXml);
+                ObjDF.GravarArquivoXMLCCe(cce.idDFiscal, cce.Sequencia, arquivo, cce.Protocolo, cce.dhRegEvento, cce.Correcao);
+                return arquivo;
+            }
+            catch (Exception ex)
+            {
+                DFeEventHub.Log(this, "XML da CC-e não gravado: " + ex.Message);
+                ObjDF.IncluirCCe(cce);
+                return null;
+            }
+        }
+
+        /// <summary>
         /// Inutiliza a faixa de números; a inutilização homologada (102) fica gravada com seu protocolo.
         /// Outra resposta da SEFAZ, ou nenhuma, sai como exceção com o código e a mensagem.
         /// </summary>

@@ -137,6 +137,80 @@ namespace GENOMA.Tests.BLL
         }
 
         /// <summary>
+        /// J35: an authorised NF-e opened as the fiscal list opens it; Ferramentas > "Carta de Correção Eletrônica..."
+        /// asks for the correction's text (frmInputText) and sends the letter through the NF-e engine: SEFAZ can't be
+        /// reached, the screen's log shows the program's message, the answer reaches the screen as a correction letter,
+        /// no message box claims it registered, and no letter is stored.
+        /// </summary>
+        [Fact]
+        public void NFe_CartaDeCorrecao_PedeOTextoEEnviaSemSefaz()
+        {
+            string principal = Util.Config.GetDFeFileDirectories.Principal;
+            string pasta = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "genoma-cce-" + Guid.NewGuid().ToString("N"))).FullName;
+            WelvaRa.DFeRetorno retorno = null;
+            EventHandler<WelvaRa.DFeRetorno> aoResponder = (s, e) => retorno = e;
+            WelvaRa.DFeEventHub.OnRetDFe += aoResponder;
+            var janelas = new List<string>();
+            var vigia = new System.Windows.Forms.Timer { Interval = 200 };
+            vigia.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Tag == null).ToList())
+                {
+                    f.Tag = f;
+                    janelas.Add(f.Text);
+                    if (f is GENOMA.UserGeral.frmInputText)
+                    {
+                        Campo<TextBox>(f, "txtTexto").Text = "ONDE SE LE CANETA AZUL, LEIA-SE CANETA PRETA";
+                        f.BeginInvoke((Action)(() => Chamar(f, "btOk_Click", null, EventArgs.Empty)));
+                    }
+                    else
+                        f.BeginInvoke((Action)f.Close);
+                }
+            };
+            try
+            {
+                using (new EstadoUtil())
+                {
+                    _base.Valor("UPDATE Cidades SET SIAFI = 3 WHERE idCidade = 1");
+                    var cliente = new BLLPessoas().Incluir(new Pessoas { idEmitente = 1, idAuxiliar = -1, Pessoa = "F", Nome = "JOSE DA CARTA", CPFCNPJ = "433.957.336-10",
+                        xCliente = true, EnderecoCobranca = GENOMA.Tests.UserInterface.PessoasTests.Endereco("RUA DA CORRECAO") });
+                    var item = new DALItens().Incluir(new Itens { Descricao = "CANETA CCE", Tipo = 0, idTabelaA = "0", idTabelaB = "102", Preco = 3m, NCM = 96081000, CFOP_DE = 5102,
+                        ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "7891000200919", idMedida = "UN", Fator = 1, Venda = true } } });
+                    var atend = new BLLAtendimentos();
+                    Atendimentos venda = atend.Incluir(cliente.idPessoa, cliente.EnderecoCobranca.idEndereco, "PE", false, string.Empty);
+                    atend.IncluirItem(new AtendimentosItens { idAtendimento = venda.idAtendimento, idItem = item.idItem, idCodBarras = new DALItens().ExibirItemCodBarraFator1(item.idItem).idCodBarras,
+                        Descricao = item.Descricao, Quantidade = 2, ValorUnitario = 3m }, false, false);
+                    Util.EmitentePadrao = new DALEmitentes().EmitentePadrao();
+                    Util.EmitentePadrao.Certificado = NFSeTests.CertificadoDeTeste();
+                    Util.Config.GetDFeFileDirectories.Principal = pasta;
+                    long id = new BLLDocumentosFiscais().AtendimentoToDFiscal(atend.Exibir(new List<long> { venda.idAtendimento }).ToList(), true, "55", TipoFechamentoItens.Produtos, null).idDFiscal;
+                    // authorised by SEFAZ
+                    _base.Valor($"UPDATE DocumentosFiscais SET Status = 'AU', ProtAutorizacao = '135260000000091' WHERE idDFiscal = {id}");
+
+                    vigia.Start();
+                    using (var tela = new frmNFe(new BLLDocumentosFiscais().Exibir(id, false, false), false) { Tag = "teste" })
+                    {
+                        tela.Show();
+                        Esperar(500);
+                        Campo<ToolStripMenuItem>(tela, "mnuCCe").PerformClick();
+                        Esperar(500);
+                        Assert.Contains("» 0 - Sem conexão com a internet", Campo<ListBox>(tela, "lbLog").Items.Cast<object>().Select(i => i.ToString()));
+                        Chamar(tela, "frmNFe_FormClosed", null, null);
+                    }
+                    Assert.Equal(new[] { "Carta de Correção Eletrônica" }, janelas);
+                    Assert.Equal(new object[] { WelvaRa.TpEvento.CartaCorrecao, 0, id }, new object[] { retorno?.Evento, retorno?.Codigo, retorno?.NF?.idDFiscal });
+                    Assert.Equal(0, Convert.ToInt32(_base.Valor($"SELECT COUNT(1) FROM CCe WHERE idDFiscal = {id}")));
+                }
+            }
+            finally
+            {
+                vigia.Dispose();
+                WelvaRa.DFeEventHub.OnRetDFe -= aoResponder;
+                Util.Config.GetDFeFileDirectories.Principal = principal;
+            }
+        }
+
+        /// <summary>
         /// frmConfiguracao's save (BLLConfiguracoes.Alterar) read back as the splash reads it (Exibir),
         /// the NFS-e API among them; TEF without its manager is refused and nothing is written.
         /// </summary>
