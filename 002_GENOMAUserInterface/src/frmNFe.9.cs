@@ -74,6 +74,9 @@ namespace GENOMA.UserInterface
 
             if (tipo == TipoDFeEndereco.Retirada)
             {
+                // The pickup combos bind in their own context, so they don't follow the delivery
+                // combos bound to the same lists.
+                cboRetiradaUF.BindingContext = cboRetiradaCidade.BindingContext = new BindingContext();
                 cboRetiradaUF.DataSource = ListaEstados;
                 cboRetiradaUF.DisplayMember = "idEstado";
                 cboRetiradaUF.ValueMember = "idEstado";

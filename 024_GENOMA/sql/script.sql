@@ -1476,7 +1476,7 @@ Valor decimal(18,4))
 GO
 CREATE TABLE DocumentosFiscaisEnderecos(
 idDFiscal bigint,
-Tipo int,
+Tipo char(1),
 xNome nvarchar(255),
 CPFCNPJ nvarchar(255),
 xLgr nvarchar(255),

@@ -128,6 +128,60 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// J35/J45: an NF-e saved with a delivery address in São Paulo and a pickup address in Porto Velho (frmNFe's Gravar
+        /// stores each ticked one, BLLDocumentosFiscaisEnderecos.Gravar) reopens from the fiscal documents list ("Alterar") on
+        /// frmNFe with both shown, each with its own city; unticking the pickup and saving (BLLDocumentosFiscaisEnderecos.Excluir
+        /// of that type) leaves the delivery.
+        /// </summary>
+        [Fact]
+        public void NFeComEntregaERetirada_ReabertaPelaLista()
+        {
+            long id = NFeDeVenda().nota.idDFiscal;
+            foreach (var (tipo, nome, cidade) in new[] { (Enums.TipoDFeEndereco.Entrega, "LOJA DA ENTREGA", 20), (Enums.TipoDFeEndereco.Retirada, "DEPOSITO DA RETIRADA", 1) })
+                BLLDocumentosFiscaisEnderecos.Gravar(new DocumentosFiscaisEnderecos { idDFiscal = id, Tipo = tipo, xNome = nome, CPFCNPJ = "", CEP = "01001000", xLgr = "RUA B", nro = "5",
+                    xBairro = "CENTRO", xCpl = "", Cidade = new Cidades { idCidade = cidade }, IE = "", email = "", fone = "" });
+
+            string principal = Util.Config.GetDFeFileDirectories.Principal;
+            var vistos = new List<object>();
+            try
+            {
+                Util.Config.GetDFeFileDirectories.Principal = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "genoma-telas-dfe")).FullName;
+                using (var relatorio = new GENOMA.UserInterface.ctrRelatDocFiscais())
+                using (var janela = new Form { Controls = { relatorio } })
+                using (var vigia = new Timer { Interval = 200 })
+                {
+                    vigia.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Tag == null).ToList())
+                        {
+                            f.Tag = f;
+                            if (f is GENOMA.UserInterface.frmNFe)
+                                vistos.AddRange(new[] { "chkEntrega", "txtEntregaNome", "cboEntregaCidade", "chkRetirada", "txtRetiradaNome", "cboRetiradaCidade" }.Select(c => f.Controls.Find(c, true)[0]).Select(c => c is CheckBox k ? (object)k.Checked : c.Text));
+                            else
+                                vistos.Add(f.Text);
+                            f.BeginInvoke((Action)f.Close);
+                        }
+                    };
+                    janela.Show();
+                    for (var fim = DateTime.Now.AddSeconds(3); DateTime.Now < fim; System.Threading.Thread.Sleep(10)) Application.DoEvents();
+                    var grade = (DataGridView)relatorio.Controls.Find("dgvRelatDocFiscal", true)[0];
+                    DataGridViewRow linha = grade.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["colidDFiscal"].Value) == id);
+                    grade.CurrentCell = linha.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    linha.Selected = true;
+                    vigia.Start();
+                    relatorio.GetType().GetMethod("Alterar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(relatorio, null);
+                }
+            }
+            finally { Util.Config.GetDFeFileDirectories.Principal = principal; }
+            Assert.Equal(new object[] { true, "LOJA DA ENTREGA", "SÃO PAULO", true, "DEPOSITO DA RETIRADA", "PORTO VELHO" }, vistos);
+
+            BLLDocumentosFiscaisEnderecos.Excluir(id, Enums.TipoDFeEndereco.Retirada);
+            DocumentosFiscais nota = new BLLDocumentosFiscais().Exibir(id, false, false);
+            Assert.Null(nota.Retirada);
+            Assert.Equal(new object[] { "LOJA DA ENTREGA", 20, "SP" }, new object[] { nota.Entrega.xNome, nota.Entrega.Cidade.idCidade, nota.Entrega.Cidade.Estado.idEstado });
+        }
+
+        /// <summary>
         /// J39/J45/J71: a supplier note of yesterday entered today and concluded without "Disponibilizar" lists among the received ones not yet made
         /// available (ctrRelatDocFiscais), is made available from the list (frmNFFDisponibilizar) and opens the
         /// margin and price check (frmNFEntradaConferePreco); the sales NF-e lists among the outgoing ones; J43: a transport, an
