@@ -120,7 +120,7 @@ namespace WelvaRa
 
         /// <summary>
         /// Cancela a nota autorizada com a justificativa que a tela pôs em JustCancelamento; a
-        /// resposta (ou a falta dela) chega à tela por OnRetDFe antes de o método voltar.
+        /// resposta (ou a falta dela) vai ao log e chega à tela por OnRetDFe antes de o método voltar.
         /// </summary>
         public void Cancelar()
         {
@@ -132,7 +132,9 @@ namespace WelvaRa
                 bll.ProcessoCancelamento(DF, resposta);
             else if (resposta?.NotaJaCancelada == true)
                 bll.ConsultarChave(DF);
-            DFeEventHub.Retornar(this, Retorno(new NotaEletronicaDetalhadaEventArgs(resposta?.EnvioXmlClass, resposta, DF, resposta == null ? MensagemSemResposta() : null), TpEvento.Cancelamento, false));
+            var retorno = Retorno(new NotaEletronicaDetalhadaEventArgs(resposta?.EnvioXmlClass, resposta, DF, resposta == null ? MensagemSemResposta() : null), TpEvento.Cancelamento, false);
+            DFeEventHub.Log(this, retorno.ToString());
+            DFeEventHub.Retornar(this, retorno);
         }
 
         /// <summary>

@@ -211,6 +211,67 @@ namespace GENOMA.Tests.BLL
         }
 
         /// <summary>
+        /// J35: "Cancelar NF-e" on frmNFe for an authorised NF-e, with its justification typed on frmNFeCancelamento and
+        /// confirmed: SEFAZ can't be reached, the justification is stored and the screen's log shows the program's message.
+        /// </summary>
+        [Fact]
+        public void NFe_CancelamentoSemSefaz_MensagemNoLog()
+        {
+            string principal = Util.Config.GetDFeFileDirectories.Principal;
+            var mensagens = new List<string>();
+            List<string> log;
+            try
+            {
+                using (new EstadoUtil())
+                {
+                    _base.Valor("UPDATE Cidades SET SIAFI = 3 WHERE idCidade = 1");
+                    var cliente = new BLLPessoas().Incluir(new Pessoas { idEmitente = 1, idAuxiliar = -1, Pessoa = "F", Nome = "CLIENTE DO CANCELAMENTO", CPFCNPJ = "390.533.447-05",
+                        xCliente = true, EnderecoCobranca = GENOMA.Tests.UserInterface.PessoasTests.Endereco("RUA DO CANCELAMENTO") });
+                    var atend = new BLLAtendimentos();
+                    Atendimentos venda = atend.Incluir(cliente.idPessoa, cliente.EnderecoCobranca.idEndereco, "PE", false, string.Empty);
+                    var item = new DALItens().Incluir(new Itens { Descricao = "APAGADOR NFE", Tipo = 0, idTabelaA = "0", idTabelaB = "102", Preco = 3m, NCM = 96081000, CFOP_DE = 5102,
+                        ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "7891000200140", idMedida = "UN", Fator = 1, Venda = true } } });
+                    atend.IncluirItem(new AtendimentosItens { idAtendimento = venda.idAtendimento, idItem = item.idItem, idCodBarras = new DALItens().ExibirItemCodBarraFator1(item.idItem).idCodBarras,
+                        Descricao = "APAGADOR NFE", Quantidade = 1, ValorUnitario = 3m }, false, false);
+                    long id = new BLLDocumentosFiscais().AtendimentoToDFiscal(atend.Exibir(new List<long> { venda.idAtendimento }).ToList(), true, "55", TipoFechamentoItens.Produtos, null).idDFiscal;
+                    // authorised as SEFAZ's answer leaves it
+                    _base.Valor($"UPDATE DocumentosFiscais SET Status = 'AU', ProtAutorizacao = '111220000012345' WHERE idDFiscal = {id}");
+                    Util.EmitentePadrao = new DALEmitentes().EmitentePadrao();
+                    Util.EmitentePadrao.Certificado = NFSeTests.CertificadoDeTeste();
+                    Util.Config.GetDFeFileDirectories.Principal = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "genoma-telas-dfe")).FullName;
+
+                    using (var vigia = new System.Windows.Forms.Timer { Interval = 200 })
+                    using (var tela = new frmNFe(new BLLDocumentosFiscais().Exibir(id, true, true), false) { Tag = "teste" })
+                    {
+                        vigia.Tick += (s, e) =>
+                        {
+                            foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Tag == null).ToList())
+                            {
+                                f.Tag = f;
+                                if (f is frmNFeCancelamento)
+                                    f.BeginInvoke((Action)(() => { Campo<TextBox>(f, "txtJustificativa").Text = "CLIENTE DESISTIU DA COMPRA"; Chamar(f, "btOk_Click", null, EventArgs.Empty); }));
+                                else if (f.Text == "Cancelando...")
+                                    f.DialogResult = DialogResult.Yes;
+                                else { mensagens.Add(f.Text); f.BeginInvoke((Action)f.Close); }
+                            }
+                        };
+                        tela.Show();
+                        Esperar(500);
+                        vigia.Start();
+                        Chamar(tela, "mnuCancelarNFe_Click", null, EventArgs.Empty);
+                        vigia.Stop();
+                        log = Campo<ListBox>(tela, "lbLog").Items.Cast<object>().Select(x => x.ToString()).ToList();
+                        Chamar(tela, "frmNFe_FormClosed", null, null);
+                    }
+                    Assert.Equal("CLIENTE DESISTIU DA COMPRA", _base.Valor($"SELECT JustCancelamento FROM DocumentosFiscais WHERE idDFiscal = {id}"));
+                }
+            }
+            finally { Util.Config.GetDFeFileDirectories.Principal = principal; }
+            Assert.Empty(mensagens);
+            Assert.Contains("» 0 - Sem conexão com a internet", log);
+        }
+
+        /// <summary>
         /// frmConfiguracao's save (BLLConfiguracoes.Alterar) read back as the splash reads it (Exibir),
         /// the NFS-e API among them; TEF without its manager is refused and nothing is written.
         /// </summary>
