@@ -40,6 +40,7 @@ namespace GENOMA.Tests.NFe
             fiscais.EstadoDoSplash();
             var emitente = Util.EmitentePadrao;
             emitente.codEstado = 35;
+            emitente.RazaoSocial = "PAO & MEL <INTEGRAL> LTDA";
             emitente.NomeFantasia = "TESTE";
             emitente.Logradouro = "RUA DO EMITENTE";
             emitente.Numero = "100";
@@ -58,7 +59,8 @@ namespace GENOMA.Tests.NFe
         /// <summary>
         /// The XML read back gives the access key (Id and cDV, with the modulo-11 check digit of
         /// 35 2601 11222333000181 55 001 000000321 1 12345678), the item of both sales (4 pens at
-        /// 2,00, CFOP 5102, NCM 96081000), the recipient's CPF and the totals of 8,00.
+        /// 2,00, CFOP 5102, NCM 96081000), the recipient's CPF, the issuer's name with an ampersand and
+        /// angle brackets as typed and the totals of 8,00.
         /// </summary>
         [Fact]
         public void NFeDeVendaGeradaDoBanco()
@@ -76,6 +78,7 @@ namespace GENOMA.Tests.NFe
                     Assert.Equal("NFe35260111222333000181550010000003211123456780", nfe.Id);
                     Assert.Equal(new[] { "0", "321", "1" }, new[] { nfe.ide.cDV, nfe.ide.nNF, nfe.ide.serie });
                     Assert.Equal("52998224725", nfe.dest.Item);
+                    Assert.Equal("PAO & MEL <INTEGRAL> LTDA", nfe.emit.xNome);
 
                     var prod = nfe.det.Single().prod;
                     Assert.Equal(new[] { "4.0000", "2.0000000000", "8.00", "5102", "96081000" }, new[] { prod.qCom, prod.vUnCom, prod.vProd, prod.CFOP, prod.NCM });

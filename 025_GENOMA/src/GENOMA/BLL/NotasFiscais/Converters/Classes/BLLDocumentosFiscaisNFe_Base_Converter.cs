@@ -40,17 +40,8 @@ namespace GENOMA.BLL.NotasFiscais.Converters.Classes
                 strRetorno = strRetorno.Replace("`", string.Empty);
                 strRetorno = strRetorno.Replace("-", string.Empty);
                 strRetorno = strRetorno.Replace("´", string.Empty);
-                // Ampersand is escaped before the other entities so the ampersands they introduce
-                // are not escaped again.
-                strRetorno = strRetorno.Replace("&", "&amp;");
-                strRetorno = strRetorno.Replace("<", "&lt;");
-                strRetorno = strRetorno.Replace(">", "&gt;");
-                strRetorno = strRetorno.Replace("\"", "&quot;");
-                strRetorno = strRetorno.Replace("'", "&#39;");
             }
 
-            // Accents are removed after escaping; entities contain only ASCII so they are
-            // unaffected.
             return RetiraAcentos((strRetorno ?? string.Empty).Trim());
         }
         protected string RetiraAcentos(string texto)
