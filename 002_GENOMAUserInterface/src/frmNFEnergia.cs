@@ -414,6 +414,7 @@ namespace GENOMA.UserInterface
         private void Novo()
         {
             GENOMA.UserGeral.Utilidades.LimparTelas(this.tabNotaFiscal, false);
+            dgvDuplicatas.DataSource = null;
             // Rows are removed one at a time so a grid left unbound can still be emptied.
             while (dgvDuplicatas.Rows.Count > 0)
                 dgvDuplicatas.Rows.Remove(dgvDuplicatas.Rows[0]);

@@ -557,6 +557,7 @@ namespace GENOMA.UserInterface
         private void Novo()
         {
             Utilidades.LimparTelas(this.tabNotaFiscal, false);
+            this.dgvDuplicatas.DataSource = null;
             while (this.dgvDuplicatas.Rows.Count > 0) this.dgvDuplicatas.Rows.Remove(this.dgvDuplicatas.Rows[0]);
             // Index 21 is CST 98 in the combo order used by indiceCombo_PIS_COFINS.
             this.cboCSTPIS.SelectedIndex = this.cboCSTCOFINS.SelectedIndex = 21;

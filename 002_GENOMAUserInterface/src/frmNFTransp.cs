@@ -515,6 +515,7 @@ namespace GENOMA.UserInterface
         private void Novo()
         {
             Utilidades.LimparTelas(this.tabNotaFiscal, false);
+            dgvDuplicatas.DataSource = null;
             while (dgvDuplicatas.Rows.Count > 0) dgvDuplicatas.Rows.Remove(dgvDuplicatas.Rows[0]); //o clear não limpa o grid ?!
             dsXML = null;
             ArqXML = null;

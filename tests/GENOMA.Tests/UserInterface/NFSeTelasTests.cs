@@ -144,13 +144,25 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(new object[] { fornecedor, 3120, (short)5301, 120m }, new object[] { nota.idPessoa, nota.Numero, nota.CFOP, nota.ValorTotalDocumento });
             Assert.Equal(2, Convert.ToInt32(_base.Valor($"SELECT COUNT(*) FROM Titulos WHERE idDFiscalTele = {nota.idDFiscalTele} AND RP = 'P'")));
 
-            // the saved bill opened again (its payables locked) and "Novo" pressed: the next bill can generate its own
+            // the saved bill opened again (its payables locked) and "Novo" pressed: the next bill generates its own and is saved with them
             using (var frm = new frmNFTelefone(nota.idDFiscalTele))
             {
                 frm.Show();
                 SemMensagens(() => Chamar(frm, "btNovo_Click", null, EventArgs.Empty));
                 Assert.Equal(new[] { true, true }, new[] { Campo<CheckBox>(frm, "chkGerarFinanceiro").Enabled, Campo<Control>(frm, "gpDuplicatas").Enabled });
+                Escolher(Campo<ComboBox>(frm, "cboResponsavel"), responsavel);
+                Campo<TextBox>(frm, "txtNumNF").Text = "55103";
+                Campo<TextBox>(frm, "txtValorTotalServico").Text = 99.80m.ToString("N2");
+                Chamar(frm, "tabNotaFiscal_SelectedPageChanging", null, null);
+                Campo<CheckBox>(frm, "chkGerarFinanceiro").Checked = true;
+                Campo<TextBox>(frm, "txtFaturaNumero").Text = "55103";
+                Campo<TextBox>(frm, "txtQtdParcela").Text = "2";
+                Campo<TextBox>(frm, "txt1Vencto").Text = DateTime.Today.AddDays(10).ToShortDateString();
+                Chamar(frm, "btGerarDuplicata_Click", null, EventArgs.Empty);
+
+                Assert.Equal(new[] { "GENOMA Empresarial..." }, SemMensagens(() => Chamar(frm, "btGravar_Click", null, EventArgs.Empty)));
             }
+            Assert.Equal(99.80m, Convert.ToDecimal(_base.Valor($"SELECT SUM(Valor) FROM Titulos WHERE idDFiscalTele = {new BLLDocumentosFiscaisTele().Exibir().idDFiscalTele} AND RP = 'P'")));
         }
 
         /// <summary>J43: the transport document screen is titled as the menu names it.</summary>
