@@ -395,6 +395,7 @@ namespace GENOMA.Tests.UserInterface
 
                 string[] linhas = File.ReadAllLines(arquivo);
                 Assert.StartsWith("10" + "11222333000181", linhas.First());
+                Assert.Equal(126, linhas.First().Length);
                 Assert.Contains(linhas, l => l.StartsWith("50"));
                 Assert.StartsWith("90", linhas.Last());
             }

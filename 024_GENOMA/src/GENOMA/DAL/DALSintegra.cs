@@ -67,7 +67,7 @@ namespace GENOMA.DAL
                 row += EmitentePadrao.idEstado;
                 if (EmitentePadrao.Fax.toNumeros().Length >= 10) row += EmitentePadrao.Fax.toNumeros().Substring(0, 10);
                 else
-                    row += EmitentePadrao.Fax.toCodigo(10);
+                    row += EmitentePadrao.Fax.toNumeros().PadLeft(10, '0');
                 row += dataIni.ToString("yyyyMMdd");
                 row += dataFim.ToString("yyyyMMdd");
                 row += Convenio.ToString();
