@@ -4621,20 +4621,20 @@ GROUP BY g.Codigo, g.idGFinanceiro)
 GO
 CREATE FUNCTION RelatTitulosPorGFinanceiro(@ano int, @mesIni int, @mesFim int, @idContas varchar(max), @idCentros varchar(max), @baixado bit, @tipo varchar(10), @semContaPrevista bit) RETURNS TABLE AS RETURN (
 SELECT g.idGFinanceiro, g.Codigo, g.Descricao, g.DescFull, g.Nivel, g.Movimentacao,
-SUM(CASE WHEN MONTH(t.Vencimento) = 1 THEN t.Total ELSE 0 END) Janeiro, SUM(CASE WHEN MONTH(t.Vencimento) = 2 THEN t.Total ELSE 0 END) Fevereiro, SUM(CASE WHEN MONTH(t.Vencimento) = 3 THEN t.Total ELSE 0 END) Marco,
-SUM(CASE WHEN MONTH(t.Vencimento) = 4 THEN t.Total ELSE 0 END) Abril, SUM(CASE WHEN MONTH(t.Vencimento) = 5 THEN t.Total ELSE 0 END) Maio, SUM(CASE WHEN MONTH(t.Vencimento) = 6 THEN t.Total ELSE 0 END) Junho,
-SUM(CASE WHEN MONTH(t.Vencimento) = 7 THEN t.Total ELSE 0 END) Julho, SUM(CASE WHEN MONTH(t.Vencimento) = 8 THEN t.Total ELSE 0 END) Agosto, SUM(CASE WHEN MONTH(t.Vencimento) = 9 THEN t.Total ELSE 0 END) Setembro,
-SUM(CASE WHEN MONTH(t.Vencimento) = 10 THEN t.Total ELSE 0 END) Outubro, SUM(CASE WHEN MONTH(t.Vencimento) = 11 THEN t.Total ELSE 0 END) Novembro, SUM(CASE WHEN MONTH(t.Vencimento) = 12 THEN t.Total ELSE 0 END) Dezembro
-FROM GFinanceiroH g LEFT JOIN Titulos t ON t.idGFinanceiro = g.idGFinanceiro AND ISNULL(t.Inativo, 0) = 0 AND YEAR(t.Vencimento) = @ano AND MONTH(t.Vencimento) BETWEEN @mesIni AND @mesFim
-AND (ISNULL(@tipo, '') = '' OR t.RP = @tipo) AND (@baixado IS NULL OR (@baixado = 1 AND t.DataBaixa IS NOT NULL) OR (@baixado = 0 AND t.DataBaixa IS NULL))
+SUM(CASE WHEN MONTH(t.DataFiltro) = 1 THEN t.Total ELSE 0 END) Janeiro, SUM(CASE WHEN MONTH(t.DataFiltro) = 2 THEN t.Total ELSE 0 END) Fevereiro, SUM(CASE WHEN MONTH(t.DataFiltro) = 3 THEN t.Total ELSE 0 END) Marco,
+SUM(CASE WHEN MONTH(t.DataFiltro) = 4 THEN t.Total ELSE 0 END) Abril, SUM(CASE WHEN MONTH(t.DataFiltro) = 5 THEN t.Total ELSE 0 END) Maio, SUM(CASE WHEN MONTH(t.DataFiltro) = 6 THEN t.Total ELSE 0 END) Junho,
+SUM(CASE WHEN MONTH(t.DataFiltro) = 7 THEN t.Total ELSE 0 END) Julho, SUM(CASE WHEN MONTH(t.DataFiltro) = 8 THEN t.Total ELSE 0 END) Agosto, SUM(CASE WHEN MONTH(t.DataFiltro) = 9 THEN t.Total ELSE 0 END) Setembro,
+SUM(CASE WHEN MONTH(t.DataFiltro) = 10 THEN t.Total ELSE 0 END) Outubro, SUM(CASE WHEN MONTH(t.DataFiltro) = 11 THEN t.Total ELSE 0 END) Novembro, SUM(CASE WHEN MONTH(t.DataFiltro) = 12 THEN t.Total ELSE 0 END) Dezembro
+FROM GFinanceiroH g LEFT JOIN (SELECT x.*, CASE @tipo WHEN 'E' THEN x.Emissao ELSE x.Vencimento END DataFiltro FROM Titulos x) t ON t.idGFinanceiro = g.idGFinanceiro AND ISNULL(t.Inativo, 0) = 0 AND YEAR(t.DataFiltro) = @ano AND MONTH(t.DataFiltro) BETWEEN @mesIni AND @mesFim
+AND (@baixado IS NULL OR (@baixado = 1 AND t.DataBaixa IS NOT NULL) OR (@baixado = 0 AND t.DataBaixa IS NULL))
 AND (ISNULL(@idCentros, '') = '' OR ',' + @idCentros + ',' LIKE '%,' + CAST(t.idCentro AS varchar(20)) + ',%')
 AND ((@semContaPrevista = 1 AND t.idContaPrevista IS NULL) OR ISNULL(@idContas, '') = '' OR ',' + @idContas + ',' LIKE '%,' + CAST(t.idContaPrevista AS varchar(20)) + ',%')
 GROUP BY g.idGFinanceiro, g.Codigo, g.Descricao, g.DescFull, g.Nivel, g.Movimentacao)
 GO
 CREATE FUNCTION RelatTitulosPorGFinanceiroData(@dataIni datetime, @dataFim datetime, @idContas varchar(max), @idCentros varchar(max), @baixado bit, @tipo varchar(10), @semContaPrevista bit) RETURNS TABLE AS RETURN (
 SELECT g.idGFinanceiro, g.Codigo, g.Descricao, g.DescFull, g.Nivel, g.Movimentacao, t.idCentro, COALESCE(SUM(t.Total), 0) Valor
-FROM GFinanceiroH g LEFT JOIN Titulos t ON t.idGFinanceiro = g.idGFinanceiro AND ISNULL(t.Inativo, 0) = 0 AND CAST(t.Vencimento AS date) BETWEEN @dataIni AND @dataFim
-AND (ISNULL(@tipo, '') = '' OR t.RP = @tipo) AND (@baixado IS NULL OR (@baixado = 1 AND t.DataBaixa IS NOT NULL) OR (@baixado = 0 AND t.DataBaixa IS NULL))
+FROM GFinanceiroH g LEFT JOIN Titulos t ON t.idGFinanceiro = g.idGFinanceiro AND ISNULL(t.Inativo, 0) = 0 AND CAST(CASE @tipo WHEN 'E' THEN t.Emissao ELSE t.Vencimento END AS date) BETWEEN @dataIni AND @dataFim
+AND (@baixado IS NULL OR (@baixado = 1 AND t.DataBaixa IS NOT NULL) OR (@baixado = 0 AND t.DataBaixa IS NULL))
 AND (ISNULL(@idCentros, '') = '' OR ',' + @idCentros + ',' LIKE '%,' + CAST(t.idCentro AS varchar(20)) + ',%')
 AND ((@semContaPrevista = 1 AND t.idContaPrevista IS NULL) OR ISNULL(@idContas, '') = '' OR ',' + @idContas + ',' LIKE '%,' + CAST(t.idContaPrevista AS varchar(20)) + ',%')
 GROUP BY g.idGFinanceiro, g.Codigo, g.Descricao, g.DescFull, g.Nivel, g.Movimentacao, t.idCentro)

@@ -421,6 +421,33 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// J53: the titles by financial group (frmTitulosPorGFinanceiro) list a payable in the month of its issue
+        /// date or of its due date, as the screen's date choice says.
+        /// </summary>
+        [Fact]
+        public void TitulosPorGrupoFinanceiro_PorEmissaoOuPorVencimento()
+        {
+            var fornecedor = new DALPessoas().Incluir(new Pessoas { Pessoa = "J", Nome = "FORNECEDOR POR GRUPO", CPFCNPJ = "11.444.777/0001-61", xFornecedor = true });
+            new BLLTitulos().Incluir(new Titulos { RP = "P", idPessoa = fornecedor.idPessoa, idEmitente = 1, idGFinanceiro = Grupo("DESPESA POR GRUPO", "D"), Documento = "GF-1", Historico = "GF-1",
+                Emissao = new DateTime(2041, 3, 5), Vencimento = new DateTime(2041, 5, 5), Valor = 80m }, 80m, 1, 6);
+            string html = Path.Combine(Application.StartupPath, "titulosGF.html");
+            var meses = new List<int>();
+            foreach (int data in new[] { 0, 1 })
+                using (var frm = new GENOMA.UserInterface.frmTitulosPorGFinanceiro())
+                {
+                    File.Delete(html);
+                    Campo<global::zFerramentas.zCaixaNumeros>(frm, "txtAno").Text = "2041";
+                    Campo<global::zFerramentas.zCaixaCombo>(frm, "cboData").SelectedIndex = data;
+                    // the report is then opened in the browser, which this machine lacks
+                    try { Chamar(frm, "btOk_Click", null, EventArgs.Empty); }
+                    catch (TargetInvocationException e) when (e.InnerException is System.ComponentModel.Win32Exception) { }
+                    var textos = System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(html), "<font face='Calibri'>([^<]*)</font>").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value).ToList();
+                    meses.Add(textos.Skip(textos.FindIndex(t => t.EndsWith("&nbsp;DESPESA POR GRUPO")) + 1).Take(12).ToList().IndexOf(80m.ToString("N2")) + 1);
+                }
+            Assert.Equal(new[] { 3, 5 }, meses);
+        }
+
+        /// <summary>
         /// J57: the cash flow (ctrRelatFluxoCaixa) lists each open title with its document, person, group and
         /// direction, the balance running from the accounts' balance; a payable takes it down.
         /// </summary>
