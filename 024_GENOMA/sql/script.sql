@@ -4658,9 +4658,10 @@ CREATE FUNCTION FluxoCaixa(@dataInicial datetime, @dataFinal datetime, @contas v
 SELECT TOP (2147483647) CAST(t.Vencimento AS date) Vencimento, t.Valor, t.idTitulo, t.Documento, p.Nome, g.DescFull, t.RP, t.Juros, t.Multa, t.Total,
 (SELECT COALESCE(SUM(CASE WHEN ISNULL(l.Tipo, gl.Movimentacao) = 'R' THEN l.Valor ELSE -l.Valor END), 0) FROM Lancamentos l LEFT JOIN GFinanceiros gl ON gl.idGFinanceiro = l.idGFinanceiro WHERE ISNULL(l.xDel, 0) = 0 AND (ISNULL(@contas, '') = '' OR ',' + REPLACE(@contas, ' ', '') + ',' LIKE '%,' + CAST(l.idConta AS varchar(20)) + ',%'))
 + (SELECT COALESCE(SUM(CASE WHEN x.RP = 'R' THEN x.Total ELSE -x.Total END), 0) FROM Titulos x WHERE x.DataBaixa IS NULL AND ISNULL(x.Inativo, 0) = 0 AND (x.idTituloRepar IS NULL OR x.idTituloRepar > 0) AND CAST(x.Vencimento AS date) BETWEEN @dataInicial AND CAST(t.Vencimento AS date)
-AND (CAST(x.Vencimento AS date) < CAST(t.Vencimento AS date) OR x.idTitulo <= t.idTitulo)) Saldo
+AND (CAST(x.Vencimento AS date) < CAST(t.Vencimento AS date) OR x.idTitulo <= t.idTitulo) AND (ISNULL(@contas, '') = '' OR ISNULL(x.idContaPrevista, 0) <= 0 OR ',' + REPLACE(@contas, ' ', '') + ',' LIKE '%,' + CAST(x.idContaPrevista AS varchar(20)) + ',%')) Saldo
 FROM Titulos t LEFT JOIN Pessoas p ON p.idPessoa = t.idPessoa LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro
 WHERE t.DataBaixa IS NULL AND ISNULL(t.Inativo, 0) = 0 AND (t.idTituloRepar IS NULL OR t.idTituloRepar > 0) AND CAST(t.Vencimento AS date) BETWEEN @dataInicial AND @dataFinal
+AND (ISNULL(@contas, '') = '' OR ISNULL(t.idContaPrevista, 0) <= 0 OR ',' + REPLACE(@contas, ' ', '') + ',' LIKE '%,' + CAST(t.idContaPrevista AS varchar(20)) + ',%')
 ORDER BY CAST(t.Vencimento AS date), t.idTitulo)
 GO
 CREATE FUNCTION ListaDetalhesArqRetorno(@idConta bigint, @idArquivo int, @Ano int, @Mes int) RETURNS TABLE AS RETURN (

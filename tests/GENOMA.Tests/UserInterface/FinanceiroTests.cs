@@ -449,24 +449,28 @@ namespace GENOMA.Tests.UserInterface
 
         /// <summary>
         /// J57: the cash flow (ctrRelatFluxoCaixa) lists each open title with its document, person, group and
-        /// direction, the balance running from the accounts' balance; a payable takes it down.
+        /// direction, the balance running from the accounts' balance; a payable takes it down. A title expecting
+        /// another account (COFRE FLUXO) stays off this account's chart line and counts on its own.
         /// </summary>
         [Fact]
         public void FluxoDeCaixa_UmaLinhaPorTituloComOSaldoCorrendo()
         {
-            long idConta = Conta("BANCO FLUXO", "C");
+            long idConta = Conta("BANCO FLUXO", "C"), cofre = Conta("COFRE FLUXO", "C");
             new BLLLancamentos().Incluir(Lancamento(idConta, Grupo("RECEITAS FLUXO", "R"), "REC-FLUXO", 200m, DateTime.Today));
             var pessoa = new DALPessoas().Incluir(new Pessoas { Pessoa = "J", Nome = "PESSOA FLUXO", CPFCNPJ = "11.444.777/0001-61", xCliente = true, xFornecedor = true });
             DateTime dia = DateTime.Today.AddDays(500);
             var titulos = new BLLTitulos();
-            foreach (var (rp, documento, valor) in new[] { ("R", "NF-FLUXO", 50m), ("P", "ALUGUEL-FLUXO", 120m) })
+            foreach (var (rp, documento, valor, prevista) in new[] { ("R", "NF-FLUXO", 50m, 0L), ("P", "ALUGUEL-FLUXO", 120m, 0L), ("R", "COFRE-FLUXO", 30m, cofre) })
                 titulos.Incluir(new Titulos
                 {
                     RP = rp, idPessoa = pessoa.idPessoa, idEmitente = 1, idGFinanceiro = Grupo("GRUPO " + documento, rp == "R" ? "R" : "D"), Documento = documento, Historico = documento,
-                    Emissao = DateTime.Today, Vencimento = dia, Valor = valor
+                    Emissao = DateTime.Today, Vencimento = dia, Valor = valor, idContaPrevista = prevista
                 }, valor, 1, 6);
 
+            // each ticked account's line of the chart (ctrRelatFluxoCaixa.Grafico) is the flow of that one account
             var fluxo = new BLLContas().FluxoCaixa(dia, dia, new[] { idConta }, TipoSaldo.Geral).Rows.Cast<DataRow>().OrderBy(r => Convert.ToInt64(r["idTitulo"])).ToList();
+            Assert.Equal(2, fluxo.Count);
+            Assert.Equal(-40m, Convert.ToDecimal(new BLLContas().FluxoCaixa(dia, dia, new[] { cofre }, TipoSaldo.Geral).Rows.Cast<DataRow>().Last()["Saldo"]));
             Assert.Equal(new object[] { "NF-FLUXO", "PESSOA FLUXO", "R", 50m, 250m, "ALUGUEL-FLUXO", "P", 120m, 130m },
                 new object[] { fluxo[0]["Documento"], fluxo[0]["Nome"], fluxo[0]["RP"], Convert.ToDecimal(fluxo[0]["Total"]), Convert.ToDecimal(fluxo[0]["Saldo"]),
                                fluxo[1]["Documento"], fluxo[1]["RP"], Convert.ToDecimal(fluxo[1]["Total"]), Convert.ToDecimal(fluxo[1]["Saldo"]) });
