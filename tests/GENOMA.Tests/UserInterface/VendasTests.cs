@@ -684,9 +684,10 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// A contract with a recurring monthly object of 300.00, billed for three months through
-        /// frmContratosRegistrarRecorrencia: one receivable title a month, the object's next due date
-        /// moves past the period, and billing the period again makes no second title.
+        /// A contract with a recurring monthly object of 300.00, ending after its third due, billed through
+        /// frmContratosRegistrarRecorrencia for a period that starts the day after its first due and runs a month
+        /// past its end: one receivable title a month, the first due included and none after the end, the
+        /// object's next due date moves past them, and billing the period again makes no second title.
         /// </summary>
         [Fact]
         public void Contrato_FaturamentoRecorrente_GeraOsTitulos()
@@ -699,14 +700,14 @@ namespace GENOMA.Tests.UserInterface
             DateTime inicio = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 10);
             var contrato = new Contratos
             {
-                Pessoa = new Pessoas { idPessoa = Cliente }, Numero = "CT-001", DataInicial = inicio, Observacoes = "",
+                Pessoa = new Pessoas { idPessoa = Cliente }, Numero = "CT-001", DataInicial = inicio, DataFinal = inicio.AddMonths(2), Observacoes = "",
                 Objetos = new List<ContratosValores> { new ContratosValores { Objeto = objeto, Valor = 300m, QtdParcelas = 1, VenctoInicial = inicio, VenctoAtual = inicio, Periodicidade = 6 } }
             };
             bll.Incluir(contrato);
 
-            DateTime fim = inicio.AddMonths(3).AddDays(-1);
-            bll.RegistrarTitulosRecorrentes(inicio, fim);
-            bll.RegistrarTitulosRecorrentes(inicio, fim);
+            DateTime fim = inicio.AddMonths(4).AddDays(-1);
+            bll.RegistrarTitulosRecorrentes(inicio.AddDays(1), fim);
+            bll.RegistrarTitulosRecorrentes(inicio.AddDays(1), fim);
 
             DataTable titulos = b.Consultar($"SELECT Vencimento, Valor, RP, idPessoa FROM Titulos WHERE idContrato = {contrato.idContrato} ORDER BY Vencimento");
             Assert.Equal(new[] { inicio, inicio.AddMonths(1), inicio.AddMonths(2) }, titulos.Rows.Cast<DataRow>().Select(r => Convert.ToDateTime(r["Vencimento"]).Date));

@@ -349,15 +349,15 @@ namespace GENOMA.DAL
         }
 
         /// <summary>
-        /// Gera os títulos a receber dos objetos recorrentes dos contratos vigentes cujo vencimento
-        /// atual cai no período, um por vencimento (a parcela do valor), e avança o vencimento atual;
+        /// Gera os títulos a receber dos objetos recorrentes dos contratos vigentes, um por vencimento
+        /// (a parcela do valor) do vencimento atual até o fim do período e não depois do fim do contrato, e avança o vencimento atual;
         /// o contrato de documento único gera um título (objeto 0) com a soma dos seus itens.
         /// Um vencimento que já tem título do contrato e objeto não é gerado de novo.
         /// </summary>
         public void RegistrarTitulosRecorrentes(DateTime dataIni, DateTime dataFim)
         {
             DataTable dt = Consultar(
-                "SELECT c.idContrato, c.idEmitente, c.idPessoa, c.Numero, v.idObjeto, ISNULL(o.Descricao, N'Documento único') AS Descricao, v.Valor, v.QtdParcelas, v.VenctoAtual, v.Periodicidade, v.ProtestoAutomatico, " +
+                "SELECT c.idContrato, c.idEmitente, c.idPessoa, c.Numero, c.DataFinal, v.idObjeto, ISNULL(o.Descricao, N'Documento único') AS Descricao, v.Valor, v.QtdParcelas, v.VenctoAtual, v.Periodicidade, v.ProtestoAutomatico, " +
                 "  COALESCE(o.idGFinanceiro, c.idGFinanceiro) AS idGFinanceiro " +
                 "FROM Contratos c JOIN (SELECT idContrato, idObjeto, Valor, QtdParcelas, VenctoAtual, Periodicidade, ProtestoAutomatico FROM ContratosValores UNION ALL " +
                 "  SELECT d.idContrato, 0, SUM(i.Valor), 1, d.VenctoAtual, d.Periodicidade, d.ProtestoAutomatico FROM Contratos d JOIN ContratosItens i ON i.idContrato = d.idContrato " +
@@ -379,32 +379,29 @@ namespace GENOMA.DAL
                     decimal parcela = Math.Round(Convert.ToDecimal(dr["Valor"]) / parcelas, 2);
                     DateTime? fimContrato = null;
 
-                    while (vencto <= dataFim.Date)
+                    while (vencto <= dataFim.Date && (dr["DataFinal"] == DBNull.Value || vencto <= Convert.ToDateTime(dr["DataFinal"])))
                     {
-                        if (vencto >= dataIni.Date)
-                        {
-                            SqlCommand cmd = new SqlCommand(
-                                "IF NOT EXISTS (SELECT 1 FROM Titulos WHERE idContrato = @idContrato AND idObjeto = @idObjeto AND Vencimento = @Vencimento) " +
-                                "BEGIN " +
-                                "  DECLARE @idTitulo BIGINT " +
-                                "  SELECT @idTitulo = (COALESCE(MAX(idTitulo / 10000), 0) + 1) * 10000 + @idEmitente FROM Titulos " +
-                                "  INSERT INTO Titulos (idTitulo, idEmitente, RP, idPessoa, idGFinanceiro, Emissao, Documento, Vencimento, VencimentoOriginal, Historico, Valor, Total, TotalPago, " +
-                                "    BoletoProtestar, idContrato, idObjeto, Inativo, Cadastro, Atualizacao) " +
-                                "  VALUES (@idTitulo, @idEmitente, 'R', @idPessoa, @idGFinanceiro, GETDATE(), @Documento, @Vencimento, @Vencimento, @Historico, @Valor, @Valor, 0, " +
-                                "    @Protestar, @idContrato, @idObjeto, 0, GETDATE(), GETDATE()) " +
-                                "END", cn, t);
-                            cmd.Parameters.AddWithValue("@idContrato", dr["idContrato"]);
-                            cmd.Parameters.AddWithValue("@idObjeto", dr["idObjeto"]);
-                            cmd.Parameters.AddWithValue("@idEmitente", dr["idEmitente"]);
-                            cmd.Parameters.AddWithValue("@idPessoa", dr["idPessoa"]);
-                            cmd.Parameters.AddWithValue("@idGFinanceiro", dr["idGFinanceiro"]);
-                            cmd.Parameters.AddWithValue("@Documento", dr["Numero"]);
-                            cmd.Parameters.AddWithValue("@Vencimento", vencto);
-                            cmd.Parameters.AddWithValue("@Historico", $"Contrato {dr["Numero"]} - {dr["Descricao"]}");
-                            cmd.Parameters.AddWithValue("@Valor", parcela);
-                            cmd.Parameters.AddWithValue("@Protestar", dr["ProtestoAutomatico"]);
-                            cmd.ExecuteNonQuery();
-                        }
+                        SqlCommand cmd = new SqlCommand(
+                            "IF NOT EXISTS (SELECT 1 FROM Titulos WHERE idContrato = @idContrato AND idObjeto = @idObjeto AND Vencimento = @Vencimento) " +
+                            "BEGIN " +
+                            "  DECLARE @idTitulo BIGINT " +
+                            "  SELECT @idTitulo = (COALESCE(MAX(idTitulo / 10000), 0) + 1) * 10000 + @idEmitente FROM Titulos " +
+                            "  INSERT INTO Titulos (idTitulo, idEmitente, RP, idPessoa, idGFinanceiro, Emissao, Documento, Vencimento, VencimentoOriginal, Historico, Valor, Total, TotalPago, " +
+                            "    BoletoProtestar, idContrato, idObjeto, Inativo, Cadastro, Atualizacao) " +
+                            "  VALUES (@idTitulo, @idEmitente, 'R', @idPessoa, @idGFinanceiro, GETDATE(), @Documento, @Vencimento, @Vencimento, @Historico, @Valor, @Valor, 0, " +
+                            "    @Protestar, @idContrato, @idObjeto, 0, GETDATE(), GETDATE()) " +
+                            "END", cn, t);
+                        cmd.Parameters.AddWithValue("@idContrato", dr["idContrato"]);
+                        cmd.Parameters.AddWithValue("@idObjeto", dr["idObjeto"]);
+                        cmd.Parameters.AddWithValue("@idEmitente", dr["idEmitente"]);
+                        cmd.Parameters.AddWithValue("@idPessoa", dr["idPessoa"]);
+                        cmd.Parameters.AddWithValue("@idGFinanceiro", dr["idGFinanceiro"]);
+                        cmd.Parameters.AddWithValue("@Documento", dr["Numero"]);
+                        cmd.Parameters.AddWithValue("@Vencimento", vencto);
+                        cmd.Parameters.AddWithValue("@Historico", $"Contrato {dr["Numero"]} - {dr["Descricao"]}");
+                        cmd.Parameters.AddWithValue("@Valor", parcela);
+                        cmd.Parameters.AddWithValue("@Protestar", dr["ProtestoAutomatico"]);
+                        cmd.ExecuteNonQuery();
                         vencto = ProximoVencimento(vencto, periodicidade);
                         fimContrato = vencto;
                     }
