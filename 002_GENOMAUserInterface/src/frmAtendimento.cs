@@ -614,6 +614,16 @@ namespace GENOMA.UserInterface
 
             //INSERINDO NO OBJETO
             var objItemBll = new BLLItens();
+            // Each component's own NCM is tested before any component is stored, so a refused
+            // component leaves none of the kit on the document.
+            if (ItemAdicionar.DtComposicao.Rows.Cast<DataRow>().Select(drItemComposicao => objItemBll.Exibir(Convert.ToInt64(drItemComposicao["idItem"]), 1))
+                .Any(itemAdicionarComposicao => (itemAdicionarComposicao.Tipo != 9) && (itemAdicionarComposicao.NCM <= 0)))
+            {
+                MessageBox.Show("NCM\nÉ uma informação obrigatória.",
+                    "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+
             // Components are stored one at a time as the loop reaches them. Returning false
             // partway, on a declined duplicate or a storage error, leaves the components already
             // stored in the document.
@@ -629,12 +639,6 @@ namespace GENOMA.UserInterface
                 // stored at its own Preco.
                 var valorUnitario = itemAdicionarComposicao.Preco;
                 //----------------------------------------------------------
-                if ((itemAdicionarComposicao.Tipo != 9) && (itemAdicionarComposicao.NCM <= 0))
-                {
-                    MessageBox.Show("NCM\nÉ uma informação obrigatória.",
-                        "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return false;
-                }
 
                 //ITEM DUPLICADO
                 bool itemDuplicado = false;

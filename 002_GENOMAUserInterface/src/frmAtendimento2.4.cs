@@ -329,6 +329,14 @@ namespace GENOMA.UserInterface
             // every component cost 0.
             decimal ValorPercentual = ItemAdicionar.PrecoComposicao != 0 ? txtValorUnitario.Valor / ItemAdicionar.PrecoComposicao : 0;
 
+            // Each component's own NCM is tested before any component is stored, so a refused
+            // component leaves none of the kit on the document.
+            if (ItemAdicionar.DtComposicao.Rows.Cast<DataRow>().Select(dr => objItem.Exibir(Convert.ToInt64(dr["idItem"]), 1)).Any(item => item.Tipo != 9 && item.NCM <= 0))
+            {
+                MessageBox.Show("NCM\nÉ uma informação obrigatória.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return false;
+            }
+
             // VERIFICA EXISTENCIA DE ORÇAMENTO - SE NÃO EXISTIR CRIA.
             if (OutroDoc == null)
             {
@@ -349,14 +357,6 @@ namespace GENOMA.UserInterface
                 // Example: 2 per kit times 3 kits gives 6.
                 decimal Quantidade = Convert.ToDecimal(dr["Quantidade"]) * txtQuantidade.Valor;
                 decimal ValorUnitario = Math.Round(item.Preco * ValorPercentual, 2);
-
-                // This tests the component's own NCM, not the kit's, so each component is checked
-                // on its own pass of the loop.
-                if (item.Tipo != 9 && item.NCM <= 0)
-                {
-                    MessageBox.Show("NCM\nÉ uma informação obrigatória.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    return false;
-                }
 
                 bool Duplicado = false;
                 foreach (DataGridViewRow row in dgvItens.Rows)

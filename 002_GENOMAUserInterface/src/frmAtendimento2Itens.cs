@@ -465,6 +465,14 @@ namespace GENOMA.UserInterface
             var porcAcresc = txtAcrescimo.Valor / txtSubtotal.Valor;
             var multip = txtValorUnitario.Valor / ItemAdicionar.PrecoComposicao;
 
+            // Each part's own NCM is tested before any part is stored, so a refused part leaves
+            // none of the kit on the document.
+            if (ItemAdicionar.DtComposicao.Rows.Cast<DataRow>().Select(item => bllItens.Exibir(Convert.ToInt64(item["idItem"]), Convert.ToInt32(item["idCodBarras"]))).Any(itm => itm.Tipo != 9 && itm.NCM <= 0))
+            {
+                MessageBox.Show("NCM\nÉ uma informação obrigatória.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+
             foreach (DataRow item in ItemAdicionar.DtComposicao.Rows)
             {
                 // Each part is read with the barcode from its composition row. It is checked for
@@ -478,12 +486,6 @@ namespace GENOMA.UserInterface
                 // cents. With multip 1/3, a 10.00 part becomes 3.33.
                 var preco = Math.Round((itm.Preco * multip),2);
 
-
-                if (itm.Tipo != 9 && itm.NCM <= 0)
-                {
-                    MessageBox.Show("NCM\nÉ uma informação obrigatória.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return false;
-                }
 
                 var existe = false;
 
@@ -507,7 +509,7 @@ namespace GENOMA.UserInterface
                 }
                 // The document is opened on the first part that gets this far. If opening is
                 // refused, the window closes. Parts saved in earlier passes stay saved when a
-                // later part is rejected or fails.
+                // later part is refused as a duplicate or fails.
                 if (outroDoc == null)
                     IncluirOutroDoc(tpOutroDoc);
 

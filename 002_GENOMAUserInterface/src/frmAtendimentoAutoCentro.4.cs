@@ -101,6 +101,14 @@ namespace GENOMA.UserInterface
 
             #endregion
 
+            // Each component's own NCM is tested before any component is stored, so a refused
+            // component leaves none of the kit on the document.
+            if (ItemAdicionar.DtComposicao.Rows.Cast<DataRow>().Select(composicao => objItem.Exibir(Convert.ToInt64(composicao["idItem"]), 1)).Any(itemComposicao => itemComposicao.Tipo != 9 && !(itemComposicao.NCM > 0)))
+            {
+                MessageBox.Show($"NCM\nÉ uma informação obrigatória.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+
             #region | CRIA UM ORÇAMENTO |
 
             // The order must exist and be saved before any item can reference its idAtendimento.
@@ -129,13 +137,6 @@ namespace GENOMA.UserInterface
                 // Rounded to cents per unit. Because of this, the components' sum can drift a few
                 // cents from the kit price.
                 decimal valorUnitario = Math.Round(itemComposicao.Preco * percEquivalente, 2);
-
-                // This checks itemComposicao, the component itself, on every pass of the loop.
-                if (itemComposicao.Tipo != 9 && !(itemComposicao.NCM > 0))
-                {
-                    MessageBox.Show($"NCM\nÉ uma informação obrigatória.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return false;
-                }
 
                 bool VerificarItemJaInserido = false;
                 foreach (DataGridViewRow row in dgvItens.Rows)

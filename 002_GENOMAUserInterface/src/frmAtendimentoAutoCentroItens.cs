@@ -456,6 +456,14 @@ namespace GENOMA.UserInterface
             // PrecoComposicao 200,00 and unit price 180,00 give a factor of 0,9.
             precoUnitario = txtValorUnitario.Valor / ItemAdicionar.PrecoComposicao;
 
+            // Each part's own NCM is tested before any part is stored, so a refused part leaves
+            // none of the kit on the document.
+            if (ItemAdicionar.DtComposicao.Rows.Cast<DataRow>().Select(item => c.Exibir(Convert.ToInt64(item["idItem"]), Convert.ToInt32(item["idCodBarras"]))).Any(itemPart => itemPart.Tipo != 9 && !(itemPart.NCM > 0)))
+            {
+                MessageBox.Show("NCM\n" + "É uma informação obrigatória.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+
             foreach (DataRow item in ItemAdicionar.DtComposicao.Rows)
             {
                 Itens itemPart = c.Exibir(Convert.ToInt64(item["idItem"]), Convert.ToInt32(item["idCodBarras"]));
@@ -470,12 +478,6 @@ namespace GENOMA.UserInterface
                 // cents more or less than the kit total. For example, a part priced 50,00 with
                 // factor 0,9 becomes 45,00.
                 var precoUnitarioPart = Math.Round(itemPart.Preco * precoUnitario, 2);
-
-                if (itemPart.Tipo != 9 && !(itemPart.NCM > 0))
-                {
-                    MessageBox.Show("NCM\n" + "É uma informação obrigatória.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return false;
-                }
 
                 bool itemAguiBox = false;
 

@@ -261,6 +261,16 @@ namespace GENOMA.UserInterface
 
             BLLItens objItens = new BLLItens();
 
+            // Each component's own NCM is tested before any component is stored, so a refused
+            // component leaves none of the kit on the document.
+            if (ItemAdicionar.DtComposicao.Rows.Cast<DataRow>().Select(item => objItens.Exibir(Convert.ToInt64(item["idItem"]), Convert.ToInt32(item["idCodBarras"])))
+                .Any(itemSelecionado => itemSelecionado.Tipo != 9 && !(itemSelecionado.NCM > 0)))
+            {
+                MessageBox.Show("NCM\nÉ uma informação obrigatória.", "Faltam dados...",
+                    MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return false;
+            }
+
             foreach (DataRow item in ItemAdicionar.DtComposicao.Rows)
             {
                 Itens itemSelecionado =
@@ -276,14 +286,6 @@ namespace GENOMA.UserInterface
                 // The unit price and total typed in the dialog are used only for the
                 // positive-value check; stored prices come from each component.
                 decimal vlrUnit = itemSelecionado.Preco;
-
-                if (itemSelecionado.Tipo != 9 &&
-                    !(itemSelecionado.NCM > 0))
-                {
-                    MessageBox.Show("NCM\nÉ uma informação obrigatória.", "Faltam dados...",
-                        MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    return false;
-                }
 
                 bool itemJaInserido = false;
 
