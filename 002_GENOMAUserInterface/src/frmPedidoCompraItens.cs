@@ -164,7 +164,6 @@ namespace GENOMA.UserInterface
                 foreach (DataRow itemComp in ItemAdicionar.DtComposicao.Rows)
                 {
                     Itens itemComposicao = bllItem.Exibir(Convert.ToInt64(itemComp["idItem"]), Convert.ToInt32(itemComp["idCodBarras"]));
-                    ItensCodBarras itemCodigoBarras = bllItem.ExibirItemCodBarraFator1(itemComposicao.idItem);
 
                     // Component quantity is the quantity per kit times the kit quantity, for
                     // example 2 per kit × 3 kits = 6.
@@ -181,11 +180,10 @@ namespace GENOMA.UserInterface
                     bool itemJaExiste = false;
                     foreach (DataGridViewRow linhaItens in this.dgvItens.Rows)
                     {
-                        // A component counts as a duplicate only when both the item id and the
-                        // barcode id from ExibirItemCodBarraFator1 match an order row.
+                        // A component counts as a duplicate when its item id matches an order row;
+                        // the order's lines carry no barcode.
                         if (linhaItens.Cells["colIDItem"].Value != DBNull.Value
-                                  && Convert.ToInt64(linhaItens.Cells["colIDItem"].Value) == itemComposicao.idItem
-                                  && Convert.ToInt32(linhaItens.Cells["colIDCodBarras"].Value) == itemCodigoBarras.idCodBarras)
+                                  && Convert.ToInt64(linhaItens.Cells["colIDItem"].Value) == itemComposicao.idItem)
                         {
                             itemJaExiste = true;
                             break;

@@ -13,7 +13,8 @@ namespace GENOMA.Tests.UserInterface
 {
     /// <summary>
     /// A kit added through the screens puts its parts on the document: on the sales order (J23, frmAtendimento2)
-    /// a kit with a part the NCM check refuses puts none.
+    /// a kit with a part the NCM check refuses puts none; through the purchase order's item search (J67,
+    /// frmPedidoCompra > frmPedidoCompraItens) a kit goes in with the screen's message for a part already there.
     /// </summary>
     [Collection(nameof(BaseGenoma))]
     public class KitsTests
@@ -84,6 +85,39 @@ namespace GENOMA.Tests.UserInterface
 
             Assert.Contains("Faltam dados...", mensagens);
             Assert.Equal(new[] { "CAFE 1 KIT TESTE" }, bll.ExibirItens(pedido.idAtendimento).Select(i => i.Descricao));
+        }
+
+        /// <summary>
+        /// J67: an order with ACUCAR 5 x 3,50 takes KIT CAFE DA MANHA (CAFE and ACUCAR) through its item search: CAFE goes
+        /// in, ACUCAR is met with the screen's "already there" message, and the order's grid shows both lines.
+        /// </summary>
+        [Fact]
+        public void KitPelaBuscaDoPedidoDeCompra_ParteJaNoPedidoComAMensagemDaTela()
+        {
+            long acucar = Item("ACUCAR 5 KIT TESTE", 17019900, 3.5m), cafe = Item("CAFE 2 KIT TESTE", 9012100, 12m);
+            long kit = Kit("KIT CAFE DA MANHA TESTE", cafe, acucar);
+            var bll = new BLLPedidosCompras();
+            PedidosCompras pedido;
+
+            var mensagens = new List<string>();
+            using (Responder(mensagens))
+            using (var tela = new GENOMA.UserInterface.frmPedidoCompra())
+            // the search as frmPedidoCompra.LocalizarItem opens it, on the new order and its grid
+            using (var busca = new GENOMA.UserInterface.frmPedidoCompraItens(tela.Location, pedido = Campo<PedidosCompras>(tela, "Pedido"), Campo<global::zFerramentas.zGrade>(tela, "dgvItens")))
+            {
+                // ACUCAR's line, listed as frmPedidoCompra.btAdicionar_Click lists it
+                bll.IncluirItem(new PedidosComprasItens { idPedidoCompra = pedido.idPedidoCompra, idItem = acucar, Descricao = "ACUCAR 5 KIT TESTE", Quantidade = 5, CustoUnitario = 3.5m });
+                Campo<global::zFerramentas.zGrade>(tela, "dgvItens").DataSource = bll.ListaPedidosComprasItens(pedido.idPedidoCompra);
+                busca.GetType().GetField("itemSelecionado", Membros).SetValue(busca, new BLLItens().Exibir(kit, 1, pedido.idPedidoCompra, 0));
+                Campo<TextBox>(busca, "txtQuantidade").Text = 1m.ToString("N3");
+                Campo<TextBox>(busca, "txtValorUnitario").Text = Campo<TextBox>(busca, "txtTotal").Text = 15.5m.ToString("N2");
+                Chamar(busca, "btAdicionar_Click");
+                Assert.Equal(2, Campo<global::zFerramentas.zGrade>(tela, "dgvItens").Rows.Count);
+            }
+
+            Assert.Equal(new[] { "Item já inserido..." }, mensagens);
+            Assert.Equal(new[] { ("ACUCAR 5 KIT TESTE", 5m), ("CAFE 2 KIT TESTE", 1m) }, bll.RelacaoItensPedidoCompra(pedido.idPedidoCompra).Select(x => (x.Descricao, x.Quantidade)));
+            bll.Excluir(pedido.idPedidoCompra);
         }
     }
 }
