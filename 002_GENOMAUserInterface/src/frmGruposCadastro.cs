@@ -37,7 +37,7 @@ namespace GENOMA.UserInterface
         private void frmGruposCadastro_Load(object sender, EventArgs e)
         {
             var bll = new BLLGrupos();
-            var grupos = bll.Listar(true).Where(x => x.idGrupo != idGrupo || idGrupo == 0).ToList();
+            var grupos = idGrupo > 0 ? bll.RelatGruposDispSubgrupos(idGrupo) : bll.Listar(true);
             cboSuperior.DisplayMember = "DescFull";
             cboSuperior.ValueMember = "idGrupo";
             cboSuperior.DataSource = grupos;

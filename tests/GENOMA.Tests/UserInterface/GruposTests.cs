@@ -62,5 +62,29 @@ namespace GENOMA.Tests.UserInterface
                 Assert.Contains(arvore.Nodes.Cast<TreeNode>(), n => n.Text == "FERRAGENS");
             }
         }
+
+        /// <summary>
+        /// J12: Alterar on a group (frmGruposCadastro) offers in "Subgrupo de" neither the group
+        /// itself nor its subgroups and theirs, only the other groups.
+        /// </summary>
+        [Fact]
+        public void AlterarGrupo_NaoOfereceOsSeusDescendentesComoSuperior()
+        {
+            b.Executar("DELETE FROM Grupos");
+            var bll = new BLLGrupos();
+            bll.Incluir(new Grupos { Descricao = "UTILIDADES DOMESTICAS" });
+            long idUtilidades = bll.Listar().Single(x => x.Descricao == "UTILIDADES DOMESTICAS").idGrupo;
+            bll.Incluir(new Grupos { Descricao = "GARRAFAS E TERMICAS", idSuperior = idUtilidades });
+            long idGarrafas = bll.Listar().Single(x => x.Descricao == "GARRAFAS E TERMICAS").idGrupo;
+            bll.Incluir(new Grupos { Descricao = "TAMPAS", idSuperior = idGarrafas });
+            bll.Incluir(new Grupos { Descricao = "FERRAGENS" });
+
+            using (var cadastro = new frmGruposCadastro(idUtilidades))
+            {
+                cadastro.Show();
+                var superior = (ComboBox)typeof(frmGruposCadastro).GetField("cboSuperior", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(cadastro);
+                Assert.Equal(new[] { "FERRAGENS" }, superior.Items.Cast<Grupos>().Where(g => g.idGrupo > 1).Select(g => g.DescFull));
+            }
+        }
     }
 }
