@@ -159,6 +159,7 @@ namespace GENOMA.DAL
             }
             finally { cn.Close(); }
 
+            new DALItensCodBarrasRelacionados().Alterar(item);
             GravarComposicao(item);
             GravarReformaTributaria(item);
             APIEstoque_AtualizaProduto(item.idItem);
@@ -199,6 +200,7 @@ namespace GENOMA.DAL
             finally { cn.Close(); }
 
             RegistrarAlteracoes(antes);
+            new DALItensCodBarrasRelacionados().Alterar(item);
             GravarComposicao(item);
             GravarReformaTributaria(item);
             APIEstoque_AtualizaProduto(item.idItem);
@@ -218,6 +220,7 @@ namespace GENOMA.DAL
             {
                 cb.idItem = item.idItem;
                 cb.idCodBarras = GravarCodBarras(cb, cn, t);
+                cb.ItensCodBarrasRelacionados?.ToList().ForEach(r => { r.IdItem = cb.idItem; r.IdCodBarras = cb.idCodBarras; });
             }
         }
 
