@@ -650,9 +650,10 @@ namespace GENOMA.UserInterface
 
         private void VerificarIdentificacaoExistente_Leave(object sender, EventArgs e)
         {
-            if (txtIdentificacao.EstaVazio)
+            // An identification beyond int (the idAuxiliar column) belongs to no one.
+            if (txtIdentificacao.EstaVazio || !int.TryParse(txtIdentificacao.Text, out int identificacao))
                 return;
-            var existente = ObjPessoa.VerificarExistenciaIdentificacao(txtIdentificacao.Valor32, Pessoa?.idPessoa ?? 0);
+            var existente = ObjPessoa.VerificarExistenciaIdentificacao(identificacao, Pessoa?.idPessoa ?? 0);
             if (existente != null && existente.Item2 > 0)
             {
                 MessageBox.Show("A identificação informada já pertence a:\n" + existente.Item1, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
