@@ -85,7 +85,7 @@ namespace GENOMA.UserInterface
         }
         private void btVeiculoExcluir_Click(object sender, EventArgs e)
         {
-            if (dgvVeiculos.Rows.Count == 0)
+            if (dgvVeiculos.Rows.Count == 0 || dgvVeiculos.SelectedRows.Count == 0)
                 return;
 
             if (dgvVeiculos.SelectedRows.Count > 1)
