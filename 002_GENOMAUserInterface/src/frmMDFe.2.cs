@@ -71,6 +71,10 @@ namespace GENOMA.UserInterface
 
         private void frmMDFe_Shown(object sender, EventArgs e)
         {
+            // Under Mono the grid holds its bound NF-e rows only once the form is shown, so a
+            // reopened manifest's totals are summed here.
+            CalcularItens();
+
             // The form closes if the default path is not available. A number is only drawn for a
             // manifest that has no id yet.
             var caminho = CaminhoPadrao(false);

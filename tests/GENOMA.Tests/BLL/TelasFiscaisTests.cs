@@ -437,12 +437,25 @@ namespace GENOMA.Tests.BLL
                             // whether to keep the unsent manifest, and the closed question keeps the screen open)
                             Chamar(tela, "frmMDFe_FormClosed", null, null);
                         }
+                        // reopened ("Relação de MDF-e's" > Alterar), it shows its NF-e's totals and keeps them when saved
+                        using (var tela = new frmMDFe(idMDFe))
+                        {
+                            tela.Show();
+                            Esperar(500);
+                            Assert.Equal(new[] { "1", 100m.ToString("N2"), 10m.ToString("N4") }, new[] { "lblTotalQtd", "lblTotalValor", "lblTotalPeso" }.Select(n => Campo<Label>(tela, n).Text));
+                            mensagens.Clear();
+                            Chamar(tela, "Alterar");
+                            Chamar(tela, "Gravar");
+                            Esperar(500);
+                            Assert.True(mensagens.SequenceEqual(new[] { "GENOMA Empresarial... MDF-e alterado com sucesso." }), string.Join("\n", mensagens));
+                            Chamar(tela, "frmMDFe_FormClosed", null, null);
+                        }
                     }
                     finally { vigia.Dispose(); }
 
                     GenomaMDFe mf = new BLLMDFe().Exibir(idMDFe);
-                    Assert.Equal(new object[] { "ABC1D23", Util.EmitentePadrao.Pessoa.idPessoa, "529.982.247-25", chaveNFe },
-                        new object[] { mf.Veiculo.Placa, mf.Veiculo.idPessoa, mf.Condutores.Single().CPF, mf.Itens.Single().ChaveNFe });
+                    Assert.Equal(new object[] { "ABC1D23", Util.EmitentePadrao.Pessoa.idPessoa, "529.982.247-25", chaveNFe, 100m, 10m },
+                        new object[] { mf.Veiculo.Placa, mf.Veiculo.idPessoa, mf.Condutores.Single().CPF, mf.Itens.Single().ChaveNFe, mf.ValorCargaTotal, mf.PesoBrutoTotal });
                     string assinado = System.IO.File.ReadAllText(System.IO.Path.Combine(pasta, "Arquivos", "tempMDFe", mf.ChaveMDFe + "-mdfe.xml"));
                     Assert.Contains("<placa>ABC1D23</placa>", assinado);
                     Assert.Contains($"<chNFe>{chaveNFe}</chNFe>", assinado);
