@@ -90,6 +90,20 @@ namespace GENOMA.Tests.UserInterface
             Assert.Contains("Endereço", erro.Message);
         }
 
+        /// <summary>J9: an 11-digit "Identificação" typed on frmPessoas is checked on leaving the box without an exception.</summary>
+        [Fact]
+        public void IdentificacaoDeOnzeDigitos_VerificadaSemExcecao()
+        {
+            using (var tela = new frmPessoas())
+            {
+                tela.Show();
+                var identificacao = Campo<TextBox>(tela, "txtIdentificacao");
+                identificacao.Text = "12345678901";
+                tela.GetType().GetMethod("VerificarIdentificacaoExistente_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tela, new object[] { identificacao, EventArgs.Empty });
+                Assert.Equal("12345678901", identificacao.Text);
+            }
+        }
+
         [Fact]
         public void DeParaDePessoas_MoveTitulosParaOutraPessoa()
         {
