@@ -242,6 +242,11 @@ namespace GENOMA.Tests.UserInterface
                 {
                     tela.Show();
                     var veiculos = Campo<DataGridView>(tela, "dgvVeiculos");
+                    // with no vehicle selected, "Excluir" does nothing, as "Alterar"
+                    veiculos.ClearSelection();
+                    mensagens.Clear();
+                    tela.GetType().GetMethod("btVeiculoExcluir_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tela, new object[] { null, EventArgs.Empty });
+                    Assert.Empty(mensagens);
                     veiculos.CurrentCell = veiculos.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["colPlaca"].Value.ToString() == "MDF2E34").Cells["colPlaca"];
                     mensagens.Clear();
                     tela.GetType().GetMethod("btVeiculoExcluir_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tela, new object[] { null, EventArgs.Empty });
