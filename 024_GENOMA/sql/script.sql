@@ -715,7 +715,7 @@ Sequencia smallint,
 Protocolo nvarchar(255),
 dhRegEvento nvarchar(255),
 Emissao datetime DEFAULT GETDATE(),
-Correcao nvarchar(255),
+Correcao nvarchar(1000),
 ArquivoXML nvarchar(max))
 GO
 CREATE TABLE CCustos(
