@@ -50,7 +50,7 @@ namespace GENOMA.UserInterface
             lblInfoFalta.Text = falta > 0 ? "Falta:" : "Troco:";
             lblFalta.Text = (falta > 0 ? falta : troco).ToString("N2");
             lnkPIX.Enabled = lnkDinheiro.Enabled = lnkCartao.Enabled = lnkCheque.Enabled = lnkCarteira.Enabled = lnkVale.Enabled = falta > 0;
-            btConcluir.Enabled = falta <= 0 && pagtos.Count > 0;
+            btConcluir.Enabled = falta == 0 && pagtos.Count > 0;
         }
 
         private DetalhesPagto Novo(short tPag, decimal valor, string documento = null) => new DetalhesPagto
@@ -279,7 +279,7 @@ namespace GENOMA.UserInterface
 
         private void btConcluir_Click(object sender, EventArgs e)
         {
-            if (falta > 0) return;
+            if (falta != 0) return;
             concluido = true;
             DialogResult = DialogResult.OK;
             Close();

@@ -343,7 +343,9 @@ namespace GENOMA.Tests.UserInterface
 
         /// <summary>
         /// J23: undoing the billing of an order (frmSelTipoFechamento2) puts its product back in the stock of
-        /// the order's issuer only; the same item's stock at another issuer stays as it was.
+        /// the order's issuer only; the same item's stock at another issuer stays as it was. Issue 92.6: its product
+        /// then negotiated down to a total of 90,00, frmConcluir keeps Concluir off while the kept 100,00 in cash
+        /// exceeds it; the cash deleted and entered again stores 10,00 change and the billing posts 90,00 in cash.
         /// </summary>
         [Fact]
         public void DesfazerFaturamento_DevolveSoAoEstoqueDoEmitenteDaOrdem()
@@ -358,6 +360,31 @@ namespace GENOMA.Tests.UserInterface
             Assert.True(bll.DesfazerFaturar(bll.Exibir(atend.idAtendimento, true, true), true, true));
             Assert.Equal(10m, Estoque(atend.idEmitente));
             Assert.Equal(7m, Estoque(atend.idEmitente + 1));
+
+            AtendimentosItens oleo = bll.ExibirItens(atend.idAtendimento).Single(i => i.Tipo == 0);
+            oleo.ValorUnitario = 35m;
+            bll.AlterarItem(oleo, false, false, false);
+            b.Executar("DELETE FROM GFinanceiros WHERE idGFinanceiro = 8803; INSERT INTO GFinanceiros (idGFinanceiro, idSuperior, Descricao, Movimentacao, Analitico, idVersao, PrevValor) VALUES (8803, 8803, 'DINHEIRO', 'R', 1, 1, 0)");
+            using (var frm = new GENOMA.UserInterface.frmConcluir(atend.idAtendimento))
+            using (var sim = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                // the removal confirmed; the cash dialog (F5) given 100,00
+                sim.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList().ForEach(f =>
+                {
+                    if (f.GetType().Name == "MessageBoxForm") f.DialogResult = System.Windows.Forms.DialogResult.Yes;
+                    else if (f is GENOMA.UserInterface.frmPagtoDinheiro && f.Visible) { Campo<System.Windows.Forms.Control>(f, "txtValor").Text = "100"; Clicar(f, "btOk_Click"); }
+                });
+                sim.Start();
+                frm.Show();
+                var concluir = Campo<System.Windows.Forms.Button>(frm, "btConcluir");
+                Assert.False(concluir.Enabled);
+                frm.GetType().GetMethod("ExcluirPagto", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, null);
+                frm.GetType().GetMethod("frmConcluir_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { frm, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.F5) });
+                Assert.True(concluir.Enabled);
+            }
+            Assert.True(bll.Faturar(bll.Exibir(atend.idAtendimento, true, true)));
+            Assert.Equal(new[] { 90m }, b.Consultar($"SELECT Valor FROM Lancamentos WHERE idAtendimento = {atend.idAtendimento} AND COALESCE(xDel, 0) = 0").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["Valor"])));
+            b.Executar("DELETE FROM GFinanceiros WHERE idGFinanceiro = 8803");
         }
 
         /// <summary>J80: a conditional sale due within the period lists among the conditional sales (ctrRelatCondicionais) as it opens.</summary>
