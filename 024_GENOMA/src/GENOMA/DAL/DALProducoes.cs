@@ -65,12 +65,26 @@ namespace GENOMA.DAL
         public void Alterar(Producoes producao)
         {
             bool aberta = Escalar("SELECT idProducao FROM Producoes WHERE idProducao = @idProducao AND Fechamento IS NULL AND Cancelamento IS NULL", P("@idProducao", producao.idProducao)) != null;
-            Executar("UPDATE Producoes SET Lote = @Lote, Fabricacao = @Fabricacao, Validade = @Validade, Observacoes = @Observacoes, Atualizacao = GETDATE()" +
+            SqlConnection cn = new SqlConnection(Dados.StringDeConexao);
+            cn.Open();
+            SqlTransaction t = cn.BeginTransaction();
+            try
+            {
+                SqlCommand cmd = new SqlCommand("UPDATE Producoes SET Lote = @Lote, Fabricacao = @Fabricacao, Validade = @Validade, Observacoes = @Observacoes, Atualizacao = GETDATE()" +
                      (aberta ? ", idItem = @idItem, idCodBarras = @idCodBarras, Quantidade = @Quantidade, CustoTotal = " + SqlCustoTotal + ", CustoMedioTotal = " + SqlCustoMedioTotal + ", idRespAbertura = @idRespAbertura" : "") +
-                     " WHERE idProducao = @idProducao" + (aberta ? "; DELETE FROM ProducoesItens WHERE idProducao = @idProducao; " + SqlInsumos : ""),
-                P("@Lote", producao.Lote), P("@Fabricacao", producao.Fabricacao), P("@Validade", producao.Validade), P("@Observacoes", producao.Observacoes), P("@idProducao", producao.idProducao),
+                     " WHERE idProducao = @idProducao" + (aberta ? "; DELETE FROM ProducoesItens WHERE idProducao = @idProducao; " + SqlInsumos : ""), cn, t);
+                cmd.Parameters.AddRange(new[] { P("@Lote", producao.Lote), P("@Fabricacao", producao.Fabricacao), P("@Validade", producao.Validade), P("@Observacoes", producao.Observacoes), P("@idProducao", producao.idProducao),
                 P("@idItem", producao.Item?.idItem ?? 0), P("@idCodBarras", producao.Item?.idCodBarras > 0 ? producao.Item.idCodBarras : 1), P("@Quantidade", producao.Quantidade),
-                P("@idRespAbertura", producao.idRespAbertura), P("@idEmitente", idEmitente));
+                P("@idRespAbertura", producao.idRespAbertura), P("@idEmitente", idEmitente) });
+                cmd.ExecuteNonQuery();
+                t.Commit();
+            }
+            catch (Exception ex)
+            {
+                t.Rollback();
+                throw new Exception(ex.Message);
+            }
+            finally { cn.Close(); }
         }
 
         public void Excluir(long idProducao)
