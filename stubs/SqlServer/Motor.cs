@@ -75,7 +75,7 @@ public partial class Motor
     public bool Transacao => TranCount > 0;
     public List<int> MudancasTransacao = new();
     public string NovaBase;
-    public bool NoCount;
+    public bool NoCount, XactAbort;
     public List<Resultado> Resultados = new();
     public List<string> Mensagens = new();
     public List<(string nome, object valor, string tipo)> Saidas = new();
@@ -250,8 +250,20 @@ public partial class Motor
         {
             var cmds = Divisor.Dividir(Lexer.Ler(sql));
             int i = 0;
-            try { while (i < cmds.Count) i = Executar(cmds, i); }
+            SqlErro conflito = null;
+            try
+            {
+                // as in SQL Server (XACT_ABORT OFF), a foreign key conflict ends its statement only: the batch goes on and the error comes at its end
+                while (i < cmds.Count)
+                    try { i = Executar(cmds, i); }
+                    catch (Exception e) when (!XactAbort && (e as SqlErro ?? (e is SqliteException s ? TraduzirErro(s, Con) : null))?.Numero == 547)
+                    {
+                        conflito ??= e as SqlErro ?? TraduzirErro((SqliteException)e, Con);
+                        i = Pular(cmds, i);
+                    }
+            }
             catch (Retorno) { }
+            if (conflito != null) throw conflito;
         }
         finally
         {
@@ -479,7 +491,8 @@ public partial class Motor
         }
         if (c.Count > 2 && c[1].Is("NOCOUNT")) { NoCount = c[2].Is("ON"); return; }
         if (c.Count > 2 && c[1].Is("FMTONLY")) { _fmtOnly = c[2].Is("ON"); return; }
-        // SET TRANSACTION ISOLATION LEVEL, SET ANSI_*, SET DATEFORMAT, SET IDENTITY_INSERT, SET XACT_ABORT ...: accepted
+        if (c.Count > 2 && c[1].Is("XACT_ABORT")) { XactAbort = c[2].Is("ON"); return; }
+        // SET TRANSACTION ISOLATION LEVEL, SET ANSI_*, SET DATEFORMAT, SET IDENTITY_INSERT ...: accepted
     }
 
     /// <summary>As in SQL Server, a DECLARE in a branch not taken still declares its variables (without a value).</summary>
