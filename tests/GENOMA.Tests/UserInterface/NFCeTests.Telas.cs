@@ -574,5 +574,66 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal("", b.Valor($"SELECT COALESCE(CPFCNPJ, '') FROM Pessoas WHERE idPessoa = {id}").ToString());
             Assert.Equal(1, pedidos);
         }
+
+        /// <summary>
+        /// Issue 94/1 (N3): a kit of two parts (10,00 and 2 x 25,00) with two table prices, typed at the till with the
+        /// price-table option on: frmSelTabelaPreco offers the standard price and both tables, and the kit at the one
+        /// picked (48,00) is stored as its two parts, each at its share of that price.
+        /// </summary>
+        [Fact]
+        public void KitComTabelasDePreco_VendidoComoSuasPartesNoPrecoEscolhido()
+        {
+            using var cultura = new PtBR();
+            Caixas caixa = AbrirCaixa(0m);
+            Itens Item(string descricao, string codigo, decimal preco, System.Data.DataTable composicao = null) => new DALItens().Incluir(new Itens
+            {
+                Descricao = descricao, Tipo = 0, idTabelaA = "0", idTabelaB = "102", NCM = 9012100, CFOP_DE = 5102, Preco = preco, Quantidade = 50m, usaKit = composicao != null, DtComposicao = composicao,
+                ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = codigo, idMedida = "UNID", Fator = 1, Venda = true } }
+            });
+            var partes = new System.Data.DataTable();
+            partes.Columns.Add("idItem", typeof(long)); partes.Columns.Add("Quantidade", typeof(decimal)); partes.Columns.Add("Ordem", typeof(short));
+            partes.Rows.Add(Item("FILTRO DO KIT NFCE", "7891000940101", 10m).idItem, 1m, (short)1);
+            partes.Rows.Add(Item("OLEO DO KIT NFCE", "7891000940118", 25m).idItem, 2m, (short)2);
+            long kit = Item("KIT TROCA NFCE", "7891000940125", 60m, partes).idItem;
+            var tabelas = new BLLTabelaPreco();
+            var atacado = new TabelaPreco { Descricao = "ATACADO KIT NFCE" };
+            var promocao = new TabelaPreco { Descricao = "PROMOCAO KIT NFCE" };
+            var oferecidos = new List<string>();
+            try
+            {
+                foreach (var (tabela, preco) in new[] { (atacado, 54m), (promocao, 48m) })
+                {
+                    tabelas.IncluirAlterar(tabela);
+                    tabelas.Incluir(new TabelaPrecoItens { idTabelaPreco = tabela.idTabelaPreco, idItem = kit, Preco = preco });
+                }
+                using (new EstadoUtil())
+                {
+                    Util.Config = new DALConfiguracoes().Exibir();
+                    Util.Config.ConfigVR.xSelTabelaPreco = true;
+                    NoPDV(caixa, f =>
+                    {
+                        if (!(f is GENOMA.UserInterface.frmSelTabelaPreco)) { f.Close(); return; }
+                        var lista = Campo<ListBox>(f, "lstTabelas");
+                        oferecidos.AddRange(lista.Items.Cast<object>().Select(lista.GetItemText));
+                        lista.SelectedIndex = 2;
+                        Chamar(f, "btOk_Click");
+                    }, pdv =>
+                    {
+                        // the sale screen, as F2 (Novo) leaves it
+                        pdv.GetType().GetMethod("ConfigTela", Membros).Invoke(pdv, new object[] { GENOMA.Modelos.Enums.TelaPDV.Secundaria });
+                        Campo<Control>(pdv, "txtProduto").Text = "7891000940125";
+                        pdv.GetType().GetMethod("txtProduto_KeyDown", Membros).Invoke(pdv, new object[] { null, new KeyEventArgs(Keys.Return) });
+                        var itens = new BLLAtendimentos().ExibirItens(Atend(pdv).idAtendimento);
+                        Assert.Equal(new[] { "FILTRO DO KIT NFCE 1 8,00", "OLEO DO KIT NFCE 2 20,00" }, itens.Select(i => $"{i.Descricao} {i.Quantidade:0.###} {i.ValorUnitario:N2}"));
+                        Assert.Equal(48m, itens.Sum(i => i.Quantidade * i.ValorUnitario));
+                    });
+                }
+                Assert.Equal(new[] { "PADRÃO - 60,00", "ATACADO KIT NFCE - 54,00", "PROMOCAO KIT NFCE - 48,00" }, oferecidos);
+            }
+            finally
+            {
+                b.Valor($"DELETE FROM ItensComposicao WHERE idPrincipal = {kit}; DELETE FROM TabelaPrecoItens WHERE idItem = {kit}; DELETE FROM TabelaPreco WHERE Descricao LIKE '% KIT NFCE'");
+            }
+        }
     }
 }

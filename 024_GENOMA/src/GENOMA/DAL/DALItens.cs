@@ -1077,13 +1077,18 @@ namespace GENOMA.DAL
                 "LEFT JOIN ItensEmitente ie ON ie.idItem = i.idItem AND ie.idEmitente = @idEmitente " +
                 "WHERE COALESCE(i.Inativo, 0) = 0 AND (@servicos = 1 OR i.Tipo <> 9) ORDER BY i.Descricao",
                 P("@idEmitente", idEmitentePadrao), P("@servicos", servicos));
+            // A kit's parts at each part's price (the sale screens split the kit's price in their share) and each code's prices in the price tables.
+            ILookup<long, ComposicaoPDV> composicoes = Consultar("SELECT c.idPrincipal, c.idItem, c.Quantidade, ie.Preco, c.Ordem FROM ItensComposicao c LEFT JOIN ItensEmitente ie ON ie.idItem = c.idItem AND ie.idEmitente = @idEmitente ORDER BY c.Ordem",
+                P("@idEmitente", idEmitentePadrao)).Rows.Cast<DataRow>().Select(Preencher<ComposicaoPDV>).ToLookup(c => c.idPrincipal);
+            ILookup<string, TabelaPrecoPDV> tabelas = Consultar("SELECT tpi.idItem, cb.idCodBarras, tp.Descricao, tpi.Preco * cb.Fator AS Preco FROM TabelaPrecoItens tpi JOIN TabelaPreco tp ON tp.idTabelaPreco = tpi.idTabelaPreco " +
+                "JOIN ItensCodBarras cb ON cb.idItem = tpi.idItem ORDER BY tp.Descricao").Rows.Cast<DataRow>().ToLookup(r => $"{r["idItem"]} {r["idCodBarras"]}", Preencher<TabelaPrecoPDV>);
             var lista = new List<ItensPDV>();
             foreach (DataRow dr in dt.Rows)
             {
                 ItensPDV item = Preencher<ItensPDV>(dr);
                 item.Busca = $"{item.Codigo} {item.CodigosRelacionados} {item.SKU} {item.Referencia} {item.Descricao}".ToUpper();
-                item.TabelaPrecos = new List<TabelaPrecoPDV>();
-                item.Composicao = new List<ComposicaoPDV>();
+                item.TabelaPrecos = tabelas[$"{item.idItem} {item.idCodBarras}"].ToList();
+                item.Composicao = composicoes[item.idItem].ToList();
                 lista.Add(item);
             }
             return lista;
