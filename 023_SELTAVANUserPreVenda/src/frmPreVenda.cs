@@ -941,7 +941,7 @@ namespace GENOMA.UserPreVenda
                     AcrescimoTotal = Math.Round(quantVendido * precoKit * acrescimo, 2),
                     Descricao = itemKit.Descricao,
                     idCodBarras = itemKitCodBarra.idCodBarras,
-                    idAtendente = (Modelos.Util.UsuarioAtual != null ? Modelos.Util.UsuarioAtual.idPessoa : 0),
+                    idAtendente = (atendente != null ? atendente.idPessoa : 0),
                 };
 
                 try

@@ -578,7 +578,8 @@ namespace GENOMA.Tests.UserInterface
         /// <summary>
         /// Issue 94/1 (N3): a kit of two parts (10,00 and 2 x 25,00) with two table prices, typed at the till with the
         /// price-table option on: frmSelTabelaPreco offers the standard price and both tables, and the kit at the one
-        /// picked (48,00) is stored as its two parts, each at its share of that price.
+        /// picked (48,00) is stored as its two parts, each at its share of that price; typed on the pre-sale screen
+        /// (frmPreVenda) the kit is stored the same way under the attendant chosen there.
         /// </summary>
         [Fact]
         public void KitComTabelasDePreco_VendidoComoSuasPartesNoPrecoEscolhido()
@@ -599,6 +600,7 @@ namespace GENOMA.Tests.UserInterface
             var atacado = new TabelaPreco { Descricao = "ATACADO KIT NFCE" };
             var promocao = new TabelaPreco { Descricao = "PROMOCAO KIT NFCE" };
             var oferecidos = new List<string>();
+            long idPreVenda = 0;
             try
             {
                 foreach (var (tabela, preco) in new[] { (atacado, 54m), (promocao, 48m) })
@@ -610,14 +612,15 @@ namespace GENOMA.Tests.UserInterface
                 {
                     Util.Config = new DALConfiguracoes().Exibir();
                     Util.Config.ConfigVR.xSelTabelaPreco = true;
-                    NoPDV(caixa, f =>
+                    void Escolher(Form f)
                     {
                         if (!(f is GENOMA.UserInterface.frmSelTabelaPreco)) { f.Close(); return; }
                         var lista = Campo<ListBox>(f, "lstTabelas");
                         oferecidos.AddRange(lista.Items.Cast<object>().Select(lista.GetItemText));
                         lista.SelectedIndex = 2;
                         Chamar(f, "btOk_Click");
-                    }, pdv =>
+                    }
+                    NoPDV(caixa, Escolher, pdv =>
                     {
                         // the sale screen, as F2 (Novo) leaves it
                         pdv.GetType().GetMethod("ConfigTela", Membros).Invoke(pdv, new object[] { GENOMA.Modelos.Enums.TelaPDV.Secundaria });
@@ -627,11 +630,26 @@ namespace GENOMA.Tests.UserInterface
                         Assert.Equal(new[] { "FILTRO DO KIT NFCE 1 8,00", "OLEO DO KIT NFCE 2 20,00" }, itens.Select(i => $"{i.Descricao} {i.Quantidade:0.###} {i.ValorUnitario:N2}"));
                         Assert.Equal(48m, itens.Sum(i => i.Quantidade * i.ValorUnitario));
                     });
+                    // PreVenda.exe, the attendant chosen (frmSelecionarAtendente) and the customer left to the default consumer
+                    using (var pv = new GENOMA.UserPreVenda.frmPreVenda(false, new BLLItens().ListarItensPDV(true)))
+                    using (Vigiar(new List<string>(), Escolher))
+                    {
+                        pv.Show();
+                        while (Campo<object>(pv, "ControleListaItens") == null) Application.DoEvents();
+                        pv.GetType().GetField("atendente", Membros).SetValue(pv, new BLLPessoas().Exibir(vendedor));
+                        Campo<Control>(pv, "txtProduto").Text = "7891000940125";
+                        pv.GetType().GetMethod("txtProduto_KeyDown", Membros).Invoke(pv, new object[] { null, new KeyEventArgs(Keys.Return) });
+                        idPreVenda = pv.PreVenda?.idPreVenda ?? 0;
+                        var itens = new BLLPreVendas().ExibirPorID(idPreVenda).Itens;
+                        Assert.Equal(new[] { $"FILTRO DO KIT NFCE 1 8,00 {vendedor}", $"OLEO DO KIT NFCE 2 20,00 {vendedor}" }, itens.Select(i => $"{i.Descricao} {i.Quantidade:0.###} {i.ValorUnitario:N2} {i.idAtendente}"));
+                    }
                 }
-                Assert.Equal(new[] { "PADRÃO - 60,00", "ATACADO KIT NFCE - 54,00", "PROMOCAO KIT NFCE - 48,00" }, oferecidos);
+                string[] precos = { "PADRÃO - 60,00", "ATACADO KIT NFCE - 54,00", "PROMOCAO KIT NFCE - 48,00" };
+                Assert.Equal(precos.Concat(precos), oferecidos);
             }
             finally
             {
+                b.Valor($"DELETE FROM PreVendasItens WHERE idPreVenda = {idPreVenda}; DELETE FROM PreVendas WHERE idPreVenda = {idPreVenda}");
                 b.Valor($"DELETE FROM ItensComposicao WHERE idPrincipal = {kit}; DELETE FROM TabelaPrecoItens WHERE idItem = {kit}; DELETE FROM TabelaPreco WHERE Descricao LIKE '% KIT NFCE'");
             }
         }
