@@ -256,9 +256,9 @@ public partial class Motor
                 // as in SQL Server (XACT_ABORT OFF), a foreign key conflict ends its statement only: the batch goes on and the error comes at its end
                 while (i < cmds.Count)
                     try { i = Executar(cmds, i); }
-                    catch (Exception e) when (!XactAbort && (e as SqlErro ?? (e is SqliteException s ? TraduzirErro(s, Con) : null))?.Numero == 547)
+                    catch (Exception e) when (!XactAbort && (e as SqlErro ?? (e is SqliteException s ? TraduzirErro(s, Con) : null)) is { Numero: 547 } erro)
                     {
-                        conflito ??= e as SqlErro ?? TraduzirErro((SqliteException)e, Con);
+                        conflito ??= erro;
                         i = Pular(cmds, i);
                     }
             }
