@@ -3,7 +3,7 @@ namespace GENOMA.UserInterface
     // The last part of frmNFSeFocus's Designer (the menu items after "Imprimir", the Ferramentas
     // menu, the title, the PIS/COFINS/CSLL retention type, the form itself and the layout resumed),
     // which frmNFSeFocus.Designer.cs calls and no built file holds; its text is the one
-    // frmNFSeFocus.4.Designer.cs carries inside its second InitializeComponent (left out).
+    // frmNFSeFocus.MenuCopia.Designer.cs carries inside its second InitializeComponent (left out).
     partial class frmNFSeFocus
     {
         private void InitializeComponentPart5()

@@ -188,7 +188,7 @@ namespace GENOMA.UserInterface
         /// returned XML; Rejected keeps the error text as status. Any other status not listed below
         /// changes nothing and leaves the progress bar and wait cursor on.
         /// </summary>
-#if false // On_Retorno stands twice in frmNFSe: the copy in frmNFSe.8.cs is built
+#if false // On_Retorno stands twice in frmNFSe: the copy in frmNFSe.Retorno.cs is built
         private async void On_Retorno(object sender, Retorno e)
         {
             ExibirLinhaLog("Retorno PlugNotas");
