@@ -11,7 +11,7 @@ namespace GENOMA.Tests.DAL
 {
     /// <summary>
     /// A database on the SQL Server stand-in built from the program's own schema files
-    /// (024_GENOMA/sql, split on GO lines as the "create new database" job does), with one issuer,
+    /// (GENOMA.DAL/sql, split on GO lines as the "create new database" job does), with one issuer,
     /// and the static connection and issuer the DAL reads (Util.conexao, Util.EmitentePadrao); the
     /// collection runs alone because those are static.
     /// </summary>
@@ -23,7 +23,7 @@ namespace GENOMA.Tests.DAL
         public BaseDAL()
         {
             StringDeConexao = Servidor.CriarBase("GenomaDAL");
-            string sql = Path.Combine(RaizRepositorio(), "024_GENOMA", "sql");
+            string sql = Path.Combine(RaizRepositorio(), "GENOMA.DAL", "sql");
             using (var cn = new SqlConnection(StringDeConexao))
             {
                 cn.Open();

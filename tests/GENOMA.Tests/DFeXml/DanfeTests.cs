@@ -10,7 +10,7 @@ using Xunit;
 
 namespace GENOMA.Tests.DFeXml
 {
-    // DANFE of an NF-e (021) and DANFE NFC-e in A4 (011), drawn from documents built here as the
+    // DANFE of an NF-e (Brivilia.GenomaNFe.NFeXml) and DANFE NFC-e in A4 (Brivilia.GenomaERP.NFCeXML), drawn from documents built here as the
     // invoice screen and the point of sale print them. They set Util's issuer and configuration,
     // so they run in the "Util" collection. (The XML itself is not tested here: GerarXML reads the
     // authorised CPF/CNPJ list from the database.)
