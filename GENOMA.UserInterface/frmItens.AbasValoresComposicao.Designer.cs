@@ -1,11 +1,9 @@
 namespace GENOMA.UserInterface
 {
     /// <summary>
-    /// The parts of InitializeComponent that frmItens.AbaPrincipal.cs calls and the first commit lacks (2, 3
-    /// and 8): the rest of the basic page, the values, complement and composition pages, the fuel
-    /// and IPI pages, the button bar, the header and the form itself. Written from the screen's
-    /// own code: Part8 follows the layout of frmItens.SegundoLayout.Designer.cs with the control types of
-    /// frmItens.cs.
+    /// Parts 2, 3 and 8 of InitializeComponent: the rest of the basic page, the values, complement
+    /// and composition pages, the fuel and IPI pages, the button bar, the header and the form
+    /// itself.
     /// </summary>
     public partial class frmItens
     {
