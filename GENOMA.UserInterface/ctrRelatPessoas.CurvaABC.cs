@@ -382,14 +382,14 @@ namespace GENOMA.UserInterface
         {
             // Only the people tab is printed. Its grid rows supply the ids.
             if (tabPrincipal.SelectedTabPage != tpPessoas) return;
-            var modelPessoas = new BLLPessoas();
-            var fonecedors = modelPessoas.ExibirComEnderecoAtivo(dgvRelatPessoas.Rows.Cast<DataGridViewRow>().Select(x => Convert.ToInt64(x.Cells["colIDPessoa"].Value)).ToList());
-            var dtPessoasItem = modelPessoas.ListarPessoasItens(fonecedors.Select(x=> x.idPessoa).ToList());
+            var bllPessoas = new BLLPessoas();
+            var pessoas = bllPessoas.ExibirComEnderecoAtivo(dgvRelatPessoas.Rows.Cast<DataGridViewRow>().Select(x => Convert.ToInt64(x.Cells["colIDPessoa"].Value)).ToList());
+            var dtPessoasItem = bllPessoas.ListarPessoasItens(pessoas.Select(x=> x.idPessoa).ToList());
 
             // The report relates Pessoas to PessoasItens by idPessoa, so each person lists only
             // their own exclusive prices.
             var report = new frmReport(Resources.frxPessoasPrecosExclusivos,
-                    fonecedors.ToDataTable(), dtPessoasItem, GENOMA.Modelos.Util.EmitentePadrao.ToDataTable(null))
+                    pessoas.ToDataTable(), dtPessoasItem, GENOMA.Modelos.Util.EmitentePadrao.ToDataTable(null))
                 .AddVariaveis("NomeUsuario", UsuarioAtual.Nome)
                 .AddRelations("Pessoas", "PessoasItens", "idPessoa");
 
