@@ -99,19 +99,19 @@ namespace GENOMA.UserInterface
             {
                 DataTable dtNotasDessaMesmaRemessa = ObjDF.RelatRefNFsMesmoDFiscal(Convert.ToInt64(dgvRelatDocFiscal.SelectedRows[0].Cells["colIdDFiscal"].Value));
 
-                foreach (DataRow notaDesella in dtNotasDessaMesmaRemessa.Rows)
+                foreach (DataRow notaRemessa in dtNotasDessaMesmaRemessa.Rows)
                 {
                     ListViewItem item = new ListViewItem();
-                    item.Text = Converter.toCodigo(notaDesella["Numero"].ToString(), 9);
-                    item.SubItems.Add(notaDesella["Modelo"].ToString());
-                    item.SubItems.Add(notaDesella["Serie"].ToString());
-                    item.SubItems.Add(Convert.ToDateTime(notaDesella["Emissao"]).ToShortDateString());
-                    item.SubItems.Add(notaDesella["Nome"].ToString());
-                    item.SubItems.Add(notaDesella["CPFCNPJ"].ToString());
-                    item.SubItems.Add(Convert.ToDecimal(notaDesella["TotalNota"]).ToString("N2"));
-                    item.SubItems.Add(notaDesella["ChaveNFe"].ToString());
+                    item.Text = Converter.toCodigo(notaRemessa["Numero"].ToString(), 9);
+                    item.SubItems.Add(notaRemessa["Modelo"].ToString());
+                    item.SubItems.Add(notaRemessa["Serie"].ToString());
+                    item.SubItems.Add(Convert.ToDateTime(notaRemessa["Emissao"]).ToShortDateString());
+                    item.SubItems.Add(notaRemessa["Nome"].ToString());
+                    item.SubItems.Add(notaRemessa["CPFCNPJ"].ToString());
+                    item.SubItems.Add(Convert.ToDecimal(notaRemessa["TotalNota"]).ToString("N2"));
+                    item.SubItems.Add(notaRemessa["ChaveNFe"].ToString());
 
-                    if (notaDesella["Status"].ToString() == "CA") item.ForeColor = System.Drawing.Color.Red;
+                    if (notaRemessa["Status"].ToString() == "CA") item.ForeColor = System.Drawing.Color.Red;
 
                     listaRefNotas.Items.Add(item);
                 }
