@@ -18,8 +18,8 @@ namespace GENOMA.UserInterface
 {
     /// <summary>
     /// Main code of the items register: the forms callers build it with, the lists it loads, the
-    /// item shown from and put back into the Itens model (btGravar, in frmItens.Gravar.cs, saves it
-    /// through BLLItens) and the handlers the Designer parts wire.
+    /// item shown from and put back into the Itens model (btGravar saves it through BLLItens) and
+    /// the handlers the Designer parts wire.
     /// </summary>
     public partial class frmItens : Form
     {
