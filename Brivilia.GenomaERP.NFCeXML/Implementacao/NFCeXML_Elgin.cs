@@ -18,9 +18,9 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
         /// </summary>
         public void Elgin(DocumentosFiscais nfce, bool segundaVia = false)
         {
-            // Maps the configured vQRCode text to the enum. "1" gives ver100, "2" gives ver2, and
-            // any other value, including empty or null, falls to ver3.
-            VersaoQrCode versao = (VersaoQrCode)(Config.nfceConfig.vQRCode == "1" ? (int)VersaoQrCode.Versao100 : Config.nfceConfig.vQRCode == "2" ? (int)VersaoQrCode.Versao2 : (int)VersaoQrCode.Versao3);
+            // Maps the configured vQRCode text to the enum. "1" gives Versao100, "2" gives Versao2, and
+            // any other value, including empty or null, falls to Versao3.
+            VersaoQrCode versao = Config.nfceConfig.vQRCode == "1" ? VersaoQrCode.Versao100 : Config.nfceConfig.vQRCode == "2" ? VersaoQrCode.Versao2 : VersaoQrCode.Versao3;
             string qrCode = nfce.QRCode;
             // Enum.Parse throws ArgumentException if EmitenteUF does not match an Estados member,
             // ignoring case. This happens before the printer is opened, so a bad UF prints

@@ -47,7 +47,7 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
         {
             TermicaNaoFiscalCodigos termica = new TermicaNaoFiscalCodigos(Config.nfceConfig.ImpressoraBematech, Config.nfceConfig.ImpressoraPorta);
             int colunas = termica.TamanhoCaracteresPagina_Condensado;
-            VersaoQrCode versaoQrCode = (VersaoQrCode)(Config.nfceConfig.vQRCode == "1" ? 100 : (Config.nfceConfig.vQRCode == "2" ? 2 : 3));
+            VersaoQrCode versaoQrCode = Config.nfceConfig.vQRCode == "1" ? VersaoQrCode.Versao100 : (Config.nfceConfig.vQRCode == "2" ? VersaoQrCode.Versao2 : VersaoQrCode.Versao3);
             string UrlConsulta = ExtinfNFeSupl.ObterUrlConsulta(versaoQrCode);
             bool contingencia = nfce.TipoEmissao == 9 && string.IsNullOrEmpty(nfce.ProtAutorizacao);
 

@@ -19,9 +19,9 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
 
         public void Epson(GENOMA.Modelos.DocumentosFiscais nfce, bool segundaVia = false)
         {
-            // Config value "1" maps to enum value 100, "2" to 2, and anything else, including
-            // empty or null, to 3. The result only picks the consultation URL.
-            VersaoQrCode versaoQrCode = (VersaoQrCode)(Config.nfceConfig.vQRCode == "1" ? 100 : (Config.nfceConfig.vQRCode == "2" ? 2 : 3));
+            // Config value "1" maps to Versao100, "2" to Versao2, and anything else, including
+            // empty or null, to Versao3. The result only picks the consultation URL.
+            VersaoQrCode versaoQrCode = Config.nfceConfig.vQRCode == "1" ? VersaoQrCode.Versao100 : (Config.nfceConfig.vQRCode == "2" ? VersaoQrCode.Versao2 : VersaoQrCode.Versao3);
             string qrcode = nfce.QRCode;
             // Enum.Parse throws ArgumentException if EmitenteUF is not an Estados name or number,
             // so the receipt fails before anything is sent to the printer.
@@ -400,7 +400,7 @@ namespace Brivilia.GenomaERP.NFCeXML.Implementacao
         /// </summary>
         public void JetWay(GENOMA.Modelos.DocumentosFiscais nfce, bool segundaVia = false)
         {
-            VersaoQrCode versaoQrCode = (VersaoQrCode)(Config.nfceConfig.vQRCode == "1" ? 100 : (Config.nfceConfig.vQRCode == "2" ? 2 : 3));
+            VersaoQrCode versaoQrCode = Config.nfceConfig.vQRCode == "1" ? VersaoQrCode.Versao100 : (Config.nfceConfig.vQRCode == "2" ? VersaoQrCode.Versao2 : VersaoQrCode.Versao3);
             string qrcode = nfce.QRCode;
             Estados UF = (Estados)Enum.Parse(typeof(Estados), nfce.EmitenteUF, true);
             TipoAmbiente ambiente = (TipoAmbiente)Enum.Parse(typeof(TipoAmbiente), nfce.Homolog ? "2" : "1", true);
