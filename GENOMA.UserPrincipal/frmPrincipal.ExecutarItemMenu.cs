@@ -694,7 +694,7 @@ namespace GENOMA.UserPrincipal {
                 if (apagado) {
                     // Removed from the search's results, the favourite leaves the Favoritos folder too.
                     TreeNode favorito = tvMenu.Nodes.OfType<TreeNode>().FirstOrDefault(n => n.Text == "Favoritos")?.Nodes.OfType<TreeNode>().FirstOrDefault(n => (n.Tag as MenuLateral)?.idMenu == tag.idMenu);
-                    foreach (TreeNode item in new[] { node, favorito }.Where(n => n != null).Distinct().ToList()) {
+                    foreach (TreeNode item in new[] { node, favorito }.Where(n => n != null).Distinct()) {
                         TreeNode pasta = item.Parent;
                         pasta.Nodes.Remove(item);
                         // An emptied folder is removed from the tree. The next add then no longer
