@@ -268,10 +268,10 @@ namespace GENOMA.BLL
                             // skipped here. A single message is printed after the loop, built from
                             // the last payment in the list.
                             if (UnificarMensagens) continue;
-                            string msgjurosmuta;
-                            if (TemMensagemJurosMulta(item, 64, UnificarMensagens, out msgjurosmuta))
+                            string msgjurosmulta;
+                            if (TemMensagemJurosMulta(item, 64, UnificarMensagens, out msgjurosmulta))
                             {
-                                intRetorno = FuncoesElgin.ImpressaoTexto(msgjurosmuta, 0, 1, 0);
+                                intRetorno = FuncoesElgin.ImpressaoTexto(msgjurosmulta, 0, 1, 0);
                                 intRetorno = FuncoesElgin.AvancaPapel(1);
                             }
                         }

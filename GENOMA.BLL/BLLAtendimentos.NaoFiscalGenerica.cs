@@ -424,10 +424,10 @@ namespace GENOMA.BLL
 
             var jurosDia = jurosMes / 30m;
             var jurosFormaPagamento = row.vPag * (jurosDia / 100m);
-            var multaFromaPagamento = row.vPag * (multa / 100m);
+            var multaFormaPagamento = row.vPag * (multa / 100m);
 
             var jurosFormatado = temJuros ? $"juros de R$ {jurosFormaPagamento:N2} ao dia" : string.Empty;
-            var multaFormatado = temMulta ? $"multa de R$ {multaFromaPagamento:N2}" : string.Empty;
+            var multaFormatado = temMulta ? $"multa de R$ {multaFormaPagamento:N2}" : string.Empty;
 
             var acaoSeraCobrado = temJuros ? "serao cobrados" : "sera cobrado";
             var separador = temJuros & temMulta ? " e " : string.Empty;

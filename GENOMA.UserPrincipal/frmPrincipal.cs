@@ -42,7 +42,7 @@ namespace GENOMA.UserPrincipal
         private readonly bool uCotacao = false;
         private readonly BLLConfiguracoes objConfigPrincipal = new BLLConfiguracoes();
         private readonly System.Windows.Forms.Timer timerNotificacoes = new System.Windows.Forms.Timer();
-        private IEnumerable<NotificacaoChamado> notificacoesEmFilaParaParaSeremExibidos = Enumerable.Empty<NotificacaoChamado>();
+        private IEnumerable<NotificacaoChamado> notificacoesEmFilaParaSeremExibidos = Enumerable.Empty<NotificacaoChamado>();
         private readonly IEnumerable<NotificacaoChamado> notificacoesJaExibidas = Enumerable.Empty<NotificacaoChamado>();
         #endregion
         private EnvioAutomaticoXml envioAutomaticoXml;
@@ -226,10 +226,10 @@ namespace GENOMA.UserPrincipal
             //Se as notificação que já está na tela atualmente, não sera exibida novamente até o usuario finalizar
             var notificacoesFiltradasDoDia = notificacoesDoDia
                 .Concat(notificacoesNaoNotificadas)
-                .Except(notificacoesEmFilaParaParaSeremExibidos);
+                .Except(notificacoesEmFilaParaSeremExibidos);
 
             //Adicionamos a notificações em fila
-            notificacoesEmFilaParaParaSeremExibidos = notificacoesEmFilaParaParaSeremExibidos.Concat(notificacoesFiltradasDoDia).ToList();
+            notificacoesEmFilaParaSeremExibidos = notificacoesEmFilaParaSeremExibidos.Concat(notificacoesFiltradasDoDia).ToList();
 
             // ToList fixes the lazy Except query before the loop, so the queue updated just above
             // cannot change the set being walked.
@@ -267,7 +267,7 @@ namespace GENOMA.UserPrincipal
         private void FrmMostrarNotificacao_OnClose(object sender, DataItemEventArgs<NotificacaoChamado> e)
         {
             //Retiramos a notificação da fila de itens que já foram apresentados
-            notificacoesEmFilaParaParaSeremExibidos = notificacoesEmFilaParaParaSeremExibidos.Where(x => !x.Equals(e.DataItem));
+            notificacoesEmFilaParaSeremExibidos = notificacoesEmFilaParaSeremExibidos.Where(x => !x.Equals(e.DataItem));
         }
 
         #region Rotinas para o Envio Automático de XML
