@@ -36,7 +36,7 @@ namespace GENOMA.Tests.BLL
         }
 
         /// <summary>
-        /// J41: the NF-e a supplier issued to the company, downloaded by frmNFeMDe; its "Imprimir o
+        /// The NF-e a supplier issued to the company, downloaded by frmNFeMDe; its "Imprimir o
         /// DANFE do arquivo" option draws the DANFE beside the XML file (the file has no carrier,
         /// export, ISS, withheld-tax or additional-info groups).
         /// </summary>
@@ -66,7 +66,7 @@ namespace GENOMA.Tests.BLL
         }
 
         /// <summary>
-        /// J41: frmNFeMDe's query as the screen opens it, on a new install (the schema zip beside the
+        /// frmNFeMDe's query as the screen opens it, on a new install (the schema zip beside the
         /// executable written from the BLL's resources and unpacked into the DF-e folder): the
         /// distribution request (last NSU) validates against distDFeInt_v1.01.xsd and goes to the
         /// national environment's service, which can't be reached here, so the screen shows that

@@ -72,7 +72,7 @@ namespace GENOMA.Tests.BLL
         }
 
         /// <summary>
-        /// J35: a customer saved as frmPessoas saves it, "Nome no documento" left blank (ControleEndereco), and an
+        /// A customer saved as frmPessoas saves it, "Nome no documento" left blank (ControleEndereco), and an
         /// order of two items for them made an NF-e by frmNFe's sale import: saved, signed and sent (BriviliaNFeNFCe.EmitirNF),
         /// SEFAZ can't be reached, and the signed note names the customer as its recipient (xNome). The order made an NF-e
         /// again and opened on frmNFe, as the order screens open it: "Excluir item" on the first line leaves the second.
@@ -137,7 +137,7 @@ namespace GENOMA.Tests.BLL
         }
 
         /// <summary>
-        /// J35: an authorised NF-e opened as the fiscal list opens it; Ferramentas > "Carta de Correção Eletrônica..."
+        /// An authorised NF-e opened as the fiscal list opens it; Ferramentas > "Carta de Correção Eletrônica..."
         /// asks for the correction's text (frmInputText) and sends the letter through the NF-e engine: SEFAZ can't be
         /// reached, the screen's log shows the program's message, the answer reaches the screen as a correction letter,
         /// no message box claims it registered, and no letter is stored.
@@ -211,7 +211,7 @@ namespace GENOMA.Tests.BLL
         }
 
         /// <summary>
-        /// J35: "Cancelar NF-e" on frmNFe for an authorised NF-e, with its justification typed on frmNFeCancelamento and
+        /// "Cancelar NF-e" on frmNFe for an authorised NF-e, with its justification typed on frmNFeCancelamento and
         /// confirmed: SEFAZ can't be reached, the justification is stored and the screen's log shows the program's message.
         /// </summary>
         [Fact]
@@ -301,7 +301,7 @@ namespace GENOMA.Tests.BLL
             }
         }
 
-        /// <summary>Issue 88: the thermal printer's port and baud rate and the envelope printer saved on frmConfiguracao are read back.</summary>
+        /// <summary>The thermal printer's port and baud rate and the envelope printer saved on frmConfiguracao are read back.</summary>
         [Fact]
         public void ConfiguracaoGravada_ImpressoraTermicaEEnvelopeLidosDeVolta()
         {
@@ -359,7 +359,7 @@ namespace GENOMA.Tests.BLL
         static void Esperar(int ms) { for (var fim = DateTime.Now.AddMilliseconds(ms); DateTime.Now < fim; Thread.Sleep(10)) Application.DoEvents(); }
 
         /// <summary>
-        /// J38: on frmMDFe a vehicle registered through the vehicle list's "Novo" (frmPessoasVeiculos)
+        /// On frmMDFe a vehicle registered through the vehicle list's "Novo" (frmPessoasVeiculos)
         /// shows among the issuer's person's vehicles; with it, the loading city and the unloading state,
         /// a driver (frmMDFeCondutor) and an NF-e (frmMDFeItem) are added, each saving the manifest first;
         /// saved, it is built, signed and saved under the DF-e folder and sent: SEFAZ can't be reached
@@ -480,10 +480,10 @@ namespace GENOMA.Tests.BLL
         }
 
         /// <summary>
-        /// J23: an order typed on frmAtendimento2 (the customer, a seller, two items found by name in its
+        /// An order typed on frmAtendimento2 (the customer, a seller, two items found by name in its
         /// item list) and closed through frmSelTipoFechamento2 as a receipt: cash for the whole
         /// (frmPagtoDinheiro), then "Faturamento simples"; the order is billed with its 34.00 in cash. With no
-        /// services configured the screen opened as "PE" shows that type (N9), the one its item window and Gravar save.
+        /// services configured the screen opened as "PE" shows that type, the one its item window and Gravar save.
         /// </summary>
         [Fact]
         public void Pedido_DigitadoNaTelaEFaturadoNoFechamento()

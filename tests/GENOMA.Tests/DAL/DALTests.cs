@@ -69,7 +69,7 @@ namespace GENOMA.Tests.DAL
         }
 
         /// <summary>
-        /// J73: a price changed on the item's save (24,90 to 25,90) and a cost changed by an entry with cost
+        /// A price changed on the item's save (24,90 to 25,90) and a cost changed by an entry with cost
         /// are listed for ctrRelatItensAlteracoes, each with its old and new values, by the screen's filter.
         /// </summary>
         [Fact]

@@ -53,7 +53,7 @@ namespace GENOMA.Tests.NFSeApis
         }
 
         /// <summary>
-        /// Issue 86: a successful reply also read as the new API's error object (no "error" in it) shows the emission's
+        /// A successful reply also read as the new API's error object (no "error" in it) shows the emission's
         /// message instead of failing on the missing error.
         /// </summary>
         [Fact]

@@ -44,7 +44,7 @@ namespace GENOMA.Tests.NFSeXml
             Assert.Empty(recusada.NotasFiscais);
         }
 
-        /// <summary>Issue 88: the test-environment converter reads the GerarNfse reply instead of dropping it.</summary>
+        /// <summary>The test-environment converter reads the GerarNfse reply instead of dropping it.</summary>
         [Fact]
         public void ConversorDeHomologacao_LeARespostaDoGerarNfse()
         {

@@ -120,7 +120,7 @@ namespace GENOMA.Tests.SqlServer
         }
 
         /// <summary>
-        /// J35: the certificate screen's "Testar Conexão" (frmNFe) asks for the status service of the issuer's state (Rondônia,
+        /// The certificate screen's "Testar Conexão" (frmNFe) asks for the status service of the issuer's state (Rondônia,
         /// authorised by SVRS) in the issuer's environment: production and homologation each have theirs; São Paulo its own.
         /// </summary>
         [Fact]

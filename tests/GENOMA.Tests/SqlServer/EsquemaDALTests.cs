@@ -35,7 +35,7 @@ namespace GENOMA.Tests.SqlServer
         }
 
         /// <summary>
-        /// J5/J20: a permission request comes back pending and dated when made (frmSolicitacao reads it,
+        /// A permission request comes back pending and dated when made (frmSolicitacao reads it,
         /// frmRelatSolicitacoes lists it among the pending ones); a cost centre saved on frmCentros comes
         /// back active and listed.
         /// </summary>

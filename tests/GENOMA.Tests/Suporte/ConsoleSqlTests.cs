@@ -77,7 +77,7 @@ namespace GENOMA.Tests.Suporte
             }
         }
 
-        /// <summary>Issue 88: a hidden folder copied for the paste is read as a folder, its file inside.</summary>
+        /// <summary>A hidden folder copied for the paste is read as a folder, its file inside.</summary>
         [Fact]
         public void Colar_PastaOculta_LidaComoPasta()
         {

@@ -40,7 +40,7 @@ namespace GENOMA.Tests.UserGeral
 
                 Assert.Equal("CAD_PES", _base.Valor("SELECT Chave FROM AuditoriaPermissoes WHERE idPessoaUser = 77 AND idPessoaMaster = 77"));
                 Assert.Equal(1, Convert.ToInt32(_base.Valor("SELECT COUNT(*) FROM AuditoriaPermissoes WHERE idPessoaUser = 77")));
-                // J6: ctrRelatAuditoriaPermissoes lists it with the user's and the authoriser's names and the permission's description
+                // ctrRelatAuditoriaPermissoes lists it with the user's and the authoriser's names and the permission's description
                 var linha = new GENOMA.BLL.BLLAuditoria().Relatorio("WHERE idPessoaUser = 77").Rows.Cast<System.Data.DataRow>().Single();
                 Assert.Equal(new[] { "OPERADOR", "OPERADOR", Convert.ToString(_base.Valor("SELECT Descricao FROM AcessoTipos WHERE Chave = 'CAD_PES'")) }, new[] { linha["NomeUser"], linha["NomeMaster"], linha["Descricao"] }.Select(Convert.ToString));
             }

@@ -10,9 +10,9 @@ namespace GENOMA.Tests.UserInterface
 {
     /// <summary>
     /// A document given up before it is saved goes with its items, so the next document, which takes
-    /// its number, shows only its own: the transfer abandoned on frmAtendimento for a new one (J28),
-    /// the sale given up at the till before an order typed on frmAtendimento2 (J23). A line added on
-    /// frmAtendimento counts in the document's total (J28).
+    /// its number, shows only its own: the transfer abandoned on frmAtendimento for a new one,
+    /// the sale given up at the till before an order typed on frmAtendimento2. A line added on
+    /// frmAtendimento counts in the document's total.
     /// </summary>
     [Collection(nameof(BaseGenoma))]
     public class AtendimentoDesistidoTests
@@ -35,7 +35,7 @@ namespace GENOMA.Tests.UserInterface
             Quantidade = quantidade, ValorUnitario = 1.5m, Tipo = 0, idAtendente = Util.UsuarioAtual.idPessoa
         };
 
-        /// <summary>J28: frmAtendimento.Novo gives up the unsaved transfer and opens the next one, under the same number and empty.</summary>
+        /// <summary>frmAtendimento.Novo gives up the unsaved transfer and opens the next one, under the same number and empty.</summary>
         [Fact]
         public void TransferenciaDesistida_ANovaSemItens()
         {
@@ -51,7 +51,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J28: the line added on frmAtendimento to a new transfer counts in the total Gravar requires above zero; a saved
+        /// The line added on frmAtendimento to a new transfer counts in the total Gravar requires above zero; a saved
         /// transfer of two lines reopened as ctrRelatAtendimentos opens it, shown, has its total and saves.
         /// </summary>
         [Fact]
@@ -105,7 +105,7 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal("REABERTA", bll.Exibir(salva.idAtendimento).Observacoes);
         }
 
-        /// <summary>J23: after a sale given up at the till (frmNFCe.Limpar), the order typed on frmAtendimento2 under its number has only its own line.</summary>
+        /// <summary>After a sale given up at the till (frmNFCe.Limpar), the order typed on frmAtendimento2 under its number has only its own line.</summary>
         [Fact]
         public void VendaDesistidaNoCaixa_PedidoSoComSeuItem()
         {

@@ -22,7 +22,7 @@ namespace GENOMA.Tests.UserInterface
 
         static string[] Coluna(DataTable tabela, string coluna) => tabela.Rows.Cast<DataRow>().Select(r => r[coluna].ToString()).ToArray();
 
-        /// <summary>J12: brands get ids numbered per issuer, list in name order, are altered and deleted; a blank one is refused; a genre is altered and deleted.</summary>
+        /// <summary>Brands get ids numbered per issuer, list in name order, are altered and deleted; a blank one is refused; a genre is altered and deleted.</summary>
         [Fact]
         public void MarcasEGeneros_GravaListaAlteraExclui()
         {
@@ -49,7 +49,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J17: functions, departments and regions are saved, listed, altered and deleted; unticking
+        /// Functions, departments and regions are saved, listed, altered and deleted; unticking
         /// "attendant" unlinks the salesmen with that function; a department over 30 characters and a
         /// repeated region are refused with the program's messages.
         /// </summary>
@@ -90,7 +90,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J12/J17: a genre or a function with an empty description (frmGeneros and frmFuncao send the
+        /// A genre or a function with an empty description (frmGeneros and frmFuncao send the
         /// trimmed text) is refused with the message of the brands and departments, on saving and on
         /// altering, and nothing is written.
         /// </summary>
@@ -109,7 +109,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J18: a vehicle typed with a new brand and model is listed with them; altered to another model
+        /// A vehicle typed with a new brand and model is listed with them; altered to another model
         /// of the same brand as frmVeiculos does (brand and model saved first); a plate used in a service
         /// order is not deleted, a free one is.
         /// </summary>
@@ -139,7 +139,7 @@ namespace GENOMA.Tests.UserInterface
             Assert.Null(BLLVeiculos.Listar());
         }
 
-        /// <summary>J19: standard remarks list by title, are altered, and the rows chosen are deleted together.</summary>
+        /// <summary>Standard remarks list by title, are altered, and the rows chosen are deleted together.</summary>
         [Fact]
         public void Observacoes_GravaListaAlteraExcluiVarias()
         {
@@ -156,7 +156,7 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(new[] { "ENTREGA" }, Coluna(new BLLObservacoes().Relatorio(), "Titulo"));
         }
 
-        /// <summary>J20: banks keyed by their code; a blank CNPJ is stored as none; a missing bank is not deleted silently.</summary>
+        /// <summary>Banks keyed by their code; a blank CNPJ is stored as none; a missing bank is not deleted silently.</summary>
         [Fact]
         public void Bancos_GravaListaAlteraExclui()
         {
@@ -173,7 +173,7 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal("237", Assert.Throws<Exception>(() => new BLLBancos().Excluir(237)).Message);
         }
 
-        /// <summary>J21: card brands (with their NF-e code) and networks take the next id and are listed, altered and deleted.</summary>
+        /// <summary>Card brands (with their NF-e code) and networks take the next id and are listed, altered and deleted.</summary>
         [Fact]
         public void BandeirasERedes_GravaListaAlteraExclui()
         {
@@ -196,7 +196,7 @@ namespace GENOMA.Tests.UserInterface
             Assert.Null(bll.ExibirRede(7));
         }
 
-        /// <summary>J21: a brand a card uses is not deleted: the server refuses by FK_Cartoes_CartoesBandeiras and DALCartoes says why.</summary>
+        /// <summary>A brand a card uses is not deleted: the server refuses by FK_Cartoes_CartoesBandeiras and DALCartoes says why.</summary>
         [Fact]
         public void Bandeira_UsadaPorCartao_NaoExclui()
         {

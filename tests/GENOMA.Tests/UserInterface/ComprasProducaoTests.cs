@@ -14,8 +14,8 @@ using Xunit;
 namespace GENOMA.Tests.UserInterface
 {
     /// <summary>
-    /// J68/J67: a requisition becomes a purchase order through frmRequisicaoParaPC, listed by
-    /// ctrRelatPedidosCompras; J74: a production
+    /// A requisition becomes a purchase order through frmRequisicaoParaPC, listed by
+    /// ctrRelatPedidosCompras; a production
     /// order is closed (frmProducaoFechar, BLLProducoes) and its labels go to the spool
     /// (frmProducaoEtiquetas).
     /// </summary>
@@ -69,7 +69,7 @@ namespace GENOMA.Tests.UserInterface
                 Assert.Null(new BLLRequisicao().Exibir(req.idRequisicao).Fechamento);
                 Assert.Equal(new[] { "LIXA 120" }, new BLLRequisicaoItens().RelatParaPC(req.idRequisicao).Rows.Cast<DataRow>().Select(x => x["Descricao"]));
 
-                // J67: the purchase order list (ctrRelatPedidosCompras) fills its cost, CNPJ, update and attendant columns
+                // The purchase order list (ctrRelatPedidosCompras) fills its cost, CNPJ, update and attendant columns
                 DataRow listado = new BLLPedidosCompras().Relatorio(string.Empty).Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["idPedidoCompra"]) == gerado.idPedidoCompra);
                 Assert.Equal((138m, "22.333.444/0001-05", DateTime.Today), (Convert.ToDecimal(listado["CustoTotal"]), listado["CPFCNPJ"].ToString(), Convert.ToDateTime(listado["Atualizacao"]).Date));
                 Assert.Equal("COMPRADORA", listado["Atendente"]);
@@ -110,7 +110,7 @@ namespace GENOMA.Tests.UserInterface
                 Assert.Equal(fechar.fabricacao.Value.AddDays(180), new BLLProducoes().Exibir(90001).Validade);
             }
             Assert.Equal(6m, Convert.ToDecimal(b.Escalar("SELECT Quantidade FROM ItensEmitente WHERE idItem = 80001")));
-            // J74: the production orders list (ctrRelatProducoes' load: opened on the day) shows it closed
+            // The production orders list (ctrRelatProducoes' load: opened on the day) shows it closed
             DataRow listada = new BLLProducoes().Relatorio("ABERTURA", new DateTime(2026, 12, 14), new DateTime(2026, 12, 14)).Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["idProducao"]) == 90001);
             Assert.IsType<DateTime>(listada["Fechamento"]);
 

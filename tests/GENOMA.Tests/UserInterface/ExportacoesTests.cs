@@ -14,7 +14,7 @@ using Xunit;
 namespace GENOMA.Tests.UserInterface
 {
     /// <summary>
-    /// J75, J76 and J77: the label scale's file written by frmExportarBalanca; the stock API reached
+    /// The label scale's file written by frmExportarBalanca; the stock API reached
     /// through the calls frmAPIEstoqueAtualizar makes (a host: the send fails with the program's
     /// message); the Jaltevia catalogue imported and the distributor's files written.
     /// </summary>

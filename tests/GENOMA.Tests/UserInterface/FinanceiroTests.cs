@@ -93,7 +93,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J55: on the card settlement (frmTitulosBaixaCartao), leaving the settlement date keeps the
+        /// On the card settlement (frmTitulosBaixaCartao), leaving the settlement date keeps the
         /// card fee typed before it, so the posting nets that fee off.
         /// </summary>
         [Fact]
@@ -164,7 +164,7 @@ namespace GENOMA.Tests.UserInterface
             Directory.Delete(pasta, true);
         }
 
-        /// <summary>J63: with one remittance file recorded, ctrRelatArquivoRemessa lists it and counts one record.</summary>
+        /// <summary>With one remittance file recorded, ctrRelatArquivoRemessa lists it and counts one record.</summary>
         [Fact]
         public void RelacaoDeRemessas_UmArquivo_UmRegistro()
         {
@@ -185,7 +185,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J52: reprinting a boleto (frmBoletosEmitir) brings every title of that boleto - the same due
+        /// Reprinting a boleto (frmBoletosEmitir) brings every title of that boleto - the same due
         /// day, account, nosso número and document - and no other; a due moment of 12:00 the day
         /// before falls on the boleto's day, as SQL Server rounds a date to whole days.
         /// </summary>
@@ -217,7 +217,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J52: the receivables of a client as ctrRelatTitulos lists them (BLLTitulos.ListarTitulosPessoa), with 3 % a month
+        /// The receivables of a client as ctrRelatTitulos lists them (BLLTitulos.ListarTitulosPessoa), with 3 % a month
         /// interest, a 2 % fine and 2 days' tolerance configured: one due 10 days ago carries 10 days' interest, the fine
         /// and their total; one due 2 days ago (within the tolerance) and one not yet due carry none.
         /// </summary>
@@ -254,7 +254,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J55/J56/J57: a receipt and a water bill typed on frmLancamentos and a payable paid from the
+        /// A receipt and a water bill typed on frmLancamentos and a payable paid from the
         /// same account, all stored as positive amounts: the balance (ctrRelatContas) subtracts what
         /// went out, the period (ctrRelatLancamentos) lists it as debits and the cash flow starts from
         /// that balance, and the trial balance (ctrRelatBalancete) signs them the same way; the Boleto
@@ -315,8 +315,8 @@ namespace GENOMA.Tests.UserInterface
         };
 
         /// <summary>
-        /// J56: ctrRelatContas shows the account's bank number and site and the account's contact and
-        /// phone, as frmContas saved them. Issue 66: a mouse click on the row's description (a column bound
+        /// ctrRelatContas shows the account's bank number and site and the account's contact and
+        /// phone, as frmContas saved them. A mouse click on the row's description (a column bound
         /// through DataPropertyName) selects the row without an exception.
         /// </summary>
         [Fact]
@@ -347,7 +347,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J59: the trial balance (ctrRelatBalancete) of two accounts with two entries each shows each account's
+        /// The trial balance (ctrRelatBalancete) of two accounts with two entries each shows each account's
         /// running balance and compensated balance (an entry not yet compensated leaves the latter) and prints them.
         /// </summary>
         [Fact]
@@ -382,7 +382,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J55/J85: a water bill typed on frmLancamentos for a person, turned into a title (ctrRelatLancamentos'
+        /// A water bill typed on frmLancamentos for a person, turned into a title (ctrRelatLancamentos'
         /// "Gerar título"), is a payable; the daily summary's bank total grows by a receipt less that bill.
         /// </summary>
         [Fact]
@@ -405,7 +405,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J59: the annual trial balance (ctrRelatBalancete, "anual") gives a root group the entries of its
+        /// The annual trial balance (ctrRelatBalancete, "anual") gives a root group the entries of its
         /// subgroups, in the month of the date field the screen chose (here the clearing date).
         /// </summary>
         [Fact]
@@ -421,7 +421,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J53: the titles by financial group (frmTitulosPorGFinanceiro) list a payable in the month of its issue
+        /// The titles by financial group (frmTitulosPorGFinanceiro) list a payable in the month of its issue
         /// date or of its due date, as the screen's date choice says.
         /// </summary>
         [Fact]
@@ -448,7 +448,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J57: the cash flow (ctrRelatFluxoCaixa) lists each open title with its document, person, group and
+        /// The cash flow (ctrRelatFluxoCaixa) lists each open title with its document, person, group and
         /// direction, the balance running from the accounts' balance; a payable takes it down. A title expecting
         /// another account (COFRE FLUXO) stays off this account's chart line and counts on its own.
         /// </summary>
@@ -478,7 +478,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J57, J59: the rows come in the order the balance runs down them: a title entered later but due earlier comes
+        /// The rows come in the order the balance runs down them: a title entered later but due earlier comes
         /// first, in the cash flow and, by their dates, the entries of the trial balance (ctrRelatBalancete).
         /// </summary>
         [Fact]
@@ -500,7 +500,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J57, J52: a receivable of 95,00 reparcelled in two (frmTitulosParcelar) counts once: the cash flow, the
+        /// A receivable of 95,00 reparcelled in two (frmTitulosParcelar) counts once: the cash flow, the
         /// open titles of the list (ctrRelatTitulos "A baixar") and the period's analysis by group take its two parcels
         /// of 47,50, not the original beside them.
         /// </summary>
@@ -538,8 +538,8 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J55: a deleted entry lists in ctrRelatLancExcluidos with its group, direction and cost centre, by
-        /// the screen's group filter; J59: the trial balance's period reads the date field the screen chose.
+        /// A deleted entry lists in ctrRelatLancExcluidos with its group, direction and cost centre, by
+        /// the screen's group filter; the trial balance's period reads the date field the screen chose.
         /// </summary>
         [Fact]
         public void LancamentoExcluido_NaRelacaoEBalancetePelaDataEscolhida()
@@ -559,7 +559,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J64 and J65: a boleto put in an advance contract lists under it with its nosso número and history
+        /// A boleto put in an advance contract lists under it with its nosso número and history
         /// (ctrRelatTitulosAntecipacao, frmTitulosAntecipacao); an order's receivable, once paid, lists among
         /// the receipts of the order's attendant with its history and order (ctrRelatRecebPorAtend).
         /// </summary>
@@ -602,7 +602,7 @@ namespace GENOMA.Tests.UserInterface
         static void Chamar(object frm, string metodo, params object[] args) => frm.GetType().GetMethod(metodo, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, args);
 
         /// <summary>
-        /// J64: an advance of three boletos, picked in frmTitulosAntecipacao's boleto list, is saved, lists in
+        /// An advance of three boletos, picked in frmTitulosAntecipacao's boleto list, is saved, lists in
         /// ctrRelatTitulosAntecipacao, reopens from that list with its items, loses one and is processed there:
         /// the two boletos left in it are settled.
         /// </summary>
@@ -682,7 +682,7 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(new[] { false, true, true }, boletos.Select(id => titulos.Exibir(id, false).DataBaixa.HasValue));
         }
 
-        /// <summary>J54: the instalments "Gerar" lists on frmDuplicataAvulsa for a client can be printed.</summary>
+        /// <summary>The instalments "Gerar" lists on frmDuplicataAvulsa for a client can be printed.</summary>
         [Fact]
         public void DuplicataAvulsaGerada_PodeSerImpressa()
         {
@@ -710,7 +710,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J52/J53/J63: each toolbar button ctrRelatTitulos makes from its Opções menu does what the menu item does: with
+        /// Each toolbar button ctrRelatTitulos makes from its Opções menu does what the menu item does: with
         /// a receivable listed and none selected, the same windows and messages open, or the same error (e.g. "Gerar
         /// boleto" asks for a title). "Imprimir" (opens the browser) and "Fechar" (closes the list) are left out.
         /// </summary>
@@ -758,7 +758,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J85: the daily summary takes each figure as the issuer's configuration says (frmResumoConfiguracao,
+        /// The daily summary takes each figure as the issuer's configuration says (frmResumoConfiguracao,
         /// which offers the current account under "Bancos"): stock at average cost of active positive
         /// quantities, the ticked account, the ticked expense group; or stock at sale price of every
         /// quantity, the other account, a group with no expense.
@@ -797,7 +797,7 @@ namespace GENOMA.Tests.UserInterface
             }
         }
 
-        /// <summary>J85 in a database with two issuers: saving issuer 1's summary configuration leaves issuer 2's as it was, and each reads its own.</summary>
+        /// <summary>In a database with two issuers: saving issuer 1's summary configuration leaves issuer 2's as it was, and each reads its own.</summary>
         [Fact]
         public void ResumoDiario_ConfiguracaoDeCadaEmitente()
         {
@@ -831,7 +831,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J52/J63: two Banco do Brasil boletos (convênio of 7 digits, so a 17-digit nosso número) print on frmBoletosEmitir,
+        /// Two Banco do Brasil boletos (convênio of 7 digits, so a 17-digit nosso número) print on frmBoletosEmitir,
         /// the first is reprinted (its PDF written again), a return file settles it and the return list shows it settled.
         /// </summary>
         [Fact]
@@ -893,7 +893,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J63: a return file that also settles a boleto the base doesn't know lists that line with value 0 beside the
+        /// A return file that also settles a boleto the base doesn't know lists that line with value 0 beside the
         /// known one (ctrRelatArquivoRetorno), and the known one is settled as the screen's "Baixar" settles it.
         /// </summary>
         [Fact]
@@ -919,7 +919,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J63: a Bradesco CNAB400 return file (bank 237) whose line has no posting date yet (zeros at 296-301) is imported
+        /// A Bradesco CNAB400 return file (bank 237) whose line has no posting date yet (zeros at 296-301) is imported
         /// as ctrRelatArquivoRetorno imports it, the file's date standing for the posting date.
         /// </summary>
         [Fact]
@@ -939,7 +939,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J63/J7: the same return file imported twice is refused by the key ctrRelatArquivoRetorno names in its message
+        /// The same return file imported twice is refused by the key ctrRelatArquivoRetorno names in its message
         /// (PK_ArquivoRetorno) and leaves one file with one detail; a screen added twice to the favourites (frmPrincipal)
         /// is refused by PK_MenuFavoritos, which frmPrincipal passes over.
         /// </summary>
@@ -979,7 +979,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J22/J59: the chart version chosen in frmPlanoContasVersao ("Usar versão") is stored as the
+        /// The chart version chosen in frmPlanoContasVersao ("Usar versão") is stored as the
         /// configuration's (Configuracoes.idVersao) and the loaded configuration follows, so a new
         /// accounting entry (frmPCLancamentos) shows that chart.
         /// </summary>

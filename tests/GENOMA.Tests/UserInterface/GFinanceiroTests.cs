@@ -9,7 +9,7 @@ using Xunit;
 namespace GENOMA.Tests.UserInterface
 {
     /// <summary>
-    /// J22/J51: financial groups saved through BLLGFinanceiros are offered by ControleGFinanceiro
+    /// Financial groups saved through BLLGFinanceiros are offered by ControleGFinanceiro
     /// (the group picker of the title, cheque and bank-entry screens): subgroups under their
     /// group, and with RD "D" only the expense groups as roots.
     /// </summary>
@@ -39,7 +39,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J64/J52: a group chosen by double-click (the picker disposes itself and its window
+        /// A group chosen by double-click (the picker disposes itself and its window
         /// closes) stays the SelectedNode its callers (frmTitulosAntecipacao, frmConfiguracao...)
         /// read afterwards.
         /// </summary>
@@ -61,7 +61,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J22: "Novo" on a group opened in frmGFinanceiroCadastro starts a new group: "Gravar" adds
+        /// "Novo" on a group opened in frmGFinanceiroCadastro starts a new group: "Gravar" adds
         /// it and leaves the opened group as it was.
         /// </summary>
         [Fact]
@@ -85,7 +85,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J22: the forecast list (frmGFinanceiro) gives a group with no forecast of its own the sum of its
+        /// The forecast list (frmGFinanceiro) gives a group with no forecast of its own the sum of its
         /// subgroups', and not that of another group whose id ends in its id (8861 and 18861).
         /// </summary>
         [Fact]

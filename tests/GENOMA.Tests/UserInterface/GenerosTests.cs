@@ -10,7 +10,7 @@ using Xunit;
 namespace GENOMA.Tests.UserInterface
 {
     /// <summary>
-    /// J12/J71: genres saved through BLLGeneros are offered as filters of the stock reports
+    /// Genres saved through BLLGeneros are offered as filters of the stock reports
     /// (ctrRelatQtdManual's genre tree), after "(Todos)", in name order, each tagged with its id.
     /// </summary>
     [Collection("DAL")]

@@ -10,7 +10,7 @@ using Xunit;
 namespace GENOMA.Tests.UserInterface
 {
     /// <summary>
-    /// J12: item groups are kept as a tree; frmGrupos shows each subgroup under its parent.
+    /// Item groups are kept as a tree; frmGrupos shows each subgroup under its parent.
     /// </summary>
     [Collection("DAL")]
     public class GruposTests
@@ -39,7 +39,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J12: a group saved in frmGruposCadastro with "Subgrupo de" left at its first entry, the
+        /// A group saved in frmGruposCadastro with "Subgrupo de" left at its first entry, the
         /// not-informed group, is a top-level group of frmGrupos' tree.
         /// </summary>
         [Fact]
@@ -64,7 +64,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J12: Alterar on a group (frmGruposCadastro) offers in "Subgrupo de" neither the group
+        /// Alterar on a group (frmGruposCadastro) offers in "Subgrupo de" neither the group
         /// itself nor its subgroups and theirs, only the other groups.
         /// </summary>
         [Fact]

@@ -12,9 +12,9 @@ using Xunit;
 namespace GENOMA.Tests.UserInterface
 {
     /// <summary>
-    /// A kit added through the screens puts its parts on the document: on the sales order (J23, frmAtendimento2)
-    /// a kit with a part the NCM check refuses puts none; through the purchase order's item search (J67,
-    /// frmPedidoCompra > frmPedidoCompraItens) a kit goes in with the screen's message for a part already there.
+    /// A kit added through the screens puts its parts on the document: on the sales order (frmAtendimento2)
+    /// a kit with a part the NCM check refuses puts none; through the purchase order's item search
+    /// (frmPedidoCompra > frmPedidoCompraItens) a kit goes in with the screen's message for a part already there.
     /// </summary>
     [Collection(nameof(BaseGenoma))]
     public class KitsTests
@@ -53,7 +53,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J23: KIT COADOR (CAFE 1 and a FILTRO without NCM) added on frmAtendimento2 to an open order is refused with
+        /// KIT COADOR (CAFE 1 and a FILTRO without NCM) added on frmAtendimento2 to an open order is refused with
         /// the NCM message and leaves the order with its own line only.
         /// </summary>
         [Fact]
@@ -88,7 +88,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J67: an order with ACUCAR 5 x 3,50 takes KIT CAFE DA MANHA (CAFE and ACUCAR) through its item search: CAFE goes
+        /// An order with ACUCAR 5 x 3,50 takes KIT CAFE DA MANHA (CAFE and ACUCAR) through its item search: CAFE goes
         /// in, ACUCAR is met with the screen's "already there" message, and the order's grid shows both lines.
         /// </summary>
         [Fact]

@@ -86,7 +86,7 @@ namespace GENOMA.Tests.UserInterface
         static Atendimentos Atend(GENOMA.UserNFCe.frmNFCe pdv) => (Atendimentos)typeof(GENOMA.UserNFCe.frmNFCe).GetProperty("Atend", Membros).GetValue(pdv);
 
         /// <summary>
-        /// Issue 40/5 (N8): with the configuration's transfer mode, a withdrawal of 20,00 on frmSangriaSuprimento, between
+        /// With the configuration's transfer mode, a withdrawal of 20,00 on frmSangriaSuprimento, between
         /// two deposits, is stored as a transfer to the safe under the issuer and its receipt printed; the deposit typed
         /// after it is stored and printed too (entries of issuer 0 made its number taken).
         /// </summary>
@@ -132,7 +132,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// Issue 40/6 (N11 "Recebimento de Crediário"): 10,00 in cash for a title of 8,07 leaves -1,93 as the
+        /// "Recebimento de Crediário": 10,00 in cash for a title of 8,07 leaves -1,93 as the
         /// difference, so frmTitulosBaixa asks what to do with the excess (change) instead of offering a new title,
         /// and the title is settled.
         /// </summary>
@@ -168,7 +168,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// Issue 86 (N11): the customer of a title of 8,07 has a pending credit of 5,00; leaving the settlement date
+        /// The customer of a title of 8,07 has a pending credit of 5,00; leaving the settlement date
         /// reloads the title with that one credit row (a second set would settle the credit twice) and keeps the interest
         /// typed before it.
         /// </summary>
@@ -195,7 +195,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// Issue 86 (N11): a title of 8,07 with 0,50 of other expenses typed, paid with 10,00 in cash, the excess of
+        /// A title of 8,07 with 0,50 of other expenses typed, paid with 10,00 in cash, the excess of
         /// 1,43 kept as other expenses (frmTitulosBaixaDiferenca): they become 1,93, so the title's total is the 10,00
         /// received.
         /// </summary>
@@ -229,7 +229,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// Issue 40/7 (N9): F12's "[F10] - Registrar Pré-venda" opens the pre-sale screen with F11; left with Esc it
+        /// F12's "[F10] - Registrar Pré-venda" opens the pre-sale screen with F11; left with Esc it
         /// brings nothing and F12 still works; a card typed there and concluded with F11 is the sale on screen.
         /// </summary>
         [Fact]
@@ -267,7 +267,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// Issue 40/8 (N9): with a pre-sale on screen, F12 merges the one picked in frmAbrirPreVenda (answered yes)
+        /// With a pre-sale on screen, F12 merges the one picked in frmAbrirPreVenda (answered yes)
         /// and the screen shows both pre-sales' lines and total.
         /// </summary>
         [Fact]
@@ -302,7 +302,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// Issue 40/9 (N9, J26): while a pre-sale is at the till, frmPreVendaListar says it can't be cancelled;
+        /// While a pre-sale is at the till, frmPreVendaListar says it can't be cancelled;
         /// once the sale made from it is given up (frmNFCe.Limpar), the pre-sale is open again.
         /// </summary>
         [Fact]
@@ -332,17 +332,17 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// Issue 40/10 (UserVendaRapida): a gift voucher of 50,00 paid in cash on frmVendaValeCompra is billed on the
-        /// till, its cash entry made, and the voucher written (valecompra.html); issue 45/3: after the order's print, whose
-        /// "VALE COMPRA" line has no item (no Tipo), and the form closed; issue 50/1 (N5): the till then closed on
-        /// frmCaixaFechamento moves the voucher's cash with the sales' cash to the safe; issue 50/2 (J23, J79): the billed
-        /// voucher opens in the order screen with its item-less line; issue 53 (N5): the closing also counts the 10,20 of
+        /// A gift voucher of 50,00 paid in cash on frmVendaValeCompra is billed on the
+        /// till, its cash entry made, and the voucher written (valecompra.html); after the order's print, whose
+        /// "VALE COMPRA" line has no item (no Tipo), and the form closed; the till then closed on
+        /// frmCaixaFechamento moves the voucher's cash with the sales' cash to the safe; the billed
+        /// voucher opens in the order screen with its item-less line; the closing also counts the 10,20 of
         /// crediário received in cash at the till (1), the voucher's other 40,00 by card (2) and the till's 5,49 Carteira sale once (3);
-        /// issue 58 (N5): not a receipt of 11,35 left with Esc after its cash was entered (1), and the 15,12 of crediário taken by
-        /// credit card shows in the screen's "Apurado Cartão" with the voucher's card (2); issue 63/1 (N5): that title then paid
-        /// 11,35 in cash at the till counts once, the row left with Esc not paid again; issue 71/1 (N5): a cheque lacking bank,
+        /// not a receipt of 11,35 left with Esc after its cash was entered (1), and the 15,12 of crediário taken by
+        /// credit card shows in the screen's "Apurado Cartão" with the voucher's card (2); that title then paid
+        /// 11,35 in cash at the till counts once, the row left with Esc not paid again; a cheque lacking bank,
         /// holder and CPF/CNPJ is refused by frmPagtoCheque on frmTitulosBaixa and on the sale's frmConcluir, and 8,90 in cash
-        /// with a complete cheque settles a title of 18,90, its cash counted once in the closing; issue 75: the cheque dialog
+        /// with a complete cheque settles a title of 18,90, its cash counted once in the closing; the cheque dialog
         /// left with its close box adds no cheque on either screen (2), and the closing with "(SELECIONE)" as the cash's
         /// destination is refused, posting nothing (1).
         /// </summary>
@@ -380,16 +380,16 @@ namespace GENOMA.Tests.UserInterface
                     ((Control)Campo<object>(frm, "txtValor")).Text = "90,00";
                     Chamar(frm, "txtValor_Leave");
                     Chamar(frm, "btDinheiro_Click");
-                    // issue 53/2: the other 40,00 by credit card, as frmPagtoCartao gives it back
+                    // The other 40,00 by credit card, as frmPagtoCartao gives it back
                     frm.GetType().GetMethod("AddListaPagto", Membros).Invoke(frm, new object[] { new DetalhesPagto { tPag = 3, vPag = 40m, Vencimento = DateTime.Today, GFinanceiro = new GFinanceiros { idGFinanceiro = grupo }, idCCP = Conta("COFRE") } });
                     Chamar(frm, "btGravar_Click");
                     fechada = frm.IsDisposed;
                 }
-                // issue 50/2 (J23, J79): the billed voucher opens in the order screen, as the orders list's double-click opens it
+                // The billed voucher opens in the order screen, as the orders list's double-click opens it
                 using (Vigiar(mensagens, f => { }))
                 using (var tela = new GENOMA.UserInterface.frmAtendimento2(Convert.ToInt64(b.Valor($"SELECT idAtendimento FROM Atendimentos WHERE Tipo = 'VC' AND idCaixa = {caixa.idCaixa}"))))
                     linha = Campo<DataGridView>(tela, "dgvItemPedCompra").Rows[0].Cells["colnItemPed_idAtendimentoItem"].Value;
-                // issue 53/1: an instalment of 10,20 received in cash at the till (F7 > F8); 53/3: a Carteira sale of 5,49 at the till
+                // An instalment of 10,20 received in cash at the till (F7 > F8); a Carteira sale of 5,49 at the till
                 long Crediario(string documento, decimal valor) => Convert.ToInt64(new BLLTitulos().Incluir(new Titulos { RP = "R", idPessoa = cliente, idEmitente = 1, idGFinanceiro = grupo,
                     Documento = documento, Historico = "CREDIARIO", Emissao = DateTime.Today, Vencimento = DateTime.Today, Valor = valor }, valor, 1, 6).Rows[0]["idTitulo"]);
                 using (var frm = new GENOMA.UserNFCe.frmTitulosBaixa(caixa.idConta, Crediario("CRED-VC", 10.20m), caixa))
@@ -398,7 +398,7 @@ namespace GENOMA.Tests.UserInterface
                     Chamar(frm, "btDinheiro_Click");
                     Chamar(frm, "btOk_Click");
                 }
-                // issue 58/1: 11,35 entered in cash (F5), then the screen left with Esc: nothing received; issue 63/1: the same
+                // 11,35 entered in cash (F5), then the screen left with Esc: nothing received; the same
                 // title then paid 11,35 in cash (F5, F11) at the till, both screens opened as frmBaixaCrediario opens them
                 long esc = Crediario("CRED-ESC", 11.35m);
                 foreach (Keys tecla in new[] { Keys.Escape, Keys.F11 })
@@ -414,7 +414,7 @@ namespace GENOMA.Tests.UserInterface
                         }
                     }))
                         frm.ShowDialog();
-                // issue 58/2: 15,12 received by credit card (F6, frmPagtoCartao), posted to the till's account (cCredito 3)
+                // 15,12 received by credit card (F6, frmPagtoCartao), posted to the till's account (cCredito 3)
                 var visa = new Cartoes { idBandeira = 1, Descricao = "VISA CREDIARIO", Operacao = "C", Dias1Vencto = 30, idGFinanceiro = grupo };
                 new BLLCartoes().Incluir(visa);
                 Util.Config.cCredito = 3;
@@ -431,7 +431,7 @@ namespace GENOMA.Tests.UserInterface
                     Chamar(frm, "btCartao_Click");
                     Chamar(frm, "btOk_Click");
                 }
-                // issue 71/1 (N5): 18,90 received as 8,90 in cash (F5) and a cheque of 10,00 (F7), which frmPagtoCheque refuses
+                // 18,90 received as 8,90 in cash (F5) and a cheque of 10,00 (F7), which frmPagtoCheque refuses
                 // without bank, holder and CPF/CNPJ (its message, no row) and takes complete: F11 settles the title, the cash
                 // counted once; the sale's frmConcluir (frmNFCe's F3) opens the same dialog and it refuses there too
                 Util.Config.Cheque = 2;
@@ -450,7 +450,7 @@ namespace GENOMA.Tests.UserInterface
                     Chamar(f, "btAdicionar_Click");
                     if (noX) f.Close(); else Chamar(f, "btOk_Click");
                 }
-                // issue 75/2: the dialog left with its close box (the cheque added) stores no cheque, on either screen
+                // The dialog left with its close box (the cheque added) stores no cheque, on either screen
                 int ChequesNoX(Form frm, string pagtos)
                 {
                     noX = true;
@@ -483,7 +483,7 @@ namespace GENOMA.Tests.UserInterface
                 long venda = Vender("7891000055120");
                 new BLLAtendimentos().IncluirDetalhePagto(new DetalhesPagto { id = venda, Documento = venda.ToString(), Vencimento = DateTime.Today, tPag = 5, vPag = 5.49m, GFinanceiro = new GFinanceiros { idGFinanceiro = grupo } });
                 new BLLAtendimentos().RegistrarCaixa(venda, caixa.idConta, caixa.idCaixa);
-                // issue 50/1 (N5): the till closed on frmCaixaFechamento (confirmed, no receipt printed) moves the voucher's cash to the safe
+                // The till closed on frmCaixaFechamento (confirmed, no receipt printed) moves the voucher's cash to the safe
                 Util.Config.MiniImpressora = true;
                 Util.Config.ModeloMiniImpressora = 0;
                 Util.Config.idContaCaixaPadrao = Conta("COFRE");
@@ -493,7 +493,7 @@ namespace GENOMA.Tests.UserInterface
                     frm.Show();
                     resumo = Campo<Label>(frm, "lblResumo").Text;
                     apuradoCartao = Campo<Label>(frm, "lblCartao").Text;
-                    // issue 75/1: "(SELECIONE)" as the destination of the cash is refused; nothing posted, the till still open
+                    // "(SELECIONE)" as the destination of the cash is refused; nothing posted, the till still open
                     Campo<ComboBox>(frm, "cboContaDestino").SelectedValue = 0L;
                     Chamar(frm, "btFechar_Click");
                     Assert.Equal(0, Convert.ToInt32(b.Valor($"SELECT COUNT(*) FROM Lancamentos WHERE Documento = 'FECHAMENTO.{caixa.idCaixa}'")));
@@ -516,7 +516,7 @@ namespace GENOMA.Tests.UserInterface
             File.Delete(html);
         }
 
-        /// <summary>Issue 88: a sale of zero total whose automatic finish stops at "no salesperson chosen" leaves frmConcluir usable.</summary>
+        /// <summary>A sale of zero total whose automatic finish stops at "no salesperson chosen" leaves frmConcluir usable.</summary>
         [Fact]
         public void Concluir_SemVendedor_TelaVoltaAFuncionar()
         {
@@ -531,7 +531,7 @@ namespace GENOMA.Tests.UserInterface
             }
         }
 
-        /// <summary>Issue 88: a sale line shrunk to no width (its window minimised) and widened again.</summary>
+        /// <summary>A sale line shrunk to no width (its window minimised) and widened again.</summary>
         [Fact]
         public void LinhaDaVenda_SemLarguraEDeNovoLarga()
         {
@@ -544,7 +544,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// Issue 88: a typed search finds a customer, the next finds no one; the number then asked for, with "update the
+        /// A typed search finds a customer, the next finds no one; the number then asked for, with "update the
         /// register", is written to no one's record.
         /// </summary>
         [Fact]
@@ -576,7 +576,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// Issue 94/1 (N3): a kit of two parts (10,00 and 2 x 25,00) with two table prices, typed at the till with the
+        /// A kit of two parts (10,00 and 2 x 25,00) with two table prices, typed at the till with the
         /// price-table option on: frmSelTabelaPreco offers the standard price and both tables, and the kit at the one
         /// picked (48,00) is stored as its two parts, each at its share of that price; typed on the pre-sale screen
         /// (frmPreVenda) the kit is stored the same way under the attendant chosen there.

@@ -19,7 +19,7 @@ using Xunit;
 namespace GENOMA.Tests.UserInterface
 {
     /// <summary>
-    /// The point-of-sale jobs (NFCe.exe, N1-N11) through the BLL calls its screens make, on a database
+    /// The point-of-sale jobs (NFCe.exe) through the BLL calls its screens make, on a database
     /// made by the program's own jobs: the till opened (frmCaixaAbertura) and closed (frmCaixaFechamento),
     /// items sold by barcode (frmNFCe), the sale discount (frmDescAcreGeral), cash with change
     /// (frmConcluir, frmPagtoDinheiro) and the NFC-e (frmEnviarNFCe), the price lookup (frmConsultaPreco),
@@ -80,7 +80,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// N2: after a real login (frmNewLogin's BLLPessoas.Login) of an employee whose function is
+        /// After a real login (frmNewLogin's BLLPessoas.Login) of an employee whose function is
         /// marked attendant, the user read is an attendant (frmNFCe.Novo's check), with the function's
         /// description.
         /// </summary>
@@ -99,8 +99,8 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// N1: the till of the terminal's account opened with a balance brought from the safe; an unknown account asks for another (idConta -1);
-        /// issue 63/2: frmCaixaAbertura refuses a balance of 60,00 with the source account left at "(SELECIONE)".
+        /// The till of the terminal's account opened with a balance brought from the safe; an unknown account asks for another (idConta -1);
+        /// frmCaixaAbertura refuses a balance of 60,00 with the source account left at "(SELECIONE)".
         /// </summary>
         [Fact]
         public void AberturaDoCaixa_SaldoVemDaContaDeOrigem()
@@ -124,7 +124,7 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(Conta("LIVRO CAIXA"), Convert.ToInt64(b.Valor($"SELECT idConta FROM Lancamentos WHERE Documento = 'ABERTURA.{caixa.idCaixa}' AND Tipo = 'R'")));
         }
 
-        /// <summary>N2: two items sold by barcode at their prices, in one sale.</summary>
+        /// <summary>Two items sold by barcode at their prices, in one sale.</summary>
         [Fact]
         public void VendaPorCodigoDeBarras_UmaVendaComAsDuasLinhas()
         {
@@ -136,7 +136,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// N7: the sale discount of 2,39 goes to the products only, the rounding left to the first line;
+        /// The sale discount of 2,39 goes to the products only, the rounding left to the first line;
         /// lines below the minimum price are shown unless the item allows the discount; the last line can
         /// be cancelled.
         /// </summary>
@@ -160,7 +160,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// N7: after a line that held part of a sale discount is cancelled (kept, flagged Cancelado), a new
+        /// After a line that held part of a sale discount is cancelled (kept, flagged Cancelado), a new
         /// sale discount of 1,00 is 1,00 on the lines left; the cancelled line's old discount takes no part
         /// in the rounding.
         /// </summary>
@@ -177,7 +177,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// N7: a 9% sale discount on 18,90 and 5,49 is 1,70 and 0,49 on the screen's lines (rounded to
+        /// A 9% sale discount on 18,90 and 5,49 is 1,70 and 0,49 on the screen's lines (rounded to
         /// cents), 22,20 to pay; the NFC-e made from the sale has that total.
         /// </summary>
         [Fact]
@@ -205,7 +205,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// N3: an item taxed at 1,65% PIS and 7,60% COFINS whose NCM the NCM table lacks, sold at 5,00:
+        /// An item taxed at 1,65% PIS and 7,60% COFINS whose NCM the NCM table lacks, sold at 5,00:
         /// the NFC-e's line carries both taxes on its value (0,0825 and 0,38).
         /// </summary>
         [Fact]
@@ -228,7 +228,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// N3: paid with 50,00 in cash for 24,39, the change as frmConcluir works it out; frmEnviarNFCe
+        /// Paid with 50,00 in cash for 24,39, the change as frmConcluir works it out; frmEnviarNFCe
         /// makes the NFC-e (model 65, the items' CFOP from their tax setup), signs and saves it, and
         /// SEFAZ cannot be reached: the program's message, the note not authorised. Answering "Não" to
         /// "Deseja tentar novamente?" (frmNFCe) deletes this sale's payment lines only, not another sale's.
@@ -289,7 +289,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J35/N3: a self-signed .pfx chosen on frmNFe's "Certificado Digital" screen with its password, installed there
+        /// A self-signed .pfx chosen on frmNFe's "Certificado Digital" screen with its password, installed there
         /// ("Instalar", answered yes) and saved for the issuer ("Gravar"): the issuer's lookup finds it by its serial number
         /// in the store it was installed in, the ERP signs an NF-e with it, and the point of sale, reading the issuer as its
         /// splash does, signs an NFC-e.
@@ -356,7 +356,7 @@ namespace GENOMA.Tests.UserInterface
             }
         }
 
-        /// <summary>J35: "Gravar" on frmNFe's "Certificado Digital" screen for an issuer without a phone shows the program's message, and the screen stays.</summary>
+        /// <summary>"Gravar" on frmNFe's "Certificado Digital" screen for an issuer without a phone shows the program's message, and the screen stays.</summary>
         [Fact]
         public void Certificado_EmitenteInvalido_MostraAMensagem()
         {
@@ -398,7 +398,7 @@ namespace GENOMA.Tests.UserInterface
             Assert.Contains("Telefone", Assert.Single(mensagens));
         }
 
-        /// <summary>N4: the price lookup lists the PDV items whose search text holds what was typed.</summary>
+        /// <summary>The price lookup lists the PDV items whose search text holds what was typed.</summary>
         [Fact]
         public void ConsultaDePreco_ListaOsItensDaBusca()
         {
@@ -412,7 +412,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// N8: a withdrawal needs the financial group of the configuration; with it the entry "SANGRIA" is
+        /// A withdrawal needs the financial group of the configuration; with it the entry "SANGRIA" is
         /// on the till's account, listed for reprinting, and the till's total of withdrawals grows.
         /// </summary>
         [Fact]
@@ -434,7 +434,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// N8/N5: a deposit of 50,00 with a revenue group and a withdrawal of 20,00 with an expense group,
+        /// A deposit of 50,00 with a revenue group and a withdrawal of 20,00 with an expense group,
         /// booked on the till as frmSangriaSuprimento books them (amounts positive), count as a deposit and a
         /// withdrawal in the till's movements (DadosFechamentoCaixa), so its balance (BLLCaixas.SaldoAtual) is 30,00.
         /// </summary>
@@ -450,7 +450,7 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(30m, new BLLCaixas().SaldoAtual(caixa.idCaixa));
         }
 
-        /// <summary>N5: closing moves the expected cash (opening balance plus deposits less withdrawals) to the chosen account.</summary>
+        /// <summary>Closing moves the expected cash (opening balance plus deposits less withdrawals) to the chosen account.</summary>
         [Fact]
         public void FechamentoDoCaixa_TransfereODinheiroEsperado()
         {
@@ -482,7 +482,7 @@ namespace GENOMA.Tests.UserInterface
             }
         }
 
-        /// <summary>N6: an NFC-e can be cancelled within 30 minutes of its authorisation; later only its items can be returned.</summary>
+        /// <summary>An NFC-e can be cancelled within 30 minutes of its authorisation; later only its items can be returned.</summary>
         [Fact]
         public void CancelarOuDevolver_CancelamentoSoNos30Minutos()
         {
@@ -538,7 +538,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// N6: "Cancelar NFC-e" of an NFC-e authorised 5 minutes ago, with its justification and confirmed: SEFAZ
+        /// "Cancelar NFC-e" of an NFC-e authorised 5 minutes ago, with its justification and confirmed: SEFAZ
         /// can't be reached and the screen says the note was not cancelled, with the program's message; the
         /// justification is stored and the note stays authorised.
         /// </summary>
@@ -563,7 +563,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// N6: "Devolver itens" of an NFC-e past its cancelling time makes the sale's return (a DV order whose origin
+        /// "Devolver itens" of an NFC-e past its cancelling time makes the sale's return (a DV order whose origin
         /// is the sale) and opens frmAtendimentoDevolucao on it, with the sale's item to return.
         /// </summary>
         [Fact]
@@ -591,8 +591,8 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// N11: "Inutilizar numeração" of frmOutrasFuncoes, range entered and confirmed: SEFAZ can't be reached and
-        /// the operator sees the program's message; no voiding is recorded. Issue 45/4: the dialog, whose too short
+        /// "Inutilizar numeração" of frmOutrasFuncoes, range entered and confirmed: SEFAZ can't be reached and
+        /// the operator sees the program's message; no voiding is recorded. The dialog, whose too short
         /// justification was refused first and which is never disposed, is not laid out on the GC's finalizer thread.
         /// </summary>
         [Fact]
@@ -632,7 +632,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// N3/N11: with frmConfigNFCe's offline contingency (NFCeConfig tpEmis 9 and its justification), the NFC-e of
+        /// With frmConfigNFCe's offline contingency (NFCeConfig tpEmis 9 and its justification), the NFC-e of
         /// each of two sales, made by frmEnviarNFCe, is signed with ide/dhCont and ide/xJust (after verProc, its QR code
         /// carrying the signed digest), is not posted, prints as issued in contingency and is taken as issued, so the
         /// sale is finished; "Reenviar" lists both and sends the chosen one to SEFAZ, which can't be reached: the screen
@@ -731,7 +731,7 @@ namespace GENOMA.Tests.UserInterface
             }
         }
 
-        /// <summary>N11: the integrity check finds the authorised NFC-e with no financial entry, until it has one.</summary>
+        /// <summary>The integrity check finds the authorised NFC-e with no financial entry, until it has one.</summary>
         [Fact]
         public void VerificacaoDeIntegridade_NFCeSemFinanceiro()
         {
@@ -748,7 +748,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// N9: a sale given up at the till (frmNFCe.Limpar) goes with its items; the pre-sale listed as
+        /// A sale given up at the till (frmNFCe.Limpar) goes with its items; the pre-sale listed as
         /// open is then brought into the till as a sale under the same number with only its own item,
         /// and is no longer open.
         /// </summary>
@@ -773,7 +773,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// N9 and the README example: the sale dialogs of GENOMA.UserVendaRapida open with their
+        /// The README example: the sale dialogs of GENOMA.UserVendaRapida open with their
         /// resources (frmSelCaixa, frmConcluir of a sale); the point of sale's F12 opens frmSelTipoAtend,
         /// and the pre-sale's number typed there brings it in as the sale on screen.
         /// </summary>
@@ -833,9 +833,9 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// N3: the NFC-e of an issuer in Rondônia (the base's first city) carries that state's QR-code
+        /// The NFC-e of an issuer in Rondônia (the base's first city) carries that state's QR-code
         /// address, with the key's parameters, and its key-query address; its signed key has 44 digits and
-        /// is the key stored with the note (J35).
+        /// is the key stored with the note.
         /// </summary>
         [Fact]
         public void NFCeDeRondonia_EnderecosDoEstado()
@@ -863,7 +863,7 @@ namespace GENOMA.Tests.UserInterface
             finally { b.Valor("UPDATE Emitentes SET idCidade = 20"); }
         }
 
-        /// <summary>N10: the item list edit changes the quantity and discount of a sold line.</summary>
+        /// <summary>The item list edit changes the quantity and discount of a sold line.</summary>
         [Fact]
         public void ListaDeItensAlterada()
         {

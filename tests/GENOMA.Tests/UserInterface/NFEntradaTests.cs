@@ -16,7 +16,7 @@ using Xunit;
 
 namespace GENOMA.Tests.UserInterface
 {
-    /// <summary>J39: a supplier's invoice entered on frmNFEntrada from its nfeProc file.</summary>
+    /// <summary>A supplier's invoice entered on frmNFEntrada from its nfeProc file.</summary>
     [Collection(nameof(BaseGenoma))]
     public class NFEntradaTests
     {
@@ -99,9 +99,9 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J39: a note typed as "Saída" keeps its entry date and offers the exit natures; its 2 items, added through
+        /// A note typed as "Saída" keeps its entry date and offers the exit natures; its 2 items, added through
         /// frmNFEntradaItem (btIncluirItem saves the header first), take an exit CFOP, and the note concluded
-        /// (btGravar) lowers their stock; its 2 instalments are receivables in a revenue group; J70: a manual quantity made between
+        /// (btGravar) lowers their stock; its 2 instalments are receivables in a revenue group; a manual quantity made between
         /// the first save and the conclusion lists before the note, which is timed by its conclusion.
         /// </summary>
         [Fact]
@@ -164,7 +164,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J39: a supplier's item matched to ours (frmNFEntradaItemDePara) lists in ctrRelatNFEntradaItemDePara
+        /// A supplier's item matched to ours (frmNFEntradaItemDePara) lists in ctrRelatNFEntradaItemDePara
         /// with the supplier's name, our unit and factor, genre, group and brand, by the screen's group filter.
         /// </summary>
         [Fact]
@@ -182,7 +182,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J36, J58: "Dinheiro" on an outgoing model 01 invoice (frmNF, "1 - SAÍDA", as a billed order opens it)
+        /// "Dinheiro" on an outgoing model 01 invoice (frmNF, "1 - SAÍDA", as a billed order opens it)
         /// offers the revenue groups, so the sale's cash is booked as revenue; its rest in "Carteira" is saved as receivables.
         /// "Excluir item" on the first of its two lines leaves the other on screen, the note's total and payment summary following it;
         /// "Alterar" on its quantity, once the note is paid, makes the total the note is stored with and shows the rest still owed

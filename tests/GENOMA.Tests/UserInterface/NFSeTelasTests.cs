@@ -14,8 +14,8 @@ namespace GENOMA.Tests.UserInterface
 {
     /// <summary>
     /// The service invoice and energy document screens on the splash state: an energy bill typed and
-    /// saved in frmNFEnergia and a telecom bill in frmNFTelefone (J43), an NFS-e typed and saved in frmNFSe and a service note reopened in frmNFServico (J37),
-    /// a note's items added in frmNFeItem (J35/J36).
+    /// saved in frmNFEnergia and a telecom bill in frmNFTelefone, an NFS-e typed and saved in frmNFSe and a service note reopened in frmNFServico,
+    /// a note's items added in frmNFeItem.
     /// </summary>
     [Collection("DAL")]
     public class NFSeTelasTests : IClassFixture<BaseGenoma>
@@ -73,7 +73,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J43: an energy bill of 150.00 from a supplier, typed on the screen and saved, is stored with
+        /// An energy bill of 150.00 from a supplier, typed on the screen and saved, is stored with
         /// its values and a payable of the net value; its number typed digit by digit is the bill's number.
         /// </summary>
         [Fact]
@@ -111,7 +111,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J43: a telecom bill of 120.00 from a supplier of the issuer's state, typed on frmNFTelefone with two
+        /// A telecom bill of 120.00 from a supplier of the issuer's state, typed on frmNFTelefone with two
         /// instalments, is saved under the first communication-service CFOP of exit, with its two payables.
         /// </summary>
         [Fact]
@@ -165,7 +165,7 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(99.80m, Convert.ToDecimal(_base.Valor($"SELECT SUM(Valor) FROM Titulos WHERE idDFiscalTele = {new BLLDocumentosFiscaisTele().Exibir().idDFiscalTele} AND RP = 'P'")));
         }
 
-        /// <summary>J43: the transport document screen is titled as the menu names it.</summary>
+        /// <summary>The transport document screen is titled as the menu names it.</summary>
         [Fact]
         public void NFTransp_TituloComoNoMenu()
         {
@@ -175,7 +175,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J37: an NFS-e for a client, typed on the screen and saved, is stored as a service note (model
+        /// An NFS-e for a client, typed on the screen and saved, is stored as a service note (model
         /// "SE") of its number and series, not yet sent; with a service item (added through frmNFeItem)
         /// it is sent: the request is built and the call to the outside host fails with the screen's own
         /// message, and the note stays unsent. Paid in cash, its line deleted takes the payment with it, on screen
@@ -242,7 +242,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J37: a service note (frmNFServico, NFS-e off, as the main menu opens it) of two services, paid in cash and saved;
+        /// A service note (frmNFServico, NFS-e off, as the main menu opens it) of two services, paid in cash and saved;
         /// reopened with "Alterar", its line deleted lists the payments again (none left, "Dinheiro" on), the new payment is
         /// taken and, left with "Fechar" before saving, the window closes with the note saved as it stands (its number, the line
         /// left, the payment) and its cash equal to its total; opened again, "Alterar" is on; with the city's protocol, "Alterar" and then
@@ -319,7 +319,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J35/J36: in a note's item window (frmNFeItem), an item chosen in the list is saved; "Selecionar outro"
+        /// In a note's item window (frmNFeItem), an item chosen in the list is saved; "Selecionar outro"
         /// then goes back to the list, and another item chosen there is saved as the note's second item.
         /// </summary>
         [Fact]

@@ -12,7 +12,8 @@ using static GENOMA.Modelos.Enums;
 namespace GENOMA.Tests.UserInterface
 {
     /// <summary>
-    /// J9/J78, J10, J3 through the calls frmPessoas and its siblings make, on a database made by the
+    /// The people register, its list, the move of a person's titles to another person and the user's
+    /// profile, through the calls frmPessoas and its siblings make, on a database made by the
     /// program's create job with the splash state (configuration that requires complete data).
     /// </summary>
     [Collection(nameof(BaseGenoma))]
@@ -90,7 +91,7 @@ namespace GENOMA.Tests.UserInterface
             Assert.Contains("Endereço", erro.Message);
         }
 
-        /// <summary>J9: an 11-digit "Identificação" typed on frmPessoas is checked on leaving the box without an exception.</summary>
+        /// <summary>An 11-digit "Identificação" typed on frmPessoas is checked on leaving the box without an exception.</summary>
         [Fact]
         public void IdentificacaoDeOnzeDigitos_VerificadaSemExcecao()
         {
@@ -117,7 +118,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J9: a customer with a receivable still to fall due is read (frmPessoas, the sale screens) while the
+        /// A customer with a receivable still to fall due is read (frmPessoas, the sale screens) while the
         /// configuration holds no grace days (QtdDiasVencido NULL), and is not taken as overdue.
         /// </summary>
         [Fact]
@@ -162,7 +163,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J78: "Excluir" on the people list (ctrRelatPessoas): the consumer (10000 + issuer, Config.idConsumidor) is refused
+        /// "Excluir" on the people list (ctrRelatPessoas): the consumer (10000 + issuer, Config.idConsumidor) is refused
         /// with the consumer warning; a person with a contract, or with only a title, is refused by the database, whose error
         /// the list's own message shows; the newest person, with only her address and reference, is deleted, and the next
         /// new person, who gets her id (MAX + 10000), has none of her records (nor her vehicle); JULIA keeps hers. A transporter
@@ -218,7 +219,7 @@ namespace GENOMA.Tests.UserInterface
 
                 Excluir(Util.Config.idConsumidor);
                 Assert.Contains(mensagens, m => m.Contains("O Consumidor não poderá ser alterado, excluído ou inativado."));
-                // J9: the person screen (frmPessoas, as the sale order's "alterar cliente" opens it) refuses to save or delete it too
+                // The person screen (frmPessoas, as the sale order's "alterar cliente" opens it) refuses to save or delete it too
                 using (var tela = new frmPessoas(Util.Config.idConsumidor, null, 0))
                 {
                     tela.Show();

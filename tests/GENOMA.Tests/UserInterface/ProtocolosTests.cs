@@ -10,7 +10,7 @@ using Xunit;
 namespace GENOMA.Tests.UserInterface
 {
     /// <summary>
-    /// J31: a protocol filled in frmProtocolo (recipient, one of their addresses, subject) is saved
+    /// A protocol filled in frmProtocolo (recipient, one of their addresses, subject) is saved
     /// through BLLProtocolos and reads back with a new number.
     /// </summary>
     [Collection("DAL")]

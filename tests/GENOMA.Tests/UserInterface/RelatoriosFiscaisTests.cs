@@ -88,7 +88,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J45, J47, J48: the NF-e lists among the fiscal documents, its CFOP (interstate sale) and its
+        /// The NF-e lists among the fiscal documents, its CFOP (interstate sale) and its
         /// nature of operation add up its 8.00 while it is authorised, and the DIFAL owed to São Paulo is 6%
         /// of it (18% there, 12% from Rondônia).
         /// </summary>
@@ -98,7 +98,7 @@ namespace GENOMA.Tests.UserInterface
             DocumentosFiscais nota = NFeDeVenda().nota;
             var bll = new BLLDocumentosFiscais();
 
-            // J45: the fiscal documents list shows it as it loads (the documents of the last days)
+            // The fiscal documents list shows it as it loads (the documents of the last days)
             var linha = Linhas(new GENOMA.UserInterface.ctrRelatDocFiscais(), "dgvRelatDocFiscal").Single(r => Convert.ToInt64(r["colidDFiscal"]) == nota.idDFiscal);
             Assert.Equal(new object[] { "55", "CONSUMIDOR SP" }, new[] { linha["colModelo"], linha["colNome"] });
             DataRow doc = bll.Relatorio($"WHERE idDFiscal = {nota.idDFiscal}").Rows.Cast<DataRow>().Single();
@@ -128,7 +128,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J35/J45: an NF-e saved with a delivery address in São Paulo and a pickup address in Porto Velho (frmNFe's Gravar
+        /// An NF-e saved with a delivery address in São Paulo and a pickup address in Porto Velho (frmNFe's Gravar
         /// stores each ticked one, BLLDocumentosFiscaisEnderecos.Gravar) reopens from the fiscal documents list ("Alterar") on
         /// frmNFe with both shown, each with its own city; unticking the pickup and saving (BLLDocumentosFiscaisEnderecos.Excluir
         /// of that type) leaves the delivery.
@@ -182,9 +182,9 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J39/J45/J71: a supplier note of yesterday entered today and concluded without "Disponibilizar" lists among the received ones not yet made
+        /// A supplier note of yesterday entered today and concluded without "Disponibilizar" lists among the received ones not yet made
         /// available (ctrRelatDocFiscais), is made available from the list (frmNFFDisponibilizar) and opens the
-        /// margin and price check (frmNFEntradaConferePreco); the sales NF-e lists among the outgoing ones; J43: a transport, an
+        /// margin and price check (frmNFEntradaConferePreco); the sales NF-e lists among the outgoing ones; a transport, an
         /// energy and a telecom note, each in its own table, list under "Transporte, Energia e Telecom" with the Tipo the list acts on.
         /// </summary>
         [Fact]
@@ -246,7 +246,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J70: the NF-e's item goes out of stock in the grouped list; its authorization's exit of 4 (the
+        /// The NF-e's item goes out of stock in the grouped list; its authorization's exit of 4 (the
         /// orders it closes move nothing) and a stand-alone entry of 5 (the stock movement of the items
         /// list) show in the item's movement after the balance before the period; and the label screen
         /// opened from the items lists, given "idItem + idCodBarras" as the lists send it, finds that barcode.
@@ -270,7 +270,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J69: the NF-e's item heads the ABC curve of the sales (ctrRelatItens' "Curva ABC"), by value and by
+        /// The NF-e's item heads the ABC curve of the sales (ctrRelatItens' "Curva ABC"), by value and by
         /// quantity, with its rank, curve, average price and accumulated share, filtered by the items chosen.
         /// </summary>
         [Fact]
@@ -287,7 +287,7 @@ namespace GENOMA.Tests.UserInterface
             }
         }
 
-        /// <summary>J69: the ABC curve of the sales counts a sale only within the hours chosen (ctrRelatItens' hour window), by value and by quantity.</summary>
+        /// <summary>The ABC curve of the sales counts a sale only within the hours chosen (ctrRelatItens' hour window), by value and by quantity.</summary>
         [Fact]
         public void ItemDaNFe_NaCurvaABCDasHorasEscolhidas()
         {
@@ -300,7 +300,7 @@ namespace GENOMA.Tests.UserInterface
             Assert.Empty(bll.RelatItensCurvaABCQtd(DateTime.Today, DateTime.Today, new TimeSpan(13, 0, 0), new TimeSpan(18, 0, 0), itens, null).Rows);
         }
 
-        /// <summary>J47: a CFOP set apart from stock and financial movement lists so.</summary>
+        /// <summary>A CFOP set apart from stock and financial movement lists so.</summary>
         [Fact]
         public void CFOP_ConfiguradoNaTela_ListaComOsAjustes()
         {
@@ -324,7 +324,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J52, J61: a receivable lists among the open receivables, not among the payables; turned into
+        /// A receivable lists among the open receivables, not among the payables; turned into
         /// a card receivable it lists under the card.
         /// </summary>
         [Fact]
@@ -349,8 +349,8 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(new object[] { "VISA CREDITO", "AUT123" }, new[] { cartao["DescCartao"], cartao["NumControle"] });
         }
 
-        /// <summary>J50: the month's Sintegra file opens with the issuer (record 10) and closes with the totals (record 90).</summary>
-        /// <summary>J44: frmArquivosXML opens on the tab its designer selects ("Envio manual"); "Recuperar" chosen shows its "Iniciar" button.</summary>
+        /// <summary>The month's Sintegra file opens with the issuer (record 10) and closes with the totals (record 90).</summary>
+        /// <summary>frmArquivosXML opens on the tab its designer selects ("Envio manual"); "Recuperar" chosen shows its "Iniciar" button.</summary>
         [Fact]
         public void ArquivosXML_AbreNaAbaDoDesigner()
         {
@@ -365,7 +365,7 @@ namespace GENOMA.Tests.UserInterface
             }
         }
 
-        /// <summary>J44: on frmArquivosXML, "Enviar" of the manual send with the year left empty warns of the year instead of failing.</summary>
+        /// <summary>On frmArquivosXML, "Enviar" of the manual send with the year left empty warns of the year instead of failing.</summary>
         [Fact]
         public void ArquivosXML_EnvioManualSemAno_Avisa()
         {
@@ -403,7 +403,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J49: with an NF-e saved, the SPED screen opens, lists its month (MM/yyyy, chosen by yyyyMM)
+        /// With an NF-e saved, the SPED screen opens, lists its month (MM/yyyy, chosen by yyyyMM)
         /// and writes that month's EFD ICMS/IPI file for the chosen accountant.
         /// </summary>
         [Fact]
@@ -473,7 +473,7 @@ namespace GENOMA.Tests.UserInterface
             }
         }
 
-        /// <summary>J79: an order of 20.00 lists in ctrRelatOutrosDocumentos as the control loads, with its type, customer and total.</summary>
+        /// <summary>An order of 20.00 lists in ctrRelatOutrosDocumentos as the control loads, with its type, customer and total.</summary>
         [Fact]
         public void Pedido_NaRelacaoDeAtendimentos()
         {
@@ -488,7 +488,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J81: the order billed in cash and returned (ctrRelatOutrosDocumentos' "Devolução":
+        /// The order billed in cash and returned (ctrRelatOutrosDocumentos' "Devolução":
         /// BLLAtendimentos.AtendimentoToDevolucao) lists in ctrRelatDevolucoes with the order it came from.
         /// </summary>
         [Fact]

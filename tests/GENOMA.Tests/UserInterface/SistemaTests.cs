@@ -18,8 +18,8 @@ namespace GENOMA.Tests.UserInterface
 {
     /// <summary>
     /// The system screens the splash and the main window open: the issuer registered in
-    /// frmEmitentes on the first run (J8), a backup made in frmBackup and restored in frmRestore
-    /// (J89, J90), and the contract note made in frmSelecionarContrato (J32), on a database made by
+    /// frmEmitentes on the first run, a backup made in frmBackup and restored in frmRestore,
+    /// and the contract note made in frmSelecionarContrato, on a database made by
     /// the program's create job.
     /// </summary>
     [Collection("DAL")]
@@ -129,7 +129,7 @@ namespace GENOMA.Tests.UserInterface
                 Assert.Equal("ALTERADO", _base.Valor("SELECT Descricao FROM Estados WHERE idEstado = 'SP'"));
                 // the restored base joins the connection list the splash offers
                 Assert.Contains(BLLGeral.DadosConexoesERP(), c => c.DataBase == "GENOMA_RESTAURADA" && c.Server == restaurada.Server);
-                // and "Excluir conexão" in the connection list (J90) takes it off, from under its server
+                // and "Excluir conexão" in the connection list takes it off, from under its server
                 using (var lista = new GENOMA.UserGeral.frmListaConexoes(false, null))
                 {
                     var tv = Campo<TreeView>(lista, "tvConexoes");
@@ -148,7 +148,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J92: rows added after a table's indexes were made leave the index's leaf pages out of key order;
+        /// Rows added after a table's indexes were made leave the index's leaf pages out of key order;
         /// frmReorganizarIndices lists that index with its figures and its rebuild brings them down.
         /// </summary>
         [Fact]
@@ -199,7 +199,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J32: the month's title of a contract, listed in frmSelecionarContrato, becomes the service
+        /// The month's title of a contract, listed in frmSelecionarContrato, becomes the service
         /// note (ContratoToDFiscal) opened in frmNFServico with the customer, the object and the value,
         /// tied to the title; the note closed unsaved is dropped and the title stays, without a note.
         /// </summary>
@@ -246,7 +246,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J32: a "documento único" contract of three items (as frmContratos saves them), two of one
+        /// A "documento único" contract of three items (as frmContratos saves them), two of one
         /// service and one of a service of another code, bills one title (object 0) a month; that title,
         /// chosen in frmSelecionarContrato, becomes one service note per service code, each carrying its
         /// items and their total and linked to the title: the list shows the title with each note, and

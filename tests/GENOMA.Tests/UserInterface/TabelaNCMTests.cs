@@ -15,8 +15,8 @@ using Xunit;
 namespace GENOMA.Tests.UserInterface
 {
     /// <summary>
-    /// J15: the IBPT table (NCM/NBS) is read by frmNCM from its CSV and stored by its Processar,
-    /// replacing the table in the database; J35: an item of an imported NCM is read with its rates.
+    /// The IBPT table (NCM/NBS) is read by frmNCM from its CSV and stored by its Processar,
+    /// replacing the table in the database; an item of an imported NCM is read with its rates.
     /// </summary>
     [Collection("DAL")]
     public class TabelaNCMTests
@@ -49,7 +49,7 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(33.45m, Convert.ToDecimal(b.Escalar("SELECT AliqNac FROM TabelaNCM WHERE NCM = 22030000")));
             Assert.True(Convert.ToBoolean(b.Escalar("SELECT NBS FROM TabelaNCM WHERE NCM = 115010")));
 
-            // J35: an item of that NCM picked on an NF-e (frmNFeItem.SelecionarItem) carries the table's version
+            // An item of that NCM picked on an NF-e (frmNFeItem.SelecionarItem) carries the table's version
             var item = new DALItens().Incluir(new Itens
             {
                 Descricao = "CERVEJA NCM TESTE", Tipo = 0, idTabelaA = "0", idTabelaB = "102", NCM = 22030000, Preco = 6.5m,
@@ -60,7 +60,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J15: a file whose second row can't be read (an empty rate) is refused as the error says: Processar
+        /// A file whose second row can't be read (an empty rate) is refused as the error says: Processar
         /// keeps the stored table instead of replacing it with the rows read before the bad one.
         /// </summary>
         [Fact]
@@ -88,7 +88,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J11/J35: the "Localizar NCM" button of frmItens (as of frmNFeItem) shows the NCM table; the
+        /// The "Localizar NCM" button of frmItens (as of frmNFeItem) shows the NCM table; the
         /// row chosen there ("Selecionar") puts its code into the screen's NCM field.
         /// </summary>
         [Fact]

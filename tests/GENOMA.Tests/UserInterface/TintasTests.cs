@@ -13,7 +13,7 @@ using static GENOMA.Modelos.Enums;
 namespace GENOMA.Tests.UserInterface
 {
     /// <summary>
-    /// J14: a tinting machine's formula file is read (LeitorTintometrico) and imported through the
+    /// A tinting machine's formula file is read (LeitorTintometrico) and imported through the
     /// calls frmImportarBaseDeTinta makes, and its bases become stock items.
     /// </summary>
     [Collection("DAL")]

@@ -54,7 +54,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J23: the order of 100.00 is paid in two cash payments, 60.00 and then 50.00, the second
+        /// The order of 100.00 is paid in two cash payments, 60.00 and then 50.00, the second
         /// giving 10.00 change as frmAtendimento2 works it out; billed, it lists with 100.00 in cash.
         /// </summary>
         [Fact]
@@ -84,7 +84,7 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(100m, Convert.ToDecimal(lista.Rows[0]["Dinheiro"]));
         }
         /// <summary>
-        /// J27: a quotation for a registered customer with a product and a service becomes an order
+        /// A quotation for a registered customer with a product and a service becomes an order
         /// with both lines and the service's technician (ctrRelatCotacoes' Gerar atendimento), and the
         /// quotation is tied to the customer.
         /// </summary>
@@ -111,7 +111,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J85 and J33: after the day's sale is billed, the daily summary registered again shows its
+        /// After the day's sale is billed, the daily summary registered again shows its
         /// product and service profit, and the month's target reads the sale as achieved.
         /// </summary>
         [Fact]
@@ -136,7 +136,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J33: the margin target set after the month's targets were written arrives on the next run,
+        /// The margin target set after the month's targets were written arrives on the next run,
         /// and the margin achieved is the billed sale's share left over its average cost (100,00 less
         /// 2 x 30,00 and 30,00), as a percentage.
         /// </summary>
@@ -159,7 +159,7 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal((35m, 10m), (Convert.ToDecimal(meta["ValorMeta"]), Convert.ToDecimal(meta["ValorFinal"])));
         }
 
-        /// <summary>J86: of two orders of 100,00, the cancelled one stays out of the total, the ticket and the product and service totals, and counts as cancelled (frmIndicadores).</summary>
+        /// <summary>Of two orders of 100,00, the cancelled one stays out of the total, the ticket and the product and service totals, and counts as cancelled (frmIndicadores).</summary>
         [Fact]
         public void Indicadores_SemOsAtendimentosCancelados()
         {
@@ -172,7 +172,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J82: an item cancelled on an order still open lists among the cancelled items of the item
+        /// An item cancelled on an order still open lists among the cancelled items of the item
         /// (ctrRelatItensAtendCancelados' double click) with the day of its cancellation.
         /// </summary>
         [Fact]
@@ -187,7 +187,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J84 and J79: the service order lists by the type the screens filter on: per item with its
+        /// The service order lists by the type the screens filter on: per item with its
         /// objects' columns (ctrRelatAtendObjetos), the service under its technician (ctrRelatAtendTecnicos)
         /// and among the orders (ctrRelatOutrosDocumentos).
         /// </summary>
@@ -206,7 +206,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J79: the analysis of the listed orders (ctrRelatOutrosDocumentos) counts the service (Tipo 9) as a
+        /// The analysis of the listed orders (ctrRelatOutrosDocumentos) counts the service (Tipo 9) as a
         /// service, not as a product, and leaves out a listed return of one oil and a cancelled order as the
         /// Totais pane does; commissions (5 % attendant, 10 % technician) as the commission screens take them:
         /// on the value after a 3.00 discount, and the technician's only on the service done by one.
@@ -226,7 +226,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J23: billing the order lowers the stock of its own issuer only; the oil, also registered for a second
+        /// Billing the order lowers the stock of its own issuer only; the oil, also registered for a second
         /// issuer with the same quantity, keeps that issuer's stock.
         /// </summary>
         [Fact]
@@ -248,7 +248,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J23: the two oils of a billed order, returned one at a time in two closed returns, leave the items still to
+        /// The two oils of a billed order, returned one at a time in two closed returns, leave the items still to
         /// return (frmSelItemDevolucao): the returned quantities add up.
         /// </summary>
         [Fact]
@@ -270,7 +270,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J25: the orders per attendant by kind (frmAtendimentosPorAtendente) ordered by "Total" list the
+        /// The orders per attendant by kind (frmAtendimentosPorAtendente) ordered by "Total" list the
         /// attendant's orders from the smallest total to the largest.
         /// </summary>
         [Fact]
@@ -286,7 +286,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J79, J84: "Separar" cancels the order and makes two new ones, as its confirmation says: one with the product,
+        /// "Separar" cancels the order and makes two new ones, as its confirmation says: one with the product,
         /// one with the service, its technician (whose commission still counts it) and its consumption item.
         /// </summary>
         [Fact]
@@ -307,7 +307,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J23, J27, J83, J84: the item list frmAtendimento2 and frmCotacao search (items for resale, services
+        /// The item list frmAtendimento2 and frmCotacao search (items for resale, services
         /// shown) offers the service beside the product; a product not for resale stays out.
         /// </summary>
         [Fact]
@@ -320,7 +320,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J70: the product's movement counts each stock movement once: the billed order's 2 (its invoice, issued
+        /// The product's movement counts each stock movement once: the billed order's 2 (its invoice, issued
         /// after billing, moves nothing) and the 3 of an invoice (frmNF takes its items out of stock), after the
         /// balance of 10 before the period.
         /// </summary>
@@ -342,8 +342,8 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J23: undoing the billing of an order (frmSelTipoFechamento2) puts its product back in the stock of
-        /// the order's issuer only; the same item's stock at another issuer stays as it was. Issue 92.6: its product
+        /// Undoing the billing of an order (frmSelTipoFechamento2) puts its product back in the stock of
+        /// the order's issuer only; the same item's stock at another issuer stays as it was. Its product
         /// then negotiated down to a total of 90,00, frmConcluir keeps Concluir off while the kept 100,00 in cash
         /// exceeds it; the cash deleted and entered again stores 10,00 change and the billing posts 90,00 in cash.
         /// </summary>
@@ -387,7 +387,7 @@ namespace GENOMA.Tests.UserInterface
             b.Executar("DELETE FROM GFinanceiros WHERE idGFinanceiro = 8803");
         }
 
-        /// <summary>J80: a conditional sale due within the period lists among the conditional sales (ctrRelatCondicionais) as it opens.</summary>
+        /// <summary>A conditional sale due within the period lists among the conditional sales (ctrRelatCondicionais) as it opens.</summary>
         [Fact]
         public void VendaCondicional_ListaNasCondicionais()
         {
@@ -404,7 +404,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J66 and J83: the closed order's product and service count as sold in the commissions of their
+        /// The closed order's product and service count as sold in the commissions of their
         /// attendant and technician, also after the product line was removed (frmAtendimento2's "Excluir"
         /// renumbers the lines: the technician follows the service) and added again; a consumption item of the
         /// order lists with the order's type, customer and the item's reference (ctrRelatAtendimentosItensConsumo).
@@ -430,7 +430,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J66: an order billed by simple invoicing (DataFatura, no fiscal closing) counts as sold in its
+        /// An order billed by simple invoicing (DataFatura, no fiscal closing) counts as sold in its
         /// attendant's commissions, also under "(Todos)" (0) of both screens, where the technicians' lists only
         /// the line done by a technician; the pane of the selected item lists the order with its customer.
         /// </summary>
@@ -455,7 +455,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J58: the period result (frmResultado's "Imprimir") writes resultado.html with the simple billing of the
+        /// The period result (frmResultado's "Imprimir") writes resultado.html with the simple billing of the
         /// order (80.00 oil, 20.00 service) and an invoice of a 50.00 service with 10.00 freight, 5.00 insurance and
         /// 4.00 other charges (an order line's surcharge, as the order-to-invoice code puts it) done by no technician and
         /// a 10.00 service with 2.00 other charges done by the technician, each under its own line; the billed order's
@@ -498,7 +498,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J66 and J70: percentages come as the fractions their grids show as P2/P4: the attendant's and
+        /// Percentages come as the fractions their grids show as P2/P4: the attendant's and
         /// the technician's commission rates (5 % and 10 %), and an item out's margins over cost and
         /// average cost on its final value (after its discount, with its freight, insurance and other
         /// charges, as the CFOP summary totals it) and its discount share, stored or, when none is stored
@@ -519,7 +519,7 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(new[] { 13.3m, 0.33m, 0.9m, 0.05m, 22m, 1.2m, 1.2m, 0.1m }, saidas.SelectMany(r => new[] { r["TotalFinal"], r["MargemCusto"], r["MargemCustoMedio"], r["PercDesc"] }).Select(Convert.ToDecimal));
         }
 
-        /// <summary>J87: a ticket opened as ABERTO is changed to a status registered in frmChamadosStatus and lists with it.</summary>
+        /// <summary>A ticket opened as ABERTO is changed to a status registered in frmChamadosStatus and lists with it.</summary>
         [Fact]
         public void Chamado_MudaDeStatus()
         {
@@ -556,7 +556,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J87: status 2 is the one the code takes as concluded: of two tickets opened days ago, ctrRelatChamados opens
+        /// Status 2 is the one the code takes as concluded: of two tickets opened days ago, ctrRelatChamados opens
         /// listing the one in progress and hiding the concluded one.
         /// </summary>
         [Fact]
@@ -589,7 +589,7 @@ namespace GENOMA.Tests.UserInterface
             }
         }
 
-        /// <summary>J34: the satisfaction results of a period count only that period's votes; the whole history counts them all.</summary>
+        /// <summary>The satisfaction results of a period count only that period's votes; the whole history counts them all.</summary>
         [Fact]
         public void ConsultaOpiniao_ResultadoDoPeriodo()
         {
@@ -604,7 +604,7 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(4, consulta.RelatConsOpniaoResultado(null, null).Rows.Cast<DataRow>().Sum(r => Convert.ToInt32(r["qtdVotos"])));
         }
         /// <summary>
-        /// J87 and J34 on their screens: a ticket saved in frmChamados with the product left at "(Selecione)" gets the
+        /// Tickets and satisfaction results on their screens: a ticket saved in frmChamados with the product left at "(Selecione)" gets the
         /// program's missing-product message; frmConsultaOpniaoResultado's "Imprimir" writes the whole opiniao.html.
         /// </summary>
         [Fact]
@@ -743,7 +743,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J32: a "documento único" contract as frmContratos saves it (the contract's own due dates,
+        /// A "documento único" contract as frmContratos saves it (the contract's own due dates,
         /// its values as items: 200.00 and 300.00) shows 500.00 in ctrRelatContratos, its items in the objects pane, is foreseen in
         /// the receivables list, and its recurrence makes one title of 500.00 a month and moves the
         /// contract's due date past the period; its objects cannot be deleted, while frmContratosObjetos deletes an unused one and lists
@@ -814,7 +814,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J32: ctrRelatContratos filtered through its own menus and period panel: the active
+        /// ctrRelatContratos filtered through its own menus and period panel: the active
         /// contracts, those started in a period and those whose adjustment falls due this month (a
         /// yearly contract adjusted a year ago), each row with its adjustment period, objects, last
         /// and next adjustment, and the objects pane with each object's financial group.
@@ -903,7 +903,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J24: right after frmAtendimentoRegional opens, the region's open order is ticked, so
+        /// Right after frmAtendimentoRegional opens, the region's open order is ticked, so
         /// "Resumo por item" writes the summary of its items without asking to tick one.
         /// </summary>
         [Fact]
@@ -935,7 +935,7 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// J23: on the negotiation screen (frmAtendimento2Negociacao), the second "Aplicar" on an order
+        /// On the negotiation screen (frmAtendimento2Negociacao), the second "Aplicar" on an order
         /// still without items, so with a stored subtotal of zero, spreads the typed subtotal over no line
         /// without failing and shows the order's own subtotal again.
         /// </summary>

@@ -78,7 +78,7 @@ namespace GENOMA.Tests.UserPreVenda
             });
 
         /// <summary>
-        /// J26: card 1 for the customer with two pens and a notebook less 2,00 is saved, read back by
+        /// Card 1 for the customer with two pens and a notebook less 2,00 is saved, read back by
         /// its number (as typing the card reopens it) and printed (F10) to the receipt printer's file:
         /// the customer, the discount line and the total of 21,90. An item without an attendant is refused.
         /// </summary>
@@ -110,7 +110,7 @@ namespace GENOMA.Tests.UserPreVenda
             finally { File.Delete(impressora); }
         }
 
-        /// <summary>J26, "número+": the item's new quantity is saved and the card's total follows it.</summary>
+        /// <summary>"número+": the item's new quantity is saved and the card's total follows it.</summary>
         [Fact]
         public void ItemAlterado_QuantidadeGravada()
         {
@@ -123,7 +123,7 @@ namespace GENOMA.Tests.UserPreVenda
         }
 
         /// <summary>
-        /// J26, the ERP's list: the day's pre-sales with their items; cancelling one with items keeps it
+        /// The ERP's list: the day's pre-sales with their items; cancelling one with items keeps it
         /// listed as cancelled, and a card whose items were all cancelled is removed.
         /// </summary>
         [Fact]

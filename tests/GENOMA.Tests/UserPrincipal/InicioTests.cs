@@ -141,7 +141,7 @@ namespace GENOMA.Tests.UserPrincipal
         }
 
         /// <summary>
-        /// J37: the main window's NFS-e entry opens the screen of the configured API, as the fiscal
+        /// The main window's NFS-e entry opens the screen of the configured API, as the fiscal
         /// documents list's "new" button maps them: PlugNotas frmNFSe, ACBr frmNFSeACBrAPI, Focus frmNFSeFocus.
         /// </summary>
         [Fact]
@@ -173,7 +173,7 @@ namespace GENOMA.Tests.UserPrincipal
         }
 
         /// <summary>
-        /// J85: the issuer job gives the issuer its daily summary configuration, active with nothing ticked, so the main
+        /// The issuer job gives the issuer its daily summary configuration, active with nothing ticked, so the main
         /// window's menu offers the summary and its configuration on a new base.
         /// </summary>
         [Fact]
@@ -190,7 +190,7 @@ namespace GENOMA.Tests.UserPrincipal
         }
 
         /// <summary>
-        /// J7: a logged-in user's favourites, added from the side menu, stand under its "Favoritos"
+        /// A logged-in user's favourites, added from the side menu, stand under its "Favoritos"
         /// folder (image 5), also in the next start's window, open from there and are removed there; one
         /// added while a screen is open goes into that folder and the open screens' folder stays, also
         /// when it makes the folder anew; one removed from the menu search's results leaves the folder.
