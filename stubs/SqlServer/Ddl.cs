@@ -731,8 +731,7 @@ public partial class Motor
             var sub = new List<Tok> { new Tok(TT.LPar, "(") };
             foreach (var t in corpo) { if (t.T == TT.Var && mapa.TryGetValue(t.S, out var sub2)) sub.AddRange(sub2); else sub.Add(t); }
             sub.Add(new Tok(TT.RPar, ")"));
-            var trad = Reescrever(sub);
-            return trad;
+            return Reescrever(sub);
         }
         {
             // multi-statement: the body fills the returned table variable, copied to a temp table

@@ -303,7 +303,7 @@ public partial class Motor
             return;
         }
         if (proc.Equals("sp_reset_connection", StringComparison.OrdinalIgnoreCase)) return;
-        var ret = ExecutarProcedimento(proc, pars.Select(p => (p.nome, (object)p.valor, p.tipo, p.saida)).ToList(), true);
+        var ret = ExecutarProcedimento(proc, pars, true);
         RetornoRpc = ret == null ? 0 : Convert.ToInt32(ret);
     }
 

@@ -263,9 +263,8 @@ public class Sessao
                 // RETURNVALUE token for OUTPUT parameters
                 _esc.Byte(0xAC); _esc.UShort(0); _esc.BVarchar(nome); _esc.Byte(1); _esc.UInt(0); _esc.UShort(0x0001);
                 var col = Coluna.DeTipo(nome, tipo) ?? new Coluna { Tipo = "nvarchar", Tamanho = -1 };
-                var c2 = ((object)col) as Coluna;
-                _esc.TipoInfoPublico(c2);
-                _esc.Valor(c2, Motor.Converter(c2, valor));
+                _esc.TipoInfoPublico(col);
+                _esc.Valor(col, Motor.Converter(col, valor));
             }
             _motor.Saidas.Clear();
             _esc.Byte(0x79); _esc.Int(erro == null ? _motor.RetornoRpc : -6);
