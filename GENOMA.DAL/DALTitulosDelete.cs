@@ -354,59 +354,59 @@ namespace GENOMA.DAL
             using (SqlCommand cmd = new SqlCommand(Sql_Insert_xDelTitulos, cn, trans))
             {
                 // Parâmetros do título
-                cmd.Parameters.Add("@idEmitente", SqlDbType.Int).Value = (object)titulo.idEmitente;
+                cmd.Parameters.Add("@idEmitente", SqlDbType.Int).Value = titulo.idEmitente;
                 // idTitulo is bound as BigInt here and in both history commands. It is the key
                 // that links the archived row to its history lines.
-                cmd.Parameters.Add("@idTitulo", SqlDbType.BigInt).Value = (object)titulo.idTitulo;
-                cmd.Parameters.Add("@idDFiscal", SqlDbType.BigInt).Value = (object)titulo.idDFiscal;
-                cmd.Parameters.Add("@idPessoa", SqlDbType.BigInt).Value = (object)titulo.idPessoa;
+                cmd.Parameters.Add("@idTitulo", SqlDbType.BigInt).Value = titulo.idTitulo;
+                cmd.Parameters.Add("@idDFiscal", SqlDbType.BigInt).Value = titulo.idDFiscal;
+                cmd.Parameters.Add("@idPessoa", SqlDbType.BigInt).Value = titulo.idPessoa;
                 // RP is sent as a single character.
                 cmd.Parameters.Add("@RP", SqlDbType.Char, 1).Value = titulo.RP ?? (object)DBNull.Value;
-                cmd.Parameters.Add("@Emissao", SqlDbType.DateTime).Value = (object)titulo.Emissao;
+                cmd.Parameters.Add("@Emissao", SqlDbType.DateTime).Value = titulo.Emissao;
                 cmd.Parameters.Add("@Documento", SqlDbType.VarChar, 100).Value = titulo.Documento ?? (object)DBNull.Value;
-                cmd.Parameters.Add("@Vencimento", SqlDbType.DateTime).Value = (object)titulo.Vencimento;
-                cmd.Parameters.Add("@idGFinanceiro", SqlDbType.BigInt).Value = (object)titulo.idGFinanceiro;
+                cmd.Parameters.Add("@Vencimento", SqlDbType.DateTime).Value = titulo.Vencimento;
+                cmd.Parameters.Add("@idGFinanceiro", SqlDbType.BigInt).Value = titulo.idGFinanceiro;
                 cmd.Parameters.Add("@DataBaixa", SqlDbType.DateTime).Value = titulo.DataBaixa ?? (object)DBNull.Value;
-                cmd.Parameters.Add("@NumRec", SqlDbType.Int).Value = (object)titulo.NumRec;
+                cmd.Parameters.Add("@NumRec", SqlDbType.Int).Value = titulo.NumRec;
                 cmd.Parameters.Add("@Historico", SqlDbType.VarChar, 200).Value = titulo.Historico ?? (object)DBNull.Value;
-                cmd.Parameters.Add("@Valor", SqlDbType.Decimal).Value = (object)titulo.Valor;
+                cmd.Parameters.Add("@Valor", SqlDbType.Decimal).Value = titulo.Valor;
                 // Money fields are sent as decimal with precision 18 and scale 2, the same setting
                 // used for each amount in this method.
                 cmd.Parameters["@Valor"].Precision = 18;
                 cmd.Parameters["@Valor"].Scale = 2;
-                cmd.Parameters.Add("@Juros", SqlDbType.Decimal).Value = (object)titulo.Juros;
+                cmd.Parameters.Add("@Juros", SqlDbType.Decimal).Value = titulo.Juros;
                 cmd.Parameters["@Juros"].Precision = 18;
                 cmd.Parameters["@Juros"].Scale = 2;
-                cmd.Parameters.Add("@Multa", SqlDbType.Decimal).Value = (object)titulo.Multa;
+                cmd.Parameters.Add("@Multa", SqlDbType.Decimal).Value = titulo.Multa;
                 cmd.Parameters["@Multa"].Precision = 18;
                 cmd.Parameters["@Multa"].Scale = 2;
-                cmd.Parameters.Add("@Desconto", SqlDbType.Decimal).Value = (object)titulo.Desconto;
+                cmd.Parameters.Add("@Desconto", SqlDbType.Decimal).Value = titulo.Desconto;
                 cmd.Parameters["@Desconto"].Precision = 18;
                 cmd.Parameters["@Desconto"].Scale = 2;
-                cmd.Parameters.Add("@Total", SqlDbType.Decimal).Value = (object)titulo.Total;
+                cmd.Parameters.Add("@Total", SqlDbType.Decimal).Value = titulo.Total;
                 cmd.Parameters["@Total"].Precision = 18;
                 cmd.Parameters["@Total"].Scale = 2;
-                cmd.Parameters.Add("@TotalPago", SqlDbType.Decimal).Value = (object)titulo.TotalPago;
+                cmd.Parameters.Add("@TotalPago", SqlDbType.Decimal).Value = titulo.TotalPago;
                 cmd.Parameters["@TotalPago"].Precision = 18;
                 cmd.Parameters["@TotalPago"].Scale = 2;
                 cmd.Parameters.Add("@Nominal", SqlDbType.VarChar, 100).Value = titulo.Nominal ?? (object)DBNull.Value;
                 cmd.Parameters.Add("@NumControle", SqlDbType.VarChar, 50).Value = titulo.NumControle ?? (object)DBNull.Value;
                 cmd.Parameters.Add("@Portador", SqlDbType.VarChar, 25).Value = titulo.Portador ?? (object)DBNull.Value;
                 cmd.Parameters.Add("@Obs", SqlDbType.VarChar, 3500).Value = titulo.Obs ?? (object)DBNull.Value;
-                cmd.Parameters.Add("@idVinculado", SqlDbType.BigInt).Value = (object)titulo.idVinculado;
-                cmd.Parameters.Add("@idTituloUniao", SqlDbType.BigInt).Value = (object)titulo.idTituloUniao;
-                cmd.Parameters.Add("@idTituloRepar", SqlDbType.BigInt).Value = (object)titulo.idTituloRepar;
-                cmd.Parameters.Add("@idLancamento", SqlDbType.BigInt).Value = (object)titulo.idLancamento;
-                cmd.Parameters.Add("@U", SqlDbType.Bit).Value = (object)titulo.U;
-                cmd.Parameters.Add("@R", SqlDbType.Bit).Value = (object)titulo.R;
-                cmd.Parameters.Add("@Cartao", SqlDbType.Bit).Value = (object)titulo.Cartao;
-                cmd.Parameters.Add("@Cheque", SqlDbType.Bit).Value = (object)titulo.Cheque;
-                cmd.Parameters.Add("@Inativo", SqlDbType.Bit).Value = (object)titulo.Inativo;
+                cmd.Parameters.Add("@idVinculado", SqlDbType.BigInt).Value = titulo.idVinculado;
+                cmd.Parameters.Add("@idTituloUniao", SqlDbType.BigInt).Value = titulo.idTituloUniao;
+                cmd.Parameters.Add("@idTituloRepar", SqlDbType.BigInt).Value = titulo.idTituloRepar;
+                cmd.Parameters.Add("@idLancamento", SqlDbType.BigInt).Value = titulo.idLancamento;
+                cmd.Parameters.Add("@U", SqlDbType.Bit).Value = titulo.U;
+                cmd.Parameters.Add("@R", SqlDbType.Bit).Value = titulo.R;
+                cmd.Parameters.Add("@Cartao", SqlDbType.Bit).Value = titulo.Cartao;
+                cmd.Parameters.Add("@Cheque", SqlDbType.Bit).Value = titulo.Cheque;
+                cmd.Parameters.Add("@Inativo", SqlDbType.Bit).Value = titulo.Inativo;
                 cmd.Parameters.Add("@ckNumero", SqlDbType.VarChar, 15).Value = titulo.CkNumero ?? (object)DBNull.Value;
                 cmd.Parameters.Add("@ckTitular", SqlDbType.VarChar, 100).Value = titulo.CkTitular ?? (object)DBNull.Value;
                 cmd.Parameters.Add("@ckCPFCNPJ", SqlDbType.VarChar, 18).Value = titulo.CkCPFCNPJ ?? (object)DBNull.Value;
-                cmd.Parameters.Add("@ckidBanco", SqlDbType.Int).Value = (object)titulo.CkidBanco;
-                cmd.Parameters.Add("@ckTroco", SqlDbType.Decimal).Value = (object)titulo.CkTroco;
+                cmd.Parameters.Add("@ckidBanco", SqlDbType.Int).Value = titulo.CkidBanco;
+                cmd.Parameters.Add("@ckTroco", SqlDbType.Decimal).Value = titulo.CkTroco;
                 cmd.Parameters["@ckTroco"].Precision = 18;
                 cmd.Parameters["@ckTroco"].Scale = 2;
                 cmd.Parameters.Add("@ckCMC7", SqlDbType.VarChar, 34).Value = titulo.CkCMC7 ?? (object)DBNull.Value;
@@ -419,43 +419,43 @@ namespace GENOMA.DAL
                 cmd.Parameters.Add("@BoletoNumeroDocumento", SqlDbType.VarChar, 20).Value = titulo.BoletoNumeroDocumento ?? (object)DBNull.Value;
                 cmd.Parameters.Add("@ckNumConta", SqlDbType.VarChar, 10).Value = titulo.ckNumConta ?? (object)DBNull.Value;
                 cmd.Parameters.Add("@ckAgencia", SqlDbType.VarChar, 4).Value = titulo.ckAgencia ?? (object)DBNull.Value;
-                cmd.Parameters.Add("@xDespAcess", SqlDbType.Bit).Value = (object)titulo.xDespAcess;
-                cmd.Parameters.Add("@idAtendimento", SqlDbType.BigInt).Value = (object)titulo.idAtendimento;
-                cmd.Parameters.Add("@idContrato", SqlDbType.BigInt).Value = (object)titulo.idContrato;
-                cmd.Parameters.Add("@idObjeto", SqlDbType.Int).Value = (object)titulo.idObjeto;
-                cmd.Parameters.Add("@BoletoProtestar", SqlDbType.Bit).Value = (object)titulo.BoletoProtestar;
-                cmd.Parameters.Add("@idConta", SqlDbType.BigInt).Value = (object)titulo.idConta;
-                cmd.Parameters.Add("@idArquivo", SqlDbType.Int).Value = (object)titulo.idArquivo;
+                cmd.Parameters.Add("@xDespAcess", SqlDbType.Bit).Value = titulo.xDespAcess;
+                cmd.Parameters.Add("@idAtendimento", SqlDbType.BigInt).Value = titulo.idAtendimento;
+                cmd.Parameters.Add("@idContrato", SqlDbType.BigInt).Value = titulo.idContrato;
+                cmd.Parameters.Add("@idObjeto", SqlDbType.Int).Value = titulo.idObjeto;
+                cmd.Parameters.Add("@BoletoProtestar", SqlDbType.Bit).Value = titulo.BoletoProtestar;
+                cmd.Parameters.Add("@idConta", SqlDbType.BigInt).Value = titulo.idConta;
+                cmd.Parameters.Add("@idArquivo", SqlDbType.Int).Value = titulo.idArquivo;
                 // VencimentoOriginal and DataProtesto are sent as Date, so any time part is not
                 // kept. Vencimento, by contrast, keeps its time here as DateTime.
-                cmd.Parameters.Add("@VencimentoOriginal", SqlDbType.Date).Value = (object)titulo.VencimentoOriginal;
-                cmd.Parameters.Add("@TxCartorio", SqlDbType.Decimal).Value = (object)titulo.TxCartorio;
+                cmd.Parameters.Add("@VencimentoOriginal", SqlDbType.Date).Value = titulo.VencimentoOriginal;
+                cmd.Parameters.Add("@TxCartorio", SqlDbType.Decimal).Value = titulo.TxCartorio;
                 cmd.Parameters["@TxCartorio"].Precision = 18;
                 cmd.Parameters["@TxCartorio"].Scale = 2;
-                cmd.Parameters.Add("@TxOutras", SqlDbType.Decimal).Value = (object)titulo.TxOutras;
+                cmd.Parameters.Add("@TxOutras", SqlDbType.Decimal).Value = titulo.TxOutras;
                 cmd.Parameters["@TxOutras"].Precision = 18;
                 cmd.Parameters["@TxOutras"].Scale = 2;
-                cmd.Parameters.Add("@idDFiscalTransp", SqlDbType.BigInt).Value = (object)titulo.idDFiscalTransp;
-                cmd.Parameters.Add("@idDFiscalEnergia", SqlDbType.BigInt).Value = (object)titulo.idDFiscalEnergia;
-                cmd.Parameters.Add("@idDFiscalTele", SqlDbType.BigInt).Value = (object)titulo.idDFiscalTele;
+                cmd.Parameters.Add("@idDFiscalTransp", SqlDbType.BigInt).Value = titulo.idDFiscalTransp;
+                cmd.Parameters.Add("@idDFiscalEnergia", SqlDbType.BigInt).Value = titulo.idDFiscalEnergia;
+                cmd.Parameters.Add("@idDFiscalTele", SqlDbType.BigInt).Value = titulo.idDFiscalTele;
                 cmd.Parameters.Add("@BoletoChave", SqlDbType.VarChar, 36).Value = titulo.BoletoChave ?? (object)DBNull.Value;
                 cmd.Parameters.Add("@DataProtesto", SqlDbType.Date).Value = titulo.DataProtesto ?? (object)DBNull.Value;
-                cmd.Parameters.Add("@idCartao", SqlDbType.Int).Value = (object)titulo.idCartao;
-                cmd.Parameters.Add("@TarifaCartao", SqlDbType.Decimal).Value = (object)titulo.TarifaCartao;
+                cmd.Parameters.Add("@idCartao", SqlDbType.Int).Value = titulo.idCartao;
+                cmd.Parameters.Add("@TarifaCartao", SqlDbType.Decimal).Value = titulo.TarifaCartao;
                 cmd.Parameters["@TarifaCartao"].Precision = 18;
                 cmd.Parameters["@TarifaCartao"].Scale = 2;
                 // BoletoDiasProtesto is sent as SmallInt.
-                cmd.Parameters.Add("@BoletoDiasProtesto", SqlDbType.SmallInt).Value = (object)titulo.BoletoDiasProtesto;
-                cmd.Parameters.Add("@BoletoIdConta", SqlDbType.BigInt).Value = (object)titulo.BoletoIdConta;
-                cmd.Parameters.Add("@idCentro", SqlDbType.BigInt).Value = (object)titulo.idCentro;
-                cmd.Parameters.Add("@BoletoInfoHistorico", SqlDbType.Bit).Value = (object)titulo.BoletoInfoHistorico;
-                cmd.Parameters.Add("@BoletoInfoObservacao", SqlDbType.Bit).Value = (object)titulo.BoletoInfoObservacao;
-                cmd.Parameters.Add("@idContaPrevista", SqlDbType.BigInt).Value = (object)titulo.idContaPrevista;
-                cmd.Parameters.Add("@idPessoaAut", SqlDbType.BigInt).Value = (object)titulo.idPessoaAut;
+                cmd.Parameters.Add("@BoletoDiasProtesto", SqlDbType.SmallInt).Value = titulo.BoletoDiasProtesto;
+                cmd.Parameters.Add("@BoletoIdConta", SqlDbType.BigInt).Value = titulo.BoletoIdConta;
+                cmd.Parameters.Add("@idCentro", SqlDbType.BigInt).Value = titulo.idCentro;
+                cmd.Parameters.Add("@BoletoInfoHistorico", SqlDbType.Bit).Value = titulo.BoletoInfoHistorico;
+                cmd.Parameters.Add("@BoletoInfoObservacao", SqlDbType.Bit).Value = titulo.BoletoInfoObservacao;
+                cmd.Parameters.Add("@idContaPrevista", SqlDbType.BigInt).Value = titulo.idContaPrevista;
+                cmd.Parameters.Add("@idPessoaAut", SqlDbType.BigInt).Value = titulo.idPessoaAut;
                 cmd.Parameters.Add("@LinhaDigitavel", SqlDbType.VarChar, 50).Value = titulo.LinhaDigitavel ?? (object)DBNull.Value;
                 cmd.Parameters.Add("@CodigoBarras", SqlDbType.VarChar, 50).Value = titulo.CodigoBarras ?? (object)DBNull.Value;
                 cmd.Parameters.Add("@QRCodePIX", SqlDbType.VarChar, 300).Value = titulo.QRCodePIX ?? (object)DBNull.Value;
-                cmd.Parameters.Add("@Api", SqlDbType.Bit).Value = (object)titulo.Api;
+                cmd.Parameters.Add("@Api", SqlDbType.Bit).Value = titulo.Api;
                 cmd.Parameters.Add("@BoletoAuxCode", SqlDbType.VarChar, 40).Value = titulo.BoletoAuxCode ?? (object)DBNull.Value;
 
                 try
@@ -484,7 +484,7 @@ namespace GENOMA.DAL
                 cmd.Parameters.Add("@IdDel", SqlDbType.Int).Value = _idDel;
                 // Only @IdDel and @idTitulo are bound here. Every other value comes from the
                 // existing history rows.
-                cmd.Parameters.Add("@idTitulo", SqlDbType.BigInt).Value = (object)titulo.idTitulo;
+                cmd.Parameters.Add("@idTitulo", SqlDbType.BigInt).Value = titulo.idTitulo;
 
                 try
                 {
@@ -508,40 +508,40 @@ namespace GENOMA.DAL
                 cmd.Parameters.Add("@IdDel", SqlDbType.Int).Value = _idDel;
                 // This binds the same idTitulo used for the archived row and the copied history.
                 // It is used both for the stored column and for the MAX(idHistorico) lookup.
-                cmd.Parameters.Add("@idTitulo", SqlDbType.BigInt).Value = (object)titulo.idTitulo;
-                cmd.Parameters.Add("@idPessoa", SqlDbType.BigInt).Value = (object)titulo.idPessoa;
+                cmd.Parameters.Add("@idTitulo", SqlDbType.BigInt).Value = titulo.idTitulo;
+                cmd.Parameters.Add("@idPessoa", SqlDbType.BigInt).Value = titulo.idPessoa;
                 // idUsuario records who performed the deletion, taken from UsuarioAtual. It is not
                 // the person on the record.
                 cmd.Parameters.Add("@idUsuario", SqlDbType.BigInt).Value = UsuarioAtual.idPessoa;
                 cmd.Parameters.Add("@Documento", SqlDbType.VarChar, 25).Value = titulo.Documento ?? (object)DBNull.Value;
                 // On the deletion line, Vencimento is sent as Date, so its time part is not kept,
                 // unlike in the archived record.
-                cmd.Parameters.Add("@Vencimento", SqlDbType.Date).Value = (object)titulo.Vencimento;
+                cmd.Parameters.Add("@Vencimento", SqlDbType.Date).Value = titulo.Vencimento;
                 cmd.Parameters.Add("@DataBaixa", SqlDbType.DateTime).Value = titulo.DataBaixa ?? (object)DBNull.Value;
                 cmd.Parameters.Add("@Historico", SqlDbType.VarChar, 200).Value = titulo.Historico ?? (object)DBNull.Value;
-                cmd.Parameters.Add("@Valor", SqlDbType.Decimal).Value = (object)titulo.Valor;
+                cmd.Parameters.Add("@Valor", SqlDbType.Decimal).Value = titulo.Valor;
                 cmd.Parameters["@Valor"].Precision = 18;
                 cmd.Parameters["@Valor"].Scale = 2;
-                cmd.Parameters.Add("@Juros", SqlDbType.Decimal).Value = (object)titulo.Juros;
+                cmd.Parameters.Add("@Juros", SqlDbType.Decimal).Value = titulo.Juros;
                 cmd.Parameters["@Juros"].Precision = 18;
                 cmd.Parameters["@Juros"].Scale = 2;
-                cmd.Parameters.Add("@Multa", SqlDbType.Decimal).Value = (object)titulo.Multa;
+                cmd.Parameters.Add("@Multa", SqlDbType.Decimal).Value = titulo.Multa;
                 cmd.Parameters["@Multa"].Precision = 18;
                 cmd.Parameters["@Multa"].Scale = 2;
-                cmd.Parameters.Add("@Desconto", SqlDbType.Decimal).Value = (object)titulo.Desconto;
+                cmd.Parameters.Add("@Desconto", SqlDbType.Decimal).Value = titulo.Desconto;
                 cmd.Parameters["@Desconto"].Precision = 18;
                 cmd.Parameters["@Desconto"].Scale = 2;
-                cmd.Parameters.Add("@Total", SqlDbType.Decimal).Value = (object)titulo.Total;
+                cmd.Parameters.Add("@Total", SqlDbType.Decimal).Value = titulo.Total;
                 cmd.Parameters["@Total"].Precision = 18;
                 cmd.Parameters["@Total"].Scale = 2;
-                cmd.Parameters.Add("@TotalPago", SqlDbType.Decimal).Value = (object)titulo.TotalPago;
+                cmd.Parameters.Add("@TotalPago", SqlDbType.Decimal).Value = titulo.TotalPago;
                 cmd.Parameters["@TotalPago"].Precision = 18;
                 cmd.Parameters["@TotalPago"].Scale = 2;
-                cmd.Parameters.Add("@VencimentoOriginal", SqlDbType.Date).Value = (object)titulo.VencimentoOriginal;
-                cmd.Parameters.Add("@TxCartorio", SqlDbType.Decimal).Value = (object)titulo.TxCartorio;
+                cmd.Parameters.Add("@VencimentoOriginal", SqlDbType.Date).Value = titulo.VencimentoOriginal;
+                cmd.Parameters.Add("@TxCartorio", SqlDbType.Decimal).Value = titulo.TxCartorio;
                 cmd.Parameters["@TxCartorio"].Precision = 18;
                 cmd.Parameters["@TxCartorio"].Scale = 2;
-                cmd.Parameters.Add("@TxOutras", SqlDbType.Decimal).Value = (object)titulo.TxOutras;
+                cmd.Parameters.Add("@TxOutras", SqlDbType.Decimal).Value = titulo.TxOutras;
                 cmd.Parameters["@TxOutras"].Precision = 18;
                 cmd.Parameters["@TxOutras"].Scale = 2;
                 cmd.Parameters.Add("@Obs", SqlDbType.VarChar, 3500).Value = titulo.Obs ?? (object)DBNull.Value;
