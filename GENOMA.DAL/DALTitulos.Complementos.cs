@@ -14,9 +14,9 @@ namespace GENOMA.DAL
     /// </summary>
     public partial class DALTitulos
     {
-        private static DataTable ConsultarT(string sql, params SqlParameter[] p) => ComandosSql.Consultar(Dados.StringDeConexao, sql, p);
-        private static int ExecutarT(string sql, params SqlParameter[] p) => ComandosSql.Executar(Dados.StringDeConexao, sql, p);
-        private static SqlParameter PT(string nome, object valor) => ComandosSql.P(nome, valor);
+        private static DataTable Consultar(string sql, params SqlParameter[] p) => ComandosSql.Consultar(Dados.StringDeConexao, sql, p);
+        private static int Executar(string sql, params SqlParameter[] p) => ComandosSql.Executar(Dados.StringDeConexao, sql, p);
+        private static SqlParameter P(string nome, object valor) => ComandosSql.P(nome, valor);
 
         /// <summary>
         /// Desfaz a baixa: apaga os lançamentos e o registro da baixa, os detalhes de pagamento e o
@@ -24,18 +24,18 @@ namespace GENOMA.DAL
         /// </summary>
         public void DesfazerBaixa(long idTitulo)
         {
-            DataTable dt = ConsultarT("SELECT DataBaixa FROM Titulos WHERE idTitulo = @idTitulo", PT("@idTitulo", idTitulo));
+            DataTable dt = Consultar("SELECT DataBaixa FROM Titulos WHERE idTitulo = @idTitulo", P("@idTitulo", idTitulo));
             if (dt.Rows.Count == 0) throw new Exception("Título não encontrado.");
             if (dt.Rows[0]["DataBaixa"] == DBNull.Value) throw new Exception("Título não está baixado.");
 
-            ExecutarT(
+            Executar(
                 "DELETE FROM Lancamentos WHERE idTitulo = @idTitulo; " +
                 "DELETE FROM TitulosBaixa WHERE idTitulo = @idTitulo; " +
                 "DELETE FROM TitulosDetalhesPagto WHERE idTitulo = @idTitulo; " +
                 "DELETE FROM Titulos WHERE idTituloRepar = @idTitulo AND DataBaixa IS NULL; " +
                 "UPDATE Titulos SET DataBaixa = NULL, TotalPago = 0, Juros = 0, Multa = 0, TxCartorio = 0, TxOutras = 0, Desconto = 0, Deducao = 0, Total = Valor, NumRec = NULL, Atualizacao = GETDATE() " +
                 "WHERE idTitulo = @idTitulo;",
-                PT("@idTitulo", idTitulo));
+                P("@idTitulo", idTitulo));
         }
 
         /// <summary>
@@ -53,25 +53,25 @@ namespace GENOMA.DAL
                 if (celula?.Value != null && celula.Value != DBNull.Value) ids.Add(Convert.ToInt64(celula.Value));
             }
             if (ids.Count < 2) throw new Exception("Selecione dois ou mais títulos para unificar.");
-            if (ConsultarT($"SELECT idTitulo FROM Titulos WHERE DataBaixa IS NOT NULL AND idTitulo IN ({string.Join(", ", ids)})").Rows.Count > 0)
+            if (Consultar($"SELECT idTitulo FROM Titulos WHERE DataBaixa IS NOT NULL AND idTitulo IN ({string.Join(", ", ids)})").Rows.Count > 0)
                 throw new Exception("Um ou mais títulos selecionados já estão baixados.");
 
             titulo.U = true;
             Incluir(titulo, titulo.Valor, 1, 0);
             long novo = Codigos[0];
-            ExecutarT($"UPDATE Titulos SET idTituloUniao = @novo, Inativo = 1, Atualizacao = GETDATE() WHERE idTitulo IN ({string.Join(", ", ids)})", PT("@novo", novo));
+            Executar($"UPDATE Titulos SET idTituloUniao = @novo, Inativo = 1, Atualizacao = GETDATE() WHERE idTitulo IN ({string.Join(", ", ids)})", P("@novo", novo));
             return novo;
         }
 
         /// <summary>Desfaz a união: o título unificado (em aberto) é excluído e os originais voltam a valer.</summary>
         public void CancelarParcelamento(long idTitulo)
         {
-            DataTable dt = ConsultarT("SELECT DataBaixa FROM Titulos WHERE idTitulo = @idTitulo", PT("@idTitulo", idTitulo));
+            DataTable dt = Consultar("SELECT DataBaixa FROM Titulos WHERE idTitulo = @idTitulo", P("@idTitulo", idTitulo));
             if (dt.Rows.Count > 0 && dt.Rows[0]["DataBaixa"] != DBNull.Value)
                 throw new Exception("O título unificado já está baixado. Desfaça a baixa primeiro.");
-            ExecutarT("UPDATE Titulos SET idTituloUniao = NULL, Inativo = 0, Atualizacao = GETDATE() WHERE idTituloUniao = @idTitulo; " +
-                      "DELETE FROM Lancamentos WHERE idTitulo = @idTitulo; " +
-                      "DELETE FROM Titulos WHERE idTitulo = @idTitulo;", PT("@idTitulo", idTitulo));
+            Executar("UPDATE Titulos SET idTituloUniao = NULL, Inativo = 0, Atualizacao = GETDATE() WHERE idTituloUniao = @idTitulo; " +
+                     "DELETE FROM Lancamentos WHERE idTitulo = @idTitulo; " +
+                     "DELETE FROM Titulos WHERE idTitulo = @idTitulo;", P("@idTitulo", idTitulo));
         }
 
         /// <summary>Número de recibo do título: o que ele já tem, ou o próximo da sequência do emitente.</summary>
@@ -82,7 +82,7 @@ namespace GENOMA.DAL
                 "  SELECT @num = COALESCE(MAX(NumRec), 0) + 1 FROM Titulos WHERE idEmitente = (SELECT idEmitente FROM Titulos WHERE idTitulo = @idTitulo) " +
                 "  UPDATE Titulos SET NumRec = @num WHERE idTitulo = @idTitulo " +
                 "END " +
-                "SELECT @num", PT("@idTitulo", idTitulo)) ?? 0);
+                "SELECT @num", P("@idTitulo", idTitulo)) ?? 0);
 
         private static DetalhesPagto MontarDetalhe(DataRow dr)
         {
@@ -99,16 +99,16 @@ namespace GENOMA.DAL
 
         /// <summary>Detalhes de pagamento do título; tPag restringe aos meios informados.</summary>
         public List<DetalhesPagto> RelatTituloDetalhesPagtos(long idTitulo, List<short> tPag = null)
-            => ConsultarT("SELECT * FROM TitulosDetalhesPagto WHERE idTitulo = @idTitulo" +
-                          (tPag != null && tPag.Any() ? $" AND tPag IN ({string.Join(", ", tPag)})" : string.Empty) + " ORDER BY idTituloDetalhePagto",
-                    PT("@idTitulo", idTitulo))
+            => Consultar("SELECT * FROM TitulosDetalhesPagto WHERE idTitulo = @idTitulo" +
+                         (tPag != null && tPag.Any() ? $" AND tPag IN ({string.Join(", ", tPag)})" : string.Empty) + " ORDER BY idTituloDetalhePagto",
+                    P("@idTitulo", idTitulo))
                 .Rows.Cast<DataRow>().Select(MontarDetalhe).ToList();
 
         /// <summary>Valor pago por meio de pagamento (valor menos troco).</summary>
         public TipoDetalhesPagto TipoPagtos(long idTitulo)
             => new TipoDetalhesPagto
             {
-                TiposValores = ConsultarT("SELECT tPag, SUM(COALESCE(vPag, 0) - COALESCE(Troco, 0)) AS Valor FROM TitulosDetalhesPagto WHERE idTitulo = @idTitulo GROUP BY tPag", PT("@idTitulo", idTitulo))
+                TiposValores = Consultar("SELECT tPag, SUM(COALESCE(vPag, 0) - COALESCE(Troco, 0)) AS Valor FROM TitulosDetalhesPagto WHERE idTitulo = @idTitulo GROUP BY tPag", P("@idTitulo", idTitulo))
                     .Rows.Cast<DataRow>().Select(dr => new TiposValores { TPag = Convert.ToInt32(dr["tPag"]), Valor = Convert.ToDecimal(dr["Valor"]) }).ToList()
             };
 
@@ -118,13 +118,13 @@ namespace GENOMA.DAL
         /// </summary>
         public void AnaliseGrupoFinanceiro(DateTime dataInicial, DateTime dataFinal, string RP)
         {
-            DataTable dt = ConsultarT(
+            DataTable dt = Consultar(
                 "SELECT COALESCE(g.Codigo, '') AS Codigo, COALESCE(g.DescFull, '(Sem grupo)') AS Grupo, COUNT(1) AS Titulos, " +
                 "  SUM(CASE WHEN t.DataBaixa IS NULL THEN t.Total ELSE 0 END) AS EmAberto, SUM(COALESCE(t.TotalPago, 0)) AS Pago, SUM(t.Total) AS Total " +
                 "FROM Titulos t LEFT JOIN GFinanceiroH g ON g.idGFinanceiro = t.idGFinanceiro " +
                 "WHERE t.RP = @RP AND COALESCE(t.Inativo, 0) = 0 AND (t.idTituloRepar IS NULL OR t.idTituloRepar > 0) AND t.Vencimento BETWEEN @ini AND @fim " +
                 "GROUP BY g.Codigo, g.DescFull ORDER BY g.Codigo",
-                PT("@RP", RP), PT("@ini", dataInicial.Date), PT("@fim", dataFinal.Date.AddDays(1).AddSeconds(-1)));
+                P("@RP", RP), P("@ini", dataInicial.Date), P("@fim", dataFinal.Date.AddDays(1).AddSeconds(-1)));
 
             using (Form frm = new Form
             {
