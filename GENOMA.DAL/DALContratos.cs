@@ -377,7 +377,7 @@ namespace GENOMA.DAL
                     int periodicidade = Convert.ToInt32(dr["Periodicidade"]);
                     int parcelas = Math.Max(1, dr["QtdParcelas"] == DBNull.Value ? 1 : Convert.ToInt32(dr["QtdParcelas"]));
                     decimal parcela = Math.Round(Convert.ToDecimal(dr["Valor"]) / parcelas, 2);
-                    DateTime? fimContrato = null;
+                    DateTime? novoVenctoAtual = null;
 
                     while (vencto <= dataFim.Date && (dr["DataFinal"] == DBNull.Value || vencto <= Convert.ToDateTime(dr["DataFinal"])))
                     {
@@ -403,14 +403,14 @@ namespace GENOMA.DAL
                         cmd.Parameters.AddWithValue("@Protestar", dr["ProtestoAutomatico"]);
                         cmd.ExecuteNonQuery();
                         vencto = ProximoVencimento(vencto, periodicidade);
-                        fimContrato = vencto;
+                        novoVenctoAtual = vencto;
                     }
 
-                    if (fimContrato.HasValue)
+                    if (novoVenctoAtual.HasValue)
                     {
                         SqlCommand upd = new SqlCommand(Convert.ToInt32(dr["idObjeto"]) == 0 ? "UPDATE Contratos SET VenctoAtual = @VenctoAtual WHERE idContrato = @idContrato"
                             : "UPDATE ContratosValores SET VenctoAtual = @VenctoAtual WHERE idContrato = @idContrato AND idObjeto = @idObjeto", cn, t);
-                        upd.Parameters.AddWithValue("@VenctoAtual", fimContrato.Value);
+                        upd.Parameters.AddWithValue("@VenctoAtual", novoVenctoAtual.Value);
                         upd.Parameters.AddWithValue("@idContrato", dr["idContrato"]);
                         upd.Parameters.AddWithValue("@idObjeto", dr["idObjeto"]);
                         upd.ExecuteNonQuery();
