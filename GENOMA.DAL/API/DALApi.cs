@@ -67,7 +67,7 @@ namespace GENOMA.DAL.API
                 {
                     IdGenoma = idItem,
                     Descricao = dr["Descricao"].ToString(),
-                    Tipo = dr["Tipo"] != DBNull.Value && Convert.ToInt32(dr["Tipo"]) == 9 ? TipoItemAPI.Servico : TipoItemAPI.Produto,
+                    Tipo = dr["Tipo"] != DBNull.Value && Convert.ToInt32(dr["Tipo"]) == (int)TipoItemAPI.Servico ? TipoItemAPI.Servico : TipoItemAPI.Produto,
                     Referencia = dr["Referencia"] as string,
                     Observacao = dr["Observacoes"] as string,
                     Sku = dr["SKU"] as string,
