@@ -145,8 +145,8 @@ namespace GENOMA.UserInterface
             // are reset to zeros, blanks and the default issuer's state and city.
             if (DF.ModFrete != 9)
             {
-                cboTransportador.SelectedValue = Convert.ToInt64(DF.idTransportador);
-                cboTransportadorEndereco.SelectedValue = Convert.ToInt32(DF.idEnderecoTrans);
+                cboTransportador.SelectedValue = DF.idTransportador;
+                cboTransportadorEndereco.SelectedValue = DF.idEnderecoTrans;
                 txtTranspBaseCalculo.Text = DF.TranspBaseCalculo.ToString();
                 txtTranspValServico.Text = DF.TranspValorServico.ToString();
                 txtTranspAliquota.Text = DF.TranspAliquota.ToString();

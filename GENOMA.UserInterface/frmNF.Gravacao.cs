@@ -537,7 +537,7 @@ namespace GENOMA.UserInterface
 
         private void cboUFIESubstituto_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            txtIESubstituto.UF = Convert.ToString(cboUFIESubstituto.Text);
+            txtIESubstituto.UF = cboUFIESubstituto.Text;
         }
     }
 }

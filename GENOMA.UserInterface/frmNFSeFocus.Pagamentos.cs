@@ -40,7 +40,7 @@ namespace GENOMA.UserInterface
                 return;
             }
 
-            frmPagtoCartao frmCartao = new frmPagtoCartao(lblTroco.Valor, DF.idDFiscal, TipoDoc.DocumentoFiscal, cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.Receita : TipoDetalhePagamento_DR.Despesa, Convert.ToInt32(txtNumNF.Valor32));
+            frmPagtoCartao frmCartao = new frmPagtoCartao(lblTroco.Valor, DF.idDFiscal, TipoDoc.DocumentoFiscal, cboTipoOperacao.SelectedIndex == 0 ? TipoDetalhePagamento_DR.Receita : TipoDetalhePagamento_DR.Despesa, txtNumNF.Valor32);
             frmCartao.ShowInTaskbar = false;
             frmCartao.ShowDialog();
 

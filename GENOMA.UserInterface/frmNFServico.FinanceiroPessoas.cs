@@ -52,7 +52,7 @@ namespace GENOMA.UserInterface
                             lct.DataCompensado = BLLGeral.DataHoraServidor;
                             lct.DataOcorrencia = BLLGeral.DataHoraServidor;
                             lct.DataVencimento = BLLGeral.DataHoraServidor;
-                            lct.Documento = "NF" + Convert.ToInt64(txtNumNF.Valor64);
+                            lct.Documento = "NF" + txtNumNF.Valor64;
                             lct.Historico = lct.Documento + " - " + DF.Nome;
                             lct.Valor = itemP.vPagFinal;
                             lct.idGFinanceiro = itemP.GFinanceiro.idGFinanceiro;
@@ -299,7 +299,7 @@ namespace GENOMA.UserInterface
                             // An unpaid row keeps its own document text. The history is still
                             // built from the invoice number.
                             lct.Documento = itemP.Documento;
-                            lct.Historico = "NF" + Convert.ToInt64(txtNumNF.Valor64) + " - " + DF.Nome;
+                            lct.Historico = "NF" + txtNumNF.Valor64 + " - " + DF.Nome;
                             lct.Valor = itemP.vPagFinal;
                             lct.idGFinanceiro = itemP.GFinanceiro.idGFinanceiro;
                             lct.idEmitente = EmitentePadrao.idEmitente;

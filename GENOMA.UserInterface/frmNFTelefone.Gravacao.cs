@@ -517,7 +517,7 @@ namespace GENOMA.UserInterface
                         // configured evitarCentavos setting is passed along to it.
                         decimal[] parcela = Converter.toParcelas((int)txtQtdParcela.Valor, txtFaturaValLiquido.Valor, Util.Config.evitarCentavos);
 
-                        for (int i = 0; (decimal)i < txtQtdParcela.Valor; i++)
+                        for (int i = 0; i < txtQtdParcela.Valor; i++)
                         {
                             dgvDuplicatas.Rows.Add(1);
                             dgvDuplicatas.CurrentCell = dgvDuplicatas.Rows[dgvDuplicatas.Rows.Count - 1].Cells[1];

@@ -147,8 +147,8 @@ namespace GENOMA.UserInterface
                 // selecionar a transportadora
                 if (DF.idTransportador > 0)
                 {
-                    cboTransportador.SelectedValue = Convert.ToInt64(DF.idTransportador);
-                    cboTransportadorEndereco.SelectedValue = Convert.ToInt32(DF.idEnderecoTrans);
+                    cboTransportador.SelectedValue = DF.idTransportador;
+                    cboTransportadorEndereco.SelectedValue = DF.idEnderecoTrans;
                 }
                 else
                     SelecionarTransportadorPadrao();

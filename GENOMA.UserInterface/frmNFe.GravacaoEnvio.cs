@@ -86,7 +86,7 @@ namespace GENOMA.UserInterface
             mnuImpAtend.Enabled = mnuAlterar.Enabled = mnuEnviarNotaSefaz.Enabled = false;
             BotoesFormularios botao = new BotoesFormularios(pnFerramentas, mnuOpcoes);
             botao.AlterarEnabled();
-            AnalisarPagamento(Convert.ToDecimal(lblTotalInformado.Valor), Convert.ToDecimal(lblTroco.Valor));
+            AnalisarPagamento(lblTotalInformado.Valor, lblTroco.Valor);
         }
 
         /// <summary>
