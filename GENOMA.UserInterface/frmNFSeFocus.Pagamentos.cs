@@ -318,8 +318,8 @@ namespace GENOMA.UserInterface
             // Fatura wins over everything; without it, xMovimentaFinanceiro chooses between
             // Parcela and Outros.
             return escolhaporFatura
-                ? (short)1
-                : DF.xMovimentaFinanceiro ? (short)0 : (short)2;
+                ? 1
+                : DF.xMovimentaFinanceiro ? 0 : 2;
         }
 
         private void GerenciarFinanceiro(bool cancelamento)
