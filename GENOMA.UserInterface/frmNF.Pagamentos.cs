@@ -365,9 +365,7 @@ namespace GENOMA.UserInterface
 
             // Forced form 1 wins over the finance flag; for example a single 1 x card payment with
             // finance enabled gives 0, and the same with a title added gives 1.
-            int tipoPagto = temPgtoDifCartoes == true ? 1 : (DF.xMovimentaFinanceiro ? 0 : 2);
-
-            return tipoPagto;
+            return temPgtoDifCartoes == true ? 1 : (DF.xMovimentaFinanceiro ? 0 : 2);
         }
 
         /// <summary>

@@ -505,8 +505,7 @@ namespace GENOMA.UserInterface
                     det_valor += Convert.ToDecimal(row.Cells["colDPValorTotal"].Value) - Convert.ToDecimal(row.Cells["colDPTroco"].Value);
                 }
 
-            var tuple = new Tuple<decimal, decimal>(det_valor, det_troco);
-            return tuple;
+            return new Tuple<decimal, decimal>(det_valor, det_troco);
         }
 
         private void CarregarPagtos()

@@ -40,8 +40,7 @@ namespace GENOMA.UserInterface
                 }
             }
 
-            var ret = new Tuple<decimal, decimal>(valor, troco);
-            return ret;
+            return new Tuple<decimal, decimal>(valor, troco);
         }
 
         /// <summary>
