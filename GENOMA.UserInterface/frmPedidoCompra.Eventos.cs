@@ -99,7 +99,7 @@ namespace GENOMA.UserInterface
 
         private void CriaHtml() => ObjPedido.ImprimeHtml(Pedido);
 
-        private void EbibirPedidoHTML() => ObjPedido.ExibirPedidoHTML();
+        private void ExibirPedidoHTML() => ObjPedido.ExibirPedidoHTML();
 
         /// <summary>
         /// Printing needs a successful Gravar in this session and at least one grid row. Nothing is
@@ -128,7 +128,7 @@ namespace GENOMA.UserInterface
                     tabAtendimento.Enabled = tabDados.Enabled = pnBotoesItens.Enabled = pnLancaItens.Enabled = btNovo.Enabled = btGravar.Enabled = btExcluir.Enabled = btImprimir.Enabled = false;
                     try
                     {
-                        EbibirPedidoHTML();
+                        ExibirPedidoHTML();
                         if (frmImprimir.email)
                         {
                             // The PDF is built from the stored order id before the e-mail step; keep
