@@ -57,15 +57,15 @@ namespace GENOMA.UserInterface
             else
                 txtHSaida.Text = string.Empty;
 
-            cboFinalidade.SelectedIndex = RetornarIndice((int)DF.Finalidade, "Finalidade");
-            cboFormaPagto.SelectedIndex = RetornarIndice((int)DF.FormaPagamento, "FormaPagamento");            
+            cboFinalidade.SelectedIndex = RetornarIndice(DF.Finalidade, "Finalidade");
+            cboFormaPagto.SelectedIndex = RetornarIndice(DF.FormaPagamento, "FormaPagamento");            
             cboResponsavel.SelectedValue = DF.idResponsavel;
             txtInfoComplementar.Text = DF.InfoContribuinte;
 
             previa_numNFS = DF.Numero.ToString();
             txtNumNF.Text = previa_numNFS;
             txtSerie.Text = DF.Serie;
-            cboTipoOperacao.SelectedIndex = RetornarIndice((int)DF.TipoOperacao, "TipoOperacao");
+            cboTipoOperacao.SelectedIndex = RetornarIndice(DF.TipoOperacao, "TipoOperacao");
             if (cboNatureza.SelectedIndex < 0 && cboNatureza.Items.Count > 0)
                 cboNatureza.SelectedIndex = 0;           
             txtTotServicos.Text = DF.TotalServicos.ToString();

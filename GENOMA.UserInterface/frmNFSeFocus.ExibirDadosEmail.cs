@@ -71,15 +71,15 @@ namespace GENOMA.UserInterface
 			// "14:05:09.1234567"; a shorter string would throw.
 			if (DF.HoraSaida != null) txtHSaida.Text = DF.HoraSaida.Value.ToString().Substring(0, 8); else txtHSaida.Text = string.Empty;
 
-			cboFinalidade.SelectedIndex = RetornarIndice((int)DF.Finalidade, "Finalidade");
-			cboFormaPagto.SelectedIndex = RetornarIndice((int)DF.FormaPagamento, "FormaPagamento");
+			cboFinalidade.SelectedIndex = RetornarIndice(DF.Finalidade, "Finalidade");
+			cboFormaPagto.SelectedIndex = RetornarIndice(DF.FormaPagamento, "FormaPagamento");
 			cboResponsavel.SelectedValue = DF.idResponsavel;
 			txtInfoComplementar.Text = DF.InfoContribuinte;
 
 			this.previa_numNFS = DF.Numero.ToString(); txtNumNF.Text = previa_numNFS;
 			txtSerie.Text = DF.Serie;
 
-			cboTipoOperacao.SelectedIndex = RetornarIndice((int)DF.TipoOperacao, "TipoOperacao");
+			cboTipoOperacao.SelectedIndex = RetornarIndice(DF.TipoOperacao, "TipoOperacao");
 			if (cboNatureza.SelectedIndex < 0 && cboNatureza.Items.Count > 0) cboNatureza.SelectedIndex = 0;
 
 			txtTotServicos.Text = DF.TotalServicos.ToString();

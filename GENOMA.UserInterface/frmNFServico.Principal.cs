@@ -53,9 +53,9 @@ namespace GENOMA.UserInterface
             txtDSaida.Text = DF.DataSaida?.ToShortDateString() ?? string.Empty;
             txtHSaida.Text = DF.HoraSaida?.ToString().Substring(0, 8) ?? string.Empty;
 
-            cboFinalidade.SelectedIndex = RetornarIndice((int)DF.Finalidade, "Finalidade");
-            cboFormaPagto.SelectedIndex = RetornarIndice((int)DF.FormaPagamento, "FormaPagamento");
-            cboTipoOperacao.SelectedIndex = RetornarIndice((int)DF.TipoOperacao, "TipoOperacao");
+            cboFinalidade.SelectedIndex = RetornarIndice(DF.Finalidade, "Finalidade");
+            cboFormaPagto.SelectedIndex = RetornarIndice(DF.FormaPagamento, "FormaPagamento");
+            cboTipoOperacao.SelectedIndex = RetornarIndice(DF.TipoOperacao, "TipoOperacao");
             cboResponsavel.SelectedValue = DF.idResponsavel;
             txtInfoComplementar.Text = DF.InfoContribuinte;
 
