@@ -117,7 +117,7 @@ namespace GENOMA.UserInterface
             var NF = objDFE.Exibir();
             if (NF != null && NF.idDFiscalEnergia > 0)
             {
-                this.cboSituacao.SelectedIndex = (int)NF.Situacao;
+                this.cboSituacao.SelectedIndex = NF.Situacao;
                 this.cboFornecedor.SelectedValue = NF.idPessoa;
                 this.cboEndereco.SelectedValue = NF.idEndereco;
                 // The CFOP list depends on the supplier address, so it must be reloaded after the
@@ -322,7 +322,7 @@ namespace GENOMA.UserInterface
             CarregarFornecedores(NF.idPessoa);
             CarregarResponsavel(NF.idResponsavel);
 
-            this.cboSituacao.SelectedIndex = (int)NF.Situacao;
+            this.cboSituacao.SelectedIndex = NF.Situacao;
             this.cboFornecedor.SelectedValue = NF.idPessoa;
             this.cboEndereco.SelectedValue = NF.idEndereco;
             CarregarCFOPEnergia();

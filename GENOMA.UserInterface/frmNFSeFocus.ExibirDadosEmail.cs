@@ -107,7 +107,7 @@ namespace GENOMA.UserInterface
 			cboIND_NAT_RET.SelectedIndex = RetornarIndice(cboIND_NAT_RET.Name, DF.IND_NAT_RET);
 			txtCOD_REC.Text = DF.COD_REC;
 			cboTipoRecolhimento.SelectedIndex = DF.TipoRecolhimento == "A" ? 0 : 1;
-			cboTipoRetenPisCofinsCsll.SelectedIndex = (int)DF.TipoRetenPisCofinsCsll;
+			cboTipoRetenPisCofinsCsll.SelectedIndex = DF.TipoRetenPisCofinsCsll;
 
 			lblChaveAcesso.Text = string.IsNullOrWhiteSpace(DF.ChaveNFe) ? "..." : DF.ChaveNFe;
 			lblCodVerificacao.Text = string.IsNullOrWhiteSpace(DF.CodVerificacao) ? "..." : DF.CodVerificacao;

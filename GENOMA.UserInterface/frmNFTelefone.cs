@@ -248,7 +248,7 @@ namespace GENOMA.UserInterface
                 {
                     // Situacao is cast directly to a combo index, so its numeric values must match
                     // the item order of cboSituacao.
-                    this.cboSituacao.SelectedIndex = (int)NF.Situacao;
+                    this.cboSituacao.SelectedIndex = NF.Situacao;
 
                     this.cboFornecedor.SelectedValue = NF.idPessoa;
                     this.cboEndereco.SelectedValue = NF.idEndereco;
@@ -460,7 +460,7 @@ namespace GENOMA.UserInterface
             CarregarFornecedores(NF.idPessoa);
             CarregarResponsavel(NF.idResponsavel);
 
-            this.cboSituacao.SelectedIndex = (int)NF.Situacao;
+            this.cboSituacao.SelectedIndex = NF.Situacao;
             this.cboFornecedor.SelectedValue = NF.idPessoa;
             this.cboEndereco.SelectedValue = NF.idEndereco;
             this.CarregarCFOPTele();

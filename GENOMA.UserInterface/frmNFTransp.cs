@@ -361,7 +361,7 @@ namespace GENOMA.UserInterface
             this.CarregarResponsavel(NF.idResponsavel);
             // The stored situation value is used directly as the combo index, so the enum order
             // must follow the combo item order.
-            this.cboSituacao.SelectedIndex = (Int32)NF.Situacao;
+            this.cboSituacao.SelectedIndex = NF.Situacao;
             this.cboTransportador.SelectedValue = NF.idPessoa;
             this.cboEndereco.SelectedValue = NF.idEndereco;
             // The CFOP list is reloaded for the stored address before the stored CFOP is selected

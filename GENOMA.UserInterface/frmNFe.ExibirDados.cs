@@ -61,7 +61,7 @@ namespace GENOMA.UserInterface
 
             txtEspecie.Text = DF.Especie;
             cboFinalidade.SelectedIndex = RetornarIndice(DF.Finalidade, "Finalidade");
-            cboTpNFDebitoCredito.SelectedIndex = (int) DF.TpNFDebitoCredito;
+            cboTpNFDebitoCredito.SelectedIndex = DF.TpNFDebitoCredito;
             cboFormaPagto.SelectedIndex = RetornarIndice(DF.FormaPagamento, "FormaPagamento");
             cboIndIEDest.SelectedIndex = RetornarIndice(DF.IndIEDest, "IndIEDest");
             cboResponsavel.SelectedValue = DF.idResponsavel;
@@ -113,7 +113,7 @@ namespace GENOMA.UserInterface
             txtBaseCalcISS.Text = DF.BaseCalculoISS.ToString();
             txtPISServ.Text = DF.PISServico.ToString();
             txtTotISS.Text = DF.TotalISS.ToString();
-            cboISSRegimeEspecial.SelectedIndex = (int) DF.ISSRegimeEspecial;
+            cboISSRegimeEspecial.SelectedIndex = DF.ISSRegimeEspecial;
             txtTotDeducoesISS.Text = DF.ISSTotDeducoes.ToString();
             txtTotOutrosISS.Text = DF.ISSTotOutros.ToString();
             txtTotDescIncond.Text = DF.ISSTotDescIncond.ToString();
