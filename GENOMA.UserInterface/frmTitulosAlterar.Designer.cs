@@ -707,9 +707,9 @@ namespace GENOMA.UserInterface
             this.Name = "frmTitulosAlterar";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Títulos";
-            this.FormClosed += new FormClosedEventHandler(this.frmTitulos_FormClosed);
-            this.Shown += new System.EventHandler(this.frmTitulos_Shown);
-            this.HelpButtonClicked += new System.ComponentModel.CancelEventHandler(this.frmTitulos_HelpButtonClicked);
+            this.FormClosed += new FormClosedEventHandler(this.frmTitulosAlterar_FormClosed);
+            this.Shown += new System.EventHandler(this.frmTitulosAlterar_Shown);
+            this.HelpButtonClicked += new System.ComponentModel.CancelEventHandler(this.frmTitulosAlterar_HelpButtonClicked);
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tabTitulos)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gpGrupoFinanceiros)).EndInit();

@@ -57,7 +57,7 @@ namespace GENOMA.UserInterface
             }
         }
 
-        private void frmTitulos_Shown(object sender, EventArgs e)
+        private void frmTitulosAlterar_Shown(object sender, EventArgs e)
         {
             cboCliente.Focus();
         }
@@ -444,7 +444,7 @@ namespace GENOMA.UserInterface
         /// valorTotal is what this form leaves for its caller. With instalments shown it is the sum
         /// of the grid values, otherwise the single value box.
         /// </summary>
-        private void frmTitulos_FormClosed(object sender, FormClosedEventArgs e)
+        private void frmTitulosAlterar_FormClosed(object sender, FormClosedEventArgs e)
         {
             // Reset first, so a previous total is never added to.
             valorTotal = 0;
@@ -459,7 +459,7 @@ namespace GENOMA.UserInterface
 
         #endregion
 
-        private void frmTitulos_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmTitulosAlterar_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
         {
             PedirAjuda.Ajudar();
         }
