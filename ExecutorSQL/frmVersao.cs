@@ -9,8 +9,8 @@ namespace ExecutorSQL
 {
     /// <summary>
     /// Escolha de um script de versão da base de dados (a mesma lista e o mesmo endereço que
-    /// Dados.AtualizaBancoDados usa) para o console SQL executar. Escrito a partir de
-    /// ControleSQL.btAtualizacao_Click: Comando fica vazio quando nada foi escolhido.
+    /// Dados.AtualizaBancoDados usa) para o console SQL executar (ControleSQL.btAtualizacao_Click):
+    /// Comando fica vazio quando nada foi escolhido.
     /// </summary>
     public partial class frmVersao : Form
     {

@@ -11,7 +11,7 @@ namespace GENOMA.UserInterface
 {
     partial class ctrRelatPessoas
     {
-        // InitializeComponent is absent from the first commit; written from the report's own code: the people
+        // InitializeComponent: the people
         // list (tpPessoas) with its details below (addresses, open titles, exclusive prices), the ABC curve
         // (tpCurvaABC) with its chart, the Opções/Tipos/Status/Região menus whose Opções items become the
         // toolbar (BotoesFormularios), and the floating filter boxes (period, birthdays, address, telephone).

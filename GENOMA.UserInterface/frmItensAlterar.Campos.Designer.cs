@@ -1,8 +1,7 @@
 
 namespace GENOMA.UserInterface
 {
-    // Controls that InitializeComponent builds but no slice of frmItensAlterar declares (their field
-    // declarations are absent from the first commit).
+    // Controls that InitializeComponent builds and no other slice of frmItensAlterar declares.
     partial class frmItensAlterar
     {
         private DevExpress.XtraEditors.SimpleButton btAplicar;

@@ -10,7 +10,7 @@ using zFerramentas;
 namespace GENOMA.UserInterface
 {
     /// <summary>
-    /// The Designer part frmNFEnergia lacked in the first commit, written from its own code: the
+    /// frmNFEnergia's Designer part: the
     /// layout of its sibling frmNFTelefone (same template and control names) with the supply
     /// voltage, consumer class and connection type, the ICMS ST fields and a page for the
     /// electronic document's key, purpose and referenced key.

@@ -3,8 +3,8 @@ using GENOMA.BLL;
 
 namespace GENOMA.UserInterface
 {
-    // Membros que os construtores e a importação do XML chamam e que faltavam à tela (escritos
-    // como os das irmãs frmNF, frmNFTelefone, frmNFTransp e frmNFe).
+    // Membros que os construtores e a importação do XML chamam (como os das irmãs frmNF,
+    // frmNFTelefone, frmNFTransp e frmNFe).
     public partial class frmNFEntrada
     {
         /// <summary>

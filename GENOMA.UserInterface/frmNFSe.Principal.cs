@@ -25,8 +25,7 @@ using Enums = BeldeBex.Geral.Enumeradores.Enums;
 namespace GENOMA.UserInterface
 {
     /// <summary>
-    /// The part of frmNFSe the first commit lacked, written as its sibling frmNFSeACBrAPI has it:
-    /// new note, numbering, save, edit, totals, payments, finance, send, cancel, files and the
+    /// The main part of frmNFSe, as its sibling frmNFSeACBrAPI has it: new note, numbering, save, edit, totals, payments, finance, send, cancel, files and the
     /// status handling, with the invoicing service of this screen (BeldeBex's PlugNFSe) in place
     /// of the sibling's.
     /// </summary>

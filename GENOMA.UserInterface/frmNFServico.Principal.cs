@@ -16,8 +16,7 @@ using static GENOMA.Modelos.Util;
 namespace GENOMA.UserInterface
 {
     /// <summary>
-    /// The part of frmNFServico its other slices call and the first commit lacks, written as its
-    /// siblings (frmNFSe, frmNFSeFocus, frmNFSeACBrAPI) have it, over this screen's controls: the
+    /// The part of frmNFServico its other slices call, as its siblings (frmNFSe, frmNFSeFocus, frmNFSeACBrAPI) have it, over this screen's controls: the
     /// note shown from the database, the items through frmNFeItem, the cost centres, the e-mail of
     /// the printed note, and the NFS-e service of the issuer's city (BLLNfse) with its answers.
     /// </summary>

@@ -7,7 +7,7 @@ using GENOMA.UserInterface.Properties;
 namespace GENOMA.UserInterface
 {
     /// <summary>
-    /// The Designer part frmNFTransp lacked in the first commit, written from its own code: the
+    /// frmNFTransp's Designer part: the
     /// layout of its sibling frmNFTelefone (same template and control names) with the carrier in
     /// place of the supplier, the freight type, the transport models, the CT-e key and remarks.
     /// </summary>

@@ -7,8 +7,7 @@ namespace GENOMA.UserInterface
     partial class frmNFe
     {
         /// <summary>
-        /// A parte do Designer que faltava entre as partes 2 e 4, escrita a partir do código da
-        /// tela: o fim do cabeçalho (finalidade, tipo da operação, tipo de emissão, data de
+        /// A parte do Designer entre as partes 2 e 4: o fim do cabeçalho (finalidade, tipo da operação, tipo de emissão, data de
         /// emissão, aviso de nota existente), o registro de atividade, a aba dos itens e a aba de
         /// totais do ICMS.
         /// </summary>

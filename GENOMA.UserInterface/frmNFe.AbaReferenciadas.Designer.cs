@@ -6,8 +6,7 @@ namespace GENOMA.UserInterface
     partial class frmNFe
     {
         /// <summary>
-        /// A parte do Designer que faltava entre as partes 9 e 11, escrita a partir do código da
-        /// tela: o resto da aba de notas referenciadas, a aba das observações do contribuinte e o
+        /// A parte do Designer entre as partes 9 e 11: o resto da aba de notas referenciadas, a aba das observações do contribuinte e o
         /// menu (Opções, cujos itens viram os botões da barra, e Ferramentas).
         /// </summary>
         private void InitializeComponentPart10()

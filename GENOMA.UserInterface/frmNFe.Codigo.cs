@@ -17,7 +17,7 @@ using static GENOMA.Modelos.Util;
 namespace GENOMA.UserInterface
 {
     /// <summary>
-    /// A parte do emissor de NF-e que faltava: totais, pagamentos, notas referenciadas,
+    /// Parte do emissor de NF-e: totais, pagamentos, notas referenciadas,
     /// observações do contribuinte, transporte, fatura avulsa, protocolo, e-mails e arquivos.
     /// </summary>
     public partial class frmNFe

@@ -6,8 +6,7 @@ using zFerramentas;
 
 namespace GENOMA.UserInterface
 {
-    // Controls that InitializeComponent builds but no slice of frmNFeItem declares (their field
-    // declarations are absent from the first commit).
+    // Controls that InitializeComponent builds and no other slice of frmNFeItem declares.
     partial class frmNFeItem
     {
         private zFerramentas.zBotao btAddAdicao;

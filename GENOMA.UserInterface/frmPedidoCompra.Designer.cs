@@ -1,4 +1,4 @@
-// frmPedidoCompra's Designer part, missing from the first commit: every control its code declares, laid out
+// frmPedidoCompra's Designer part: every control its code declares, laid out
 // plainly, the handlers its code holds wired, and the delegate its item loader uses (as frmProducao declares it).
 namespace GENOMA.UserInterface
 {

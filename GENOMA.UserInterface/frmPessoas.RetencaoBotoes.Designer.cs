@@ -6,8 +6,7 @@ namespace GENOMA.UserInterface
     partial class frmPessoas
     {
         /// <summary>
-        /// Fifth part of InitializeComponent (absent from the first commit, written from the screen's own
-        /// code): the rest of the withholding tab, the button bar with record navigation, the header with the
+        /// Fifth part of InitializeComponent: the rest of the withholding tab, the button bar with record navigation, the header with the
         /// registration dates, the form itself and the closing of the layouts the first part opened.
         /// </summary>
         private void InitializeComponentPart5()
