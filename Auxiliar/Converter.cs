@@ -224,7 +224,7 @@ namespace Auxiliar
 
             NumberFormatInfo cinfo;
             cinfo = (NumberFormatInfo)NumberFormatInfo.CurrentInfo.Clone();
-            cinfo.NumberDecimalDigits = (Int32)decimais;
+            cinfo.NumberDecimalDigits = decimais;
 
             return Resultado.ToString("N", cinfo);
         }
@@ -696,7 +696,7 @@ namespace Auxiliar
 
             NumberFormatInfo cinfo;
             cinfo = (NumberFormatInfo)NumberFormatInfo.CurrentInfo.Clone();
-            cinfo.NumberDecimalDigits = (Int32)decimais;
+            cinfo.NumberDecimalDigits = decimais;
 
             return Resultado.ToString("N", cinfo);
         }

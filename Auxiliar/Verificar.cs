@@ -21,7 +21,7 @@ namespace Auxiliar
 
             foreach (TreeNode SubNode in Source.Nodes)
             {
-                if ((object)SubNode == (object)Target)
+                if (SubNode == Target)
                 {
                     vRetorno = true;
                     break;

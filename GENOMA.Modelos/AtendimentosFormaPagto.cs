@@ -21,7 +21,7 @@ namespace GENOMA.Modelos
                 if (!(QtdParcela > 0)) QtdParcela = 1;
                 // For example, Valor 100 over 3 installments gives 33.333..., with no rounding
                 // applied.
-                return Valor / (decimal)QtdParcela;
+                return Valor / QtdParcela;
             }
         }
         public string Observacoes { get; set; }

@@ -240,7 +240,7 @@ namespace GENOMA.UserGeral
                     CNPJ = em.CNPJ,
                     codCidade = (int)em.CodCidade,
                     CodContaAnalitica = em.CodContaAnalitica,
-                    codEstado = (int)em.codEstado,
+                    codEstado = em.codEstado,
                     codPais = em.codPais,
                     Complemento = em.Complemento,
                     Contato = em.Contato,

@@ -631,12 +631,12 @@ namespace GENOMA.UserVendaRapida
                             while (true)
                             {
                                 if (result_Venda.Item3._739 < 0) CC = bCartao.ExibirCredenciadora(1, result_Venda.Item3._010);
-                                else CC = bCartao.ExibirCredenciadora(1, (int)result_Venda.Item3._739);
+                                else CC = bCartao.ExibirCredenciadora(1, result_Venda.Item3._739);
 
                                 if (CC == null)
                                 {
                                     MessageBox.Show("Rede Credenciadora de TEF não cadastrada.\n\nFavor cadastrar.", "TEF", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                                    frmConfigTEF _frmConfigTEF = new frmConfigTEF((int)result_Venda.Item3._739, result_Venda.Item3._010);
+                                    frmConfigTEF _frmConfigTEF = new frmConfigTEF(result_Venda.Item3._739, result_Venda.Item3._010);
                                     _frmConfigTEF.ShowDialog();
                                 }
                                 else

@@ -510,7 +510,7 @@ namespace zFerramentas
         {
             // An empty box reads as DateTime.MinValue. Text that does not parse makes this getter
             // throw ApplicationException.
-            get { return (DateTime)(ValorNullable ?? DateTime.MinValue); }
+            get { return ValorNullable ?? DateTime.MinValue; }
             set => ValorNullable = value;
         }
 

@@ -30,7 +30,7 @@ namespace SolsaLor.Json
 
             // Fractional input is rounded to an integer cent count before dividing.
             var cents = Convert.ToInt64(reader.Value);
-            var dec = (decimal)cents / 100m;
+            var dec = cents / 100m;
             return objectType == typeof(decimal) ? (object)dec : (decimal?)dec;
         }
     }

@@ -49,7 +49,7 @@ namespace ImpressorasEtiqueta.Classes.Impressoras
                             EtiquetaArgox.Multiplicador.Um,
                             coluna.EixoYEmpresa,
                             coluna.EixoXEmpresa + colunas * coluna.Multiplicador,
-                            dadosImpressao.Empresa?.Substring(0, Math.Min((int)coluna.QuantidadeMaximaCaracteres, dadosImpressao.Empresa.Length))
+                            dadosImpressao.Empresa?.Substring(0, Math.Min(coluna.QuantidadeMaximaCaracteres, dadosImpressao.Empresa.Length))
                         ));
                     }
                     stringEtiqueta.Append(EtiquetaArgox.Escrever(
@@ -59,7 +59,7 @@ namespace ImpressorasEtiqueta.Classes.Impressoras
                         EtiquetaArgox.Multiplicador.Um, 
                         coluna.EixoYDescricao1, 
                         coluna.EixoXDescricao1 + colunas * coluna.Multiplicador, 
-                        item.Descricao.Substring(0, Math.Min((int)coluna.QuantidadeMaximaCaracteres, item.Descricao.Length))
+                        item.Descricao.Substring(0, Math.Min(coluna.QuantidadeMaximaCaracteres, item.Descricao.Length))
                         ));
                     
                     stringEtiqueta.Append(EtiquetaArgox.Escrever(
