@@ -10,6 +10,6 @@ namespace GENOMA.Modelos
         /// <summary>
         /// Only underlying value 0 reads as "Entrada"; every other value reads as "Saída".
         /// </summary>
-        public string TipoExtenso => (int)Tipo == 0 ? "Entrada" : "Saída";
+        public string TipoExtenso => Tipo == TipoNatOpe.Entrada ? "Entrada" : "Saída";
     }
 }

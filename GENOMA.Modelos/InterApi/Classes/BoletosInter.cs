@@ -247,7 +247,7 @@ namespace GENOMA.Modelos.InterApi.Classes
                 int days = (dateTime - DataVencimentoWrapper.Date).Days;
                 // Code 0 takes Mora.Valor as the base; any other code applies the rate to the
                 // nominal value.
-                decimal d = (int)codigoMoraWrapper == 0 ? Mora?.Valor ?? default : ValorBoleto;
+                decimal d = codigoMoraWrapper == Enums.TipoMoraBoletoInter.ValorAoDia ? Mora?.Valor ?? default : ValorBoleto;
                 decimal value = ((d * ((Mora?.Taxa ?? default) / 100m)) / 30m * days).Truncate(2);
                 // Open slips return the estimate as it stands; paid slips are checked against the
                 // amount actually received.
