@@ -239,8 +239,7 @@ namespace GENOMA.Modelos.InterApi.Classes
                 DateTime dateTime = !(SituacaoWrapper == Enums.SituacaoBoletoInter.Pago) ? DateTime.Today : date;
                 // Interest applies only once the interest start date is strictly before the
                 // reference date; a null start date yields no interest.
-                bool flag = Mora?.DataWrapper < dateTime;
-                if (!flag)
+                if (!(Mora?.DataWrapper < dateTime))
                     return default;
 
                 // Days are counted from the due date, not from the interest start date.
@@ -289,8 +288,7 @@ namespace GENOMA.Modelos.InterApi.Classes
                 DateTime date = (SituacaoWrapper == Enums.SituacaoBoletoInter.Pago ? DataHoraSituacaoWrapper ?? DateTime.MinValue : DateTime.Now).Date;
                 // The fine applies only after its start date has passed; a null start date gives
                 // no fine.
-                bool flag = Multa?.DataWrapper < date;
-                if (!flag)
+                if (!(Multa?.DataWrapper < date))
                     return default;
 
                 return ((codigoMultaWrapper == Enums.TipoMultaBoletoInter.ValorFixo ? Multa?.Valor : ValorBoleto * (Multa?.Taxa / 100m)) ?? default).Truncate(2);
