@@ -167,8 +167,8 @@ namespace GENOMA.Modelos
         /// </summary>
         public override bool Equals(object obj)
         {
-            var obj0 = (obj as Contas);
-            return (obj0 != null) ? (obj0.idConta == idConta) : false;
+            var conta = (obj as Contas);
+            return (conta != null) ? (conta.idConta == idConta) : false;
         }
 
         /// <summary>

@@ -325,9 +325,9 @@ namespace GENOMA.MontaFiltro
                     // the SQL is built.
                     if ((this.cboDecimal.SelectedIndex < 2) && (this.txtDecimalIni.Valor > this.txtDecimalFim.Valor))
                     {
-                        decimal num = this.txtDecimalIni.Valor;
+                        decimal valor = this.txtDecimalIni.Valor;
                         this.txtDecimalIni.Text = this.txtDecimalFim.Valor.ToString();
-                        this.txtDecimalFim.Text = num.ToString();
+                        this.txtDecimalFim.Text = valor.ToString();
                     }
                     // Removes "." and turns "," into "." for SQL. For example, "1234,50" becomes
                     // "1234.50".
@@ -381,9 +381,9 @@ namespace GENOMA.MontaFiltro
                     // Same swap for integers.
                     if ((this.cboInteger.SelectedIndex < 2) && (this.txtIntegerIni.Valor64 > this.txtIntegerFim.Valor64))
                     {
-                        long num2 = this.txtIntegerIni.Valor64;
+                        long valor = this.txtIntegerIni.Valor64;
                         this.txtIntegerIni.Text = this.txtIntegerFim.Valor64.ToString();
-                        this.txtIntegerFim.Text = num2.ToString();
+                        this.txtIntegerFim.Text = valor.ToString();
                     }
                     string inteiroIni = this.txtIntegerIni.Valor64.ToString();
                     string inteiroFim = this.txtIntegerFim.Valor64.ToString();
@@ -1012,29 +1012,29 @@ namespace GENOMA.MontaFiltro
         private void TratarColuna()
         {
             // Check box cells always get the yes/no panel, whatever their value type.
-            bool flag = this.Coluna.CellType.Name == "DataGridViewCheckBoxCell";
+            bool colunaCheckBox = this.Coluna.CellType.Name == "DataGridViewCheckBoxCell";
             // Only the first three letters of the value type name are used. For example, String
             // gives STR, DateTime gives DAT, Decimal gives DEC, Int32 and Int64 both give INT, and
             // Boolean gives BOO.
-            string str = this.Coluna.ValueType.Name.Substring(0, 3).ToUpper().Trim();
+            string tipo = this.Coluna.ValueType.Name.Substring(0, 3).ToUpper().Trim();
             // Nullable<T> is named "Nullable`1", which gives NUL, so the code reads the letters
             // from the wrapped type instead. A nullable DateTime therefore still gives DAT.
-            if ((str == "NUL") && (this.Coluna.ValueType.GenericTypeArguments != null))
+            if ((tipo == "NUL") && (this.Coluna.ValueType.GenericTypeArguments != null))
             {
-                str = this.Coluna.ValueType.GenericTypeArguments[0].Name.ToUpper().Substring(0, 3).Trim();
+                tipo = this.Coluna.ValueType.GenericTypeArguments[0].Name.ToUpper().Substring(0, 3).Trim();
             }
             // Any other code, such as DOU for Double, falls back to the text condition.
-            if (!"BOO|STR|DAT|DEC|INT".Contains(str))
+            if (!"BOO|STR|DAT|DEC|INT".Contains(tipo))
             {
-                str = "STR";
+                tipo = "STR";
             }
-            this.pnString.Visible = !flag && (str == "STR");
-            this.pnDate.Visible = !flag && (str == "DAT");
-            this.pnDecimal.Visible = !flag && (str == "DEC");
+            this.pnString.Visible = !colunaCheckBox && (tipo == "STR");
+            this.pnDate.Visible = !colunaCheckBox && (tipo == "DAT");
+            this.pnDecimal.Visible = !colunaCheckBox && (tipo == "DEC");
             // An integer-typed check box column gets only the yes/no panel, not the integer panel
             // as well.
-            this.pnInteger.Visible = ((!flag && !string.IsNullOrEmpty(this.Coluna.ValueType.Name)) && (str == "INT"));
-            this.pnBoolean.Visible = flag || (str == "BOO");
+            this.pnInteger.Visible = ((!colunaCheckBox && !string.IsNullOrEmpty(this.Coluna.ValueType.Name)) && (tipo == "INT"));
+            this.pnBoolean.Visible = colunaCheckBox || (tipo == "BOO");
         }
     }
 }
