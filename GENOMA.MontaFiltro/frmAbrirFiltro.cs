@@ -5,8 +5,7 @@ using System.Windows.Forms;
 namespace GENOMA.MontaFiltro
 {
     /// <summary>
-    /// Lista os filtros gravados da pessoa ou públicos para a grade e devolve o escolhido. Escrito
-    /// a partir de frmMontaFiltro.btAbrir_Click (ausente no primeiro commit).
+    /// Lista os filtros gravados da pessoa ou públicos para a grade e devolve o escolhido.
     /// </summary>
     public partial class frmAbrirFiltro : Form
     {

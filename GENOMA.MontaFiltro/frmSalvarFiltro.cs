@@ -4,8 +4,7 @@ using System.Windows.Forms;
 namespace GENOMA.MontaFiltro
 {
     /// <summary>
-    /// Pede o nome do filtro e se ele é público. Escrito a partir de frmMontaFiltro.btGravar_Click
-    /// (ausente no primeiro commit).
+    /// Pede o nome do filtro e se ele é público.
     /// </summary>
     public partial class frmSalvarFiltro : Form
     {

@@ -9,8 +9,7 @@ namespace GENOMA.UserGeral
 {
     /// <summary>
     /// Ajuste das colunas de uma grade pelo usuário: quais aparecem, em que ordem e o tamanho da
-    /// fonte, gravados por pessoa e grade (nome da grade + tag) em DataGridColumns. Escrito a
-    /// partir de GerenciarColunas (ausente no primeiro commit).
+    /// fonte, gravados por pessoa e grade (nome da grade + tag) em DataGridColumns.
     /// </summary>
     public partial class frmDataGridColumns : Form
     {

@@ -10,8 +10,7 @@ namespace GENOMA.UserGeral
 {
     /// <summary>
     /// Envia um documento pelo WhatsApp: abre a conversa com o celular da pessoa (wa.me) com a
-    /// mensagem, e a pasta do PDF para anexá-lo. Escrito a partir dos seus chamadores (ausente no
-    /// primeiro commit).
+    /// mensagem, e a pasta do PDF para anexá-lo.
     /// </summary>
     public partial class frmEnviarWhats : Form
     {

@@ -9,7 +9,6 @@ namespace GENOMA.UserGeral
     /// <summary>
     /// Antes de fechar atendimentos, lista os itens sem estoque suficiente
     /// (BLLAtendimentos.ListaAtendItensConfEstoque) e deixa o usuário continuar ou desistir.
-    /// Escrito a partir dos fechamentos de atendimento (ausente no primeiro commit).
     /// </summary>
     public partial class frmEstoqueIndisponivel : Form
     {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace GENOMA.UserGeral
 {
     /// <summary>
-    /// Pede um texto ao usuário. Escrito a partir de frmNFSeACBrAPI (ausente no primeiro commit).
+    /// Pede um texto ao usuário.
     /// </summary>
     public partial class frmInputText : Form
     {

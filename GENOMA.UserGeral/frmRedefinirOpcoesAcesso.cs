@@ -7,8 +7,7 @@ namespace GENOMA.UserGeral
 {
     /// <summary>
     /// O usuário altera o próprio login e senha: confere a senha atual pelo mesmo Login da tela de
-    /// entrada e grava com BLLPessoas.GravarNovaSenha. Escrito a partir de frmPrincipal (ausente no
-    /// primeiro commit).
+    /// entrada e grava com BLLPessoas.GravarNovaSenha.
     /// </summary>
     public partial class frmRedefinirOpcoesAcesso : Form
     {

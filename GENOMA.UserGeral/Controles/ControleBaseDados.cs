@@ -8,7 +8,6 @@ namespace GENOMA.UserGeral.Controles
     /// <summary>
     /// Uma linha da lista de bases de frmConexao: marca a base para registro e dá nome à conexão.
     /// Com "nova", pede o nome da base e a cria no servidor (DALGeral.CriarNovaBaseDados).
-    /// Escrito a partir de frmConexao (ausente no primeiro commit).
     /// </summary>
     public partial class ControleBaseDados : UserControl
     {
