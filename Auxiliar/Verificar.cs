@@ -43,8 +43,7 @@ namespace Auxiliar
             // The dot is unescaped and the pattern is unanchored, so it matches any text
             // containing something@something followed by any character and two more non-spaces.
             Regex rg = new Regex(@"\S+@\S+.\S{2,3}");
-            bool isOk = email.Trim() != string.Empty && rg.IsMatch(email.Trim());
-            return isOk;
+            return email.Trim() != string.Empty && rg.IsMatch(email.Trim());
         }
 
         public static bool isDate(this string data)

@@ -130,8 +130,7 @@ namespace GENOMA.Modelos
         {
             get
             {
-                DetalhesNossoNumero detalhes = new DetalhesNossoNumero(NossoNumero, _arqRetorno.idBanco);
-                return detalhes;
+                return new DetalhesNossoNumero(NossoNumero, _arqRetorno.idBanco);
             }
         }
 

@@ -77,8 +77,7 @@ namespace zFerramentas
         {
             try
             {
-                string resultado = Convert.ToDateTime(valor).ToString(formato);
-                return resultado;
+                return Convert.ToDateTime(valor).ToString(formato);
             }
             catch
             {

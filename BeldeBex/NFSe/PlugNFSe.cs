@@ -1233,8 +1233,7 @@ namespace BeldeBex.NFSe
 
                     if (response.IsSuccessStatusCode)
                     {
-                        var retorno = JsonConvert.DeserializeObject<DadosMunicipioNFSe>(jsonRetornado);
-                        return retorno;
+                        return JsonConvert.DeserializeObject<DadosMunicipioNFSe>(jsonRetornado);
                     }
 
                     ApiErrorResponse erro = null;

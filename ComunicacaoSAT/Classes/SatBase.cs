@@ -235,9 +235,7 @@ namespace ComunicacaoSAT.Classes
             if (msgRetorno.Length < 3)
                 throw new ApplicationException(MSG_FORMATO_INCORRETO_DE_RETORNO);
 
-            var dadosSatResultado = ObterDadosRetornoSemCodigoAlerta(msgRetorno);
-
-            return dadosSatResultado;
+            return ObterDadosRetornoSemCodigoAlerta(msgRetorno);
         }
 
         protected virtual DadosSat ObterRetorno_EnviarDadosVenda(string[] msgRetorno)
@@ -298,9 +296,7 @@ namespace ComunicacaoSAT.Classes
             if (msgRetorno.Length < 3)
                 throw new ApplicationException(MSG_FORMATO_INCORRETO_DE_RETORNO);
 
-            var dadosSatResultado = ObterDadosRetornoSemCodigoAlerta(msgRetorno);
-
-            return dadosSatResultado;
+            return ObterDadosRetornoSemCodigoAlerta(msgRetorno);
         }
 
         protected virtual DadosSat ObterRetorno_TesteFimAFim(string[] msgRetorno)
@@ -356,9 +352,7 @@ namespace ComunicacaoSAT.Classes
             if (msgRetorno.Length < 3)
                 throw new ApplicationException(MSG_FORMATO_INCORRETO_DE_RETORNO);
 
-            var dadosSatResultado = ObterDadosRetornoSemCodigoAlerta(msgRetorno);
-
-            return dadosSatResultado;
+            return ObterDadosRetornoSemCodigoAlerta(msgRetorno);
         }
 
         protected virtual DadosSat ObterRetorno_ConfigurarInterfaceDeRede(string[] msgRetorno)
@@ -369,9 +363,7 @@ namespace ComunicacaoSAT.Classes
             if (msgRetorno.Length < 3)
                 throw new ApplicationException(MSG_FORMATO_INCORRETO_DE_RETORNO);
 
-            var dadosSatResultado = ObterDadosRetornoSemCodigoAlerta(msgRetorno);
-
-            return dadosSatResultado;
+            return ObterDadosRetornoSemCodigoAlerta(msgRetorno);
         }
 
         protected virtual DadosSat ObterRetorno_AssociarAssinatura(string[] msgRetorno)
@@ -382,9 +374,7 @@ namespace ComunicacaoSAT.Classes
             if (msgRetorno.Length < 3)
                 throw new ApplicationException(MSG_FORMATO_INCORRETO_DE_RETORNO);
 
-            var dadosSatResultado = ObterDadosRetornoComCodigoAlerta(msgRetorno);
-
-            return dadosSatResultado;
+            return ObterDadosRetornoComCodigoAlerta(msgRetorno);
         }
 
         protected virtual DadosSat ObterRetorno_AtualizarSoftwareSAT(string[] msgRetorno)
@@ -395,9 +385,7 @@ namespace ComunicacaoSAT.Classes
             if (msgRetorno.Length < 3)
                 throw new ApplicationException(MSG_FORMATO_INCORRETO_DE_RETORNO);
 
-            var dadosSatResultado = ObterDadosRetornoSemCodigoAlerta(msgRetorno);
-
-            return dadosSatResultado;
+            return ObterDadosRetornoSemCodigoAlerta(msgRetorno);
         }
 
         protected virtual DadosSat ObterRetorno_ExtrairLogs(string[] msgRetorno)
@@ -427,9 +415,7 @@ namespace ComunicacaoSAT.Classes
             if (msgRetorno.Length < 3)
                 throw new ApplicationException(MSG_FORMATO_INCORRETO_DE_RETORNO);
 
-            var dadosSatResultado = ObterDadosRetornoSemCodigoAlerta(msgRetorno);
-
-            return dadosSatResultado;
+            return ObterDadosRetornoSemCodigoAlerta(msgRetorno);
         }
 
         protected virtual DadosSat ObterRetorno_DesbloquearSAT(string[] msgRetorno)
@@ -440,9 +426,7 @@ namespace ComunicacaoSAT.Classes
             if (msgRetorno.Length < 3)
                 throw new ApplicationException(MSG_FORMATO_INCORRETO_DE_RETORNO);
 
-            var dadosSatResultado = ObterDadosRetornoSemCodigoAlerta(msgRetorno);
-
-            return dadosSatResultado;
+            return ObterDadosRetornoSemCodigoAlerta(msgRetorno);
         }
 
         protected virtual DadosSat ObterRetorno_TrocarCodigoDeAtivacao(string[] msgRetorno)
@@ -453,9 +437,7 @@ namespace ComunicacaoSAT.Classes
             if (msgRetorno.Length < 3)
                 throw new ApplicationException(MSG_FORMATO_INCORRETO_DE_RETORNO);
 
-            var dadosSatResultado = ObterDadosRetornoSemCodigoAlerta(msgRetorno);
-
-            return dadosSatResultado;
+            return ObterDadosRetornoSemCodigoAlerta(msgRetorno);
         }
 
         /// <summary>

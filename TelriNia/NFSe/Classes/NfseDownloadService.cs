@@ -166,8 +166,7 @@ namespace TelriNia.NFSe.Classes
             Uri uriRaiz = new UriBuilder(uriBase.Scheme, uriBase.Host,
                 uriBase.IsDefaultPort ? -1 : uriBase.Port).Uri;
 
-            var r = new Uri(uriRaiz, caminhoOuUrl).AbsoluteUri; ;
-            return r;
+            return new Uri(uriRaiz, caminhoOuUrl).AbsoluteUri;
         }
 
     }

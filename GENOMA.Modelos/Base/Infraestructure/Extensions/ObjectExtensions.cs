@@ -366,10 +366,8 @@ namespace GENOMA.Modelos.Base.Infraestructure.Extensions
                 retorno += $"\n   {identacao}{name} = {valueString},";
             }
 
-            var retorno2 = $@"{retorno}
+            return $@"{retorno}
 {identacao}}}";
-
-            return retorno2;
         }
     }
 }

@@ -44,9 +44,7 @@ namespace GENOMA.Modelos.Base.Infraestructure.Validators.Classes
                 member = Expression.MakeMemberAccess(e.Body, propertyName);
             }
 
-            var member2 = Expression.Lambda<Func<TModel, object>>(Expression.Convert(member, typeof(object)), parameter);
-
-            return member2;
+            return Expression.Lambda<Func<TModel, object>>(Expression.Convert(member, typeof(object)), parameter);
         }
 
         string IModelValidationResult.ErrorMessage { get => ErrorMessage; set => ErrorMessage = value; }
