@@ -286,7 +286,7 @@ namespace GENOMA.UserGeral
 
                 // Only digits, backspace and the culture's decimal and group separators pass. "%"
                 // is accepted in discount and surcharge but never in quantity.
-                if (char.IsDigit(e.KeyChar) || e.KeyChar == (char)8 || keyChar.Equals(separadorDecimal) || keyChar.Equals(separadorGrupo) ||
+                if (char.IsDigit(e.KeyChar) || e.KeyChar == (char)Keys.Back || keyChar.Equals(separadorDecimal) || keyChar.Equals(separadorGrupo) ||
                     (keyChar.Equals("%") && dgvItensAtend.CurrentCell.ColumnIndex != 3))
                 {
                     if (keyChar.Equals(separadorDecimal))

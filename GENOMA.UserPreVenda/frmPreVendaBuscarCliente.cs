@@ -223,7 +223,7 @@ namespace GENOMA.UserPreVenda
         {
             // Enter with an empty box confirms with no customer. Otherwise it searches and leaves
             // the choice to the operator.
-            if (e.KeyChar == 13) // Enter
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Evitar que o ENTER gere som de erro
                 e.Handled = true;

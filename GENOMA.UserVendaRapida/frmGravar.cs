@@ -180,7 +180,7 @@ namespace GENOMA.UserVendaRapida
 		{
 			// 27 is Escape. KeyPreview is on, so this fires before the focused control handles the
 			// key.
-			if (e.KeyChar == 27)
+			if (e.KeyChar == (char)Keys.Escape)
 			{
 				e.Handled = true;
 				Close();

@@ -173,7 +173,7 @@ namespace GENOMA.UserVendaRapida
         private void frmAbrir_KeyPress(object sender, KeyPressEventArgs e)
         {
             // KeyPreview is on, so Escape (character 27) closes the form from any control.
-            if (e.KeyChar != 27) return;
+            if (e.KeyChar != (char)Keys.Escape) return;
             e.Handled = true;
             Close();
         }

@@ -354,7 +354,7 @@ namespace GENOMA.UserVendaRapida
         private void txtCliente_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Enter (char 13) runs the name search. An empty box does nothing.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 if (String.IsNullOrEmpty(txtCliente.Text)) return;

@@ -95,7 +95,7 @@ namespace zFerramentas
         /// </summary>
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
-            if (!char.IsLetterOrDigit(e.KeyChar) && ".-/".IndexOf(e.KeyChar) < 0 && e.KeyChar != (char)8 && ModifierKeys != Keys.Control)
+            if (!char.IsLetterOrDigit(e.KeyChar) && ".-/".IndexOf(e.KeyChar) < 0 && e.KeyChar != (char)Keys.Back && ModifierKeys != Keys.Control)
                 e.Handled = true;
 
             base.OnKeyPress(e);

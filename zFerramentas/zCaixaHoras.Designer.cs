@@ -214,7 +214,7 @@ namespace zFerramentas
                 string keyc = e.KeyChar.ToString();
 
                 // condicional para verificar se o caracter é algarismo, ou separador.
-                if (char.IsDigit(e.KeyChar) || keyc.Equals(this.separador) || e.KeyChar == 8
+                if (char.IsDigit(e.KeyChar) || keyc.Equals(this.separador) || e.KeyChar == (char)Keys.Back
                     || Control.ModifierKeys == Keys.Control)
                 {
                     this.BackColor = corEntra;

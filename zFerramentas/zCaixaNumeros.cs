@@ -72,7 +72,7 @@ namespace zFerramentas
             {
                 e.Handled = true;
             }
-            else if (!char.IsDigit(e.KeyChar) && e.KeyChar != (char)8 && ModifierKeys != Keys.Control)
+            else if (!char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back && ModifierKeys != Keys.Control)
             {
                 e.Handled = true;
             }

@@ -98,7 +98,7 @@ namespace zFerramentas
             // then rejects.
             base.OnKeyPress(e);
 
-            if (!char.IsDigit(e.KeyChar) && e.KeyChar != (char)8 && ModifierKeys != Keys.Control)
+            if (!char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back && ModifierKeys != Keys.Control)
             {
                 e.Handled = true;
             }

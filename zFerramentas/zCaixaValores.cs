@@ -130,7 +130,7 @@ namespace zFerramentas
                 e.Handled = !negativo;
             else if (tecla == "%")
                 e.Handled = !(porcentagem || alterPercent);
-            else if (!char.IsDigit(e.KeyChar) && tecla != nfi.NumberDecimalSeparator && e.KeyChar != (char)8 && ModifierKeys != Keys.Control)
+            else if (!char.IsDigit(e.KeyChar) && tecla != nfi.NumberDecimalSeparator && e.KeyChar != (char)Keys.Back && ModifierKeys != Keys.Control)
                 e.Handled = true;
 
             base.OnKeyPress(e);
