@@ -1292,7 +1292,7 @@ namespace Auxiliar
                 System.Net.NetworkInformation.PingReply pr = p.Send(ipAddress);
                 return pr.Status == System.Net.NetworkInformation.IPStatus.Success;
             }
-            catch (System.Net.NetworkInformation.PingException ex)
+            catch (System.Net.NetworkInformation.PingException)
             {
 
                 return false;

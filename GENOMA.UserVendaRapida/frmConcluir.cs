@@ -370,13 +370,6 @@ namespace GENOMA.UserVendaRapida
 
         private void CarregarPagtos(bool executarOk = true)
         {
-            bool pag1 = btPagPIX.Enabled;
-            bool pag2 = btDinheiro.Enabled;
-            bool pag3 = btCartao.Enabled;
-            bool pag4 = btCheque.Enabled;
-            bool pag5 = btCarteira.Enabled;
-            bool pag6 = btVale.Enabled;
-
             btPagPIX.Enabled = false;
             btDinheiro.Enabled = false;
             btCartao.Enabled = false;
