@@ -4,6 +4,7 @@ using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Classes;
 using GENOMA.Modelos.Base.Interfaces;
 using GENOMA.Modelos.Cloud.Base;
+using Microsoft.Win32;
 using static GENOMA.Modelos.Enums;
 
 namespace GENOMA.BLL.Cloud.Base.Classes
@@ -25,10 +26,13 @@ namespace GENOMA.BLL.Cloud.Base.Classes
         /// </summary>
         protected override void Autenticar()
         {
+            // The sign-in e-mail and password come from the registry (SELTAVAN\Cloud, values Email and Password).
+            RegistryKey chave = Registry.CurrentUser.OpenSubKey(@"SELTAVAN\Cloud");
             var auth = new AuthCloud
             {
-                Email = "cloud@empresa.example", Password = "<SENHA>", AcaoWrapper = FuncaoTokenCloudApi.Admin
+                Email = chave?.GetValue("Email")?.ToString(), Password = chave?.GetValue("Password")?.ToString(), AcaoWrapper = FuncaoTokenCloudApi.Admin
             };
+            chave?.Close();
 
             // The credentials are posted as a save on the sign-in entity; the returned object
             // holds the token.
