@@ -414,14 +414,6 @@ namespace GENOMA.UserInterface
                 return;
             }
 
-            // Pending credits are settled first, at the same location and date as the main
-            // settlement, and only those with a positive amount to use.
-            foreach (Control item in tpTitulos.Controls)
-            {
-                if (item is ctrCredPendente && ((ctrCredPendente)item).txtUtilizar.Valor > 0)
-                    ((ctrCredPendente)item).Baixar(Convert.ToInt64(cboLocal.SelectedValue), txtDataBaixa.Valor, null);
-            }
-
             //Geração do cheque nominal no Contas a Receber
             if (txtCheque.Valor > 0 && Config.Cheque == 2)
             {
@@ -434,6 +426,14 @@ namespace GENOMA.UserInterface
                 // the dialog even when the dialog is cancelled.
                 txtCheque.Text = frm.ValTotal.ToString("N2");
                 if (frm.Cancelado) return;
+            }
+
+            // Pending credits are settled first, at the same location and date as the main
+            // settlement, and only those with a positive amount to use.
+            foreach (Control item in tpTitulos.Controls)
+            {
+                if (item is ctrCredPendente && ((ctrCredPendente)item).txtUtilizar.Valor > 0)
+                    ((ctrCredPendente)item).Baixar(Convert.ToInt64(cboLocal.SelectedValue), txtDataBaixa.Valor, null);
             }
 
             if (txtValor.AceitarEditar)

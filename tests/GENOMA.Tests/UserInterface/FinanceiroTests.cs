@@ -1006,5 +1006,41 @@ namespace GENOMA.Tests.UserInterface
                 }
             }
         }
+
+        /// <summary>
+        /// A receivable of 100,00 settled on frmTitulosBaixa with 30,00 of the customer's pending credit and 70,00 in
+        /// cheques, the configuration managing the cheques: the cheque window closed without a cheque leaves the
+        /// credit open, as the receivable is.
+        /// </summary>
+        [Fact]
+        public void Baixa_ChequeCancelado_CreditoPendenteContinuaEmAberto()
+        {
+            long idConta = Conta("CAIXA CREDITO E CHEQUE", "C");
+            var cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "CLIENTE COM CREDITO", xCliente = true });
+            var bll = new BLLTitulos();
+            long Titulo(string rp, decimal valor) => Convert.ToInt64(bll.Incluir(new Titulos
+            {
+                RP = rp, idPessoa = cliente.idPessoa, idEmitente = 1, idGFinanceiro = Grupo("CREDITO E CHEQUE " + rp, rp == "R" ? "R" : "D"), Documento = "CC-" + rp, Historico = "CC " + rp,
+                Emissao = DateTime.Today, Vencimento = DateTime.Today, Valor = valor
+            }, valor, 1, 6).Rows[0]["idTitulo"]);
+            long receber = Titulo("R", 100m), credito = Titulo("P", 30m);
+            Util.Config.Cheque = 2;
+            var janelas = new List<string>();
+            using (var fechar = new System.Windows.Forms.Timer { Interval = 200 })
+            using (var frm = new GENOMA.UserInterface.frmTitulosBaixa(receber))
+            {
+                fechar.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList().ForEach(f => { janelas.Add(f.GetType().Name); f.Close(); });
+                fechar.Start();
+                frm.Show();
+                Chamar(frm, "lnkCredPendentes_LinkClicked", null, null);
+                Campo<System.Windows.Forms.Control>(frm, "tpTitulos").Controls.OfType<GENOMA.UserInterface.ctrCredPendente>().Single().txtUtilizar.Text = "30";
+                Chamar(frm, "tabTitulos_SelectedPageChanged", null, null);
+                Campo<System.Windows.Forms.Control>(frm, "txtCheque").Text = "70";
+                Campo<System.Windows.Forms.ComboBox>(frm, "cboLocal").SelectedValue = idConta;
+                Chamar(frm, "btOk_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(new[] { "frmChequesReceber" }, janelas);
+            Assert.Equal(new DateTime?[] { null, null }, new[] { bll.Exibir(receber, false).DataBaixa, bll.Exibir(credito, false).DataBaixa });
+        }
     }
 }
