@@ -2039,14 +2039,6 @@ namespace GENOMA.UserInterface
 
                         ImprimirBoletos(DF.ISSTotDeducoes);
 
-                        DF.Lote = retornoConsultaEmissao.lote.ToString();
-                        DF.Numero = retornoConsultaEmissao.numeroNfse;
-                        DF.CodVerificacao = retornoConsultaEmissao.codigoVerificacao;
-                        DF.DataAutorizacao = retornoConsultaEmissao.autorizacao;
-                        DF.ChaveNFe = retornoConsultaEmissao.chaveAcessoNfse;
-
-                        ImprimirBoletos(DF.ISSTotDeducoes);
-
                         Zpn_ObterArquivos(false);
 
                         if (!DF.BriviliaPlug.SolicitouCancelamento)

@@ -352,5 +352,47 @@ namespace GENOMA.Tests.UserInterface
             }
             Assert.Equal(itens[1], Convert.ToInt64(_base.Valor("SELECT idItem FROM DocumentosFiscaisItens WHERE idDFiscal = 7720001 AND idDFiscalItem = 2")));
         }
+
+        /// <summary>A customer with an address, as the people screen registers one.</summary>
+        long ClienteComEndereco(string nome)
+        {
+            long cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = nome, xCliente = true }).idPessoa;
+            _base.Valor($"INSERT INTO Enderecos (idPessoa, idEndereco, Tipo, xCobranca, Logradouro, Numero, CEP, idCidade, Bairro, idUF, idPais, NomeCF) VALUES ({cliente}, 1, 'C', 1, 'RUA F', '50', '76800000', 1, 'CENTRO', 'RO', 3001, '{nome}')");
+            return cliente;
+        }
+
+        /// <summary>
+        /// PlugNotas answering that the service note of an order being closed is concluded: frmSelTipoFechamento2
+        /// takes the note's number and offers the order's boleto once (frmBoletosEmitir, here left without issuing it).
+        /// </summary>
+        [Fact]
+        public void Fechamento_NFSeConcluida_OfereceOBoletoUmaVez()
+        {
+            if (Convert.ToInt32(_base.Valor("SELECT COUNT(*) FROM Bancos WHERE idBanco = 1")) == 0)
+                new BLLBancos().Incluir(new Bancos { idBanco = 1, Descricao = "BANCO DO BRASIL", URL = string.Empty });
+            var conta = new Contas { idEmitente = 1, Descricao = "BB BOLETOS DO FECHAMENTO", Tipo = "C", idBanco = 1, ProximoIdBoleto = 1 };
+            new BLLContas().Incluir(conta);
+            long cliente = ClienteComEndereco("CLIENTE NFSE PLUG");
+            var bll = new BLLAtendimentos();
+            long id = bll.Incluir(cliente, 1, "OS", false, string.Empty).idAtendimento;
+            // the order's receivable to be paid by boleto on that account, not yet issued; its note sent to PlugNotas
+            _base.Valor($"UPDATE Contas SET UsaBoleto = 1 WHERE idConta = {conta.idConta}; " +
+                $"INSERT INTO Titulos (idEmitente, idTitulo, idPessoa, idAtendimento, RP, Emissao, Documento, Vencimento, Valor, idGFinanceiro, BoletoIdConta) VALUES (1, 7720201, {cliente}, {id}, 'R', GETDATE(), 'OS-BOLETO', DATEADD(day, 30, GETDATE()), 150, 1, {conta.idConta}); " +
+                "INSERT INTO DocumentosFiscais (idEmitente, idDFiscal, Tipo, TipoOperacao, Modelo, Serie, Numero, Status, Emissao, Nome) VALUES (1, 7720202, 'N', 1, 'SE', '1', 0, 'PR', GETDATE(), 'CLIENTE NFSE PLUG')");
+            var nota = new DocumentosFiscais { idDFiscal = 7720202, Status = "PR", Emissao = DateTime.Today, BriviliaPlug = new GENOMA.Modelos.BeldeBex(null) { IdDFiscal = 7720202, Id = "PLUG-7720202" } };
+            var resposta = new global::BeldeBex.NFSe.Classes.Retorno
+            {
+                Metodo = global::BeldeBex.Geral.Enumeradores.Enums.Metodo.ConsultarNota,
+                ListaRetornoConsultaEmissao = new List<global::BeldeBex.NFSe.Classes.RetornoConsultaEmissao> { new global::BeldeBex.NFSe.Classes.RetornoConsultaEmissao { situacao = "CONCLUIDO", numeroNfse = 45, lote = 3, codigoVerificacao = "ABC123", autorizacao = DateTime.Today } }
+            };
+            int boletos = 0;
+            using (NFCeTests.Vigiar(new List<string>(), f => { if (f is GENOMA.UserInterface.Formularios.frmBoletosEmitir) boletos++; f.Close(); }))
+            using (var frm = new frmSelTipoFechamento2(bll.Exibir(id, true, true)))
+            {
+                frm.GetType().GetProperty("DF", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, nota);
+                SemMensagens(() => Chamar(frm, "On_ZpnRetorno", null, resposta));
+            }
+            Assert.Equal((1, "AU", 45), (boletos, nota.Status, nota.Numero));
+        }
     }
 }
