@@ -36,7 +36,7 @@ namespace GENOMA.UserInterface
                 FendaTro.NFSe.Classes.Nota notaSalvar = nfse;
                 if (e.Metodo == Enums.Metodo.EmitirNota)
                 {
-                    if (notaSalvar.Status.IsDenied())
+                    if (notaSalvar?.Status.IsDenied() == true)
                     {
                         SetStatusNF();
                         var mensagemAux = notaSalvar.MensagemCompleta;

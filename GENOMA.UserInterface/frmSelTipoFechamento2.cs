@@ -2122,7 +2122,7 @@ namespace GENOMA.UserInterface
 
                 if (e.Metodo == FendaTro.Geral.Enumeradores.Enums.Metodo.EmitirNota)
                 {
-                    if (nota.Status.IsDenied())
+                    if (nota?.Status.IsDenied() == true)
                     {
                         DF.Status = "NF";
                         ObjDF.AtualizarStatus(DF);

@@ -394,5 +394,27 @@ namespace GENOMA.Tests.UserInterface
             }
             Assert.Equal((1, "AU", 45), (boletos, nota.Status, nota.Numero));
         }
+
+        /// <summary>
+        /// An ACBr API answer to an emission that carries no note, on frmNFSeACBrAPI and on the closing screen
+        /// (frmSelTipoFechamento2): each leaves its note as it was, with no error.
+        /// </summary>
+        [Fact]
+        public void NFSeACBr_EmissaoSemNotaNaResposta_NotaComoEstava()
+        {
+            var resposta = new global::FendaTro.NFSe.Classes.Retorno { Metodo = global::FendaTro.Geral.Enumeradores.Enums.Metodo.EmitirNota, Success = true, Notas = new List<global::FendaTro.NFSe.Classes.Nota>() };
+            var notas = new[] { new DocumentosFiscais { idDFiscal = 7720101, Status = "NF" }, new DocumentosFiscais { idDFiscal = 7720102, Status = "NF" } };
+            var bll = new BLLAtendimentos();
+            long id = bll.Incluir(ClienteComEndereco("CLIENTE NFSE ACBR"), 1, "OS", false, string.Empty).idAtendimento;
+            using (var acbr = new frmNFSeACBrAPI())
+            using (var fechamento = new frmSelTipoFechamento2(bll.Exibir(id, true, true)))
+            {
+                acbr.GetType().GetProperty("DF", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(acbr, notas[0]);
+                fechamento.GetType().GetProperty("DF", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(fechamento, notas[1]);
+                Assert.Empty(SemMensagens(() => Chamar(acbr, "ObjZacbr_EnviarDados", null, resposta), 1));
+                Assert.Empty(SemMensagens(() => Chamar(fechamento, "On_ZacbrRetorno", null, resposta), 1));
+            }
+            Assert.Equal(new[] { "NF", "NF" }, notas.Select(n => n.Status));
+        }
     }
 }
