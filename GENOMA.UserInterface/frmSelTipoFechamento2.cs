@@ -2215,7 +2215,6 @@ namespace GENOMA.UserInterface
                         {
                             return;
                         }
-                        FendaTro.Geral.Classes.EventHub.On_Retorno += new EventHandler<FendaTro.NFSe.Classes.Retorno>(On_ZacbrRetorno);
                         Zacbr_ObterArquivos(false,
                             e.GetArquivos.TipoDoArquivo == FendaTro.Geral.Enumeradores.Enums.TipoArquivo.PDF,
                             e.GetArquivos.TipoDoArquivo == FendaTro.Geral.Enumeradores.Enums.TipoArquivo.XML);

@@ -362,6 +362,28 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// An ACBr API answer to an emission that carries no note, on frmNFSeACBrAPI and on the closing screen
+        /// (frmSelTipoFechamento2): each leaves its note as it was, with no error.
+        /// </summary>
+        [Fact]
+        public void NFSeACBr_EmissaoSemNotaNaResposta_NotaComoEstava()
+        {
+            var resposta = new global::FendaTro.NFSe.Classes.Retorno { Metodo = global::FendaTro.Geral.Enumeradores.Enums.Metodo.EmitirNota, Success = true, Notas = new List<global::FendaTro.NFSe.Classes.Nota>() };
+            var notas = new[] { new DocumentosFiscais { idDFiscal = 7720101, Status = "NF" }, new DocumentosFiscais { idDFiscal = 7720102, Status = "NF" } };
+            var bll = new BLLAtendimentos();
+            long id = bll.Incluir(ClienteComEndereco("CLIENTE NFSE ACBR"), 1, "OS", false, string.Empty).idAtendimento;
+            using (var acbr = new frmNFSeACBrAPI())
+            using (var fechamento = new frmSelTipoFechamento2(bll.Exibir(id, true, true)))
+            {
+                acbr.GetType().GetProperty("DF", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(acbr, notas[0]);
+                fechamento.GetType().GetProperty("DF", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(fechamento, notas[1]);
+                Assert.Empty(SemMensagens(() => Chamar(acbr, "ObjZacbr_EnviarDados", null, resposta), 1));
+                Assert.Empty(SemMensagens(() => Chamar(fechamento, "On_ZacbrRetorno", null, resposta), 1));
+            }
+            Assert.Equal(new[] { "NF", "NF" }, notas.Select(n => n.Status));
+        }
+
+        /// <summary>
         /// PlugNotas answering that the service note of an order being closed is concluded: frmSelTipoFechamento2
         /// takes the note's number and offers the order's boleto once (frmBoletosEmitir, here left without issuing it).
         /// </summary>
@@ -396,25 +418,34 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// An ACBr API answer to an emission that carries no note, on frmNFSeACBrAPI and on the closing screen
-        /// (frmSelTipoFechamento2): each leaves its note as it was, with no error.
+        /// An ACBr API answer that a file of the closing order's authorised note is not ready yet: frmSelTipoFechamento2
+        /// asks for it again after 5 seconds and goes on taking the API's answers once, and none once it is closed.
         /// </summary>
         [Fact]
-        public void NFSeACBr_EmissaoSemNotaNaResposta_NotaComoEstava()
+        public void FechamentoACBr_ArquivoAindaNaoPronto_RespostasTratadasUmaVez()
         {
-            var resposta = new global::FendaTro.NFSe.Classes.Retorno { Metodo = global::FendaTro.Geral.Enumeradores.Enums.Metodo.EmitirNota, Success = true, Notas = new List<global::FendaTro.NFSe.Classes.Nota>() };
-            var notas = new[] { new DocumentosFiscais { idDFiscal = 7720101, Status = "NF" }, new DocumentosFiscais { idDFiscal = 7720102, Status = "NF" } };
             var bll = new BLLAtendimentos();
-            long id = bll.Incluir(ClienteComEndereco("CLIENTE NFSE ACBR"), 1, "OS", false, string.Empty).idAtendimento;
-            using (var acbr = new frmNFSeACBrAPI())
-            using (var fechamento = new frmSelTipoFechamento2(bll.Exibir(id, true, true)))
+            long id = bll.Incluir(ClienteComEndereco("CLIENTE ARQUIVO ACBR"), 1, "OS", false, string.Empty).idAtendimento;
+            var resposta = new global::FendaTro.NFSe.Classes.Retorno
             {
-                acbr.GetType().GetProperty("DF", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(acbr, notas[0]);
-                fechamento.GetType().GetProperty("DF", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(fechamento, notas[1]);
-                Assert.Empty(SemMensagens(() => Chamar(acbr, "ObjZacbr_EnviarDados", null, resposta), 1));
-                Assert.Empty(SemMensagens(() => Chamar(fechamento, "On_ZacbrRetorno", null, resposta), 1));
+                Metodo = global::FendaTro.Geral.Enumeradores.Enums.Metodo.ObterArquivo, Success = true,
+                GetArquivos = new global::FendaTro.NFSe.Classes.RetornoArquivo { Success = false, TipoDoArquivo = global::FendaTro.Geral.Enumeradores.Enums.TipoArquivo.PDF }
+            };
+            int Tratadores(Form frm) => ((Delegate)typeof(global::FendaTro.Geral.Classes.EventHub).GetField("On_Retorno", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))?.GetInvocationList().Count(d => d.Target == frm) ?? 0;
+            var tratadores = new List<int>();
+            using (var frm = new frmSelTipoFechamento2(bll.Exibir(id, true, true)))
+            {
+                frm.Show();
+                frm.GetType().GetProperty("DF", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, new DocumentosFiscais
+                {
+                    idDFiscal = 7720301, Status = "AU", Emissao = DateTime.Today, BriviliaACBr = new GENOMA.Modelos.FendaTro(null) { IdDFiscal = 7720301, Id = "ACBR-7720301" }
+                });
+                SemMensagens(() => Chamar(frm, "On_ZacbrRetorno", null, resposta), 15);
+                tratadores.Add(Tratadores(frm));
+                frm.Close();
+                tratadores.Add(Tratadores(frm));
             }
-            Assert.Equal(new[] { "NF", "NF" }, notas.Select(n => n.Status));
+            Assert.Equal(new[] { 1, 0 }, tratadores);
         }
     }
 }
