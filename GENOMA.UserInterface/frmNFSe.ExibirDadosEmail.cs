@@ -387,7 +387,7 @@ namespace GENOMA.UserInterface
         /// </summary>
         private void frmNFSe_Shown(object sender, EventArgs e)
         {
-            if (Modelos.Util.EmitentePadrao.RegimeTributario != Enums.RegimeTributarioPessoaJuridica.SimplesNacional)
+            if (Modelos.Util.EmitentePadrao.RegimeTributario != Enums.RegimeTributarioPessoaJuridica.RegimeNormal)
                 colCST.HeaderText = "CSOSN";
 
             if (Id <= 0)

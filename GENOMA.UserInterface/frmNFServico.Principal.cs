@@ -144,7 +144,7 @@ namespace GENOMA.UserInterface
         /// <summary>A new note gets the next number; the NFS-e service of the city is made ready.</summary>
         private void frmNFServico_Shown(object sender, EventArgs e)
         {
-            if (EmitentePadrao.RegimeTributario != RegimeTributarioPessoaJuridica.SimplesNacional)
+            if (EmitentePadrao.RegimeTributario != RegimeTributarioPessoaJuridica.RegimeNormal)
                 colCST.HeaderText = "CSOSN";
 
             if (Id <= 0)

@@ -178,8 +178,8 @@ namespace GENOMA.UserInterface
                 if (!resDialog)
                     this.Close();
             }
-            // Outside Simples Nacional the tax-code column is relabelled.
-            if (Util.EmitentePadrao.RegimeTributario != RegimeTributarioPessoaJuridica.SimplesNacional)
+            // Outside the normal regime the tax-code column reads CSOSN.
+            if (Util.EmitentePadrao.RegimeTributario != RegimeTributarioPessoaJuridica.RegimeNormal)
                 colCST.HeaderText = "CSOSN";
 
             // Only a new invoice, with no id, gets the next number.

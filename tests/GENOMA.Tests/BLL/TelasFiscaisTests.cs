@@ -560,5 +560,36 @@ namespace GENOMA.Tests.BLL
                 Assert.NotNull(bll.Exibir(id).DataFatura);
             }
         }
+
+        /// <summary>
+        /// The ICMS column of the item grid on frmNFe, frmNFSe and frmNFServico, as each screen is shown: "CSOSN" for
+        /// an issuer under Simples Nacional (the code its items carry), its "CST ICMS" title under the normal regime.
+        /// </summary>
+        [Fact]
+        public void ColunaDoICMS_ConformeORegimeDoEmitente()
+        {
+            string principal = Util.Config.GetDFeFileDirectories.Principal;
+            var titulos = new List<string>();
+            try
+            {
+                using (new EstadoUtil())
+                {
+                    Util.EmitentePadrao = new DALEmitentes().EmitentePadrao();
+                    Util.Config.GetDFeFileDirectories.Principal = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "genoma-telas-dfe")).FullName;
+                    foreach (var regime in new[] { Enums.RegimeTributarioPessoaJuridica.SimplesNacional, Enums.RegimeTributarioPessoaJuridica.RegimeNormal })
+                    {
+                        Util.EmitentePadrao.RegimeTributario = regime;
+                        foreach (var (tela, mostrar) in new (Form, string)[] { (new frmNFe(), "frmNFe_Shown"), (new frmNFSe(), "frmNFSe_Shown"), (new frmNFServico(), "frmNFServico_Shown") })
+                            using (tela)
+                            {
+                                Chamar(tela, mostrar, null, EventArgs.Empty);
+                                titulos.Add(Campo<DataGridViewColumn>(tela, "colCST").HeaderText);
+                            }
+                    }
+                }
+            }
+            finally { Util.Config.GetDFeFileDirectories.Principal = principal; }
+            Assert.Equal(new[] { "CSOSN", "CSOSN", "CSOSN", "CST ICMS", "CST ICMS", "CST ICMS" }, titulos);
+        }
     }
 }
