@@ -129,8 +129,8 @@ namespace GENOMA.Modelos
         public BoletosG.Cedente BoletoCedente { get; set; }
 
         /// <summary>
-        /// Accounts count as CNAB when a cedente exists. Writing any CodBoletoCedente-style
-        /// property creates one, so merely setting one of them turns this on.
+        /// Accounts count as CNAB when a cedente exists. Writing a value to any
+        /// CodBoletoCedente-style property creates one, so merely setting one of them turns this on.
         /// </summary>
         public bool CNAB => (BoletoCedente != null);
 
@@ -187,7 +187,8 @@ namespace GENOMA.Modelos
             set
             {
                 // Creates the cedente lazily so a property can be assigned before a cedente
-                // exists, including during database mapping.
+                // exists, including during database mapping; a null value creates none.
+                if (value == null && BoletoCedente == null) return;
                 BoletoCedente = BoletoCedente ?? new BoletosG.Cedente();
                 BoletoCedente.Codigo = value;
             }
@@ -199,6 +200,7 @@ namespace GENOMA.Modelos
             get => BoletoCedente?.Nome;
             set
             {
+                if (value == null && BoletoCedente == null) return;
                 BoletoCedente = BoletoCedente ?? new BoletosG.Cedente();
                 BoletoCedente.Nome = value;
             }
@@ -210,6 +212,7 @@ namespace GENOMA.Modelos
             get => BoletoCedente?.Convenio;
             set
             {
+                if (value == null && BoletoCedente == null) return;
                 BoletoCedente = BoletoCedente ?? new BoletosG.Cedente();
                 BoletoCedente.Convenio = value;
             }
@@ -221,6 +224,7 @@ namespace GENOMA.Modelos
             get => BoletoCedente?.Carteira;
             set
             {
+                if (value == null && BoletoCedente == null) return;
                 BoletoCedente = BoletoCedente ?? new BoletosG.Cedente();
                 BoletoCedente.Carteira = value;
             }
@@ -232,6 +236,7 @@ namespace GENOMA.Modelos
             get => BoletoCedente?.Modalidade;
             set
             {
+                if (value == null && BoletoCedente == null) return;
                 BoletoCedente = BoletoCedente ?? new BoletosG.Cedente();
                 BoletoCedente.Modalidade = value;
             }

@@ -49,5 +49,18 @@ namespace GENOMA.Tests.BLL
                 Assert.Equal("12345670000000042", boleto.NossoNumero);
             }
         }
+
+        [Fact]
+        public void Conta_CopiaDeContaSemCedenteNaoViraCNAB()
+        {
+            // As the API boleto screen copies its accounts: one with API settings and no cedente.
+            var conta = new Contas { ContaBancaria = Enums.ContasBancarias.Sicoob, ContaBoletoApi = new ContasBoletoApi { ClientId = "CLIENTE" } };
+
+            Contas copia = conta.Clone();
+
+            Assert.False(conta.CNAB);
+            Assert.False(copia.CNAB);
+            Assert.True(copia.API);
+        }
     }
 }
