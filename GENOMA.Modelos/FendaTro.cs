@@ -51,10 +51,10 @@ namespace GENOMA.Modelos
                     idDFiscal = this.DF.idDFiscal,
                     Referencia = this.DF.idAPI.ToString(),
                     Provedor = Util.Config.NFSeNacional ? global::FendaTro.Geral.Enumeradores.Enums.Provedor.sefinnacional.ToString() : global::FendaTro.Geral.Enumeradores.Enums.Provedor.ginfes.ToString(),
-                    Ambiente = "producao",
+                    Ambiente = Util.Config.nfseConfig?.Homologacao == true ? "homologacao" : "producao",
                     InfDPS = new global::FendaTro.NFSe.Classes.InfDPS
                     {
-                        TpAmb = (int)global::FendaTro.Geral.Enumeradores.Enums.TipoAmbiente.taProducao,
+                        TpAmb = (int)(Util.Config.nfseConfig?.Homologacao == true ? global::FendaTro.Geral.Enumeradores.Enums.TipoAmbiente.taHomologacao : global::FendaTro.Geral.Enumeradores.Enums.TipoAmbiente.taProducao),
                         DhEmi = this.DF.Emissao, DCompet = this.DF.Emissao.ToString("yyyyMMdd"),
                         Prest = new global::FendaTro.NFSe.Classes.Prest { CNPJ = Util.EmitentePadrao.CNPJ_SemFormatacao, RegTrib = Util.EmitentePadrao.RegimeTributarioEspecial == default ? null : new global::FendaTro.NFSe.Classes.RegTrib { RegEspTrib = (int)Util.EmitentePadrao.RegimeTributarioEspecial } },
                         Toma = new global::FendaTro.NFSe.Classes.Toma

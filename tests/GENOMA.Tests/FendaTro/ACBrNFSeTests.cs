@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
@@ -8,6 +9,7 @@ using FendaTro.NFSe;
 using FendaTro.NFSe.Classes;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using Mod = GENOMA.Modelos;
 
 namespace GENOMA.Tests.FendaTro
 {
@@ -47,6 +49,33 @@ namespace GENOMA.Tests.FendaTro
             Assert.Equal(150.5m, (decimal)json["infDPS"]["valores"]["vServPrest"]["vServ"]);
             Assert.Equal(1, (int)json["infDPS"]["valores"]["trib"]["tribMun"]["tpRetISSQN"]);
             Assert.Null(json["infDPS"]["toma"]);
+        }
+
+        [Fact]
+        public void NotaDoSistemaEmHomologacaoVaiParaHomologacao()
+        {
+            var tabela = Mod.Util.TabelaLC116;
+            using (new GENOMA.Tests.BLL.EstadoUtil())
+            {
+                Mod.Util.Config = new Mod.Configuracoes { NFSeNacional = true, nfseConfig = new Mod.NFSeConfig { Homologacao = true } };
+                Mod.Util.EmitentePadrao = new Mod.Emitentes { CNPJ = "11.222.333/0001-81", CodCidade = 5002704 };
+                Mod.Util.TabelaLC116 = new List<Mod.TabelaListaServico> { new Mod.TabelaListaServico { idPrincipal = 1, idSecundario = 7 } };
+                var df = new Mod.DocumentosFiscais
+                {
+                    Emissao = new DateTime(2026, 3, 5, 10, 0, 0), CPFCNPJ = "529.982.247-25", TotalServicos = 150.5m,
+                    destinatario = new Mod.Pessoas { Pessoa = "F", Nome = "CLIENTE TESTE" },
+                    Itens = new List<Mod.DocumentosFiscaisItens> { new Mod.DocumentosFiscaisItens { Descricao = "Suporte", ListaServico = 107 } }
+                };
+
+                try
+                {
+                    NFSe nota = new Mod.FendaTro(df).ACBrApiNFSe;
+
+                    Assert.Equal("homologacao", nota.Ambiente);
+                    Assert.Equal((int)Enums.TipoAmbiente.taHomologacao, nota.InfDPS.TpAmb);
+                }
+                finally { Mod.Util.TabelaLC116 = tabela; }
+            }
         }
     }
 }
