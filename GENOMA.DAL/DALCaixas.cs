@@ -903,7 +903,7 @@ namespace GENOMA.DAL
             sb.AppendLine("ORDER BY Abertura");
 
             SqlCommand cmd = new SqlCommand(sb.ToString(), cn);
-            cmd.Parameters.AddWithValue("@dataIni", dataIni);
+            cmd.Parameters.AddWithValue("@dataIni", dataIni.Date);
             cmd.Parameters.AddWithValue("@dataFim", dataFim);
 
             SqlDataReader rd;

@@ -470,6 +470,17 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(40m, Convert.ToDecimal(b.Valor($"SELECT Valor FROM Lancamentos WHERE Documento = 'FECHAMENTO.{caixa.idCaixa}' AND idConta = {Conta("COFRE")}")));
         }
 
+        /// <summary>The tills listed (BLLCaixas.RelatCaixa) from a start date carrying the time of day, as a date picker gives it, include the till opened earlier that day.</summary>
+        [Fact]
+        public void ListaDeCaixas_InicioComHoraIncluiOCaixaDoDia()
+        {
+            Caixas caixa = AbrirCaixa(0m);
+
+            var lista = new BLLCaixas().RelatCaixa(DateTime.Now, DateTime.Now);
+
+            Assert.Contains(caixa.idCaixa, lista?.Select(c => c.idCaixa) ?? Enumerable.Empty<long>());
+        }
+
         /// <summary>A sale's NFC-e as frmEnviarNFCe makes it, then authorised the given minutes ago.</summary>
         long NFCeAutorizada(int minutos)
         {
