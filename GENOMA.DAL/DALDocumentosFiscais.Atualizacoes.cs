@@ -14,6 +14,15 @@ namespace GENOMA.DAL
     {
         private static int AtualizarDF(string sql, params SqlParameter[] parametros) => ComandosSql.Executar(Dados.StringDeConexao, sql, parametros);
 
+        /// <summary>Sem transação, como o de cima; com ela, o comando roda na transação do chamador.</summary>
+        private static int AtualizarDF(SqlTransaction transacao, string sql, params SqlParameter[] parametros)
+        {
+            if (transacao == null) return AtualizarDF(sql, parametros);
+            SqlCommand cmd = new SqlCommand(sql, transacao.Connection, transacao) { CommandTimeout = 120 };
+            cmd.Parameters.AddRange(parametros);
+            return cmd.ExecuteNonQuery();
+        }
+
         private static SqlParameter Param(string nome, object valor) => ComandosSql.P(nome, valor);
 
         /// <summary>
@@ -45,8 +54,8 @@ namespace GENOMA.DAL
                 Param("@vTotTrib", vTotTrib), Param("@idDFiscal", idDFiscal));
 
         /// <summary>Total do ISS e total da nota.</summary>
-        public void AlterarISS(long idDFiscal, decimal TotalISS, decimal TotalNota)
-            => AtualizarDF("UPDATE DocumentosFiscais SET TotalISS = @TotalISS, TotalNota = @TotalNota, Atualizacao = GETDATE() WHERE idDFiscal = @idDFiscal",
+        public void AlterarISS(long idDFiscal, decimal TotalISS, decimal TotalNota, SqlTransaction transacao = null)
+            => AtualizarDF(transacao, "UPDATE DocumentosFiscais SET TotalISS = @TotalISS, TotalNota = @TotalNota, Atualizacao = GETDATE() WHERE idDFiscal = @idDFiscal",
                 Param("@TotalISS", TotalISS), Param("@TotalNota", TotalNota), Param("@idDFiscal", idDFiscal));
 
         private static readonly string[] CamposTotais =
@@ -58,11 +67,11 @@ namespace GENOMA.DAL
         };
 
         /// <summary>Grava os totais do documento (bases, impostos, produtos, serviços e total da nota).</summary>
-        public void AlterarTotais(DocumentosFiscais DF)
+        public void AlterarTotais(DocumentosFiscais DF, SqlTransaction transacao = null)
         {
             var parametros = CamposTotais.Select(c => Param("@" + c, typeof(DocumentosFiscais).GetProperty(c)?.GetValue(DF))).ToList();
             parametros.Add(Param("@idDFiscal", DF.idDFiscal));
-            AtualizarDF("UPDATE DocumentosFiscais SET " + string.Join(", ", CamposTotais.Select(c => c + " = @" + c)) + ", Atualizacao = GETDATE() WHERE idDFiscal = @idDFiscal",
+            AtualizarDF(transacao, "UPDATE DocumentosFiscais SET " + string.Join(", ", CamposTotais.Select(c => c + " = @" + c)) + ", Atualizacao = GETDATE() WHERE idDFiscal = @idDFiscal",
                 parametros.ToArray());
         }
 

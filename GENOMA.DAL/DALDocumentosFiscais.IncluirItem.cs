@@ -8,13 +8,16 @@ namespace GENOMA.DAL
 {
     public partial class DALDocumentosFiscais : DataAccessBaseDB<Modelos.DocumentosFiscais>
     {
-        public void IncluirItem(DocumentosFiscaisItens DFItem)
+        public void IncluirItem(DocumentosFiscaisItens DFItem, SqlTransaction transacao = null)
         {
-            SqlConnection conn = new SqlConnection(Dados.StringDeConexao);
+            // With a transaction, the item and its technicians are written in it and the caller
+            // commits or rolls back.
+            SqlConnection conn = transacao?.Connection ?? new SqlConnection(Dados.StringDeConexao);
             try
             {
                 SqlCommand comando = new SqlCommand();
                 comando.Connection = conn;
+                comando.Transaction = transacao;
                 // The new item number is computed inside the INSERT as the current highest number
                 // for the same document plus one. Numbering is per document and starts at 1,
                 // because coalesce turns the empty case (no items yet) into 0. For example, a
@@ -666,7 +669,7 @@ namespace GENOMA.DAL
 
                 // The connection opens only after every parameter is set. A failure while building
                 // parameters therefore never touches the database.
-                conn.Open();
+                if (transacao == null) conn.Open();
 
                 // From here on, DFItem.idDFiscalItem holds the number the database assigned. Every
                 // later step keys off this value, so technicians, vehicle, tax-reform and
@@ -676,7 +679,7 @@ namespace GENOMA.DAL
                 // Technician rows stored under this document and item number are cleared before
                 // new ones are added. This happens for every item type, including items that are
                 // not services.
-                ExcluirTecnicos(DFItem.idDFiscal, DFItem.idDFiscalItem);
+                ExcluirTecnicos(DFItem.idDFiscal, DFItem.idDFiscalItem, transacao);
 
                 // Technicians are recorded only for service items, and only when a list is
                 // supplied. A null list leaves the item with no technicians.
@@ -687,9 +690,9 @@ namespace GENOMA.DAL
                         // If any single technician insert reports failure, the item just inserted
                         // is removed again before the error is raised. Technicians added earlier
                         // in the loop are not removed here.
-                        if (!IncluirTecnicos(DFItem.idDFiscal, DFItem.idDFiscalItem, idTecnico))
+                        if (!IncluirTecnicos(DFItem.idDFiscal, DFItem.idDFiscalItem, idTecnico, transacao))
                         {
-                            ExcluirItem(DFItem.idDFiscal, DFItem.idDFiscalItem);
+                            ExcluirItem(DFItem.idDFiscal, DFItem.idDFiscalItem, transacao);
                             // This message is what callers see. The catch below rethrows it as a
                             // plain Exception carrying only the message text.
                             throw new Exception("Ocorreu um erro ao adicionar o ítem a NFe.\n\nErro Técnico.");
@@ -732,8 +735,8 @@ namespace GENOMA.DAL
             }
             finally
             {
-                // The connection is closed on both success and failure.
-                conn.Close();
+                // The connection is closed on both success and failure, unless it is the caller's.
+                if (transacao == null) conn.Close();
             }
 
             // The item is added to ListaItens only after everything above succeeded. Any exception

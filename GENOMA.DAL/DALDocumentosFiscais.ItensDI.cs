@@ -12,19 +12,20 @@ namespace GENOMA.DAL
     {
         /// <summary>
         /// Links a technician (idPessoa) to one document item. The insert lists no columns, so the
-        /// values must follow the table's column order.
+        /// values must follow the table's column order. With a transaction, the insert runs in it
+        /// and the caller commits or rolls back.
         /// </summary>
-        private bool IncluirTecnicos(long idDFiscal, int idDFiscalItem, long idPessoa)
+        private bool IncluirTecnicos(long idDFiscal, int idDFiscalItem, long idPessoa, SqlTransaction transacao = null)
         {
-            SqlConnection cn = new SqlConnection(Dados.StringDeConexao);
-            try { cn.Open(); }
+            SqlConnection cn = transacao?.Connection ?? new SqlConnection(Dados.StringDeConexao);
+            try { if (transacao == null) cn.Open(); }
             catch (Exception e)
             {
                 cn.Close();
                 cn.Dispose();
                 throw new System.ApplicationException("Erro ao abrir conexão com o banco de dados.", e);
             }
-            var trans = cn.BeginTransaction();
+            var trans = transacao ?? cn.BeginTransaction();
             var cmd = cn.CreateCommand();
             // Column order of DocumentosFiscaisItensAtend must be idDFiscal, idDFiscalItem,
             // idPessoa.
@@ -36,32 +37,35 @@ namespace GENOMA.DAL
             try
             {
                 cmd.ExecuteNonQuery();
-                trans.Commit();
+                if (transacao == null) trans.Commit();
             }
             catch (Exception e)
             {
-                trans.Rollback();
+                if (transacao == null) trans.Rollback();
                 throw new Exception(e.Message);
             }
             finally
             {
-                cn.Close();
-                cn.Dispose();
+                if (transacao == null)
+                {
+                    cn.Close();
+                    cn.Dispose();
+                }
             }
             return true;
         }
 
-        private void ExcluirTecnicos(long idDFiscal, int idDFiscalItem)
+        private void ExcluirTecnicos(long idDFiscal, int idDFiscalItem, SqlTransaction transacao = null)
         {
-            SqlConnection cn = new SqlConnection(Dados.StringDeConexao);
-            try { cn.Open(); }
+            SqlConnection cn = transacao?.Connection ?? new SqlConnection(Dados.StringDeConexao);
+            try { if (transacao == null) cn.Open(); }
             catch (Exception e)
             {
                 cn.Close();
                 cn.Dispose();
                 throw new System.ApplicationException("Erro ao abrir conexão com o banco de dados.", e);
             }
-            var trans = cn.BeginTransaction();
+            var trans = transacao ?? cn.BeginTransaction();
             var cmd = cn.CreateCommand();
             cmd.Transaction = trans;
             // Removes every technician linked to the item, not just one.
@@ -71,17 +75,20 @@ namespace GENOMA.DAL
             try
             {
                 cmd.ExecuteNonQuery();
-                trans.Commit();
+                if (transacao == null) trans.Commit();
             }
             catch (Exception e)
             {
-                trans.Rollback();
+                if (transacao == null) trans.Rollback();
                 throw new Exception(e.Message);
             }
             finally
             {
-                cn.Close();
-                cn.Dispose();
+                if (transacao == null)
+                {
+                    cn.Close();
+                    cn.Dispose();
+                }
             }
         }
 

@@ -203,17 +203,18 @@ namespace GENOMA.DAL
 
         /// <summary>
         /// An idDFiscalItem of 0, the default, deletes every item of the document. Any other value
-        /// deletes only that item.
+        /// deletes only that item. With a transaction, the delete runs in it and the caller
+        /// commits or rolls back.
         /// </summary>
-        public void ExcluirItem(long idDFiscal, int idDFiscalItem = 0)
+        public void ExcluirItem(long idDFiscal, int idDFiscalItem = 0, SqlTransaction transacao = null)
         {
-            SqlConnection conexao = new SqlConnection(Dados.StringDeConexao);
+            SqlConnection conexao = transacao?.Connection ?? new SqlConnection(Dados.StringDeConexao);
 
             #region Abrir Conexão do Banco de Dados
 
             try
             {
-                conexao.Open();
+                if (transacao == null) conexao.Open();
             }
             catch (System.Exception ex)
             {
@@ -235,7 +236,7 @@ namespace GENOMA.DAL
             // the whole document.
             strSql.AppendLine("AND (idDFiscalItem = @idDFiscalItem OR @idDFiscalItem = 0)");
 
-            SqlTransaction sqlTransacao = conexao.BeginTransaction();
+            SqlTransaction sqlTransacao = transacao ?? conexao.BeginTransaction();
 
             SqlCommand comando = conexao.CreateCommand();
 
@@ -250,18 +251,21 @@ namespace GENOMA.DAL
             {
                 comando.ExecuteNonQuery();
 
-                sqlTransacao.Commit();
+                if (transacao == null) sqlTransacao.Commit();
             }
             catch (System.Exception ex)
             {
-                sqlTransacao.Rollback();
+                if (transacao == null) sqlTransacao.Rollback();
 
                 throw new System.Exception(ex.Message);
             }
             finally
             {
-                conexao.Close();
-                conexao.Dispose();
+                if (transacao == null)
+                {
+                    conexao.Close();
+                    conexao.Dispose();
+                }
             }
         }
 

@@ -285,15 +285,19 @@ namespace GENOMA.DAL
         {
             // Rebuilds every item of an issued document from the linked sale's current items and
             // product data, recomputes the taxes, and saves the new totals. Returns the document
-            // key.
+            // key. The items and totals are written in one transaction, so a failure anywhere
+            // leaves the document as it was.
             SqlConnection conexao = new SqlConnection(Dados.StringDeConexao);
+            SqlTransaction transacao = null;
 
             try
             {
                 //Exibir o docFiscal
                 DFiscal = Exibir(Modelos.Util.EmitentePadrao.idEmitente, idDFiscal);
+                conexao.Open();
+                transacao = conexao.BeginTransaction();
                 // All existing items are removed first and the new list is numbered again from 1.
-                ExcluirItem(idDFiscal);
+                ExcluirItem(idDFiscal, 0, transacao);
 
                 //Exibir o atend vinculado
                 var DalAtends = new DALAtendimentos();
@@ -591,7 +595,7 @@ namespace GENOMA.DAL
                         // subtracts discount and exempted ICMS. Example: 100.00 + 5.00 ST - 10.00
                         // discount = 95.00.
                         vReceber += fiscalItens.ValorTotal + fiscalItens.Frete + fiscalItens.Seguro + fiscalItens.Outros + fiscalItens.IPI + fiscalItens.vIPIDevol + fiscalItens.ICMS_ST + fiscalItens.vFCPST + fiscalItens.Valor_II - fiscalItens.DescontoTotal - fiscalItens.ICMSDeson;
-                        IncluirItem(fiscalItens);
+                        IncluirItem(fiscalItens, transacao);
                     }
                 }
                 DFiscal.BaseCalculoICMS = baseCalcICMS;
@@ -624,13 +628,15 @@ namespace GENOMA.DAL
 
                 // ISS is saved separately from the other totals, with the document total computed
                 // above.
-                AlterarISS(DFiscal.idDFiscal, totalISS, DFiscal.TotalNota);
-                AlterarTotais(DFiscal);
+                AlterarISS(DFiscal.idDFiscal, totalISS, DFiscal.TotalNota, transacao);
+                AlterarTotais(DFiscal, transacao);
+                transacao.Commit();
 
                 return DFiscal.idDFiscal;
             }
             catch (Exception e)
             {
+                transacao?.Rollback();
                 // Only the message is kept, so the original exception type and stack trace are
                 // lost.
                 throw new Exception(e.Message);

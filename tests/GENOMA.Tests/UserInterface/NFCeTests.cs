@@ -481,6 +481,33 @@ namespace GENOMA.Tests.UserInterface
             Assert.Contains(caixa.idCaixa, lista?.Select(c => c.idCaixa) ?? Enumerable.Empty<long>());
         }
 
+        /// <summary>
+        /// The NFC-e's items rebuilt from its sale (BLLDocumentosFiscais.AtualizarDadosNFCe) after the box unit its second
+        /// line was sold in is taken off the item (item screen): the rebuild fails and the note keeps both its items.
+        /// </summary>
+        [Fact]
+        public void AtualizarDadosNFCe_FalhaDeixaOsDoisItensDaNota()
+        {
+            using (new EstadoUtil())
+            {
+                var dali = new DALItens();
+                long idItem = dali.Incluir(new Itens
+                {
+                    Descricao = "AGUA MINERAL NFCE", Tipo = 0, idTabelaA = "0", idTabelaB = "102", NCM = 22011000, CFOP_DE = 5102, Preco = 2m, Quantidade = 48m,
+                    ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "7891000066661", idMedida = "UNID", Fator = 1, Venda = true },
+                        new ItensCodBarras { Codigo = "17891000066668", idMedida = "CX", Fator = 12, Venda = true } }
+                }).idItem;
+                Util.EmitentePadrao = new DALEmitentes().EmitentePadrao();
+                long id = new BLLDocumentosFiscais().AtendimentoToNFCe(new BLLAtendimentos().Exibir(Vender("7891000055120", "17891000066668")), TipoFechamentoItens.Todos, DestinoDaOperacao.Interna, string.Empty, string.Empty).idDFiscal;
+                Itens item = dali.Exibir(idItem, 1, 0, 0, true, false, false);
+                item.ListaItensCodBarras.RemoveAll(c => c.Fator == 12);
+                dali.Alterar(item);
+
+                Assert.ThrowsAny<Exception>(() => new BLLDocumentosFiscais().AtualizarDadosNFCe(id));
+                Assert.Equal(2, Convert.ToInt32(b.Valor($"SELECT COUNT(*) FROM DocumentosFiscaisItens WHERE idDFiscal = {id}")));
+            }
+        }
+
         /// <summary>A sale's NFC-e as frmEnviarNFCe makes it, then authorised the given minutes ago.</summary>
         long NFCeAutorizada(int minutos)
         {
