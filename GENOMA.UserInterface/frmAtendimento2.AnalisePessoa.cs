@@ -60,7 +60,7 @@ namespace GENOMA.UserInterface {
                             // Rows lacking an item id or barcode id cannot be looked up. They are
                             // gathered separately and block the change outright, while a shortage
                             // can still be overridden.
-                            if ((dr.Cells["colAtendIdItem"].Value != System.DBNull.Value) && (dr.Cells["xcolAtendIDCodBarras"].Value != System.DBNull.Value)) {
+                            if ((System.Convert.ToInt64(dr.Cells["colAtendIdItem"].Value) > 0) && (System.Convert.ToInt32(dr.Cells["xcolAtendIDCodBarras"].Value) > 0)) {
                                 var item = this.objItem.Exibir(System.Convert.ToInt64(dr.Cells["colAtendIdItem"].Value), System.Convert.ToInt32(dr.Cells["xcolAtendIDCodBarras"].Value), OutroDoc.idAtendimento, 0L);
                                 // Items of Tipo 9 are exempt from the availability check.
                                 if ((item.Tipo != 9) && (item.QtdDisponivel) < (System.Convert.ToDecimal(dr.Cells["colAtendQuantidade"].Value)))

@@ -713,7 +713,7 @@ namespace GENOMA.UserInterface
 
             frmItens frm = new frmItens();
             frm.ShowDialog();
-            if (frm.Alterou) CarregarDataGridItens(false);
+            if (frm.Alterou) { busca = false; CarregarDataGridItens(false); }
 
             txtDescricao.Focus();
         }

@@ -16,9 +16,9 @@ namespace GENOMA.UserInterface
             if (dgvItens.SelectedRows.Count != 1)
                 return;
 
-            // A null item id marks an order line that was typed in without a product, and only
+            // An item id of 0 marks an order line that was typed in without a product, and only
             // such lines can be registered.
-            if (dgvItens.SelectedRows[0].Cells[colAtendIdItem.Name].Value != DBNull.Value)
+            if (Convert.ToInt64(dgvItens.SelectedRows[0].Cells[colAtendIdItem.Name].Value) > 0)
             {
                 MessageBox.Show("O item selecionado já está cadastrado.",
                     "Cadastrar item", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -39,6 +39,7 @@ namespace GENOMA.UserInterface
 
             if (frmItem.Alterou)
             {
+                busca = false;
                 CarregarDataGridItens(false);
 
                 // Link the order line to the new product and take its cost figures, so the line no

@@ -211,7 +211,7 @@ namespace GENOMA.UserInterface
                 // combo keeps its previous value.
                 if (objRow.Cells["xcolAtendIdTecnico"].Value != DBNull.Value && !(Convert.ToInt16(objRow.Cells["xcolAtendTipo"].Value) == 9)) cboTecnico.SelectedValue = Convert.ToInt64(objRow.Cells["xcolAtendIdTecnico"].Value);
 
-                if (objRow.Cells["colAtendIDItem"].Value != DBNull.Value)
+                if (Convert.ToInt64(objRow.Cells["colAtendIDItem"].Value) > 0)
                 {
                     // The barcode id is read with Convert.ToInt32, which turns DBNull into 0.
                     itemSelecionado = objItem.Exibir(Convert.ToInt64(objRow.Cells["colAtendIDItem"].Value), Convert.ToInt32(objRow.Cells["xcolAtendIDCodBarras"].Value), OutroDoc.idAtendimento);

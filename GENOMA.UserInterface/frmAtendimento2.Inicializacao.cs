@@ -463,9 +463,9 @@ namespace GENOMA.UserInterface
         {
             if (!consumo)
             {
-                // The busca flag blocks a second sale-item load; it is set here and never cleared
-                // in this class, so sale items load only once per window. Consumable loads have no
-                // such guard.
+                // The busca flag blocks a second sale-item load; it is set here and cleared only
+                // where the list must load again (new price table, new item, refresh menu).
+                // Consumable loads have no such guard.
                 if (!busca)
                 {
                     busca = true;

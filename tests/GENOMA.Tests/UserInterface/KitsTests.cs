@@ -15,6 +15,7 @@ namespace GENOMA.Tests.UserInterface
     /// A kit added through the screens puts its parts on the document: on the sales order (frmAtendimento2)
     /// a kit with a part the NCM check refuses puts none; through the purchase order's item search
     /// (frmPedidoCompra > frmPedidoCompraItens) a kit goes in with the screen's message for a part already there.
+    /// On the sales order a line typed without a product goes in as the item it is.
     /// </summary>
     [Collection(nameof(BaseGenoma))]
     public class KitsTests
@@ -42,12 +43,14 @@ namespace GENOMA.Tests.UserInterface
             return kit;
         }
 
-        /// <summary>Message boxes are noted (caption) and answered "Yes".</summary>
-        static Timer Responder(List<string> mensagens)
+        /// <summary>Message boxes are noted (caption) and answered "Yes"; any other dialog shown goes to <paramref name="outro"/>.</summary>
+        static Timer Responder(List<string> mensagens, Action<Form> outro = null)
         {
             var t = new Timer { Interval = 200 };
             t.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.DialogResult == DialogResult.None).ToList()
                 .ForEach(f => { mensagens.Add(f.Text); f.DialogResult = DialogResult.Yes; });
+            if (outro != null)
+                t.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && f.GetType().Name != "MessageBoxForm").ToList().ForEach(outro);
             t.Start();
             return t;
         }
@@ -118,6 +121,81 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(new[] { "Item já inserido..." }, mensagens);
             Assert.Equal(new[] { ("ACUCAR 5 KIT TESTE", 5m), ("CAFE 2 KIT TESTE", 1m) }, bll.RelacaoItensPedidoCompra(pedido.idPedidoCompra).Select(x => (x.Descricao, x.Quantidade)));
             bll.Excluir(pedido.idPedidoCompra);
+        }
+
+        /// <summary>frmAtendimento2's item search, loaded as typing a description loads it.</summary>
+        static DataGridView BuscaCarregada(GENOMA.UserInterface.frmAtendimento2 tela)
+        {
+            tela.GetType().GetMethod("CarregarDataGridItens", Membros).Invoke(tela, new object[] { false });
+            var busca = Campo<DataGridView>(tela, "dgvRelatSelItensOutroDocumento");
+            for (var fim = DateTime.Now.AddSeconds(10); busca.DataSource == null && DateTime.Now < fim; System.Threading.Thread.Sleep(10))
+                Application.DoEvents();
+            return busca;
+        }
+
+        /// <summary>
+        /// A line typed without a product on a quotation (frmAtendimento2, the configuration allowing it and no
+        /// negative stock on orders): "Alterar" brings it back to the item boxes, making the quotation an order
+        /// is refused until the line is identified, and "Cadastrar este item..." registers it on frmItens, links
+        /// the line to the new product and lists that product in the item search.
+        /// </summary>
+        [Fact]
+        public void CotacaoComLinhaSemCadastro_AlteradaRecusadaComoPedidoECadastrada()
+        {
+            // set as frmConfiguracao saves it: the order screen reads the configuration again when it opens
+            var configuracoes = new DALConfiguracoes();
+            Configuracoes config = configuracoes.Exibir();
+            var (itemInexistente, estoqueNegativo) = (config.ItemInexistOR, config.EstoqueNegativoAtend);
+            (config.ItemInexistOR, config.EstoqueNegativoAtend) = (Util.Config.ItemInexistOR, Util.Config.EstoqueNegativoAtend) = (true, false);
+            configuracoes.Alterar(config);
+            try
+            {
+                var bll = new BLLAtendimentos();
+                Pessoas consumidor = Util.Config.Consumidor;
+                Atendimentos cotacao = bll.Incluir(new Atendimentos { idPessoa = consumidor.idPessoa, Pessoa = consumidor, Endereco = consumidor.EnderecoCobranca, Tipo = "OR", CPFCNPJ = consumidor.CPFCNPJ, idClasse = 1 });
+                bll.IncluirItem(new AtendimentosItens { idAtendimento = cotacao.idAtendimento, Descricao = "PECA SOB ENCOMENDA TESTE", Quantidade = 1, ValorUnitario = 80m, Tipo = 0 }, false, false);
+
+                var mensagens = new List<string>();
+                bool salvo = false;
+                // frmItens saves the item it opens with, given its unit (after the timer's turn, so its messages are answered)
+                using (Responder(mensagens, f =>
+                {
+                    if (!(f is GENOMA.UserInterface.frmItens itens) || salvo) return;
+                    salvo = true;
+                    Campo<GENOMA.UserInterface.Controles.controleCodigoBarras>(itens, "controleCodigoBarras").SetItensCodBarras(new ItensCodBarras { Codigo = "PECAENCOMENDA", idMedida = "UN", Fator = 1, Venda = true, VendaMultipla = 1 });
+                    itens.BeginInvoke((Action)(() => { Chamar(itens, "btGravar_Click"); itens.Close(); }));
+                }))
+                using (var tela = new GENOMA.UserInterface.frmAtendimento2(cotacao.idAtendimento))
+                {
+                    tela.Show();
+                    var busca = BuscaCarregada(tela);
+                    // the line picked in the order's grid
+                    Campo<DataGridView>(tela, "dgvItens").Focus();
+                    Campo<DataGridView>(tela, "dgvItens").Rows[0].Selected = true;
+
+                    Chamar(tela, "btAlterarItem_Click");
+                    Assert.Equal("PECA SOB ENCOMENDA TESTE", Campo<TextBox>(tela, "txtDescricao").Text);
+
+                    Campo<ComboBox>(tela, "cboTipoAtendimento").SelectedIndex = 3;
+                    Chamar(tela, "cboTipoAtendimento_SelectionChangeCommitted");
+                    Assert.Equal("OR", bll.Exibir(cotacao.idAtendimento).Tipo);
+                    Assert.Equal(new[] { "Erro..." }, mensagens);
+
+                    Chamar(tela, "mnuCadastrarItem_Click");
+                    Assert.DoesNotContain("Cadastrar item", mensagens);
+                    long novo = Convert.ToInt64(new BLLItens().RetornarPrimeiroId("PECA SOB ENCOMENDA TESTE"));
+                    Assert.Equal(new[] { novo }, bll.ExibirItens(cotacao.idAtendimento).Select(i => i.idItem));
+                    Func<bool> listado = () => ((System.Data.DataTable)busca.DataSource).Rows.Cast<System.Data.DataRow>().Any(r => Convert.ToInt64(r["idItem"]) == novo);
+                    for (var fim = DateTime.Now.AddSeconds(10); !listado() && DateTime.Now < fim; System.Threading.Thread.Sleep(10))
+                        Application.DoEvents();
+                    Assert.True(listado());
+                }
+            }
+            finally
+            {
+                (config.ItemInexistOR, config.EstoqueNegativoAtend) = (Util.Config.ItemInexistOR, Util.Config.EstoqueNegativoAtend) = (itemInexistente, estoqueNegativo);
+                configuracoes.Alterar(config);
+            }
         }
     }
 }
