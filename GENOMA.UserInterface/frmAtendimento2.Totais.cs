@@ -219,10 +219,13 @@ namespace GENOMA.UserInterface
                             return;
                     }
 
-                    // The price shown in the search grid overrides the price returned for the
-                    // chosen item, including a similar item picked instead.
-                    itemSelecionado.Preco = pPreco;
-                    itemCodBarraSelecionado = objItem.ExibirItemCodBarra(itemSelecionado.idItem, Convert.ToInt32(dgvRelatSelItensOutroDocumento.SelectedRows[0].Cells["xcolIDCodBarras"].Value));
+                    // The price and barcode shown in the search grid belong to the row's item and
+                    // override those returned for it; a similar item picked instead keeps its own.
+                    if (itemSelecionado.idItem == pIdItem)
+                        itemSelecionado.Preco = pPreco;
+                    else
+                        txtValorUnitario.Text = itemSelecionado.Preco.ToString("N2");
+                    itemCodBarraSelecionado = objItem.ExibirItemCodBarra(itemSelecionado.idItem, itemSelecionado.idItem == pIdItem ? pIdItemCodBarra : itemSelecionado.idCodBarras);
 
                     VerificarTipoItemSelecionado(itemSelecionado);
                     dgvRelatSelItensOutroDocumento.Visible = false;

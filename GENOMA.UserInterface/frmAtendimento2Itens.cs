@@ -769,11 +769,14 @@ namespace GENOMA.UserInterface
                 }
             }
 
-            itemCodBarraSelecionado = bllItens.ExibirItemCodBarra(itemSelecionado.idItem, Convert.ToInt32(dgvRelatSelItensOutroDocumento.SelectedRows[0].Cells["xcolIDCodBarras"].Value));
+            // The row's barcode, price and description belong to its item; an item chosen in the
+            // similar-items dialog keeps its own.
+            bool itemDaLinha = itemSelecionado.idItem == Convert.ToInt64(dgvRelatSelItensOutroDocumento.SelectedRows[0].Cells["colIDItem"].Value);
+            itemCodBarraSelecionado = bllItens.ExibirItemCodBarra(itemSelecionado.idItem, itemDaLinha ? Convert.ToInt32(dgvRelatSelItensOutroDocumento.SelectedRows[0].Cells["xcolIDCodBarras"].Value) : itemSelecionado.idCodBarras);
             // Setting the unit value raises TextChanged, which recalculates the subtotal and
             // total.
-            txtValorUnitario.Text = txtSubtotal.Text = dgvRelatSelItensOutroDocumento.SelectedRows[0].Cells["colPreco"].FormattedValue.ToString();
-            txtLocalizar.Text = dgvRelatSelItensOutroDocumento.SelectedRows[0].Cells["colDescricao"].Value.ToString();
+            txtValorUnitario.Text = txtSubtotal.Text = itemDaLinha ? dgvRelatSelItensOutroDocumento.SelectedRows[0].Cells["colPreco"].FormattedValue.ToString() : itemSelecionado.Preco.ToString("N2");
+            if (itemDaLinha) txtLocalizar.Text = dgvRelatSelItensOutroDocumento.SelectedRows[0].Cells["colDescricao"].Value.ToString();
             // Tipo 9 items get their technicians from the multi-select dialog when added, so the
             // single-technician combo is disabled for them.
             lblTecnico.Enabled = cboTecnico.Enabled = (itemSelecionado.Tipo != 9 && Config.TecnicoParticipaProdutos);

@@ -16,8 +16,8 @@ namespace GENOMA.UserInterface
         #region []SelecionarItem
         /// <summary>
         /// With consumo false, the item comes from the sale grid and its price is taken from the
-        /// grid row; with consumo true, it comes from the consumption grid. In both cases exactly
-        /// one row must be selected, or nothing happens.
+        /// grid row, unless a similar item is chosen instead; with consumo true, it comes from the
+        /// consumption grid. In both cases exactly one row must be selected, or nothing happens.
         /// </summary>
         private void SelecionarItem(bool consumo)
         {
@@ -51,12 +51,13 @@ namespace GENOMA.UserInterface
                             return;
                         }
                     }
-                    // The grid price replaces the price returned by Exibir, and it also applies to
-                    // an item chosen in the similar-items dialog.
-                    itemSelecionado.Preco = ItemPreco;
-                    // The barcode lookup uses the id of the item finally chosen, which may be a
-                    // similar item, together with the barcode id of the row.
-                    itemCodBarraSelecionado = objItem.ExibirItemCodBarra(itemSelecionado.idItem, Convert.ToInt32(dgvRelatSelItensOutroDocumento.SelectedRows[0].Cells["xcolIDCodBarras"].Value));
+                    // The grid price and barcode belong to the row's item and replace those returned
+                    // by Exibir; an item chosen in the similar-items dialog keeps its own.
+                    if (itemSelecionado.idItem == itemId)
+                        itemSelecionado.Preco = ItemPreco;
+                    else
+                        txtValorUnitario.Text = itemSelecionado.Preco.ToString("N2");
+                    itemCodBarraSelecionado = objItem.ExibirItemCodBarra(itemSelecionado.idItem, itemSelecionado.idItem == itemId ? itemCodBarraId : itemSelecionado.idCodBarras);
                     VerificarTipoItemSelecionado(itemSelecionado);
                     dgvRelatSelItensOutroDocumento.Visible = false;
                     txtQuantidade.Focus();

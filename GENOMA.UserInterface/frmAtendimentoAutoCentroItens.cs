@@ -744,12 +744,15 @@ namespace GENOMA.UserInterface
                 }
             }
 
-            itemCodBarraSelecionado = c.ExibirItemCodBarra(itemSelecionado.idItem, Convert.ToInt32(dgvRelatSelItensOutroDocumento.SelectedRows[0].Cells["xcolIDCodBarras"].Value));
+            // The row's barcode, price and description belong to its item; an item chosen in the
+            // similar-items dialog keeps its own.
+            bool itemDaLinha = itemSelecionado.idItem == Convert.ToInt64(dgvRelatSelItensOutroDocumento.SelectedRows[0].Cells["colIDItem"].Value);
+            itemCodBarraSelecionado = c.ExibirItemCodBarra(itemSelecionado.idItem, itemDaLinha ? Convert.ToInt32(dgvRelatSelItensOutroDocumento.SelectedRows[0].Cells["xcolIDCodBarras"].Value) : itemSelecionado.idCodBarras);
 
-            // The price is taken from the formatted grid cell and fills both unit price and
-            // subtotal.
-            txtValorUnitario.Text = txtSubtotal.Text = dgvRelatSelItensOutroDocumento.SelectedRows[0].Cells["colPreco"].FormattedValue.ToString();
-            txtDescricao.Text = dgvRelatSelItensOutroDocumento.SelectedRows[0].Cells["colDescricao"].Value.ToString();
+            // The price, from the formatted grid cell or the similar item's own, fills both unit
+            // price and subtotal.
+            txtValorUnitario.Text = txtSubtotal.Text = itemDaLinha ? dgvRelatSelItensOutroDocumento.SelectedRows[0].Cells["colPreco"].FormattedValue.ToString() : itemSelecionado.Preco.ToString("N2");
+            if (itemDaLinha) txtDescricao.Text = dgvRelatSelItensOutroDocumento.SelectedRows[0].Cells["colDescricao"].Value.ToString();
             // The single-technician combo applies only to non-type-9 items. Type 9 items use the
             // checklist dialog instead.
             lblTecnico.Enabled = cboTecnico.Enabled = (itemSelecionado.Tipo != 9 && Config.TecnicoParticipaProdutos);

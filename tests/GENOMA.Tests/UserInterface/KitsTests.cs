@@ -15,7 +15,8 @@ namespace GENOMA.Tests.UserInterface
     /// A kit added through the screens puts its parts on the document: on the sales order (frmAtendimento2)
     /// a kit with a part the NCM check refuses puts none; through the purchase order's item search
     /// (frmPedidoCompra > frmPedidoCompraItens) a kit goes in with the screen's message for a part already there.
-    /// On the sales order a line typed without a product goes in as the item it is.
+    /// On the sales order a line typed without a product, and a similar item chosen in an item search, go in as
+    /// the items they are.
     /// </summary>
     [Collection(nameof(BaseGenoma))]
     public class KitsTests
@@ -196,6 +197,82 @@ namespace GENOMA.Tests.UserInterface
                 (config.ItemInexistOR, config.EstoqueNegativoAtend) = (Util.Config.ItemInexistOR, Util.Config.EstoqueNegativoAtend) = (itemInexistente, estoqueNegativo);
                 configuracoes.Alterar(config);
             }
+        }
+
+        /// <summary>
+        /// On the sales order (frmAtendimento2) and on the auto centre order (frmAtendimentoAutoCentro), in each one's
+        /// item search and in its item search dialog, the second barcode of FILTRO A, which has FILTRO B as a similar
+        /// item, is double-clicked and FILTRO B chosen in the similar items dialog: each line goes in as FILTRO B with
+        /// its own barcode and price.
+        /// </summary>
+        [Fact]
+        public void ItemSimilarEscolhidoNaBusca_LancadoComSeuCodigoEPreco()
+        {
+            long Filtro(string descricao, decimal preco, params string[] codigos) => new DALItens().Incluir(new Itens
+            {
+                Descricao = descricao, Tipo = 0, idTabelaA = "0", idTabelaB = "102", NCM = 84212300, CFOP_DE = 5102, Preco = preco, Quantidade = 100m,
+                ListaItensCodBarras = codigos.Select(c => new ItensCodBarras { Codigo = c, idMedida = "UN", Fator = 1, Venda = true }).ToList()
+            }).idItem;
+            long filtroA = Filtro("FILTRO A SIMILAR TESTE", 30m, "FILTROA1", "FILTROA2"), filtroB = Filtro("FILTRO B SIMILAR TESTE", 45m, "FILTROB1");
+            new BLLItens().IncluirSimilar(filtroA, filtroB);
+            var funcao = new Funcoes { idEmitente = 1, Descricao = "ATENDENTE SIMILAR", xAtendente = true };
+            new BLLFuncoes().Incluir(funcao);
+            long atendente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "ATENDENTE SIMILAR", xFuncionario = true, idFuncao = (int)funcao.idFuncao }).idPessoa;
+            var bll = new BLLAtendimentos();
+            Pessoas consumidor = Util.Config.Consumidor;
+            Atendimentos Pedido() => bll.Incluir(new Atendimentos { idPessoa = consumidor.idPessoa, Pessoa = consumidor, Endereco = consumidor.EnderecoCobranca, Tipo = "PE", CPFCNPJ = consumidor.CPFCNPJ, idClasse = 1 });
+
+            // the search of a screen or dialog, once loaded: the row of FILTRO A's second barcode double-clicked, then "Adicionar"
+            void Lancar(Form tela, string campoAtendente)
+            {
+                var busca = Campo<DataGridView>(tela, "dgvRelatSelItensOutroDocumento");
+                for (var fim = DateTime.Now.AddSeconds(10); busca.DataSource == null && DateTime.Now < fim; System.Threading.Thread.Sleep(10))
+                    Application.DoEvents();
+                Campo<ComboBox>(tela, campoAtendente).SelectedValue = atendente;
+                busca.Visible = true;
+                busca.Focus();
+                busca.CurrentCell = busca.Rows.Cast<DataGridViewRow>()
+                    .First(r => Convert.ToInt64(r.Cells["colIdItem"].Value) == filtroA && Convert.ToInt32(r.Cells["xcolIDCodBarras"].Value) == 2).Cells["colIdItem"];
+                Chamar(tela, "dgvRelatSelItensOutroDocumento_DoubleClick");
+                Chamar(tela, "btAdicionar_Click");
+            }
+
+            var mensagens = new List<string>();
+            Atendimentos pedido = Pedido(), pedidoAutoCentro = Pedido();
+            // FILTRO B chosen in the similar items dialog
+            using (Responder(mensagens, f =>
+            {
+                if (!(f is GENOMA.UserInterface.frmAtendimento2ItensSimilares similares)) return;
+                var grade = Campo<DataGridView>(similares, "dgvSimilares");
+                grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["colidItem"].Value) == filtroB).Cells["colDescricao"];
+                Chamar(similares, "btSelecionar_Click");
+            }))
+            {
+                using (var tela = new GENOMA.UserInterface.frmAtendimento2(pedido.idAtendimento))
+                {
+                    tela.Show();
+                    tela.GetType().GetMethod("CarregarDataGridItens", Membros).Invoke(tela, new object[] { false });
+                    Lancar(tela, "cboAtendente");
+                    using (var itens = new GENOMA.UserInterface.frmAtendimento2Itens(tela.Location, pedido, Campo<global::zFerramentas.zGrade>(tela, "dgvItens"), atendente, tela, "PE", 0))
+                    {
+                        itens.Show();
+                        Lancar(itens, "cboAtendente2");
+                    }
+                }
+                using (var tela = new GENOMA.UserInterface.frmAtendimentoAutoCentro(pedidoAutoCentro.idAtendimento))
+                {
+                    tela.Show();
+                    tela.GetType().GetMethod("CarregarDataGridItens", Membros).Invoke(tela, new object[] { false });
+                    Lancar(tela, "cboAtendente");
+                    using (var itens = new GENOMA.UserInterface.frmAtendimentoAutoCentroItens(tela.Location, pedidoAutoCentro, Campo<global::zFerramentas.zGrade>(tela, "dgvItens"), atendente, tela, "PE", 0))
+                    {
+                        itens.Show();
+                        Lancar(itens, "cboAtendente");
+                    }
+                }
+            }
+            foreach (Atendimentos doc in new[] { pedido, pedidoAutoCentro })
+                Assert.Equal(new[] { (filtroB, 1, 45m), (filtroB, 1, 45m) }, bll.ExibirItens(doc.idAtendimento).Select(l => (l.idItem, l.idCodBarras, l.ValorUnitario)));
         }
     }
 }
