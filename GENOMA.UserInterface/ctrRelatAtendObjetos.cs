@@ -1093,7 +1093,7 @@ namespace GENOMA.UserInterface
             if (dados.Text != "Lançamento")
             {
                 BLLTitulos objTit = new BLLTitulos();
-                Titulos titulo = objTit.Exibir(Convert.ToInt64(dados.Tag));
+                Titulos titulo = objTit.Exibir(((DadosDetalhesFinanceiros)dados.Tag).id);
 
                 if (Permissao.Permitir(titulo.RP == "P" ? "ALT_CON_PAG" : "ALT_CON_REC") == false) return;
 
@@ -1106,7 +1106,7 @@ namespace GENOMA.UserInterface
             {
                 if (Permissao.Permitir("ALT_LAN_FIN") == false) return;
 
-                frmLancamentos frm = new frmLancamentos(new List<long>{ (long)dados.Tag }, 0, false, false);
+                frmLancamentos frm = new frmLancamentos(new List<long>{ ((DadosDetalhesFinanceiros)dados.Tag).id }, 0, false, false);
                 frm.ShowInTaskbar = false;
                 frm.ShowDialog();
             }

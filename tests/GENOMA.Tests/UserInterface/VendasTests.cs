@@ -206,6 +206,37 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// ctrRelatAtendObjetos' financial tab: a double click on the order's receivable opens that title
+        /// (frmTitulosAlterar).
+        /// </summary>
+        [Fact]
+        public void ObjetosDoAtendimento_DuploCliqueNoFinanceiroAbreOTitulo()
+        {
+            long id = OrdemDeServico(new BLLAtendimentos()).idAtendimento;
+            var grupos = new BLLGFinanceiros();
+            grupos.Incluir(new GFinanceiros { Descricao = "RECEITAS OS " + id, Movimentacao = "R", Tipo = "F", idVersao = 1 });
+            grupos.Incluir(new GFinanceiros { Descricao = "VENDAS OS " + id, Movimentacao = "R", Tipo = "F", idVersao = 1, Analitico = true,
+                idSuperior = grupos.ListarGFinanceiro(true).Single(g => g.Descricao == "RECEITAS OS " + id).idGFinanceiro });
+            new BLLTitulos().Incluir(new Titulos { RP = "R", idPessoa = Cliente, idEmitente = 1, idAtendimento = id, Documento = "OS" + id, Historico = "OS" + id, Emissao = DateTime.Today,
+                Vencimento = DateTime.Today.AddDays(30), Valor = 100m, idGFinanceiro = grupos.ListarGFinanceiro(true).Single(g => g.Descricao == "VENDAS OS " + id).idGFinanceiro }, 100m, 1, 6);
+            var abertos = new List<string>();
+            using (var relatorio = new GENOMA.UserInterface.ctrRelatAtendObjetos())
+            using (var fechar = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                fechar.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList().ForEach(f =>
+                    { abertos.Add(f is GENOMA.UserInterface.frmTitulosAlterar ? Campo<System.Windows.Forms.Control>(f, "txtDocumento").Text : f.GetType().Name); f.Close(); });
+                fechar.Start();
+                relatorio.GetType().GetMethod("ListaFinanceiro", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(relatorio, new object[] { id });
+                var lista = Campo<System.Windows.Forms.ListView>(relatorio, "listFinanceiro");
+                // the list sits on a tab page not shown, so its window is made for the selection to hold
+                Assert.NotEqual(IntPtr.Zero, lista.Handle);
+                lista.Items[0].Selected = true;
+                Clicar(relatorio, "listFinanceiro_DoubleClick");
+            }
+            Assert.Equal(new[] { "OS" + id }, abertos);
+        }
+
+        /// <summary>
         /// The analysis of the listed orders (ctrRelatOutrosDocumentos) counts the service (Tipo 9) as a
         /// service, not as a product, and leaves out a listed return of one oil and a cancelled order as the
         /// Totais pane does; commissions (5 % attendant, 10 % technician) as the commission screens take them:
