@@ -1087,10 +1087,10 @@ namespace GENOMA.UserInterface
         {
             ListViewItem dados = listFinanceiro.SelectedItems[0];
 
-            // Entries of any type other than "Lançamento" are treated as titles. The permission
+            // Entries of any type other than "L" (a ledger entry) are treated as titles. The permission
             // checked depends on RP: "P" requires ALT_CON_PAG and anything else requires
             // ALT_CON_REC.
-            if (dados.Text != "Lançamento")
+            if (dados.Text != "L")
             {
                 BLLTitulos objTit = new BLLTitulos();
                 Titulos titulo = objTit.Exibir(((DadosDetalhesFinanceiros)dados.Tag).id);

@@ -207,33 +207,43 @@ namespace GENOMA.Tests.UserInterface
 
         /// <summary>
         /// ctrRelatAtendObjetos' financial tab: a double click on the order's receivable opens that title
-        /// (frmTitulosAlterar).
+        /// (frmTitulosAlterar), and one on a ledger entry of the order opens that entry (frmLancamentos).
         /// </summary>
         [Fact]
-        public void ObjetosDoAtendimento_DuploCliqueNoFinanceiroAbreOTitulo()
+        public void ObjetosDoAtendimento_DuploCliqueNoFinanceiroAbreOTituloEOLancamento()
         {
             long id = OrdemDeServico(new BLLAtendimentos()).idAtendimento;
             var grupos = new BLLGFinanceiros();
             grupos.Incluir(new GFinanceiros { Descricao = "RECEITAS OS " + id, Movimentacao = "R", Tipo = "F", idVersao = 1 });
             grupos.Incluir(new GFinanceiros { Descricao = "VENDAS OS " + id, Movimentacao = "R", Tipo = "F", idVersao = 1, Analitico = true,
                 idSuperior = grupos.ListarGFinanceiro(true).Single(g => g.Descricao == "RECEITAS OS " + id).idGFinanceiro });
+            long grupo = grupos.ListarGFinanceiro(true).Single(g => g.Descricao == "VENDAS OS " + id).idGFinanceiro;
+            var caixa = new Contas { idEmitente = 1, Descricao = "CAIXA OS " + id, Tipo = "C", idBanco = -1, ProximoIdBoleto = 1 };
+            new BLLContas().Incluir(caixa);
+            // the entry frmAtendimentoDevolucaoConcluir posts for the order, with no title
+            new BLLLancamentos().Incluir(new Lancamentos { idEmitente = 1, idConta = caixa.idConta, idCentro = 1, idGFinanceiro = grupo, idAtendimento = id, Documento = "DV" + id, Historico = "DV" + id,
+                Valor = 30m, DataLancamento = DateTime.Today, DataVencimento = DateTime.Today, DataOcorrencia = DateTime.Today, DataCompensado = DateTime.Today });
             new BLLTitulos().Incluir(new Titulos { RP = "R", idPessoa = Cliente, idEmitente = 1, idAtendimento = id, Documento = "OS" + id, Historico = "OS" + id, Emissao = DateTime.Today,
-                Vencimento = DateTime.Today.AddDays(30), Valor = 100m, idGFinanceiro = grupos.ListarGFinanceiro(true).Single(g => g.Descricao == "VENDAS OS " + id).idGFinanceiro }, 100m, 1, 6);
+                Vencimento = DateTime.Today.AddDays(30), Valor = 100m, idGFinanceiro = grupo }, 100m, 1, 6);
             var abertos = new List<string>();
             using (var relatorio = new GENOMA.UserInterface.ctrRelatAtendObjetos())
             using (var fechar = new System.Windows.Forms.Timer { Interval = 200 })
             {
                 fechar.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList().ForEach(f =>
-                    { abertos.Add(f is GENOMA.UserInterface.frmTitulosAlterar ? Campo<System.Windows.Forms.Control>(f, "txtDocumento").Text : f.GetType().Name); f.Close(); });
+                    { abertos.Add(f.GetType().Name + " " + f.Controls.Find("txtDocumento", true).FirstOrDefault()?.Text); f.Close(); });
                 fechar.Start();
                 relatorio.GetType().GetMethod("ListaFinanceiro", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(relatorio, new object[] { id });
                 var lista = Campo<System.Windows.Forms.ListView>(relatorio, "listFinanceiro");
                 // the list sits on a tab page not shown, so its window is made for the selection to hold
                 Assert.NotEqual(IntPtr.Zero, lista.Handle);
-                lista.Items[0].Selected = true;
-                Clicar(relatorio, "listFinanceiro_DoubleClick");
+                foreach (System.Windows.Forms.ListViewItem linha in lista.Items.Cast<System.Windows.Forms.ListViewItem>().OrderBy(l => l.Text).ToList())
+                {
+                    lista.SelectedItems.Clear();
+                    linha.Selected = true;
+                    Clicar(relatorio, "listFinanceiro_DoubleClick");
+                }
             }
-            Assert.Equal(new[] { "OS" + id }, abertos);
+            Assert.Equal(new[] { "frmLancamentos DV" + id, "frmTitulosAlterar OS" + id }, abertos);
         }
 
         /// <summary>
