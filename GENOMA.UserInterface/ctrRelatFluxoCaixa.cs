@@ -321,6 +321,7 @@ namespace GENOMA.UserInterface
         private void dgvRelatFluxoCaixa_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             //Captura o nome do campo.
+            if (e.ColumnIndex < 0) return;
             coluna_Busca = dgvRelatFluxoCaixa.Columns[e.ColumnIndex].HeaderText.ToString();
             campo_busca = dgvRelatFluxoCaixa.Columns[e.ColumnIndex].DataPropertyName.ToString();
             if (dgvRelatFluxoCaixa.Columns[e.ColumnIndex].ValueType != null)

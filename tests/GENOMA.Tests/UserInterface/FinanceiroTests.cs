@@ -499,6 +499,17 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal(new object[] { "ORDEM-15", 20m, "ORDEM-16", 30m }, balancete.SelectMany(r => new object[] { r["Documento"], Convert.ToDecimal(r["Saldo"]) }));
         }
 
+        /// <summary>A click on a row header of the cash flow (column -1) keeps the search on the column it was on.</summary>
+        [Fact]
+        public void FluxoDeCaixa_CliqueNoCabecalhoDaLinha_MantemABusca()
+        {
+            using (var fluxo = new GENOMA.UserInterface.ctrRelatFluxoCaixa())
+            {
+                Chamar(fluxo, "dgvRelatFluxoCaixa_CellClick", null, new DataGridViewCellEventArgs(-1, 0));
+                Assert.Equal("nome", Campo<string>(fluxo, "campo_busca"));
+            }
+        }
+
         /// <summary>
         /// A receivable of 95,00 reparcelled in two (frmTitulosParcelar) counts once: the cash flow, the
         /// open titles of the list (ctrRelatTitulos "A baixar") and the period's analysis by group take its two parcels
