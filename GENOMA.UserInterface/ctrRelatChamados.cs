@@ -698,6 +698,12 @@ namespace GENOMA.UserInterface
 
         private void btAplicaFiltroProcessos_Click(object sender, EventArgs e)
         {
+            // Only the tickets of the ticked processes are listed; with none ticked the process
+            // filter is cleared.
+            string processos = string.Empty;
+            for (int x = 0; x < listaProcessos.CheckedItems.Count; x++)
+                processos += (x > 0 ? ", " : string.Empty) + ((InsereItens)listaProcessos.CheckedItems[x]).Cod;
+            sqlFiltroProcesso = string.IsNullOrEmpty(processos) ? string.Empty : string.Format("idProcesso in ({0})", processos);
             Carregar();
         }
 

@@ -630,6 +630,45 @@ namespace GENOMA.Tests.UserInterface
             }
         }
 
+        /// <summary>
+        /// In ctrRelatChamados' process panel, unticking one of two processes and pressing "Aplicar" lists only
+        /// the tickets of the process still ticked.
+        /// </summary>
+        [Fact]
+        public void Chamados_FiltroPelosProcessosMarcados()
+        {
+            b.Executar("DELETE FROM Chamados; DELETE FROM ChamadosProcessos");
+            var chamados = new BLLChamados();
+            var categoria = new ChamadosCategorias { Descricao = "SUPORTE PROCESSO" };
+            var origem = new ChamadosOrigens { Descricao = "TELEFONE PROCESSO" };
+            chamados.Incluir(categoria); chamados.Incluir(origem);
+            var status = chamados.ListarStatus(false).Rows.Cast<DataRow>().Single(r => r["Descricao"].ToString() == "EM ANDAMENTO");
+            int[] ids = new[] { "INSTALACAO", "TREINAMENTO" }.Select(descricao =>
+            {
+                var processo = new ChamadosProcessos { Descricao = descricao };
+                chamados.Incluir(processo);
+                var chamado = new Chamados { Pessoa = new Pessoas { idPessoa = Cliente }, Contato = "CLIENTE", Problema = descricao, Solucao = "VERIFICAR", Status = chamados.ExibirStatus(Convert.ToInt32(status["idStatus"])),
+                    Categoria = categoria, Processo = processo, Origem = origem, Atendente = new Pessoas { idPessoa = Tecnico }, Item = new Itens { idItem = Servico } };
+                chamados.Incluir(chamado);
+                return chamado.idChamado;
+            }).ToArray();
+
+            using (var relatorio = new GENOMA.UserInterface.ctrRelatChamados())
+            using (var janela = new System.Windows.Forms.Form { Controls = { relatorio } })
+            {
+                void Esperar() { for (var fim = DateTime.Now.AddSeconds(3); DateTime.Now < fim; System.Threading.Thread.Sleep(10)) System.Windows.Forms.Application.DoEvents(); }
+                janela.Show();
+                Esperar();
+                var processos = Campo<System.Windows.Forms.CheckedListBox>(relatorio, "listaProcessos");
+                processos.SetItemChecked(processos.Items.Cast<global::Auxiliar.InsereItens>().ToList().FindIndex(i => i.Texto == "INSTALACAO"), false);
+                relatorio.GetType().GetMethod("btAplicaFiltroProcessos_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(relatorio, new object[] { null, EventArgs.Empty });
+                Esperar();
+                var lista = Campo<System.Windows.Forms.DataGridView>(relatorio, "dgvRelatChamados").Rows.Cast<System.Windows.Forms.DataGridViewRow>()
+                    .Select(r => Convert.ToInt32(r.Cells["colidChamado"].Value));
+                Assert.Equal(new[] { ids[1] }, lista);
+            }
+        }
+
         /// <summary>The satisfaction results of a period count only that period's votes; the whole history counts them all.</summary>
         [Fact]
         public void ConsultaOpiniao_ResultadoDoPeriodo()
