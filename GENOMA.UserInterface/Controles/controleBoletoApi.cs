@@ -94,7 +94,7 @@ namespace GENOMA.UserInterface.Controles
 
                 Boleto.Ativo = true;
 
-                btCancelarBoleto.Enabled = SituacaoBoletoApi.BoletoAptoParaSerCancelado.HasFlag(Boleto.SituacaoBoleto);
+                btCancelarBoleto.Enabled = !Boleto.Ativo && SituacaoBoletoApi.BoletoAptoParaSerCancelado.HasFlag(Boleto.SituacaoBoleto);
 
                 OnChange(this, new DataItemEventArgs<IBoletoApi>(Boleto));
             }

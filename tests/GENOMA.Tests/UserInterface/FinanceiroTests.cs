@@ -217,6 +217,27 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// An open bank-API slip (controleBoletoApi) ticked as active, with its title supplied, takes the title's
+        /// our-number and becomes active; an active slip may not be cancelled, so the cancel button goes off.
+        /// </summary>
+        [Fact]
+        public void BoletoApiAtivado_SemBotaoDeCancelar()
+        {
+            var cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "J", Nome = "CLIENTE BOLETO API", CPFCNPJ = "11.444.777/0001-61", xCliente = true });
+            var bll = new BLLTitulos();
+            long id = Convert.ToInt64(bll.Incluir(new Titulos { RP = "R", idPessoa = cliente.idPessoa, idEmitente = 1, idGFinanceiro = Grupo("VENDAS BOLETO API", "R"), Documento = "NF-91",
+                Historico = "NF-91", Emissao = DateTime.Today, Vencimento = DateTime.Today.AddDays(20), Valor = 75m }, 75m, 1, 6).Rows[0]["idTitulo"]);
+            var boleto = new GENOMA.Modelos.InterApi.Classes.BoletosInter { Situacao = "EMABERTO", NossoNumero = "00987654321", DataVencimento = DateTime.Today.AddDays(20).ToString("yyyy-MM-dd"), ValorNominal = 75m };
+            using (var controle = new GENOMA.UserInterface.Controles.controleBoletoApi(boleto))
+            {
+                controle.OnActive += (s, e) => e.ListDataItem = new[] { bll.Exibir(id, false) };
+                Campo<CheckBox>(controle, "chkAtivo").Checked = true;
+                Assert.Equal((true, "00987654321"), (boleto.Ativo, bll.Exibir(id, false).BoletoNossoNumero));
+                Assert.False(Campo<Control>(controle, "btCancelarBoleto").Enabled);
+            }
+        }
+
+        /// <summary>
         /// The receivables of a client as ctrRelatTitulos lists them (BLLTitulos.ListarTitulosPessoa), with 3 % a month
         /// interest, a 2 % fine and 2 days' tolerance configured: one due 10 days ago carries 10 days' interest, the fine
         /// and their total; one due 2 days ago (within the tolerance) and one not yet due carry none.
