@@ -58,10 +58,10 @@ namespace GENOMA.UserInterface.Controles
                 var status = this.StatusVencimento;
                 // The checks run in this order and the first flag found decides the colour. If no
                 // flag matches, the default Color.Empty is returned.
-                if (status.HasFlag(StatusVencimentoCertificadoDigital.CertificadoValido)) return Color.ForestGreen;
                 if (status.HasFlag(StatusVencimentoCertificadoDigital.CertificadoProximoDoVencimento)) return Color.DarkGoldenrod;
                 if (status.HasFlag(StatusVencimentoCertificadoDigital.CertificadoVenceHoje)) return Color.OrangeRed;
                 if (status.HasFlag(StatusVencimentoCertificadoDigital.CertificadoVencido)) return Color.Crimson;
+                if (status.HasFlag(StatusVencimentoCertificadoDigital.CertificadoValido)) return Color.ForestGreen;
                 if (status.HasFlag(StatusVencimentoCertificadoDigital.CertificadoNaoInformado)) return Color.Black;
 
                 return default;

@@ -356,6 +356,20 @@ namespace GENOMA.Tests.UserInterface
             }
         }
 
+        /// <summary>
+        /// A certificate that expires within 20 days shows on the certificate screen (controleCertificadoDigital)
+        /// in the near-expiry colour, not in the colour of a valid one.
+        /// </summary>
+        [Fact]
+        public void CertificadoPertoDoVencimento_NaCorDeAviso()
+        {
+            using (var controle = new GENOMA.UserInterface.Controles.controleCertificadoDigital())
+            {
+                controle.InformarCertificado(NFSeTests.CertificadoDeTeste());
+                Assert.Equal(System.Drawing.Color.DarkGoldenrod, controle.Color);
+            }
+        }
+
         /// <summary>"Gravar" on frmNFe's "Certificado Digital" screen for an issuer without a phone shows the program's message, and the screen stays.</summary>
         [Fact]
         public void Certificado_EmitenteInvalido_MostraAMensagem()
