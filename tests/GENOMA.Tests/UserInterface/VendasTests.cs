@@ -236,7 +236,8 @@ namespace GENOMA.Tests.UserInterface
                 var lista = Campo<System.Windows.Forms.ListView>(relatorio, "listFinanceiro");
                 // the list sits on a tab page not shown, so its window is made for the selection to hold
                 Assert.NotEqual(IntPtr.Zero, lista.Handle);
-                foreach (System.Windows.Forms.ListViewItem linha in lista.Items.Cast<System.Windows.Forms.ListViewItem>().OrderBy(l => l.Text).ToList())
+                // the rows of this order's two documents (other tests' rows may share its id)
+                foreach (System.Windows.Forms.ListViewItem linha in lista.Items.Cast<System.Windows.Forms.ListViewItem>().Where(l => l.SubItems[3].Text == "OS" + id || l.SubItems[3].Text == "DV" + id).OrderBy(l => l.Text).ToList())
                 {
                     lista.SelectedItems.Clear();
                     linha.Selected = true;
