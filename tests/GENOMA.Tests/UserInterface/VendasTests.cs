@@ -662,7 +662,7 @@ namespace GENOMA.Tests.UserInterface
                 Esperar();
                 var processos = Campo<System.Windows.Forms.CheckedListBox>(relatorio, "listaProcessos");
                 processos.SetItemChecked(processos.Items.Cast<global::Auxiliar.InsereItens>().ToList().FindIndex(i => i.Texto == "INSTALACAO"), false);
-                relatorio.GetType().GetMethod("btAplicaFiltroProcessos_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(relatorio, new object[] { null, EventArgs.Empty });
+                Clicar(relatorio, "btAplicaFiltroProcessos_Click");
                 Esperar();
                 var lista = Campo<System.Windows.Forms.DataGridView>(relatorio, "dgvRelatChamados").Rows.Cast<System.Windows.Forms.DataGridViewRow>()
                     .Select(r => Convert.ToInt32(r.Cells["colidChamado"].Value));
