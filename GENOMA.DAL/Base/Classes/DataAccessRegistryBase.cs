@@ -229,8 +229,23 @@ namespace GENOMA.DAL.Base.Classes
         }
 
         /*  Método: Excluir
-         *  Detalhes: Exclui todas as instancias serializadas do registro do Windows de forma sincrona*/
-        public void Excluir(IEnumerable<TModel> instances) => Excluir();
+         *  Detalhes: Exclui as instancias informadas do registro do Windows de forma sincrona*/
+        public void Excluir(IEnumerable<TModel> instances)
+        {
+            semaforo.Wait();
+            try
+            {
+                // A stored record goes when its fields, written as GravarRegistros writes them, equal
+                // those of a given instance; the rest are rewritten after the key is cleared.
+                string Valores(TModel x) => string.Join("\0", x.GetFieldsFromClass().Select(y => y.Value?.ToString() ?? string.Empty));
+                var excluir = new HashSet<string>(instances.Where(x => x != null).Select(Valores));
+                var registrosRestantes = ExibirRegistros().Where(x => !excluir.Contains(Valores(x))).ToList();
+                if (GetDefaultKey().OpenSubKey(NomeEntidade) != null)
+                    GetDefaultKey().DeleteSubKeyTree(NomeEntidade);
+                GravarRegistros(registrosRestantes);
+            }
+            finally { semaforo.Release(); }
+        }
 
         /*  Método: Excluir
          *  Detalhes: Exclui as instancias serializadas do registro do Windows de forma sincrona*/

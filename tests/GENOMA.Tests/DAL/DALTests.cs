@@ -177,6 +177,30 @@ namespace GENOMA.Tests.DAL
             Assert.Equal(2, Convert.ToInt32(_base.Escalar("SELECT SUM(idEmitente) FROM EmitenteAtividades WHERE CNAE = '6201501'")));
         }
 
+        /// <summary>A record kept in the registry (DataAccessRegistryBase, as the local settings are): deleting one
+        /// of two stored records leaves the other.</summary>
+        [Fact]
+        public void RegistroExcluiSoOsRegistrosDados()
+        {
+            var dal = new GENOMA.DAL.Base.Classes.DataAccessRegistryBase<RegistroTeste>();
+            dal.Excluir();
+            dal.Gravar(new[] { new RegistroTeste { IdEmitente = 1, Caminho = "PASTA A" }, new RegistroTeste { IdEmitente = 2, Caminho = "PASTA B" } });
+
+            dal.Excluir(new RegistroTeste { IdEmitente = 1, Caminho = "PASTA A" });
+
+            Assert.Equal(new[] { "2 PASTA B" }, dal.Exibir().Select(x => x.IdEmitente + " " + x.Caminho));
+            dal.Excluir();
+        }
+
+        [System.ComponentModel.Description("TesteRegistroDAL")]
+        public class RegistroTeste : GENOMA.Modelos.Base.Classes.ModelRegistryBase
+        {
+            [System.ComponentModel.DataAnnotations.Display(Description = "IdEmitente")]
+            public int IdEmitente { get; set; }
+            [System.ComponentModel.DataAnnotations.Display(Description = "Caminho")]
+            public string Caminho { get; set; }
+        }
+
         /// <summary>A kit's component with ItensEmitente rows for two issuers is listed once, at the default issuer's price.</summary>
         [Fact]
         public void ComposicaoListaOComponenteUmaVez()
