@@ -614,8 +614,8 @@ namespace GENOMA.DAL
 
         /// <summary>
         /// Reverses a closing in one transaction, in this order: record, items, pre-sale, entries,
-        /// titles, store credit, stock, consumption items. Each failure rolls back everything,
-        /// closes the connection and throws an ApplicationException.
+        /// titles, store credit, then, only with ajustarEstoque, stock and consumption items. Each
+        /// failure rolls back everything, closes the connection and throws an ApplicationException.
         /// </summary>
         public bool DesfazerFaturar(Atendimentos atend, bool limparLancamentos, bool ajustarEstoque)
         {
@@ -761,67 +761,73 @@ namespace GENOMA.DAL
             }
 
 
-            sqlComm = sqlConn.CreateCommand();
-            sqlComm.Transaction = sqlTrans;
-            sqlComm.CommandText = sbClearEstoque.ToString();
-            sqlComm.Parameters.AddWithValue("@idAtendimento", atend.idAtendimento);
-            try
+            // The stock of the items, carcasses and consumption items goes back only when
+            // ajustarEstoque asks for it; otherwise the consumption lines also keep their
+            // settlement date, which marks their stock as still taken.
+            if (ajustarEstoque)
             {
-                sqlComm.ExecuteNonQuery();
-            }
-            catch (Exception ex)
-            {
-                sqlTrans.Rollback();
-                sqlConn.Close();
-                throw new ApplicationException("Erro ao atualizar estoque.", ex);
-            }
+                sqlComm = sqlConn.CreateCommand();
+                sqlComm.Transaction = sqlTrans;
+                sqlComm.CommandText = sbClearEstoque.ToString();
+                sqlComm.Parameters.AddWithValue("@idAtendimento", atend.idAtendimento);
+                try
+                {
+                    sqlComm.ExecuteNonQuery();
+                }
+                catch (Exception ex)
+                {
+                    sqlTrans.Rollback();
+                    sqlConn.Close();
+                    throw new ApplicationException("Erro ao atualizar estoque.", ex);
+                }
 
-            sqlComm = sqlConn.CreateCommand();
-            sqlComm.Transaction = sqlTrans;
-            sqlComm.CommandText = sbClearEstoqueCarcaca.ToString();
-            sqlComm.Parameters.AddWithValue("@idAtendimento", atend.idAtendimento);
+                sqlComm = sqlConn.CreateCommand();
+                sqlComm.Transaction = sqlTrans;
+                sqlComm.CommandText = sbClearEstoqueCarcaca.ToString();
+                sqlComm.Parameters.AddWithValue("@idAtendimento", atend.idAtendimento);
 
-            try
-            {
-                sqlComm.ExecuteNonQuery();
-            }
-            catch (Exception ex)
-            {
-                sqlTrans.Rollback();
-                sqlConn.Close();
-                throw new ApplicationException("Erro ao atualizar estoque de carcaça.", ex);
-            }
+                try
+                {
+                    sqlComm.ExecuteNonQuery();
+                }
+                catch (Exception ex)
+                {
+                    sqlTrans.Rollback();
+                    sqlConn.Close();
+                    throw new ApplicationException("Erro ao atualizar estoque de carcaça.", ex);
+                }
 
-            sqlComm = sqlConn.CreateCommand();
-            sqlComm.Transaction = sqlTrans;
-            sqlComm.CommandText = sbClearEstoqueItensConsumo.ToString();
-            sqlComm.Parameters.AddWithValue("@idAtendimento", atend.idAtendimento);
+                sqlComm = sqlConn.CreateCommand();
+                sqlComm.Transaction = sqlTrans;
+                sqlComm.CommandText = sbClearEstoqueItensConsumo.ToString();
+                sqlComm.Parameters.AddWithValue("@idAtendimento", atend.idAtendimento);
 
-            try
-            {
-                sqlComm.ExecuteNonQuery();
-            }
-            catch (Exception ex)
-            {
-                sqlTrans.Rollback();
-                sqlConn.Close();
-                throw new ApplicationException("Erro ao movimentar estoque dos itens de consumo.", ex);
-            }
+                try
+                {
+                    sqlComm.ExecuteNonQuery();
+                }
+                catch (Exception ex)
+                {
+                    sqlTrans.Rollback();
+                    sqlConn.Close();
+                    throw new ApplicationException("Erro ao movimentar estoque dos itens de consumo.", ex);
+                }
 
-            sqlComm = sqlConn.CreateCommand();
-            sqlComm.Transaction = sqlTrans;
-            sqlComm.CommandText = sbAtualizarItensConsumo.ToString();
-            sqlComm.Parameters.AddWithValue("@idAtendimento", atend.idAtendimento);
+                sqlComm = sqlConn.CreateCommand();
+                sqlComm.Transaction = sqlTrans;
+                sqlComm.CommandText = sbAtualizarItensConsumo.ToString();
+                sqlComm.Parameters.AddWithValue("@idAtendimento", atend.idAtendimento);
 
-            try
-            {
-                sqlComm.ExecuteNonQuery();
-            }
-            catch (Exception ex)
-            {
-                sqlTrans.Rollback();
-                sqlConn.Close();
-                throw new ApplicationException("Erro ao atualizar os itens de consumo.", ex);
+                try
+                {
+                    sqlComm.ExecuteNonQuery();
+                }
+                catch (Exception ex)
+                {
+                    sqlTrans.Rollback();
+                    sqlConn.Close();
+                    throw new ApplicationException("Erro ao atualizar os itens de consumo.", ex);
+                }
             }
 
             try

@@ -429,6 +429,19 @@ namespace GENOMA.Tests.UserInterface
             b.Executar("DELETE FROM GFinanceiros WHERE idGFinanceiro = 8803");
         }
 
+        /// <summary>Undoing the billing of an order without the stock adjustment (ajustarEstoque false) leaves the stock the billing took.</summary>
+        [Fact]
+        public void DesfazerFaturamentoSemAjustarEstoque_MantemOEstoque()
+        {
+            var bll = new BLLAtendimentos();
+            Atendimentos atend = OrdemDeServico(bll);
+            bll.IncluirDetalhePagto(new DetalhesPagto { id = atend.idAtendimento, Documento = $"FT{atend.idAtendimento}", Vencimento = DateTime.Today, tPag = 1, vPag = 100m, GFinanceiro = new GFinanceiros() });
+            Assert.True(bll.Faturar(bll.Exibir(atend.idAtendimento, true, true)));
+
+            Assert.True(bll.DesfazerFaturar(bll.Exibir(atend.idAtendimento, true, true), true, false));
+            Assert.Equal(8m, Convert.ToDecimal(b.Escalar($"SELECT Quantidade FROM ItensEmitente WHERE idItem = {Produto} AND idEmitente = {atend.idEmitente}")));
+        }
+
         /// <summary>A conditional sale due within the period lists among the conditional sales (ctrRelatCondicionais) as it opens.</summary>
         [Fact]
         public void VendaCondicional_ListaNasCondicionais()
