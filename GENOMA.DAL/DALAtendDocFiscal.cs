@@ -40,20 +40,20 @@ namespace GENOMA.DAL
 
             SqlTransaction trans = cn.BeginTransaction();
 
-            foreach (long Id in IdsAtend)
-            {
-                SqlCommand cmd = cn.CreateCommand();
-                cmd.Transaction = trans;
-                cmd.CommandText = sb.ToString();
-                cmd.Parameters.AddWithValue("@idDFiscal", idDFiscal);
-                cmd.Parameters.AddWithValue("@idAtendimento", Id);
-                // Any failure inside this loop happens before the try below. In that case neither
-                // rollback nor close is reached here.
-                cmd.ExecuteNonQuery();
-            }
-
             try
             {
+                foreach (long Id in IdsAtend)
+                {
+                    SqlCommand cmd = cn.CreateCommand();
+                    cmd.Transaction = trans;
+                    cmd.CommandText = sb.ToString();
+                    cmd.Parameters.AddWithValue("@idDFiscal", idDFiscal);
+                    cmd.Parameters.AddWithValue("@idAtendimento", Id);
+                    // A failure of any insert rolls back the links already written and closes the
+                    // connection, as a failed commit does.
+                    cmd.ExecuteNonQuery();
+                }
+
                 trans.Commit();
             }
             catch (Exception ex)

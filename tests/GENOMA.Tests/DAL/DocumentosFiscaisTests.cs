@@ -89,6 +89,25 @@ namespace GENOMA.Tests.DAL
             }
         }
 
+        /// <summary>
+        /// Ligação de uma venda e de uma venda que não existe a uma nota (DALAtendDocFiscal.Incluir): a ligação
+        /// falha inteira, e a venda liga-se depois a outra nota.
+        /// </summary>
+        [Fact]
+        public void LigacaoQueFalhaNaoDeixaVendaLigadaNemPresa()
+        {
+            using (new EstadoUtil())
+            {
+                EstadoDoSplash();
+                long venda = new GENOMA.BLL.BLLAtendimentos().Incluir(0, 0, "VD", false, null).idAtendimento;
+
+                Assert.ThrowsAny<Exception>(() => DALAtendDocFiscal.Incluir(8850001, new List<long> { venda, 8859999 }));
+                DALAtendDocFiscal.Incluir(8850002, new List<long> { venda });
+
+                Assert.Equal("8850002", string.Join(",", _base.Consultar($"SELECT idDFiscal FROM AtendDocFiscal WHERE idAtendimento = {venda}").Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString())));
+            }
+        }
+
         /// <summary>Duas NF-e de vendas agrupadas em homologação: gravadas em homologação e numeradas em sequência.</summary>
         [Fact]
         public void NFesAgrupadasEmHomologacaoNumeradasEmSequencia()
