@@ -70,6 +70,7 @@ namespace GENOMA.DAL
                     DFiscal.Emissao = DateTime.Now;
                     DFiscal.EmitenteCNPJ = EmitentePadrao.CNPJ;
                     DFiscal.Especie = "VOLUME(S)";
+                    DFiscal.TotalNota = TotalNota;
                     DFiscal.FaturaValLiquido = TotalNota;
                     DFiscal.FaturaValOriginal = TotalNota;
                     DFiscal.Finalidade = (short)FinalidadeNFe.Normal;
@@ -420,6 +421,7 @@ namespace GENOMA.DAL
                                 DFItem.BCISS = vTotal;
                                 DFItem.ALIQT_ISS = itm.ALIQT_ISS;
                                 DFItem.ValorISS = (DFItem.BCISS * itm.ALIQT_ISS) / 100;
+                                totalsISS += DFItem.ValorISS;
                                 DFItem.ListaServico = itm.listaServico;
                                 DFItem.ISSCodServico = itm.codServico;
                                 DFItem.cnaeServico = itm.cnaeServico;
@@ -550,6 +552,8 @@ namespace GENOMA.DAL
                         DFiscal.TotalNota *= (1 - Config.PercentualISSQNPor100);
                         DFiscal.FaturaValOriginal = DFiscal.FaturaValLiquido = DFiscal.TotalNota;
                     }
+                    // The totals and invoice values set after the header was saved are stored with it.
+                    Alterar();
                     //vTotTrib
                     DFiscal.vTotTrib = vTotTotais;
                     // The approximate tax total is written separately because the header was saved

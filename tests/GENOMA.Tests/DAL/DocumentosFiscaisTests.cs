@@ -108,6 +108,39 @@ namespace GENOMA.Tests.DAL
             }
         }
 
+        /// <summary>
+        /// Nota de atendimentos agrupados: o cabeçalho guarda o total das vendas (8,00) como total da
+        /// nota e da fatura; de duas ordens de serviço (150,00 e 50,00, ISS de 2 %) para um tomador que
+        /// deduz o ISS (5 % na configuração), guarda o ISS de 4,00 e o total de 190,00 na nota e na fatura.
+        /// </summary>
+        [Fact]
+        public void NotaAgrupada_CabecalhoGuardaTotalEISS()
+        {
+            using (new EstadoUtil())
+            {
+                EstadoDoSplash();
+                DocumentosFiscais nfe = NFeDeDuasVendas();
+                string totais(long id) => string.Join(" ", _base.Consultar($"SELECT TotalISS, TotalNota, FaturaValLiquido FROM DocumentosFiscais WHERE idDFiscal = {id}").Rows[0].ItemArray.Select(v => Convert.ToDecimal(v).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
+                Assert.Equal("0.00 8.00 8.00", totais(nfe.idDFiscal));
+
+                Util.Config.PercentualISSQN = 5m;
+                var dali = new DALItens();
+                Itens servico = dali.Incluir(new Itens
+                {
+                    Descricao = "INSTALACAO", Tipo = 9, idTabelaA = "0", idTabelaB = "00", Preco = 50m, CFOP_DE = 5933, listaServico = 701, cnaeServico = "4321500", ALIQT_ISS = 2m,
+                    ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "SERVNOTA" + (++notas).ToString("00"), idMedida = "UN", Fator = 1, Venda = true } }
+                });
+                int idCodBarras = dali.ExibirItemCodBarraFator1(servico.idItem).idCodBarras;
+                long tomador = NovoCliente();
+                _base.Executar($"UPDATE Pessoas SET xDeduzISS = 1 WHERE idPessoa = {tomador}");
+                var ordens = new List<Atendimentos> { NovaVenda(tomador, servico.idItem, idCodBarras, 1, 150m), NovaVenda(tomador, servico.idItem, idCodBarras, 1, 50m) };
+                _base.Executar($"UPDATE AtendimentosItens SET Tipo = 9 WHERE idAtendimento IN ({ordens[0].idAtendimento}, {ordens[1].idAtendimento})");
+                long nfse = new DALDocumentosFiscais().AtendimentoToDFiscal(ordens, false, "SE", TipoFechamentoItens.Servicos, null).idDFiscal;
+
+                Assert.Equal("4.00 190.00 190.00", totais(nfse));
+            }
+        }
+
         /// <summary>Duas NF-e de vendas agrupadas em homologação: gravadas em homologação e numeradas em sequência.</summary>
         [Fact]
         public void NFesAgrupadasEmHomologacaoNumeradasEmSequencia()
