@@ -380,7 +380,12 @@ namespace GENOMA.DAL
                                    "       CNPJ_Opc = @CNPJ_Opc, " +
                                    "       tBand_Opc = @tBand_Opc, " +
                                    "       cAut_Opc = @cAut_Opc, " +
-                                   "       Troco = @Troco " +
+                                   "       NSU = @NSU, " +
+                                   "       dhTransacao = @dhTransacao, " +
+                                   "       rede = @rede, " +
+                                   "       Troco = @Troco, " +
+                                   "       ChavePIX = @ChavePIX, " +
+                                   "       TipoChavePIX = @TipoChavePIX " +
                                    " WHERE idTitulo = @idTitulo and idTituloDetalhePagto = @idTituloDetalhePagto; ";
 
                 SqlCommand cmd = new SqlCommand(qryUpdate, conexao);
@@ -404,7 +409,20 @@ namespace GENOMA.DAL
                 if (string.IsNullOrEmpty(adp.CNPJ_Opc)) cmd.Parameters.AddWithValue("@CNPJ_Opc", DBNull.Value); else cmd.Parameters.AddWithValue("@CNPJ_Opc", adp.CNPJ_Opc);
                 if (adp.tBand_Opc <= 0) cmd.Parameters.AddWithValue("@tBand_Opc", DBNull.Value); else cmd.Parameters.AddWithValue("@tBand_Opc", adp.tBand_Opc);
                 if (string.IsNullOrEmpty(adp.cAut_Opc)) cmd.Parameters.AddWithValue("@cAut_Opc", DBNull.Value); else cmd.Parameters.AddWithValue("@cAut_Opc", adp.cAut_Opc);
+                if (adp.NSU <= 0) cmd.Parameters.AddWithValue("@NSU", DBNull.Value); else cmd.Parameters.AddWithValue("@NSU", adp.NSU);
+                if (!adp.dhTransacao.HasValue || adp.dhTransacao.Value == DateTime.MinValue) cmd.Parameters.AddWithValue("@dhTransacao", DBNull.Value); else cmd.Parameters.AddWithValue("@dhTransacao", adp.dhTransacao);
+                if (string.IsNullOrEmpty(adp.rede)) cmd.Parameters.AddWithValue("@rede", DBNull.Value); else cmd.Parameters.AddWithValue("@rede", adp.rede);
                 cmd.Parameters.AddWithValue("@Troco", adp.Troco);
+                if (string.IsNullOrWhiteSpace(adp.ChavePIX))
+                {
+                    cmd.Parameters.AddWithValue("@ChavePIX", DBNull.Value);
+                    cmd.Parameters.AddWithValue("@TipoChavePIX", DBNull.Value);
+                }
+                else
+                {
+                    cmd.Parameters.AddWithValue("@ChavePIX", adp.ChavePIX);
+                    cmd.Parameters.AddWithValue("@TipoChavePIX", adp.TipoChavePIX);
+                }
                 cmd.Parameters.AddWithValue("@idTitulo", adp.id);
                 cmd.Parameters.AddWithValue("@idTituloDetalhePagto", adp.idDetalhePagto);
 

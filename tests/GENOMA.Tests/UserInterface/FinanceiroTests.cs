@@ -93,6 +93,34 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// A receivable's payment detail (BLLTitulos.IncluirDetalhePagto, AlterarDetalhePagto): the
+        /// edited NSU, transaction time, network and PIX key are saved, as the insert saves them.
+        /// </summary>
+        [Fact]
+        public void DetalheDePagamentoDoTitulo_AlteradoGuardaNSUDataRedeEChavePIX()
+        {
+            var cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "J", Nome = "CLIENTE DETALHE", CPFCNPJ = "11.444.777/0001-61", xCliente = true });
+            var bll = new BLLTitulos();
+            long grupo = Grupo("VENDAS DETALHE", "R");
+            long id = Convert.ToInt64(bll.Incluir(new Titulos { RP = "R", idPessoa = cliente.idPessoa, idEmitente = 1, idGFinanceiro = grupo, Documento = "NF-93",
+                Historico = "NF-93", Emissao = DateTime.Today, Vencimento = DateTime.Today.AddDays(10), Valor = 80m }, 80m, 1, 6).Rows[0]["idTitulo"]);
+            var detalhe = new DetalhesPagto { id = id, Documento = "NF-93", Vencimento = DateTime.Today, tPag = 17, vPag = 80m, GFinanceiro = new GFinanceiros { idGFinanceiro = grupo },
+                NSU = 111, dhTransacao = DateTime.Today.AddHours(9), rede = "REDE A", ChavePIX = "loja@teste.com", TipoChavePIX = "E" };
+            bll.IncluirDetalhePagto(detalhe);
+
+            detalhe.NSU = 222;
+            detalhe.dhTransacao = DateTime.Today.AddHours(15);
+            detalhe.rede = "REDE B";
+            detalhe.ChavePIX = "11444777000161";
+            detalhe.TipoChavePIX = "C";
+            bll.AlterarDetalhePagto(detalhe);
+
+            string filtro = $"FROM TitulosDetalhesPagto WHERE idTitulo = {id} AND idTituloDetalhePagto = {detalhe.idDetalhePagto}";
+            Assert.Equal("222 REDE B 11444777000161 C", _base.Valor($"SELECT CAST(NSU AS varchar) + ' ' + rede + ' ' + ChavePIX + ' ' + TipoChavePIX {filtro}"));
+            Assert.Equal(DateTime.Today.AddHours(15), Convert.ToDateTime(_base.Valor($"SELECT dhTransacao {filtro}")));
+        }
+
+        /// <summary>
         /// On the card settlement (frmTitulosBaixaCartao), leaving the settlement date keeps the
         /// card fee typed before it, so the posting nets that fee off.
         /// </summary>
