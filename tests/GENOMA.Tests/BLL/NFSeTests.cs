@@ -9,7 +9,9 @@ using System.Threading;
 using System.Xml;
 using GENOMA.BLL;
 using GENOMA.BLL.NotasFiscais;
+using GENOMA.BLL.NotasFiscais.Converters.Classes;
 using GENOMA.BLL.NotasFiscais.Converters.Classes.Fiorilli.Layouts;
+using GENOMA.BLL.NotasFiscais.Converters.Interfaces;
 using GENOMA.DAL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Events.Args;
@@ -179,6 +181,32 @@ namespace GENOMA.Tests.BLL
                 var verificacao = new SignedXml(doc);
                 verificacao.LoadXml(assinatura);
                 Assert.True(verificacao.CheckSignature(certificado, true));
+            }
+        }
+
+        /// <summary>
+        /// RPS das prefeituras Fiorilli e do leiaute ABRASF: OptanteSimplesNacional 1 (sim) para o
+        /// emitente do Simples Nacional e 2 (não) para o do regime normal.
+        /// </summary>
+        [Theory]
+        [InlineData(Enums.RegimeTributarioPessoaJuridica.SimplesNacional, "1")]
+        [InlineData(Enums.RegimeTributarioPessoaJuridica.RegimeNormal, "2")]
+        public void RpsFiorilliEABRASF_OptanteDoSimplesPeloRegimeDoEmitente(Enums.RegimeTributarioPessoaJuridica regime, string optante)
+        {
+            using (new EstadoUtil())
+            {
+                EstadoDoSplash(5007109);
+                Util.EmitentePadrao.InscMunicipal = "12345";
+                Util.EmitentePadrao.RegimeTributario = regime;
+                long id = NFSeDeDuasOrdens();
+                X509Certificate2 certificado = CertificadoDeTeste();
+
+                foreach (IBLLDocumentosFiscaisXmlConverter conversor in new IBLLDocumentosFiscaisXmlConverter[] { new BLLNfse_Fiorilli_Ribas_Converter(certificado), new BLLNfse_ABRASF_Converter(certificado) })
+                {
+                    var doc = new XmlDocument();
+                    doc.LoadXml(conversor.MontarEmissao(NotaDaTela(id)).XmlAssinado);
+                    Assert.Equal(optante, doc.GetElementsByTagName("OptanteSimplesNacional", "http://www.abrasf.org.br/nfse.xsd")[0]?.InnerText);
+                }
             }
         }
 

@@ -185,7 +185,7 @@ namespace GENOMA.BLL.NotasFiscais.Converters.Classes
                                         InscricaoMunicipal = documentosFiscais.IM
                                     }
                                 },
-                                OptanteSimplesNacional = Modelos.Util.EmitentePadrao.RegimeTributario != Modelos.Enums.RegimeTributarioPessoaJuridica.SimplesNacional ? TRUE : FALSE,
+                                OptanteSimplesNacional = Modelos.Util.EmitentePadrao.RegimeTributario != Modelos.Enums.RegimeTributarioPessoaJuridica.RegimeNormal ? TRUE : FALSE,
                                 IncentivoFiscal = Modelos.Util.Config.nfseConfig.IncentivoFiscal ? TRUE : FALSE,
                             }
                         }

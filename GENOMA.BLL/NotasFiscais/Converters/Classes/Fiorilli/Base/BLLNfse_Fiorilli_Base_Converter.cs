@@ -221,7 +221,7 @@ namespace GENOMA.BLL.NotasFiscais.Converters.Classes.Fiorilli.Base
 
             gerarNfseEnvio.Rps.InfDeclaracaoPrestacaoServico.Tomador.IdentificacaoTomador.InscricaoMunicipal = insc;
 
-            gerarNfseEnvio.Rps.InfDeclaracaoPrestacaoServico.OptanteSimplesNacional = EmitentePadrao.RegimeTributario != RegimeTributarioPessoaJuridica.SimplesNacional ? TRUE : FALSE;
+            gerarNfseEnvio.Rps.InfDeclaracaoPrestacaoServico.OptanteSimplesNacional = EmitentePadrao.RegimeTributario != RegimeTributarioPessoaJuridica.RegimeNormal ? TRUE : FALSE;
             gerarNfseEnvio.Rps.InfDeclaracaoPrestacaoServico.RegimeEspecialTributacao = (sbyte)Config.nfseConfig.RegimeTributarioEspecial;
             // The regime element is sent only when the configured value is above zero, so a zero
             // setting omits it entirely.
