@@ -60,17 +60,23 @@ namespace GENOMA.BLL
         /// </summary>
         private AnexoArquivo MontarArquivo(string fullName, string content) => new AnexoArquivo { NomeArquivo = Path.GetFileNameWithoutExtension(fullName), ExtensaoArquivo = Path.GetExtension(fullName), FileContent = content };
         /// <summary>
-        /// Replaces all attachments of the ticket: existing rows are deleted first, then every item
-        /// in the list is inserted. An empty list leaves the ticket with no attachments.
+        /// Replaces all attachments of the ticket: the list is read and every item validated, then
+        /// existing rows are deleted and every item in the list is inserted. An empty list leaves
+        /// the ticket with no attachments.
         /// </summary>
         public void IncluirLista(IEnumerable<AnexoArquivo> listaAnexoArquivo, int idchamado)
         {
             try
             {
+                // The list is read once before the delete, so a list still to be read from the
+                // ticket's stored rows keeps them, and an item missing a field stops the
+                // replacement while the stored attachments are still there.
+                var lista = listaAnexoArquivo.ToList();
+                lista.ForEach(anexoArquivo => Validar(anexoArquivo));
                 // If an insert fails partway, the earlier delete is not undone, so only the
                 // attachments inserted before the failure remain.
                 ExcluirPorChamamdo(idchamado);
-                listaAnexoArquivo.ToList().ForEach(anexoArquivo => 
+                lista.ForEach(anexoArquivo => 
                 {
                     anexoArquivo.IdChamado = idchamado;
                     Incluir(anexoArquivo);

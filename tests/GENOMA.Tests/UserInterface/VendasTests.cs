@@ -611,6 +611,28 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// A ticket's attachments replaced with a list holding an empty file (frmChamados attaches it
+        /// through BuildByPath) are refused and the stored attachment stays.
+        /// </summary>
+        [Fact]
+        public void Chamado_AnexoVazioRecusado_MantemOsAnexosGravados()
+        {
+            b.Executar("DELETE FROM AnexoArquivo");
+            var anexos = new BLLAnexoArquivos();
+            string vazio = System.IO.Path.Combine(System.IO.Path.GetTempPath(), $"vazio-{Guid.NewGuid():N}.txt");
+            System.IO.File.WriteAllText(vazio, string.Empty);
+            try
+            {
+                anexos.IncluirLista(new[] { anexos.BuildByContent("foto.png", "iVBORw0KGgo=") }, 77);
+
+                Assert.Throws<Exception>(() => anexos.IncluirLista(anexos.ListarAnexoArquivoPorCodigoChamado(77).Append(anexos.BuildByPath(vazio)), 77));
+
+                Assert.Equal(new[] { "foto" }, anexos.ListarAnexoArquivoPorCodigoChamado(77).Select(a => a.NomeArquivo));
+            }
+            finally { System.IO.File.Delete(vazio); }
+        }
+
+        /// <summary>
         /// Status 2 is the one the code takes as concluded: of two tickets opened days ago, ctrRelatChamados opens
         /// listing the one in progress and hiding the concluded one.
         /// </summary>
