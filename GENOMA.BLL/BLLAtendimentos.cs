@@ -160,9 +160,9 @@ namespace GENOMA.BLL
             // Only types "PV", "RV" and "CD" may go without an address.
             if (atendimento.idEndereco == 0 && atendimento.Tipo != "PV" && atendimento.Tipo != "RV" && atendimento.Tipo != "CD") Mensagem += "Para este Tipo de Atendimento, um Cliente deve ser selecionado.\n";
 
-            // For any type other than "PV", "RV" and "CD" this message is always added, because no
-            // telephone field is checked.
-            if (atendimento.Tipo != "PV" && atendimento.Tipo != "RV" && atendimento.Tipo != "CD") Mensagem += "Para este Tipo de Atendimento, um Telefone deve ser selecionado.\n";
+            // Any type other than "PV", "RV" and "CD" needs a customer with a telephone (mobile,
+            // home or business).
+            if (atendimento.Tipo != "PV" && atendimento.Tipo != "RV" && atendimento.Tipo != "CD" && string.IsNullOrWhiteSpace(atendimento.Pessoa?.TelefoneParaContato)) Mensagem += "Para este Tipo de Atendimento, um Telefone deve ser selecionado.\n";
 
             if (atendimento.Renavam != null && !Verificar.isRenavam(atendimento.Renavam)) Mensagem += "RENAVAM inválido.\n";
 

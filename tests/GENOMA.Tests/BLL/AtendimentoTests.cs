@@ -35,6 +35,24 @@ namespace GENOMA.Tests.BLL
         }
 
         /// <summary>
+        /// ValidarLancamento (true when something is missing) of a service order asks for the
+        /// customer's telephone only when the customer has none.
+        /// </summary>
+        [Theory]
+        [InlineData("(67) 99999-8888", false)]
+        [InlineData("", true)]
+        public void ValidarLancamento_TelefoneDoCliente(string celular, bool recusado)
+        {
+            using (new EstadoUtil())
+            {
+                Util.Config = new Configuracoes();
+                var atendimento = new Atendimentos { idPessoa = 1, idEndereco = 1, Tipo = "OS", CodPreVenda = 1, NumSerieImpresso = "", Renavam = "12345678900", Pessoa = new Pessoas { Celular = celular } };
+
+                Assert.Equal(recusado, new BLLAtendimentos().ValidarLancamento(atendimento));
+            }
+        }
+
+        /// <summary>
         /// The non-fiscal receipt (generic printer) with barcodes in the first column prints an item
         /// whose barcode has 14 digits (a GTIN-14) whole.
         /// </summary>
