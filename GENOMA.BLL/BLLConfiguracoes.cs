@@ -485,7 +485,7 @@ namespace GENOMA.BLL
         public Modelos.Configuracoes CarregarDadosBalanca(Modelos.Configuracoes config, bool ExibeErro)
         {
             BLLConfiguracoes BCC = new BLLConfiguracoes();
-            return BCC.CarregarDadosBalanca(config, ExibeErro);
+            return BCC.BuscarDadosRegEdit(config);
         }
 
         #endregion Métodos Auxiliares

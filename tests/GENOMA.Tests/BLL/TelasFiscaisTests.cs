@@ -323,6 +323,27 @@ namespace GENOMA.Tests.BLL
             }
         }
 
+        /// <summary>The scale's port and baud rate saved on frmConfiguracao are read back by the scale loading.</summary>
+        [Fact]
+        public void ConfiguracaoGravada_BalancaLidaPeloCarregamentoDaBalanca()
+        {
+            using (new EstadoUtil())
+            {
+                var bll = new BLLConfiguracoes();
+                Configuracoes antes = bll.Exibir();
+                Configuracoes config = bll.Exibir();
+                config.BalancaPorta = "COM3";
+                config.BalancaBaudRate = 4800;
+                try
+                {
+                    bll.Alterar(config);
+                    Configuracoes lida = bll.CarregarDadosBalanca(new Configuracoes(), true);
+                    Assert.Equal(new object[] { "COM3", 4800 }, new object[] { lida.BalancaPorta, lida.BalancaBaudRate });
+                }
+                finally { bll.Alterar(antes); }
+            }
+        }
+
         /// <summary>A configuration read and saved again (DALConfiguracoes.Exibir, Alterar, as the chart version's "Usar" saves it) keeps the NFS-e city login and password stored.</summary>
         [Fact]
         public void ConfiguracaoGravadaMantemOLoginDaPrefeitura()
