@@ -230,9 +230,9 @@ namespace GENOMA.BLL
         public IEnumerable<Titulos> EmitirBoletoApi(IEnumerable<Titulos> titulos)
         {
             // ToArray runs the lazy iterator to the end, so every group is registered and
-            // persisted before any result is returned. Within the Select, the input titles get the
-            // nosso número and document number of the matching entry in each group's Origem. A
-            // title missing from a group's Origem is set to null.
+            // persisted before any result is returned. Within the Select, the input titles of each
+            // group's Origem get the group's nosso número and the document number of their entry
+            // there. A title missing from a group's Origem is left as it is.
             return EmitirBoletoApiEnumerable(titulos)
                 .ToArray()
                 .Select(titulo =>
@@ -240,8 +240,10 @@ namespace GENOMA.BLL
                     titulos = titulos.Select(tit =>
                     {
                         var tituloOrigem = titulo.Origem.FirstOrDefault(x => x.idTitulo == tit.idTitulo);
-                        tit.BoletoNossoNumero = tituloOrigem?.BoletoNossoNumero;
-                        tit.BoletoNumeroDocumento = tituloOrigem?.BoletoNumeroDocumento;
+                        if (tituloOrigem == null)
+                            return tit;
+                        tit.BoletoNossoNumero = titulo.BoletoNossoNumero;
+                        tit.BoletoNumeroDocumento = tituloOrigem.BoletoNumeroDocumento;
                         return tit;
                     }).ToArray();
                     return titulo;

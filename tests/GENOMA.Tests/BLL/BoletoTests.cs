@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using BoletoNet;
 using GENOMA.BLL;
 using GENOMA.Modelos;
@@ -48,6 +49,23 @@ namespace GENOMA.Tests.BLL
                 Assert.Equal(linhaDigitavel, boleto.CodigoBarra.LinhaDigitavel);
                 Assert.Equal("12345670000000042", boleto.NossoNumero);
             }
+        }
+
+        [Fact]
+        public void EmitirBoletoApi_CadaTituloGuardaONossoNumeroDoSeuGrupo()
+        {
+            // Two customers' slips already numbered, in an account without API settings: two groups.
+            var conta = new Contas { ContaBancaria = Enums.ContasBancarias.Sicoob };
+            var titulos = new[]
+            {
+                new Titulos { idTitulo = 1, idPessoa = 10, BoletoNossoNumero = "111", Total = 100m, Conta = conta },
+                new Titulos { idTitulo = 2, idPessoa = 20, BoletoNossoNumero = "222", Total = 50m, Conta = conta },
+            };
+
+            var grupos = new BLLTitulos().EmitirBoletoApi(titulos).ToArray();
+
+            Assert.Equal(new[] { "111", "222" }, grupos.Select(g => g.BoletoNossoNumero));
+            Assert.Equal(new[] { "111", "222" }, titulos.Select(t => t.BoletoNossoNumero));
         }
 
         [Fact]
