@@ -396,6 +396,20 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// An account's validation error that names no member (an object-level one) maps to no member
+        /// of the account, and one from its API settings maps to that property (x => x.ContaBoletoApi).
+        /// </summary>
+        [Fact]
+        public void Contas_ErroDeValidacaoSemMembro_NaoApontaMembro()
+        {
+            var erro = new GENOMA.Modelos.Base.Infraestructure.Validators.Classes.ModelBaseValidationResult("Conta inválida", null, null);
+            var erroDaApi = new GENOMA.Modelos.Base.Infraestructure.Validators.Classes.ModelBaseValidationResult("Dados da API inválidos", null, nameof(Contas.ContaBoletoApi));
+
+            Assert.Null(erro.GetMember<Contas>());
+            Assert.Equal(nameof(Contas.ContaBoletoApi), GENOMA.Modelos.Base.Infraestructure.Extensions.ExpressionExtensions.GetMemberName(erroDaApi.GetMember<Contas>()));
+        }
+
+        /// <summary>
         /// The trial balance (ctrRelatBalancete) of two accounts with two entries each shows each account's
         /// running balance and compensated balance (an entry not yet compensated leaves the latter) and prints them.
         /// </summary>

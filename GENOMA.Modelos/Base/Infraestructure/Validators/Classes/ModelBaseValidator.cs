@@ -26,10 +26,14 @@ namespace GENOMA.Modelos.Base.Infraestructure.Validators.Classes
 
         /// <summary>
         /// With myName set, this builds x =&gt; x.myName.property; without it, it builds x =&gt;
-        /// x.property. Value-type members are boxed to object.
+        /// x.property. An object-level error has no property: it gives x =&gt; x.myName, or null
+        /// without myName. Value-type members are boxed to object.
         /// </summary>
         public Expression<Func<TModel, object>> GetMember<TModel>() where TModel : class, IModel, new()
         {
+            if (myName == null && property == null)
+                return null;
+
             Type type = typeof(TModel);
             // Throws if TModel has no property with this name.
             PropertyInfo propertyTypeModel = type.GetProperty(myName ?? property.Name);
@@ -38,7 +42,7 @@ namespace GENOMA.Modelos.Base.Infraestructure.Validators.Classes
             ParameterExpression parameter = Expression.Parameter(type, "x");
             MemberExpression member = Expression.MakeMemberAccess(parameter, propertyTypeModel);
 
-            if (myName != null)
+            if (myName != null && property != null)
             {
                 LambdaExpression e = Expression.Lambda(member, parameter);
                 member = Expression.MakeMemberAccess(e.Body, propertyName);
