@@ -192,10 +192,14 @@ namespace ArquivosTEF
 
                 EscreveArquivoRequisicao(sb.ToString());
 
-                // Blocks the calling thread, polling every 500 ms, until the reply exists.
+                // Blocks the calling thread until the reply exists: after 500 ms on the waiting dialog,
+                // as Venda and Cancelamento do, where the operator may give up waiting; the check
+                // below then reports the failure.
                 while (!File.Exists(fileResp))
                 {
                     Thread.Sleep(500);
+                    if (!AguardaTEF(fileResp))
+                        break;
                 }
 
                 if (File.Exists(fileResp))

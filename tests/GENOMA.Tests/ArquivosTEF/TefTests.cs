@@ -58,5 +58,33 @@ namespace GENOMA.Tests.ArquivosTEF
                 Assert.Equal("Arquivo de retorno incorreto!", ret.Item2);
             }
         }
+
+        /// <summary>
+        /// An administrative request the card client never answers waits on the waiting dialog; when
+        /// the operator gives up (closes it) the request ends with a failure instead of polling forever.
+        /// </summary>
+        [Fact]
+        public void AdministrativoSemRespostaTerminaQuandoOOperadorDesiste()
+        {
+            string pasta = Path.Combine(Path.GetTempPath(), "tef" + Guid.NewGuid().ToString("N"));
+            string req = Directory.CreateDirectory(Path.Combine(pasta, "req")).FullName;
+            string resp = Directory.CreateDirectory(Path.Combine(pasta, "resp")).FullName;
+            Tuple<bool, string, TEF_Resposta> ret = null;
+
+            var caixa = new System.Threading.Thread(() =>
+            {
+                var desistir = new System.Windows.Forms.Timer { Interval = 1000 };
+                desistir.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.OfType<frmAguarde>().ToList().ForEach(f => f.Close());
+                desistir.Start();
+                ret = new TEF_Requisicao(req, resp, true, Enums.TipoTEF.Sitef).Administrativo("1.0", "GENOMA NFC-e");
+                desistir.Dispose();
+            }) { IsBackground = true };
+            caixa.SetApartmentState(System.Threading.ApartmentState.STA);
+            caixa.Start();
+
+            Assert.True(caixa.Join(30000), "Administrativo não voltou");
+            Assert.False(ret.Item1);
+            Assert.Equal("Erro desconhecido!", ret.Item2);
+        }
     }
 }
