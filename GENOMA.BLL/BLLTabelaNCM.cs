@@ -81,7 +81,8 @@ namespace GENOMA.BLL
             return DALTabelaNCM.VersaoNCM();
         }
         /// <summary>
-        /// Bulk insert without Validar, so the rows are not checked here.
+        /// Bulk insert without Validar, so the rows are not checked here. It replaces the stored
+        /// table in one transaction.
         /// </summary>
         public static void InserirVarios(DataTable dtLista)
         {

@@ -475,7 +475,8 @@ namespace GENOMA.DAL
         }
 
         /// <summary>
-        /// Inclui uma lista de itens na tabela de NCMs
+        /// Substitui os itens da tabela de NCMs pela lista, numa só transação: se a inclusão falhar,
+        /// a tabela gravada fica como estava.
         /// </summary>
         /// <param name="dtLista">Datatable contendo os itens a serem cadastrados.</param>
         public static void InserirVarios(DataTable dtLista)
@@ -483,6 +484,7 @@ namespace GENOMA.DAL
             SqlConnection cn = new SqlConnection(Dados.StringDeConexao);
 
             StringBuilder strSql = new StringBuilder();
+            strSql.AppendLine("DELETE FROM TabelaNCM;");
             strSql.AppendLine("INSERT INTO TabelaNCM(NCM, Descricao, Capitulo, AliqNac, AliqImp, Atualizacao, NBS, Vencimento, Chave, Versao, Fonte)");
             strSql.AppendLine("SELECT NCM, Descricao, Capitulo, AliqNac, AliqImp, GETDATE(), NBS, Vencimento, Chave, Versao, Fonte FROM @dtLista");
 
@@ -492,10 +494,13 @@ namespace GENOMA.DAL
             try
             {
                 cn.Open();
+                cmd.Transaction = cn.BeginTransaction();
                 cmd.ExecuteNonQuery();
+                cmd.Transaction.Commit();
             }
             catch (Exception ex)
             {
+                cmd.Transaction?.Rollback();
                 throw new Exception(ex.Message);
             }
             finally

@@ -254,9 +254,6 @@ namespace GENOMA.UserInterface
                 tabela.Columns.Add("Versao", typeof(string));
                 tabela.Columns.Add("Fonte", typeof(string));
 
-                // Clears the stored table so the single batch insert below replaces it instead of
-                // adding to it.
-                BLLTabelaNCM.Excluir();
                 foreach (var item in Tabela)
                 {
                     linha++;
@@ -269,6 +266,8 @@ namespace GENOMA.UserInterface
 
                     tabela.Rows.Add(item.NCM, item.Descricao, item.Capitulo, item.AliqNac, item.AliqImp, item.NBS, item.Vencimento, item.Chave, item.Versao, item.Fonte);
                 }
+                // The batch insert clears the stored table and inserts the rows in one transaction,
+                // so it replaces the table, and a failed insert leaves the stored table as it was.
                 BLLTabelaNCM.InserirVarios(tabela);
 
                 lblInfo.Text = "\nArquivo importado.\n\n" + $"{Tabela.Count(x => x.NBS == false)} NCM - Nomenclatura Comum do Mercosul e\n" +

@@ -88,6 +88,43 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// A file read whole whose insert the database refuses (here a unique index on the code meets a
+        /// code listed twice): Processar shows the error and keeps the stored table.
+        /// </summary>
+        [Fact]
+        public void ProcessarComInclusaoRecusada_MantemATabelaGravada()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+            b.Executar("DELETE FROM TabelaNCM; INSERT INTO TabelaNCM (NCM, Descricao, Capitulo, AliqNac, AliqImp, NBS) VALUES (99999999, 'ANTIGO', 99, 1, 1, 0)");
+            string csv = Path.Combine(Path.GetTempPath(), "TabelaIBPTaxRepetida.csv");
+            File.WriteAllLines(csv, new[]
+            {
+                "codigo;ex;tipo;descricao;nacionalfederal;importadosfederal;estadual;municipal;vigenciainicio;vigenciafim;chave;versao;fonte",
+                "22030000;;0;Cervejas de malte;13.45;15.45;20.00;0.00;01/01/2024;31/12/2030;A1B2C3;24.1.A;IBPT",
+                "22030000;;0;Cervejas de malte;13.45;15.45;20.00;0.00;01/01/2024;31/12/2030;A1B2C3;24.1.A;IBPT",
+            });
+
+            var mensagens = new List<string>();
+            b.Executar("CREATE UNIQUE INDEX UK_TabelaNCM_Teste ON TabelaNCM (NCM)");
+            try
+            {
+                using (NFCeTests.Vigiar(mensagens, f => f.Close()))
+                using (var frm = new frmNCM())
+                {
+                    typeof(frmNCM).GetMethod("Importar", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { csv });
+                    typeof(frmNCM).GetMethod("Processar", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { false });
+                }
+            }
+            finally
+            {
+                b.Executar("DROP INDEX UK_TabelaNCM_Teste ON TabelaNCM");
+            }
+
+            Assert.Equal(new[] { "Erro..." }, mensagens);
+            Assert.Equal(new object[] { "ANTIGO" }, b.Consultar("SELECT Descricao FROM TabelaNCM").Rows.Cast<System.Data.DataRow>().Select(r => r[0]));
+        }
+
+        /// <summary>
         /// The "Localizar NCM" button of frmItens (as of frmNFeItem) shows the NCM table; the
         /// row chosen there ("Selecionar") puts its code into the screen's NCM field.
         /// </summary>
