@@ -734,19 +734,18 @@ namespace GENOMA.UserNFCe
             #endregion
 
             #region Configura Desconto/Acréscimo
-            // Only value type V is converted here: the amount becomes a fraction of the kit line
-            // total, which the check above keeps above zero. Example: 2,00 off an 18,00 kit gives
-            // 0,111..., applied to every component line.
-            decimal desc = AcresDesc_AD == "D" ? AcresDesc_Valor : 0, acre = AcresDesc_AD == "A" ? AcresDesc_Valor : 0;
-            decimal p = AcresDesc_Valor;
+            // Both types become a fraction applied to every component line: a percent of 10 gives
+            // 0,10, and with type V the amount is taken over the kit line total, which the check
+            // above keeps above zero. Example: 2,00 off an 18,00 kit gives 0,111...
+            decimal desc = AcresDesc_AD == "D" ? AcresDesc_Valor / 100 : 0, acre = AcresDesc_AD == "A" ? AcresDesc_Valor / 100 : 0;
+            // p scales each component price by the kit's sale price over its composition
+            // price. A kit composed at 20,00 and sold at 18,00 gives p = 0,9, so a 5,00
+            // component is sold at 4,50.
+            decimal p = lblUnitario.Valor / itemPDVSelecionado.PrecoComposicao;
             if (AcresDesc_VP == "V")
             {
                 desc = AcresDesc_AD == "D" ? AcresDesc_Valor / lblTotal.Valor : 0;
                 acre = AcresDesc_AD == "A" ? AcresDesc_Valor / lblTotal.Valor : 0;
-                // p scales each component price by the kit's sale price over its composition
-                // price. A kit composed at 20,00 and sold at 18,00 gives p = 0,9, so a 5,00
-                // component is sold at 4,50.
-                p = lblUnitario.Valor / itemPDVSelecionado.PrecoComposicao;
             }
             #endregion
 

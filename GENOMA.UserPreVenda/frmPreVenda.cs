@@ -897,9 +897,13 @@ namespace GENOMA.UserPreVenda
                 if (!Permissao.Permitir("REA_ATE_SEM_EST_DIS"))
                     return false;
 
-            decimal desconto = (AcresDesc_AD == "D" ? AcresDesc_Valor : 0);
-            decimal acrescimo = (AcresDesc_AD == "A" ? AcresDesc_Valor : 0);
-            decimal multiplicador = AcresDesc_Valor;
+            // In percent mode the discount or surcharge is a fraction of 100: 10 gives 0,10.
+            decimal desconto = (AcresDesc_AD == "D" ? AcresDesc_Valor / 100 : 0);
+            decimal acrescimo = (AcresDesc_AD == "A" ? AcresDesc_Valor / 100 : 0);
+            // Each component price is scaled so the kit follows the chosen unit price. A
+            // composition price of 20,00 sold at 25,00 gives a multiplier of 1,25, and a
+            // component at 8,00 becomes 10,00.
+            decimal multiplicador = lblPrecoUnitario.Valor / itemPDVSelecionado.PrecoComposicao;
             if (AcresDesc_VP == "V")
             {
                 // In value mode the discount or surcharge becomes a fraction of the total. 5,00
@@ -907,10 +911,6 @@ namespace GENOMA.UserPreVenda
                 // 0,10.
                 desconto = (AcresDesc_AD == "D" ? (AcresDesc_Valor / lblPrecoTotal.Valor) : 0);
                 acrescimo = (AcresDesc_AD == "A" ? (AcresDesc_Valor / lblPrecoTotal.Valor) : 0);
-                // In value mode each component price is scaled so the kit follows the chosen unit
-                // price. A composition price of 20,00 sold at 25,00 gives a multiplier of 1,25,
-                // and a component at 8,00 becomes 10,00.
-                multiplicador = lblPrecoUnitario.Valor / itemPDVSelecionado.PrecoComposicao;
             }
 
             if (PreVenda == null)

@@ -653,5 +653,66 @@ namespace GENOMA.Tests.UserInterface
                 b.Valor($"DELETE FROM ItensComposicao WHERE idPrincipal = {kit}; DELETE FROM TabelaPrecoItens WHERE idItem = {kit}; DELETE FROM TabelaPreco WHERE Descricao LIKE '% KIT NFCE'");
             }
         }
+
+        /// <summary>
+        /// A kit of two parts (10,00 and 2 x 25,00) with a 10% discount: sold at the till to a customer with an
+        /// automatic discount of 10, and typed on the pre-sale screen after a 10% discount set with F6
+        /// (frmDescAcres): each part is stored at its own price with a tenth of its line off (1,00 and 5,00).
+        /// </summary>
+        [Fact]
+        public void KitComDescontoPercentual_PartesNoSeuPrecoComODesconto()
+        {
+            using var cultura = new PtBR();
+            Caixas caixa = AbrirCaixa(0m);
+            Itens Item(string descricao, string codigo, decimal preco, System.Data.DataTable composicao = null) => new DALItens().Incluir(new Itens
+            {
+                Descricao = descricao, Tipo = 0, idTabelaA = "0", idTabelaB = "102", NCM = 9012100, CFOP_DE = 5102, Preco = preco, Quantidade = 50m, usaKit = composicao != null, DtComposicao = composicao,
+                ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = codigo, idMedida = "UNID", Fator = 1, Venda = true } }
+            });
+            var partes = new System.Data.DataTable();
+            partes.Columns.Add("idItem", typeof(long)); partes.Columns.Add("Quantidade", typeof(decimal)); partes.Columns.Add("Ordem", typeof(short));
+            partes.Rows.Add(Item("VELA DO KIT DESC NFCE", "7891000940200", 10m).idItem, 1m, (short)1);
+            partes.Rows.Add(Item("PAVIO DO KIT DESC NFCE", "7891000940217", 25m).idItem, 2m, (short)2);
+            long kit = Item("KIT VELA DESC NFCE", "7891000940224", 60m, partes).idItem;
+            long cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "CLIENTE DESCONTO KIT NFCE", xCliente = true, DescAuto = 10m }).idPessoa;
+            string[] esperado = { "VELA DO KIT DESC NFCE 1 10,00 1,00", "PAVIO DO KIT DESC NFCE 2 25,00 5,00" };
+            long idPreVenda = 0;
+            try
+            {
+                NoPDV(caixa, f => f.Close(), pdv =>
+                {
+                    // the sale screen, as F2 (Novo) leaves it with the customer picked in frmLocalizarConsumidor
+                    pdv.GetType().GetMethod("ConfigTela", Membros).Invoke(pdv, new object[] { GENOMA.Modelos.Enums.TelaPDV.Secundaria });
+                    pdv.GetType().GetField("pessoa", Membros).SetValue(pdv, new BLLPessoas().Exibir(cliente));
+                    Campo<Control>(pdv, "txtProduto").Text = "7891000940224";
+                    pdv.GetType().GetMethod("txtProduto_KeyDown", Membros).Invoke(pdv, new object[] { null, new KeyEventArgs(Keys.Return) });
+                    Assert.NotNull(Atend(pdv));
+                    Assert.Equal(esperado, new BLLAtendimentos().ExibirItens(Atend(pdv).idAtendimento).Select(i => $"{i.Descricao} {i.Quantidade:0.###} {i.ValorUnitario:N2} {i.DescontoTotal:N2}"));
+                });
+                using (var pv = new GENOMA.UserPreVenda.frmPreVenda(false, new BLLItens().ListarItensPDV(true)))
+                using (Vigiar(new List<string>(), f =>
+                {
+                    if (!(f is GENOMA.UserPreVenda.frmDescAcres)) { f.Close(); return; }
+                    Campo<RadioButton>(f, "rbPercentual").Checked = true;
+                    ((Control)Campo<object>(f, "txtValor")).Text = "10,00";
+                    Chamar(f, "btOk_Click");
+                }))
+                {
+                    pv.Show();
+                    while (Campo<object>(pv, "ControleListaItens") == null) Application.DoEvents();
+                    pv.GetType().GetField("atendente", Membros).SetValue(pv, new BLLPessoas().Exibir(vendedor));
+                    Chamar(pv, "AcresDesc");
+                    Campo<Control>(pv, "txtProduto").Text = "7891000940224";
+                    pv.GetType().GetMethod("txtProduto_KeyDown", Membros).Invoke(pv, new object[] { null, new KeyEventArgs(Keys.Return) });
+                    idPreVenda = pv.PreVenda?.idPreVenda ?? 0;
+                    Assert.Equal(esperado, new BLLPreVendas().ExibirPorID(idPreVenda).Itens.Select(i => $"{i.Descricao} {i.Quantidade:0.###} {i.ValorUnitario:N2} {i.DescontoTotal:N2}"));
+                }
+            }
+            finally
+            {
+                b.Valor($"DELETE FROM PreVendasItens WHERE idPreVenda = {idPreVenda}; DELETE FROM PreVendas WHERE idPreVenda = {idPreVenda}");
+                b.Valor($"DELETE FROM ItensComposicao WHERE idPrincipal = {kit}");
+            }
+        }
     }
 }
