@@ -537,6 +537,10 @@ namespace GENOMA.UserInterface
 
                     itmAtend.idsTecnicos = idTecnicos;
                 }
+
+                // AcaoItem "A" edits an existing line: its id is carried over, as for a single item.
+                if (FormAT2.AcaoItem == "A")
+                    itmAtend.idAtendimentoItem = FormAT2.IdAtendimentoItem;
              
                     itmAtend.idAtendimento = outroDoc.idAtendimento;
                     itmAtend.idItem = itm.idItem;

@@ -524,6 +524,10 @@ namespace GENOMA.UserInterface
                     itensVendidos.idsTecnicos = idTecnicos;
                 }
 
+                // In edit mode the existing item id is carried, as for a single item.
+                if (FormAT2.AcaoItem == "A")
+                    itensVendidos.idAtendimentoItem = FormAT2.IdAtendimentoItem;
+
                 itensVendidos.idAtendimento = outroDoc.idAtendimento;
                 itensVendidos.idItem = itemPart.idItem;
                 itensVendidos.Quantidade = quantidadePart;

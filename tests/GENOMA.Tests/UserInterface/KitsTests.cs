@@ -16,7 +16,7 @@ namespace GENOMA.Tests.UserInterface
     /// a kit with a part the NCM check refuses puts none; through the purchase order's item search
     /// (frmPedidoCompra > frmPedidoCompraItens) a kit goes in with the screen's message for a part already there.
     /// On the sales order a line typed without a product, and a similar item chosen in an item search, go in as
-    /// the items they are.
+    /// the items they are; a line changed to a kit in the item search dialog becomes its part.
     /// </summary>
     [Collection(nameof(BaseGenoma))]
     public class KitsTests
@@ -273,6 +273,65 @@ namespace GENOMA.Tests.UserInterface
             }
             foreach (Atendimentos doc in new[] { pedido, pedidoAutoCentro })
                 Assert.Equal(new[] { (filtroB, 1, 45m), (filtroB, 1, 45m) }, bll.ExibirItens(doc.idAtendimento).Select(l => (l.idItem, l.idCodBarras, l.ValorUnitario)));
+        }
+
+        /// <summary>
+        /// On the sales order and on the auto centre order, a line (CAFE) picked with "Alterar" and replaced in the item
+        /// search dialog by KIT VELA (one VELA at 4,00) sold 2 at 3,00: the line becomes 2 VELA at 3,00.
+        /// </summary>
+        [Fact]
+        public void LinhaAlteradaPorKitNaBusca_TrocadaPelaParte()
+        {
+            long cafe = Item("CAFE 3 KIT TESTE", 9012100, 17.22m), vela = Item("VELA KIT TESTE", 34060000, 4m);
+            long kit = Kit("KIT VELA TESTE", vela);
+            var funcao = new Funcoes { idEmitente = 1, Descricao = "ATENDENTE KIT ALTERADO", xAtendente = true };
+            new BLLFuncoes().Incluir(funcao);
+            long atendente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "ATENDENTE KIT ALTERADO", xFuncionario = true, idFuncao = (int)funcao.idFuncao }).idPessoa;
+            var bll = new BLLAtendimentos();
+            Pessoas consumidor = Util.Config.Consumidor;
+            Atendimentos Pedido()
+            {
+                Atendimentos doc = bll.Incluir(new Atendimentos { idPessoa = consumidor.idPessoa, Pessoa = consumidor, Endereco = consumidor.EnderecoCobranca, Tipo = "PE", CPFCNPJ = consumidor.CPFCNPJ, idClasse = 1 });
+                bll.IncluirItem(new AtendimentosItens { idAtendimento = doc.idAtendimento, idItem = cafe, idCodBarras = 1, Descricao = "CAFE 3 KIT TESTE", Quantidade = 1, ValorUnitario = 17.22m, Tipo = 0, idAtendente = atendente }, true, false, null);
+                return doc;
+            }
+
+            // the order's line picked with "Alterar", then the kit typed in the item search dialog and "Adicionar"
+            void Alterar(Form tela, Form itens, string campoAtendente)
+            {
+                var grade = Campo<DataGridView>(tela, "dgvItens");
+                grade.Focus();
+                grade.Rows[0].Selected = true;
+                Chamar(tela, "btAlterarItem_Click");
+                itens.Show();
+                Campo<ComboBox>(itens, campoAtendente).SelectedValue = atendente;
+                itens.GetType().GetField("itemSelecionado", Membros).SetValue(itens, new BLLItens().Exibir(kit, 1));
+                itens.GetType().GetField("itemCodBarraSelecionado", Membros).SetValue(itens, new BLLItens().ExibirItemCodBarra(kit, 1));
+                Campo<TextBox>(itens, "txtQuantidade").Text = 2m.ToString("N3");
+                Campo<TextBox>(itens, "txtValorUnitario").Text = 3m.ToString("N2");
+                Campo<TextBox>(itens, "txtSubtotal").Text = Campo<TextBox>(itens, "txtTotal").Text = 6m.ToString("N2");
+                Chamar(itens, "btAdicionar_Click");
+            }
+
+            var mensagens = new List<string>();
+            Atendimentos pedido = Pedido(), pedidoAutoCentro = Pedido();
+            using (Responder(mensagens))
+            {
+                using (var tela = new GENOMA.UserInterface.frmAtendimento2(pedido.idAtendimento))
+                using (var itens = new GENOMA.UserInterface.frmAtendimento2Itens(tela.Location, pedido, Campo<global::zFerramentas.zGrade>(tela, "dgvItens"), atendente, tela, "PE", 0))
+                {
+                    tela.Show();
+                    Alterar(tela, itens, "cboAtendente2");
+                }
+                using (var tela = new GENOMA.UserInterface.frmAtendimentoAutoCentro(pedidoAutoCentro.idAtendimento))
+                using (var itens = new GENOMA.UserInterface.frmAtendimentoAutoCentroItens(tela.Location, pedidoAutoCentro, Campo<global::zFerramentas.zGrade>(tela, "dgvItens"), atendente, tela, "PE", 0))
+                {
+                    tela.Show();
+                    Alterar(tela, itens, "cboAtendente");
+                }
+            }
+            foreach (Atendimentos doc in new[] { pedido, pedidoAutoCentro })
+                Assert.Equal(new[] { (vela, 2m, 3m) }, bll.ExibirItens(doc.idAtendimento).Select(l => (l.idItem, l.Quantidade, l.ValorUnitario)));
         }
     }
 }
