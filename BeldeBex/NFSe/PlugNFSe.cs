@@ -119,8 +119,9 @@ namespace BeldeBex.NFSe
         }
 
         /// <summary>
-        /// Returns false for a blank id without calling the service. Otherwise it returns true only
-        /// for a 2xx status, so a 404 and a 500 both give false. Network failures are thrown.
+        /// Returns false for a blank id without calling the service. Otherwise it returns true for a
+        /// 2xx status and false for a 404; any other status, such as a 500, and network failures
+        /// are thrown.
         /// </summary>
         public async Task<bool> ExisteId(string id)
         {
@@ -140,7 +141,9 @@ namespace BeldeBex.NFSe
                     var response = await client.SendAsync(request);
                     var JsonRetornado = await response.Content.ReadAsStringAsync();
 
-                    return response.IsSuccessStatusCode;
+                    if (response.StatusCode == System.Net.HttpStatusCode.NotFound) return false;
+                    response.EnsureSuccessStatusCode();
+                    return true;
                 }
             }
             catch (Exception ex)

@@ -296,10 +296,12 @@ namespace FendaTro.NFSe
                         // code.
                         string JsonRetornado = await response.Content.ReadAsStringAsync();
 
-                        // Any non-success status, including authorization or server errors, is
-                        // reported as "does not exist"; only transport failures raise an
-                        // exception.
-                        return response.IsSuccessStatusCode;
+                        // Only a 404 reports "does not exist"; any other non-success status,
+                        // such as an authorization or server error, raises an exception as
+                        // transport failures do.
+                        if (response.StatusCode == System.Net.HttpStatusCode.NotFound) return false;
+                        response.EnsureSuccessStatusCode();
+                        return true;
                     }
                 }
             }

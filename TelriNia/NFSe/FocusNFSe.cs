@@ -767,8 +767,8 @@ namespace TelriNia.NFSe
         }
 
         /// <summary>
-        /// Returns false for any failure, including network errors, cancellation and bodies that
-        /// are not JSON. It returns true for any JSON object whose "codigo" is not
+        /// Any failure, including network errors, cancellation and bodies that are not JSON, is
+        /// thrown to the caller. It returns true for any JSON object whose "codigo" is not
         /// "nao_encontrado", whatever the HTTP status.
         /// </summary>
         public async Task<bool> ExisteAsync(
@@ -798,7 +798,7 @@ namespace TelriNia.NFSe
                             .ConfigureAwait(false);
 
                         // JObject.Parse throws on an empty body or a JSON array, and both cases
-                        // end in the catch, which returns false.
+                        // end in the catch, which throws them on.
                         var obj = Newtonsoft.Json.Linq.JObject.Parse(json);
 
                         // A missing "codigo" counts as found, so a normal successful body returns
@@ -808,7 +808,7 @@ namespace TelriNia.NFSe
                 }
                 catch
                 {
-                    return false;
+                    throw;
                 }
             }
         }

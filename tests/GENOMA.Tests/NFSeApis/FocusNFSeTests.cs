@@ -21,7 +21,7 @@ namespace GENOMA.Tests.NFSeApis
         public RespostaFixa(HttpStatusCode status, string corpo) { this.status = status; this.corpo = corpo; }
         protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken ct)
         {
-            Pedido = request; CorpoPedido = await request.Content.ReadAsStringAsync();
+            Pedido = request; CorpoPedido = request.Content == null ? null : await request.Content.ReadAsStringAsync();
             return new HttpResponseMessage(status) { Content = new StringContent(corpo) };
         }
     }
@@ -75,6 +75,18 @@ namespace GENOMA.Tests.NFSeApis
 
             var semCorpo = Emitir(new RespostaFixa(HttpStatusCode.NotFound, ""));
             Assert.Equal("http_404", semCorpo.Erro.Codigo);
+        }
+
+        /// <summary>The lookup of a note is an error when the service answers with an error page; the service's "not found" is false.</summary>
+        [Fact]
+        public async Task ExisteComErroDoServicoLancaErro()
+        {
+            var pasta = Path.Combine(Path.GetTempPath(), "focus" + Guid.NewGuid().ToString("N"));
+            var comErro = new FocusNFSe("token", pasta, httpClient: new HttpClient(new RespostaFixa(HttpStatusCode.BadGateway, "<html><body>502 Bad Gateway</body></html>")));
+            await Assert.ThrowsAnyAsync<Exception>(() => comErro.ExisteAsync("RPS 15"));
+
+            var naoExiste = new FocusNFSe("token", pasta, httpClient: new HttpClient(new RespostaFixa(HttpStatusCode.NotFound, "{\"codigo\":\"nao_encontrado\",\"mensagem\":\"Nota fiscal nao encontrada\"}")));
+            Assert.False(await naoExiste.ExisteAsync("RPS 15"));
         }
 
         [Fact]
