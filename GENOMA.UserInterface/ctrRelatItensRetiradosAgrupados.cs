@@ -946,12 +946,12 @@ namespace GENOMA.UserInterface
                 if (mnu.Name == "mnuOrigemRefenciado")
                 {
                     mnuOrigemRefenciado.Checked = true;
-                    sqlFiltroOrigem2 = " (select count(1) from DocumentosFiscaisRefECF dfr where dfr.idDFiscal = idDFiscal) > 0 ";
+                    sqlFiltroOrigem2 = " (select count(1) from DocumentosFiscaisRefECF dfr where dfr.idDFiscal = ItensRetirados.idDFiscal) > 0 ";
                 }
                 else if (mnu.Name == "mnuOrigemNaoReferenciado")
                 {
                     mnuOrigemNaoReferenciado.Checked = true;
-                    sqlFiltroOrigem2 = " (select count(1) from DocumentosFiscaisRefECF dfr where dfr.idDFiscal = idDFiscal) = 0 ";
+                    sqlFiltroOrigem2 = " (select count(1) from DocumentosFiscaisRefECF dfr where dfr.idDFiscal = ItensRetirados.idDFiscal) = 0 ";
                 }
                 else if (mnu.Name == "mnuOrigemRefNaoRef")
                 {

@@ -270,6 +270,33 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// In the grouped items out (ctrRelatItensRetiradosAgrupados), the origin menu's "not referenced" lists the
+        /// NF-e's item and "referenced" leaves it out, while another note references a coupon.
+        /// </summary>
+        [Fact]
+        public void ItemDaNFe_NaOrigemNaoReferenciada()
+        {
+            var (nota, item) = NFeDeVenda();
+            b.Valor($"INSERT INTO DocumentosFiscaisRefECF (idDFiscal, idDFiscalVinculado, Modelo, nECF, nCOO) VALUES ({nota.idDFiscal + 1000000}, {nota.idDFiscal}, '2D', 1, 123)");
+            using (var relatorio = new GENOMA.UserInterface.ctrRelatItensRetiradosAgrupados())
+            using (var janela = new Form { Controls = { relatorio } })
+            {
+                void Esperar() { for (var fim = DateTime.Now.AddSeconds(3); DateTime.Now < fim; System.Threading.Thread.Sleep(10)) Application.DoEvents(); }
+                janela.Show();
+                Esperar();
+                var grade = (DataGridView)relatorio.Controls.Find("dgvRelatItensRetiradosAgrupados", true)[0];
+                bool Listado(string menu)
+                {
+                    var mi = relatorio.GetType().GetField(menu, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(relatorio);
+                    relatorio.GetType().GetMethod("Origem_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(relatorio, new[] { mi, EventArgs.Empty });
+                    Esperar();
+                    return grade.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToInt64(r.Cells["colidItem"].Value) == item.idItem);
+                }
+                Assert.Equal(new[] { true, false }, new[] { Listado("mnuOrigemNaoReferenciado"), Listado("mnuOrigemRefenciado") });
+            }
+        }
+
+        /// <summary>
         /// The NF-e's item heads the ABC curve of the sales (ctrRelatItens' "Curva ABC"), by value and by
         /// quantity, with its rank, curve, average price and accumulated share, filtered by the items chosen.
         /// </summary>
