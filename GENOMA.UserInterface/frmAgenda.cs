@@ -95,6 +95,9 @@ namespace GENOMA.UserInterface
 			};
 
 			BLLAgenda.IncluirAgenda(agenda);
+			// The people in the list are linked to the appointment once it has its id.
+			foreach (ListViewItem item in listaPessoas.Items)
+				BLLAgenda.IncluirPessoas(new AgendaPessoas { IdAgenda = agenda.Id, IdPessoa = Convert.ToInt64(item.Text) });
 	    }
 
         private void cboTipo_KeyDown(object sender, KeyEventArgs e)

@@ -705,6 +705,28 @@ namespace GENOMA.Tests.UserInterface
             }
         }
 
+        /// <summary>An appointment saved in frmAgenda keeps the people gathered in its list.</summary>
+        [Fact]
+        public void Agenda_GravaAsPessoasDaLista()
+        {
+            b.Executar("DELETE FROM AgendaPessoas; DELETE FROM Agenda");
+            var tipo = new AgendaTipo { Descricao = "VISITA" };
+            BLLAgenda.IncluirTipo(tipo);
+            using (var frm = new GENOMA.UserInterface.frmAgenda())
+            {
+                frm.Show();
+                var tipos = Campo<System.Windows.Forms.ComboBox>(frm, "cboTipo");
+                tipos.SelectedIndex = tipos.Items.Cast<AgendaTipo>().ToList().FindIndex(t => t.Descricao == "VISITA");
+                Campo<System.Windows.Forms.Control>(frm, "txtTitulo").Text = "REVISAO DO CARRO";
+                // as the person search adds them
+                foreach (var (id, nome) in new[] { (Cliente, "CLIENTE VENDA"), (Tecnico, "TECNICO") })
+                    frm.GetType().GetMethod("AdicionarPessoa", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { new AgendaPessoas { IdPessoa = id, Nome = nome } });
+                Clicar(frm, "btGravar_Click");
+            }
+            int idAgenda = Convert.ToInt32(b.Escalar("SELECT Id FROM Agenda WHERE Titulo = 'REVISAO DO CARRO'"));
+            Assert.Equal(new[] { Cliente, Tecnico }.OrderBy(x => x), (BLLAgenda.ListarPessoas(idAgenda) ?? new List<AgendaPessoas>()).Select(p => p.IdPessoa).OrderBy(x => x));
+        }
+
         /// <summary>The satisfaction results of a period count only that period's votes; the whole history counts them all.</summary>
         [Fact]
         public void ConsultaOpiniao_ResultadoDoPeriodo()
