@@ -579,6 +579,7 @@ namespace GENOMA.DAL
             sql.AppendLine("	Nominal = @Nominal,");
             sql.AppendLine("	NumControle = @NumControle,");
             sql.AppendLine("	Obs = @Obs,");
+            sql.AppendLine("	Tipo = @Tipo,");
             sql.AppendLine("	idTitulo =@idTitulo,");
             sql.AppendLine("	DataEmissao = @DataEmissao,");
             sql.AppendLine("	DataVencimento = @DataVencimento,");
@@ -628,6 +629,8 @@ namespace GENOMA.DAL
             else
                 cmd.Parameters.AddWithValue("@DataOcorrencia", DBNull.Value);
             cmd.Parameters.AddWithValue("@idCentro", Lancamento.idCentro);
+            // A posting saved as a transfer for the first time takes its side's type here.
+            cmd.Parameters.AddWithValue("@Tipo", Lancamento.Tipo == Modelos.Enums.TipoTransacao.Receita ? "R" : "D");
 
             try
             {

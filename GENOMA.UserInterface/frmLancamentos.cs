@@ -261,9 +261,11 @@ namespace GENOMA.UserInterface
                     {
                         gpGrupoFinanceiros.Enabled = chkTransferencia.Visible = cboTransferecia.Visible = chkTransferencia.Enabled = true;
                         cboTransferecia.Enabled = chkTransferencia.Checked = false;
-                        // Resets the transfer account so a previous record's choice does not carry
-                        // over while navigating.
+                        // Resets the transfer account and the other side so a previous record's
+                        // choice does not carry over while navigating; with no other side, saving
+                        // it as a transfer creates one.
                         cboTransferecia.SelectedIndex = 0;
+                        LancamentoTransferencia = null;
                         lblInfoTransf.Visible = false;
                     }
                 }

@@ -468,6 +468,50 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// On frmLancamentos, after a transfer between two accounts, the next record, a plain posting, saved as a
+        /// transfer to a third account becomes the outgoing side of a new transfer to it; the transfer seen before
+        /// keeps its incoming side as it was.
+        /// </summary>
+        [Fact]
+        public void LancamentoSalvoComoTransferencia_DepoisDeVerOutra()
+        {
+            long origem = Conta("BANCO ORIGEM TRANSF", "C"), destino = Conta("BANCO DESTINO TRANSF", "C"), terceira = Conta("CAIXA TERCEIRA TRANSF", "C");
+            var lancamentos = new BLLLancamentos();
+            var transferencia = Lancamento(origem, 0, "TRANSF-50", 50m, DateTime.Today);
+            transferencia.idContaTransferencia = destino;
+            transferencia.Tipo = Enums.TipoTransacao.Despesa;
+            var lados = lancamentos.IncluirTransferencia(transferencia);
+            var tarifa = Lancamento(origem, Grupo("TARIFAS TRANSF", "D"), "TARIFA-9", 9m, DateTime.Today);
+            lancamentos.Incluir(tarifa);
+
+            // the screen reads its dates in pt-BR, as the program runs (LANG, README)
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
+            try
+            {
+                using (var respostas = new Timer { Interval = 200 })
+                {
+                    respostas.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.Close());
+                    respostas.Start();
+                    using (var frm = new GENOMA.UserInterface.frmLancamentos(new List<long> { lados.Item1.idLancamento, tarifa.idLancamento }, 0, false, true))
+                    {
+                        frm.Show();
+                        Chamar(frm, "ExibirDados", tarifa.idLancamento);   // the next record, as the navigation shows it
+                        Campo<CheckBox>(frm, "chkTransferencia").Checked = true;
+                        Campo<ComboBox>(frm, "cboTransferecia").SelectedValue = terceira;
+                        Chamar(frm, "btGravar_Click", null, EventArgs.Empty);
+                    }
+                }
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = cultura; }
+            var entrada = lancamentos.Exibir(lados.Item2.idLancamento);
+            Assert.Equal((destino, 50m, "TRANSF-50"), (entrada.idConta, entrada.Valor, entrada.Documento));
+            var nova = lancamentos.Exibir(tarifa.idLancamento, true);
+            Assert.Equal((terceira, 9m, true), (nova.idConta, nova.Valor, nova.Transf));
+            Assert.True(lancamentos.Exibir(tarifa.idLancamento).SaidaTransf);
+        }
+
+        /// <summary>
         /// The annual trial balance (ctrRelatBalancete, "anual") gives a root group the entries of its
         /// subgroups, in the month of the date field the screen chose (here the clearing date).
         /// </summary>
