@@ -217,7 +217,7 @@ IdChamado int,
 CaminhoCompletoArquivo nvarchar(255),
 NomeArquivo nvarchar(255),
 ExtensaoArquivo nvarchar(255),
-FileContent nvarchar(255))
+FileContent nvarchar(max))
 GO
 CREATE TABLE APIControle(
 Tabela nvarchar(255) NOT NULL PRIMARY KEY,
