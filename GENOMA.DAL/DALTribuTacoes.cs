@@ -237,7 +237,8 @@ namespace GENOMA.DAL
         }
 
         /// <summary>
-        /// Deletes by idEstado alone. Zero matching rows is not an error; the commit still runs.
+        /// Deletes the default company's row for a state. Zero matching rows is not an error; the
+        /// commit still runs.
         /// </summary>
         public void Excluir(string idEstado)
         {
@@ -256,7 +257,8 @@ namespace GENOMA.DAL
             SqlTransaction trans = cn.BeginTransaction();
             SqlCommand cmd = cn.CreateCommand();
             cmd.Transaction = trans;
-            cmd.CommandText = "DELETE Tributacoes WHERE idEstado = @idEstado";
+            cmd.CommandText = "DELETE Tributacoes WHERE idEmitente = @idEmitente AND idEstado = @idEstado";
+            cmd.Parameters.AddWithValue("@idEmitente", Util.EmitentePadrao.idEmitente);
             cmd.Parameters.AddWithValue("@idEstado", idEstado);
 
             try

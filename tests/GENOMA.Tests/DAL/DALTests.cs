@@ -250,5 +250,16 @@ namespace GENOMA.Tests.DAL
                 Assert.True(DALGeral.ExecutarSQL(script));
             Assert.Equal(1, Convert.ToInt32(_base.Escalar("SELECT COUNT(1) FROM ScriptTeste")));
         }
+
+        /// <summary>A state's tax rule deleted by the default issuer (frmTributacoes) leaves another issuer's rule for that state.</summary>
+        [Fact]
+        public void ExcluirTributacaoSoDoEmitentePadrao()
+        {
+            _base.Executar("INSERT INTO Tributacoes (idEmitente, idEstado) VALUES (1, 'SP'), (2, 'SP')");
+
+            new DALTributacoes().Excluir("SP");
+
+            Assert.Equal(2, Convert.ToInt32(_base.Escalar("SELECT SUM(idEmitente) FROM Tributacoes WHERE idEstado = 'SP'")));
+        }
     }
 }
