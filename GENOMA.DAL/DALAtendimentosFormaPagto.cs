@@ -136,7 +136,8 @@ namespace GENOMA.DAL
         public List<AtendimentosFormaPagto> ExibirFormasPagto(IEnumerable<long> idAtendimentos)
         {
             // The ids are joined straight into the SQL text, so they must be numbers. An empty
-            // sequence gives "IN ()", which SQL Server rejects.
+            // sequence would give "IN ()", which SQL Server rejects, so it lists no rows here.
+            if (!idAtendimentos.Any()) return new List<AtendimentosFormaPagto>();
             string sql = $"SELECT * FROM AtendimentosFormaPagto WHERE idAtendimento IN ({string.Join(",", idAtendimentos)})";
 
             SqlDataAdapter da = new SqlDataAdapter(sql, Dados.StringDeConexao);
