@@ -144,7 +144,7 @@ namespace GENOMA.DAL
             try
             {
                 DataTable dt = new DataTable();
-                string strSQL = "select * from ItensSerie";
+                string strSQL = "select * from ItensSerie " + filtro;
 
                 SqlDataAdapter da = new SqlDataAdapter(strSQL, Dados.StringDeConexao);
                 da.Fill(dt);

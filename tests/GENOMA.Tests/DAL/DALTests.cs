@@ -261,5 +261,14 @@ namespace GENOMA.Tests.DAL
 
             Assert.Equal(2, Convert.ToInt32(_base.Escalar("SELECT SUM(idEmitente) FROM Tributacoes WHERE idEstado = 'SP'")));
         }
+
+        /// <summary>The serial numbers report keeps to its filter's item.</summary>
+        [Fact]
+        public void RelatorioDeSeriesPeloFiltro()
+        {
+            _base.Executar("INSERT INTO ItensSerie (idItem, Serie, Retirado) VALUES (9100001, 'S-1', 0), (9100002, 'S-2', 0)");
+
+            Assert.Equal(new[] { "S-1" }, new DALItensSerie().Relatorio("WHERE idItem = 9100001").Rows.Cast<System.Data.DataRow>().Select(r => r["Serie"]));
+        }
     }
 }
