@@ -177,11 +177,9 @@ namespace GENOMA.DAL
                     cartaCobranca.Titulo = dtb.Rows[0]["Titulo"].ToString();
                     cartaCobranca.Saldacao = dtb.Rows[0]["Saldacao"].ToString();
                     cartaCobranca.Texto1 = dtb.Rows[0]["Texto1"].ToString();
+                    // The {telefone} placeholder is kept as stored, so saving the letter again keeps
+                    // it; the printed letter (DALTitulos.GerarCartaCobranca) puts the phone in.
                     cartaCobranca.Texto2 = dtb.Rows[0]["Texto2"].ToString();
-                    // The {telefone} placeholder is replaced with the default emitter's phone when
-                    // the letter is read, so saving the letter again stores the phone number in
-                    // place of the placeholder.
-                    cartaCobranca.Texto2 = cartaCobranca.Texto2.Replace("{telefone}", Modelos.Util.EmitentePadrao.Fone);
 
                     if (dtb.Rows[0]["Assinatura"] == DBNull.Value)
                         cartaCobranca.Assinatura = null;
@@ -225,7 +223,6 @@ namespace GENOMA.DAL
                     cartaCobranca.Saldacao = dtb.Rows[0]["Saldacao"].ToString();
                     cartaCobranca.Texto1 = dtb.Rows[0]["Texto1"].ToString();
                     cartaCobranca.Texto2 = dtb.Rows[0]["Texto2"].ToString();
-                    cartaCobranca.Texto2 = cartaCobranca.Texto2.Replace("{telefone}", Modelos.Util.EmitentePadrao.Fone);
 
                     if (dtb.Rows[0]["Assinatura"] == DBNull.Value)
                         cartaCobranca.Assinatura = null;

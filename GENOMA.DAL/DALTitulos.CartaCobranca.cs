@@ -147,6 +147,7 @@ namespace GENOMA.DAL
             // signature image used in every letter.
             Modelos.CartaCobranca wCartaCobranca = wDALCartaCobranca.Exibir();
             if (wCartaCobranca == null) return string.Empty;
+            wCartaCobranca.Texto2 = wCartaCobranca.Texto2.Replace("{telefone}", Modelos.Util.EmitentePadrao.Fone);
             // The HTML refers to assinatura.png by a relative path, so the image is saved next to
             // cobranca.html to be found when the page is opened. An earlier file of that name is
             // overwritten.

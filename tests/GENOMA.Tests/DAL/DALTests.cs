@@ -270,5 +270,18 @@ namespace GENOMA.Tests.DAL
 
             Assert.Equal(new[] { "S-1" }, new DALItensSerie().Relatorio("WHERE idItem = 9100001").Rows.Cast<System.Data.DataRow>().Select(r => r["Serie"]));
         }
+
+        /// <summary>The collection letter loaded and saved again (frmConfiguracao) keeps its {telefone} placeholder.</summary>
+        [Fact]
+        public void CartaCobrancaGravadaDeNovoMantemOTelefone()
+        {
+            var dal = new DALCartaCobranca();
+            var carta = new CartaCobranca { Titulo = "CARTA", Saldacao = "", Texto1 = "", Texto2 = "Ligue {telefone}." };
+            dal.Incluir(carta);
+
+            dal.Alterar(dal.Exibir(carta.idCartaCobranca));
+
+            Assert.Equal("Ligue {telefone}.", _base.Escalar($"SELECT Texto2 FROM CartaCobranca WHERE idCartaCobranca = {carta.idCartaCobranca}"));
+        }
     }
 }
