@@ -150,8 +150,9 @@ namespace GENOMA.DAL
             wCartaCobranca.Texto2 = wCartaCobranca.Texto2.Replace("{telefone}", Modelos.Util.EmitentePadrao.Fone);
             // The HTML refers to assinatura.png by a relative path, so the image is saved next to
             // cobranca.html to be found when the page is opened. An earlier file of that name is
-            // overwritten.
-            wCartaCobranca.Assinatura.Save(Path.Combine(Application.StartupPath, "assinatura.png"), ImageFormat.Png);
+            // overwritten. A letter without a signature (as the issuer's registration makes it)
+            // saves none.
+            wCartaCobranca.Assinatura?.Save(Path.Combine(Application.StartupPath, "assinatura.png"), ImageFormat.Png);
 
             StreamWriter wRelatorio = new StreamWriter(Application.StartupPath + @"\cobranca.html", false);
             decimal wTotalNF = 0, wTotalValor = 0, wTotalJuros = 0, wTotalMulta = 0, wTotalTxCartorio = 0, wTotalDesconto = 0;

@@ -146,5 +146,17 @@ namespace GENOMA.Tests.SqlServer
             Assert.Equal("Já existe uma região com a descrição:\n\"Norte\"", e.Message);
             Assert.Equal("SUL", dal.Exibir(sul.idRegiao).Descricao);
         }
+
+        /// <summary>A collection letter (ctrRelatTitulos, DALTitulos.GerarCartaCobranca) from the letter the issuer's registration made, with no signature.</summary>
+        [Fact]
+        public void CartaCobrancaSemAssinaturaEhGerada()
+        {
+            var dgv = new System.Windows.Forms.DataGridView { AllowUserToAddRows = false };
+            foreach (var coluna in new[] { "xcolOrdemCobranca", "colIDPessoa", "colNome", "colCPFCNPJ", "colDocumento", "colBoletoNumeroDocumento", "colVencimento", "colValor", "colJuros", "colMulta", "colTxCartorio", "colDesconto" })
+                dgv.Columns.Add(coluna, coluna);
+            dgv.Rows.Add("1", NovaPessoa("Cliente Cobrado").idPessoa, "Cliente Cobrado", "52998224725", "NF123", "1", new DateTime(2030, 1, 31), 10m, 0m, 0m, 0m, 0m);
+
+            Assert.True(System.IO.File.Exists(new DALTitulos().GerarCartaCobranca(dgv)));
+        }
     }
 }
