@@ -19,6 +19,7 @@ namespace GENOMA.DAL
         public long ItensConsumoToDFiscal(List<AtendimentosItensConsumo> itens)
         {
             SqlConnection con = new SqlConnection(Dados.StringDeConexao);
+            long idIncluido = 0;
 
             try
             {
@@ -135,8 +136,9 @@ namespace GENOMA.DAL
                 DFiscal.NaoMovEstoque = true;
 
                 // The header must be saved first so that DFiscal.idDFiscal exists before each item
-                // row uses it as its foreign key.
+                // row uses it as its foreign key. A failure from here on deletes it again (catch).
                 Incluir();
+                idIncluido = DFiscal.idDFiscal;
 
                 int sequencial = 0;
 
@@ -572,8 +574,10 @@ namespace GENOMA.DAL
             }
             catch (Exception ex)
             {
-                // Only the message is passed on; the original exception type and stack trace are
-                // lost to callers.
+                // The header and items saved by this call are deleted, so no partial note keeps
+                // its number. Only the message is passed on; the original exception type and
+                // stack trace are lost to callers.
+                if (idIncluido > 0) Excluir(idIncluido);
                 throw new Exception(ex.Message);
             }
             finally

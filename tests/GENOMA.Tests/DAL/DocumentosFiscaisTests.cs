@@ -16,9 +16,9 @@ namespace GENOMA.Tests.DAL
         public DocumentosFiscaisTests(BaseDAL b) { _base = b; }
 
         /// <summary>Cliente pessoa física de São Paulo, sem IE, com um endereço.</summary>
-        long NovoCliente()
+        long NovoCliente(string cpfcnpj = "529.982.247-25")
         {
-            long id = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "CLIENTE NOTA", CPFCNPJ = "529.982.247-25", Email = "cliente@teste.com", xCliente = true }).idPessoa;
+            long id = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "CLIENTE NOTA", CPFCNPJ = cpfcnpj, Email = "cliente@teste.com", xCliente = true }).idPessoa;
             _base.Executar($"INSERT INTO Enderecos (idPessoa, idEndereco, Tipo, xCobranca, Logradouro, Numero, CEP, idCidade, Bairro, idUF, idPais, NomeCF) VALUES ({id}, 1, 'C', 1, 'RUA A', '10', '01001000', 20, 'CENTRO', 'SP', 3001, 'CLIENTE NOTA')");
             return id;
         }
@@ -86,6 +86,23 @@ namespace GENOMA.Tests.DAL
                 Assert.Equal(1, itens.Count);
                 Assert.Equal(new object[] { 1, 5102, 4m }, new object[] { Convert.ToInt32(itens[0]["idDFiscalItem"]), Convert.ToInt32(itens[0]["CFOP"]), Convert.ToDecimal(itens[0]["QtdeComercial"]) });
                 Assert.Equal(2, Convert.ToInt32(_base.Escalar($"SELECT COUNT(1) FROM AtendDocFiscal WHERE idDFiscal = {df.idDFiscal}")));
+            }
+        }
+
+        /// <summary>Nota de consumo interno de um item sem o código de barras 1 (ctrRelatAtendimentosItensConsumo): a falha não deixa a nota gravada.</summary>
+        [Fact]
+        public void ConsumoInternoQueFalhaNaoDeixaNotaGravada()
+        {
+            using (new EstadoUtil())
+            {
+                EstadoDoSplash();
+                Util.EmitentePadrao.CNPJ = "45.997.418/0001-53";
+                NovoCliente(Util.EmitentePadrao.CNPJ);
+                long item = new DALItens().Incluir(new Itens { Descricao = "PAPEL", Tipo = 0, idTabelaA = "0", idTabelaB = "00", NCM = 96081000 }).idItem;
+                object antes = _base.Escalar("SELECT COUNT(1) FROM DocumentosFiscais");
+
+                Assert.ThrowsAny<Exception>(() => new DALDocumentosFiscais().ItensConsumoToDFiscal(new List<AtendimentosItensConsumo> { new AtendimentosItensConsumo { idItem = item, Quantidade = 1 } }));
+                Assert.Equal(antes, _base.Escalar("SELECT COUNT(1) FROM DocumentosFiscais"));
             }
         }
 
