@@ -33,6 +33,7 @@ namespace GENOMA.DAL
             }
             using (SqlConnection cn = new SqlConnection(Dados.StringDeConexao))
             {
+                long idIncluido = 0;
                 try
                 {
                     DALPessoas dalp = new DALPessoas();
@@ -178,6 +179,7 @@ namespace GENOMA.DAL
                     // The header is saved before any item. Each item copies DFiscal.idDFiscal
                     // after this call.
                     Incluir();
+                    idIncluido = DFiscal.idDFiscal;
                     DALAtendimentos dalatend = new DALAtendimentos();
                     // Items of all listed orders are loaded together and numbered in one sequence.
                     List<AtendimentosItens> relAtends = dalatend.RelacaoItensAtendimento(idsATD);
@@ -538,8 +540,8 @@ namespace GENOMA.DAL
                                     vIBS = (atdItem.Total * its.pIBS * (1 - (its.pRedAliqIBS / 100))) / 100,
                                 };
                             }
-                            // Each item is saved as soon as it is built, so an exception leaves
-                            // the items saved up to that point.
+                            // Each item is saved as soon as it is built; on an exception the
+                            // catch below deletes the header with the items saved up to that point.
                             IncluirItem(DFItem);
                         }
                     }
@@ -566,6 +568,7 @@ namespace GENOMA.DAL
                 }
                 catch (Exception ex)
                 {
+                    if (idIncluido > 0) Excluir(idIncluido);
                     throw new Exception(ex.Message);
                 }
                 finally

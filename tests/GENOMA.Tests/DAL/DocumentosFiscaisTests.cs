@@ -51,7 +51,7 @@ namespace GENOMA.Tests.DAL
         /// <summary>Duas vendas de 3 e 1 canetas a 2,00 para um cliente novo, faturadas juntas numa NF-e.</summary>
         static int notas;
 
-        internal DocumentosFiscais NFeDeDuasVendas()
+        internal DocumentosFiscais NFeDeDuasVendas(int? codBarrasDaSegunda = null)
         {
             var dali = new DALItens();
             string codigo = "78912345670" + (++notas).ToString("00");
@@ -62,7 +62,7 @@ namespace GENOMA.Tests.DAL
             });
             int idCodBarras = dali.ExibirItemCodBarraFator1(item.idItem).idCodBarras;
             long cliente = NovoCliente();
-            var vendas = new List<Atendimentos> { NovaVenda(cliente, item.idItem, idCodBarras, 3, 2m), NovaVenda(cliente, item.idItem, idCodBarras, 1, 2m) };
+            var vendas = new List<Atendimentos> { NovaVenda(cliente, item.idItem, idCodBarras, 3, 2m), NovaVenda(cliente, item.idItem, codBarrasDaSegunda ?? idCodBarras, 1, 2m) };
             return new DALDocumentosFiscais().AtendimentoToDFiscal(vendas, true, "55", TipoFechamentoItens.Todos, null);
         }
 
@@ -86,6 +86,21 @@ namespace GENOMA.Tests.DAL
                 Assert.Equal(1, itens.Count);
                 Assert.Equal(new object[] { 1, 5102, 4m }, new object[] { Convert.ToInt32(itens[0]["idDFiscalItem"]), Convert.ToInt32(itens[0]["CFOP"]), Convert.ToDecimal(itens[0]["QtdeComercial"]) });
                 Assert.Equal(2, Convert.ToInt32(_base.Escalar($"SELECT COUNT(1) FROM AtendDocFiscal WHERE idDFiscal = {df.idDFiscal}")));
+            }
+        }
+
+        /// <summary>Vendas agrupadas, a segunda com um código de barras que o item não tem: a falha não deixa nota nem itens gravados.</summary>
+        [Fact]
+        public void VendasAgrupadasQueFalhamNaoDeixamNotaGravada()
+        {
+            using (new EstadoUtil())
+            {
+                EstadoDoSplash();
+                const string gravados = "SELECT (SELECT COUNT(1) FROM DocumentosFiscais) + (SELECT COUNT(1) FROM DocumentosFiscaisItens)";
+                object antes = _base.Escalar(gravados);
+
+                Assert.ThrowsAny<Exception>(() => NFeDeDuasVendas(99));
+                Assert.Equal(antes, _base.Escalar(gravados));
             }
         }
 
