@@ -444,9 +444,9 @@ namespace GENOMA.DAL
             // The join also matches on idItem, so a barcode row that belongs to another item
             // cannot supply Fator or Desconto.
             sb.AppendLine("join ItensCodBarras c on c.idCodBarras = ai.idCodBarras and c.idItem = ai.idItem");
-            // If an item has more than one ItensEmitente row, this join gives one result row per
-            // row, and the item can be listed more than once.
-            sb.AppendLine("join ItensEmitente ie on ie.idItem = ai.idItem");
+            // Only the sale's issuer's price row is joined, so each line is listed once and checked
+            // against that issuer's price and maximum discount.
+            sb.AppendLine("join ItensEmitente ie on ie.idItem = ai.idItem and ie.idEmitente = (select idEmitente from Atendimentos where idAtendimento = @idAtendimento)");
             sb.AppendLine("where ai.idAtendimento = @idAtendimento");
             // Cancelled lines are left out, so they never block a sale.
             sb.AppendLine("and ai.Cancelado = 0");

@@ -290,6 +290,25 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// The order's discount check (frmAtendimento2) lists the oil sold below its price once, by its
+        /// own issuer's price, though the oil also has a price for a second issuer.
+        /// </summary>
+        [Fact]
+        public void AbaixoDoPrecoMinimo_ListadoUmaVezPeloEmitenteDaOrdem()
+        {
+            b.Executar($"INSERT INTO ItensEmitente (idItem, idEmitente, Preco, DescontoMaximo) VALUES ({Produto}, 2, 50, 0)");
+            try
+            {
+                var bll = new BLLAtendimentos();
+                Assert.Single(bll.AbaixoPrecoMinimo(OrdemDeServico(bll).idAtendimento, 0m, Enums.TipoItem.Produto));
+            }
+            finally
+            {
+                b.Executar("DELETE FROM ItensEmitente WHERE idEmitente = 2");
+            }
+        }
+
+        /// <summary>
         /// The two oils of a billed order, returned one at a time in two closed returns, leave the items still to
         /// return (frmSelItemDevolucao): the returned quantities add up.
         /// </summary>
