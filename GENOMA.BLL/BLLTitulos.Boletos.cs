@@ -288,8 +288,8 @@ namespace GENOMA.BLL
                     yield return titulo;
                     continue;
                 }
-                // A bank whose dictionary entry is null gives a null bllBoleto, and every later
-                // call is skipped through ?. . A bank missing from the dictionary throws
+                // A bank whose dictionary entry is null gives a null bllBoleto and boleto, and the
+                // group is yielded with no bank call. A bank missing from the dictionary throws
                 // KeyNotFoundException.
                 var bllBoleto = DicBoletoApi[titulo.Conta.ContaBancaria]?.Invoke(titulo.Conta.idConta);
                 var boleto = bllBoleto?.MontarBoleto(titulo);
@@ -323,6 +323,11 @@ namespace GENOMA.BLL
 
                     titulo.BoletoNossoNumero = boleto.NossoNumero;
                     AlterarNossoNumeroBoletoIdConta(titulosRelacionados);
+                }
+                if (boleto == null)
+                {
+                    yield return titulo;
+                    continue;
                 }
                 boleto.NossoNumero = titulo.BoletoNossoNumero;
                 boleto.Pdf = bllBoleto?.ExibirPdfPorNossoNumero(titulo.BoletoNossoNumero).Pdf;

@@ -51,11 +51,13 @@ namespace GENOMA.Tests.BLL
             }
         }
 
-        [Fact]
-        public void EmitirBoletoApi_CadaTituloGuardaONossoNumeroDoSeuGrupo()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)] // API settings, but the bank has no online slip service
+        public void EmitirBoletoApi_CadaTituloGuardaONossoNumeroDoSeuGrupo(bool comApi)
         {
-            // Two customers' slips already numbered, in an account without API settings: two groups.
-            var conta = new Contas { ContaBancaria = Enums.ContasBancarias.Sicoob };
+            // Two customers' slips already numbered, in an account with or without API settings: two groups.
+            var conta = new Contas { ContaBancaria = Enums.ContasBancarias.Sicoob, ContaBoletoApi = comApi ? new ContasBoletoApi { ClientId = "CLIENTE" } : null };
             var titulos = new[]
             {
                 new Titulos { idTitulo = 1, idPessoa = 10, BoletoNossoNumero = "111", Total = 100m, Conta = conta },
