@@ -211,6 +211,27 @@ namespace GENOMA.Tests.BLL
         }
 
         /// <summary>
+        /// Lote ABRASF de um cliente pessoa física (CPF): o cabeçalho do lote leva o CNPJ do emitente
+        /// como Cnpj.
+        /// </summary>
+        [Fact]
+        public void LoteABRASF_CnpjDoEmitenteNoCabecalhoParaClienteComCpf()
+        {
+            using (new EstadoUtil())
+            {
+                EstadoDoSplash(5007109);
+                long id = NFSeDeDuasOrdens();
+
+                var doc = new XmlDocument();
+                doc.LoadXml(new BLLNfse_ABRASF_Converter(null).MontarEmissao(NotaDaTela(id)).Xml);
+
+                var ns = new XmlNamespaceManager(doc.NameTable);
+                ns.AddNamespace("n", "http://www.abrasf.org.br/nfse.xsd");
+                Assert.Equal("11222333000181", doc.SelectSingleNode("//n:LoteRps/n:CpfCnpj/n:Cnpj", ns)?.InnerText);
+            }
+        }
+
+        /// <summary>
         /// Certificado A1 de teste (autoassinado, feito pelo openssl na pasta temporária). Mono's PKCS#12
         /// export writes a private exponent or CRT value shorter than its full width in a form Mono's own
         /// reader drops (about one key in 25), so a key is made again until it survives that export, as

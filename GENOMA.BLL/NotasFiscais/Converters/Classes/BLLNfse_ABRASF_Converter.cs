@@ -90,7 +90,7 @@ namespace GENOMA.BLL.NotasFiscais.Converters.Classes
                     CpfCnpj = new tcCpfCnpj()
                     {
                         Item = Converter.toNumeros(Modelos.Util.EmitentePadrao.CNPJ),
-                        ItemElementName = documentosFiscais.EhCnpj ? CNPJ : CPF,
+                        ItemElementName = Modelos.Util.EmitentePadrao.EhCnpj ? CNPJ : CPF,
                     },
                     InscricaoMunicipal = Converter.toNumeros(Modelos.Util.EmitentePadrao.InscMunicipal),
                     QuantidadeRps = QUANTIDADE_RPS,
