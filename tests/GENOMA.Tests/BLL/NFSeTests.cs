@@ -232,6 +232,29 @@ namespace GENOMA.Tests.BLL
         }
 
         /// <summary>
+        /// XML guardado de uma NFS-e Fiorilli autorizada (200,00 a 2%): base de cálculo e valor
+        /// líquido são os do serviço, o ISS é 4,00.
+        /// </summary>
+        [Fact]
+        public void XmlDaNotaFiorilliAutorizada_BaseDeCalculoEValorLiquidoDoServico()
+        {
+            using (new EstadoUtil())
+            {
+                EstadoDoSplash(5007109);
+                DocumentosFiscais DF = NotaDaTela(NFSeDeDuasOrdens());
+                DF.DataAutorizacao = DateTime.Today;
+
+                var doc = new XmlDocument();
+                doc.LoadXml(new BLLNfse_Fiorilli_Ribas_Converter(null).ObterXmlDoDocumentoFiscal(DF).Xml);
+
+                var ns = new XmlNamespaceManager(doc.NameTable);
+                ns.AddNamespace("n", "http://www.abrasf.org.br/nfse.xsd");
+                Func<string, decimal> valor = campo => decimal.Parse(doc.SelectSingleNode("//n:ValoresNfse/n:" + campo, ns).InnerText, System.Globalization.CultureInfo.InvariantCulture);
+                Assert.Equal(new[] { 200m, 4m, 200m }, new[] { valor("BaseCalculo"), valor("ValorIss"), valor("ValorLiquidoNfse") });
+            }
+        }
+
+        /// <summary>
         /// Certificado A1 de teste (autoassinado, feito pelo openssl na pasta temporária). Mono's PKCS#12
         /// export writes a private exponent or CRT value shorter than its full width in a form Mono's own
         /// reader drops (about one key in 25), so a key is made again until it survives that export, as

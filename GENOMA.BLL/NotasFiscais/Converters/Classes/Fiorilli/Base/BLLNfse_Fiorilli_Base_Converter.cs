@@ -326,13 +326,13 @@ namespace GENOMA.BLL.NotasFiscais.Converters.Classes.Fiorilli.Base
             itcCompNfse.Nfse.InfNfse.DataEmissao = documentosFiscais.DataAutorizacao.Value;
 
             itcCompNfse.Nfse.InfNfse.ValoresNfse = Resolve<ItcValoresNfse>();
-            itcCompNfse.Nfse.InfNfse.ValoresNfse.BaseCalculo = s.iss.valor;
+            itcCompNfse.Nfse.InfNfse.ValoresNfse.BaseCalculo = s.valor.BaseCalculo;
             itcCompNfse.Nfse.InfNfse.ValoresNfse.BaseCalculoSpecified = true;
             itcCompNfse.Nfse.InfNfse.ValoresNfse.Aliquota = s.iss.aliquota;
             itcCompNfse.Nfse.InfNfse.ValoresNfse.AliquotaSpecified = true;
             itcCompNfse.Nfse.InfNfse.ValoresNfse.ValorIss = s.iss.valor;
             itcCompNfse.Nfse.InfNfse.ValoresNfse.ValorIssSpecified = true;
-            itcCompNfse.Nfse.InfNfse.ValoresNfse.ValorLiquidoNfse = s.iss.valor;
+            itcCompNfse.Nfse.InfNfse.ValoresNfse.ValorLiquidoNfse = s.valor.Liquido;
 
             itcCompNfse.Nfse.InfNfse.PrestadorServico = Resolve<ItcDadosPrestador>();
             itcCompNfse.Nfse.InfNfse.OrgaoGerador = Resolve<ItcIdentificacaoOrgaoGerador>();
