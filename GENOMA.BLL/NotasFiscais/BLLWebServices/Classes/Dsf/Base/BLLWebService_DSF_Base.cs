@@ -93,15 +93,16 @@ namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Dsf.Base
             // lot.
             documentosFiscais.Lote = ((RetornoEnvioLoteRPS)retornoEnvioRPSClasss).NumeroLote.ToString();
             RetornoComNotaXmlClass result1 = null;
-            // Consultation errors are swallowed and retried after an extra second; the loop leaves
-            // only on a finished result or on cancellation.
+            // Consultation errors are retried after an extra second only while the caller can
+            // cancel the wait; otherwise they reach the caller. The loop leaves on a finished
+            // result or on cancellation.
             while (result1 == null || result1.NotaEmProcessamento)
             {
                 try
                 {
                     result1 = ConsultarNotaPeloRPS(documentosFiscais);
                 }
-                catch
+                catch when (token.CanBeCanceled)
                 {
                     Thread.Sleep(1000);
                 }
