@@ -1167,7 +1167,15 @@ namespace GENOMA.UserInterface
                 return;
             }
 
-            DF = ObjDF.AtendimentoToDFiscal(Atend, true, "55", TipoFechamentoItens.Produtos, RetornarDestinoOperacao());
+            try
+            {
+                DF = ObjDF.AtendimentoToDFiscal(Atend, true, "55", TipoFechamentoItens.Produtos, RetornarDestinoOperacao());
+            }
+            catch
+            {
+                emitindoDFe = false;
+                throw;
+            }
             if (DF?.idDFiscal <= 0)
             {
                 emitindoDFe = false;
@@ -1204,7 +1212,15 @@ namespace GENOMA.UserInterface
             }
 
             // Service notes are always issued as internal operations, whatever the address UF.
-            DF = ObjDF.AtendimentoToDFiscal(Atend, false, "SE", TipoFechamentoItens.Servicos, DestinoDaOperacao.Interna);
+            try
+            {
+                DF = ObjDF.AtendimentoToDFiscal(Atend, false, "SE", TipoFechamentoItens.Servicos, DestinoDaOperacao.Interna);
+            }
+            catch
+            {
+                emitindoDFe = false;
+                throw;
+            }
             if (DF?.idDFiscal <= 0)
             {
                 emitindoDFe = false;

@@ -447,5 +447,24 @@ namespace GENOMA.Tests.UserInterface
             }
             Assert.Equal(new[] { 1, 0 }, tratadores);
         }
+
+        /// <summary>
+        /// An invoiced order whose customer's state registration is of another state than the address: on the closing
+        /// screen (frmSelTipoFechamento2) NF-e, or NFS-e, refuses the conversion with that reason, and a second click again.
+        /// </summary>
+        [Theory]
+        [InlineData("btNFe_Click")]
+        [InlineData("btNFS_Click")]
+        public void Fechamento_ConversaoRecusada_BotaoSegueAtendendo(string botao)
+        {
+            long cliente = ClienteComEndereco("CLIENTE IE DE SP");
+            _base.Valor($"UPDATE Pessoas SET IE = '110042490114', IEUF = 'SP', IEIsento = 0 WHERE idPessoa = {cliente}");
+            var bll = new BLLAtendimentos();
+            long id = bll.Incluir(cliente, 1, "OS", false, string.Empty).idAtendimento;
+            _base.Valor($"UPDATE Atendimentos SET DataFatura = GETDATE() WHERE idAtendimento = {id}");
+            using (var frm = new frmSelTipoFechamento2(bll.Exibir(id, true, true)))
+                for (int clique = 0; clique < 2; clique++)
+                    Assert.StartsWith("A Inscrição Estadual", Assert.Throws<TargetInvocationException>(() => Chamar(frm, botao, null, EventArgs.Empty)).InnerException.Message);
+        }
     }
 }
