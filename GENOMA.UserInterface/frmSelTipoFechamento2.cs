@@ -1649,8 +1649,8 @@ namespace GENOMA.UserInterface
 
         private RelatorioFastReport.frmReport ObterPDFNotadeServico(DocumentosFiscais df)
         {
-            // The service-note report is built on the first call and reused for the rest of the
-            // form's life.
+            // The service-note report is built on the first call and reused until the e-mail of
+            // the order's documents moves to the next one.
             if (formReport != null) return formReport;
 
             // The service entry is looked up by the code of the first item only.
@@ -1669,8 +1669,8 @@ namespace GENOMA.UserInterface
 
         private string ObterArquivoXML()
         {
-            // The XML path is cached per form and built from the current DF. The NFS-e download
-            // methods overwrite it as well.
+            // The XML path is cached until the e-mail of the order's documents moves to the next
+            // one, and built from the current DF. The NFS-e download methods overwrite it as well.
             if (!string.IsNullOrWhiteSpace(this.arquivoXML))
                 return this.arquivoXML;
 
@@ -1684,8 +1684,8 @@ namespace GENOMA.UserInterface
 
         private string ObterArquivoPDF(DocumentosFiscais df)
         {
-            // The PDF path is cached per form. The NFS-e download methods overwrite it with their
-            // own file.
+            // The PDF path is cached until the print or e-mail of the order's documents moves to
+            // the next one. The NFS-e download methods overwrite it with their own file.
             if (!string.IsNullOrWhiteSpace(this.arquivoPDF) && File.Exists(this.arquivoPDF))
                 return this.arquivoPDF;
 
@@ -1788,6 +1788,7 @@ namespace GENOMA.UserInterface
             {
                 foreach (DocumentosFiscais df in ListaDfs)
                 {
+                    arquivoPDF = null;
                     ImprimirDocFiscal(df);
                 }
             }
@@ -1836,8 +1837,11 @@ namespace GENOMA.UserInterface
                     foreach (var df in dfAutorizadas)
                     {
                         // EnviarEmail reads DF, so DF is switched to each authorized document in
-                        // turn. The success message appears once the sends have been started.
+                        // turn, and the files kept for the previous one are dropped. The success
+                        // message appears once the sends have been started.
                         DF = df;
+                        arquivoPDF = arquivoXML = null;
+                        formReport = null;
                         EnviarEmail();
                     }
                     MessageBox.Show("Email enviado com sucesso!", "Email...", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -465,6 +466,46 @@ namespace GENOMA.Tests.UserInterface
             using (var frm = new frmSelTipoFechamento2(bll.Exibir(id, true, true)))
                 for (int clique = 0; clique < 2; clique++)
                     Assert.StartsWith("A Inscrição Estadual", Assert.Throws<TargetInvocationException>(() => Chamar(frm, botao, null, EventArgs.Empty)).InnerException.Message);
+        }
+
+        /// <summary>
+        /// "Imprimir Nota" on the closing screen (frmSelTipoFechamento2): with two authorised NF-e, the DANFE of each is opened.
+        /// </summary>
+        [Fact]
+        public void Fechamento_ImprimirNota_AbreODanfeDeCadaNota()
+        {
+            var bll = new BLLAtendimentos();
+            long id = bll.Incluir(ClienteComEndereco("CLIENTE DUAS NFE"), 1, "OS", false, string.Empty).idAtendimento;
+            string principal = Util.Config.GetDFeFileDirectories.Principal;
+            string pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "genoma-fechamento-danfe")).FullName;
+            string abertos = Path.Combine(pasta, "abertos.txt");
+            File.Delete(abertos);
+            var numeros = new List<string>();
+            try
+            {
+                Util.Config.GetDFeFileDirectories.Principal = pasta;
+                using (var frm = new frmSelTipoFechamento2(bll.Exibir(id, true, true)))
+                {
+                    long produto = new DALItens().Incluir(new Itens { Descricao = "PRODUTO DUAS NFE", Tipo = 0, idTabelaA = "0", idTabelaB = "102", CFOP_DE = 5102, Preco = 10m, Quantidade = 5,
+                        ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "", idMedida = "UN", Fator = 1, Venda = true } } }).idItem;
+                    bll.IncluirItem(new AtendimentosItens { idAtendimento = id, idItem = produto, idCodBarras = 1, Descricao = "PRODUTO DUAS NFE", Quantidade = 1, ValorUnitario = 10m, Tipo = 0 }, false, false);
+                    for (int n = 0; n < 2; n++)
+                    {
+                        var nota = new BLLDocumentosFiscais().AtendimentoToDFiscal(bll.Exibir(id, true, true), true, "55", TipoFechamentoItens.Produtos, DestinoDaOperacao.Interna);
+                        _base.Valor($"UPDATE DocumentosFiscais SET Status = 'AU' WHERE idDFiscal = {nota.idDFiscal}");
+                        // its DANFE already made; Mono opens a file only if it may run it: this one notes its number when opened
+                        string pdf = Path.Combine(Directory.CreateDirectory(Path.Combine(pasta, "Arquivos", "PDF", $"{nota.Emissao:yyyyMM}")).FullName, $"{nota.Numero:D9}-55-{nota.Serie}.pdf");
+                        File.WriteAllText(pdf, $"#!/bin/sh\necho {nota.Numero} >> \"{abertos}\"\n");
+                        System.Diagnostics.Process.Start("chmod", $"+x \"{pdf}\"").WaitForExit();
+                        numeros.Add(nota.Numero.ToString());
+                    }
+                    Chamar(frm, "btImprimirDF_Click", null, EventArgs.Empty);
+                    for (var fim = DateTime.Now.AddSeconds(10); (File.Exists(abertos) ? File.ReadAllLines(abertos).Length : 0) < 2 && DateTime.Now < fim; )
+                        System.Threading.Thread.Sleep(100);
+                }
+            }
+            finally { Util.Config.GetDFeFileDirectories.Principal = principal; }
+            Assert.Equal(numeros, File.ReadAllLines(abertos).OrderBy(l => l));
         }
     }
 }
