@@ -1779,7 +1779,7 @@ namespace GENOMA.UserInterface
 
         private void btImprimirDF_Click(object sender, EventArgs e)
         {
-            List<DocumentosFiscais> ListaDfs = ObjDF.DocFiscaisMesmoAtendimento(Atend.idAtendimento, false).Where(x => x.StatusWrapper == StatusNotasFiscais.Autorizada).ToList();
+            List<DocumentosFiscais> ListaDfs = ObjDF.DocFiscaisMesmoAtendimento(Atend.idAtendimento, false)?.Where(x => x.StatusWrapper == StatusNotasFiscais.Autorizada).ToList();
             if (!ListaDfs?.Any() ?? true)
             {
                 MessageBox.Show("Nenhum documento fiscal para impressão.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Information);

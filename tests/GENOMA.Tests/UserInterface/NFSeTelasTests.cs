@@ -469,7 +469,8 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
-        /// "Imprimir Nota" on the closing screen (frmSelTipoFechamento2): with two authorised NF-e, the DANFE of each is opened.
+        /// "Imprimir Nota" on the closing screen (frmSelTipoFechamento2): an order without fiscal documents is told there is
+        /// none to print; with two authorised NF-e, the DANFE of each is opened.
         /// </summary>
         [Fact]
         public void Fechamento_ImprimirNota_AbreODanfeDeCadaNota()
@@ -486,6 +487,7 @@ namespace GENOMA.Tests.UserInterface
                 Util.Config.GetDFeFileDirectories.Principal = pasta;
                 using (var frm = new frmSelTipoFechamento2(bll.Exibir(id, true, true)))
                 {
+                    Assert.Equal(new[] { "Faltam dados..." }, SemMensagens(() => Chamar(frm, "btImprimirDF_Click", null, EventArgs.Empty)));
                     long produto = new DALItens().Incluir(new Itens { Descricao = "PRODUTO DUAS NFE", Tipo = 0, idTabelaA = "0", idTabelaB = "102", CFOP_DE = 5102, Preco = 10m, Quantidade = 5,
                         ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "", idMedida = "UN", Fator = 1, Venda = true } } }).idItem;
                     bll.IncluirItem(new AtendimentosItens { idAtendimento = id, idItem = produto, idCodBarras = 1, Descricao = "PRODUTO DUAS NFE", Quantidade = 1, ValorUnitario = 10m, Tipo = 0 }, false, false);
