@@ -624,9 +624,9 @@ namespace GENOMA.UserInterface
                 return false;
             }
 
-            // Components are stored one at a time as the loop reaches them. Returning false
-            // partway, on a declined duplicate or a storage error, leaves the components already
-            // stored in the document.
+            // Components are stored one at a time as the loop reaches them. A declined duplicate
+            // or a storage error after the first stops the loop, and the components already stored
+            // are shown and reassigned as added.
             foreach (DataRow drItemComposicao in ItemAdicionar.DtComposicao.Rows)
             {
                 //EXIBINDO O ITEM PARA INSERIR
@@ -664,7 +664,11 @@ namespace GENOMA.UserInterface
                         MessageBox.Show("Item já inserido neste atendimento.\n\nDeseja inserí-lo novamente?",
                             "Item já inserido...", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                             MessageBoxDefaultButton.Button2) == DialogResult.No)
-                        return false;
+                    {
+                        if (ItemAdicionar.DtComposicao.Rows.IndexOf(drItemComposicao) == 0)
+                            return false;
+                        break;
+                    }
                 }
 
                 //----------------------------------------------------------
@@ -718,7 +722,9 @@ namespace GENOMA.UserInterface
                 catch (Exception erro)
                 {
                     MessageBox.Show(erro.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return false;
+                    if (ItemAdicionar.DtComposicao.Rows.IndexOf(drItemComposicao) == 0)
+                        return false;
+                    break;
                 }
             }
 

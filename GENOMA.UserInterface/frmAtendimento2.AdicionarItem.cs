@@ -379,7 +379,9 @@ namespace GENOMA.UserInterface
                 {
                     if (MessageBox.Show("Item já inserido neste Atendimento.\n\nDeseja inserí-lo novamente?", "Item já inserido...", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
                     {
-                        return false;
+                        if (ItemAdicionar.DtComposicao.Rows.IndexOf(dr) == 0)
+                            return false;
+                        break;
                     }
                 }
 
@@ -426,7 +428,8 @@ namespace GENOMA.UserInterface
                 objItemAtendimento.CustoMedio = item.CustoMedio;
 
                 // Each component is saved as it is reached. A failure or a "No" part way through
-                // leaves the earlier components already stored on the document.
+                // stops the loop, and the earlier components, already stored on the document, are
+                // shown and reassigned as added.
                 try
                 {
                     OutroDoc.Atualizacao = AcaoItem != "A" ? objAtend.IncluirItem(objItemAtendimento, true, false, null) : objAtend.AlterarItem(objItemAtendimento, true, false, true);
@@ -434,7 +437,9 @@ namespace GENOMA.UserInterface
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    return false;
+                    if (ItemAdicionar.DtComposicao.Rows.IndexOf(dr) == 0)
+                        return false;
+                    break;
                 }
             }
 

@@ -504,12 +504,15 @@ namespace GENOMA.UserInterface
                     if (MessageBox.Show("Item já inserido neste Atendimento.\n\nDeseja inserí-lo novamente?", "Item já inserido...", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2)
                         == DialogResult.No)
                     {
-                        return false;
+                        if (ItemAdicionar.DtComposicao.Rows.IndexOf(item) == 0)
+                            return false;
+                        break;
                     }
                 }
                 // The document is opened on the first part that gets this far. If opening is
-                // refused, the window closes. Parts saved in earlier passes stay saved when a
-                // later part is refused as a duplicate or fails.
+                // refused, the window closes. When a later part is refused as a duplicate or fails,
+                // the loop stops and the parts saved in earlier passes are shown and reassigned as
+                // added.
                 if (outroDoc == null)
                     IncluirOutroDoc(tpOutroDoc);
 
@@ -570,7 +573,9 @@ namespace GENOMA.UserInterface
                 catch(Exception e)
                 {
                     MessageBox.Show(e.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return false;
+                    if (ItemAdicionar.DtComposicao.Rows.IndexOf(item) == 0)
+                        return false;
+                    break;
                 }
 
             }

@@ -125,8 +125,8 @@ namespace GENOMA.UserInterface
 
             #region | INSERE ITEM DA COMPOSIÇÃO |
 
-            // Each component is inserted as its own order line. A failure part-way through returns
-            // false and leaves the components already inserted in place.
+            // Each component is inserted as its own order line. A failure part-way through stops
+            // the loop, and the components already inserted are shown and reassigned as added.
             foreach (DataRow composicao in ItemAdicionar.DtComposicao.Rows)
             {
                 Itens itemComposicao = objItem.Exibir(Convert.ToInt64(composicao["idItem"]), 1);
@@ -160,7 +160,11 @@ namespace GENOMA.UserInterface
                 // aborts the rest of the kit, including components not yet inserted.
                 if (VerificarItemJaInserido && txtDescricao.Enabled)
                     if (MessageBox.Show("Item já inserido neste Atendimento.\n\nDeseja inserí-lo novamente?", "Item já inserido...", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
-                        return false;
+                    {
+                        if (ItemAdicionar.DtComposicao.Rows.IndexOf(composicao) == 0)
+                            return false;
+                        break;
+                    }
 
                 AtendimentosItens itemNaTelaAtendimentoMV = new AtendimentosItens();
 
@@ -224,7 +228,9 @@ namespace GENOMA.UserInterface
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return false;
+                    if (ItemAdicionar.DtComposicao.Rows.IndexOf(composicao) == 0)
+                        return false;
+                    break;
                 }
             }
 

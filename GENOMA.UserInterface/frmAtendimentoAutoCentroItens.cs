@@ -495,7 +495,11 @@ namespace GENOMA.UserInterface
                 {
                     if (MessageBox.Show("Item já inserido neste Atendimento.\n\n" + "Deseja inserí-lo novamente?", "Item já inserido...",
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
-                        return false;
+                    {
+                        if (ItemAdicionar.DtComposicao.Rows.IndexOf(item) == 0)
+                            return false;
+                        break;
+                    }
                 }
 
                 // The document is created on the first part, if it does not exist yet.
@@ -545,8 +549,8 @@ namespace GENOMA.UserInterface
                 itensVendidos.Custo = itemPart.Custo;
                 itensVendidos.CustoMedio = itemPart.CustoMedio;
 
-                // If one part fails, the parts already stored stay in the document and the rest
-                // are not added.
+                // If one part fails, the parts already stored stay in the document, shown and
+                // reassigned as added, and the rest are not added.
                 try
                 {
                     if (FormAT2.AcaoItem != "A")
@@ -557,7 +561,9 @@ namespace GENOMA.UserInterface
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return false;
+                    if (ItemAdicionar.DtComposicao.Rows.IndexOf(item) == 0)
+                        return false;
+                    break;
                 }
             }
 

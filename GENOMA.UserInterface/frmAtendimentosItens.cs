@@ -305,7 +305,11 @@ namespace GENOMA.UserInterface
                         "duplo clique sobre o mesmo na lista abaixo, ou selecione-o e clique em Alterar.",
                         "Item já inserido...",
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    return false;
+                    // Components stored before this one stay: the loop stops and they are shown
+                    // and reassigned as added.
+                    if (ItemAdicionar.DtComposicao.Rows.IndexOf(item) == 0)
+                        return false;
+                    break;
                 }
 
                 Modelos.AtendimentosItens objItensAdd = new Modelos.AtendimentosItens();
@@ -344,11 +348,13 @@ namespace GENOMA.UserInterface
                 catch (Exception err)
                 {
                     MessageBox.Show(err.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    return false;
+                    if (ItemAdicionar.DtComposicao.Rows.IndexOf(item) == 0)
+                        return false;
+                    break;
                 }
             }
 
-            // The attendant is reassigned once, after all components are stored.
+            // The attendant is reassigned once, after the components are stored.
             if (!Config.MultiplosAtendentes)
                 objAtend.AlterarAtendente(Atendimento.idAtendimento, idAtendente);
 

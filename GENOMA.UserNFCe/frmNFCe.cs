@@ -765,7 +765,11 @@ namespace GENOMA.UserNFCe
                 // component while the kit is already listed.
                 if (ListItensVendaRapida?.Any(x => x.idItem == itemPDVSelecionado.idItem && x.idCodBarras == itemPDVSelecionado.idCodBarras) == true &&
                     MessageBox.Show($"{item.Descricao}\n\nDeseja inserir este item novamente?", "Item já inserido...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
-                    return false;
+                {
+                    if (lstAtendItens.Count == 0)
+                        return false;
+                    break;
+                }
 
                 AtendimentosItens Itens = new AtendimentosItens()
                 {
@@ -799,13 +803,16 @@ namespace GENOMA.UserNFCe
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return false;
+                    if (lstAtendItens.Count == 0)
+                        return false;
+                    break;
                 }
 
                 lstAtendItens.Add(Itens);
             }
 
-            // Components reach the screen in one batch, only after every one of them was stored.
+            // Components reach the screen in one batch, after the loop: all of them, or those
+            // stored before one was declined or failed.
             ControleListaItens.Add(lstAtendItens);
             CarregarItens();
             return true;

@@ -946,9 +946,8 @@ namespace GENOMA.UserPreVenda
 
                 try
                 {
-                    // Each component is saved on its own. If a later one throws, the earlier
-                    // components have already been passed to IncluirItem and the method returns
-                    // false.
+                    // Each component is saved on its own. If a later one throws, the loop stops
+                    // and the earlier components, already passed to IncluirItem, are listed.
                     objPV.IncluirItem(itempv);
 
                     if (PreVenda != null && PreVenda.Itens != null)
@@ -957,7 +956,9 @@ namespace GENOMA.UserPreVenda
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return false;
+                    if (multiplasLinhas.Count == 0)
+                        return false;
+                    break;
                 }
 
                 multiplasLinhas.Add(itempv);

@@ -124,6 +124,42 @@ namespace GENOMA.Tests.UserInterface
             bll.Excluir(pedido.idPedidoCompra);
         }
 
+        /// <summary>
+        /// A transfer (frmAtendimento) with ACUCAR takes KIT CAFE DA TARDE (CAFE and ACUCAR) through its item search
+        /// (frmAtendimentosItens) for another attendant: CAFE goes in, ACUCAR is met with the screen's "already there"
+        /// message, and the transfer's grid shows both lines, both now the search's attendant's.
+        /// </summary>
+        [Fact]
+        public void KitPelaBuscaDaTransferencia_ParteJaNaTransferenciaMostradaComOAtendente()
+        {
+            long acucar = Item("ACUCAR 6 KIT TESTE", 17019900, 3.5m), cafe = Item("CAFE 4 KIT TESTE", 9012100, 12m);
+            long kit = Kit("KIT CAFE DA TARDE TESTE", cafe, acucar);
+            long atendente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "ATENDENTE KIT TRANSFERENCIA", xFuncionario = true }).idPessoa;
+            var bll = new BLLAtendimentos();
+
+            var mensagens = new List<string>();
+            using (Responder(mensagens))
+            using (var tela = new GENOMA.UserInterface.frmAtendimento("TR"))
+            {
+                Atendimentos transferencia = Campo<Atendimentos>(tela, "atend");
+                var grade = Campo<global::zFerramentas.zGrade>(tela, "dgvItens");
+                bll.IncluirItem(new AtendimentosItens { idAtendimento = transferencia.idAtendimento, idItem = acucar, idCodBarras = 1, Descricao = "ACUCAR 6 KIT TESTE", Quantidade = 5, ValorUnitario = 3.5m, Tipo = 0, idAtendente = Util.UsuarioAtual.idPessoa }, false, false);
+                grade.DataSource = bll.ListaAtendItens(transferencia.idAtendimento).Select(g => g.ItensDataGrid).ToList();
+                // the search as frmAtendimento.LocalizarItem opens it, the kit picked in it
+                using (var busca = new GENOMA.UserInterface.frmAtendimentosItens(tela.Location, transferencia, grade, atendente))
+                {
+                    busca.GetType().GetField("itemSelecionado", Membros).SetValue(busca, new BLLItens().Exibir(kit, 1));
+                    Campo<TextBox>(busca, "txtQuantidade").Text = 1m.ToString("N3");
+                    Campo<TextBox>(busca, "txtValorUnitario").Text = Campo<TextBox>(busca, "txtTotal").Text = 15.5m.ToString("N2");
+                    Chamar(busca, "btAdicionar_Click");
+                }
+
+                Assert.Equal(new[] { "Item já inserido..." }, mensagens);
+                Assert.Equal(2, grade.Rows.Count);
+                Assert.Equal(new[] { (acucar, atendente), (cafe, atendente) }, bll.ExibirItens(transferencia.idAtendimento).Select(l => (l.idItem, l.idAtendente)));
+            }
+        }
+
         /// <summary>frmAtendimento2's item search, loaded as typing a description loads it.</summary>
         static DataGridView BuscaCarregada(GENOMA.UserInterface.frmAtendimento2 tela)
         {
