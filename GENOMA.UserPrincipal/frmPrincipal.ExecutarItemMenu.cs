@@ -729,9 +729,9 @@ namespace GENOMA.UserPrincipal {
             txtPesquisarMenu.Text = "Pesquisar no Menu";
         }
         private void txtPesquisarMenu_Enter(object sender, EventArgs e) {
-            // Needs a logged-in user with a Perfil. Menu style 1 uses black text, any other style
-            // uses white.
-            txtPesquisarMenu.ForeColor = Util.UsuarioAtual.Perfil.MenuEstilo != 1 ? Color.White : Color.Black;
+            // Menu style 1 uses black text, any other style uses white, as does no user logged in
+            // yet (the dark menu the main window starts with).
+            txtPesquisarMenu.ForeColor = Util.UsuarioAtual?.Perfil.MenuEstilo != 1 ? Color.White : Color.Black;
             // Only the placeholder is cleared, so text the user typed is never wiped on entry.
             if (txtPesquisarMenu.Text == "Pesquisar no Menu")
                 txtPesquisarMenu.Text = string.Empty;

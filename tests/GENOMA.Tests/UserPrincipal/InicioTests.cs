@@ -189,6 +189,20 @@ namespace GENOMA.Tests.UserPrincipal
             }
         }
 
+        /// <summary>With no user logged in yet, entering the menu search box clears its placeholder, in the start's white text.</summary>
+        [Fact]
+        public void PesquisaNoMenuSemUsuario_LimpaOTexto()
+        {
+            using (new GENOMA.Tests.BLL.EstadoUtil())
+            using (var principal = new frmPrincipal("1.0.0.0", new GENOMA.Licenca.Retorno_Consulta_Novo_Controle(), string.Empty))
+            {
+                Util.UsuarioAtual = null;
+                typeof(frmPrincipal).GetMethod("txtPesquisarMenu_Enter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(principal, new object[] { null, EventArgs.Empty });
+                var pesquisa = Campo<TextBox>(principal, "txtPesquisarMenu");
+                Assert.Equal((string.Empty, System.Drawing.Color.White), (pesquisa.Text, pesquisa.ForeColor));
+            }
+        }
+
         /// <summary>
         /// A logged-in user's favourites, added from the side menu, stand under its "Favoritos"
         /// folder (image 5), also in the next start's window, open from there and are removed there; one
