@@ -157,6 +157,7 @@ namespace GENOMA.UserInterface
         private void dgvRelatPessoasCurvaABC_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // The clicked column becomes the field and value type that txtLocalizarABC filters on.
+            if (e.ColumnIndex < 0) return;
             campo_busca_abc = dgvRelatPessoasCurvaABC.Columns[e.ColumnIndex].DataPropertyName.ToString();
             if (dgvRelatPessoasCurvaABC.Columns[e.ColumnIndex].ValueType != null)
                 tipo_Busca_abc = dgvRelatPessoasCurvaABC.Columns[e.ColumnIndex].ValueType.ToString();

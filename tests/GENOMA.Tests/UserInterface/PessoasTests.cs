@@ -162,6 +162,18 @@ namespace GENOMA.Tests.UserInterface
             Assert.Equal("segredo", lido.Senha);
         }
 
+        /// <summary>A click on a row header of the ABC curve's ranking (column -1) keeps its search on the column it was on.</summary>
+        [Fact]
+        public void CurvaABC_CliqueNoCabecalhoDaLinha_MantemABusca()
+        {
+            using (var relatorio = new ctrRelatPessoas(false))
+            {
+                string campo = Campo<string>(relatorio, "campo_busca_abc");
+                relatorio.GetType().GetMethod("dgvRelatPessoasCurvaABC_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(relatorio, new object[] { null, new DataGridViewCellEventArgs(-1, 0) });
+                Assert.Equal(campo, Campo<string>(relatorio, "campo_busca_abc"));
+            }
+        }
+
         /// <summary>
         /// "Excluir" on the people list (ctrRelatPessoas): the consumer (10000 + issuer, Config.idConsumidor) is refused
         /// with the consumer warning; a person with a contract, or with only a title, is refused by the database, whose error
