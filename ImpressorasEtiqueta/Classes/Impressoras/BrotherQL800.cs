@@ -59,8 +59,7 @@ namespace ImpressorasEtiqueta.Classes.Impressoras
             if (doc.Open(modeloPath))
             {
                 doc.SetPrinter(NOME_IMPRESSORA, true);
-                // Quantidade is not used here. Each item prints exactly one label, in a separate
-                // print job.
+                // Each item prints its Quantidade of labels, in a separate print job.
                 dadosImpressao.ListaItens.ToList().ForEach(itemEtiqueta =>
                 {
                     // These object names have to match the fields defined in the .lbx template.
@@ -69,7 +68,7 @@ namespace ImpressorasEtiqueta.Classes.Impressoras
                     doc.GetObject("objPreco").Text = itemEtiqueta.Preco?.ToString("C2") ?? "R$ 0,00";
 
                     doc.StartPrint("", PrintOptionConstants.bpoDefault);
-                    doc.PrintOut(1, PrintOptionConstants.bpoDefault);
+                    doc.PrintOut(itemEtiqueta.Quantidade, PrintOptionConstants.bpoDefault);
                     doc.EndPrint();
                 });
                 doc.Close();

@@ -89,5 +89,16 @@ namespace GENOMA.Tests.ImpressorasEtiqueta
 
             Assert.Contains("B10,20,0,1,2,4,50,B,\"7891234567895\"", File.ReadAllText(Directory.GetFiles(RawPrinterHelper.PastaSpool, "BTP-L42(U)_*").Single()));
         }
+
+        [Fact]
+        public void BrotherImprimeAsCopiasPedidasDoItem()
+        {
+            foreach (var f in Directory.Exists(bpac.Document.PastaSpool) ? Directory.GetFiles(bpac.Document.PastaSpool) : new string[0])
+                File.Delete(f);
+            var item = new ItemEtiqueta { Descricao = "PARAFUSO", Preco = 1.5m, CodBarras = "7891234567895", Quantidade = 3 };
+            new BrotherQL800(modeloBrother.continuo).Imprimir(new Dados { ListaItens = new[] { item } });
+
+            Assert.Contains("Copias: 3", File.ReadAllText(Directory.GetFiles(bpac.Document.PastaSpool).Single()));
+        }
     }
 }
