@@ -77,11 +77,11 @@ namespace Sped
                                 {
                                     SpedContribuicoes.Registro0190 reg0190 = new SpedContribuicoes.Registro0190();
                                     reg0190.UNID = item.UnidadeMedidaSiglaInventario.Trim();
-                                    reg0190.DESCR = item.UnidadeMedidaDescricaoInventario.Trim();
+                                    reg0190.DESCR = item.UnidadeMedidaDescricaoInventario?.Trim() ?? string.Empty;
                                     // When the unit's code and description are the same text, the
                                     // description gets a "U-" prefix so the two never match,
                                     // turning "UN"/"UN" into "UN"/"U-UN".
-                                    if (item.UnidadeMedidaSiglaInventario.Trim() == item.UnidadeMedidaDescricaoInventario.Trim())
+                                    if (item.UnidadeMedidaSiglaInventario.Trim() == item.UnidadeMedidaDescricaoInventario?.Trim())
                                         reg0190.DESCR = "U-" + reg0190.DESCR;
 
                                     this.registros0190.Add(reg0190);
@@ -403,10 +403,10 @@ namespace Sped
             {
                 SpedContribuicoes.Registro0190 reg0190 = new SpedContribuicoes.Registro0190();
                 reg0190.UNID = unidade.Unidade.Trim();
-                reg0190.DESCR = unidade.Descricao.Trim();
+                reg0190.DESCR = unidade.Descricao?.Trim() ?? string.Empty;
                 // Same rule as in the receipt path: identical code and description become "U-"
                 // plus the description, so "KG"/"KG" turns into "KG"/"U-KG".
-                if (unidade.Unidade.Trim() == unidade.Descricao.Trim())
+                if (unidade.Unidade.Trim() == unidade.Descricao?.Trim())
                     reg0190.DESCR = "U-" + reg0190.DESCR;
 
                 if (this.registros0190 == null) this.registros0190 = new System.Collections.ArrayList();

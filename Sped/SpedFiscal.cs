@@ -381,12 +381,11 @@ namespace Sped
             {
                 Registro0190 r0190 = new Registro0190();
                 r0190.UNID = unidade.Unidade.Trim();
-                // Descricao is trimmed without a null check, so a unit without a description
-                // throws here.
-                r0190.DESCR = unidade.Descricao.Trim();
+                // A unit without a description gets an empty description.
+                r0190.DESCR = unidade.Descricao?.Trim() ?? string.Empty;
                 // When the description equals the code it gets a "U-" prefix, so "KG"/"KG" is
                 // stored with description "U-KG".
-                if (unidade.Unidade.Trim() == unidade.Descricao.Trim())
+                if (unidade.Unidade.Trim() == unidade.Descricao?.Trim())
                     r0190.DESCR = "U-" + r0190.DESCR;
 
                 if (registros0190 == null)

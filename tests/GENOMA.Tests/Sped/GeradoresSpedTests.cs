@@ -256,5 +256,22 @@ namespace GENOMA.Tests.Sped
             Assert.Equal("36,00", Linha(linhas, "C490")[7]);
             Assert.Equal("36,00", Linha(linhas, "E110")[2]);
         }
+
+        /// <summary>An item whose unit has a code but no description registers its 0190 with an empty description.</summary>
+        [Fact]
+        public void EfdIcmsIpi_UnidadeSemDescricao_0190ComDescricaoVazia()
+        {
+            NotaFiscal nota = Nota(0);
+            NotaFiscal.ItemNota item = (NotaFiscal.ItemNota)nota.ItensNota[0];
+            item.UnidadeMedidaDescricao = item.UnidadeMedidaDescricaoInventario = null;
+            string[][] linhas = Gerar(caminho =>
+            {
+                SpedFiscal sped = new SpedFiscal { dadosArquivo = Dados("A"), emitente = Emitente(), contador = Contador() };
+                sped.InserirNotasFiscais(nota);
+                sped.GerarSpedFiscal(caminho);
+            });
+
+            Assert.Equal(new[] { "", "0190", "UN", "", "" }, Linha(linhas, "0190"));
+        }
     }
 }
