@@ -1556,9 +1556,9 @@ namespace GENOMA.UserNFCe
                 {
                     // Only "kg" and "g" set the quantity; any other unit leaves it untouched.
                     if (Config.BalancaUnidade == "kg")
-                        lblQuantidade.Text = balanca.PesoKg.ToString("N3");
+                        Quantidade = lblQuantidade.Text = balanca.PesoKg.ToString("N3");
                     else if (Config.BalancaUnidade == "g")
-                        lblQuantidade.Text = balanca.Peso.ToString("N3");
+                        Quantidade = lblQuantidade.Text = balanca.Peso.ToString("N3");
                 }
                 else
                 {
