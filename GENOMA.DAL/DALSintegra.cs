@@ -855,8 +855,9 @@ namespace GENOMA.DAL
         /// <summary>
         /// Lists inventory positions dated in the period for active, non-kit items of the emitter
         /// whose Tipo is not 9, with positive quantity and some cost. The value is CustoMedio times
-        /// QRef. The barcode is the one with fator 1. When no such barcode exists, the
-        /// concatenation is null and the field is written from an empty string.
+        /// QRef, or Custo times QRef when CustoMedio is not positive. The barcode is the one with
+        /// fator 1. When no such barcode exists, the concatenation is null and the field is
+        /// written from an empty string.
         /// </summary>
         DataTable registroTipo74(DateTime dataIni, DateTime dataFim, int idEmitente)
         {
@@ -869,7 +870,7 @@ namespace GENOMA.DAL
                                     cast(ii.idItem as varchar) + cast((select idcodbarras from ItensCodBarras where idItem = ii.iditem and fator = 1) as varchar) idItem,
                                     ii.QRef Quantidade,
                                     case when ii.CustoMedio > 0 then ii.CustoMedio * ii.QRef
-                                    else ii.CustoMedio * ii.QRef end valorbruto
+                                    else ii.Custo * ii.QRef end valorbruto
                                 from ItensInventario ii
                                 join Itens i on i.idItem = ii.idItem
                                 join ItensEmitente ie on ie.idItem = ii.idItem and ie.idEmitente = @idEmitente

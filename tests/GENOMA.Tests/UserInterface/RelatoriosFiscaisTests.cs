@@ -429,6 +429,22 @@ namespace GENOMA.Tests.UserInterface
             finally { Directory.Delete(pasta, true); }
         }
 
+        /// <summary>Today's inventory of 4 pens with no average cost but a cost of 2.50 goes into record 74 worth 10.00.</summary>
+        [Fact]
+        public void Sintegra_InventarioSemCustoMedio_ValorPeloCusto()
+        {
+            Itens item = NFeDeVenda().item;
+            b.Valor($"INSERT INTO ItensInventario (Data, idItem, QRef, CustoMedio, Custo, Quantidade, Inativo, RefMes, RefAno) VALUES (CAST(GETDATE() AS date), {item.idItem}, '4', 0, 2.5, 4, 0, 1, 2000)");
+            string pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "sintegra-" + Guid.NewGuid().ToString("N"))).FullName;
+            try
+            {
+                string arquivo = new BLLSintegra().GerarArquivo(3, 3, 1, DateTime.Today, DateTime.Today, pasta, new ListBox());
+
+                Assert.Equal("0000000001000", File.ReadAllLines(arquivo).Single(l => l.StartsWith("74")).Substring(37, 13));
+            }
+            finally { Directory.Delete(pasta, true); }
+        }
+
         /// <summary>
         /// With an NF-e saved, the SPED screen opens, lists its month (MM/yyyy, chosen by yyyyMM)
         /// and writes that month's EFD ICMS/IPI file for the chosen accountant.
