@@ -9,8 +9,10 @@ namespace Sped
             // or C491/C495 lines.
             if (cupom.SituacaoDocumento != 2) // Ativo, nunca inserir cupons cancelados!!!
             {
-                // Reads the first C010 without creating it. The list must already hold a C010
-                // before any receipt is added, or the index throws.
+                // Creates the single C010 on first use, as notes and bills do, so a period with
+                // receipts only still has its establishment.
+                if (this.registrosC010.Count < 1)
+                    this.registrosC010.Add(new SpedContribuicoes.RegistroC010 { CNPJ = Auxiliar.Converter.toCodigo(this.emitente.CNPJ, 14), IND_ESCRI = 1 });
                 SpedContribuicoes.RegistroC010 c010 = (SpedContribuicoes.RegistroC010)this.registrosC010[0];
 
                 if (c010.SaidaCuponsConsolidado == null) c010.SaidaCuponsConsolidado = new System.Collections.ArrayList();

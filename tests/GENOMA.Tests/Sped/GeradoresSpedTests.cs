@@ -201,6 +201,33 @@ namespace GENOMA.Tests.Sped
         }
 
         /// <summary>
+        /// A period with receipts only (the SPED screen with just the receipts box ticked): a coupon item of 10 units worth
+        /// 100,00 is written in C491 and C495 (VL_BC, ALIQ, QUANT_BC, ALIQ_QUANT, VL).
+        /// </summary>
+        [Theory]
+        [InlineData(1, 1.65, 0, 7.6, 0, "100,00|1,6500|||1,65", "100,00|7,6000|||7,60")]
+        public void EfdContribuicoes_SoCupons_C491EC495(int cst, double pisPer, double pisVal, double cofinsPer, double cofinsVal, string c491, string c495)
+        {
+            string[][] linhas = Gerar(caminho =>
+            {
+                SpedContribuicoes sped = new SpedContribuicoes { dadosArquivo = Dados("A"), emitente = Emitente(), contador = Contador() };
+                CupomFiscal cupom = new CupomFiscal { COOCupom = 499, NumeroSerie = "BE0001", DataDocumento = new DateTime(2024, 1, 10), SituacaoDocumento = 0, ValorDocumento = 100m, ItensCupom = new ArrayList() };
+                cupom.ItensCupom.Add(new CupomFiscal.ItemCupom
+                {
+                    CodigoItem = "101", CodigoBarras = "", DescricaoItem = "Parafuso", Quantidade = 10m, UnidadeMedidaSigla = "UN", UnidadeMedidaSiglaInventario = "UN",
+                    UnidadeMedidaDescricao = "Unidade", UnidadeMedidaDescricaoInventario = "Unidade", CFOP = 5102, NCM = 73181500, ValorItem = 100m,
+                    CSTPIS = cst, ValorBCPIS = 100m, AliquotaPISPer = (decimal)pisPer, AliquotaPISVal = (decimal)pisVal, QuantidadeBCPIS = 10m,
+                    CSTCOFINS = cst, ValorBCCOFINS = 100m, AliquotaCOFINSPer = (decimal)cofinsPer, AliquotaCOFINSVal = (decimal)cofinsVal, QuantidadeBCCOFINS = 10m
+                });
+                sped.InserirCuponsFiscais(cupom);
+                sped.GerarSpedContribuicoes(caminho);
+            });
+
+            Assert.Equal(c491, string.Join("|", Linha(linhas, "C491").Skip(6).Take(5)));
+            Assert.Equal(c495, string.Join("|", Linha(linhas, "C495").Skip(6).Take(5)));
+        }
+
+        /// <summary>
         /// An outgoing NF-e item with CST 10 retains 5,00 of ICMS ST for SP: the period gets an E200 for SP whose
         /// E210 carries that retention.
         /// </summary>
