@@ -128,17 +128,18 @@ namespace Sped
                                     else
                                         c491.ALIQ_PIS = item.AliquotaPISPer;
 
-                                    // Quantity is summed only while the line carries a positive
-                                    // percentage rate. A zero-rate line never gains quantity, even
-                                    // from items that have one.
-                                    c491.QUANT_BC_PIS += (c491.ALIQ_PIS > System.Decimal.Zero ? item.QuantidadeBCPIS : System.Decimal.Zero);
+                                    // Quantity is summed while the line carries a positive
+                                    // percentage rate or the item a per-unit rate. A line with
+                                    // neither never gains quantity, even from items that have one.
+                                    c491.QUANT_BC_PIS += (c491.ALIQ_PIS > System.Decimal.Zero || item.AliquotaPISVal > System.Decimal.Zero ? item.QuantidadeBCPIS : System.Decimal.Zero);
                                     // The per-unit rate is replaced, not summed, for every merged
                                     // item that has no percentage rate. Two items at 0.5 per unit
                                     // leave 0.5 on the line.
                                     c491.ALIQ_PIS_QUANT = (item.AliquotaPISPer > System.Decimal.Zero ? System.Decimal.Zero : item.AliquotaPISVal);
                                     // Tax is recomputed on the whole accumulated base each time,
-                                    // not added per item. A base of 1000 at 1.65 gives 16.50.
-                                    c491.VL_PIS = (c491.ALIQ_PIS > System.Decimal.Zero ? c491.VL_BC_PIS * (c491.ALIQ_PIS / 100) : System.Decimal.Zero);
+                                    // not added per item. A base of 1000 at 1.65 gives 16.50;
+                                    // without a percentage rate it is quantity times per-unit rate.
+                                    c491.VL_PIS = (c491.ALIQ_PIS > System.Decimal.Zero ? c491.VL_BC_PIS * (c491.ALIQ_PIS / 100) : c491.QUANT_BC_PIS * c491.ALIQ_PIS_QUANT);
 
                                     bFoundPIS = true;
                                     break;
@@ -170,9 +171,9 @@ namespace Sped
                                 // For a new line the quantity and per-unit rate are assigned
                                 // rather than summed, and they follow the same conditions as in
                                 // the merge branch.
-                                c491.QUANT_BC_PIS = (c491.ALIQ_PIS > System.Decimal.Zero ? item.QuantidadeBCPIS : System.Decimal.Zero);
+                                c491.QUANT_BC_PIS = (c491.ALIQ_PIS > System.Decimal.Zero || item.AliquotaPISVal > System.Decimal.Zero ? item.QuantidadeBCPIS : System.Decimal.Zero);
                                 c491.ALIQ_PIS_QUANT = (item.AliquotaPISPer > System.Decimal.Zero ? System.Decimal.Zero : item.AliquotaPISVal);
-                                c491.VL_PIS = (c491.ALIQ_PIS > System.Decimal.Zero ? c491.VL_BC_PIS * (c491.ALIQ_PIS / 100) : System.Decimal.Zero);
+                                c491.VL_PIS = (c491.ALIQ_PIS > System.Decimal.Zero ? c491.VL_BC_PIS * (c491.ALIQ_PIS / 100) : c491.QUANT_BC_PIS * c491.ALIQ_PIS_QUANT);
 
 
                                 C490.OperacoesPISPASEP.Add(c491);
@@ -204,11 +205,11 @@ namespace Sped
                                     else
                                         c495.ALIQ_COFINS = item.AliquotaCOFINSPer;
 
-                                    c495.QUANT_BC_COFINS += (c495.ALIQ_COFINS > System.Decimal.Zero ? item.QuantidadeBCCOFINS : System.Decimal.Zero);
+                                    c495.QUANT_BC_COFINS += (c495.ALIQ_COFINS > System.Decimal.Zero || item.AliquotaCOFINSVal > System.Decimal.Zero ? item.QuantidadeBCCOFINS : System.Decimal.Zero);
                                     c495.ALIQ_COFINS_QUANT = (item.AliquotaCOFINSPer > System.Decimal.Zero ? System.Decimal.Zero : item.AliquotaCOFINSVal);
                                     // Tax is recomputed on the accumulated base, so 1000 at 7.6
-                                    // gives 76.00 for the line.
-                                    c495.VL_COFINS = (c495.ALIQ_COFINS > System.Decimal.Zero ? c495.VL_BC_COFINS * (c495.ALIQ_COFINS / 100) : System.Decimal.Zero);
+                                    // gives 76.00 for the line, or on the quantity at a per-unit rate.
+                                    c495.VL_COFINS = (c495.ALIQ_COFINS > System.Decimal.Zero ? c495.VL_BC_COFINS * (c495.ALIQ_COFINS / 100) : c495.QUANT_BC_COFINS * c495.ALIQ_COFINS_QUANT);
 
                                     bFoundCOFINS = true;
                                     break;
@@ -236,9 +237,9 @@ namespace Sped
                                 else
                                     c495.ALIQ_COFINS = item.AliquotaCOFINSPer;
 
-                                c495.QUANT_BC_COFINS = (c495.ALIQ_COFINS > System.Decimal.Zero ? item.QuantidadeBCCOFINS : System.Decimal.Zero);
+                                c495.QUANT_BC_COFINS = (c495.ALIQ_COFINS > System.Decimal.Zero || item.AliquotaCOFINSVal > System.Decimal.Zero ? item.QuantidadeBCCOFINS : System.Decimal.Zero);
                                 c495.ALIQ_COFINS_QUANT = (item.AliquotaCOFINSPer > System.Decimal.Zero ? System.Decimal.Zero : item.AliquotaCOFINSVal);
-                                c495.VL_COFINS = (c495.ALIQ_COFINS > System.Decimal.Zero ? c495.VL_BC_COFINS * (c495.ALIQ_COFINS / 100) : System.Decimal.Zero);
+                                c495.VL_COFINS = (c495.ALIQ_COFINS > System.Decimal.Zero ? c495.VL_BC_COFINS * (c495.ALIQ_COFINS / 100) : c495.QUANT_BC_COFINS * c495.ALIQ_COFINS_QUANT);
 
 
                                 C490.OperacoesCOFINS.Add(c495);

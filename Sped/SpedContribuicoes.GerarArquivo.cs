@@ -770,9 +770,9 @@ namespace Sped
                         linha += "|" + Converter.toStringDecimal(reg491.VL_ITEM, 2);
                         linha += "|" + (reg491.VL_BC_PIS > 0 ? Converter.toStringDecimal(reg491.VL_BC_PIS, 2) : string.Empty);
                         linha += "|" + (reg491.ALIQ_PIS > 0 ? Converter.toStringDecimal(reg491.ALIQ_PIS, 4) : string.Empty);
-                        // This column is always written empty in C491 and C495, whatever the
-                        // record holds.
-                        linha += "|" + string.Empty;
+                        // The quantity base is written in C491 and C495 only with a per-unit
+                        // rate; a percentage line leaves it empty, whatever the record holds.
+                        linha += "|" + (reg491.ALIQ_PIS_QUANT > 0 ? Converter.toStringDecimal(reg491.QUANT_BC_PIS, 3) : string.Empty);
                         linha += "|" + (reg491.ALIQ_PIS_QUANT > 0 ? Converter.toStringDecimal(reg491.ALIQ_PIS_QUANT, 4) : string.Empty);
                         linha += "|" + Converter.toStringDecimal(reg491.VL_PIS, 2);
                         linha += "|" + Converter.toStringLimitada(reg491.COD_CTA,60);
@@ -794,7 +794,7 @@ namespace Sped
                         linha += "|" + Converter.toStringDecimal(reg495.VL_ITEM, 2);
                         linha += "|" + (reg495.VL_BC_COFINS > 0 ? Converter.toStringDecimal(reg495.VL_BC_COFINS, 2) : string.Empty);
                         linha += "|" + (reg495.ALIQ_COFINS > 0 ? Converter.toStringDecimal(reg495.ALIQ_COFINS, 4) : string.Empty);
-                        linha += "|" + string.Empty;
+                        linha += "|" + (reg495.ALIQ_COFINS_QUANT > 0 ? Converter.toStringDecimal(reg495.QUANT_BC_COFINS, 3) : string.Empty);
                         linha += "|" + (reg495.ALIQ_COFINS_QUANT > 0 ? Converter.toStringDecimal(reg495.ALIQ_COFINS_QUANT, 4) : string.Empty);
                         linha += "|" + Converter.toStringDecimal(reg495.VL_COFINS, 2);
                         linha += "|" + Converter.toStringLimitada(reg495.COD_CTA,60);

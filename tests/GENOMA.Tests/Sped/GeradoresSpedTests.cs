@@ -202,10 +202,12 @@ namespace GENOMA.Tests.Sped
 
         /// <summary>
         /// A period with receipts only (the SPED screen with just the receipts box ticked): a coupon item of 10 units worth
-        /// 100,00 is written in C491 and C495 (VL_BC, ALIQ, QUANT_BC, ALIQ_QUANT, VL).
+        /// 100,00 is written in C491 and C495 (VL_BC, ALIQ, QUANT_BC, ALIQ_QUANT, VL), taxed by percentage (CST 01) or per unit
+        /// (CST 03: 0,10 of PIS and 0,50 of COFINS a unit).
         /// </summary>
         [Theory]
         [InlineData(1, 1.65, 0, 7.6, 0, "100,00|1,6500|||1,65", "100,00|7,6000|||7,60")]
+        [InlineData(3, 0, 0.1, 0, 0.5, "100,00||10,000|0,1000|1,00", "100,00||10,000|0,5000|5,00")]
         public void EfdContribuicoes_SoCupons_C491EC495(int cst, double pisPer, double pisVal, double cofinsPer, double cofinsVal, string c491, string c495)
         {
             string[][] linhas = Gerar(caminho =>
