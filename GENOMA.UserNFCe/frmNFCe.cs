@@ -460,7 +460,11 @@ namespace GENOMA.UserNFCe
                     // Codigo "2001234" and reads "01250".
                     BUSCA = BuscaValor.Substring(0, 7);
                     ItensPDV tmpProduto = ListaItensPDV.Where(x => x.Codigo == BUSCA).FirstOrDefault();
-                    if (Config.ecfBalancaQuantidade)
+                    // A code that is no item's keeps the quantity box; the search below then
+                    // shows it as not found.
+                    if (tmpProduto == null)
+                        Quantidade = lblQuantidade.Valor.ToString();
+                    else if (Config.ecfBalancaQuantidade)
                     {
                         // With ecfBalancaQuantidade the five digits are a weight. For a fractional
                         // unit 1250 becomes 1,250; for any other unit it stays 1250.

@@ -714,5 +714,27 @@ namespace GENOMA.Tests.UserInterface
                 b.Valor($"DELETE FROM ItensComposicao WHERE idPrincipal = {kit}");
             }
         }
+
+        static void Digitar(GENOMA.UserNFCe.frmNFCe pdv, string codigo)
+        {
+            Campo<Control>(pdv, "txtProduto").Text = codigo;
+            pdv.GetType().GetMethod("txtProduto_KeyDown", Membros).Invoke(pdv, new object[] { null, new KeyEventArgs(Keys.Return) });
+        }
+
+        /// <summary>A weighed-goods label whose product code (2999999) is no item's: the till says the product was not found and opens no sale.</summary>
+        [Fact]
+        public void EtiquetaDeBalanca_CodigoSemItem_ProdutoNaoLocalizado()
+        {
+            using var cultura = new PtBR();
+            Caixas caixa = AbrirCaixa(0m);
+            var janelas = new List<string>();
+            NoPDV(caixa, f => { janelas.Add(f.GetType().Name); f.Close(); }, pdv =>
+            {
+                pdv.GetType().GetMethod("ConfigTela", Membros).Invoke(pdv, new object[] { GENOMA.Modelos.Enums.TelaPDV.Secundaria });
+                Digitar(pdv, "2999999012505");
+                Assert.Null(Atend(pdv));
+            });
+            Assert.Equal(new[] { "frmMensagemGeral" }, janelas);
+        }
     }
 }
