@@ -816,8 +816,10 @@ namespace GENOMA.UserNFCe
             }
 
             // Components reach the screen in one batch, after the loop: all of them, or those
-            // stored before one was declined or failed.
+            // stored before one was declined or failed. The F9 setting then ends, as after a
+            // single item.
             ControleListaItens.Add(lstAtendItens);
+            LimparItem(true, true);
             CarregarItens();
             return true;
         }

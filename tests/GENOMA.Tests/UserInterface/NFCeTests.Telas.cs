@@ -736,5 +736,42 @@ namespace GENOMA.Tests.UserInterface
             });
             Assert.Equal(new[] { "frmMensagemGeral" }, janelas);
         }
+
+        /// <summary>A kit (two sugars) sold after a 10% F9 discount takes it (1,00); the coffee sold next is at its full price.</summary>
+        [Fact]
+        public void KitComDescontoF9_ProximoItemSemDesconto()
+        {
+            using var cultura = new PtBR();
+            Caixas caixa = AbrirCaixa(0m);
+            var partes = new System.Data.DataTable();
+            partes.Columns.Add("idItem", typeof(long)); partes.Columns.Add("Quantidade", typeof(decimal)); partes.Columns.Add("Ordem", typeof(short));
+            partes.Rows.Add(acucar, 2m, (short)1);
+            long kit = new DALItens().Incluir(new Itens
+            {
+                Descricao = "KIT ACUCAR F9 NFCE", Tipo = 0, idTabelaA = "0", idTabelaB = "102", NCM = 9012100, CFOP_DE = 5102, Preco = 10m, Quantidade = 50m, usaKit = true, DtComposicao = partes,
+                ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "7891000940309", idMedida = "UNID", Fator = 1, Venda = true } }
+            }).idItem;
+            try
+            {
+                NoPDV(caixa, f =>
+                {
+                    if (!(f is GENOMA.UserNFCe.frmDescAcre)) { f.Close(); return; }
+                    Campo<RadioButton>(f, "rbPercentual").Checked = true;
+                    ((Control)Campo<object>(f, "txtValor")).Text = "10,00";
+                    Chamar(f, "btOk_Click");
+                }, pdv =>
+                {
+                    pdv.GetType().GetMethod("ConfigTela", Membros).Invoke(pdv, new object[] { GENOMA.Modelos.Enums.TelaPDV.Secundaria });
+                    Chamar(pdv, "DescAcreItem");
+                    Digitar(pdv, "7891000940309");
+                    Digitar(pdv, "7891000100103");
+                    Assert.Equal(new[] { 1.00m, 0m }, new BLLAtendimentos().ExibirItens(Atend(pdv).idAtendimento).OrderBy(i => i.idAtendimentoItem).Select(i => i.DescontoTotal));
+                });
+            }
+            finally
+            {
+                b.Valor($"DELETE FROM ItensComposicao WHERE idPrincipal = {kit}");
+            }
+        }
     }
 }
