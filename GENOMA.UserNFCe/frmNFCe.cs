@@ -2393,7 +2393,8 @@ namespace GENOMA.UserNFCe
 
             #region Atendimento
             // Invoiced sales and DAVs share the same list, told apart by its first argument. With
-            // ConfItens and collected items, cancelling the confirmation stops the opening.
+            // ConfItens and collected items, cancelling the confirmation stops the opening and
+            // leaves no sale on screen.
             if (frmSelTipo.seltipo == SelTipoAtend.Faturado)
             {
                 frmAbrirAtendimentos frm = new frmAbrirAtendimentos(true, size);
@@ -2415,6 +2416,7 @@ namespace GENOMA.UserNFCe
 
                     if (frmAtend.Cancelado)
                     {
+                        Atend = null;
                         funcaoEmExecucao = false;
                         return;
                     }
@@ -2444,6 +2446,7 @@ namespace GENOMA.UserNFCe
 
                     if (frmAtend.Cancelado)
                     {
+                        Atend = null;
                         funcaoEmExecucao = false;
                         return;
                     }

@@ -773,5 +773,40 @@ namespace GENOMA.Tests.UserInterface
                 b.Valor($"DELETE FROM ItensComposicao WHERE idPrincipal = {kit}");
             }
         }
+
+        /// <summary>
+        /// F12 on a DAV whose item is to be taken at once (ConfItens), its item check closed without concluding:
+        /// the till is left with no sale.
+        /// </summary>
+        [Fact]
+        public void F12_DAVSemConferirItens_TelaSemVenda()
+        {
+            using var cultura = new PtBR();
+            Caixas caixa = AbrirCaixa(0m);
+            long id = Vender("7891000055120");
+            b.Valor($"UPDATE Atendimentos SET Tipo = 'PE', DAV = {id}, TotalP = 5.49 WHERE idAtendimento = {id}; UPDATE AtendimentosItens SET TipoEntrega = 'I' WHERE idAtendimento = {id}");
+            using (new EstadoUtil())
+            {
+                Util.Config = new DALConfiguracoes().Exibir();
+                Util.Config.ConfItens = true;
+                NoPDV(caixa, f =>
+                {
+                    if (f is GENOMA.UserVendaRapida.frmSelTipoAtend)
+                        f.GetType().GetMethod("Enter_KeyDown", Membros).Invoke(f, new object[] { null, new KeyEventArgs(Keys.F12) });
+                    else if (f is GENOMA.UserNFCe.frmAbrirAtendimentos)
+                    {
+                        var grade = Campo<DataGridView>(f, "dgvAtendimentos");
+                        grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["idAtendimento"].Value) == id).Cells[0];
+                        Chamar(f, "btOk_Click");
+                    }
+                    else f.Close();
+                }, pdv =>
+                {
+                    Chamar(pdv, "Abrir");
+                    Assert.Null(Atend(pdv));
+                });
+            }
+            b.Valor($"UPDATE Atendimentos SET DataCancelamento = GETDATE() WHERE idAtendimento = {id}");
+        }
     }
 }
