@@ -2108,8 +2108,15 @@ namespace GENOMA.UserNFCe
             }
 
             // An amount becomes a fraction of the product total: 10,00 on 200,00 gives 0,05. A
-            // discount fraction above 1 is refused.
+            // discount fraction above 1 is refused, and so is an amount when the sale has no
+            // product to take it.
             decimal percentual = frm.Valor;
+            if (frm.TipoValor == TipoValorPDV.Valor && v <= 0)
+            {
+                MessageBox.Show("Não há produtos para realizar este procedimento.", "Faltam dados...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                funcaoEmExecucao = false;
+                return;
+            }
             if (frm.TipoValor == TipoValorPDV.Valor)
                 percentual = frm.Valor / v;
 

@@ -808,5 +808,39 @@ namespace GENOMA.Tests.UserInterface
             }
             b.Valor($"UPDATE Atendimentos SET DataCancelamento = GETDATE() WHERE idAtendimento = {id}");
         }
+
+        /// <summary>A general discount of 1,00 on a pre-sale of a service alone, opened with F12 (no product to take it): refused, the sale as it was.</summary>
+        [Fact]
+        public void DescontoGeralEmValor_SoServicos_Recusado()
+        {
+            using var cultura = new PtBR();
+            Caixas caixa = AbrirCaixa(0m);
+            long servico = new DALItens().Incluir(new Itens
+            {
+                Descricao = "MONTAGEM NFCE", Tipo = 9, idTabelaA = "0", idTabelaB = "00", Preco = 30m, NCM = 9012100, CFOP_DE = 5933,
+                ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "MONT01", idMedida = "UNID", Fator = 1, Venda = true } }
+            }).idItem;
+            PreVendas pv = PreVenda(servico, "MONTAGEM NFCE", 1, 30m);
+            NoPDV(caixa, f =>
+            {
+                if (f is GENOMA.UserVendaRapida.frmSelTipoAtend)
+                {
+                    ((Control)Campo<object>(f, "txtNumCartao")).Text = pv.Numero.ToString();
+                    f.GetType().GetMethod("Enter_KeyDown", Membros).Invoke(f, new object[] { null, new KeyEventArgs(Keys.Return) });
+                }
+                else if (f is GENOMA.UserNFCe.frmDescAcreGeral)
+                {
+                    ((Control)Campo<object>(f, "txtValor")).Text = "1,00";
+                    Chamar(f, "btOk_Click");
+                }
+                else f.Close();
+            }, pdv =>
+            {
+                Chamar(pdv, "Abrir");
+                Chamar(pdv, "DescontoGeral");
+                Assert.Equal(30m, Campo<global::zFerramentas.zLabelValores>(pdv, "lblTotalFinal").Valor);
+                Assert.Equal(0m, new BLLAtendimentos().ExibirItens(Atend(pdv).idAtendimento).Sum(i => i.DescontoTotal));
+            });
+        }
     }
 }
