@@ -2165,7 +2165,7 @@ namespace GENOMA.UserNFCe
                 // keep their values. Select changes the visor's objects in place.
                 var lstTemp = ListItensVendaRapida.OrderBy(x => x.idAtendimentoItem).Select(x =>
                 {
-                    if (x.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Servico)
+                    if (x.Tipo != (int)GENOMA.Modelos.API.TipoItemAPI.Servico)
                     {
                         x.AcrescimoTotal = 0;
                         x.DescontoTotal = Math.Round(x.Quantidade * x.ValorUnitario * percentual, 2);
@@ -2178,8 +2178,8 @@ namespace GENOMA.UserNFCe
                     // The rounding leftover goes to the first product line, so the lines add up to
                     // the typed amount. Example: 10,00 over three lines of 33,33 (total 99,99)
                     // gives 3,33 each, 9,99 in all, so the first line gets 3,34.
-                    var ab = frm.Valor - lstTemp.Where(x => x.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Servico).Sum(x => x.DescontoTotal);
-                    lstTemp.Where(x => x.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Servico).First().DescontoTotal += ab;
+                    var ab = frm.Valor - lstTemp.Where(x => x.Tipo != (int)GENOMA.Modelos.API.TipoItemAPI.Servico).Sum(x => x.DescontoTotal);
+                    lstTemp.Where(x => x.Tipo != (int)GENOMA.Modelos.API.TipoItemAPI.Servico).First().DescontoTotal += ab;
                 }
 
                 ControleListaItens.Clear();
@@ -2201,7 +2201,7 @@ namespace GENOMA.UserNFCe
                 objAtend.AplicarAcrescimoGeral(Atend.idAtendimento, percentual, TipoItem.Produto, false, false, frm.TipoValor == TipoValorPDV.Valor ? frm.Valor : 0);
                 var lstTemp = ListItensVendaRapida.OrderBy(x => x.idAtendimentoItem).Where(x => x.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Servico).Select(x =>
                 {
-                    if (x.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Servico)
+                    if (x.Tipo != (int)GENOMA.Modelos.API.TipoItemAPI.Servico)
                     {
                         x.AcrescimoTotal = Math.Round(x.Quantidade * x.ValorUnitario * percentual, 2);
                         x.DescontoTotal = 0;
@@ -2212,8 +2212,8 @@ namespace GENOMA.UserNFCe
                 if (frm.TipoValor == TipoValorPDV.Valor)
                 {
                     // Same leftover rule as for the discount, applied to the surcharge.
-                    var ab = frm.Valor - lstTemp.Where(x => x.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Servico).Sum(x => x.AcrescimoTotal);
-                    lstTemp.Where(x => x.Tipo != (int)GENOMA.Modelos.Enums.TipoItem.Servico).First().AcrescimoTotal += ab;
+                    var ab = frm.Valor - lstTemp.Where(x => x.Tipo != (int)GENOMA.Modelos.API.TipoItemAPI.Servico).Sum(x => x.AcrescimoTotal);
+                    lstTemp.Where(x => x.Tipo != (int)GENOMA.Modelos.API.TipoItemAPI.Servico).First().AcrescimoTotal += ab;
                 }
 
                 ControleListaItens.Clear();

@@ -809,38 +809,57 @@ namespace GENOMA.Tests.UserInterface
             b.Valor($"UPDATE Atendimentos SET DataCancelamento = GETDATE() WHERE idAtendimento = {id}");
         }
 
-        /// <summary>A general discount of 1,00 on a pre-sale of a service alone, opened with F12 (no product to take it): refused, the sale as it was.</summary>
-        [Fact]
-        public void DescontoGeralEmValor_SoServicos_Recusado()
+        static long servico;
+
+        /// <summary>
+        /// A general discount on a pre-sale of a 30,00 service opened with F12: in value (1,00) with no product to take it,
+        /// refused; in percent (10%) with a coffee too, taken by the coffee alone (1,89). The screen's total is the stored one.
+        /// </summary>
+        [Theory]
+        [InlineData(false, "1,00", 30.00)]
+        [InlineData(true, "10,00", 47.01)]
+        public void DescontoGeral_PreVendaComServico_SoNosProdutos(bool comCafe, string desconto, decimal total)
         {
             using var cultura = new PtBR();
             Caixas caixa = AbrirCaixa(0m);
-            long servico = new DALItens().Incluir(new Itens
-            {
-                Descricao = "MONTAGEM NFCE", Tipo = 9, idTabelaA = "0", idTabelaB = "00", Preco = 30m, NCM = 9012100, CFOP_DE = 5933,
-                ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "MONT01", idMedida = "UNID", Fator = 1, Venda = true } }
-            }).idItem;
+            if (servico == 0)
+                servico = new DALItens().Incluir(new Itens
+                {
+                    Descricao = "MONTAGEM NFCE", Tipo = 9, idTabelaA = "0", idTabelaB = "00", Preco = 30m, NCM = 9012100, CFOP_DE = 5933,
+                    ListaItensCodBarras = new List<ItensCodBarras> { new ItensCodBarras { Codigo = "MONT01", idMedida = "UNID", Fator = 1, Venda = true } }
+                }).idItem;
             PreVendas pv = PreVenda(servico, "MONTAGEM NFCE", 1, 30m);
-            NoPDV(caixa, f =>
+            if (comCafe)
+                new BLLPreVendas().IncluirItem(new PreVendasItens { idPreVenda = pv.idPreVenda, idItem = cafe, idCodBarras = 1, Descricao = "CAFE TORRADO NFCE", idMedida = "UNID", Quantidade = 1, ValorUnitario = 18.90m, idAtendente = vendedor });
+            b.Valor($"UPDATE ItensEmitente SET DescontoMaximo = 10 WHERE idItem = {cafe}");
+            try
             {
-                if (f is GENOMA.UserVendaRapida.frmSelTipoAtend)
+                NoPDV(caixa, f =>
                 {
-                    ((Control)Campo<object>(f, "txtNumCartao")).Text = pv.Numero.ToString();
-                    f.GetType().GetMethod("Enter_KeyDown", Membros).Invoke(f, new object[] { null, new KeyEventArgs(Keys.Return) });
-                }
-                else if (f is GENOMA.UserNFCe.frmDescAcreGeral)
+                    if (f is GENOMA.UserVendaRapida.frmSelTipoAtend)
+                    {
+                        ((Control)Campo<object>(f, "txtNumCartao")).Text = pv.Numero.ToString();
+                        f.GetType().GetMethod("Enter_KeyDown", Membros).Invoke(f, new object[] { null, new KeyEventArgs(Keys.Return) });
+                    }
+                    else if (f is GENOMA.UserNFCe.frmDescAcreGeral)
+                    {
+                        Campo<RadioButton>(f, "rbPercentual").Checked = comCafe;
+                        ((Control)Campo<object>(f, "txtValor")).Text = desconto;
+                        Chamar(f, "btOk_Click");
+                    }
+                    else f.Close();
+                }, pdv =>
                 {
-                    ((Control)Campo<object>(f, "txtValor")).Text = "1,00";
-                    Chamar(f, "btOk_Click");
-                }
-                else f.Close();
-            }, pdv =>
+                    Chamar(pdv, "Abrir");
+                    Chamar(pdv, "DescontoGeral");
+                    Assert.Equal(total, Campo<global::zFerramentas.zLabelValores>(pdv, "lblTotalFinal").Valor);
+                    Assert.Equal(total, new BLLAtendimentos().ExibirItens(Atend(pdv).idAtendimento).Sum(i => i.Quantidade * i.ValorUnitario - i.DescontoTotal + i.AcrescimoTotal));
+                });
+            }
+            finally
             {
-                Chamar(pdv, "Abrir");
-                Chamar(pdv, "DescontoGeral");
-                Assert.Equal(30m, Campo<global::zFerramentas.zLabelValores>(pdv, "lblTotalFinal").Valor);
-                Assert.Equal(0m, new BLLAtendimentos().ExibirItens(Atend(pdv).idAtendimento).Sum(i => i.DescontoTotal));
-            });
+                b.Valor($"UPDATE ItensEmitente SET DescontoMaximo = 0 WHERE idItem = {cafe}");
+            }
         }
     }
 }
