@@ -655,6 +655,8 @@ namespace GENOMA.UserNFCe
         private void GerirFinanceiro()
         {
             Cursor = Cursors.WaitCursor;
+            // What is posted below, taken back when the settlement fails.
+            List<long> lancados = new List<long>(), gerados = new List<long>();
             try
             {
                 List<DetalhesPagto> pagtos = objT.RelatTituloDetalhesPagtos(titulo.idTitulo, null);
@@ -687,6 +689,7 @@ namespace GENOMA.UserNFCe
 
                             BLLLancamentos objL = new BLLLancamentos();
                             objL.Incluir(l);
+                            lancados.Add(l.idLancamento);
                             dinheiro += l.Valor;
                         }
                         else if (dtp.tPag == 2) // CHEQUE
@@ -714,6 +717,7 @@ namespace GENOMA.UserNFCe
 
                                 BLLLancamentos objL = new BLLLancamentos();
                                 objL.Incluir(l);
+                                lancados.Add(l.idLancamento);
                                 cheque += l.Valor;
                             }
                             else // Gerando um título de recebimento...
@@ -746,7 +750,7 @@ namespace GENOMA.UserNFCe
                                 t.Obs = string.Format("Título gerado pelo recebimento de crediário número {0} - Documento {1}", titulo.idTitulo.ToString(), titulo.Documento);
 
                                 BLLTitulos objT = new BLLTitulos();
-                                objT.Incluir(t, t.Valor, 1, 0);
+                                gerados.Add(Convert.ToInt64(objT.Incluir(t, t.Valor, 1, 0).Rows[0]["idTitulo"]));
                                 cheque += t.Valor;
                             }
                         }
@@ -779,7 +783,7 @@ namespace GENOMA.UserNFCe
                                 t.Obs = string.Format("Título gerado pelo recebimento de crediário número {0} - Documento {1}", titulo.idTitulo.ToString(), titulo.Documento);
 
                                 BLLTitulos objT = new BLLTitulos();
-                                objT.Incluir(t, t.Valor, 1, 0);
+                                gerados.Add(Convert.ToInt64(objT.Incluir(t, t.Valor, 1, 0).Rows[0]["idTitulo"]));
                                 credit += t.Valor;
                             }
                             else if (Config.cCredito == 3)
@@ -805,6 +809,7 @@ namespace GENOMA.UserNFCe
 
                                 BLLLancamentos objL = new BLLLancamentos();
                                 objL.Incluir(l);
+                                lancados.Add(l.idLancamento);
                                 credit += l.Valor;
                             }
                         }
@@ -837,7 +842,7 @@ namespace GENOMA.UserNFCe
                                 t.Obs = string.Format("Título gerado pelo recebimento de crediário número {0} - Documento {1}", titulo.idTitulo.ToString(), titulo.Documento);
 
                                 BLLTitulos objT = new BLLTitulos();
-                                objT.Incluir(t, t.Valor, 1, 0);
+                                gerados.Add(Convert.ToInt64(objT.Incluir(t, t.Valor, 1, 0).Rows[0]["idTitulo"]));
                                 debit += t.Valor;
                             }
                             else if (Config.cDebito == 3)
@@ -863,6 +868,7 @@ namespace GENOMA.UserNFCe
 
                                 BLLLancamentos objL = new BLLLancamentos();
                                 objL.Incluir(l);
+                                lancados.Add(l.idLancamento);
                                 debit += l.Valor;
                             }
                         }
@@ -893,6 +899,7 @@ namespace GENOMA.UserNFCe
 
                     BLLLancamentos objL = new BLLLancamentos();
                     objL.Incluir(l);
+                    lancados.Add(l.idLancamento);
                     dinheiro += l.Valor;
                 }
 
@@ -947,18 +954,21 @@ namespace GENOMA.UserNFCe
                         }
                     }
 
-                    // The form closes only after a successful settlement. On an error it stays
-                    // open with the message shown.
+                    // The form closes once the item is settled, also when the receipt then fails.
+                    // A failed settlement reaches the outer catch, which takes back what was posted.
                     Close();
                 }
-                catch (Exception ex)
+                catch (Exception ex) when (Concluiu)
                 {
                     MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    Close();
                 }
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                foreach (long id in lancados) new BLLLancamentos().Excluir(id);
+                foreach (long id in gerados) objT.Excluir(id, false);
             }
             finally
             {

@@ -720,6 +720,8 @@ namespace GENOMA.UserVendaRapida
         private void GerirFinanceiro()
         {
             Cursor = Cursors.WaitCursor;
+            // What is posted below, taken back when the settlement fails.
+            List<long> lancados = new List<long>(), gerados = new List<long>();
 
             try
             {
@@ -762,6 +764,7 @@ namespace GENOMA.UserVendaRapida
 
                             BLLLancamentos objL = new BLLLancamentos();
                             objL.Incluir(_lanc);
+                            lancados.Add(_lanc.idLancamento);
 
                             totalDin = totalDin + _lanc.Valor;
                         }
@@ -786,6 +789,7 @@ namespace GENOMA.UserVendaRapida
                             _lanc.idConta = item.idCCP;
                             BLLLancamentos objL = new BLLLancamentos();
                             objL.Incluir(_lanc);
+                            lancados.Add(_lanc.idLancamento);
 
                             totalPix += _lanc.Valor;
                         }
@@ -818,6 +822,7 @@ namespace GENOMA.UserVendaRapida
 
                                 BLLLancamentos objL = new BLLLancamentos();
                                 objL.Incluir(_lanc);
+                                lancados.Add(_lanc.idLancamento);
 
                                 totalChq = totalChq + _lanc.Valor;
                             }
@@ -855,7 +860,7 @@ namespace GENOMA.UserVendaRapida
                                 // card branches do the same.
                                 BLLTitulos objT = new BLLTitulos();
 
-                                objT.Incluir(_tit, _tit.Valor, 1, 0);
+                                gerados.Add(Convert.ToInt64(objT.Incluir(_tit, _tit.Valor, 1, 0).Rows[0]["idTitulo"]));
 
                                 totalChq = totalChq + _tit.Valor;
                             }
@@ -892,7 +897,7 @@ namespace GENOMA.UserVendaRapida
                                 _tit.Obs = string.Format("Título gerado pelo recebimento de crediário número {0} - Documento {1}", Titulo.idTitulo.ToString(), Titulo.Documento);
 
                                 BLLTitulos objT = new BLLTitulos();
-                                objT.Incluir(_tit, _tit.Valor, 1, 0);
+                                gerados.Add(Convert.ToInt64(objT.Incluir(_tit, _tit.Valor, 1, 0).Rows[0]["idTitulo"]));
 
                                 totalCre = totalCre + _tit.Valor;
                             }
@@ -919,6 +924,7 @@ namespace GENOMA.UserVendaRapida
 
                                 BLLLancamentos objL = new BLLLancamentos();
                                 objL.Incluir(_lanc);
+                                lancados.Add(_lanc.idLancamento);
 
                                 totalCre = totalCre + _lanc.Valor;
                             }
@@ -952,7 +958,7 @@ namespace GENOMA.UserVendaRapida
                                 _tit.Obs = string.Format("Título gerado pelo recebimento de crediário número {0} - Documento {1}", Titulo.idTitulo.ToString(), Titulo.Documento);
 
                                 BLLTitulos objT = new BLLTitulos();
-                                objT.Incluir(_tit, _tit.Valor, 1, 0);
+                                gerados.Add(Convert.ToInt64(objT.Incluir(_tit, _tit.Valor, 1, 0).Rows[0]["idTitulo"]));
 
                                 totalDeb = totalDeb + _tit.Valor;
                             }
@@ -979,6 +985,7 @@ namespace GENOMA.UserVendaRapida
 
                                 BLLLancamentos objL = new BLLLancamentos();
                                 objL.Incluir(_lanc);
+                                lancados.Add(_lanc.idLancamento);
 
                                 totalDeb = totalDeb + _lanc.Valor;
                             }
@@ -1011,6 +1018,7 @@ namespace GENOMA.UserVendaRapida
 
                     BLLLancamentos objL = new BLLLancamentos();
                     objL.Incluir(_lanc);
+                    lancados.Add(_lanc.idLancamento);
 
                     totalDin = totalDin + _lanc.Valor;
                 }
@@ -1080,14 +1088,19 @@ namespace GENOMA.UserVendaRapida
 
                     this.Close();
                 }
-                catch (Exception ex)
+                // Once the title is settled, a failing receipt still closes the form. A failed
+                // settlement reaches the outer catch, which takes back what was posted.
+                catch (Exception ex) when (concluido)
                 {
                     MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    this.Close();
                 }
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Erro...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                foreach (long id in lancados) new BLLLancamentos().Excluir(id);
+                foreach (long id in gerados) objT.Excluir(id, false);
             }
             finally
             {

@@ -229,6 +229,37 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// A title of 12,30 paid in cash at the till (frmTitulosBaixa of the point of sale or of the quick sale)
+        /// after the ERP settled it: the settlement is refused ("Título já baixado.") and the cash entry the
+        /// screen had posted to the till is taken back.
+        /// </summary>
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void RecebimentoDeCrediario_BaixaRecusada_DinheiroNaoFicaNoCaixa(bool vendaRapida)
+        {
+            using var cultura = new PtBR();
+            Caixas caixa = AbrirCaixa(0m);
+            string documento = vendaRapida ? "CRED-RECUSADO-VR" : "CRED-RECUSADO";
+            var cliente = new DALPessoas().Incluir(new Pessoas { Pessoa = "F", Nome = "CLIENTE BAIXA RECUSADA", xCliente = true });
+            long grupo = new BLLGFinanceiros().ListarGFinanceiro(false).First(g => g.Analitico && g.Movimentacao == "R").idGFinanceiro;
+            long idTitulo = Convert.ToInt64(new BLLTitulos().Incluir(new Titulos { RP = "R", idPessoa = cliente.idPessoa, idEmitente = 1, idGFinanceiro = grupo, Documento = documento,
+                Historico = "CREDIARIO", Emissao = DateTime.Today, Vencimento = DateTime.Today, Valor = 12.30m }, 12.30m, 1, 6).Rows[0]["idTitulo"]);
+            var mensagens = new List<string>();
+
+            using (Form frm = vendaRapida ? new GENOMA.UserVendaRapida.frmTitulosBaixa(caixa.idConta, idTitulo, caixa) : new GENOMA.UserNFCe.frmTitulosBaixa(caixa.idConta, idTitulo, caixa))
+            using (Vigiar(mensagens, f => PagarEmDinheiro(f, "12,30")))
+            {
+                Chamar(frm, "btDinheiro_Click");
+                new BLLTitulos().BaixarTitulo(new BaixaTitulo { idTitulo = idTitulo, DataBaixa = DateTime.Today, Valor = 12.30m, Dinheiro = 12.30m, idConta = Conta("COFRE") });
+                Chamar(frm, "btOk_Click");
+                Assert.False((bool)frm.GetType().GetProperty("Concluido").GetValue(frm));
+            }
+            Assert.Contains("Erro...", mensagens);
+            Assert.Equal(0, Convert.ToInt32(b.Valor($"SELECT COUNT(*) FROM Lancamentos WHERE Documento = '{documento}' AND idConta = {caixa.idConta} AND xDel = 0")));
+        }
+
+        /// <summary>
         /// F12's "[F10] - Registrar Pré-venda" opens the pre-sale screen with F11; left with Esc it
         /// brings nothing and F12 still works; a card typed there and concluded with F11 is the sale on screen.
         /// </summary>
