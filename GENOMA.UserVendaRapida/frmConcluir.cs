@@ -64,7 +64,7 @@ namespace GENOMA.UserVendaRapida
             Caixa = caixa;
             // The totals must be set before CarregarPagtos runs, because AnalisarNFCe reads
             // lblTotalNFCe.Valor to work out the balance.
-            lblDiferenca.Text = lblTotalNFCe.Text = Atend.Total.ToString("N2");
+            lblDiferenca.Text = lblTotalNFCe.Text = Atend.TotalComFrete.ToString("N2");
             CarregarClientes(atend.idPessoa, atend.idEndereco);
             CarregarAtendentes();
             Configurar();
@@ -937,7 +937,7 @@ namespace GENOMA.UserVendaRapida
             if (!Permissao.Permitir("ATU_ITE_ATE_PRE_VEN_ATU", true)) return;
 
             Atend = objAtend.AtualizarPrecoVenda(Atend.idAtendimento);
-            // After the refresh the totals use TotalComFrete, whereas the constructor used Total.
+            // After the refresh the totals use TotalComFrete, as the constructor does.
             lblTotalNFCe.Text = Atend.TotalComFrete.ToString("N2");
             lblDiferenca.Text = Atend.TotalComFrete.ToString("N2");
             Application.DoEvents();

@@ -260,6 +260,21 @@ namespace GENOMA.Tests.UserInterface
         }
 
         /// <summary>
+        /// A sale of 5,49 with 4,51 of freight: the quick sale's frmConcluir asks for 10,00, the total
+        /// its price refresh (F9) shows.
+        /// </summary>
+        [Fact]
+        public void ConcluirVendaRapida_TotalComFrete()
+        {
+            using var cultura = new PtBR();
+            Caixas caixa = AbrirCaixa(0m);
+            long venda = Vender("7891000055120");
+            new DALAtendimentos().TranspIncluirAlterar(new AtendimentosTransp { idAtendimento = venda, ModFrete = 0, TotalFrete = 4.51m, Quantidade = 1, Especie = "", Marca = "", Numeracao = "" });
+            using (var frm = new GENOMA.UserVendaRapida.frmConcluir(new BLLAtendimentos().Exibir(venda), caixa))
+                Assert.Equal(10.00m, Campo<global::zFerramentas.zLabelValores>(frm, "lblTotalNFCe").Valor);
+        }
+
+        /// <summary>
         /// F12's "[F10] - Registrar Pré-venda" opens the pre-sale screen with F11; left with Esc it
         /// brings nothing and F12 still works; a card typed there and concluded with F11 is the sale on screen.
         /// </summary>
