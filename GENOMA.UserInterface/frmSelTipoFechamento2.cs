@@ -1422,7 +1422,7 @@ namespace GENOMA.UserInterface
         private void dgvPagtos_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             //Abrir janela de detalhes do pgamento
-            if (dgvPagtos.SelectedRows.Count != 1)
+            if (dgvPagtos.SelectedRows.Count != 1 || e.RowIndex < 0)
                 return;
 
             // PIX rows open a single summary of all PIX payments of the order, using the first

@@ -509,5 +509,24 @@ namespace GENOMA.Tests.UserInterface
             finally { Util.Config.GetDFeFileDirectories.Principal = principal; }
             Assert.Equal(numeros, File.ReadAllLines(abertos).OrderBy(l => l));
         }
+
+        /// <summary>
+        /// A double click on the payments grid's column header of the closing screen (frmSelTipoFechamento2), its one
+        /// payment row selected, opens nothing and raises no error.
+        /// </summary>
+        [Fact]
+        public void Fechamento_DuploCliqueNoCabecalhoDosPagamentos_SemErro()
+        {
+            var bll = new BLLAtendimentos();
+            long id = bll.Incluir(ClienteComEndereco("CLIENTE CABECALHO PAGTOS"), 1, "OS", false, string.Empty).idAtendimento;
+            bll.IncluirDetalhePagto(new DetalhesPagto { id = id, Documento = $"FT{id}", Vencimento = DateTime.Today, tPag = 1, vPag = 10m, GFinanceiro = new GFinanceiros() });
+            using (var frm = new frmSelTipoFechamento2(bll.Exibir(id, true, true)))
+            {
+                frm.Show();
+                Campo<DataGridView>(frm, "dgvPagtos").Rows[0].Selected = true;
+                Assert.Empty(SemMensagens(() => Chamar(frm, "dgvPagtos_CellDoubleClick", null, new DataGridViewCellEventArgs(0, -1))));
+                frm.Close();
+            }
+        }
     }
 }
