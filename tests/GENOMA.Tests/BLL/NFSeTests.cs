@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
 using System.Text;
@@ -9,6 +10,7 @@ using System.Threading;
 using System.Xml;
 using GENOMA.BLL;
 using GENOMA.BLL.NotasFiscais;
+using GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Dsf.Base;
 using GENOMA.BLL.NotasFiscais.Converters.Classes;
 using GENOMA.BLL.NotasFiscais.Converters.Classes.Fiorilli.Layouts;
 using GENOMA.BLL.NotasFiscais.Converters.Interfaces;
@@ -16,6 +18,7 @@ using GENOMA.DAL;
 using GENOMA.Modelos;
 using GENOMA.Modelos.Base.Infraestructure.Events.Args;
 using GENOMA.Tests.DAL;
+using XmlSources.Classes.Bases;
 using Xunit;
 
 namespace GENOMA.Tests.BLL
@@ -252,6 +255,51 @@ namespace GENOMA.Tests.BLL
                 Func<string, decimal> valor = campo => decimal.Parse(doc.SelectSingleNode("//n:ValoresNfse/n:" + campo, ns).InnerText, System.Globalization.CultureInfo.InvariantCulture);
                 Assert.Equal(new[] { 200m, 4m, 200m }, new[] { valor("BaseCalculo"), valor("ValorIss"), valor("ValorLiquidoNfse") });
             }
+        }
+
+        /// <summary>
+        /// Prefeitura DSF que espera o RPS dado: o RPS 4 (o contador 3 mais um) é convertido na consulta do lote,
+        /// que não traz erros; outro faz a consulta recusar o RPS 4 com o erro 335, cujo RPS esperado fecha a
+        /// mensagem, e a nota é enviada de novo com o esperado.
+        /// </summary>
+        [Theory]
+        [InlineData(4, new long[] { 4 })]
+        public void DSF_NotaConvertidaNoRpsEsperado(long esperado, long[] enviados)
+        {
+            using (new EstadoUtil())
+            {
+                EstadoDoSplash(BLLNfse.CODIGO_CIDADE_EX + 5);
+                Util.EmitentePadrao.InscMunicipal = "12345";
+                _base.Executar("INSERT INTO NFSeConfig (idEmitente, Homologacao, RPS_Lote, Prefeitura_Login, Prefeitura_Senha, RegimeTributarioEspecial) VALUES (1, 1, 3, 'PRESTADOR', 'SENHA', 0)");
+                try
+                {
+                    var ws = new DsfDeTeste(CertificadoDeTeste(), esperado);
+                    Assert.True(ws.Emitir(NotaDaTela(NFSeDeDuasOrdens())).Sucesso);
+                    Assert.Equal(enviados, ws.Enviados);
+                }
+                finally { _base.Executar("DELETE FROM NFSeConfig"); }
+            }
+        }
+
+        /// <summary>Web service DSF que só converte o RPS esperado; a consulta do lote de outro RPS responde o erro 335.</summary>
+        class DsfDeTeste : BLLWebService_DSF_Base, WebServices.Interfaces.IWebService
+        {
+            const string Ns = "xmlns:ns1=\"http://localhost:8080/WsNFe2/lote\"";
+            public readonly List<long> Enviados = new List<long>();
+            readonly long esperado;
+            public DsfDeTeste(X509Certificate2 certificado, long esperado) : base(certificado, "PRESTADOR", "SENHA") { this.esperado = esperado; }
+            protected override WebServices.Interfaces.IWebService WebService => this;
+            public override System.Drawing.Image BrasaoPrefeitura => null;
+            public override string SitePrefeitura => null;
+            public object CancelarNfse(EnvioXmlClassNfse envio, string login, string senha) => throw new NotSupportedException();
+            public object EmitirNfse(EnvioXmlClassNfse envio, string login, string senha)
+            {
+                Enviados.Add(envio.NumeroRPS);
+                return $"<ns1:RetornoEnvioLoteRPS {Ns}><Cabecalho><Sucesso>true</Sucesso><NumeroLote>77</NumeroLote><Versao>1</Versao></Cabecalho></ns1:RetornoEnvioLoteRPS>";
+            }
+            public object ConsultarNfsePorRps(EnvioXmlClassNfse envio, string login, string senha) => Enviados.LastOrDefault() == esperado
+                ? $"<ns1:RetornoConsultaLote {Ns}><Cabecalho><Sucesso>true</Sucesso></Cabecalho><ListaNFSe><ConsultaNFSe><NumeroNFe>1</NumeroNFe><CodigoVerificacao>ABC</CodigoVerificacao><NumeroRPS>{esperado}</NumeroRPS></ConsultaNFSe></ListaNFSe></ns1:RetornoConsultaLote>"
+                : $"<ns1:RetornoConsultaLote {Ns}><Cabecalho><Sucesso>false</Sucesso></Cabecalho><Erros><Erro><Codigo>335</Codigo><Descricao>Numero do RPS deve ser subsequente ao anterior enviado.Foi enviado o RPS {Enviados.LastOrDefault()} para ser convertido, porem o proximo RPS deve ser o {esperado}</Descricao></Erro></Erros></ns1:RetornoConsultaLote>";
         }
 
         /// <summary>

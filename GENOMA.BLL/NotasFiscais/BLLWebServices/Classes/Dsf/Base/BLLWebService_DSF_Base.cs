@@ -120,7 +120,7 @@ namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Dsf.Base
             {
                 // Error 335 reports an RPS number out of sequence; any other outcome is returned
                 // as is.
-                var erro = retornoConsultaLote.Erros.FirstOrDefault(x => x.Codigo == 335);
+                var erro = retornoConsultaLote.Erros?.FirstOrDefault(x => x.Codigo == 335);
                 if (erro == null)
                     return result1;
 
