@@ -264,6 +264,7 @@ namespace GENOMA.Tests.BLL
         /// </summary>
         [Theory]
         [InlineData(4, new long[] { 4 })]
+        [InlineData(8, new long[] { 4, 8 })]
         public void DSF_NotaConvertidaNoRpsEsperado(long esperado, long[] enviados)
         {
             using (new EstadoUtil())

@@ -130,9 +130,9 @@ namespace GENOMA.BLL.NotasFiscais.BLLWebServices.Classes.Dsf.Base
                     .Replace("Numero do RPS deve ser subsequente ao anterior enviado.Foi enviado o RPS ", string.Empty)
                     .Replace(" para ser convertido, porem o proximo RPS deve ser o ", string.Empty);
 
-                // Skips as many characters as the sent RPS number has, then reads the next five as
-                // the expected number.
-                if (int.TryParse(Auxiliar.Converter.toNumeros(texto.Substring(envio.NumeroRPS.ToString().Length, 5)), out int resultado))
+                // Skips as many characters as the sent RPS number has, then reads up to the next five
+                // as the expected number.
+                if (int.TryParse(Auxiliar.Converter.toNumeros(texto.Substring(envio.NumeroRPS.ToString().Length, System.Math.Min(5, texto.Length - envio.NumeroRPS.ToString().Length))), out int resultado))
                 {
                     // Stores the expected number minus two in the RPS counter, then persists it,
                     // before sending again.
